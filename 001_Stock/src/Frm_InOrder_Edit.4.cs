@@ -1,0 +1,234 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using System.Data;
+using Common;
+using Frame;
+using Frame.MyControls;
+using DevComponents.Editors.DateTimeAdv;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar;
+using Common.MyControls;
+using Parameters;
+using WarehouseData;
+using InformationData;
+using TransactionData;
+using DataQuery;
+
+namespace Stock
+{
+    public partial class Frm_InOrder_Edit : FrmBaseSizeFrame
+    {
+        private void setControlsReadOnly()
+        {
+            txt_供应商IME.Visible =
+            dtp_交货日期.Visible =
+            dtp_日期.Visible =
+            cb_经办人.Visible =
+            cb_仓库.Visible = false;
+
+            btn_供应商.Visible =
+            btn_审核入库.Visible =
+            btn_删除单据.Visible = false;
+
+            btn_打印入库单.Visible = true;
+
+            dtp_交货日期.Enabled =
+            dtp_日期.Enabled =
+            btn_小资料.Enabled =
+            btn_选择商品.Enabled =
+            cb_备注.Enabled = false;
+
+            txt_日期.Text = dtp_日期.Value.ToString(@"yyyy-MM-dd");
+
+            if (dtp_交货日期.Value.Date.Year != 1)
+            {
+                txt_交货日期.Text = dtp_交货日期.Value.ToString(@"yyyy-MM-dd");
+            }
+
+            txt_供应商IME.TabStop = false;
+
+            dgv_Main.ReadOnly = true;
+            dgv_Main.Columns["删除"].Visible = false;
+
+            dgvToolButton_表格设置.Enabled = false;
+
+            dgv_Main.AllowUserToAddRows = false;
+
+            lst_回收项.Clear();
+
+            btn_回收站.Visible = false;
+            btn_回收站.ForeColor = System.Drawing.Color.FromName("Gray");
+        }
+
+        private void SetFirstFocus()
+        {
+            dgv_Main.Select();
+
+            txt_供应商IME.Select();
+            txt_供应商IME.Focus();
+
+            if (_WindowState == FrmBaseSizeFrame.WindowState_InsertAgain)
+            {
+                dgv_Main.Focus();
+
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[col_商品编号.Index];
+            }
+        }
+
+        /// <summary>
+        /// 打印入库单点击事件
+        /// </summary>
+        private void btn_打印入库单_Click(object sender, EventArgs e)
+        {
+            if (_oPiaoInOrder.o_CancelRemark == "")
+            {
+                string str_编号 = SavePiaoSoldalixData();
+
+                if (str_编号 != "")
+                {
+                    MessageDialog.Show(str_编号);
+                    return;
+                }
+            }
+
+            Parameters.o_Piao_In_Order _temp = (Parameters.o_Piao_In_Order)WarehouseData.Stock_In_OrderInfo.Instance.GetPiaoInOrderByPiaoID(_oPiaoInOrder.ID.ToString());
+            if (_temp == null)
+            {
+                MessageDialog.Show("未找到内容正常的入库单", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (_WindowState == FrmBaseSizeFrame.WindowState_Insert)
+            {
+                _WindowState = FrmBaseSizeFrame.WindowState_InsertAgain;
+            }
+            _oPiaoInOrder = _temp;
+
+            Frm_InOrder_Print f = new Frm_InOrder_Print();
+            f.strId = _PiaoInOrderID;
+            f.ShowDialog();
+        }
+
+        /// <summary>
+        /// 删除单据点击事件
+        /// </summary>
+        private void btn_删除单据_Click(object sender, EventArgs e)
+        {
+            string sMsg = "";
+            int id;
+
+            if (_oPiaoInOrder.o_CancelRemark != "")
+            {
+                MessageDialog.Show(_oPiaoInOrder.o_CancelRemark + "\r\n此单据已被取消，请勿重复操作", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (MessageDialog.Show("确定要删除此单据吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+
+            if (_oPiaoInOrder.ID != 0)
+            {
+                id = _oPiaoInOrder.ID;
+                sMsg = (string)WarehouseData.Stock_In_OrderInfo.Instance.DeletePiaoInOrderByPiaoID(id.ToString());
+
+                if (sMsg != "")
+                {
+                    MessageDialog.Show(sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
+                _oPiaoInOrder = null;
+            }
+
+            _isDel = true;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 选择供应商点击事件
+        /// </summary>
+        private void btn_供应商_Click(object sender, EventArgs e)
+        {
+            FrmD_ChooseSupplier f = new FrmD_ChooseSupplier();
+            f.sPIM = txt_供应商IME.Text;
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                _oSupplier = f.oSupplier;
+                txt_供应商.Text = _oSupplier.o_Simple_Name;
+                txt_供应商IME.Text = _oSupplier.ToString();
+                SetSupplierInfo();
+
+                set_重新计算进价();
+
+                cb_经办人.Enabled = true;
+                cb_经办人.Focus();
+            }
+            else
+            {
+                txt_供应商IME.SelectAll();
+                txt_供应商IME.Focus();
+            }
+        }
+
+        /// <summary>
+        /// 计算经营权重新折扣价
+        /// </summary>
+        private void set_重新计算进价()
+        {
+            if (_oSupplier == null || _oSupplier.o_CalculateType == (int)CalculateType.DivideScale)
+            {
+                return;
+            }
+
+            if (dgv_Main.Rows.Count <= 1)
+            {
+                return;
+            }
+
+            if (MessageDialog.Show("单据中存在已被售出的商品，确认要修改?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+            {
+                return;
+            }
+
+            for (int i = 0; i < dgv_Main.Rows.Count; i++)
+            {
+                if (!dgv_Main.Rows[i].IsNewRow)
+                {
+                    o_Goods oGoods;
+
+                    oGoods = (o_Goods)InformationData.Goods.Instance.GetGoodsModelByID(dgv_Main.Rows[i].Cells["商品编号"].Value.ToString());
+
+                    // 设置供应商折扣计算采购价及金额
+                    set_采购折扣核算进价及金额(i, oGoods.o_In_Price);
+                }
+            }
+
+            set_刷新合计();
+        }
+
+        /// <summary>
+        /// 设置供应商折扣计算采购价及金额
+        /// </summary>
+        private void set_采购折扣核算进价及金额(int rowIndex, decimal dec_入库价格)
+        {
+            decimal dec_折扣 = 0;
+            dec_入库价格 = dec_入库价格 * (_oSupplier.o_Discount == 0 ? 1 : _oSupplier.o_Discount);
+            if (dgv_Main.Rows[rowIndex].Cells[col_实际入库.Index].Value == null)
+            {
+                dec_折扣 = 0;
+            }
+            else
+            {
+                dec_折扣 = Convert.ToDecimal(dgv_Main.Rows[rowIndex].Cells[col_实际入库.Index].Value.ToString());
+            }
+
+            decimal dec_金额 = dec_入库价格 * dec_折扣;
+            dgv_Main.Rows[rowIndex].Cells["进价"].Value = dec_入库价格;
+            dgv_Main.Rows[rowIndex].Cells["成本金额"].Value = dec_金额;
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using Frame;
+using RightManage;
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+using Common;
+using DataQuery;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+
+namespace Stock
+{
+    public partial class Frm_LibPOS : FrmBaseFrame
+    {
+        /// <summary>
+        /// Returns false at the first failing row after showing its error, so only one problem is
+        /// reported per call; rows with colkhdm below 1 are never checked.
+        /// </summary>
+        private bool check_商品列表零售价检查()
+        {
+            foreach (DataGridViewRow dataGridViewRow in (IEnumerable) this.dgv_Main.Rows)
+            {
+                if (dataGridViewRow.IsNewRow)
+                    continue;
+                if (Convert.ToInt32(dataGridViewRow.Cells["colkhdm"].Value) < 1)
+                    continue;
+                decimal num1 = Convert.ToDecimal(dataGridViewRow.Cells["colPrice"].Value);
+                decimal num3 = Convert.ToDecimal(dataGridViewRow.Cells["colUnittaxprice"].Value);
+                string str = Convert.ToString(dataGridViewRow.Cells["colGoodsName"].Value);
+                // Appends the goods name again in 【】 brackets when it is not blank, so the message
+                // prefix carries the name twice; a null cell converts to an empty string and adds
+                // nothing.
+                str = str + (Convert.ToString(dataGridViewRow.Cells["colGoodsName"].Value).Trim() != "" ? "【" + Convert.ToString(dataGridViewRow.Cells["colGoodsName"].Value) + "】" : "");
+                if (!this._IsHave_修改销售价权)
+                {
+                    if (num1 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
+                    {
+                        ShowOption_Error(str + "销售价为0.00，没有修改销售价权限，不能销售");
+                        return false;
+                    }
+                }
+                else if (num1 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
+                {
+                    this.dgv_Main.CurrentCell = dataGridViewRow.Cells["colGoodsName"];
+                    this.back_焦点返回编码输入框();
+                    ShowOption_Error(str + "销售价为0.00，不能销售");
+                    return false;
+                }
+                // A nonzero colModifyLevelPrice exempts the row from the below-cost check but not
+                // from the zero-price check above.
+                if (Convert.ToInt32(dataGridViewRow.Cells["colModifyLevelPrice"].Value) != 0)
+                    continue;
+                if (this._IsHave_低于进价销售权)
+                    continue;
+                // Zero prices are excluded here because they were already handled by the red-row
+                // checks above; a zero price on an unflagged row passes.
+                if (num1 < num3 && num1 != 0M)
+                {
+                    this.dgv_Main.CurrentCell = dataGridViewRow.Cells["colGoodsName"];
+                    this.back_焦点返回编码输入框();
+                    ShowOption_Error(str + "销售价低于进货价,不允许操作");
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private void back_焦点返回编码输入框()
+        {
+            this.panel_GoodsList.Visible = false;
+            this.txt_商品编码.Focus();
+            this.txt_商品编码.Clear();
+        }
+
+        private void ModifyCurrentRowAmount()
+        {
+            if (this.dgv_Main.Rows.Count < 1)
+                return;
+            if (this.dgv_Main.SelectedRows.Count < 1)
+                return;
+            string str1 = this.dgv_Main.CurrentRow.Cells["colGoodsName"].Value.ToString();
+            string str2 = this.dgv_Main.CurrentRow.Cells["colSpecification"].Value.ToString();
+            string str3 = this.dgv_Main.CurrentRow.Cells["colUnit"].Value.ToString();
+            decimal num = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["colAmount"].Value.ToString());
+            string str4 = num.ToString("f2");
+            FrmD_ModifyInf frmDmodifyInf = new FrmD_ModifyInf();
+            frmDmodifyInf._IsInputDecimal = true;
+            frmDmodifyInf._strInfName = "商品|规格|单位|数量";
+            frmDmodifyInf._strInfValue = string.Concat(new string[] { str1, "|", str2, "|", str3, "|", str4 });
+            frmDmodifyInf._strName = "数量";
+            frmDmodifyInf._strTitle = "修改数量";
+            frmDmodifyInf._str_ModifyType = "colAmount";
+            frmDmodifyInf._sReturnText = str4;
+            // An empty status label means a sale; any other text is treated as a return.
+            frmDmodifyInf._状态 = this.lb_状态.Text == "" ? "销售" : "退货";
+            if (frmDmodifyInf.ShowDialog() == DialogResult.Cancel)
+                return;
+            decimal mFinalDecimalPoint = Convert.ToDecimal(frmDmodifyInf._sReturnText);
+            this.ModifyAmount(this.dgv_Main.CurrentRow.Index, mFinalDecimalPoint);
+            if (Frm_LibPOS.IsAllowNegativeStock())
+                return;
+            // The stock check runs after the row is already updated; a shortage only warns and the
+            // new quantity stays.
+            string c = this.Check_指定行数量超过库存(this.dgv_Main.CurrentRow.Index);
+            if ("" != c)
+                ShowOption_Error(c);
+        }
+
+        private bool ModifyAmount(int iRowIndex, decimal dModifyAmount)
+        {
+            decimal num1 = dModifyAmount;
+            decimal num2 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["colPrice"].Value);
+            decimal num3 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["colUnittaxprice"].Value);
+            this.dgv_Main.Rows[iRowIndex].Cells["colAmount"].Value = (object) num1;
+            this.dgv_Main.Rows[iRowIndex].Cells["colActAmount"].Value = (object) Math.Round(num1 * num2, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["colCostMoney"].Value = (object) Math.Round(num1 * num3, 2);
+            // Profit is rounded once from unrounded products, so it can differ by a cent from
+            // colActAmount minus colCostMoney. Example: quantity 1.5 at price 3.333 and cost 1.111
+            // gives 5.00, 1.67 and 3.33.
+            this.dgv_Main.Rows[iRowIndex].Cells["colProfit"].Value = (object) Math.Round(num1 * num2 - num1 * num3, 2);
+            return true;
+        }
+
+        private void btn_改数量_Click(object sender, EventArgs e)
+        {
+            this.ModifyCurrentRowAmount();
+            // Totals are refreshed even when the dialog was cancelled or nothing was selected.
+            this.set_刷新合计();
+        }
+    }
+}

@@ -1,0 +1,344 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using Frame;
+using Frame.MyControls;
+using Parameters;
+using Common;
+using Finance;
+using DevComponents.DotNetBar;
+using DevComponents.Editors.DateTimeAdv;
+
+namespace Stock
+{
+    public partial class Frm_OutOrder_Edit : FrmBaseSizeFrame
+    {
+
+        private System.Collections.ArrayList deleted_帐;
+
+        public string _WindowState;
+        public string _PiaoOutID;
+        private o_Piao_Out_Order _oPiaoOutOrder;
+        private o_Customer _oCustomer;
+        private bool _isDel;
+        private o_CustomerType _oCustomerType;
+        private bool _IsInitOk;
+        private bool _isHave_修改销售价权;
+        private bool isDGV折扣输入;
+        private bool _Is加载票时发生异常 = false;
+        private int _iCurrentEditRowIndex = -1;
+
+        List<DataGridViewRow> _lst_回收项 = null;
+
+        private System.ComponentModel.IContainer components;
+        private DataGridView dgv_Main;
+        private Panel panel_Bottom;
+        private Label label3;
+        private Label label1;
+        private Label label4;
+        private Label label2;
+        private Label label5;
+        private ButtonX btn_删除单据;
+        private ButtonX btn_销售收款;
+        private Label label8;
+        private Label label7;
+        private Label label6;
+        private MyComboBox cb_业务员;
+        private LableLine txt_顾客;
+        private ButtonX btn_顾客;
+        private DevComponents.DotNetBar.Controls.TextBoxX txt_顾客IME;
+        private LableLine txt_销售金额;
+        private LableLine txt_数量;
+        private LableLine txt_品种;
+        private ButtonX btn_选择商品;
+        private LableLine txt_票号;
+        private ButtonX btn_打印销售单;
+        private Panel panel_PicTop;
+        private LableLine txt_业务员;
+        private DateTimeInput dtp_日期;
+        private Panel ImgPanel_Center;
+        private ButtonX btn_回收站;
+        private ContextMenuStrip contextMenuStrip_回收站;
+        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem toolStripMenuItem2;
+        private MyComboBox cb_备注;
+        private LableLine txt_备注;
+        private LableLine txt_日期;
+        private BalloonTip balloonTip_顾客;
+        private btn_SmallDoc btn_小资料;
+        private Panel panel_NewPiao;
+        private Panel panel_NewMain;
+        private PictureBox pic_Right;
+        private PictureBox pic_Left;
+        private Panel panel_PicBottom;
+        private PictureBox pic_Bottom;
+        private PictureBox pic_RightBottom;
+        private PictureBox pic_LeftBottom;
+        private Panel panel_PicCaption;
+        private Label lb_PiaoTitle;
+        private LableLine lableLine2;
+        private LableLine lableLine1;
+        private PictureBox pic_Top;
+        private PictureBox pic_RightTop;
+        private PictureBox pic_LeftTop;
+        private Splitter splitter_Product;
+        private dgvToolButton dgvToolButton_表格设置;
+        private DateTimeInput dtp_交货日期;
+        private Label label9;
+        private LableLine txt_交货日期;
+        private DataGridViewTextBoxColumn 订单金额;
+        private TextNumBox txt_单据号;
+        private Label lb_单据号标示;
+        private LableLine lb_单据号;
+        private ButtonX btn_从Excel导入;
+        private ButtonX btn_顾客预收款;
+        internal ButtonX btn_业务员;
+        private DataGridViewTextBoxColumn 拼音码;
+        private DataGridViewTextBoxColumn 订单票ID;
+        private DataGridViewTextBoxColumn 订单帐ID;
+        private DataGridViewTextBoxColumn 商品ID;
+        private DataGridViewTextBoxColumn 商家编码;
+        private DataGridViewTextBoxColumn 品名;
+        private DataGridViewTextBoxColumn 分类;
+        private DataGridViewTextBoxColumn 规格;
+        private DataGridViewTextBoxColumn 单位;
+        private DataGridViewTextBoxColumn 条码;
+        private DataGridViewTextBoxColumn 零售价;
+        private DataGridViewTextBoxColumn 数量;
+        private DataGridViewTextBoxColumn 售价;
+        private DataGridViewTextBoxColumn 折扣;
+        private DataGridViewTextBoxColumn 金额;
+        private DataGridViewTextBoxColumn 备注;
+        private DataGridViewTextBoxColumn 最低限价;
+        private DataGridViewTextBoxColumn 普通限价;
+        private DataGridViewTextBoxColumn 赠品标志;
+        private DataGridViewTextBoxColumn 出库数量;
+        private DataGridViewTextBoxColumn 未出库数量;
+        private DataGridViewTextBoxColumn 库存数量;
+        private DataGridViewTextBoxColumn 品牌;
+        private DataGridViewTextBoxColumn 商品备注;
+        private DataGridViewTextBoxColumn 空白;
+        private DataGridViewButtonColumn btn_删除行;
+        private DataGridViewTextBoxColumn 要保存吗;
+
+        private bool Read_Soldalix_To_Dgv(int outOrderPiaoID)
+        {
+            DataSet ds;
+            int i;
+            // An id below 1 means there are no stored lines to load. The grid stays empty and this
+            // still counts as success.
+            if (outOrderPiaoID < 1)
+                return true;
+
+            ds = (DataSet)new db_Soldalix_Out_Order().GetList(outOrderPiaoID.ToString(), "");
+            // A missing result is reported as a load failure. An empty table adds no rows and
+            // returns true.
+            if (ds == null || ds.Tables.Count < 1)
+                return false;
+
+            for (i = 0; i < ds.Tables[0].Rows.Count; i++)
+            {
+                Add_NewRow(ds.Tables[0].Rows[i]);
+            }
+            return true;
+        }
+
+        void Add_NewRow(DataRow DataRow)
+        {
+            o_Goods oGood;
+            o_GoodsType oGoodsType;
+            dgv_Main.Rows.Add();
+            // The last grid row is the empty new-row placeholder, so the row just added sits at
+            // Count - 2. For example, after adding the first line Count is 2 and the line is at
+            // index 0. This only holds while the grid shows its new row.
+            DataGridViewRow dgv_newRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+
+            dgv_newRow.Cells["订单票ID"].Value = DataRow["订单票ID"]; //0 票ID
+            dgv_newRow.Cells["订单帐ID"].Value = DataRow["ID"];
+            dgv_newRow.Cells["品名"].Value = DataRow["品名"];
+            dgv_newRow.Cells["规格"].Value = DataRow["规格"];
+            dgv_newRow.Cells["品牌"].Value = DataRow["品牌"];
+
+            dgv_newRow.Cells["商品ID"].Value = DataRow["商品ID"]; //2 商品ID
+            dgv_newRow.Cells["商家编码"].Value = DataRow["商家编码"];
+            dgv_newRow.Cells["条码"].Value = DataRow["条码"];
+
+
+            oGood = (o_Goods)biz_Goods.GetOne(DataRow["商品ID"].ToString());
+            if (oGood != null)
+            {
+                // Single quotes are doubled because the category name is placed inside a quoted
+                // filter string. A null category becomes an empty name.
+                oGoodsType = (o_GoodsType)biz_GoodsType.GetOne("商品类别名称='" + ("" + oGood.PiFa分类).Replace("'", "''") + "'");
+                if (oGoodsType != null)
+                    dgv_newRow.Cells["分类"].Value = oGoodsType.Name;
+            }
+
+            dgv_newRow.Cells["拼音码"].Value = DataRow["拼音码"];
+
+            dgv_newRow.Cells["单位"].Value = DataRow["单位"];
+            dgv_newRow.Cells["零售价"].Value = DataRow["零售价"];
+
+            dgv_newRow.Cells["出库数量"].Value = DataRow["出库数量"];
+            dgv_newRow.Cells["未出库数量"].Value = DataRow["未出库数量"];
+            dgv_newRow.Cells["库存数量"].Value = DataRow["库存数量"];
+
+            dgv_newRow.Cells["数量"].Value = DataRow["数量"]; //3 数量
+
+            dgv_newRow.Cells["售价"].Value = DataRow["售价"];
+            dgv_newRow.Cells["折扣"].Value = DataRow["折扣"];
+
+            dgv_newRow.Cells["金额"].Value = DataRow["金额"]; //4 小计金额 
+            dgv_newRow.Cells["备注"].Value = DataRow["备注"];
+            dgv_newRow.Cells["赠品标志"].Value = DataRow["赠品标志"];
+
+            dgv_newRow.Cells["普通限价"].Value = DataRow["普通限价"];
+
+            // Marks the row as loaded and unchanged, so save_all_soldalix skips it unless an edit
+            // later changes this tag.
+            dgv_newRow.Cells["最低限价"].Value = "msd";
+        }
+
+        #region 保存
+
+        /// <summary>
+        /// 保存票帐、返回错误信息
+        /// </summary>
+        /// <returns></returns>
+        public string Save_PiaoSoldalix_销售订单(o_Piao_Out_Order oPiaoOutOrder, string SaveState)
+        {
+            tran.BeginTransaction();
+            try
+            {
+                //保存票据 -----------                     
+                if (SaveState == "添加")
+                {
+                    // Numbers the header before Add, so the stored record already carries the
+                    // number built from the prefix and the current user's ID.
+                    PublicFunc.心一算法(oPiaoOutOrder, string.Concat("XS", CurrentUser.ID));
+
+                    int persistentId = 0;
+                    if (!biz_Piao_Out_Order.Add(oPiaoOutOrder, ref persistentId))
+                        throw new Exception("保存票据信息出错");
+                    oPiaoOutOrder.存储号 = persistentId;
+
+                    //加忙功能状态
+                    if (!clsPublic.InsertFunFlag(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.id_订单销售))
+                        throw new Exception("加忙销售订单-打印状态时出错");
+                }
+                else if ((SaveState == "修改") && (!biz_Piao_Out_Order.Update(oPiaoOutOrder)))
+                    throw new Exception("更新票据出错");
+
+                //保存帐 -----
+                foreach (DataGridViewRow row in dgv_Main.Rows)
+                {
+                    // The placeholder row holds no data and must not be saved.
+                    if (row.IsNewRow)
+                        continue;
+
+                    // This is set after the header is added, so new lines get the header id that
+                    // was just assigned. It must run before save_all_soldalix writes the lines.
+                    row.Cells["订单票ID"].Value = oPiaoOutOrder.id_订单销售; //新添加的帐记录的“票ID”还未被保存过
+                }
+
+                // save_all_soldalix reports failures as a message string instead of throwing. A
+                // non-empty string is turned into an exception here so the whole order rolls back.
+                string strError = save_all_soldalix();
+                if (strError != "")
+                    throw new Exception("保存帐时出错" + strError);
+
+                tran.Commit();
+                return "";
+            }
+            catch (System.Exception error)
+            {
+                // Everything written since BeginTransaction is undone. The caller gets a non-empty
+                // message, and an empty string only on success.
+                tran.Rollback(error);
+                return PublicFunc.弹出窗口(error);
+            }
+        }
+
+        /// <summary>
+        /// 删除 修改 添加 保存帐 和订单
+        /// </summary>
+        /// <returns></returns>
+        private string save_all_soldalix()
+        {
+            try
+            {
+                //保存帐--------
+                string 存货单位;
+
+                foreach (DataGridViewRow row in dgv_Main.Rows)
+                {
+                    // Skips the placeholder row, which has no data to save.
+                    if (row.IsNewRow)
+                        continue;
+
+                    // The 最低限价 column is used here as a row state tag rather than a price: "msd"
+                    // means the line was loaded and not changed, "修改" means it was edited, and an
+                    // empty value means it is a new line. Any other value is neither saved nor
+                    // reported.
+                    存货单位 = getCellText(row.Cells["最低限价"]);
+                    if (存货单位 == "msd")
+                        continue;
+
+                    if (存货单位 == "修改")
+                    {
+                        if (!saveRow(row, "修改"))
+                        {
+                            throw new Exception("保存信息失败");
+                        }
+                    }
+                    else if (存货单位 == "")
+                    {
+                        if (!saveRow(row, "添加"))
+                        {
+                            throw new Exception("保存信息失败");
+                        }
+                    }
+                }
+
+                //若列表中有项,则删除这些项
+                if (deleted_帐.Count > 0)
+                {
+                    // A failed delete only shows a message box and does not abort the save, so the
+                    // transaction still commits.
+                    for (int n = 0; n < deleted_帐.Count; n++)
+                    {
+                        string RecordID = (string)deleted_帐[n];
+                        if (!biz_Soldalix_Out_Order.Delete(RecordID))
+                        {
+                            MessageBox.Show("删除原有的订单帐数据时出错");
+                        }
+                    }
+                    // The list is cleared so that saving again does not repeat these deletes.
+                    deleted_帐.Clear();
+                }
+
+                // The tag column is looked up once by name, so the reset below does not depend on
+                // the column's position.
+                int Tag = dgv_Main.Columns["最低限价"].Index;
+
+                // Rows in _lst_回收项 have their tag reset to empty, so the next save inserts them as
+                // new lines.
+                foreach (DataGridViewRow row in _lst_回收项)
+                {
+                    row.Cells[Tag].Value = "";
+                }
+
+                return "";
+            }
+            catch (System.Exception error)
+            {
+                return PublicFunc.弹出窗口(error);
+            }
+        }
+
+        #endregion
+    }
+}

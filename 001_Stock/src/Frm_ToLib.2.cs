@@ -1,0 +1,265 @@
+using Finance;
+using Frame;
+using Parameters;
+using Parameters.My_System;
+using RightManage;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Stock
+{
+    public partial class Frm_ToLib : FrmBaseFrame
+    {
+        /// <summary>
+        /// 刷新[已调库]列表
+        /// </summary>
+        private void refresh_List已入库()
+        {
+            this.lstv_已调库.Items.Clear();
+
+            string where = "1=1";
+            string user_id = Parameters.Slaving.UserID.ToString();
+            // Restricted users only see slips where they are the maker, the reviewer or the
+            // operator. A UserID of 0 or less skips this filter even when the user is marked
+            // restricted.
+            if (Parameters.Slaving.UserID > 0 && Parameters.Slaving.Is_受限用户)
+                where = "1=1 and ([zdr_id]=" + user_id + " or [shr_id]=" + user_id + " or [czy_id]=" + Parameters.Slaving.UserID.ToString() + ")";
+
+            // If no date option is checked, no date clause is added and slips from all days are
+            // listed.
+            if (this.rb_今天.Checked)
+                where += " and [drq]='" + DateTime.Now.Date.ToString("yyyy-MM-dd") + "'";
+            else if (this.rb_昨天.Checked)
+                where += " and [drq]='" + DateTime.Now.Date.AddDays(-1).ToString("yyyy-MM-dd") + "'";
+            else if (this.rb_指定日期.Checked)
+                where += " and [drq]='" + this.dtp_日期.Value.ToString("yyyy-MM-dd") + "'";
+            where += " order by [drq] desc";
+
+            Parameters.os_Piao_To o = db_Stock.CGet_Piaos_Where_Type(where);
+            if (o == null)
+                return;
+
+            DataSet ds = new db_Lib().CFill_Cangkus_Piaos();
+
+            for (int i = 0; i < o.objs.Length; i++)
+            {
+                Parameters.o_Piao_To piao = o.objs[i];
+
+                // Names stay empty when the store table is missing or an ID has no match, and the
+                // arrow is still shown.
+                string ck_out = "";
+                string ck_in = "";
+                if (ds != null)
+                {
+                    DataView dv = ds.Tables[0].DefaultView;
+                    // The same DefaultView is reused for both stores, so the source name must be
+                    // read before RowFilter is reassigned for the target store.
+                    dv.RowFilter = "[ID]=" + piao.dc_ck_id.ToString();
+                    if (dv.Count > 0)
+                        ck_out = dv[0]["名称"].ToString();
+
+                    dv = ds.Tables[0].DefaultView;
+                    dv.RowFilter = "[ID]=" + piao.dr_ck_id.ToString();
+                    if (dv.Count > 0)
+                        ck_in = dv[0]["名称"].ToString();
+                }
+
+                string info = "数量:" + piao.sl.ToString();
+                // The cost total is shown only to users with the cost and profit view right.
+                info += (this._IsHave_进价利润查看权 ? " 进价总额:" + piao.jjze.ToString("0.00") : "");
+
+                String[] _strs = new String[5];
+                _strs[0] = ck_out + "→" + ck_in;
+                _strs[1] = "";
+                _strs[2] = "单号:" + piao.djh;
+                _strs[3] = "";
+                _strs[4] = info;
+
+                ListViewItem lvi = new ListViewItem(_strs);
+                lvi.Tag = piao;
+                lvi.ImageKey = "piao";
+                // creator carries the status text here. An item matching neither value gets no
+                // group.
+                if (string.Equals(piao.creator, "未提交"))
+                    lvi.Group = this.lstv_已调库.Groups[0];
+                if (string.Equals(piao.creator, "已提交"))
+                    lvi.Group = this.lstv_已调库.Groups[1];
+
+                lstv_已调库.Items.Add(lvi);
+            }
+        }
+        /// <summary>
+        /// 删除
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btn_删除_Click(object sender, EventArgs e)
+        {
+            if (this.lstv_草稿.Items.Count < 1)
+            {
+                return;
+            }
+            if (this.lstv_草稿.CheckedItems.Count < 1)
+            {
+                return;
+            }
+
+            if (Parameters.Slaving.UserID > 0 && Parameters.Slaving.Is_受限用户)
+            {
+                foreach (ListViewItem q in this.lstv_草稿.CheckedItems)
+                {
+                    if (string.Equals(q.Group.Header, "已提交"))
+                    {
+                        MessageBox.Show("已提交的票据不能删除");
+                        return;
+                    }
+                }
+            }
+
+            if (MessageBox.Show("确定要删除选择的进货单?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+            {
+                return;
+            }
+
+            int num2 = 0;
+            foreach (ListViewItem lvitem in this.lstv_草稿.CheckedItems)
+            {
+                if (lvitem.Tag == null)
+                {
+                    MessageBox.Show("请选择要删除的票据");
+                    continue;
+                }
+
+                int root_id = ((Parameters.o_Piao_To)lvitem.Tag).root_id;
+                Parameters.o_Piao_To piao = Select_Piao(root_id.ToString());
+                // The slip is re-read by root_id, and it must still carry the draft marker.
+                // Otherwise it is skipped, because the list may be stale.
+                if (piao == null || piao.creator != "创建临时时间")
+                {
+                    MessageBox.Show("系统表示数据有误");
+                    continue;
+                }
+
+                //check忙
+                int _10busyTag = 0;
+                // The busy tag comes back through ref so the message can show what holds the slip.
+                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.打印填单_出_领, root_id, ref _10busyTag))
+                {
+                    MessageBox.Show("票据" + piao.djh + "正在忙(" + _10busyTag + "),暂不能删除");
+                    continue;
+                }
+
+                // A non-empty message means a backup exists for this slip, and the slip is
+                // skipped.
+                string msg = db_Data.CGet_Piao_Where_Exist_BackUp(root_id.ToString());
+                if (msg != "")
+                {
+                    MessageBox.Show(msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    continue;
+                }
+                num2++;
+            }
+
+            // The list is only refreshed when at least one checked slip passed every check.
+            if (num2 > 0)
+            {
+                this.refresh_List草稿();
+            }
+        }
+
+        /// <summary>
+        /// 清空
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btn_清空_Click(object sender, EventArgs e)
+        {
+            // The clear right is checked before anything else, even before an empty list returns.
+            if (!RightManage.RightCheck.HasRight(Parameters.Slaving.UserName, "调入库", "清空"))
+            {
+                MessageBox.Show("没有清空草稿的权限");
+                return;
+            }
+            if (this.lstv_草稿.Items.Count < 1)
+            {
+                return;
+            }
+            if (MessageBox.Show("确定要清空已添加的记录?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+            {
+                return;
+            }
+
+            int num = 0;
+            // The total is taken before the loop because the loop only counts passes and submitted
+            // items.
+            int num3 = this.lstv_草稿.Items.Count;
+            int num_已提交 = 0;
+            foreach (ListViewItem item in this.lstv_草稿.Items)
+            {
+                if (item.Tag == null)
+                {
+                    MessageBox.Show("票据" + item.Text + "数据有误", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    continue;
+                }
+                // Submitted slips are counted apart so they are not reported as undeletable.
+                if (string.Equals(item.Group.Header, "已提交"))
+                {
+                    num_已提交++;
+                    continue;
+                }
+
+                int root_id = ((Parameters.o_Piao_To)item.Tag).root_id;
+                Parameters.o_Piao_To piao = Select_Piao(root_id.ToString());
+                if (piao == null || piao.creator != "创建临时时间")
+                {
+                    this.refresh_List草稿();
+                    this.refresh_List已入库();
+                    continue;
+                }
+
+                //check忙
+                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.打印填单_出_领, root_id))
+                {
+                    continue;
+                }
+
+                string msg2 = db_Data.CGet_Piao_Where_Exist_BackUp(root_id.ToString());
+                if (msg2 != "")
+                {
+                    MessageBox.Show(msg2, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    continue;
+                }
+                num++;
+            }
+
+            // When nothing passes, the message is shown and the list is not refreshed.
+            if (num < 1)
+            {
+                MessageBox.Show("草稿列表没有任何内容,请重试");
+                return;
+            }
+
+            // Items skipped for a null Tag, busy state, backup or a failed re-read count as
+            // undeletable, but submitted ones do not. For example, 10 items with 6 passing and 2
+            // submitted gives 2.
+            int num_无法删除 = num3 - num - num_已提交;
+            if (num_无法删除 > 0)
+            {
+                MessageBox.Show("共" + num_无法删除.ToString() + "张票据无法删除");
+            }
+            this.refresh_List草稿();
+        }
+
+        /// <summary>
+        /// 当前列表项双击，当成点击[单据编辑]按钮，继续编辑的起点！
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void lstv_草稿_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            // A double-click behaves exactly like the Open button.
+            this.btn_打开.PerformClick();
+        }
+    }
+}

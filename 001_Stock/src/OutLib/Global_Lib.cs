@@ -1,0 +1,126 @@
+namespace Stock.OutLib {
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    
+    
+    public static class my_常量 {
+        public static System.Drawing.Color 只读的灰色;
+        public static System.Drawing.Color 可编辑的白色;
+        public static System.Drawing.Color 文字颜色;
+        
+        /// <summary>
+        /// Read-only fields get a fixed light grey and editable ones a near-white, so the two look
+        /// different on screen.
+        /// </summary>
+        static my_常量() {
+            只读的灰色 = System.Drawing.Color.FromArgb(224, 224, 224);
+            可编辑的白色 = System.Drawing.Color.WhiteSmoke;
+            文字颜色 = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.ControlText);
+        }
+    }
+    /// <summary>
+    /// Each new holder starts with empty order, customer and customer type objects, so callers can
+    /// read their fields without null checks.
+    /// </summary>
+    public class o_数据层 {
+        public Parameters.o_Piao_Out oPiao;
+        public Parameters.o_Customer oCustomer;
+        public Parameters.o_CustomerType oCustomerType;
+        public o_数据层() {
+            oPiao = new Parameters.o_Piao_Out();
+            oCustomer = new Parameters.o_Customer();
+            oCustomerType = new Parameters.o_CustomerType();
+        }
+    }
+    public class Row_Data {
+        public Parameters.o_Goods oGoods;
+        public o_Now_Lib oNowLib;
+        public o_计算结果 o计算结果;
+        public o_系统标记 o系统标记;
+        public o_用户录入 o用户录入;
+        public o_Zhang信息 oZhang信息;
+        public string str_商品分类;
+        public string str_序列号;
+        /// <summary>
+        /// Every part is created up front and the strings start empty rather than null, so a fresh
+        /// line can be read or compared at once.
+        /// </summary>
+        public Row_Data() {
+            oGoods = new Parameters.o_Goods();
+            oNowLib = new o_Now_Lib();
+            o计算结果 = new o_计算结果();
+            o系统标记 = new o_系统标记();
+            o用户录入 = new o_用户录入();
+            oZhang信息 = new o_Zhang信息();
+            str_商品分类 = "";
+            str_序列号 = "";
+        }
+    }
+    /// <summary>
+    /// The date and ids are left at their defaults; zero ids mean no stock row or warehouse has
+    /// been picked yet.
+    /// </summary>
+    public class o_Now_Lib {
+        public string 批号;
+        public string 仓库;
+        public System.DateTime 有效期;
+        public int 库存ID;
+        public int 仓库ID;
+        public decimal 进价;
+        public o_Now_Lib() {
+            批号 = "";
+            仓库 = "";
+        }
+    }
+    public class o_计算结果 {
+        public decimal 金额;
+        public decimal 成本金额;
+        public decimal 利润;
+        public string 错误提示;
+        public o_计算结果() {
+            错误提示 = "";
+        }
+    }
+    public class o_系统标记 {
+        public string 要保存吗;
+        public int 赠品标记;
+        public int 序号;
+        public o_系统标记() {
+            要保存吗 = "";
+        }
+    }
+    public class o_用户录入 {
+        public decimal 数量;
+        public string 单位;
+        public string 帐备注;
+        public decimal 折扣;
+        public decimal 卖价;
+        public o_用户录入() {
+            单位 = "";
+            帐备注 = "";
+            // A selling price of -1 is the unset marker, so a real price of zero stays distinct
+            // from one the user never entered.
+            卖价 = new decimal(-1);
+        }
+    }
+    public class o_Zhang信息 {
+        public int 帐供应商ID;
+        public int 销售帐ID;
+        public int 销售票ID;
+        public o_Zhang信息() {
+        }
+    }
+    public class State_Piao {
+        public int PiaoID;
+        public Enum_State State;
+        public bool is_保存过草稿单;
+        public bool is_审核过单据;
+        /// <summary>
+        /// A new order state starts as unsaved, with both saved-draft and approved flags false.
+        /// </summary>
+        public State_Piao() {
+            State = Enum_State.未保存;
+        }
+    }
+}

@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Parameters;
+
+using DevComponents.DotNetBar;
+using Frame.Class;
+using Frame;
+using Common.Class;
+using Common;
+
+namespace ItemsSetting
+{
+    public partial class Frm_Goods : FrmBaseFrame
+    {
+        public Frm_Goods()
+        {
+            InitializeComponent();
+            this.dgv_Main.ContextMenuStrip = Menu_功能;
+        }
+
+        private void FrmQ_Goods_Load(object sender, EventArgs e)
+        {
+        	// The picture form is owned by this form and is not shown in the taskbar, so it stays
+        	// with this screen.
+        	_FrmD_商品图片 = new Common.FrmD_商品图片();
+        	this.AddOwnedForm(_FrmD_商品图片);
+            _FrmD_商品图片._groupName = this.GetType().FullName;
+            _FrmD_商品图片.ShowInTaskbar = false;
+            Query_商品.Init();
+            if (global_Set.en_版本名称 == en_软件版本.药业) {
+                MenuItem_显示图片.Visible = false;
+            }
+
+        	setControl();
+        	
+        	// Batch barcode generation stays in the context menu only for the 药业 and 通用 editions.
+        	if (global_Set.en_版本名称 != en_软件版本.药业 && global_Set.en_版本名称 != en_软件版本.通用) {
+        		Menu_功能.Items.Remove(批量条码生成ToolStripMenuItem);
+        	}
+        }
+
+        public void setControl()
+        {
+            // Which columns are hidden depends on the database name and on dgvToolButton1.is_保存.
+            if ("CJYYGL" == SQLControl.Db_Name)
+            {
+                //诊疗项目
+                if (dgvToolButton1.is_保存 == false)
+                {
+					this.dgv_Main.Columns[((int)enum_Goods.UnboxQty)].Visible = false;
+                }
+            }
+            else
+            {
+                if (dgvToolButton1.is_保存 == false)
+                {
+                    this.dgv_Main.Columns[((int)enum_Goods.ID)].Visible = false;
+                    this.dgv_Main.Columns[((int)enum_Goods.Scanning)].Visible = false;
+			        this.dgv_Main.Columns[((int)enum_Goods.ID_Supplier)].Visible = false;
+                }
+            }
+        }
+        private void Frm_Goods_Shown(object sender, EventArgs e)
+        {
+            dgv_Main.AutoGenerateColumns = false;
+            GoodsTypeTree.Init();
+            cb_数量显示类型.SelectedIndex = 0;
+            // isloaded is set here, after the category tree and the quantity display type are set
+            // up, and before the first RefreshData.
+            isloaded = true;
+            _enum_特定商品类型 = enum_特定商品.非停用;
+            btn_特定商品.Text = "非停用";
+            RefreshData();
+        }
+        
+        private void GoodsTypeTree_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            RefreshData();
+        }
+
+        private void btn_新增_Click(object sender, System.EventArgs e)
+        {
+            Add(false);
+        }
+
+        private void btn_复制新增_Click(object sender, EventArgs e)
+        {
+            Add(true);
+        }
+        
+        private void Add(bool IsCopyNew)
+        {
+            if (IsCopyNew)
+            {
+                if (dgv_Main.RowCount < 1)
+                    return;
+                if (dgv_Main.CurrentRow == null)
+                    return;
+
+                // Takes the ID from the current row, not the selected rows, so the copy source is
+                // the row with focus; int.Parse throws if the cell is not numeric.
+                string strID = dgv_Main.CurrentRow.Cells[(int)enum_Goods.ID].Value.ToString();
+                _商品ID = int.Parse(strID);
+
+                // The goods record is read again from the database rather than from the grid, so a
+                // row deleted since the last refresh is caught by the null check.
+                Parameters.o_Goods oGoods = (o_Goods)Function_Assembly.sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + _商品ID + "");
+                if (oGoods == null)
+                {
+                    MessageBox.mError("该商品已被删除");
+                    return;
+                }
+                // The copy starts with DosageUnit cleared to 0 while every other field is carried
+                // over from the source record.
+                oGoods.DosageUnit = 0;
+
+                FrmD_InputGoods frmNew = new FrmD_InputGoods();
+                // Opened in add mode with a filled record, the dialog creates a new product
+                // instead of changing the source.
+                frmNew._strOperatorType = enum_Operator_Type.add.ToString();
+
+                frmNew._oGoods = oGoods;
+                frmNew._GoodsTypeName = dgv_Main.CurrentRow.Cells[(int)enum_Goods.GoodsTypeName].Value.ToString();
+                frmNew._GoodsTypeNumber = dgv_Main.CurrentRow.Cells[(int)enum_Goods.GoodsTypeNumber].Value.ToString();
+                if (frmNew.ShowDialog() == DialogResult.Cancel)
+                {
+                    return;
+                }
+            }
+            else
+            {
+                FrmD_InputGoods frmAdd = new FrmD_InputGoods();
+                frmAdd._strOperatorType = enum_Operator_Type.add.ToString();
+                frmAdd._oGoods = null;
+                if (GoodsTypeTree.SelectedNode != null)
+                {
+                    // Only a node below the top level carries an o_GoodsType in its Tag; at the
+                    // top level the category is left empty for the user to choose.
+                    if (GoodsTypeTree.SelectedNode.Level >= 1)
+                    {
+                        frmAdd._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).GoodsTypeNumber;
+                        frmAdd._GoodsTypeName = (string)GoodsTypeTree.SelectedNode.Text;
+                    }
+                }
+
+                if (frmAdd.ShowDialog() == DialogResult.Cancel)
+                {
+                    return;
+                }
+            }
+
+            // The grid is reloaded only when a dialog did not return Cancel.
+            RefreshData();
+
+        }
+
+ 
+
+        private void btn_修改_Click(object sender, EventArgs e)
+        {
+            Modification();
+           
+        }
+        /// <summary>
+        /// 修改方法
+        /// </summary>
+        private void Modification()
+        {
+            if (dgv_Main.RowCount < 1)
+                return;
+            if (dgv_Main.CurrentRow == null)
+                return;
+            string strID = dgv_Main.CurrentRow.Cells[(int)enum_Goods.ID].Value .ToString();
+            _商品ID = int.Parse(strID);
+                Parameters.o_Goods oGoods = (o_Goods)Function_Assembly.sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + _商品ID + "");
+
+                if (oGoods == null)
+                {
+                    MessageBox.mError("该商品已被删除");
+                    return;
+                }
+                FrmD_InputGoods frmMod = new FrmD_InputGoods();
+                frmMod._oGoods = oGoods;
+                frmMod._strOperatorType = enum_Operator_Type.modification.ToString();
+                frmMod._GoodsTypeName = dgv_Main.CurrentRow.Cells[(int)enum_Goods.GoodsTypeName].Value.ToString();
+                frmMod._GoodsTypeNumber = dgv_Main.CurrentRow.Cells[(int)enum_Goods.GoodsTypeNumber].Value.ToString();
+                if (frmMod.ShowDialog() == DialogResult.Cancel)
+                {                    
+                    return;
+                }
+             RefreshData();
+
+        }
+
+        private void btn_删除_Click(object sender, EventArgs e)
+        {
+            string sValue = default(string);
+            Parameters.o_Goods oGoods = default(o_Goods);
+            
+            // Delete works on the first selected row, while edit and copy use the current row.
+            if (dgv_Main.RowCount < 1)
+            {
+                return;
+            }
+            if (dgv_Main.SelectedRows.Count < 1)
+            {
+                return;
+            }
+            string strID = dgv_Main.SelectedRows[0].Cells[(int)enum_Goods.ID].Value.ToString();
+            int goodsID;
+            // A non-numeric ID returns without doing anything, while edit and copy would throw at
+            // this point.
+            if (!int.TryParse(strID, out goodsID))
+            {
+                return;
+            }
+            oGoods = (o_Goods)Function_Assembly.sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + goodsID + "");
+
+            if (oGoods != null)
+            {
+            	//判断该商品是否被调用
+            	
+                string sid = (string)(Function_Assembly.SetThis( "select  top 1  * from sysdefine WITH(NOLOCK) where ParamType in('病症诊从','药案录入名称')  AND ParamCode ='" + (oGoods.GoodsName ?? "").Replace("'", "''") + "' ",""));
+
+                if (sid != "")
+                {
+                    MessageBox.mError("商品:" +oGoods.GoodsName+"  已被调用不能删除！");
+                    return;
+                }
+                sValue = "您要把批次名称为：" + oGoods.GoodsName + "的商品删掉吗？";
+            }
+            else
+            {
+                return;
+            }
+
+            if (MessageBox.Info(sValue, "删除确认", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            // The grid ID string is passed as it stands; any non-empty result is shown as an error
+            // and the grid is not refreshed.
+            string sResult = (string)sql_DeleteOneData(strID);
+            if (sResult != "")
+            {
+                MessageBox.mError(sResult);
+                return;
+            }
+
+            RefreshData();
+        }
+
+    }
+}

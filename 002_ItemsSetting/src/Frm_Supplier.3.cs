@@ -1,0 +1,130 @@
+using System;
+using System.Windows.Forms;
+using Frame;
+using Lib.Common;
+using Parameters;
+
+namespace ItemsSetting
+{
+	// Token: 0x02000008 RID: 8
+	public partial class Frm_Supplier : FrmBaseFrame
+	{
+		// Token: 0x06000030 RID: 48 RVA: 0x00002904 File Offset: 0x00000B04
+		private void btn_表格_Click(object sender, EventArgs e)
+		{
+			this.tabControl1.SelectedTab = this.tabItem_表格;
+			this.btn_图形.Checked = false;
+			// The two view buttons are kept mutually exclusive, and the saved mode follows the
+			// list-view button's state.
+			this.btn_表格.Checked = !this.btn_图形.Checked;
+			this.setListViewAndcount();
+			ConfigHelper.SaveSetting("Config", "Frm_Supplier", "ViewMode", this.btn_图形.Checked ? "图形" : "表格");
+		}
+
+		// Token: 0x06000034 RID: 52 RVA: 0x00002DE0 File Offset: 0x00000FE0
+		private void lstv_供应商_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			this.Modification();
+		}
+
+		// Token: 0x06000051 RID: 81 RVA: 0x000034CC File Offset: 0x000016CC
+		private void btn_导入数据_Click(object sender, EventArgs e)
+		{
+			Frm_LoadExcel_供应商资料 frm_LoadExcel = new Frm_LoadExcel_供应商资料();
+			if (frm_LoadExcel.ShowDialog() == DialogResult.OK)
+			{
+				this.setListViewAndcount();
+			}
+		}
+
+		// Token: 0x06000053 RID: 83 RVA: 0x00003500 File Offset: 0x00001700
+		private void btn_修改期初预付额_Click(object sender, EventArgs e)
+		{
+			Parameters.o_Supplier o_Supplier = null;
+			string a = "";
+			// The name is read from whichever tab is showing: the grid's name column or the list
+			// item's Tag. If neither tab matches, the lookup runs with an empty name.
+			if (this.tabControl1.SelectedTab == this.tabItem_表格)
+			{
+				if (this.dgv_Main.RowCount < 1)
+				{
+					return;
+				}
+				if (this.dgv_Main.SelectedRows.Count < 1)
+				{
+					return;
+				}
+				a = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "名称"].Value.ToString();
+			}
+			if (this.tabControl1.SelectedTab == this.tabItem_图形)
+			{
+				if (this.lstv_供应商.SelectedItems.Count < 1)
+				{
+					return;
+				}
+				a = this.lstv_供应商.SelectedItems[0].Tag.ToString();
+			}
+			o_Supplier = (Parameters.o_Supplier)Parameters.o_Supplier.GetObject(a);
+			if (o_Supplier == null)
+			{
+				Msg.Warning("请先编辑供应商");
+				return;
+			}
+			Frm_InputDialog frm_InputDialog = new Frm_InputDialog();
+			frm_InputDialog.CaptionText = "修改期初预付额";
+			frm_InputDialog.PromptText = "请输入期初预付额：";
+			frm_InputDialog.returnText = o_Supplier.AdvancePaymentAmount.ToString();
+			if (frm_InputDialog.ShowDialog() == DialogResult.Cancel)
+			{
+				return;
+			}
+			string text = frm_InputDialog.returnText;
+			decimal d = default(decimal);
+			try
+			{
+				// Any text decimal.Parse rejects, including empty input, is reported and the edit
+				// stops with nothing changed.
+				d = decimal.Parse(text);
+			}
+			catch
+			{
+				Msg.Warning("数据异常，请重试");
+				return;
+			}
+			// An unchanged amount returns here, so no update is written and no success message is
+			// shown.
+			if (d == o_Supplier.AdvancePaymentAmount)
+			{
+				return;
+			}
+			// The balance moves by the same amount as the opening figure; e.g. opening 500 changed
+			// to 300 gives num 200, so a balance of 150 would drop to -50 and is refused.
+			decimal num = o_Supplier.AdvancePaymentAmount - d;
+			if (o_Supplier.AdvancePaymentBalance - num < 0m)
+			{
+				Msg.Warning("预付余额不足，当前余额为" + o_Supplier.AdvancePaymentBalance.ToString() + "，不能修改。");
+				return;
+			}
+			// Both fields are assigned before Update, and the grid refreshes only when Update
+			// succeeds.
+			o_Supplier.AdvancePaymentAmount = d;
+			o_Supplier.AdvancePaymentBalance = o_Supplier.AdvancePaymentBalance - num;
+			if (o_Supplier.Update("期初预付额"))
+			{
+				this.setListViewAndcount();
+				Msg.Warning("修改成功");
+				return;
+			}
+			Msg.Warning("修改失败");
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,156 @@
+using Common;
+using Frame;
+using Parameters;
+using System;
+using System.Windows.Forms;
+
+using DevComponents.DotNetBar;
+
+namespace ItemsSetting
+{
+    public partial class Frm_提成设置 : FrmBaseFrame
+    {
+
+        private void btn_保存业务员提成_Click(object sender, EventArgs e)
+        {
+            string sb = "";
+            o_Employee emp;
+
+            if (this.dgv_业务员.SelectedRows.Count < 1)
+                return;
+
+            foreach (DataGridViewRow dr in dgv_业务员.SelectedRows)
+            {
+                emp = null;
+
+                // Rows whose 选择 cell reads "False" are skipped, even when they are selected in the
+                // grid.
+                if (dr.Cells["选择"].Value.ToString() == "False") continue;
+
+                emp = DbHelper.GetEmployee(dr.Cells["Employee_GId"].Value.ToString());
+
+                if (emp != null)
+                {
+                    emp.Employee_Commission_Proportion = Convert.ToDecimal(dr.Cells["Employee_Commission_Proportion"].Value);
+
+                    if (!emp.Update("Employee_Commission_Proportion"))
+                        sb = string.Concat(sb, "保存失败：", dr.Cells["纳入姓名"].Value.ToString(), "\n");
+                }
+                else
+                    sb = string.Concat(sb, dr.Cells["纳入姓名"].Value.ToString(), "\n");
+
+                // The check is cleared after every attempt, whether it saved or failed, so a
+                // second click does not retry a row unless it is ticked again.
+                dr.Cells["选择"].Value = "False";
+            }
+
+            // The failure list is shown only while bl_修改业务员提成 is set. Otherwise just "保存完成"
+            // appears and any failures go unreported.
+            if (bl_修改业务员提成)
+            {
+                if (sb != "")
+                    MessageBox.Show(sb);
+                else
+                    MessageBoxEx.Show("保存成功");
+            }
+            else
+                MessageBoxEx.Show("保存完成");
+
+            // The flag is reset after every save.
+            bl_修改业务员提成 = false;
+
+        }
+
+        private void setDgv_是否允许排序(bool is_允许排列用户录入值)
+        {
+            if (is_允许排列用户录入值)
+            {
+                dgv_Main.Columns["百分批提成"].SortMode = DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["提成"].SortMode = DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["IMEI"].SortMode = DataGridViewColumnSortMode.Automatic;
+            }
+            else
+            {
+                dgv_Main.Columns["百分批提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["IMEI"].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+
+
+
+        private void btn_批量设置提成_Click(object sender, EventArgs e)
+        {
+            FrmD_批量设置单品提成 frm = null;
+
+
+
+            decimal? dec_提成 = null;
+            decimal? dec_百分批提成 = null;
+
+            if (!is选择记录())
+            {
+                MessageBox.Show("请选择需要批量设置单品提成的记录");
+                return;
+            }
+            frm = new FrmD_批量设置单品提成();
+
+            if (frm.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+
+            dec_提成 = frm.dec_单品提成;
+
+            dec_百分批提成 = frm.dec_百分批提成;
+
+            foreach (DataGridViewRow dr in dgv_Main.SelectedRows)
+            {
+                // Rows with a null or empty 排序号 are skipped. This is the same filter is选择记录
+                // applies, so the dialog opens only when some row will change.
+                if (dr.Cells["排序号"].Value == null) continue;
+
+                if (dr.Cells["排序号"].Value.ToString() == string.Empty) continue;
+
+                // A null value leaves that column unchanged. Each value is applied independently.
+                if (dec_百分批提成 != null)
+                {
+
+                    dr.Cells["百分批提成"].Value = dec_百分批提成;
+                }
+                if (dec_提成 != null)
+                {
+
+                    dr.Cells["提成"].Value = dec_提成;
+                }
+
+
+
+
+            }
+        }
+        private bool is选择记录()
+        {
+            foreach (DataGridViewRow dr in dgv_Main.SelectedRows)
+            {
+                if (dr.Cells["排序号"].Value == null) continue;
+
+                if (dr.Cells["排序号"].Value.ToString() == string.Empty) continue;
+
+                return true;
+            }
+            return false;
+        }
+
+
+
+
+
+
+
+
+
+
+
+    }
+}

@@ -1,0 +1,216 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Parameters;
+using Frame;
+
+namespace Query
+{
+    public partial class FrmQ_调库查询 : Frame.FrmBaseFrame
+    {
+        public FrmQ_调库查询()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmQ_调库查询_Load(object sender, EventArgs e)
+        {
+            this.dgv_票.AutoGenerateColumns = false;
+            this.dgv_明细.AutoGenerateColumns = false;
+            this.dgv_全部明细.AutoGenerateColumns = false;
+
+            _IsHave_进价利润查看权 = global_Set.HaveCommandRight(global_Set.UserID, FrameRes.Pri_查看进价利润ID);
+
+            this.cb_票状态.SelectedIndex = 0;
+            this.cb_票状态_调库明细.SelectedIndex = 0;
+
+            if (global_Set.isAccessDatabase)
+            {
+                this.lb_票状态.Visible = false;
+                this.cb_票状态.Visible = false;
+                this.lb_票状态_调库明细.Visible = false;
+                this.cb_票状态_调库明细.Visible = false;
+            }
+
+            dtp_日期_调库单.Control1.Value = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01 23:59:59");
+            dtp_日期_调库单.Control2.Value = DateTime.Now;
+            this.dtp_日期_调库明细.Control1.Value = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01 23:59:59");
+            this.dtp_日期_调库明细.Control2.Value = DateTime.Now;
+
+            this.RefreshData_Piao();
+            this.RefreshData_AllMingXi();
+            this.Query_调库单.FillControls_Auto();
+            this.Query_调库明细.FillControls_Auto();
+        }
+
+        /// <summary>
+        /// 得到调库单的需要查询的条件字符串
+        /// </summary>
+        /// <returns></returns>
+        private string getPiaoCond()
+        {
+            string strCond = "";
+            string[] strList = new string[]
+                {
+                    " AND t.入库日期>='",
+                    this.dtp_日期_调库单.Control1.Value.ToString("yyyy-MM"),
+                    "' AND t.入库日期<='",
+                    this.dtp_日期_调库单.Control2.Value.ToString("yyyy-MM"),
+                    "'"
+                };
+            strCond = string.Concat(strList);
+
+            if (this.chk_从仓库.Checked && this.cb_从仓库.Text.Trim() != "")
+            {
+                strCond = string.Concat(new object[]
+					{
+						strCond,
+						" AND t.CangKuID IN ( ",
+						this.cb_从仓库.SelectedItems[0].ToString(),
+						" )"
+					});
+            }
+            if (this.chk_到仓库.Checked && this.cb_到仓库.Text.Trim() != "")
+            {
+                strCond = string.Concat(new object[]
+					{
+						strCond,
+						" AND t.ToCangKuID IN ( ",
+						this.cb_到仓库.SelectedItems[0].ToString(),
+						" )"
+					});
+            }
+
+            strCond = strCond + this.Query_调库单.GetControlsCondition();
+            return strCond;
+        }
+
+        /// <summary>
+        /// 刷新调库单数据
+        /// </summary>
+        private void RefreshData_Piao()
+        {
+            Parameters.db_Piao_To db = new Parameters.db_Piao_To();
+            System.Data.DataSet ds = db.Get_List_To(this.getPiaoCond());
+
+            if (ds == null)
+            {
+                this.dgv_票.DataSource = null;
+                this.dgv_明细.DataSource = null;
+                this.txt_票合计.Text = "";
+            }
+            else
+            {
+                this.dgv_票.DataSource = ds.Tables[0];
+                this.txt_票合计.Text = "数量:" + this.dgv_票.Rows.Count.ToString()
+                    + "    金额：" + global_Set.GetGridSumOfCurrencyValue(this.dgv_票, "金额", "").ToString();
+            }
+            this.dgvToolButton_调库单.ItemText = txt_票合计.Text;
+        }
+
+        /// <summary>
+        /// 刷新调库单的某调库单的调库明细数据
+        /// </summary>
+        private void RefreshData_MingXi()
+        {
+            if (this.dgv_票.CurrentRow == null)
+            {
+                this.dgv_明细.DataSource = null;
+                return;
+            }
+            db_Soldalix_To db = new db_Soldalix_To();
+            System.Data.DataSet ds = db.Get_ListBy_Soldalix(((System.Data.DataRowView)this.dgv_票.CurrentRow.DataBoundItem).Row["Soldalix"].ToString());
+            if (ds == null)
+            {
+                this.dgv_明细.DataSource = null;
+                return;
+            }
+            this.dgv_明细.DataSource = ds.Tables[0];
+        }
+
+        /// <summary>
+        /// 得到显示调库明细数据的条件字符串
+        /// </summary>
+        /// <returns></returns>
+        private string getMingXiCond()
+        {
+            string strCond = "";
+            string[] strList = new string[]
+                {
+                    " AND t.入库日期>='",
+                    this.dtp_日期_调库明细.Control1.Value.ToString("yyyy-MM"),
+                    "' AND t.入库日期<='",
+                    this.dtp_日期_调库明细.Control2.Value.ToString("yyyy-MM"),
+                    "'"
+                };
+            strCond = string.Concat(strList);
+
+            if (this.chk_从仓库_调库明细.Checked && this.cb_从仓库_调库明细.Text.Trim() != "")
+            {
+                strCond = string.Concat(new object[]
+					{
+						strCond,
+						" AND t.CangKuID IN ( ",
+						this.cb_从仓库_调库明细.SelectedItems[0].ToString(),
+						" )"
+					});
+            }
+            if (this.chk_到仓库_调库明细.Checked && this.cb_到仓库_调库明细.Text.Trim() != "")
+            {
+                strCond = string.Concat(new object[]
+					{
+						strCond,
+						" AND t.ToCangKuID IN ( ",
+						this.cb_到仓库_调库明细.SelectedItems[0].ToString(),
+						" )"
+					});
+            }
+            if (this.txt_拼音码_明细.Text.Trim() != "")
+            {
+                strCond = string.Concat(new string[]
+					{
+						strCond,
+						" AND t.货品拼音码 LIKE '",
+						this.txt_拼音码_明细.Text.Trim().Replace("'", "''"),
+						"%'"
+					});
+            }
+
+            strCond = strCond + this.Query_调库明细.GetControlsCondition();
+            return strCond;
+        }
+
+        /// <summary>
+        /// 刷新调库单的调库明细数据
+        /// </summary>
+        private void RefreshData_AllMingXi()
+        {
+            db_Piao_To db = new Parameters.db_Piao_To();
+            System.Data.DataSet ds = db.GetSumms_MingXi_To(this.getMingXiCond());
+            if (ds == null)
+            {
+                dgv_全部明细.DataSource = null;
+                this.txt_明细合计.Text = "";
+            }
+            else
+            {
+                this.dgv_全部明细.DataSource = ds.Tables[0];
+                this.txt_明细合计.Text = new StringBuilder()
+                    .Append(" 合计 数量: ")
+                    .Append(dgv_全部明细.Rows.Count)
+                    .Append(" 批发金额: ")
+                    .Append(global_Set.GetGridSumOfCurrencyValue(this.dgv_全部明细, "批发金额", "").ToString("F2"))
+                    .Append(" ")
+                    .ToString();
+                if (HasRight(FrameRes.Pri_查看进价利润ID))
+                {
+                    this.txt_明细合计.Text = this.txt_明细合计.Text
+                        + "    调库金额：" + global_Set.GetGridSumOfCurrencyValue(this.dgv_全部明细, "调库金额", "").ToString("0.00");
+                }
+            }
+            this.dgvToolButton_调库明细.ItemText = txt_明细合计.Text;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using RuntimeSupport;
+
+namespace RuntimeSupport
+{
+	internal partial class StartupHook
+	{
+		private static bool initialized;
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void Initialize()
+		{
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public StartupHook()
+		{
+			// Every instance is handed to Attach as soon as it is constructed; this type holds no
+			// per-instance state of its own.
+			StartupHook.Attach(this);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static StartupHook()
+		{
+		}
+	}
+}

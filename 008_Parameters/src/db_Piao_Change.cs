@@ -1,0 +1,360 @@
+using System;
+using System.Data;
+using System.Web;
+using Frame;
+using Frame.Database;
+using System.Drawing.Printing;
+
+namespace Parameters
+{
+public class db_Piao_Change:base_db
+{
+    #region [基本]
+
+    #region“构造函数”
+    public db_Piao_Change()
+        : base()
+    {
+    }
+    #endregion
+
+    #endregion
+
+    #region  [插入]
+
+    #region“插入信息”
+    /// <summary>
+    ///插入记录
+    /// </summary>
+    /// <param name="obj1"></param>
+    /// <returns></returns>
+    public bool Insert(o_Piao_Change obj1)
+    {
+        SqlBuilder sql = new SqlBuilder();
+        sql.SetTableName("[dbo].[Piao_Change]");
+
+
+        sql.AddField("[商品ID]", obj1.商品ID);
+        sql.AddField("[仓库ID]", obj1.仓库ID);
+        sql.AddField("[拆分或合并]", obj1.拆分或合并);
+        sql.AddField("[日期]", obj1.日期);
+        sql.AddField("[时间]", obj1.时间);
+        sql.AddField("[票号]", obj1.票号);
+
+        sql.AddField("[操作员]", obj1.操作员);
+        sql.AddField("[经办人]", obj1.经办人);
+        sql.AddField("[数量]", obj1.数量);
+        sql.AddField("[单价]", obj1.单价);
+        sql.AddField("[金额]", obj1.金额);
+        sql.AddField("[批号]", obj1.批号);
+
+        sql.AddField("[备注]", obj1.备注);
+        sql.AddField("[票供应商ID]", obj1.票供应商ID);
+
+
+
+        String strSql = sql.GetSql_Insert();
+        return dbFunction.ExecuteSQL(strSql);
+    }
+
+
+    #endregion
+
+    #region“插入信息”
+    /// <summary>
+    ///插入记录
+    /// </summary>
+    /// <param name="obj1"></param>
+    /// <param name="autoID"></param>
+    /// <returns></returns>
+    public bool Insert(o_Piao_Change obj1, ref int autoID)
+    {
+        SqlBuilder sql = new SqlBuilder();
+        sql.SetTableName("[dbo].[Piao_Change]");
+
+
+        sql.AddField("[商品ID]", obj1.商品ID);
+        sql.AddField("[仓库ID]", obj1.仓库ID);
+        sql.AddField("[拆分或合并]", obj1.拆分或合并);
+        sql.AddField("[日期]", obj1.日期);
+        sql.AddField("[时间]", obj1.时间);
+        sql.AddField("[票号]", obj1.票号);
+
+        sql.AddField("[操作员]", obj1.操作员);
+        sql.AddField("[经办人]", obj1.经办人);
+        sql.AddField("[数量]", obj1.数量);
+        sql.AddField("[单价]", obj1.单价);
+        sql.AddField("[金额]", obj1.金额);
+        sql.AddField("[批号]", obj1.批号);
+
+        sql.AddField("[备注]", obj1.备注);
+        sql.AddField("[票供应商ID]", obj1.票供应商ID);
+
+
+
+        String strSql = sql.GetSql_Insert();
+        return dbFunction.ExecuteSQL(strSql, ref autoID);
+    }
+
+    #endregion
+
+    #endregion
+
+    #region  [修改]
+
+    #region“更新信息”
+    /// <summary>
+    /// 更新记录
+    /// </summary>
+    /// <param name="obj1"></param>
+    /// <returns></returns>
+    public bool Update(o_Piao_Change obj1)
+    {
+        SqlBuilder sql = new SqlBuilder();
+        sql.SetTableName("[dbo].[Piao_Change]");
+
+        sql.AddField("[商品ID]", obj1.商品ID);
+        sql.AddField("[仓库ID]", obj1.仓库ID);
+        sql.AddField("[拆分或合并]", obj1.拆分或合并);
+        sql.AddField("[日期]", obj1.日期);
+        sql.AddField("[时间]", obj1.时间);
+        sql.AddField("[票号]", obj1.票号);
+
+        sql.AddField("[操作员]", obj1.操作员);
+        sql.AddField("[经办人]", obj1.经办人);
+        sql.AddField("[数量]", obj1.数量);
+        sql.AddField("[单价]", obj1.单价);
+        sql.AddField("[金额]", obj1.金额);
+        sql.AddField("[批号]", obj1.批号);
+
+        sql.AddField("[备注]", obj1.备注);
+        sql.AddField("[票供应商ID]", obj1.票供应商ID);
+
+        sql.SetUpdateWhere("[转换票ID]", obj1.转换票ID);
+
+        String strSql = sql.GetSql_Update();
+        return dbFunction.ExecuteSQL(strSql);
+    }
+    /// <summary>
+    /// 更新记录
+    /// </summary>
+    /// <param name="obj1"></param>
+    /// <param name="fieldList"></param>
+    /// <returns></returns>
+    public bool Update(o_Piao_Change obj1, string fieldList)
+    {
+        SqlBuilder sql = new SqlBuilder();
+        sql.SetTableName("[dbo].[Piao_Change]");
+        string[] fields = fieldList.Split(',');
+        for (int i = 0; i < fields.Length; i++)
+        {
+            if (!sql.AddField(fields[i].Trim(), CommonX.ReturnPropertyResult(obj1, fields[i].Trim())))
+                return false;
+        }
+
+        sql.SetUpdateWhere("[转换票ID]", obj1.转换票ID);
+
+        String strSql = sql.GetSql_Update();
+        return dbFunction.ExecuteSQL(strSql);
+    }
+
+    #endregion
+
+    #endregion
+
+    #region  Select
+
+    #region“按主键转换票ID删除信息”
+    public bool Delete(String str_转换票ID)
+    {
+        String strSql = "";
+        if (true)
+        {
+            strSql = "delete from [dbo].[Piao_Change]";
+        }
+
+
+        int int_转换票ID;
+        int.TryParse(str_转换票ID, out int_转换票ID);
+        strSql += " where [转换票ID] = " + int_转换票ID + "";
+
+
+        return dbFunction.ExecuteSQL(strSql);
+    }
+    #endregion
+
+
+    #region“查询全部记录”
+    /// <summary>
+    /// 查询全部记录
+    /// </summary>
+    /// <returns></returns>
+    public DataSet SelectAll()
+    {
+        String strSql = "";
+        if (true)
+            strSql = "select * from [dbo].[Piao_Change] ";
+
+
+        return dbFunction.GetDataSet(strSql);
+    }
+
+    #endregion
+
+    #region“按主键转换票ID查询信息”
+    public DataSet SelectByID(String str_转换票ID)
+    {
+        String strSql = "select * from [dbo].[Piao_Change]";
+        int int_转换票ID;
+        int.TryParse(str_转换票ID, out int_转换票ID);
+        strSql += " where [转换票ID] = " + int_转换票ID + "";
+
+        return dbFunction.GetDataSet(strSql);
+    }
+    #endregion
+
+    #region“按照一定条件查询信息”
+
+    public DataSet SelectByCond(String cond)
+    {
+        String strSql = "select * from [dbo].[Piao_Change] where " + cond;
+
+
+        return dbFunction.GetDataSet(strSql);
+    }
+    #endregion
+    #endregion
+
+	#region [自编]
+
+    #region 查询拆分单信息
+    /// <summary>
+    /// 根据条件查询拆分单信息
+    /// </summary>
+    /// <param name="cond"></param>
+    /// <returns></returns>
+    public DataSet SelectPiao_ChaiFenByCond(string cond)
+    {
+        string strSql = ts_1.ts(5) + cond;
+        return dbFunction.GetDataSet(strSql);
+    }
+    #endregion
+
+    #region 查询合并单信息
+    /// <summary>
+    /// 根据条件查询合并单信息
+    /// </summary>
+    /// <param name="cond"></param>
+    /// <returns></returns>
+    public DataSet SelectPiao_HeBingByCond(string cond)
+    {
+        string strSql = ts_1.ts(6) + cond;
+        return dbFunction.GetDataSet(strSql);
+    }
+    #endregion
+
+    #region 查询拆分单票信息
+    /// <summary>
+    /// 查询拆分单票信息
+    /// </summary>
+    /// <returns></returns>
+    public DataSet SelectPiao_票信息(string cond, string top)
+    {
+        string strSql = "";
+        strSql = ts_1.ts(37);
+        strSql = strSql.Replace(ts_1.ts(4), top);
+        strSql = strSql.Replace(ts_1.ts(8), cond);
+
+        return dbFunction.GetDataSet(strSql);
+    }
+    #endregion
+
+    #region 查询拆分转换记录
+    /// <summary>
+    /// 查询拆分转换记录
+    /// </summary>
+    /// <returns></returns>
+    public DataSet SelectSoldalix_明细信息(string cond, string top)
+    {
+        string strSql = "";
+        strSql = ts_1.ts(70);
+        strSql = strSql.Replace(ts_1.ts(4), top);
+        strSql = strSql.Replace(ts_1.ts(8), cond);
+        return dbFunction.GetDataSet(strSql);
+    }
+    #endregion
+
+    #region 加工明细查询
+    public DataSet SelectPiaoSoldalix_加工明细查询(string cond)
+    {
+        string strSql = ts_1.ts(71);
+
+        strSql = strSql.Replace(ts_1.ts(8), cond);
+        return dbFunction.GetDataSet(strSql);
+    }
+    #endregion
+
+    #region 流通报表-按商品、批号、仓库ID查询出入数量等信息 <><><> OK
+    /// <summary>
+    /// 流通报表
+    /// 按商品、批号、仓库ID查询出入数量等信息
+    /// </summary>
+    /// <param name="ID_商品"></param>
+    /// <param name="str_批号"></param>
+    /// <param name="仓库ID"></param>
+    /// <returns></returns>
+    public DataSet Select_单品流通报表(int ID_商品, string str_批号, int 仓库ID)
+    {
+        string str_sql = "";
+
+        str_sql = ts_1.ts(72);
+
+        if (仓库ID != 0)
+        {
+            string str_TEMP = ts_1.ts(14) + ID_商品.ToString();
+            str_sql = str_sql.Replace(ts_1.ts(9), str_TEMP + ts_1.ts(15) + 仓库ID.ToString());
+            str_sql = str_sql.Replace(ts_1.ts(11), str_TEMP + ts_1.ts(16) + 仓库ID.ToString());
+            str_sql = str_sql.Replace(ts_1.ts(8), ts_1.ts(18) + 仓库ID.ToString());
+        }
+        else
+        {
+            str_sql = str_sql.Replace(ts_1.ts(9), ts_1.ts(10));
+            str_sql = str_sql.Replace(ts_1.ts(11), ts_1.ts(10));
+            str_sql = str_sql.Replace(ts_1.ts(8), ts_1.ts(13));
+        }
+
+        str_sql = str_sql.Replace(ts_1.ts(19), ts_1.ts(20) + ID_商品.ToString());
+        str_sql = str_sql.Replace(ts_1.ts(21), ts_1.ts(22) + ID_商品.ToString());
+        str_sql = str_sql.Replace(ts_1.ts(23), ts_1.ts(24) + ID_商品.ToString());
+
+        if (str_批号 != "")
+        {
+            string str_批号值 = str_批号 == null ? null : str_批号.Replace("'", "''");
+            str_sql = str_sql.Replace(ts_1.ts(25), ts_1.ts(26) + str_批号值 + ts_1.ts(27));
+            str_sql = str_sql.Replace(ts_1.ts(28), ts_1.ts(29) + str_批号值 + ts_1.ts(27));
+            str_sql = str_sql.Replace(ts_1.ts(30), ts_1.ts(31) + str_批号值 + ts_1.ts(27));
+        }
+        else
+        {
+            str_sql = str_sql.Replace(ts_1.ts(25), ts_1.ts(32));
+            str_sql = str_sql.Replace(ts_1.ts(28), ts_1.ts(32));
+            str_sql = str_sql.Replace(ts_1.ts(30), ts_1.ts(32));
+        }
+
+
+       return dbFunction.GetDataSet(str_sql); 
+     
+    }
+    #endregion
+
+    #region  查询空票 <><><> OK
+    public int Select_空票()
+    {
+        string strSql = ts_1.ts(17);
+        return dbFunction.GetIntValue(strSql);
+    }
+    #endregion
+
+	#endregion
+}
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Data;
+
+namespace Frame
+{
+    public partial class global_Set
+    {
+        /// <summary>
+        /// 加载所有参数
+        /// </summary>
+        /// <returns></returns>
+        public static bool LoadAll_ServerSetting()
+        {
+            DataTable dt = null;
+            DateTime now;
+
+            dt = t_Set_ServerSetting.GetAll();
+            // A null table means nothing could be read, so every static setting keeps its previous
+            // value and the caller gets false.
+            if (dt == null) return false;
+            // Prepare runs before any GetValue call on this table, and LoadAll_PayMent repeats it
+            // for the same reason.
+            t_Set_ServerSetting.Prepare(dt);
+
+            string sectionA = StringTable.Get(2362);
+            string sectionB = StringTable.Get(2386);
+            string sectionMain = StringTable.Get(2458);
+            string sectionC = StringTable.Get(2942);
+            string sectionD = StringTable.Get(3096);
+
+            t_Set_ServerSetting.s_文本参数1 = t_Set_ServerSetting.GetValue(sectionA, StringTable.Get(2374), "", dt);
+            // Numeric settings come back as decimal and are narrowed with Convert.ToInt32, which
+            // rounds half to even, so a stored 10.5 becomes 10 and 11.5 becomes 12. A value
+            // outside the Int32 range throws.
+            t_Set_ServerSetting.s_数值参数1 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2398), 10m, dt));
+            t_Set_ServerSetting.s_数值参数2 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2410), 10m, dt));
+            t_Set_ServerSetting.s_数值参数3 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2422), 0m, dt));
+            t_Set_ServerSetting.s_数值参数4 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2488), 0m, dt));
+            // Switches count as on only when the value equals exactly 1, so any other number, such
+            // as 2, reads as off.
+            t_Set_ServerSetting.s_开关参数1 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2506), 0m, dt)) == 1;
+            t_Set_ServerSetting.s_文本参数2 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2536), StringTable.Get(3450), dt);
+            t_Set_ServerSetting.s_开关参数2 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2554), 1m, dt) == 1m;
+            t_Set_ServerSetting.s_开关参数3 = t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2438), 1m, dt) == 1m;
+            t_Set_ServerSetting.s_开关参数4 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2470), 0m, dt) == 1m;
+            t_Set_ServerSetting.s_开关参数5 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2580), 1m, dt) == 1m;
+            t_Set_ServerSetting.s_开关参数6 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2598), 0m, dt) == 1m;
+            t_Set_ServerSetting.s_文本参数3 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2618), "", dt);
+            t_Set_ServerSetting.s_文本参数4 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2722), StringTable.Get(3456), dt);
+            t_Set_ServerSetting.s_数值参数5 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2632), 30m, dt));
+            t_Set_ServerSetting.s_数值参数6 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2652), 30m, dt));
+            t_Set_ServerSetting.s_开关参数7 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2670), 0m, dt)) == 1;
+            t_Set_ServerSetting.s_开关参数8 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2692), 0m, dt)) == 1;
+            t_Set_ServerSetting.s_开关参数9 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2734), 0m, dt)) == 1;
+            t_Set_ServerSetting.s_文本参数5 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2750), StringTable.Get(3484), dt);
+            t_Set_ServerSetting.s_文本参数6 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2762), StringTable.Get(3496), dt);
+            // The default is the enum member's name as text, so the stored value is compared as a
+            // string, and 移动加权平均法 applies whenever the row is missing.
+            t_Set_ServerSetting.s_成本核算方式 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2774), Type_成本核算.移动加权平均法.ToString(), dt);
+            t_Set_ServerSetting.s_开关参数10 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2786), 0m, dt)) == 1;
+            t_Set_ServerSetting.s_开关参数11 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2804), 1m, dt)) == 1;
+            t_Set_ServerSetting.s_文本参数7 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2826), StringTable.Get(3514), dt);
+            t_Set_ServerSetting.s_文本参数8 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2842), "", dt);
+            t_Set_ServerSetting.s_文本参数9 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2858), "", dt);
+            // This default comes from GetDefaultText, which is evaluated on every load even when a
+            // stored value exists.
+            t_Set_ServerSetting.s_文本参数10 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2876), t_Set_ServerSetting.GetDefaultText(), dt);
+            t_Set_ServerSetting.s_开关参数12 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2896), 0m, dt)) == 1;
+            t_Set_ServerSetting.s_开关参数13 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3026), 1m, dt)) == 1;
+            t_Set_ServerSetting.s_开关参数14 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3008), 1m, dt)) == 1;
+            t_Set_ServerSetting.s_开关参数15 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2920), 0m, dt)) == 1;
+            t_Set_ServerSetting.s_文本参数11 = t_Set_ServerSetting.GetValue(sectionC, StringTable.Get(2954), StringTable.Get(3532), dt);
+            t_Set_ServerSetting.s_文本参数12 = t_Set_ServerSetting.GetValue(sectionC, StringTable.Get(2970), StringTable.Get(3538), dt);
+            t_Set_ServerSetting.s_数值参数7 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2986), 30m, dt));
+            t_Set_ServerSetting.s_文本参数13 = t_Set_ServerSetting.GetValue(sectionD, StringTable.Get(3110), StringTable.Get(3550), dt);
+
+            // The online shop switch is kept in a global_Set field, while the other settings are
+            // stored on t_Set_ServerSetting.
+            is_启用网店功能 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3052), 0m, dt) == 1m;
+
+            // The stored value is parsed with Convert.ToDateTime, so a value it cannot read throws
+            // here and aborts the rest of the load, including the payment settings. The default is
+            // the current time formatted with the pattern from StringTable entry 148, so a missing
+            // row falls back to now.
+            now = Convert.ToDateTime(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3074), DateTime.Now.ToString(StringTable.Get(148)), dt));
+            // A parsed date whose formatted form equals StringTable entry 3598 is treated as
+            // unusable and replaced by the current time, so dt_最后抓包时间 always holds a real moment
+            // after this step.
+            if (now.ToString(StringTable.Get(3574)) == StringTable.Get(3598))
+            {
+                now = DateTime.Now;
+            }
+            dt_最后抓包时间 = now;
+
+            t_Set_ServerSetting.s_文本参数14 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3124), "", dt);
+            t_Set_ServerSetting.s_文本参数15 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3136), "", dt);
+
+            // The already fetched and prepared table is passed on, so the payment section reads
+            // the same snapshot and the settings table is not queried a second time. A payment
+            // load failure makes the whole settings load report failure, even though every field
+            // above has already been assigned.
+            if (global_Set.LoadAll_PayMent(dt) == false) return false;
+
+            return true;
+        }
+
+        /// <summary>
+        /// 加载支付信息
+        /// </summary>
+        /// <param name="dt"></param>
+        public static bool LoadAll_PayMent(DataTable dt = null)
+        {
+            if (dt == null)
+            {
+                dt = t_Set_ServerSetting.GetAll();
+            }
+
+            if (dt == null)
+            {
+                return false;
+            }
+
+            t_Set_ServerSetting.Prepare(dt);
+
+            string section = StringTable.Get(3152);
+
+            // Every text field in the payment section defaults to an empty string, and both
+            // switches default to off when their rows are missing.
+            payment.文本参数1 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3164), "", dt);
+            payment.文本参数2 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3192), "", dt);
+            payment.文本参数3 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3216), "", dt);
+            payment.开关参数1 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3238), 0m, dt) == 1m;
+            payment.文本参数4 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3264), "", dt);
+            payment.文本参数5 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3288), "", dt);
+            payment.文本参数6 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3310), "", dt);
+            payment.文本参数7 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3334), "", dt);
+            payment.文本参数8 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3360), "", dt);
+            payment.文本参数9 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3382), "", dt);
+            payment.开关参数2 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3406), 0m, dt) == 1m;
+            payment.文本参数10 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3428), "", dt);
+
+            return true;
+        }
+    }
+}
