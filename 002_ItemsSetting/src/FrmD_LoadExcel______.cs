@@ -23,8 +23,8 @@ namespace ItemsSetting
             if (o != null)
             {
                 this.list_字段列表.DataSource = o.objs;
-                this.list_字段列表.DisplayMember = "商品名称";
-                this.list_字段列表.ValueMember = "键";
+                this.list_字段列表.DisplayMember = "DisplayMember";
+                this.list_字段列表.ValueMember = "SelectedValue";
                 this.list_字段列表.SelectedIndex = 0;
             }
             // These indexes assume the enum list has at least eight entries, and they run even

@@ -7,7 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using System.Data.SqlClient;
-using DevComponents.DotNetBar.Layout;
 
 namespace ItemsSetting
 {

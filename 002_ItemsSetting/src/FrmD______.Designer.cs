@@ -93,7 +93,7 @@ namespace ItemsSetting
             this.txt_姓名.Border.Class = "TextBoxBorder";
             this.txt_姓名.DecimalPlaces = 0;
             this.txt_姓名.FocusHighlightEnabled = true;
-            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_姓名.Location = new System.Drawing.Point(61, 18);
             this.txt_姓名.MaxLength = 40;
             this.txt_姓名.Name = "txt_姓名";
@@ -127,7 +127,7 @@ namespace ItemsSetting
             this.txt_手机号.Border.Class = "TextBoxBorder";
             this.txt_手机号.DecimalPlaces = 0;
             this.txt_手机号.FocusHighlightEnabled = true;
-            this.txt_手机号.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_手机号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_手机号.Location = new System.Drawing.Point(61, 44);
             this.txt_手机号.MaxLength = 50;
             this.txt_手机号.Name = "txt_手机号";

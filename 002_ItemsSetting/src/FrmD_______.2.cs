@@ -155,7 +155,7 @@ namespace ItemsSetting
 			this.cb_选择价格.allowDown = true;
 			this.cb_选择价格.allowEnter = true;
 			this.cb_选择价格.allowUp = true;
-			this.cb_选择价格.ContentType = Common.EnumContentType.Nothing;
+			this.cb_选择价格.ContentType = Common.EnumContentType.none;
 			this.cb_选择价格.DisplayMember = "Text";
 			this.cb_选择价格.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			this.cb_选择价格.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -178,19 +178,19 @@ namespace ItemsSetting
 			// 
 			// cbi_售价
 			// 
-			this.cbi_售价.Text = "商品售价";
+			this.cbi_售价.Text = "售价";
 			// 
 			// cbi_参考售价1
 			// 
-			this.cbi_参考售价1.Text = "商品参考售价1";
+			this.cbi_参考售价1.Text = "参考售价1";
 			// 
 			// cbi_参考售价2
 			// 
-			this.cbi_参考售价2.Text = "商品参考售价2";
+			this.cbi_参考售价2.Text = "参考售价2";
 			// 
 			// cbi_参考售价3
 			// 
-			this.cbi_参考售价3.Text = "商品参考售价3";
+			this.cbi_参考售价3.Text = "参考售价3";
 			// 
 			// cbi_商品特价
 			// 
@@ -198,11 +198,11 @@ namespace ItemsSetting
 			// 
 			// cbi_最低限价
 			// 
-			this.cbi_最低限价.Text = "商品最低限价";
+			this.cbi_最低限价.Text = "最低限价";
 			// 
 			// cbi_普通限价
 			// 
-			this.cbi_普通限价.Text = "商品普通限价";
+			this.cbi_普通限价.Text = "普通限价";
 			// 
 			// txt_浮动比例
 			// 
@@ -214,8 +214,8 @@ namespace ItemsSetting
 			this.txt_浮动比例.DecimalPlaces = 2;
 			this.txt_浮动比例.FocusHighlightEnabled = true;
 			this.txt_浮动比例.ImeMode = System.Windows.Forms.ImeMode.Disable;
-			this.txt_浮动比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.只允许数字和负号;
-			this.txt_浮动比例.InputType = Frame.TextNumBox.enumInputType.百分比;
+			this.txt_浮动比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+			this.txt_浮动比例.InputType = Frame.TextNumBox.enumInputType.小数;
 			this.txt_浮动比例.Location = new System.Drawing.Point(267, 9);
 			this.txt_浮动比例.MaxLength = 6;
 			this.txt_浮动比例.Name = "txt_浮动比例";

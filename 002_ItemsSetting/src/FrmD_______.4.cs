@@ -14,7 +14,6 @@ namespace ItemsSetting
         public FrmD_批量设置折扣()
         {
             InitializeComponent();
-            cls_Logic._Logic.setComBox_BorderRedColor(this);
         }
 
         private void FrmD_批量设置价格_Load(object sender, EventArgs e)

@@ -88,8 +88,8 @@ namespace ItemsSetting
             this.txt_文件名.Border.Class = "TextBoxBorder";
             this.txt_文件名.DecimalPlaces = 0;
             this.txt_文件名.FocusHighlightEnabled = true;
-            this.txt_文件名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.固定电话_小键盘_enter_0123456789_横杆;
-            this.txt_文件名.InputType = Frame.TextNumBox.enumInputType.数字;
+            this.txt_文件名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_文件名.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_文件名.Location = new System.Drawing.Point(40, 196);
             this.txt_文件名.MaxLength = 40;
             this.txt_文件名.Name = "txt_文件名";

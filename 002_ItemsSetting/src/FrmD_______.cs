@@ -115,7 +115,7 @@ namespace ItemsSetting
             this.cb_顾客类型.allowDown = true;
             this.cb_顾客类型.allowEnter = true;
             this.cb_顾客类型.allowUp = true;
-            this.cb_顾客类型.ContentType = Common.EnumContentType.Strings;
+            this.cb_顾客类型.ContentType = Common.EnumContentType.CustomerType;
             this.cb_顾客类型.DisplayMember = "option";
             this.cb_顾客类型.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_顾客类型.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

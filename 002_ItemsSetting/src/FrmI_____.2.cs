@@ -35,7 +35,7 @@ namespace ItemsSetting
             btn_图形.Checked = true;
 
             // The saved view defaults to "图形"; any stored value other than "图形" selects the grid.
-            string str = AppConfig.GetConfigValue("员工管理", "显示方式", "员工信息", "图形");
+            string str = Frame.CommonX.LoadReg("员工管理", "显示方式", "员工信息", "图形");
             if (str == "图形")
             {
                 btn_图形.Checked = true;
@@ -85,7 +85,7 @@ namespace ItemsSetting
         {
             string strSQL = cond_条件();
             db_Employee dbEmployee = new db_Employee();
-            DataSet ds = dbEmployee.Get_Info(strSQL);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("SELECT * FROM Employee " + strSQL);
             return ds;
         }
 
@@ -119,17 +119,17 @@ namespace ItemsSetting
             if (dgv_Main.SelectedRows.Count < 1)
                 return;
 
-            string strID = dgv_Main.SelectedRows[0].Cells["编号"].Value.ToString();
+            string strID = dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString();
             o_Employee oDemploye = Get_info(strID);
             if (oDemploye == null)
             {
-                Error.ShowNormalInfo("数据更新完毕");
+                MessageBox.Show("数据更新完毕");
                 return;
             }
 
             FrmD_InputEmployee dlg = new FrmD_InputEmployee();
             dlg._oEmployee = oDemploye;
-            dlg._strOperatorType = "MOD";
+            dlg._strOperatorType = "修改";
             dlg.Text = "员工信息";
 
             // Cancel leaves the list untouched; any other dialog result reloads both views.
@@ -157,19 +157,23 @@ namespace ItemsSetting
 
             // The id cell is trimmed before conversion; a blank or non-numeric value makes
             // Convert.ToInt32 throw.
-            int iID = Convert.ToInt32(dgv_Main.SelectedRows[0].Cells["编号"].Value.ToString().Trim());
+            int iID = Convert.ToInt32(dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString().Trim());
             string strCmp = Delete_info(iID);
 
             // An empty string from Delete_info means success; any other text is shown to the user
             // and the list is left unrefreshed.
             if (strCmp != "")
             {
-                Error.ShowNormalInfo(strCmp);
+                MessageBox.Show(strCmp);
                 return;
             }
 
             setListViewAndcount();
         }
+
+        private o_Employee Get_info(string strID) { return biz_Employee.Query_oByID(strID); }
+
+        private string Delete_info(int iID) { return biz_Employee.Delete(iID.ToString()) ? "" : "删除失败"; }
 
         private void dgv_Main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -183,7 +187,7 @@ namespace ItemsSetting
             // The two buttons act as a pair: exactly one is checked, and the saved value follows
             // the icon button.
             btn_表格.Checked = !btn_图形.Checked;
-            AppConfig.SetConfigValue("员工管理", "显示方式", "员工信息", btn_图形.Checked ? "图形" : "表格");
+            Frame.CommonX.SaveReg("员工管理", "显示方式", "员工信息", btn_图形.Checked ? "图形" : "表格");
         }
 
         private void btn_表格_Click(object sender, EventArgs e)
@@ -191,7 +195,7 @@ namespace ItemsSetting
             tabControl1.SelectTab(tabItem_表格);
             btn_图形.Checked = false;
             btn_表格.Checked = !btn_图形.Checked;
-            AppConfig.SetConfigValue("员工管理", "显示方式", "员工信息", btn_图形.Checked ? "图形" : "表格");
+            Frame.CommonX.SaveReg("员工管理", "显示方式", "员工信息", btn_图形.Checked ? "图形" : "表格");
         }
 
         private void InitImageList()
@@ -240,8 +244,8 @@ namespace ItemsSetting
             while (iRowIndex < ds.Tables[0].Rows.Count)
             {
                 strItem = ds.Tables[0].Rows[iRowIndex]["姓名"].ToString();
-                strUnit = ds.Tables[0].Rows[iRowIndex]["部门"].ToString();
-                strID = ds.Tables[0].Rows[iRowIndex]["编号"].ToString();
+                strUnit = ds.Tables[0].Rows[iRowIndex]["职务"].ToString();
+                strID = ds.Tables[0].Rows[iRowIndex]["员工ID"].ToString();
                 strGrade = ds.Tables[0].Rows[iRowIndex]["性别"].ToString();
 
                 // The department is appended only when non-blank, e.g. a name with department "销售"
@@ -293,13 +297,13 @@ namespace ItemsSetting
             o_Employee oDemploye = Get_info(strID);
             if (oDemploye == null)
             {
-                Error.ShowNormalInfo("数据更新完毕");
+                MessageBox.Show("数据更新完毕");
                 return;
             }
 
             FrmD_InputEmployee dlg = new FrmD_InputEmployee();
             dlg._oEmployee = oDemploye;
-            dlg._strOperatorType = "MOD";
+            dlg._strOperatorType = "修改";
             dlg.Text = "员工信息";
 
             if (dlg.ShowDialog() == DialogResult.Cancel)

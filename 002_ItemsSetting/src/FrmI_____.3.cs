@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using ControlManage;
-using LibraryUIElements;
 using Parameters;
-using UIElements;
 
 namespace ItemsSetting
 {
@@ -16,12 +13,12 @@ namespace ItemsSetting
 
             if (lstv_员工.SelectedItems.Count < 1) return;
 
-            if (ShowConfirmInfor(shareClass.RemoveValueToString + "[ " + lstv_员工.SelectedItems[0].Text + " ] ?",shareClass.ShowInforString,MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
+            if (MessageBox.Show("确定要删除[ " + lstv_员工.SelectedItems[0].Text + " ] ?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
             // The Tag must hold the uid as an integer string, or Convert.ToInt32 throws. Only the
             // first selected item is deleted.
             int i_uid = Convert.ToInt32(lstv_员工.SelectedItems[0].Tag.ToString().Trim());
-            String s = 删除_uid(i_uid);
+            String s = Delete_info(i_uid);
 
             // A non-empty result is shown as the error, and the list is not reloaded.
             if (s != "")
@@ -41,12 +38,12 @@ namespace ItemsSetting
             String s_员工类型;
 
             Common.FrmD_InputEmployee frmD = new Common.FrmD_InputEmployee();
-            frmD._strOperatorType = shareClass.NewValueAction;
+            frmD._strOperatorType = "新增";
 
             // Sets the default role from the filter; "All" passes an empty role.
-            if (rb_库管员.Checked == true) s_员工类型 = "库管员";
-            else if (rb_采购员.Checked == true) s_员工类型 = "采购员";
-            else if (rb_业务员.Checked == true) s_员工类型 = "业务员";
+            if (rb_库管员.Checked == true) s_员工类型 = "库存管理权";
+            else if (rb_采购员.Checked == true) s_员工类型 = "采购管理权";
+            else if (rb_业务员.Checked == true) s_员工类型 = "销售管理权";
             else s_员工类型 = "";
 
             frmD._str_员工类型 = s_员工类型;
@@ -86,10 +83,10 @@ namespace ItemsSetting
 
                 if (dgv_Main.SelectedRows.Count < 1) return;
 
-                // In the table the uid is read from column 1; in the icon view it comes from the
-                // Tag.
-                String s = dgv_Main.SelectedRows[0].Cells[1].Value.ToString();
-                o = (Parameters.o_Employee)(双击图标检视_uid(s));
+                // In the table the uid is read from the 员工ID column; in the icon view it comes
+                // from the Tag.
+                String s = dgv_Main.SelectedRows[0].Cells["员工ID"].Value.ToString();
+                o = Get_info(s);
 
                 if (o == null) { MessageBox.Show("请先选中要复制的Item"); return; }
             }
@@ -102,7 +99,7 @@ namespace ItemsSetting
                 if (lstv_员工.SelectedItems.Count < 1) return;
 
                 String s = lstv_员工.SelectedItems[0].Tag.ToString();
-                o = (Parameters.o_Employee)(双击图标检视_uid(s));
+                o = Get_info(s);
 
                 if (o == null) { MessageBox.Show("请先选中要复制的Item"); return; }
             }
@@ -111,7 +108,7 @@ namespace ItemsSetting
             Common.FrmD_InputEmployee frmD = new Common.FrmD_InputEmployee();
             frmD._oEmployee = o;
             // The copy opens as a new entry, so the source record is not edited.
-            frmD._strOperatorType = shareClass.NewValueAction;
+            frmD._strOperatorType = "新增";
             frmD.Text = "新增——员工信息";
 
             if (frmD.ShowDialog() == DialogResult.Cancel)
@@ -146,12 +143,12 @@ namespace ItemsSetting
 
             if (rb_库管员.Checked)
             {
-                s = s + " where title = '库管员' ";
+                s = s + " where 库存管理权=1 ";
             }
 
             else if (rb_采购员.Checked)
             {
-                s = s + " where title = '采购员' ";
+                s = s + " where 采购管理权=1 ";
             }
 
             else if (rb_All.Checked)
@@ -161,7 +158,7 @@ namespace ItemsSetting
 
             else if (rb_业务员.Checked)
             {
-                s = s + " where title = '业务员' ";
+                s = s + " where 销售管理权=1 ";
             }
 
             return s;

@@ -149,7 +149,7 @@ namespace ItemsSetting
         {
             string tags;
             // With nothing ticked the click does nothing, so no prompt is shown and Update_顾客 is
-            // never called with an empty tags string.
+            // never called with an empty set clause.
             if (this.chk_积分.Checked == false && this.chk_累计积分.Checked == false && this.chk_累计消费额.Checked == false)
             {
                 return;
@@ -161,16 +161,16 @@ namespace ItemsSetting
 
             tags = "";
             if (this.chk_积分.Checked == true)
-                tags += "J";
+                tags += ",积分=0";
             if (this.chk_累计积分.Checked == true)
-                tags += "L";
+                tags += ",累计积分=0";
             if (this.chk_累计消费额.Checked == true)
-                tags += "X";
+                tags += ",累计消费金额=0";
 
-            // The selection reaches Update_顾客 only as tags built in fixed order, one letter per
-            // ticked box; ticking all three gives "JLX", only the spending box gives "X". The
-            // dialog stays open on failure so staff can retry.
-            if (Parameters.biz_Customer.Update_顾客(tags, ""))
+            // Update_顾客 takes the set clause built from the ticked boxes, in fixed order; ticking
+            // only the spending box gives "累计消费金额=0". "顾客ID" as the customer ID matches every
+            // customer. The dialog stays open on failure so staff can retry.
+            if (Parameters.biz_Customer.Update_顾客(tags.Trim(','), "顾客ID"))
             {
                 MessageBox.Show("清零成功");
                 this.Close();

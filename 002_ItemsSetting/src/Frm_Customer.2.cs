@@ -24,18 +24,11 @@ namespace ItemsSetting
         {
             dgv_Main.AutoGenerateColumns = false;
 
-            if (MainClass.IsBuquanPifa == false)
-            {
-                // The sales-order column is removed rather than hidden, so later code must not
-                // index it by name when that setting is off.
-                dgv_Main.Columns.Remove("销售单");
-            }
-
-            Query_Int(Query_销售单);
+            Query_销售单.refresh_Dgv所有列();
 
             InitImageList();
 
-            string DefaultShow = RightManage.Read.Other("ku", "ItemsSetting");
+            string DefaultShow = Frame.CommonX.LoadReg("ItemsSetting", "ku", "Other", "");
 
             if (DefaultShow == "图片")
             {
@@ -59,7 +52,7 @@ namespace ItemsSetting
         {
             // In the calculation-method pricing scheme the fixed-discount column and the
             // customer-type menu are hidden; in any other scheme the reverse holds.
-            if (MainClass.售价方案 == "价格计算方式")
+            if (global_Set.is_售价方案 == "价格计算方式")
             {
                 // Column visibility is changed only while the grid toolbar is not saving, so a
                 // save in progress keeps its current column layout.
@@ -84,7 +77,7 @@ namespace ItemsSetting
         }
         private void Frm_Customer_Shown(object sender, EventArgs e)
         {
-            custTree.InitRefresg();
+            custTree.Refresh_Tree();
 
             // The tree is filled first so the list reflects the current customer groups.
             refresh_列表和头像_并合计();
@@ -135,8 +128,8 @@ namespace ItemsSetting
                         return;
                     }
 
-                    strBarcode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "Num"].Value.ToString();
-                    o = (Parameters.o_Customer)OPayDal.GetSingleObject("o_Customer", "Num", strBarcode);
+                    strBarcode = dgv_Main.SelectedRows[0].Cells["顾客ID"].Value.ToString();
+                    o = biz_Customer.Query_oByID(strBarcode);
                 }
                 else if (tabControl1.SelectedTab == this.tabItem_图形)
                 {
@@ -150,7 +143,7 @@ namespace ItemsSetting
                     }
 
                     strBarcode = lstv_顾客.SelectedItems[0].Tag.ToString();
-                    o = (Parameters.o_Customer)OPayDal.GetSingleObject("o_Customer", "Num", strBarcode);
+                    o = biz_Customer.Query_oByID(strBarcode);
                 }
 
                 if (o == null)
@@ -162,23 +155,23 @@ namespace ItemsSetting
                 // ID is reset to 0 and every running total, balance and point counter is zeroed,
                 // so the copy is treated as a new customer and carries none of the source's
                 // accounts.
-                o.ID = 0;
-                o.TotalSales = 0m;
-                o.TotalReceived = 0m;
-                o.Balance = 0m;
-                o.Arrears = 0m;
-                o.Prepaid = 0m;
-                o.Points = 0m;
-                o.UsedPoints = 0m;
-                o.Deposit = 0m;
-                o.Rebate = 0m;
+                o.顾客ID = 0;
+                o.累计消费金额 = 0m;
+                o.期初已收额 = 0m;
+                o.应收额 = 0m;
+                o.期初欠款额 = 0m;
+                o.预收款 = 0m;
+                o.积分 = 0m;
+                o.累计积分 = 0m;
+                o.储值金额 = 0m;
+                o.期初优惠额 = 0m;
 
                 // The copy keeps the source's group; if that group no longer exists, the dialog
                 // gets an empty group text but still the old group number.
-                FInput._CustomerTreeNumber = o.CustomerTreeNumber;
-                Parameters.o_CustomerTree custT = (o_CustomerTree)OPayDal.GetSingleObject("o_CustomerTree", Customer.CustomerTreeCName, o.CustomerTreeNumber);
-                FInput._CustomerTreeText = custT == null ? "" : custT.Text;
-                FInput._strOperatorType = EnumHelper.Description<OperatorType>(OperatorType.CopyAddData);
+                FInput._CustomerTreeNumber = o.分类编号;
+                Parameters.o_CustomerTree custT = biz_CustomerTree.Query_oByCond("分类编号='" + o.分类编号.Replace("'", "''") + "'");
+                FInput._CustomerTreeText = custT == null ? "" : custT.名称;
+                FInput._strOperatorType = "Copy";
             }
             else
             {
@@ -186,11 +179,11 @@ namespace ItemsSetting
                 // group node is chosen.
                 if (custTree.SelectedNode != null && custTree.SelectedNode.Level > 0)
                 {
-                    FInput._CustomerTreeNumber = ((o_CustomerTree)custTree.SelectedNode.Tag).Number;
-                    FInput._CustomerTreeText = custTree.GetNodeText(custTree.SelectedNode);
+                    FInput._CustomerTreeNumber = ((o_CustomerTree)custTree.SelectedNode.Tag).分类编号;
+                    FInput._CustomerTreeText = custTree.getFullPathName(custTree.SelectedNode);
                 }
 
-                FInput._strOperatorType = EnumHelper.Description<OperatorType>(OperatorType.AddData);
+                FInput._strOperatorType = "Add";
             }
 
             FInput._oCustomer = o;
@@ -207,7 +200,7 @@ namespace ItemsSetting
             {
                 // Rows are located by the Num the dialog wrote back into _oCustomer, because a new
                 // customer's number is only known after the dialog closes.
-                DgvHelper.LocateRow(dgv_Main, "o_CustomerNum", FInput._oCustomer.Num.ToString());
+                CommFun.SelectEditRow(dgv_Main, "顾客ID", FInput._oCustomer.顾客ID.ToString());
             }
         }
         #endregion 
@@ -235,7 +228,7 @@ namespace ItemsSetting
                         {
                             return;
                         }
-                        strBarcode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "Num"].Value.ToString();
+                        strBarcode = dgv_Main.SelectedRows[0].Cells["顾客ID"].Value.ToString();
                     }
                     else
                     {
@@ -259,7 +252,7 @@ namespace ItemsSetting
                 }
             }
 
-            Parameters.o_Customer o = (Parameters.o_Customer)OPayDal.GetSingleObject("o_Customer", "Num", strBarcode);
+            Parameters.o_Customer o = biz_Customer.Query_oByID(strBarcode);
             if (o == null)
             {
                 MessageBox.Show("未找到" + _strObjectName + "记录！");
@@ -267,13 +260,13 @@ namespace ItemsSetting
             }
 
             FrmD_InputCustomer FInput = new FrmD_InputCustomer();
-            Parameters.o_CustomerTree custT = (o_CustomerTree)OPayDal.GetSingleObject("o_CustomerTree", Customer.CustomerTreeCName, o.CustomerTreeNumber);
+            Parameters.o_CustomerTree custT = biz_CustomerTree.Query_oByCond("分类编号='" + o.分类编号.Replace("'", "''") + "'");
 
             FInput._oCustomer = o;
-            FInput._CustomerTreeNumber = o.CustomerTreeNumber;
-            FInput._CustomerTreeText = custT == null ? "" : custT.Text;
+            FInput._CustomerTreeNumber = o.分类编号;
+            FInput._CustomerTreeText = custT == null ? "" : custT.名称;
 
-            FInput._strOperatorType = EnumHelper.Description<OperatorType>(OperatorType.UpdateData);
+            FInput._strOperatorType = "Edit";
 
             if (FInput.ShowDialog() == DialogResult.Cancel)
             {
@@ -286,7 +279,7 @@ namespace ItemsSetting
             {
                 // Editing keeps the same number, so the row is relocated with the number read
                 // before the dialog opened.
-                DgvHelper.LocateRow(dgv_Main, "o_CustomerNum", strBarcode);
+                CommFun.SelectEditRow(dgv_Main, "顾客ID", strBarcode);
             }
         }
 
@@ -302,7 +295,7 @@ namespace ItemsSetting
                         {
                             return;
                         }
-                        strBarcode = dgv_Main.SelectedRows[0].Cells[_strObjectName + "Num"].Value.ToString();
+                        strBarcode = dgv_Main.SelectedRows[0].Cells["顾客ID"].Value.ToString();
                     }
                     else
                     {
@@ -326,7 +319,7 @@ namespace ItemsSetting
                 }
             }
 
-            Parameters.o_Customer o = (Parameters.o_Customer)OPayDal.GetSingleObject("o_Customer", "Num", strBarcode);
+            Parameters.o_Customer o = biz_Customer.Query_oByID(strBarcode);
             if (o == null)
             {
                 return;
@@ -334,25 +327,25 @@ namespace ItemsSetting
 
             // CheckDelete returns an empty string when deletion is allowed; any other text is
             // shown to the user and stops the delete before the confirmation prompt.
-            string strError = MyDele.CheckDelete(o);
+            string strError = new db_Customer().QueryCustomer_Used(o.顾客ID.ToString()) ? "对不起,客户:" + o.顾客名称 + " 已经被使用,不能删除" : "";
             if (strError != "")
             {
                 MessageBox.Show(strError);
                 return;
             }
 
-            string strName = o.Name;
+            string strName = o.顾客名称;
 
             // The prompt names the customer and warns that all related records go with it; Cancel
             // ends the operation with nothing deleted.
-            if (MessageBox.Show(RightManage.Excute("确定要删除顾客【{0}】，及其所有相关记录吗？", _strObjectName, Customer.ColumnCName_Name, strName), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show(string.Format("确定要删除顾客【{0}】，及其所有相关记录吗？", strName), "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
 
             // A failed delete stops here so the extra records are kept and the list is not
             // refreshed.
-            if (MyDele.DelObject(o) == false)
+            if (biz_Customer.Delete(o.顾客ID.ToString()) == false)
             {
                 MessageBox.Show("删除失败！");
                 return;
@@ -362,17 +355,17 @@ namespace ItemsSetting
                 // Extra records are looked up by the number read from the selection, not from the
                 // loaded object, and only after DelObject has succeeded, so a refused or failed
                 // delete leaves them untouched.
-                Parameters.os_CustomerAppend par = (os_CustomerAppend)OPayDal.Get("os_CustomerAppend", "CustomerNumber", strBarcode);
+                Parameters.os_CustomerAppend par = biz_CustomerAppend.Query_osByCond("顾客ID=" + o.顾客ID);
 
                 if (par != null)
                 {
                     for (int i = 0; i < par.objs.Length; i++)
                     {
-                        int iID = ((o_CustomerAppend)par.objs[i]).ID;
+                        int iID = ((o_CustomerAppend)par.objs[i]).信息ID;
 
                         // Each extra record is passed to the data layer one at a time by its ID;
                         // an empty result (null) skips the loop entirely.
-                        OPayDal.Update("o_CustomerAppend", iID.ToString());
+                        biz_CustomerAppend.Delete(iID.ToString());
                     }
                 }
             }

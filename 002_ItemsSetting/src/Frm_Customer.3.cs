@@ -21,16 +21,16 @@ namespace ItemsSetting
             // and every matching row is returned.
             if (cb_数量显示类型.SelectedItem == ci_前100名)
             {
-                strSQL = " limit 0,100";
+                strSQL = "top 100";
             }
 
             if (cb_数量显示类型.SelectedItem == ci_前1000名)
             {
-                strSQL = " limit 0,1000";
+                strSQL = "top 1000";
             }
 
             string sql = getSQL();
-            return new Parameters.db_Customer()._6_查询(sql, strSQL);
+            return new Parameters.db_Customer().Select_顾客资料(sql, strSQL);
         }
 
         //  刷新列表，并计算合计值
@@ -49,11 +49,11 @@ namespace ItemsSetting
 
             //计算汇总
             txt_合计.Text = "合计" + ds.Tables[0].Rows.Count.ToString();
-            txt_合计.Text = txt_合计.Text + "  总销售额" + Parameters.ParameterHelper.getDecimal(this.dgv_Main, "总销售金额", "").ToString();
+            txt_合计.Text = txt_合计.Text + "  总销售额" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "总销售金额", "").ToString();
 
-            txt_合计.Text = txt_合计.Text + "  总利润" + Parameters.ParameterHelper.getDecimal(this.dgv_Main, "总利润", "").ToString();
-            txt_合计.Text = txt_合计.Text + "  期初应收" + Parameters.ParameterHelper.getDecimal(this.dgv_Main, "期初应收", "").ToString();
-            txt_合计.Text = txt_合计.Text + "  金额" + Parameters.ParameterHelper.getDecimal(this.dgv_Main, "金额", "").ToString();
+            txt_合计.Text = txt_合计.Text + "  总利润" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "总利润", "").ToString();
+            txt_合计.Text = txt_合计.Text + "  期初应收" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "期初应收", "").ToString();
+            txt_合计.Text = txt_合计.Text + "  金额" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_Main, "金额", "").ToString();
         }
 
         // 获取查询
@@ -68,9 +68,9 @@ namespace ItemsSetting
                 if (this.custTree.SelectedNode != null && this.custTree.SelectedNode.Level != 0 && this.custTree.SelectedNode.Tag != null)
                 {
                     Parameters.o_CustomerTree o_CustomerTree = (Parameters.o_CustomerTree)this.custTree.SelectedNode.Tag;
-                    if (o_CustomerTree.ID_顾客类型 > 0)
+                    if (o_CustomerTree.分类ID > 0)
                     {
-                        sql += " and A.ID_顾客类型='" + o_CustomerTree.IDString + "'";
+                        sql += " and A.ID_顾客类型='" + o_CustomerTree.分类ID + "'";
                     }
                 }
             }
@@ -78,7 +78,7 @@ namespace ItemsSetting
             // The join text is appended after the category filter but before the name and phone
             // filters. Each filter begins with " and", so it only fits if the base query already
             // ends in a WHERE clause.
-            sql += " " + Query_销售单.getJoinSQL();
+            sql += " and " + Query_销售单.getWhere();
 
             if (this.txt_顾客名称.Text.Trim() != "")
             {
@@ -172,7 +172,7 @@ namespace ItemsSetting
                 strValue = this.lstv_顾客.SelectedItems[0].Text.ToString();
             }
 
-            o_Customer = (Parameters.o_Customer)Parameters.db_Customer.GetObject(strValue);
+            o_Customer = Parameters.biz_Customer.Query_oByID(strValue);
 
             if (o_Customer == null)
             {
@@ -183,7 +183,7 @@ namespace ItemsSetting
             Frame.Frm_InputDialog frmInput = new Frame.Frm_InputDialog();
             frmInput.CaptionText = "期初应收";
             frmInput.PromptText = "请录入";
-            frmInput.returnText = o_Customer.期初应收.ToString();
+            frmInput.returnText = o_Customer.期初应收额.ToString();
 
             string strReturn = "";
             DialogResult dr = frmInput.ShowDialog();
@@ -210,30 +210,29 @@ namespace ItemsSetting
                 return;
             }
             // An unchanged value returns without saving and without reloading the list.
-            if (nGoods == o_Customer.期初应收)
+            if (nGoods == o_Customer.期初应收额)
             {
                 return;
             }
 
             // The new opening receivable may not drop below what has already been received plus
             // written off against it. Equal to that sum is accepted.
-            if (nGoods < o_Customer.期初已收 + o_Customer.期初已冲)
+            if (nGoods < o_Customer.期初已收额 + o_Customer.期初优惠额)
             {
-                MessageBox.Show("期初应收不能小于" + (o_Customer.期初已收 + o_Customer.期初已冲).ToString() + "，请重新录入");
+                MessageBox.Show("期初应收不能小于" + (o_Customer.期初已收额 + o_Customer.期初优惠额).ToString() + "，请重新录入");
                 return;
             }
 
             // A lower value gives a positive difference, which is subtracted from both balances
             // below. Example: 500 to 300 gives a difference of 200, so a balance of 800 becomes
             // 600.
-            decimal nDifferenceValue = o_Customer.期初应收 - nGoods;
-            o_Customer.期初应收 = nGoods;
-            o_Customer.应收余额 = o_Customer.应收余额 - nDifferenceValue;
-            o_Customer.期初应收上次余额 = o_Customer.期初应收上次余额 - nDifferenceValue;
+            decimal nDifferenceValue = o_Customer.期初应收额 - nGoods;
+            o_Customer.期初应收额 = nGoods;
+            o_Customer.应收额 = o_Customer.应收额 - nDifferenceValue;
+            o_Customer.期初欠款额 = o_Customer.期初欠款额 - nDifferenceValue;
 
-            // Only the field name "期初应收" is passed, although 应收余额 and 期初应收上次余额 were also adjusted
-            // in memory above.
-            if (!Parameters.db_Customer.UpdateObject(o_Customer, "期初应收"))
+            // All three fields adjusted above are saved together.
+            if (!Parameters.biz_Customer.Modify(o_Customer, "期初应收额,应收额,期初欠款额"))
             {
                 MessageBox.Show("保存失败");
                 return;
@@ -256,23 +255,23 @@ namespace ItemsSetting
             // clears its images.
             this.imageListMain.ColorDepth = ColorDepth.Depth32Bit;
 
-            img = Parameters.FileHelper.getManyObjectImage("odds.png");
+            img = (Image)Properties.Resources.ResourceManager.GetObject("odds");
             this.imageListMain.Images.Add("odds", img);
 
-            img = Parameters.FileHelper.getManyObjectImage("evens.png");
+            img = (Image)Properties.Resources.ResourceManager.GetObject("evens");
             this.imageListMain.Images.Add("evens", img);
 
-            img = Parameters.FileHelper.getManyObjectImage("弹出.png");
+            img = (Image)Properties.Resources.ResourceManager.GetObject("弹出");
             this.tabItem_图形.Image = img;
 
-            img = Parameters.FileHelper.getManyObjectImage("安全检查.png");
+            img = (Image)Properties.Resources.ResourceManager.GetObject("安全检查");
             this.tabItem_表格.Image = img;
         }
 
         //  顾客类型载入
         private void refresh_顾客类型列表()
         {
-            Parameters.os_CustomerType os = Parameters.os_CustomerType._6_所有顾客类型root();
+            Parameters.os_CustomerType os = Parameters.biz_CustomerType.QueryAll();
             System.Windows.Forms.ListViewGroup lsg = null;
 
             lstv_顾客.Groups.Clear();
@@ -295,9 +294,9 @@ namespace ItemsSetting
                     Parameters.o_CustomerType _o_CustomerType = o_CustomerTypes[i];
 
                     lsg = new System.Windows.Forms.ListViewGroup("顾客类型", System.Windows.Forms.HorizontalAlignment.Left);
-                    lsg.Header = _o_CustomerType.顾客类型名称;
-                    lsg.Name = "顾客类型名称：" + _o_CustomerType.顾客类型名称;
-                    lsg.Tag = _o_CustomerType.ID_顾客类型;
+                    lsg.Header = _o_CustomerType.类型名称;
+                    lsg.Name = "顾客类型名称：" + _o_CustomerType.类型名称;
+                    lsg.Tag = _o_CustomerType.顾客类型ID;
 
                     lstv_顾客.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
                     lsg});
@@ -334,7 +333,7 @@ namespace ItemsSetting
 
             refresh_列表和头像_并合计();
 
-            Frame.LogHelper.WriteLog("顾客", "查看", "表格显示", "安全检查.png");
+            Frame.SaveLog.Write_App("顾客 查看 表格显示");
         }
     }//=========>class<=======
 }//==========>namespace<================

@@ -12,7 +12,6 @@ namespace ItemsSetting
         {
             this.tabControl1.SelectedTab = this.tabItem_图形;
             this.refresh_列表和头像_并合计();
-            callPlugin(this.Name, "Frm_Customer", "", "");
         }
 
         /// <summary>
@@ -188,14 +187,25 @@ namespace ItemsSetting
 
         private void 设定顾客类型ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.caAction = "SetCaType";
+            this.caAction = "按顾客类型";
             this.setCa();
         }
 
         private void 设定分类树分类ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.caAction = "SetCustomerTreeID";
+            this.caAction = "按顾客分类";
             this.setCa();
+        }
+
+        private object getSelectedCustomer()
+        {
+            // The selected grid row or list icon of the visible view gives the customer ID.
+            string id = "";
+            if (tabControl1.SelectedTab == tabItem_表格 && dgv_Main.SelectedRows.Count > 0)
+                id = Convert.ToString(dgv_Main.SelectedRows[0].Cells["顾客ID"].Value);
+            else if (tabControl1.SelectedTab == tabItem_图形 && lstv_顾客.SelectedItems.Count > 0)
+                id = Convert.ToString(lstv_顾客.SelectedItems[0].Tag);
+            return id == "" ? null : Parameters.biz_Customer.Query_oByID(id);
         }
 
         private void 默认顾客设置ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -209,9 +219,9 @@ namespace ItemsSetting
             Common.FrmD_InputCustomer f = new Common.FrmD_InputCustomer();
             f._oCustomer = cus0;
             f._strOperatorType = "Edit";
-            f._CustomerTreeNumber = (string)cus0.CustomerTreeID;
-            Parameters.o_CustomerTree o_ct = (Parameters.o_CustomerTree)getCustomerTree("SELECT * FROM tb_CustomerTree WHERE ID=" + (cus0.CustomerTreeID ?? "").Replace("'", "''") + "");
-            f._CustomerTreeText = (string)((o_ct == null) ? "" : o_ct.Name);
+            f._CustomerTreeNumber = cus0.分类编号;
+            Parameters.o_CustomerTree o_ct = Parameters.biz_CustomerTree.Query_oByCond("分类编号='" + (cus0.分类编号 ?? "").Replace("'", "''") + "'");
+            f._CustomerTreeText = (string)((o_ct == null) ? "" : o_ct.名称);
             // Only Cancel skips the refresh, so any other dialog result reloads the list.
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
@@ -249,10 +259,10 @@ namespace ItemsSetting
             f.myTitle = "选择付款方式";
             // The payment-method list is loaded before the ID check, so the query runs even when
             // no customer is listed.
-            DataSet ds = (DataSet)new Parameters.db_Finance_ZiChan().GetDataSet("中文名称", true);
+            DataSet ds = new Parameters.db_Finance_ZiChan().SelectByCond_销售收款对话框("中文名称", true);
             f.mycombox.DataSource = ds.Tables[0];
-            f.mycombox.ValueMember = "ComboBoxValue";
-            f.mycombox.DisplayMember = "ComboBoxText";
+            f.mycombox.ValueMember = "资产分类ID";
+            f.mycombox.DisplayMember = "名称";
             // Both updates below apply the chosen value to the whole ID list in one call. On
             // failure nothing is refreshed.
             string myIDs = this.GetCustomersIDs().Trim();
@@ -272,7 +282,7 @@ namespace ItemsSetting
 
             }
 
-            if (!new Parameters.db_Customer().UpdateBeforehandFangShi(f.mycombox.SelectedValue.ToString(), myIDs))
+            if (!new Parameters.db_Customer().update_付款方式(f.mycombox.SelectedValue.ToString(), myIDs))
             {
                 MessageBox.Show("设置失败！");
                 return;
@@ -285,8 +295,7 @@ namespace ItemsSetting
         {
             Common.FrmD_ChooseMyCombox selectOperator = new Common.FrmD_ChooseMyCombox();
             selectOperator.myTitle = "提成业务员名称";
-            selectOperator.mycombox.ContentType = Common.EnumContentType.人员管理;
-            selectOperator.mycombox.IsAutoLoad = true;
+            selectOperator.mycombox.ContentType = Common.EnumContentType.EmployeeName;
             selectOperator.mycombox.Text = "提成业务员名称";
             string ids = GetCustomersIDs().Trim();
             if (ids == "")
@@ -304,7 +313,7 @@ namespace ItemsSetting
                 return;
             }
 
-            if (!new Parameters.db_Customer().UpdateSalesman(selectOperator.mycombox.SelectedValue.ToString(), ids))
+            if (!new Parameters.db_Customer().update_业务员(selectOperator.mycombox.SelectedValue.ToString(), ids))
             {
                 MessageBox.Show("设置失败，看看数据库链接是否正常！");
                 return;

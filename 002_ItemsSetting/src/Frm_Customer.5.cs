@@ -21,7 +21,7 @@ namespace ItemsSetting
             // Enter moves focus to the next control and runs the search at once.
             if( e.KeyChar=='\r')
             {
-                Check.setControlEnterNextTabEnable(txt_顾客名称);
+                this.SelectNextControl(txt_顾客名称, true, true, true, true);
                 Query_销售单_MagicQuery查询事件();
             }
         }
@@ -30,7 +30,7 @@ namespace ItemsSetting
         {
             if( e.KeyChar=='\r')
             {
-                Check.setControlEnterNextTabEnable(txt_电话拼音码条码);
+                this.SelectNextControl(txt_电话拼音码条码, true, true, true, true);
                 Query_销售单_MagicQuery查询事件();
             }
         }
@@ -46,6 +46,10 @@ namespace ItemsSetting
             set期初预收();
         }
 
+        private Parameters.o_Customer getCustomer(string 顾客ID) { return Parameters.biz_Customer.Query_oByID(顾客ID); }
+
+        private bool setCustomer(Parameters.o_Customer o, string fieldList) { return Parameters.biz_Customer.Modify(o, fieldList); }
+
         private void set期初预收()
         {
             string 顾客编码 = "";
@@ -57,18 +61,18 @@ namespace ItemsSetting
             {
                 if (dgv_Main.Rows.Count < 1 || dgv_Main.SelectedRows.Count < 1)
                 {
-                    U8Bak.messageBox("请选择顾客档案!");
+                    MessageBox.Show("请选择顾客档案!");
                     return;
                 }
 
-                顾客编码 = (dgv_Main.Rows[dgv_Main.SelectedRows[0].Index].Cells[_strObjectName + "编码"].Value).ToString();
+                顾客编码 = (dgv_Main.Rows[dgv_Main.SelectedRows[0].Index].Cells["顾客ID"].Value).ToString();
             }
 
             if (tabControl1.SelectedTab == tabItem_图形)
             {
                 if (lstv_顾客.Items.Count < 1 || lstv_顾客.SelectedItems.Count < 1)
                 {
-                    U8Bak.messageBox("请选择顾客档案!");
+                    MessageBox.Show("请选择顾客档案!");
                     return;
                 }
 
@@ -77,7 +81,7 @@ namespace ItemsSetting
 
             Parameters.o_Customer o_Customer =getCustomer(顾客编码);
 
-            if (o_Customer == null) U8Bak.messageBox("顾客档案不存在!");
+            if (o_Customer == null) MessageBox.Show("顾客档案不存在!");
             else
             {
                 Frm_InputDialog frm_InputDialog = new Frm_InputDialog();
@@ -100,7 +104,7 @@ namespace ItemsSetting
                     }
                     catch
                     {
-                        U8Bak.messageBox("请输入正确的格式!");
+                        MessageBox.Show("请输入正确的格式!");
                         return;
                     }
 
@@ -111,30 +115,31 @@ namespace ItemsSetting
                     // moves by the same change: opening 500, balance 300, input 800 gives
                     // difference -300 and new balance 600.
                     decimal 差额 = o_Customer.期初预收额 - 输入;
-                    decimal vtint = o_Customer.预收余额 - 差额;
+                    decimal vtint = o_Customer.预收款 - 差额;
 
                     // A correction may not push the prepaid balance below zero; nothing is saved
                     // in that case.
                     if (vtint < 0)
                     {
-                        U8Bak.messageBox("预收余额为" + o_Customer.预收余额.ToString() + "，更正后的金额小于0!");
+                        MessageBox.Show("预收余额为" + o_Customer.预收款.ToString() + "，更正后的金额小于0!");
                         return;
                     }
 
                     o_Customer.期初预收额 = 输入;
-                    o_Customer.预收余额 = vtint;
+                    o_Customer.预收款 = vtint;
 
-                    // Both fields are set on the object before saving, so a failed save leaves the
-                    // in-memory object changed while the grid still shows the stored values.
-                    if (!setCustomer(o_Customer, "期初预收额"))
+                    // Both fields are set on the object before saving and saved together; a failed
+                    // save leaves the in-memory object changed while the grid still shows the
+                    // stored values.
+                    if (!setCustomer(o_Customer, "期初预收额,预收款"))
                     {
-                        U8Bak.messageBox("期初预收额修改失败!");
+                        MessageBox.Show("期初预收额修改失败!");
                         return;
                     }
 
                     DataSet customer = getCustomerDataSet();
                     Refresh_dgv_并计算合计(customer);
-                    U8Bak.messageBox("期初预收额修改成功!");
+                    MessageBox.Show("期初预收额修改成功!");
 
                 }
             }

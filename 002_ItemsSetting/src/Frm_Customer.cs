@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 
 using Frame;
 using Common;
-using Common.ImportExports;
 using Parameters;
 
 namespace ItemsSetting

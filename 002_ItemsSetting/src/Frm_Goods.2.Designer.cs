@@ -208,9 +208,9 @@ namespace ItemsSetting
             // 
             this.dgvToolButton1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton1.DataGridViewX = this.dgv_Main;
-            this.dgvToolButton1.DropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
-            this.dgvToolButton1.DropList = "";
+            this.dgvToolButton1.dgv_Using = this.dgv_Main;
+            this.dgvToolButton1.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton1.NoShowColumns = "";
             this.dgvToolButton1.Location = new System.Drawing.Point(698, 408);
             this.dgvToolButton1.Name = "dgvToolButton1";
             this.dgvToolButton1.Size = new System.Drawing.Size(75, 23);
@@ -359,7 +359,7 @@ namespace ItemsSetting
             this.Query_商品.Name = "Query_商品";
             this.Query_商品.Size = new System.Drawing.Size(178, 24);
             this.Query_商品.TabIndex = 72;
-            this.Query_商品.MagicQueryContinue += new Common.MagicQuery.NewCondQueryHanlder(this.Query_商品_MagicQuery查询事件);
+            this.Query_商品.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_商品_MagicQuery查询事件);
             // 
             // dgv_Main
             // 
@@ -679,7 +679,7 @@ namespace ItemsSetting
             // txt_品名
             // 
             this.txt_品名.Border.Class = "TextBoxBorder";
-            this.txt_品名.InputType = Frame.TextNumBox.enumInputType.None;
+            this.txt_品名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_品名.Location = new System.Drawing.Point(45, 15);
             this.txt_品名.MaxLength = 100;
             this.txt_品名.Name = "txt_品名";
@@ -691,7 +691,7 @@ namespace ItemsSetting
             // 
             this.txt_条码.Border.Class = "TextBoxBorder";
             this.txt_条码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_条码.InputType = Frame.TextNumBox.enumInputType.None;
+            this.txt_条码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条码.Location = new System.Drawing.Point(364, 15);
             this.txt_条码.MaxLength = 100;
             this.txt_条码.Name = "txt_条码";
@@ -703,7 +703,7 @@ namespace ItemsSetting
             // 
             this.txt_拼音码.Border.Class = "TextBoxBorder";
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.None;
+            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_拼音码.Location = new System.Drawing.Point(212, 15);
             this.txt_拼音码.MaxLength = 100;
             this.txt_拼音码.Name = "txt_拼音码";

@@ -3,7 +3,6 @@ using System.Data;
 using Common;
 using Frame;
 using DevComponents.Editors;
-using DevComponents.AdvTree;
 using System.Windows.Forms;
 using Parameters;
 using System.Drawing;
@@ -22,8 +21,8 @@ namespace ItemsSetting
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level != 0 && GoodsTypeTree.SelectedNode.Tag != null)
             {
                 o_GoodsType o =(o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
-                if(o.行数>0)
-                    s+=" and 物品分类 like '"+(o.物品分类 + "").Replace("'", "''")+"%'";
+                if(o.分类ID>0)
+                    s+=" and 物品分类 like '"+(o.分类编号 + "").Replace("'", "''")+"%'";
             }            
             
 
@@ -42,7 +41,7 @@ namespace ItemsSetting
             if (txt_拼音码.Text.Trim() != "")
                 s = s + " and 拼音码 like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
             if (txt_条码.Text.Trim() != "")
-                s = s + " and " + txt_条码.Text.查询语句();
+                s = s + " and (" + CommonFunction.sBianMa_Cond(txt_条码.Text.Trim()) + ")";
 
             switch (_enum_特定商品类型)
             {
@@ -60,28 +59,28 @@ namespace ItemsSetting
                     break;
             }
 
-            if (Query_商品.查询语句 != "")
+            if (Query_商品.getWhere() != "")
             {
-                s += " and " + Query_商品.查询语句;
+                s += " and " + Query_商品.getWhere();
             }
 
             s += " order by ID";
 
-            DataSet ds = db.GetDataSet(s, top);
+            DataSet ds = db_Goods.dbFunction.GetDataSet(s.Replace("select * ", "select " + top + " * "));
             if (ds == null || ds.Tables == null || ds.Tables[0].Rows.Count <= 0)
             {
                 dgv_Main.DataSource = null;
                 if (_FrmD_商品图片 != null)
                 {
-                    _FrmD_商品图片.SetImage(@"C:\Windows\system32\ItemsSetting\Image\Goods\");                    
+                    _FrmD_商品图片.Show_图片("");                    
                 }
                 this.txt_合计.Text = "";
                 return;
             }
             dgv_Main.DataSource = ds.Tables[0];
             this.txt_合计.Text = "合计：" + ((DataTable)ds.Tables[0]).Rows.Count;
-            dgvToolButton1.LoadColumns();
-            dgv_Main.SelectRow("ID", _商品ID.ToString());
+            dgvToolButton1.RefreshSort_dgv();
+            CommFun.SelectEditRow(dgv_Main, "商品ID", _商品ID.ToString());
             _商品ID = 0;
         }
         private void dgv_Main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -103,7 +102,7 @@ namespace ItemsSetting
             }
             catch (Exception ex)
             {
-                MsgBox.ShowBox(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -121,7 +120,7 @@ namespace ItemsSetting
         {
             if (dgv_Main.CurrentRow == null)
                 return;
-            o_Goods o = new o_Goods(dgv_Main.CurrentRow.Cells["ID"].Value.ToString());
+            o_Goods o = biz_Goods.Query_oByID(dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
 
             Point point = GoodsTypeTree.PointToClient(new Point(e.X, e.Y));
             TreeNode node = GoodsTypeTree.GetNodeAt(point);
@@ -131,25 +130,25 @@ namespace ItemsSetting
             o_GoodsType o类别 =(o_GoodsType) node.Tag;
             if (o类别 == null)
                 return;
-            if (o类别.行数 < 1)
+            if (o类别.分类ID < 1)
                 return;
-            if (o.物品分类 == o类别.物品分类)
+            if (o.分类编号 == o类别.分类编号)
             {
-                MsgBox.ShowBox("该商品已在" + o类别.分类名称 + "类中");
+                MessageBox.Show("该商品已在" + o类别.名称 + "类中");
                 return;
             }
             if (!_NoTip)
             {
                 FrmD_Tips _FrmD_Tips = new FrmD_Tips();
                 string 条码 = dgv_Main.CurrentRow.Cells["条码"].Value != null ? dgv_Main.CurrentRow.Cells["条码"].Value.ToString() : "";
-                _FrmD_Tips._TipText = "您将把" + o.品名 + "(" + 条码 + ")商品拖至类" + o类别.分类名称 + ",请确认是否移动？";
+                _FrmD_Tips._TipText = "您将把" + o.品名 + "(" + 条码 + ")商品拖至类" + o类别.名称 + ",请确认是否移动？";
                 if (_FrmD_Tips.ShowDialog() == DialogResult.Cancel)
                     return;
                 _NoTip = _FrmD_Tips._NoTip;
             }
 
-            o.物品分类 = o类别.物品分类;
-            if (!o.Update("物品分类"))
+            o.分类编号 = o类别.分类编号;
+            if (!biz_Goods.Modify(o, "分类编号"))
             {
                 MessageBox.Show("物品分类变更失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -200,7 +199,7 @@ namespace ItemsSetting
             Frm_LoadExcel_商品资料 f = new Frm_LoadExcel_商品资料();
             if (f.ShowDialog() == DialogResult.OK)
             {
-                GoodsTypeTree.loadGoodsType();
+                GoodsTypeTree.Refresh_Tree();
                 RefreshData();
             }
         }

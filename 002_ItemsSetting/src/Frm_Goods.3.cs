@@ -55,7 +55,7 @@ namespace ItemsSetting
             }
             // Shows the running total of tags in the list, not just the number added by this
             // click.
-            Msg.提示("打印价签数" + _dt_价签.Rows.Count.ToString() + "张");
+            MessageBox.Show("打印价签数" + _dt_价签.Rows.Count.ToString() + "张");
         }
 
         #endregion
@@ -73,7 +73,7 @@ namespace ItemsSetting
             string R_str = "";
             if (dgv_Main.RowCount == 0)
             {
-                Msg.提示("请先添加打印数据项!");
+                MessageBox.Show("请先添加打印数据项!");
                 return;
             }
 
@@ -101,10 +101,10 @@ namespace ItemsSetting
             }
             if (dt_价签.Rows.Count < 1)
             {
-                Msg.提示("没有需要打印的价签!");
+                MessageBox.Show("没有需要打印的价签!");
                 return;
             }
-            价签打印.批量打印(dt_价签);
+            ToPrint.print_打印价签(dt_价签);
         }
 
         #endregion
@@ -117,7 +117,7 @@ namespace ItemsSetting
             string R_str = "";
             if (dgv_Main.RowCount == 0)
             {
-                Msg.提示("请先添加打印数据项!");
+                MessageBox.Show("请先添加打印数据项!");
                 return;
             }
 
@@ -151,10 +151,10 @@ namespace ItemsSetting
             }
             if (dt_价签.Rows.Count < 1)
             {
-                Msg.提示("所选商品没有需要打印的价签!");
+                MessageBox.Show("所选商品没有需要打印的价签!");
                 return;
             }
-            价签打印.批量打印(dt_价签);
+            ToPrint.print_打印价签(dt_价签);
         }
 
         #endregion
@@ -182,7 +182,7 @@ namespace ItemsSetting
             // The picture only updates while the picture window exists. An empty id is passed when
             // no row is current.
             if (_FrmD_商品图片 != null)
-                _FrmD_商品图片.显示图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["SPID"].Value.ToString());
+                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["SPID"].Value.ToString());
         }
 
         /// <summary>

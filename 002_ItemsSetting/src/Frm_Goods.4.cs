@@ -5,13 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.Tree;
 using Frame;
-using Frame.Class;
-using Common.Windows;
 using Common;
 using Parameters;
-using Parameters.Class;
 
 namespace ItemsSetting
 {
@@ -25,7 +21,7 @@ namespace ItemsSetting
             {
                 _FrmD_商品图片.Visible = true;
                 // An empty ID is passed when no row is current.
-                _FrmD_商品图片.GetData(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
+                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
             }
         }
         private void dgv_Main_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
@@ -76,8 +72,8 @@ namespace ItemsSetting
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
                     o_Goods o = new o_Goods();
-                    o.ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
-                    o.分类编码 = oGoodsType.编码;
+                    o.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                    o.分类编号 = oGoodsType.分类编号;
                     list.Add(o);
                 }
                 // All rows are sent in one call, and the grid is refreshed only when that call
@@ -104,7 +100,7 @@ namespace ItemsSetting
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
                     o_Goods o = new o_Goods();
-                    o.ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                    o.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
                     o.预警下限 = FrmD._deci_预警下限;
                     list.Add(o);
                 }
@@ -124,8 +120,8 @@ namespace ItemsSetting
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
                 o_Goods o = new o_Goods();
-                o.ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
-                o.编码 = dgv_Main.Rows[i].Cells["商品编码"].Value.ToString();
+                o.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                o.条码 = dgv_Main.Rows[i].Cells["条码"].Value.ToString();
                 list.Add(o);
             }
 
@@ -147,7 +143,7 @@ namespace ItemsSetting
             {
                 // The entered text is parsed here; only negative results are rejected, so zero is
                 // accepted as a points price.
-                decimal jifen = class_Basic.ChangeStringToDecimal(Frm_D.returnText);
+                decimal jifen = DataType.decimal_from_obj(Frm_D.returnText);
                 if (jifen < 0)
                 {
                     MessageBox.Show("积分价格不能小于0");
@@ -163,20 +159,20 @@ namespace ItemsSetting
                     // Each row is reloaded by ID and saved on its own, so a failure partway leaves
                     // earlier rows already changed; the method then stops without refreshing the
                     // grid.
-                    o_Goods o = (o_Goods)biz_Goods.getByID(id.ToString());
+                    o_Goods o = biz_Goods.Query_oByID(id.ToString());
                     if (o != null)
                     {
                         o.积分金额 = jifen;
-                        if (!biz_Goods.update商品积分支付(o, "输入积分价格"))
+                        if (!biz_Goods.Modify(o, "积分金额"))
                         {
                             string[] strs = new string[7];
-                            strs[0] = o.编码;
+                            strs[0] = o.商家编码;
                             strs[1] = "";
-                            strs[2] = o.名称;
+                            strs[2] = o.品名;
                             strs[3] = "";
                             strs[4] = o.规格;
                             strs[5] = "修改介绍价格";
-                            strs[6] = o.小计.ToString();
+                            strs[6] = o.积分金额.ToString();
                             MessageBox.Show(string.Concat(strs));
                             return;
                         }

@@ -16,7 +16,7 @@ namespace ItemsSetting
             {
                 return;
             }
-            DataSet dsRet = new db_Goods().Query(w_Goods.ALL);
+            DataSet dsRet = new db_Goods().SelectAll();
             // Stops before the progress form and transaction are started when there is nothing to
             // process.
             if (dsRet == null || dsRet.Tables[0].Rows.Count == 0)
@@ -29,36 +29,36 @@ namespace ItemsSetting
             frmProgresbar.Show();
             // All row updates below share this one transaction; it ends in either commit or
             // rollback.
-            DBAccess.Instance.BeginTrans();
+            db_Goods.dbFunction.BeginTransaction();
             try
             {
                 for (int i = 0; i < dsRet.Tables[0].Rows.Count; i++)
                 {
-                    string chinese = dsRet.Tables[0].Rows[i][o_Goods.s_ChineseName].ToString();
-                    string pycode = Common.资料.GetPYCode(chinese);
+                    string chinese = dsRet.Tables[0].Rows[i]["品名"].ToString();
+                    string pycode = My_数据转换.ShuRuMa(chinese);
                     // Reports row i of the total before that row is updated.
-                    frmProgresbar.SetProgress(dsRet.Tables[0].Rows.Count, i);
+                    frmProgresbar.AddValue(dsRet.Tables[0].Rows.Count, i);
 
                     o_Goods mod = new o_Goods();
-                    mod.ID = Convert.ToInt32(dsRet.Tables[0].Rows[i][o_Goods.s_ID].ToString());
+                    mod.商品ID = Convert.ToInt32(dsRet.Tables[0].Rows[i]["商品ID"].ToString());
                     mod.拼音码 = pycode;
                     // The pinyin code is cut to at most 60 characters before saving; a
                     // 75-character code keeps its first 60.
                     mod.拼音码 = mod.拼音码.Length > 60 ? mod.拼音码.Substring(0, 60) : mod.拼音码;
-                    if (!mod.Update("ID"))
+                    if (!biz_Goods.Modify(mod, "拼音码"))
                     {
                         // Throwing sends control to the catch, which rolls back every row already
                         // updated, so the batch is all or nothing.
                         throw (new Exception("无法获取ChineseName：[" + chinese + "]的拼音码【商品】"));
                     }
                 }
-                DBAccess.Instance.CommitTrans();
+                db_Goods.dbFunction.Commit();
                 // The list is reloaded only after a successful commit.
                 this.RefreshData();
             }
             catch (Exception ex)
             {
-                DBAccess.Instance.RollbackTrans(ex);
+                db_Goods.dbFunction.RollBack(ex);
                 ShowErrorMessage(ex.Message.ToString());
             }
             finally
@@ -67,6 +67,8 @@ namespace ItemsSetting
                 if (frmProgresbar != null) frmProgresbar.Close();
             }
         }
+
+        private void ShowErrorMessage(string text) { MessageBox.Show(text); }
 
         private void Query_商品_MagicQuery查询事件()
         {
@@ -79,7 +81,7 @@ namespace ItemsSetting
             for (int i = 0; i < this.dgv_Main.SelectedRows.Count; i++)
             {
                 // Builds a comma-separated ID list; selected IDs 5 and 9 give "5,9".
-                strRet += Convert.ToInt32(dgv_Main.SelectedRows[i].Cells[o_Goods.s_ID].Value) + ",";
+                strRet += Convert.ToInt32(dgv_Main.SelectedRows[i].Cells["商品ID"].Value) + ",";
             }
             // An empty string tells callers that nothing is selected.
             if (this.dgv_Main.SelectedRows.Count == 0)
@@ -102,7 +104,7 @@ namespace ItemsSetting
                 return;
             }
             if (DialogResult.OK != MessageBox.Show("确认启用这些商品吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk)) return;
-            if (new db_Goods().SetIsActive(id, false))
+            if (new db_Goods().Update_已停用(id, false))
             {
                 RefreshData();
             }
@@ -121,7 +123,7 @@ namespace ItemsSetting
                 return;
             }
             if (DialogResult.OK != MessageBox.Show("确认停用这些商品吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk)) return;
-            if (new db_Goods().SetIsActive(id, true))
+            if (new db_Goods().Update_已停用(id, true))
             {
                 RefreshData();
             }
@@ -133,7 +135,7 @@ namespace ItemsSetting
 
         private void btn_编辑分类_Click(object sender, EventArgs e)
         {
-            this.GoodsTypeTree.EditTreeModification(btn_编辑分类);
+            this.GoodsTypeTree.do_弹出右键菜单(btn_编辑分类);
         }
 
         private void txt_品名_KeyDown(object sender, KeyEventArgs e)

@@ -6,18 +6,6 @@ namespace ItemsSetting
 {
     public partial class Frm_Goods : FrmBaseFrame
     {
-        /// <summary>
-        /// 特定商品的类型
-        /// </summary>
-        private enum enum_特定商品 : int
-        {
-            全部 = 0,
-            特价 = 1,
-            非特价 = 2,
-            停用 = 3,
-            非停用 = 4
-        }
-
         private void Exl_导入价格()
         {
         }

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Parameters;
 
 using DevComponents.DotNetBar;
-using Frame.Class;
 using Frame;
-using Common.Class;
 using Common;
 
 namespace ItemsSetting
@@ -27,7 +25,7 @@ namespace ItemsSetting
         	this.AddOwnedForm(_FrmD_商品图片);
             _FrmD_商品图片._groupName = this.GetType().FullName;
             _FrmD_商品图片.ShowInTaskbar = false;
-            Query_商品.Init();
+            Query_商品.refresh_Dgv所有列();
             if (global_Set.en_版本名称 == en_软件版本.药业) {
                 MenuItem_显示图片.Visible = false;
             }
@@ -43,12 +41,12 @@ namespace ItemsSetting
         public void setControl()
         {
             // Which columns are hidden depends on the database name and on dgvToolButton1.is_保存.
-            if ("CJYYGL" == SQLControl.Db_Name)
+            // The grid has no unbox-quantity, scanning or supplier column, so only the ID column is hidden.
+            if ("CJYYGL" == global_Set.sIniDataBase)
             {
                 //诊疗项目
                 if (dgvToolButton1.is_保存 == false)
                 {
-					this.dgv_Main.Columns[((int)enum_Goods.UnboxQty)].Visible = false;
                 }
             }
             else
@@ -56,15 +54,13 @@ namespace ItemsSetting
                 if (dgvToolButton1.is_保存 == false)
                 {
                     this.dgv_Main.Columns[((int)enum_Goods.ID)].Visible = false;
-                    this.dgv_Main.Columns[((int)enum_Goods.Scanning)].Visible = false;
-			        this.dgv_Main.Columns[((int)enum_Goods.ID_Supplier)].Visible = false;
                 }
             }
         }
         private void Frm_Goods_Shown(object sender, EventArgs e)
         {
             dgv_Main.AutoGenerateColumns = false;
-            GoodsTypeTree.Init();
+            GoodsTypeTree.Refresh_Tree();
             cb_数量显示类型.SelectedIndex = 0;
             // isloaded is set here, after the category tree and the quantity display type are set
             // up, and before the first RefreshData.
@@ -105,20 +101,20 @@ namespace ItemsSetting
 
                 // The goods record is read again from the database rather than from the grid, so a
                 // row deleted since the last refresh is caught by the null check.
-                Parameters.o_Goods oGoods = (o_Goods)Function_Assembly.sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + _商品ID + "");
+                Parameters.o_Goods oGoods = biz_Goods.Query_oByID(_商品ID.ToString());
                 if (oGoods == null)
                 {
-                    MessageBox.mError("该商品已被删除");
+                    MessageBox.Show("该商品已被删除");
                     return;
                 }
-                // The copy starts with DosageUnit cleared to 0 while every other field is carried
+                // The copy starts with 商品ID cleared to 0 while every other field is carried
                 // over from the source record.
-                oGoods.DosageUnit = 0;
+                oGoods.商品ID = 0;
 
                 FrmD_InputGoods frmNew = new FrmD_InputGoods();
                 // Opened in add mode with a filled record, the dialog creates a new product
                 // instead of changing the source.
-                frmNew._strOperatorType = enum_Operator_Type.add.ToString();
+                frmNew._strOperatorType = "新增";
 
                 frmNew._oGoods = oGoods;
                 frmNew._GoodsTypeName = dgv_Main.CurrentRow.Cells[(int)enum_Goods.GoodsTypeName].Value.ToString();
@@ -131,7 +127,7 @@ namespace ItemsSetting
             else
             {
                 FrmD_InputGoods frmAdd = new FrmD_InputGoods();
-                frmAdd._strOperatorType = enum_Operator_Type.add.ToString();
+                frmAdd._strOperatorType = "新增";
                 frmAdd._oGoods = null;
                 if (GoodsTypeTree.SelectedNode != null)
                 {
@@ -139,7 +135,7 @@ namespace ItemsSetting
                     // top level the category is left empty for the user to choose.
                     if (GoodsTypeTree.SelectedNode.Level >= 1)
                     {
-                        frmAdd._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).GoodsTypeNumber;
+                        frmAdd._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
                         frmAdd._GoodsTypeName = (string)GoodsTypeTree.SelectedNode.Text;
                     }
                 }
@@ -173,16 +169,16 @@ namespace ItemsSetting
                 return;
             string strID = dgv_Main.CurrentRow.Cells[(int)enum_Goods.ID].Value .ToString();
             _商品ID = int.Parse(strID);
-                Parameters.o_Goods oGoods = (o_Goods)Function_Assembly.sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + _商品ID + "");
+                Parameters.o_Goods oGoods = biz_Goods.Query_oByID(_商品ID.ToString());
 
                 if (oGoods == null)
                 {
-                    MessageBox.mError("该商品已被删除");
+                    MessageBox.Show("该商品已被删除");
                     return;
                 }
                 FrmD_InputGoods frmMod = new FrmD_InputGoods();
                 frmMod._oGoods = oGoods;
-                frmMod._strOperatorType = enum_Operator_Type.modification.ToString();
+                frmMod._strOperatorType = "修改";
                 frmMod._GoodsTypeName = dgv_Main.CurrentRow.Cells[(int)enum_Goods.GoodsTypeName].Value.ToString();
                 frmMod._GoodsTypeNumber = dgv_Main.CurrentRow.Cells[(int)enum_Goods.GoodsTypeNumber].Value.ToString();
                 if (frmMod.ShowDialog() == DialogResult.Cancel)
@@ -192,6 +188,8 @@ namespace ItemsSetting
              RefreshData();
 
         }
+
+        private static object sql_DeleteOneData(string strID) { return biz_Goods.Delete(strID) ? "" : "删除失败"; }
 
         private void btn_删除_Click(object sender, EventArgs e)
         {
@@ -215,27 +213,27 @@ namespace ItemsSetting
             {
                 return;
             }
-            oGoods = (o_Goods)Function_Assembly.sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + goodsID + "");
+            oGoods = biz_Goods.Query_oByID(goodsID.ToString());
 
             if (oGoods != null)
             {
             	//判断该商品是否被调用
             	
-                string sid = (string)(Function_Assembly.SetThis( "select  top 1  * from sysdefine WITH(NOLOCK) where ParamType in('病症诊从','药案录入名称')  AND ParamCode ='" + (oGoods.GoodsName ?? "").Replace("'", "''") + "' ",""));
+                string sid = biz_Goods.is允许删除商品(goodsID);
 
                 if (sid != "")
                 {
-                    MessageBox.mError("商品:" +oGoods.GoodsName+"  已被调用不能删除！");
+                    MessageBox.Show("商品:" +oGoods.品名+"  已被调用不能删除！");
                     return;
                 }
-                sValue = "您要把批次名称为：" + oGoods.GoodsName + "的商品删掉吗？";
+                sValue = "您要把批次名称为：" + oGoods.品名 + "的商品删掉吗？";
             }
             else
             {
                 return;
             }
 
-            if (MessageBox.Info(sValue, "删除确认", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show(sValue, "删除确认", MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }
@@ -244,7 +242,7 @@ namespace ItemsSetting
             string sResult = (string)sql_DeleteOneData(strID);
             if (sResult != "")
             {
-                MessageBox.mError(sResult);
+                MessageBox.Show(sResult);
                 return;
             }
 

@@ -49,7 +49,7 @@ namespace ItemsSetting
 
             // 顾客类型
             DataTable dt_seltaxrate = null;
-            DataSet ds_taxrate = new db_CustomerType().Select_顾客类型();
+            DataSet ds_taxrate = new db_CustomerType().SelectAll();
 
             if (ds_taxrate != null)
                 dt_seltaxrate = ds_taxrate.Tables[0];
@@ -75,14 +75,14 @@ namespace ItemsSetting
             for (int i = 0; i < this.dgv_Main.Rows.Count; i++)
             {
                 _o_Customer = new o_Customer();
-                _o_Customer.s_Name = this.dgv_Main.Rows[i].Cells["dgvtxt_名称"].Value.ToString().Trim();
-                _o_Customer.s_Code = this.dgv_Main.Rows[i].Cells["dgvtxt_编号"].Value.ToString();
+                _o_Customer.顾客名称 = this.dgv_Main.Rows[i].Cells["顾客名称"].Value.ToString().Trim();
+                _o_Customer.条码 = this.dgv_Main.Rows[i].Cells["条码"].Value.ToString();
 
                 // A flag is true only when the cell text is exactly "是". Any other text, including
                 // an empty cell, counts as false.
-                _o_Customer.b_Enabled = this.dgv_Main.Rows[i].Cells["dgvchk_启用"].Value.ToString() == "是";
-                _o_Customer.b_Default = this.dgv_Main.Rows[i].Cells["dgvchk_默认"].Value.ToString() == "是";
-                _o_Customer.b_Member = this.dgv_Main.Rows[i].Cells["dgvchk_会员"].Value.ToString() == "是";
+                _o_Customer.已停用 = this.dgv_Main.Rows[i].Cells["已停用"].Value.ToString() == "是" ? 1 : 0;
+                _o_Customer.是否允许欠款 = this.dgv_Main.Rows[i].Cells["是否允许欠款"].Value.ToString() == "是" ? 1 : 0;
+                _o_Customer.是否正式会员 = this.dgv_Main.Rows[i].Cells["是否正式会员"].Value.ToString() == "是" ? 1 : 0;
 
                 // 日期——出错之后不继续附值
                 try
@@ -90,8 +90,8 @@ namespace ItemsSetting
                     // An empty date cell is stored as DateTime.MinValue instead of null. Any text
                     // Convert.ToDateTime cannot parse jumps to the catch, which ends the whole
                     // import before anything is saved.
-                    _o_Customer.dt_ConstitutionDate = (this.dgv_Main.Rows[i].Cells["dgvDataGridViewXComboBoxCell_成立日期"].Value.ToString() == "") ? DateTime.MinValue.Date : Convert.ToDateTime(this.dgv_Main.Rows[i].Cells["dgvDataGridViewXComboBoxCell_成立日期"].Value.ToString());
-                    _o_Customer.dt_BirthDate = (this.dgv_Main.Rows[i].Cells["dgvDataGridViewXComboBoxCell_出生日期"].Value.ToString() == "") ? DateTime.MinValue.Date : Convert.ToDateTime(this.dgv_Main.Rows[i].Cells["dgvDataGridViewXComboBoxCell_出生日期"].Value.ToString());
+                    _o_Customer.开户日期 = (this.dgv_Main.Rows[i].Cells["开户日期"].Value.ToString() == "") ? DateTime.MinValue.Date : Convert.ToDateTime(this.dgv_Main.Rows[i].Cells["开户日期"].Value.ToString());
+                    _o_Customer.生日 = (this.dgv_Main.Rows[i].Cells["生日"].Value.ToString() == "") ? DateTime.MinValue.Date : Convert.ToDateTime(this.dgv_Main.Rows[i].Cells["生日"].Value.ToString());
                 }
                 catch (Exception a)
                 {
@@ -109,54 +109,54 @@ namespace ItemsSetting
                     return;
                 }
 
-                _o_Customer.s_SimpleName = this.dgv_Main.Rows[i].Cells["dgvtxt_简称"].Value.ToString();
-                _o_Customer.s_Creditcode = this.dgv_Main.Rows[i].Cells["dgvtxt_统一社会信用代码"].Value.ToString();
-                _o_Customer.s_LicenseNumber = this.dgv_Main.Rows[i].Cells["dgvtxt_营业执照"].Value.ToString();
-                _o_Customer.s_IDCardNumber = this.dgv_Main.Rows[i].Cells["dgvtxt_身份证"].Value.ToString();
-                _o_Customer.s_Description = this.dgv_Main.Rows[i].Cells["dgvtxt_描述"].Value.ToString();
-                _o_Customer.s_ContacterName = this.dgv_Main.Rows[i].Cells["dgvtxt_联系人"].Value.ToString();
-                _o_Customer.s_ContacterMobile = this.dgv_Main.Rows[i].Cells["dgvtxt_联系人手机"].Value.ToString();
-                _o_Customer.s_Address = this.dgv_Main.Rows[i].Cells["dgvtxt_地址"].Value.ToString();
-                _o_Customer.s_EmailAddress = this.dgv_Main.Rows[i].Cells["dgvtxt_邮件"].Value.ToString();
-                _o_Customer.s_Phone = this.dgv_Main.Rows[i].Cells["dgvtxt_固话"].Value.ToString();
-                _o_Customer.s_Fax = this.dgv_Main.Rows[i].Cells["dgvtxt_传真"].Value.ToString();
-                _o_Customer.s_Website = this.dgv_Main.Rows[i].Cells["dgvtxt_网站"].Value.ToString();
+                _o_Customer.所属区域 = this.dgv_Main.Rows[i].Cells["所属区域"].Value.ToString();
+                _o_Customer.选定价格 = this.dgv_Main.Rows[i].Cells["选定价格"].Value.ToString();
+                _o_Customer.分类编号 = this.dgv_Main.Rows[i].Cells["分类编号"].Value.ToString();
+                _o_Customer.证件号码 = this.dgv_Main.Rows[i].Cells["证件号码"].Value.ToString();
+                _o_Customer.顾客备注 = this.dgv_Main.Rows[i].Cells["顾客备注"].Value.ToString();
+                _o_Customer.联系人 = this.dgv_Main.Rows[i].Cells["联系人"].Value.ToString();
+                _o_Customer.联系方式2 = this.dgv_Main.Rows[i].Cells["联系电话2"].Value.ToString();
+                _o_Customer.顾客地址 = this.dgv_Main.Rows[i].Cells["顾客地址"].Value.ToString();
+                _o_Customer.Email = this.dgv_Main.Rows[i].Cells["Email"].Value.ToString();
+                _o_Customer.联系电话 = this.dgv_Main.Rows[i].Cells["联系电话"].Value.ToString();
+                _o_Customer.传真号 = this.dgv_Main.Rows[i].Cells["传真"].Value.ToString();
+                _o_Customer.QQ = this.dgv_Main.Rows[i].Cells["QQ"].Value.ToString();
 
                 // 负责人
-                if (this.dgv_Main.Rows[i].Cells["dgvtxt_负责人"].Value != null && this.dgv_Main.Rows[i].Cells["dgvtxt_负责人"].Value.ToString().Trim() != "")
+                if (this.dgv_Main.Rows[i].Cells["默认业务员"].Value != null && this.dgv_Main.Rows[i].Cells["默认业务员"].Value.ToString().Trim() != "")
                 {
                     // Single quotes in the name are doubled so the value stays inside the quoted
-                    // filter text. If no employee has this exact name, id_o_Employee is left unset
+                    // filter text. If no employee has this exact name, 默认业务员ID is left unset
                     // and the row still imports.
-                    _o_Employee = o_Employee.Select_单个("s_Name = '" + this.dgv_Main.Rows[i].Cells["dgvtxt_负责人"].Value.ToString().Replace("'", "''") + "'");
+                    _o_Employee = biz_Employee.Query_oByCond("姓名 = '" + this.dgv_Main.Rows[i].Cells["默认业务员"].Value.ToString().Replace("'", "''") + "'");
 
                     if (_o_Employee != null)
-                        _o_Customer.id_o_Employee = _o_Employee.id_o_Employee;
+                        _o_Customer.默认业务员ID = _o_Employee.员工ID;
                 }
 
                 // 简称头
-                if (this.dgv_Main.Rows[i].Cells["dgvtxt_简称头"].Value != null && this.dgv_Main.Rows[i].Cells["dgvtxt_简称头"].Value.ToString() != "")
+                if (this.dgv_Main.Rows[i].Cells["拼音码"].Value != null && this.dgv_Main.Rows[i].Cells["拼音码"].Value.ToString() != "")
                 {
-                    _o_Customer.s_SimpleHead = this.dgv_Main.Rows[i].Cells["dgvtxt_简称头"].Value.ToString();
+                    _o_Customer.拼音码 = this.dgv_Main.Rows[i].Cells["拼音码"].Value.ToString();
                 }
-                else if (this.dgv_Main.Rows[i].Cells["dgvtxt_名称"].Value != null)
+                else if (this.dgv_Main.Rows[i].Cells["顾客名称"].Value != null)
                 {
                     // When the sheet gives no short head, it is built from the pinyin initials of
                     // the trimmed name.
-                    _o_Customer.s_SimpleHead = Common.OperString.Get拼音首字母(this.dgv_Main.Rows[i].Cells["dgvtxt_名称"].Value.ToString().Trim());
+                    _o_Customer.拼音码 = My_数据转换.ShuRuMa(this.dgv_Main.Rows[i].Cells["顾客名称"].Value.ToString().Trim());
                 }
 
                 // The credit limit starts out as the initial credit and the current balance as
                 // well. For example, 5000 in the sheet sets all three to 5000. An empty or
                 // non-numeric cell throws here, and nothing catches it.
-                _o_Customer.m_CreditInit = _o_Customer.m_CreditBalance = _o_Customer.m_CreditLimit = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["dgvtxt_信用额度"].Value);
+                _o_Customer.积分 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["积分"].Value);
                 // Opening receivable and current receivable both start at the same value from the
                 // sheet.
-                _o_Customer.m_Receivable = _o_Customer.m_InitReceivable = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["dgvtxt_期初应收"].Value);
-                _o_Customer.m_Discount = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["dgvtxt_折扣"].Value);
+                _o_Customer.应收额 = _o_Customer.期初应收额 = _o_Customer.期初欠款额 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["期初应收额"].Value);
+                _o_Customer.预收款 = _o_Customer.期初预收额 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["期初预收额"].Value);
 
                 // 取出其中类型名称
-                str_taxratename = this.dgv_Main.Rows[i].Cells["dgvtxt_所属分类"].Value.ToString().Trim();
+                str_taxratename = this.dgv_Main.Rows[i].Cells["顾客类型"].Value.ToString().Trim();
 
                 // 检测是否类型填空
                 if (str_taxratename != "")
@@ -170,30 +170,30 @@ namespace ItemsSetting
                         _dataView = new DataView(dt_seltaxrate);
                         // Same quote doubling as above, so a category name containing ' still
                         // matches as one literal value.
-                        _dataView.RowFilter = "s_类型名称 = '" + str_taxratename.Replace("'", "''") + "'";
+                        _dataView.RowFilter = "类型名称 = '" + str_taxratename.Replace("'", "''") + "'";
 
                         if (_dataView.Count > 0)
-                            taxrateid = Convert.ToInt32(_dataView[0]["id_单位类型"]);
+                            taxrateid = Convert.ToInt32(_dataView[0]["顾客类型ID"]);
                     }
 
                     if (taxrateid > 0)
                     {
-                        _o_Customer.id_o_CustomerType = taxrateid;
+                        _o_Customer.顾客类型ID = taxrateid;
                     }
                     else if (dic_taxrate.TryGetValue(str_taxratename, out str_typeid))
                     {
                         // The dictionary holds the id as a string, so it is turned back into an
                         // int here.
-                        _o_Customer.id_o_CustomerType = Convert.ToInt32(str_typeid);
+                        _o_Customer.顾客类型ID = Convert.ToInt32(str_typeid);
                     }
                     else
                     {
                         // 新增顾客类型
                         _o_CustomerType = new o_CustomerType();
-                        _o_CustomerType.s_Name = str_taxratename;
-                        _o_CustomerType.m_Discount = 1;
+                        _o_CustomerType.类型名称 = str_taxratename;
+                        _o_CustomerType.折扣 = 1;
 
-                        if (!_o_CustomerType.Insert())
+                        if (!biz_CustomerType.Add(_o_CustomerType))
                         {
                             MessageBox.Show("添加顾客类型失败！");
                             // This return leaves any types already inserted for earlier rows in
@@ -204,18 +204,18 @@ namespace ItemsSetting
 
                         // The new type's id is not returned by Insert, so it is read back by name.
                         // This lookup assumes the insert made a row that matches this exact name.
-                        _o_CustomerType = o_CustomerType.Select_单个("s_类型名称 = '" + str_taxratename.Replace("'", "''") + "'");
-                        _o_Customer.id_o_CustomerType = _o_CustomerType.id_o_CustomerType;
+                        _o_CustomerType = biz_CustomerType.Query_oByCond("类型名称 = '" + str_taxratename.Replace("'", "''") + "'");
+                        _o_Customer.顾客类型ID = _o_CustomerType.顾客类型ID;
 
                         // Remembering the new id here means later rows with the same category name
                         // reuse it and do not insert a second type. dt_seltaxrate was loaded once
                         // before the loop and does not contain types created during it.
-                        dic_taxrate.Add(str_taxratename, _o_Customer.id_o_CustomerType.ToString());
+                        dic_taxrate.Add(str_taxratename, _o_Customer.顾客类型ID.ToString());
                     }
                 }
 
                 if (_frm_进度条 != null)
-                    _frm_进度条.Set_进度(this.dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(this.dgv_Main.Rows.Count, i);
 
                 List_o_Customer.Add(_o_Customer);
             }

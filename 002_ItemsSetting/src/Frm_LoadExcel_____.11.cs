@@ -14,6 +14,8 @@ namespace ItemsSetting
 {
     public partial class Frm_LoadExcel_顾客资料 : FrmBaseFrame
     {
+        private static string GetString(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool Check_条码唯一性及名称重复()
         {
@@ -22,7 +24,7 @@ namespace ItemsSetting
             string str3 = "";
             int num = 0;
             DataTable table = null;
-            DataSet set = (DataSet)new db_Customer().Select();
+            DataSet set = (DataSet)new db_Customer().SelectAll();
             if (set != null)
             {
                 table = set.Tables[0];
@@ -103,7 +105,7 @@ namespace ItemsSetting
                 }
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.cf_更新进度条(dgv_Main.Rows.Count, num2);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, num2);
                 }
             }
             if (_frm_进度条 != null)

@@ -34,7 +34,7 @@ namespace ItemsSetting
             }
             if (!File.Exists(txt_Excel文件路径.Text) || cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                Warning.Show("请选择Excel文件和工作表");
+                MessageBox.Show("请选择Excel文件和工作表");
                 return false;
             }
 
@@ -95,7 +95,7 @@ namespace ItemsSetting
                 // any error.
                 if (strMsg != "")
                 {
-                    Warning.Show("Excel数据有误：\r\n" + strMsg + "\r\n请修改后重新导入");
+                    MessageBox.Show("Excel数据有误：\r\n" + strMsg + "\r\n请修改后重新导入");
                     return false;
                 }
             }
@@ -119,7 +119,7 @@ namespace ItemsSetting
 
             if (tbSelectColInfo != null && tbSelectColInfo.Rows.Count > 0)
             {
-                Warning.Show("编号,名称,成本,有一个或者多个为空");
+                MessageBox.Show("编号,名称,成本,有一个或者多个为空");
                 return false;
             }
             return true;

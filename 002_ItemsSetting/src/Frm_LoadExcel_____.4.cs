@@ -23,7 +23,7 @@ namespace ItemsSetting
             string message = string.Format("第{0}行的 " + str_字段名 + "长度" + "为 {1}，超过最大长度{2}个字符。",
                 rowIndex, str_字段值, max);
 
-            BaseClassLibrary.MsgBox.Show(message);
+            MessageBox.Show(message);
 
             return false;
         }
@@ -37,7 +37,7 @@ namespace ItemsSetting
             string message = Get_未设置分类提示信息();
             if (!string.IsNullOrEmpty(message))
             {
-                BaseClassLibrary.MsgBox.Show(message);
+                MessageBox.Show(message);
                 return false;
             }
 
@@ -79,7 +79,7 @@ namespace ItemsSetting
         {
             // The category list is reloaded on every run, so categories added or edited in the
             // picker's tree are seen.
-            _osGoodsType = (os_GoodsType)CommonMethod.Get_osGoodsType();
+            _osGoodsType = biz_GoodsType.QueryAll();
 
             for (int row = 0; row < dgv_Main.RowCount; row++)
             {
@@ -94,7 +94,7 @@ namespace ItemsSetting
                     if (oGoodsType != null)
                     {
                         dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类名称].Value = oGoodsType.名称;
-                        dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类ID].Value = oGoodsType.iD;
+                        dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类ID].Value = oGoodsType.分类ID;
                         continue;
                     }
                 }
@@ -106,8 +106,8 @@ namespace ItemsSetting
                     // are treated as unresolved, and so is no match.
                     if (l_oGoodsType != null && l_oGoodsType.Count == 1)
                     {
-                        dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类ID].Value = l_oGoodsType[0].iD;
-                        dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类编号].Value = l_oGoodsType[0].编号;
+                        dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类ID].Value = l_oGoodsType[0].分类ID;
+                        dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类编号].Value = l_oGoodsType[0].分类编号;
                         continue;
                     }
                 }
@@ -172,7 +172,7 @@ namespace ItemsSetting
 
             for (int i = 0; i < _osGoodsType.objs.Length; i++)
             {
-                if (_osGoodsType.objs[i].编号 == TypeNumber)
+                if (_osGoodsType.objs[i].分类编号 == TypeNumber)
                 {
                     return _osGoodsType.objs[i];
                 }
@@ -234,7 +234,7 @@ namespace ItemsSetting
         {
             if (oGoodsType == null)
             {
-                BaseClassLibrary.MsgBox.Show("已清空选择行的商品分类信息，请重新设定商品分类");
+                MessageBox.Show("已清空选择行的商品分类信息，请重新设定商品分类");
                 return;
             }
 
@@ -247,8 +247,8 @@ namespace ItemsSetting
             {
                 DataGridViewRow dgvr = (DataGridViewRow)dgv_Main.Rows[dgv_Main.SelectedRows[i].Index];
                 dgvr.Cells[(int)Enum_商品资料导入.商品分类名称].Value = oGoodsType.名称;
-                dgvr.Cells[(int)Enum_商品资料导入.商品分类ID].Value = oGoodsType.iD;
-                dgvr.Cells[(int)Enum_商品资料导入.商品分类编号].Value = oGoodsType.编号;
+                dgvr.Cells[(int)Enum_商品资料导入.商品分类ID].Value = oGoodsType.分类ID;
+                dgvr.Cells[(int)Enum_商品资料导入.商品分类编号].Value = oGoodsType.分类编号;
                 dgvr.Cells[(int)Enum_商品资料导入.商品分类编号].Style.BackColor = Color.Empty;
             }
         }
@@ -267,7 +267,7 @@ namespace ItemsSetting
                 _FrmD_SelectType._is注册事件 = true;
                 // The handler is attached only when the picker is created, so reopening it does
                 // not add a second handler.
-                _FrmD_SelectType._Boiled += new FrmD_SelectGoodsType.BoiledEventHandler(_FrmD_SelectType_Boiled);
+                _FrmD_SelectType.Boiled += new FrmD_SelectGoodsType.BoiledEventHandler(_FrmD_SelectType_Boiled);
 
                 // The picker is an owned form, so it stays above this form and is minimised along
                 // with it.

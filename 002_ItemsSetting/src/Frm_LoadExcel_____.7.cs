@@ -38,7 +38,6 @@ namespace ItemsSetting
         /// Client size excludes the border and title bar, so the window ends up larger.
         /// </summary>
         internal static void SetClientSize(object e, Size o) => ((Form) e).ClientSize = o;
-        internal static void SetControlName(object e, object o) => ((Control) e).Name = (string) o;
         internal static void AddFormClosed(object e, object o) => ((Form) e).FormClosed += (System.Windows.Forms.FormClosedEventHandler) o;
         internal static void AddLoad(object e, object o) => ((Form) e).Load += (System.EventHandler) o;
         /// <summary>

@@ -30,7 +30,7 @@ namespace ItemsSetting
         /// <param name="e"></param>
         private void Frm_LoadExcel_顾客资料_Load(object sender, EventArgs e)
         {
-            Frame.CommFun.LoadListView(dgv_Main, false);
+            dgv_Main.ReadOnly = true;
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace ItemsSetting
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 //xml文件的路径
-                txt_Excel文件路径.TrimText = openFileDialog.FileName;
+                txt_Excel文件路径.Text = openFileDialog.FileName;
                 try
                 {
                     // Excel is tried first; if listing its sheets throws, the file is read as XML
@@ -78,7 +78,7 @@ namespace ItemsSetting
                         _dt_XmlDataTable = null;
                     }
                     cb_ExcelWorkSheet.DataSource = null;
-                    ShowMsg("选择的EXCEL文件错误，请选择正确的EXCEL文件");
+                    MessageBox.Show("选择的EXCEL文件错误，请选择正确的EXCEL文件");
                 }
                
                     
@@ -94,7 +94,7 @@ namespace ItemsSetting
         private ArrayList LoadExcelTableName()
         {
             ArrayList tmpList = new ArrayList();
-            foreach (DataRow tmpRow in Frame.CommFun.GetExcelTableName(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow tmpRow in Frame.CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 // The third column of each row holds the sheet name.
                 tmpList.Add(tmpRow[2]);

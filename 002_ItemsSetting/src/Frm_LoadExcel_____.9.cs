@@ -26,7 +26,7 @@ namespace ItemsSetting
 
             if (!System.IO.File.Exists(txt_Excel文件路径.Text) || cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                Check_触发窗体错误信息显示("请先选择Excel文件和工作表!");
+                MessageBox.Show("请先选择Excel文件和工作表!");
                 return false;
             }
 
@@ -68,31 +68,31 @@ namespace ItemsSetting
             {
                 DataGridViewCellCollection cells = dgv_Main.Rows[i].Cells;
 
-                if (cells["单位名称"].Value == null || cells["单位名称"].Value.ToString() == "")
+                if (cells["顾客名称"].Value == null || cells["顾客名称"].Value.ToString() == "")
                 {
                     str_错误信息 += "[单位名称]不能为空!";
                 }
 
-                if (cells["纳税人识别号"].Value != null && cells["纳税人识别号"].Value.ToString() != "" && !Regex.IsMatch(cells["纳税人识别号"].Value.ToString(), @"^[0-9A-Za-z\-]+$"))
+                if (cells["证件号码"].Value != null && cells["证件号码"].Value.ToString() != "" && !Regex.IsMatch(cells["证件号码"].Value.ToString(), @"^[0-9A-Za-z\-]+$"))
                 {
                     str_错误信息 += "[纳税人识别号]格式错误!";
                 }
 
-                if (cells["电话"].Value != null && cells["电话"].Value.ToString() != "" && !Regex.IsMatch(cells["电话"].Value.ToString(), @"^[0-9A-Za-z\-]+$"))
+                if (cells["联系电话"].Value != null && cells["联系电话"].Value.ToString() != "" && !Regex.IsMatch(cells["联系电话"].Value.ToString(), @"^[0-9A-Za-z\-]+$"))
                 {
                     str_错误信息 += "[电话]格式错误!";
                 }
 
-                if (cells["手机号"].Value != null && cells["手机号"].Value.ToString() != "" && !Regex.IsMatch(cells["手机号"].Value.ToString(), @"^[0-9A-Za-z\-]+$"))
+                if (cells["联系电话2"].Value != null && cells["联系电话2"].Value.ToString() != "" && !Regex.IsMatch(cells["联系电话2"].Value.ToString(), @"^[0-9A-Za-z\-]+$"))
                 {
                     str_错误信息 += "[手机号]格式错误!";
                 }
 
-                if (cells["业务员"].Value != null && cells["业务员"].Value.ToString() != "")
+                if (cells["默认业务员"].Value != null && cells["默认业务员"].Value.ToString() != "")
                 {
                     // Single quotes are doubled so a name like O'Neil stays inside the quoted
                     // filter string.
-                    Parameters.o_Employee select_final_Result = Parameters.o_Employee.GetModel("姓名='" + cells["业务员"].Value.ToString().Replace("'", "''") + "'");
+                    Parameters.o_Employee select_final_Result = Parameters.biz_Employee.Query_oByCond("姓名='" + cells["默认业务员"].Value.ToString().Replace("'", "''") + "'");
 
                     if (select_final_Result == null)
                     {
@@ -104,11 +104,11 @@ namespace ItemsSetting
                 {
                     if (_frm_进度条 != null)
                     {
-                        _frm_进度条.pub_CloseNotForm();
+                        _frm_进度条.Close();
                         _frm_进度条 = null;
                     }
 
-                    Check_触发窗体错误信息显示("导入格式错误:" + str_错误信息 + "请修改后再导入!");
+                    MessageBox.Show("导入格式错误:" + str_错误信息 + "请修改后再导入!");
                     return false;
                 }
 
@@ -118,25 +118,25 @@ namespace ItemsSetting
                 {
                     // Convert.ToString turns a null cell into an empty string, so blank amounts
                     // are allowed.
-                    if (Convert.ToString(cells["信用额度"].Value) != "")
+                    if (Convert.ToString(cells["积分"].Value) != "")
                     {
-                        Convert.ToDecimal(cells["信用额度"].Value.ToString());
+                        Convert.ToDecimal(cells["积分"].Value.ToString());
                     }
 
-                    if (Convert.ToString(cells["期初欠款"].Value) != "")
+                    if (Convert.ToString(cells["期初应收额"].Value) != "")
                     {
-                        Convert.ToDecimal(cells["期初欠款"].Value.ToString());
+                        Convert.ToDecimal(cells["期初应收额"].Value.ToString());
                     }
                 }
                 catch (Exception)
                 {
                     if (_frm_进度条 != null)
                     {
-                        _frm_进度条.pub_CloseNotForm();
+                        _frm_进度条.Close();
                         _frm_进度条 = null;
                     }
 
-                    Check_触发窗体错误信息显示("导入格式错误,金额必须是数字!");
+                    MessageBox.Show("导入格式错误,金额必须是数字!");
                     return false;
                 }
 
@@ -150,13 +150,13 @@ namespace ItemsSetting
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.pub_ShowProgress(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
             }
 
             if (_frm_进度条 != null)
             {
-                _frm_进度条.pub_CloseNotForm();
+                _frm_进度条.Close();
                 _frm_进度条 = null;
             }
 
@@ -164,7 +164,7 @@ namespace ItemsSetting
 
             // Categories are compared against the existing table; if the table cannot be loaded,
             // no category counts as unknown.
-            DataSet dataSet1 = (DataSet)(new db_CustomerType()).GetTable();
+            DataSet dataSet1 = new db_CustomerType().SelectAll();
 
             if (dataSet1 != null)
             {
@@ -173,7 +173,7 @@ namespace ItemsSetting
                     DataView dataview1 = new DataView(dataSet1.Tables[0]);
 
                     // Quotes are doubled here too, because RowFilter uses string-literal syntax.
-                    dataview1.RowFilter = "顾客类型 " + "='" + item.Replace("'", "''") + "'";
+                    dataview1.RowFilter = "类型名称 " + "='" + item.Replace("'", "''") + "'";
 
                     if (dataview1.Count == 0)
                     {

@@ -173,7 +173,7 @@ namespace ItemsSetting
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeFrame(object frame, bool disposing) {
-            ((FrmBaseFrame) frame).Dispose(disposing);
+            ((FrmBaseFrame) frame).Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

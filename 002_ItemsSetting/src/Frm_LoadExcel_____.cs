@@ -98,6 +98,10 @@ namespace ItemsSetting
 
         #region 按钮处理
 
+        private static string GetLan(string id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(int.Parse(id)); }
+
+        private static void DISetDataGridViewEditStatus(DataGridView dgv, bool isEdit) { dgv.ReadOnly = !isEdit; }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
         {
@@ -159,7 +163,7 @@ namespace ItemsSetting
                 }
 
                 cb_ExcelWorkSheet.DataSource = null;
-                FMOperator.R_MessageBox(GetLan("96746"));
+                MessageBox.Show(GetLan("96746"));
             }
         }
 
@@ -173,7 +177,7 @@ namespace ItemsSetting
             ArrayList lisTableName = new ArrayList();
             // Column 2 of the helper's table is taken as the sheet name. A workbook with no rows
             // gives an empty list.
-            foreach (DataRow dr in FileHelper.ExcelHelper.LoadExcelTableName(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in Frame.CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
             {
                 lisTableName.Add(dr[2]);
             }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Frame;
-using MessageBox = Frame.MessageBox;
 
 namespace ItemsSetting
 {
@@ -31,7 +30,7 @@ namespace ItemsSetting
         private Label label4;
         private ButtonX btn_上一步;
         private ButtonX btn_下一步;
-        private TabControl tabControl1;
+        private DevComponents.DotNetBar.TabControl tabControl1;
         private TabControlPanel tabControlPanel2;
         private TabItem tabItem_第一步;
         private TabControlPanel tabControlPanel3;

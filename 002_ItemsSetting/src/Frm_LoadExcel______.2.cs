@@ -8,6 +8,8 @@ namespace ItemsSetting
 {
     public partial class Frm_LoadExcel_供应商资料 : FrmBaseFrame
     {
+        private static string DecodeString(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+
         private void btn_导入数据_Click(object sender, EventArgs e)
         {
             if (_ds == null && _dt_XmlDataTable == null)
@@ -37,37 +39,37 @@ namespace ItemsSetting
                 DataGridViewRow row = dgv_Main.Rows[i];
                 var o_Supplier = new o_Supplier();
                 o_Supplier.名称 = Convert.ToString(row.Cells[DecodeString(1212)].Value).Trim();
-                o_Supplier.简称 = Convert.ToString(row.Cells[DecodeString(1220)].Value).Trim();
-                o_Supplier.传真 = Convert.ToString(row.Cells[DecodeString(2412)].Value).Trim();
-                o_Supplier.邮箱 = Convert.ToString(row.Cells[DecodeString(2420)].Value).Trim();
-                o_Supplier.编号 = Convert.ToString(row.Cells[DecodeString(1234)].Value).Trim();
+                o_Supplier.供应商分类 = Convert.ToString(row.Cells[DecodeString(1220)].Value).Trim();
+                o_Supplier.税号 = Convert.ToString(row.Cells[DecodeString(2412)].Value).Trim();
+                o_Supplier.供应商备注 = Convert.ToString(row.Cells[DecodeString(2420)].Value).Trim();
+                o_Supplier.账号 = Convert.ToString(row.Cells[DecodeString(1234)].Value).Trim();
                 o_Supplier.联系人 = Convert.ToString(row.Cells[DecodeString(2584)].Value).Trim();
-                o_Supplier.电话 = Convert.ToString(row.Cells[DecodeString(2568)].Value).Trim();
-                o_Supplier.手机 = Convert.ToString(row.Cells[DecodeString(2576)].Value).Trim();
+                o_Supplier.联系电话 = Convert.ToString(row.Cells[DecodeString(2568)].Value).Trim();
+                o_Supplier.联系电话2 = Convert.ToString(row.Cells[DecodeString(2576)].Value).Trim();
                 o_Supplier.地址 = Convert.ToString(row.Cells[DecodeString(2430)].Value).Trim();
                 // Status is 1 only on an exact text match; empty or any other value gives 0.
-                o_Supplier.状态 = Convert.ToString(row.Cells[DecodeString(576)].Value) == DecodeString(95068) ? 1 : 0;
+                o_Supplier.已停用 = Convert.ToString(row.Cells[DecodeString(576)].Value) == DecodeString(95068) ? 1 : 0;
 
                 object 易记码 = row.Cells[DecodeString(2402)].Value;
                 // A mnemonic typed in the sheet wins. Otherwise it is built from the trimmed name,
                 // and if the name cell is null it stays unset.
                 if (易记码 != null && Convert.ToString(易记码) != "")
                 {
-                    o_Supplier.易记码 = 易记码.ToString();
+                    o_Supplier.拼音码 = 易记码.ToString();
                 }
                 else if (row.Cells[DecodeString(1212)].Value != null)
                 {
-                    o_Supplier.易记码 = GetMnemonicCode(row.Cells[DecodeString(1212)].Value.ToString().Trim());
+                    o_Supplier.拼音码 = My_数据转换.ShuRuMa(row.Cells[DecodeString(1212)].Value.ToString().Trim());
                 }
 
                 // The opening payable seeds the accumulated payable and the payable balance too,
                 // so a new supplier starts with all three equal. A null cell converts to 0;
                 // non-numeric text throws.
-                o_Supplier.累计应付 = o_Supplier.应付余额 = o_Supplier.期初应付 = Convert.ToDecimal(row.Cells[DecodeString(1128)].Value);
-                o_Supplier.预付余额 = o_Supplier.期初预付 = Convert.ToDecimal(row.Cells[DecodeString(2524)].Value);
+                o_Supplier.期初欠款额 = o_Supplier.应付额 = o_Supplier.期初应付额 = Convert.ToDecimal(row.Cells[DecodeString(1128)].Value);
+                o_Supplier.预付款 = o_Supplier.期初预付额 = Convert.ToDecimal(row.Cells[DecodeString(2524)].Value);
 
                 if (_frm_进度条 != null)
-                    _frm_进度条.SetProgress(dgv_Main.Rows.Count, i);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
 
                 o.Add(o_Supplier);
             }
@@ -108,7 +110,7 @@ namespace ItemsSetting
                 string 名称 = Convert.ToString(dgv_Main.Rows[i].Cells[DecodeString(1212)].Value).Trim();
                 // Single quotes are doubled so a name like O'Neil stays inside the lookup's string
                 // literal.
-                var o_Supplier = (o_Supplier)Parameters.ZiLiao.供应商.SeletcModel(
+                var o_Supplier = Parameters.biz_Supplier.Query_oByCond(
                     DecodeString(97070) + 名称.Replace("'", "''") + DecodeString(97084));
                 if (o_Supplier != null)
                 {

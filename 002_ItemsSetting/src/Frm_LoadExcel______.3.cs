@@ -2,7 +2,6 @@ namespace ItemsSetting
 {
     using DevComponents.DotNetBar;
     using Frame;
-    using ProductParameters;
     using System;
     using System.Collections;
     using System.Data;
@@ -112,10 +111,10 @@ namespace ItemsSetting
         {
             try
             {
-                string path = Tools.FindFilePath(Application.StartupPath, "供应商资料模板.xls");
+                string path = Application.StartupPath + "\\模板\\供应商资料模板.xls";
                 if (!File.Exists(path))
                 {
-                    MsgBox.Show("模板不存在!");
+                    MessageBox.Show("模板不存在!");
                 }
                 else
                 {
@@ -125,7 +124,7 @@ namespace ItemsSetting
             }
             catch (Exception)
             {
-                MsgBox.Show("查看模板失败!");
+                MessageBox.Show("查看模板失败!");
             }
         }
 

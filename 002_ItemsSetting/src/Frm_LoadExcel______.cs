@@ -96,7 +96,7 @@ namespace ItemsSetting
                     _dt_XmlDataTable = null;
                 }
                 cb_ExcelWorkSheet.DataSource = null;
-                CommFun.SetMessages("载入的文件打开失败，请选择文件类型为xls的Excel格式文件,重新选择文件（您选择的文件只能为Excel格式）");
+                MessageBox.Show("载入的文件打开失败，请选择文件类型为xls的Excel格式文件,重新选择文件（您选择的文件只能为Excel格式）");
             }
         }
 
@@ -104,7 +104,7 @@ namespace ItemsSetting
         {
             var arrList = new System.Collections.ArrayList();
             // Each schema row contributes its third field as a sheet name for the combo box.
-            foreach (DataRow dr in CommFun.LoadExcelTableSchema(txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
                 arrList.Add(dr[2]);
             return arrList;
         }
@@ -153,7 +153,7 @@ namespace ItemsSetting
 
             if (!File.Exists(txt_Excel文件路径.Text) || cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                CommFun.SetMessages("Excel文件路径值有误");
+                MessageBox.Show("Excel文件路径值有误");
                 return false;
             }
 
@@ -185,18 +185,18 @@ namespace ItemsSetting
                 // rejects is reported.
                 if (dgv_Main.Rows[i].Cells["进货价"].Value != null
                     && dgv_Main.Rows[i].Cells["进货价"].Value.ToString() != ""
-                    && !CommFun.IsNumeric(dgv_Main.Rows[i].Cells["进货价"].Value.ToString()))
+                    && !Microsoft.VisualBasic.Information.IsNumeric(dgv_Main.Rows[i].Cells["进货价"].Value.ToString()))
                     msg = msg + "【进货价】格式有误;";
 
                 if (dgv_Main.Rows[i].Cells["小类编码"].Value != null
                     && dgv_Main.Rows[i].Cells["小类编码"].Value.ToString() != ""
-                    && !CommFun.IsNumeric(dgv_Main.Rows[i].Cells["小类编码"].Value.ToString()))
+                    && !Microsoft.VisualBasic.Information.IsNumeric(dgv_Main.Rows[i].Cells["小类编码"].Value.ToString()))
                     msg = msg + "【小类编码】格式有误;";
 
                 // Checking stops at the first bad row, so only that row's problems are reported.
                 if (msg != "")
                 {
-                    CommFun.SetMessages("选中行数据有问题,具体情况为:" + msg + "请修改后重新导入");
+                    MessageBox.Show("选中行数据有问题,具体情况为:" + msg + "请修改后重新导入");
                     return false;
                 }
             }

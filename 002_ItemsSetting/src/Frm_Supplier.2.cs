@@ -38,7 +38,7 @@ namespace ItemsSetting
             {
                 count = 1000;
             }
-            DataSet ds = (DataSet)db.GetDataSet(sql, count);
+            DataSet ds = db_Supplier.dbFunction.GetDataSet(count > 0 ? sql.Replace(" select * ", " select top " + count + " * ") : sql);
             return ds;
         }
 
@@ -76,8 +76,8 @@ namespace ItemsSetting
             dgv_Main.DataSource = ds.Tables[0];
 
             this.txt_合计.Text = "记录数：" + ds.Tables[0].Rows.Count.ToString();
-            this.txt_合计.Text = this.txt_合计.Text + "  应付余额合计：" + this.dataGridView_Sum(dgv_Main, "应付余额", "").ToString();
-            this.txt_合计.Text = this.txt_合计.Text + "  调整应付余额合计：" + this.dataGridView_Sum(dgv_Main, "调整应付余额", "").ToString();
+            this.txt_合计.Text = this.txt_合计.Text + "  应付余额合计：" + CommFun.GetSumFrom_Dgv(dgv_Main, "应付余额", "").ToString();
+            this.txt_合计.Text = this.txt_合计.Text + "  调整应付余额合计：" + CommFun.GetSumFrom_Dgv(dgv_Main, "调整应付余额", "").ToString();
         }
 
         private void refresh_供应商类型列表()
@@ -86,7 +86,7 @@ namespace ItemsSetting
 
             // Trim(',') drops leading and trailing commas, and the loop below skips any empty
             // entries left between doubled commas.
-            string[] str供应商类型 = Program.publicSettting供应商类型.Trim(',').Split(',');
+            string[] str供应商类型 = biz_Supplier.getSupplierType().Trim(',').Split(',');
             ListViewGroup lz供应商类型 = new ListViewGroup("全部", HorizontalAlignment.Left);
             lz供应商类型.Name = "All";
             lz供应商类型.Header = "全部供应商";
@@ -209,16 +209,16 @@ namespace ItemsSetting
                 // Items carry the supplier ID in Tag, set when the icon list is filled.
                 str供应商ID = this.lstv_供应商.SelectedItems[0].Tag.ToString();
             }
-            o_Supplier = Select供应商(str供应商ID);
+            o_Supplier = biz_Supplier.Query_oByID(str供应商ID);
             if (o_Supplier == null)
             {
-                CommonFunction.ShowInfoMessage("请在表格或图形中点击需要修改期初余额的 供应商！");
+                MessageBox.Show("请在表格或图形中点击需要修改期初余额的 供应商！");
                 return;
             }
             Frame.Frm_InputDialog inputDialog = new Frame.Frm_InputDialog();
             inputDialog.PromptText = "需要转换的非整数数量：";
             inputDialog.CaptionText = "修改供应商期初应付余额";
-            inputDialog.returnText = o_Supplier.i调整应付余额.ToString();
+            inputDialog.returnText = o_Supplier.期初应付额.ToString();
             if (inputDialog.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -231,36 +231,36 @@ namespace ItemsSetting
             }
             catch
             {
-                CommonFunction.ShowInfoMessage("请输入有效的数！");
+                MessageBox.Show("请输入有效的数！");
                 return;
             }
             // An unchanged amount returns before any update is written.
-            if (dec金额 == o_Supplier.i调整应付余额)
+            if (dec金额 == o_Supplier.期初应付额)
             {
                 return;
             }
             // The new opening balance may not drop below what is already paid plus returned, since
             // the payable balance would then go negative.
-            if (dec金额 < (o_Supplier.已付金额 + o_Supplier.退货金额))
+            if (dec金额 < (o_Supplier.期初已付额 + o_Supplier.期初优惠额))
             {
-                CommonFunction.ShowInfoMessage("更改后供应商应付余额为负(" + (o_Supplier.已付金额 + o_Supplier.退货金额).ToString() + ")，不允许修改期初余额！");
+                MessageBox.Show("更改后供应商应付余额为负(" + (o_Supplier.期初已付额 + o_Supplier.期初优惠额).ToString() + ")，不允许修改期初余额！");
                 return;
             }
             // The difference is old minus new, so both totals shift by the same amount. For
             // example, changing 500 to 800 gives -300, and the payable balance and payable total
             // each rise by 300.
-            decimal dec差额 = o_Supplier.i调整应付余额 - dec金额;
-            o_Supplier.i调整应付余额 = dec金额;
-            o_Supplier.应付余额 = o_Supplier.应付余额 - dec差额;
-            o_Supplier.应付总额 = o_Supplier.应付总额 - dec差额;
-            if (o_Supplier.Update("修改期初应付额") == false)
+            decimal dec差额 = o_Supplier.期初应付额 - dec金额;
+            o_Supplier.期初应付额 = dec金额;
+            o_Supplier.应付额 = o_Supplier.应付额 - dec差额;
+            o_Supplier.期初欠款额 = o_Supplier.期初欠款额 - dec差额;
+            if (biz_Supplier.Modify(o_Supplier, "期初应付额,应付额,期初欠款额") == false)
             {
-                CommonFunction.ShowInfoMessage("修改期初应付额失败！");
+                MessageBox.Show("修改期初应付额失败！");
                 return;
             }
             // Reload after saving so the grid totals or icons reflect the new balances.
             setListViewAndcount();
-            CommonFunction.ShowInfoMessage("修改期初应付额成功！");
+            MessageBox.Show("修改期初应付额成功！");
         }
 
         private void btn_图形_Click(object sender, EventArgs e)
@@ -269,8 +269,8 @@ namespace ItemsSetting
             this.btn_图形.Checked = true;
             this.btn_表格.Checked = !this.btn_图形.Checked;
             this.setListViewAndcount();
-            // Remembers the chosen view in the registry under the current user.
-            CommonFunction.RegeditValue("Software\\ItemsSetting", "Frm_Supplier", "商品批次", this.btn_图形.Checked ? "图形" : "表格");
+            // Remembers the chosen view where FrmQ_Supplier_Load reads it back.
+            Frame.CommonX.SaveReg(GetType().FullName, "DisplayType", "DisplayType", this.btn_图形.Checked ? "混合显示" : "表格");
         }
     }
 }

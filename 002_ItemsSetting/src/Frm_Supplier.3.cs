@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Frame;
-using Lib.Common;
 using Parameters;
 
 namespace ItemsSetting
@@ -18,7 +17,7 @@ namespace ItemsSetting
 			// list-view button's state.
 			this.btn_表格.Checked = !this.btn_图形.Checked;
 			this.setListViewAndcount();
-			ConfigHelper.SaveSetting("Config", "Frm_Supplier", "ViewMode", this.btn_图形.Checked ? "图形" : "表格");
+			Frame.CommonX.SaveReg(GetType().FullName, "DisplayType", "DisplayType", this.btn_图形.Checked ? "混合显示" : "表格");
 		}
 
 		// Token: 0x06000034 RID: 52 RVA: 0x00002DE0 File Offset: 0x00000FE0
@@ -54,7 +53,7 @@ namespace ItemsSetting
 				{
 					return;
 				}
-				a = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "名称"].Value.ToString();
+				a = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + "ID"].Value.ToString();
 			}
 			if (this.tabControl1.SelectedTab == this.tabItem_图形)
 			{
@@ -64,16 +63,16 @@ namespace ItemsSetting
 				}
 				a = this.lstv_供应商.SelectedItems[0].Tag.ToString();
 			}
-			o_Supplier = (Parameters.o_Supplier)Parameters.o_Supplier.GetObject(a);
+			o_Supplier = Parameters.biz_Supplier.Query_oByID(a);
 			if (o_Supplier == null)
 			{
-				Msg.Warning("请先编辑供应商");
+				MessageBox.Show("请先编辑供应商");
 				return;
 			}
 			Frm_InputDialog frm_InputDialog = new Frm_InputDialog();
 			frm_InputDialog.CaptionText = "修改期初预付额";
 			frm_InputDialog.PromptText = "请输入期初预付额：";
-			frm_InputDialog.returnText = o_Supplier.AdvancePaymentAmount.ToString();
+			frm_InputDialog.returnText = o_Supplier.期初预付额.ToString();
 			if (frm_InputDialog.ShowDialog() == DialogResult.Cancel)
 			{
 				return;
@@ -88,34 +87,34 @@ namespace ItemsSetting
 			}
 			catch
 			{
-				Msg.Warning("数据异常，请重试");
+				MessageBox.Show("数据异常，请重试");
 				return;
 			}
 			// An unchanged amount returns here, so no update is written and no success message is
 			// shown.
-			if (d == o_Supplier.AdvancePaymentAmount)
+			if (d == o_Supplier.期初预付额)
 			{
 				return;
 			}
 			// The balance moves by the same amount as the opening figure; e.g. opening 500 changed
 			// to 300 gives num 200, so a balance of 150 would drop to -50 and is refused.
-			decimal num = o_Supplier.AdvancePaymentAmount - d;
-			if (o_Supplier.AdvancePaymentBalance - num < 0m)
+			decimal num = o_Supplier.期初预付额 - d;
+			if (o_Supplier.预付款 - num < 0m)
 			{
-				Msg.Warning("预付余额不足，当前余额为" + o_Supplier.AdvancePaymentBalance.ToString() + "，不能修改。");
+				MessageBox.Show("预付余额不足，当前余额为" + o_Supplier.预付款.ToString() + "，不能修改。");
 				return;
 			}
 			// Both fields are assigned before Update, and the grid refreshes only when Update
 			// succeeds.
-			o_Supplier.AdvancePaymentAmount = d;
-			o_Supplier.AdvancePaymentBalance = o_Supplier.AdvancePaymentBalance - num;
-			if (o_Supplier.Update("期初预付额"))
+			o_Supplier.期初预付额 = d;
+			o_Supplier.预付款 = o_Supplier.预付款 - num;
+			if (Parameters.biz_Supplier.Modify(o_Supplier, "期初预付额,预付款"))
 			{
 				this.setListViewAndcount();
-				Msg.Warning("修改成功");
+				MessageBox.Show("修改成功");
 				return;
 			}
-			Msg.Warning("修改失败");
+			MessageBox.Show("修改失败");
 		}
 
 		protected override void Dispose(bool disposing)

@@ -10,7 +10,6 @@ using Frame.MyControls;
 using Common;
 using Parameters;
 using RightManage;
-using ItemsSetting.BLL;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
@@ -100,7 +99,7 @@ namespace ItemsSetting
             InitImageList();
             // If the setting is missing it is stored as "混合显示" and returned. Any other stored
             // value opens the table tab, so only that exact value selects the icon view.
-            string strDisplayType = SConfig.GetValueElseAdd(GetType().FullName, "DisplayType", "混合显示");
+            string strDisplayType = Frame.CommonX.LoadReg(GetType().FullName, "DisplayType", "DisplayType", "混合显示");
             if (strDisplayType != "混合显示")
             {
                 // Only one of the two switch buttons is shown at a time, and it is the one that
@@ -133,14 +132,14 @@ namespace ItemsSetting
             // bits.
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
 
-            img = ImageHelper.GetImage("供应商");
+            img = (Image)ItemsSetting.Properties.Resources.ResourceManager.GetObject("供应商");
             imageListMain.Images.Add("新增", img);
-            img = ImageHelper.GetImage("Change");
+            img = (Image)ItemsSetting.Properties.Resources.ResourceManager.GetObject("Change");
             imageListMain.Images.Add("修改", img);
 
-            img = ImageHelper.GetImage("Panel");
+            img = (Image)ItemsSetting.Properties.Resources.ResourceManager.GetObject("Panel");
             btn_图形.Image = img;
-            img = ImageHelper.GetImage("View");
+            img = (Image)ItemsSetting.Properties.Resources.ResourceManager.GetObject("View");
             btn_表格.Image = img;
         }
 
@@ -195,7 +194,7 @@ namespace ItemsSetting
                     // The cell is looked up by the name built from _strObjectName plus "ID", so it
                     // only resolves while that text matches the grid's ID column name.
                     strObjectID = dgv_Main.SelectedRows[0].Cells[this._strObjectName + "ID"].Value.ToString();
-                    oSupplier = (Parameters.o_Supplier)BasicBLL.getInfoByID(strObjectID);
+                    oSupplier = Parameters.biz_Supplier.Query_oByID(strObjectID);
                 }
                 else if (tabControl1.SelectedTab == tabItem_图形)
                 {
@@ -208,23 +207,23 @@ namespace ItemsSetting
                         return;
                     }
                     strObjectID = lstv_供应商.SelectedItems[0].Tag.ToString();
-                    oSupplier = (Parameters.o_Supplier)BasicBLL.getInfoByID(strObjectID);
+                    oSupplier = Parameters.biz_Supplier.Query_oByID(strObjectID);
                 }
                 // This is reached both when nothing matched in the active view and when the ID
                 // lookup found no record.
                 if (oSupplier == null)
                 {
-                    Frm_Alert.MessageAlert("未找到该" + this._strObjectName + "的信息！");
+                    MessageBox.Show("未找到该" + this._strObjectName + "的信息！");
                     return;
                 }
                 // A copied supplier keeps the master data but starts with no balances, so all
                 // payable, prepaid and opening amounts are reset before the dialog sees them.
-                oSupplier.供应商应付额 = 0;
-                oSupplier.供应商预付额 = 0;
-                oSupplier.供应商期初应付额 = 0;
-                oSupplier.供应商期初已付额 = 0;
-                oSupplier.供应商期初优惠额 = 0;
-                oSupplier.供应商期初预付额 = 0;
+                oSupplier.应付额 = 0;
+                oSupplier.预付款 = 0;
+                oSupplier.期初应付额 = 0;
+                oSupplier.期初已付额 = 0;
+                oSupplier.期初优惠额 = 0;
+                oSupplier.期初预付额 = 0;
             }
             // The operator type tells the dialog whether to create a blank supplier, copy one, or
             // edit the one it was given.
@@ -246,7 +245,7 @@ namespace ItemsSetting
             {
                 // The new supplier's ID is read from the dialog's object after it closes, so the
                 // freshly added row is selected. The icon view has no equivalent reselection.
-                dgv_Main.SetSelectedRow("供应商ID", frm._oSupplier.供应商ID.ToString());
+                CommFun.SelectEditRow(dgv_Main, "供应商ID", frm._oSupplier.供应商ID.ToString());
             }
         }
 
@@ -282,7 +281,7 @@ namespace ItemsSetting
                 }
                 // As in Add, the ID is read from the column named by _strObjectName plus "ID".
                 strObjectID = dgv_Main.SelectedRows[0].Cells[this._strObjectName + "ID"].Value.ToString();
-                oSupplier = (Parameters.o_Supplier)BasicBLL.getInfoByID(strObjectID);
+                oSupplier = Parameters.biz_Supplier.Query_oByID(strObjectID);
             }
             else if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -295,11 +294,11 @@ namespace ItemsSetting
                     return;
                 }
                 strObjectID = lstv_供应商.SelectedItems[0].Tag.ToString();
-                oSupplier = (Parameters.o_Supplier)BasicBLL.getInfoByID(strObjectID);
+                oSupplier = Parameters.biz_Supplier.Query_oByID(strObjectID);
             }
             if (oSupplier == null)
             {
-                Frm_Alert.MessageAlert("未找到该" + this._strObjectName + "的信息！");
+                MessageBox.Show("未找到该" + this._strObjectName + "的信息！");
                 return;
             }
             Common.FrmD_InputSupplier frm = new FrmD_InputSupplier();
@@ -311,7 +310,7 @@ namespace ItemsSetting
             setListViewAndcount();
             if (tabControl1.SelectedTab == tabItem_表格)
             {
-                dgv_Main.SetSelectedRow("供应商ID", strObjectID);
+                CommFun.SelectEditRow(dgv_Main, "供应商ID", strObjectID);
             }
         }
         #endregion
@@ -356,7 +355,7 @@ namespace ItemsSetting
             }
             // In this method the record is fetched once after either view has supplied the ID. A
             // missing record returns silently, with no alert.
-            oSupplier = (Parameters.o_Supplier)BasicBLL.getInfoByID(strObjectID);
+            oSupplier = Parameters.biz_Supplier.Query_oByID(strObjectID);
             if (oSupplier == null)
             {
                 return;
@@ -364,43 +363,42 @@ namespace ItemsSetting
 
             // A supplier named by any purchase slip cannot be deleted; the check runs before the
             // user is asked to confirm, so a blocked supplier never reaches the prompt.
-            os_In = (Parameters.os_Piao_In)BasicBLL.getPiaoInList("where " + this._strObjectName + "ID=" + oSupplier.供应商ID.ToString());
+            os_In = Parameters.biz_Piao_In.Query_osByCond(this._strObjectName + "ID=" + oSupplier.供应商ID.ToString());
             if (os_In != null && os_In.objs != null && os_In.objs.Length > 0)
             {
-                Frm_Alert.MessageAlert("该" + this._strObjectName + "已经被使用，不能删除！");
+                MessageBox.Show("该" + this._strObjectName + "已经被使用，不能删除！");
                 return;
             }
 
-            strWhere = "where 往来单位ID=" + oSupplier.供应商ID.ToString();
+            strWhere = "往来单位ID=" + oSupplier.供应商ID.ToString();
             // Any non-null result from the payment-record query is treated as the supplier being
             // in use, and the deletion is refused.
-            os_YingSF_rec = (Parameters.os_YingSF_rec)BasicBLL.getYingSFList(strWhere);
+            os_YingSF_rec = Parameters.biz_YingSF_rec.Query_osByCond(strWhere);
             if (os_YingSF_rec != null)
             {
-                Frm_Alert.MessageAlert("该" + this._strObjectName + "已经被使用，不能删除！");
+                MessageBox.Show("该" + this._strObjectName + "已经被使用，不能删除！");
                 return;
             }
 
             // Cancelling here leaves everything untouched, since nothing has been deleted yet.
-            if (MessageBox.Show("是否确定删除" + this._strObjectName + oSupplier.供应商名称 + "?", "提示！", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
+            if (MessageBox.Show("是否确定删除" + this._strObjectName + oSupplier.名称 + "?", "提示！", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
-            if (!BasicBLL.delete(strObjectID))
+            if (!Parameters.biz_Supplier.Delete(strObjectID))
             {
-                Frm_Alert.MessageAlert("删除失败！");
+                MessageBox.Show("删除失败！");
                 return;
             }
 
             // Extra records are removed only after the supplier row itself was deleted, because a
             // failed delete returns before this point and the extra records are kept.
-            os_Append = (Parameters.os_SupplierAppend)BasicBLL.getSupplierAppendList("where 供应商ID=" + oSupplier.供应商ID.ToString());
+            os_Append = Parameters.biz_SupplierAppend.Query_osByCond("供应商ID=" + oSupplier.供应商ID.ToString());
             if (os_Append != null)
             {
                 for (int i = 0; i < os_Append.objs.Length; i++)
                 {
-                    // Each entry in objs is converted to an int and passed on as the key of one
-                    // extra record to delete.
-                    int intTemp = Convert.ToInt32(os_Append.objs[i]);
-                    BasicBLL.deleteSupplierAppend(intTemp.ToString());
+                    // Each extra record is deleted by its own key.
+                    int intTemp = os_Append.objs[i].信息ID;
+                    Parameters.biz_SupplierAppend.Delete(intTemp.ToString());
                 }
             }
             // The view is reloaded so the deleted supplier disappears from both the grid and the

@@ -8,7 +8,6 @@ namespace ItemsSetting
 {
     public partial class Frm_TestAction : FrmBaseFrame
     {
-        public RichTextBox txt_显示日志;
         #region 域方法
 
         private void show_日志()
@@ -45,16 +44,16 @@ namespace ItemsSetting
             int Index = 0;
             while (!string.IsNullOrEmpty(ReadString = MyFRead.ReadLine()))
             {
-                Sql_Log.Add(Sc.Decrypt(ReadString));
-                txt_显示日志.Text += Sc.Decrypt(ReadString);
+                Sql_Log.Add(Sc.DecryptString(ReadString));
+                txt_显示日志.Text += Sc.DecryptString(ReadString);
                 Index++;
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.SetPbarValue(MyFRead.linesCount, Index);
+                    _frm_进度条.AddValue(MyFRead.linesCount, Index);
                 }
             }
 
-            MyFRead.FileClose();
+            MyFRead.Close();
 
             if (_frm_进度条 != null)
             {
@@ -90,9 +89,9 @@ namespace ItemsSetting
 
             while (!string.IsNullOrEmpty(ReadString = MyFRead.ReadLine()))
             {
-                txt_显示日志.Text += Sc.Decrypt(ReadString);
+                txt_显示日志.Text += Sc.DecryptString(ReadString);
             }
-            MyFRead.FileClose();
+            MyFRead.Close();
             #endregion
         }
         #endregion
@@ -142,7 +141,7 @@ namespace ItemsSetting
             }
             try
             {
-                DataSet ds = LoginService.Statics.ClientSQL.执行Sql并返回ds(sql);
+                DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
                 if (ds != null)
                 {
                     dgv_sql_result.DataSource = ds.Tables[0];
@@ -182,7 +181,7 @@ namespace ItemsSetting
             }
             try
             {
-                LoginService.Statics.ClientSQL.执行Sql(sql);
+                Frame.Database.base_db.dbFunction.ExecuteSQL(sql);
                 MessageBox.Show("执行成功!");
             }
             catch (Exception er)
@@ -228,7 +227,7 @@ namespace ItemsSetting
             int Index = 0;
             while (!string.IsNullOrEmpty(ReadString = MyFRead.ReadLine()))
             {
-                ReadString = Sc.Decrypt(ReadString);
+                ReadString = Sc.DecryptString(ReadString);
 
                 if (ReadString.Contains("(Radio_库存)") || ReadString.Contains("(Radio_库存2)") || ReadString.Contains("(Radio_冲减)"))
                 {
@@ -239,11 +238,11 @@ namespace ItemsSetting
                 Index++;
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.SetPbarValue(MyFRead.linesCount, Index);
+                    _frm_进度条.AddValue(MyFRead.linesCount, Index);
                 }
             }
 
-            MyFRead.FileClose();
+            MyFRead.Close();
 
             if (_frm_进度条 != null)
             {

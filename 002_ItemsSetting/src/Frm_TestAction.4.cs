@@ -30,7 +30,7 @@ namespace ItemsSetting
             {
                 if (i < cl.Count)
                 {
-                    _frm_进度条.SetProgress(cl.Count, i);
+                    _frm_进度条.AddValue(cl.Count, i);
                     string t = cl[i].Value + strs[i + 1];
                     if (t.Trim().EndsWith(patten_End))
                     {
@@ -86,7 +86,7 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Show_只列指定商品ID(string str_商品ID)
         {
-            Frame.SymmetryCrypt mySymmetryC = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.Des);
+            Frame.SymmetryCrypt mySymmetryC = new Frame.SymmetryCrypt(Frame.SymmetryCrypt.SymmetryProvEnum.DES);
             string save_log_Path = "", Line = "";
             if (lst_显示日志列表.SelectedIndex < 0)
             {
@@ -118,7 +118,7 @@ namespace ItemsSetting
                     fr.Close();
                     break;
                 }
-                string str_内容 = mySymmetryC.Decrypt(Line);
+                string str_内容 = mySymmetryC.DecryptString(Line);
                 string str_比较 = str_内容.Trim();
                 if (str_比较.Contains("insert into sal_ssaleh") || str_比较.Contains("delete from ") || str_比较.Contains("update " + str_商品ID) || str_比较.Contains("CALL x_cloudpos_check"))
                     b = true;
@@ -132,7 +132,7 @@ namespace ItemsSetting
 
                 i++;
                 if (_frm_进度条 != null)
-                    _frm_进度条.SetProgress(fr.linesCount, i);
+                    _frm_进度条.AddValue(fr.linesCount, i);
             }
             if (_frm_进度条 != null)
             {
@@ -143,7 +143,7 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void chk_自动上传内存错误日志_CheckedChanged(object sender, EventArgs e)
         {
-            Basis.Operid_server_parameter.Set_Parameter("SqlLogSee", "chk_自动上传内存错误日志", "Value", Convert.ToInt32(chk_自动上传内存错误日志.Checked));
+            Frame.CommonX.SaveReg("SqlLogSee", "chk_自动上传内存错误日志", "Value", Convert.ToInt32(chk_自动上传内存错误日志.Checked));
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace ItemsSetting
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetUseVisualStyleBackColor(object page, bool value)
+        internal static void SetTabPageUseVisualStyleBackColor(object page, bool value)
         {
             ((TabPage)page).UseVisualStyleBackColor = value;
         }

@@ -41,7 +41,7 @@ namespace ItemsSetting
         private ListBox lst_显示日志列表;
         private Label lb_分类;
         private Button btn_删除日志;
-        private TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
         private TabPage tabPage1;
         private TabPage tabPage2;
         private TabPage tabPage3;
@@ -75,9 +75,48 @@ namespace ItemsSetting
         private CheckBox chk_自动上传内存错误日志;
         private CheckBox checkBox1;
 
+        /// <summary>主窗体（Frm_AllButtons 打开测试窗口时传入）。</summary>
+        public Form FrmMain;
+
         public Frm_TestAction()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 读取“自动上传内存错误日志”的设置（与 chk_自动上传内存错误日志_CheckedChanged 保存的位置相同），并列出日志。
+        /// </summary>
+        private void Frm_TestAction_Load(object sender, EventArgs e)
+        {
+            chk_自动上传内存错误日志.Checked = Frame.CommonX.LoadReg("SqlLogSee", "chk_自动上传内存错误日志", "Value", 0) == 1;
+            show_日志列表();
+        }
+
+        // 单项动画：F1/F2/F9 库存，F3/F4 资金，F5/F6 应收，F7/F8 应付（主窗体 ShowAction 的动作代码）。
+        private void btn_库存增加_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F1", "库存增加"); }
+
+        private void btn_库存减少动画_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F2", "库存减少"); }
+
+        private void btn_调库动画_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F9", "调库"); }
+
+        private void btn_现金增加_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F3", "现金增加"); }
+
+        private void btn_现金减少_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F4", "现金减少"); }
+
+        private void btn_应收增加_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F5", "应收增加"); }
+
+        private void btn_应收减少_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F6", "应收减少"); }
+
+        private void btn_应付增加_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F7", "应付增加"); }
+
+        private void btn_应付减少_Click(object sender, EventArgs e) { Common.CommonFunction.PlayAction("F8", "应付减少"); }
+
+        /// <summary>
+        /// 依次播放库存、资金、应收、应付的增加动画。
+        /// </summary>
+        private void btn_顺序播放_Click(object sender, EventArgs e)
+        {
+            Common.CommonFunction.PlayAction("F1", "库存增加", "F3，F5，F7", "现金增加，应收增加，应付增加");
         }
 
         /// <summary>
@@ -260,7 +299,7 @@ namespace ItemsSetting
                 string text = "";
                 for (int i = 0; i < lines.Length; i++)
                 {
-                    text = text + crypt.Decrypting(lines[i]);
+                    text = text + crypt.DecryptString(lines[i]);
                     // Flushes the collected text every 100 lines so one string does not grow over
                     // the whole file. Because i starts at 0, the first flush carries just line 0.
                     // After that each flush carries 100 lines: 1 to 100, then 101 to 200.

@@ -23,39 +23,39 @@ namespace ItemsSetting
             }
             // The barcode cell must hold a whole number that fits in an int; an empty or
             // non-numeric value throws here.
-            id = int.Parse(this.dgv_售价.CurrentRow.Cells["商品条码"].Value.ToString());
+            id = int.Parse(this.dgv_售价.CurrentRow.Cells["商品ID"].Value.ToString());
             if (id < 1)
             {
                 return;
             }
-            goods = (o_Goods)HM.Goods.获取商品(id.ToString());
+            goods = biz_Goods.Query_oByID(id.ToString());
             if (goods != null)
             {
                 // Any value other than 1 is treated as off and switched to 1.
-                if (goods.特价方式 == 1)
+                if (goods.是否特价商品 == 1)
                 {
-                    goods.特价方式 = 0;
+                    goods.是否特价商品 = 0;
                 }
                 else
                 {
-                    goods.特价方式 = 1;
+                    goods.是否特价商品 = 1;
                 }
-                if (HM.Goods.保存商品特价方式(goods, "特价方式"))
+                if (biz_Goods.Modify(goods, "是否特价商品"))
                 {
                     this.RefreshData();
                 }
                 else
                 {
-                    frmBaseHandlePrompt.ShowPrompt("保存特价方式失败：" + id.ToString());
+                    MessageBox.Show("保存特价方式失败：" + id.ToString());
                 }
             }
             // Runs whether or not the save succeeded, to put the cursor back on the same barcode.
-            HM.定位记录(this.dgv_售价, "商品条码", id.ToString());
+            Frame.CommFun.SelectEditRow(this.dgv_售价, "商品ID", id.ToString());
         }
 
         private void dgv_售价_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (this.dgv_售价.Columns[e.ColumnIndex].Name == "特价折扣")
+            if (this.dgv_售价.Columns[e.ColumnIndex].Name == "折扣")
             {
                 // Zero is accepted; a non-numeric entry throws here instead of cancelling the
                 // edit.
@@ -63,7 +63,7 @@ namespace ItemsSetting
                 if (num < 0M)
                 {
                     e.Cancel = true;
-                    frmBaseHandlePrompt.ShowPrompt("您输入的内容不符合要求，请重新输入!");
+                    MessageBox.Show("您输入的内容不符合要求，请重新输入!");
                 }
             }
         }
@@ -71,23 +71,23 @@ namespace ItemsSetting
         private void dgv_售价_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (this.dgv_售价.Columns[e.ColumnIndex].Name == "售价"
-                || this.dgv_售价.Columns[e.ColumnIndex].Name == "售价2"
-                || this.dgv_售价.Columns[e.ColumnIndex].Name == "售价3"
-                || this.dgv_售价.Columns[e.ColumnIndex].Name == "售价4"
-                || this.dgv_售价.Columns[e.ColumnIndex].Name == "售价5"
-                || this.dgv_售价.Columns[e.ColumnIndex].Name == "特价折扣"
-                || this.dgv_售价.Columns[e.ColumnIndex].Name == "特价"
-                || this.dgv_售价.Columns[e.ColumnIndex].Name == "会员价")
+                || this.dgv_售价.Columns[e.ColumnIndex].Name == "参考售价1"
+                || this.dgv_售价.Columns[e.ColumnIndex].Name == "参考售价2"
+                || this.dgv_售价.Columns[e.ColumnIndex].Name == "参考售价3"
+                || this.dgv_售价.Columns[e.ColumnIndex].Name == "普通限价"
+                || this.dgv_售价.Columns[e.ColumnIndex].Name == "折扣"
+                || this.dgv_售价.Columns[e.ColumnIndex].Name == "商品特价"
+                || this.dgv_售价.Columns[e.ColumnIndex].Name == "最低限价")
             {
-                // Writing to 操作 raises this handler again, but that column is not in the list
+                // Writing to 是否修改 raises this handler again, but that column is not in the list
                 // above, so it does not loop.
-                this.dgv_售价.Rows[e.RowIndex].Cells["操作"].Value = "修改";
+                this.dgv_售价.Rows[e.RowIndex].Cells["是否修改"].Value = 95068.ToLangString();
             }
         }
 
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            frmBaseHandlePrompt.ShowPrompt("输入的数据格式不正确，请重新输入！");
+            MessageBox.Show("输入的数据格式不正确，请重新输入！");
             if (this.dgv_售价.CurrentCell != null)
             {
                 this.dgv_售价.CurrentCell.Value = "";
@@ -132,7 +132,7 @@ namespace ItemsSetting
             bool is选中 = false;
             if (!is选择记录())
             {
-                frmBaseHandlePrompt.ShowPrompt("请先选择要调整的记录！");
+                MessageBox.Show("请先选择要调整的记录！");
                 return;
             }
             form = new FrmD_批量设置折扣();
@@ -150,13 +150,13 @@ namespace ItemsSetting
                 {
                     // Setting the value in code raises CellValueChanged, which marks each ticked
                     // row as changed.
-                    row.Cells["特价折扣"].Value = d;
+                    row.Cells["折扣"].Value = d;
                     is选中 = true;
                 }
             }
             if (is选中)
             {
-                frmBaseHandlePrompt.ShowPrompt("调整成功，请重新保存！");
+                MessageBox.Show("调整成功，请重新保存！");
             }
         }
 
@@ -171,7 +171,7 @@ namespace ItemsSetting
 
             if (!is选择记录())
             {
-                frmBaseHandlePrompt.ShowPrompt("请先选择要调整的记录！");
+                MessageBox.Show("请先选择要调整的记录！");
                 return;
             }
             else
@@ -194,10 +194,8 @@ namespace ItemsSetting
                             {
                                 if (!is固定金额)
                                 {
-                                    // Math.Round on a decimal rounds to a whole number with
-                                    // midpoint-to-even, so 25 at ratio 0.9 gives 22.5 and is
-                                    // stored as 22, while 27 gives 24.3 and is stored as 24.
-                                    row.Cells[selected_price].Value = Math.Round(Convert.ToDecimal(row.Cells[selected_price].Value.ToString()) * selected_ratio);
+                                    // Rounded to the cent: 25 at ratio 0.9 gives 22.50, 27 gives 24.30.
+                                    row.Cells[selected_price].Value = Math.Round(Convert.ToDecimal(row.Cells[selected_price].Value.ToString()) * selected_ratio, 2);
                                 }
                                 else {
                                     // In fixed-amount mode the dialog value becomes the price
@@ -216,7 +214,7 @@ namespace ItemsSetting
             }
             if (is选中)
             {
-                frmBaseHandlePrompt.ShowPrompt("调整"+selected_price+"成功，请重新保存！");
+                MessageBox.Show("调整"+selected_price+"成功，请重新保存！");
             }
         }
 

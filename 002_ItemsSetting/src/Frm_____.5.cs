@@ -32,8 +32,8 @@ namespace ItemsSetting
             this.dgv_Main.Columns["修改"].ValueType = typeof(string);
             this.dgv_Main.AllowUserToAddRows = false;
             this.dgv_业务员.AllowUserToAddRows = false;
-            this.GoodsTypeTree.LoadTree();
-            this.btn_查询.InitQuery();
+            this.GoodsTypeTree.Refresh_Tree();
+            this.btn_查询.refresh_Dgv所有列();
             this.refresh_Dgv();
             this.btn_查询业务员.PerformClick();
             this.setDgv_是否允许排序(false);
@@ -58,14 +58,14 @@ namespace ItemsSetting
             // Detached while rows are rebuilt so filling cells does not fire the edit handler; it
             // is reattached at the end, so an exception in between leaves edits untracked.
             this.dgv_Main.CellValueChanged -= new DataGridViewCellEventHandler(this.dgv_Main_CellValueChanged);
-            if (this.GoodsTypeTree.SelectNode != null && this.GoodsTypeTree.SelectNode.Level != 0 && this.GoodsTypeTree.SelectNode.Value != null)
+            if (this.GoodsTypeTree.SelectedNode != null && this.GoodsTypeTree.SelectedNode.Level != 0 && this.GoodsTypeTree.SelectedNode.Tag != null)
             {
-                o_GoodsType selectNode = (o_GoodsType) this.GoodsTypeTree.SelectNode.Value;
-                if (selectNode.iLev > 0)
+                o_GoodsType selectNode = (o_GoodsType) this.GoodsTypeTree.SelectedNode.Tag;
+                if (selectNode.分类ID > 0)
                 {
                     // Category codes are prefix-matched, so a parent category also lists goods in
                     // its child categories. Single quotes are doubled to keep the literal intact.
-                    sQLText_All = sQLText_All + "And 类别编码 like '" + (selectNode.sCode ?? "").Replace("'", "''") + "%' ";
+                    sQLText_All = sQLText_All + "And 类别编码 like '" + (selectNode.分类编号 ?? "").Replace("'", "''") + "%' ";
                 }
             }
             if (this.txt_品名.Text.Trim() != "")
@@ -83,19 +83,19 @@ namespace ItemsSetting
             }
             // Extra conditions from the query button are appended as they come; each added clause
             // starts with "And", so "Where 1=1" lets any of them come first.
-            sQLText_All = sQLText_All + " " + this.btn_查询.GetWhere();
+            sQLText_All = sQLText_All + " And " + this.btn_查询.getWhere();
             if (this.chk_仅显示设置商品.Checked)
             {
                 // Goods never given a commission have no setting time, so this keeps only
                 // configured goods.
                 sQLText_All = sQLText_All + "And 设置时间 is not null ";
             }
-            DataSet retDs = new db_TiCheng_Setting().GetRetDs(sQLText_All);
+            DataSet retDs = Frame.Database.base_db.dbFunction.GetDataSet(sQLText_All);
             this.dgv_Main.Rows.Clear();
             if (retDs == null)
             {
                 // A null result set clears the count instead of showing zero rows.
-                this.txt_合计.setValue("");
+                this.txt_合计.Text = "";
             }
             else
             {
@@ -116,7 +116,7 @@ namespace ItemsSetting
                     // Freshly loaded rows are marked "0" as unmodified.
                     row.Cells["修改"].Value = "0";
                 }
-                this.txt_合计.setValue("共" + this.dgv_Main.Rows.Count + "条");
+                this.txt_合计.Text = "共" + this.dgv_Main.Rows.Count + "条";
             }
             this.dgv_Main.ClearSelection();
             this.dgv_Main.CellValueChanged += new DataGridViewCellEventHandler(this.dgv_Main_CellValueChanged);

@@ -6,10 +6,7 @@ using Frame;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
-using Common.CallLoadForm;
 using Common;
-using Common.Goods;
-using Common.GoodsClass;
 using RightManage;
 
 namespace ItemsSetting
@@ -38,7 +35,7 @@ namespace ItemsSetting
       {
         // Only rows whose 修改标记 cell is non-empty are written. The cell value is converted with
         // ToString directly, so every row must hold a non-null 修改标记.
-        if (row.Cells["修改标记"].Value.ToString() == "")
+        if (row.Cells["修改"].Value.ToString() == "")
         {
           continue;
         }
@@ -47,36 +44,36 @@ namespace ItemsSetting
         // row carried a flag.
         bl_是否修改 = true;
 
-        商品编码 = row.Cells["商品编码"].Value.ToString();
+        商品编码 = row.Cells["编码"].Value.ToString();
         // Looking up by 商品编码 decides the path. No existing record means Insert; an existing one
         // means Update keyed on 商品编码.
-        o = (o_TiCheng_Setting)o_TiCheng_Setting.getO(商品编码);
+        o = biz_TiCheng_Setting.Query_oByID(商品编码);
 
         if (o == null)
         {
           o = new o_TiCheng_Setting();
-          o.商品编码 = Convert.ToInt32(商品编码);
-          o.高级提成 = Convert.ToDecimal(row.Cells["高级提成"].Value);
-          o.提成方式 = Convert.ToInt32(row.Cells["提成方式"].Value);
-          o.普通提成 = Convert.ToDecimal(row.Cells["普通提成"].Value);
-          if (!o.Insert())
+          o.商品ID = Convert.ToInt32(商品编码);
+          o.百分比提成 = Convert.ToDecimal(row.Cells["提成比例"].Value);
+          o.备注 = Convert.ToString(row.Cells["提成方式"].Value);
+          o.单品提成 = Convert.ToDecimal(row.Cells["提成金额"].Value);
+          if (!biz_TiCheng_Setting.Add(o))
           {
-            消息 = 消息 + "新增" + row.Cells["商品名称"].Value.ToString() + "保存失败。" + "\r";
+            消息 = 消息 + "新增" + row.Cells["品名"].Value.ToString() + "保存失败。" + "\r";
           }
         }
         else
         {
-          o.高级提成 = Convert.ToDecimal(row.Cells["高级提成"].Value);
-          o.提成方式 = Convert.ToInt32(row.Cells["提成方式"].Value);
-          o.普通提成 = Convert.ToDecimal(row.Cells["普通提成"].Value);
-          if (!o.Update("商品编码"))
+          o.百分比提成 = Convert.ToDecimal(row.Cells["提成比例"].Value);
+          o.备注 = Convert.ToString(row.Cells["提成方式"].Value);
+          o.单品提成 = Convert.ToDecimal(row.Cells["提成金额"].Value);
+          if (!biz_TiCheng_Setting.Modify(o, "百分比提成,单品提成,备注"))
           {
-            消息 = 消息 + "修改" + row.Cells["商品名称"].Value.ToString() + "保存失败。" + "\r";
+            消息 = 消息 + "修改" + row.Cells["品名"].Value.ToString() + "保存失败。" + "\r";
           }
         }
         // The flag is cleared even when Insert or Update failed, so a failed row is not retried by
         // the next save unless it is edited again.
-        row.Cells["修改标记"].Value = "";
+        row.Cells["修改"].Value = "";
       }
       if (bl_是否修改 == false)
       {
@@ -96,6 +93,10 @@ namespace ItemsSetting
     }
 
     #endregion
+
+    private void YesTip(string text) { MessageBox.Show(text); }
+
+    private void Error(string text) { MessageBox.Show(text); }
 
     #region 查询
 
@@ -129,17 +130,17 @@ namespace ItemsSetting
       }
 
       string name = dgv_Main.Columns[e.ColumnIndex].Name;
-      if (name == "修改标记")
+      if (name == "修改")
       {
         return;
       }
       // The first edit in a row stamps "修改". Later edits return early, and writing the flag column
       // itself is ignored at line 124, so the handler does not recurse.
-      if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["修改标记"]) != "")
+      if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["修改"]) != "")
       {
         return;
       }
-      dgv_Main.Rows[e.RowIndex].Cells["修改标记"].Value = "修改";
+      dgv_Main.Rows[e.RowIndex].Cells["修改"].Value = "修改";
 
       if (bl_是否修改)
       {
@@ -230,7 +231,7 @@ namespace ItemsSetting
         // name box adds no filter and lists all employees.
         sql = sql + " and 姓名 like '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%' ";
       }
-      ds = new db_Employee().GetBySQLWhere(sql);
+      ds = new db_Employee().SelectByCond("where 1=1" + sql);
       dgv_业务员.Rows.Clear();
       if (ds == null)
       {

@@ -27,17 +27,17 @@ namespace ItemsSetting
                 // grid.
                 if (dr.Cells["选择"].Value.ToString() == "False") continue;
 
-                emp = DbHelper.GetEmployee(dr.Cells["Employee_GId"].Value.ToString());
+                emp = biz_Employee.Query_oByID(dr.Cells["编码"].Value.ToString());
 
                 if (emp != null)
                 {
-                    emp.Employee_Commission_Proportion = Convert.ToDecimal(dr.Cells["Employee_Commission_Proportion"].Value);
+                    emp.提成比例 = Convert.ToDecimal(dr.Cells["销售提成"].Value);
 
-                    if (!emp.Update("Employee_Commission_Proportion"))
-                        sb = string.Concat(sb, "保存失败：", dr.Cells["纳入姓名"].Value.ToString(), "\n");
+                    if (!biz_Employee.Modify(emp, "提成比例"))
+                        sb = string.Concat(sb, "保存失败：", dr.Cells["姓名"].Value.ToString(), "\n");
                 }
                 else
-                    sb = string.Concat(sb, dr.Cells["纳入姓名"].Value.ToString(), "\n");
+                    sb = string.Concat(sb, dr.Cells["姓名"].Value.ToString(), "\n");
 
                 // The check is cleared after every attempt, whether it saved or failed, so a
                 // second click does not retry a row unless it is ticked again.
@@ -65,15 +65,15 @@ namespace ItemsSetting
         {
             if (is_允许排列用户录入值)
             {
-                dgv_Main.Columns["百分批提成"].SortMode = DataGridViewColumnSortMode.Automatic;
-                dgv_Main.Columns["提成"].SortMode = DataGridViewColumnSortMode.Automatic;
-                dgv_Main.Columns["IMEI"].SortMode = DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["提成比例"].SortMode = DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["提成金额"].SortMode = DataGridViewColumnSortMode.Automatic;
+                dgv_Main.Columns["条码"].SortMode = DataGridViewColumnSortMode.Automatic;
             }
             else
             {
-                dgv_Main.Columns["百分批提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
-                dgv_Main.Columns["提成"].SortMode = DataGridViewColumnSortMode.NotSortable;
-                dgv_Main.Columns["IMEI"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["提成比例"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["提成金额"].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgv_Main.Columns["条码"].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
         }
 
@@ -106,22 +106,22 @@ namespace ItemsSetting
 
             foreach (DataGridViewRow dr in dgv_Main.SelectedRows)
             {
-                // Rows with a null or empty 排序号 are skipped. This is the same filter is选择记录
+                // Rows with a null or empty 编码 are skipped. This is the same filter is选择记录
                 // applies, so the dialog opens only when some row will change.
-                if (dr.Cells["排序号"].Value == null) continue;
+                if (dr.Cells["编码"].Value == null) continue;
 
-                if (dr.Cells["排序号"].Value.ToString() == string.Empty) continue;
+                if (dr.Cells["编码"].Value.ToString() == string.Empty) continue;
 
                 // A null value leaves that column unchanged. Each value is applied independently.
                 if (dec_百分批提成 != null)
                 {
 
-                    dr.Cells["百分批提成"].Value = dec_百分批提成;
+                    dr.Cells["提成比例"].Value = dec_百分批提成;
                 }
                 if (dec_提成 != null)
                 {
 
-                    dr.Cells["提成"].Value = dec_提成;
+                    dr.Cells["提成金额"].Value = dec_提成;
                 }
 
 
@@ -133,9 +133,9 @@ namespace ItemsSetting
         {
             foreach (DataGridViewRow dr in dgv_Main.SelectedRows)
             {
-                if (dr.Cells["排序号"].Value == null) continue;
+                if (dr.Cells["编码"].Value == null) continue;
 
-                if (dr.Cells["排序号"].Value.ToString() == string.Empty) continue;
+                if (dr.Cells["编码"].Value.ToString() == string.Empty) continue;
 
                 return true;
             }

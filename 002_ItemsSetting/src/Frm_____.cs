@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Frame.ButtonHelper;
 using Parameters;
 using Common;
 using Frame;
@@ -82,21 +81,21 @@ namespace ItemsSetting
                 dgv_售价.Columns[93780.ToLangString()].Visible = false;
                 dgv_售价.Columns[93794.ToLangString()].Visible = false;
                 dgv_售价.Columns[93808.ToLangString()].Visible = false;
-                dgvToolButton3.HideColumns += 94954.ToLangString();
+                dgvToolButton3.NoShowColumns += 94954.ToLangString();
             }
 
             if (GlobalInfo.UserRole == 94432.ToLangString())
             {
                 dgv_售价.Columns[94994.ToLangString()].Visible = false;
-                dgvToolButton3.HideColumns += 95002.ToLangString();
+                dgvToolButton3.NoShowColumns += 95002.ToLangString();
             }
 
             cb_是否特价.Text = 95014.ToLangString();
             // The tree is initialised before RefreshData because the category filter reads its
             // selected node. Query_查询 is initialised only after the first load.
-            Tree_售价.Init();
+            Tree_售价.Refresh_Tree();
             RefreshData();
-            Query_查询.Init();
+            Query_查询.refresh_Dgv所有列();
         }
 
         private void Frm_售价管理_Shown(object sender, EventArgs e)
@@ -175,9 +174,9 @@ namespace ItemsSetting
             if (Tree_售价.SelectedNode != null && Tree_售价.SelectedNode.Level != 0 && Tree_售价.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType type = Tree_售价.SelectedNode.Tag as Parameters.o_GoodsType;
-                if (type.PlaceFlag > 0)
+                if (type.分类ID > 0)
                 {
-                    sqlWhere += 95074.ToLangString() + type.ID + 970.ToLangString();
+                    sqlWhere += 95074.ToLangString() + type.分类ID + 970.ToLangString();
                 }
             }
             if (txt_品名.Text.Trim() != "")
@@ -187,7 +186,7 @@ namespace ItemsSetting
             }
             if (txt_条码.Text.Trim() != "")
             {
-                sqlWhere += 95204.ToLangString() + SqlHelper.GetBarcodeWhere(txt_条码.Text);
+                sqlWhere += 95204.ToLangString() + "(" + CommonFunction.sBianMa_Cond(txt_条码.Text) + ")";
             }
             if (cb_是否特价.Text == 95218.ToLangString())
             {
@@ -197,11 +196,11 @@ namespace ItemsSetting
             {
                 sqlWhere += 95278.ToLangString();
             }
-            sqlWhere += 95204.ToLangString() + Query_查询.SqlWhere;
+            sqlWhere += 95204.ToLangString() + Query_查询.getWhere();
             sqlWhere += 95312.ToLangString();
 
             // A null DataSet leaves the grid unbound and clears the count text.
-            DataSet ds = new db_Goods().Query(sqlWhere);
+            DataSet ds = new db_Goods().SelectByCond(sqlWhere);
             if (ds != null)
             {
                 _dt_售价 = ds.Tables[0];
@@ -252,7 +251,7 @@ namespace ItemsSetting
                 {
                     continue;
                 }
-                gd = new Parameters.o_Goods(ID.ToString());
+                gd = biz_Goods.Query_oByID(ID.ToString());
                 if (gd == null)
                 {
                     continue;
@@ -260,24 +259,24 @@ namespace ItemsSetting
 
                 // Each edited price cell is copied onto a freshly loaded goods object. Fields not
                 // set here keep their loaded values.
-                gd.售价 = Convert.ToDecimal(row.Cells[93772.ToLangString()].Value);
-                gd.参考售价1 = Convert.ToDecimal(row.Cells[93780.ToLangString()].Value);
-                gd.参考售价2 = Convert.ToDecimal(row.Cells[93794.ToLangString()].Value);
-                gd.参考售价3 = Convert.ToDecimal(row.Cells[93808.ToLangString()].Value);
+                gd.零售价 = Convert.ToDecimal(row.Cells[93772.ToLangString()].Value);
+                gd.参考售价 = Convert.ToDecimal(row.Cells[93780.ToLangString()].Value);
+                gd.参考价2 = Convert.ToDecimal(row.Cells[93794.ToLangString()].Value);
+                gd.参考价3 = Convert.ToDecimal(row.Cells[93808.ToLangString()].Value);
                 gd.普通限价 = Convert.ToDecimal(row.Cells[93846.ToLangString()].Value);
                 gd.最低限价 = Convert.ToDecimal(row.Cells[93834.ToLangString()].Value);
-                gd.商品特价 = Convert.ToDecimal(row.Cells[93822.ToLangString()].Value);
-                gd.折扣 = Convert.ToDecimal(row.Cells[94994.ToLangString()].Value);
+                gd.特价 = Convert.ToDecimal(row.Cells[93822.ToLangString()].Value);
+                gd.商品折扣 = Convert.ToDecimal(row.Cells[94994.ToLangString()].Value);
 
                 // A failed save shows the goods ID and moves on to the next row. The other rows
                 // are still saved, and the final alert is still shown.
-                if (!gd.Save(95418.ToLangString()))
+                if (!biz_Goods.Modify(gd, 95418.ToLangString()))
                 {
                     MessageBox.Show(95494.ToLangString() + ID.ToString());
                 }
             }
 
-            AlertMessage.Show(95526.ToLangString());
+            MessageBox.Show(95526.ToLangString());
 
             // Clearing the table first makes isDgv_数据修改了 return false, so RefreshData does not
             // prompt to save again. The saved rows still carry their modified flag until the

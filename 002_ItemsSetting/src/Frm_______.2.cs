@@ -1,9 +1,5 @@
-using BLL;
-using BLL._SysTableVersion.TableID;
 using Common;
-using Common.WinForm.DataGridView;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 using Frame;
 using RightManage;
 using System;
@@ -17,7 +13,7 @@ namespace ItemsSetting
         {
             if (!is选择记录())
             {
-                MessageAnalyze.AlertMessage_ERROR("UNREADABLE_MESSAGE");
+                MessageBox.Show("UNREADABLE_MESSAGE");
                 return;
             }
             Frm_批量设置默认进价 o = new Frm_批量设置默认进价();
@@ -28,19 +24,19 @@ namespace ItemsSetting
             bool b = false;
             foreach (DataGridViewRow dr in dgv_售价.Rows)
             {
-                // Rows without an old price keep their value. The null check must come before
-                // ToString, which would throw on a null cell.
-                if (dr.Cells[GoodInfo_DBField.OldPricePropName].Value == null)
+                // Rows not ticked keep their value. The null check must come before ToString,
+                // which would throw on a null cell.
+                if (dr.Cells["选择"].Value == null)
                     continue;
-                if (dr.Cells[GoodInfo_DBField.OldPricePropName].Value.ToString() == "UNREADABLE_VALUE")
+                if (dr.Cells["选择"].Value.ToString() == "False")
                     continue;
-                dr.Cells[GoodInfo_DBField.默认进价PropName].Value = o.dec_默认进价;
+                dr.Cells["默认进价"].Value = o.dec_默认进价;
                 b = true;
             }
             // The notice appears only if at least one row received the new price.
             if (b)
             {
-                MessageAnalyze.AlertMessage_ERROR("进价需要更改，请调整！");
+                MessageBox.Show("进价需要更改，请调整！");
             }
         }
         private void Query_查询_MagicQuery查询事件()

@@ -425,7 +425,7 @@ namespace ItemsSetting
             ((DataGridView)grid).ColumnHeadersHeightSizeMode = mode;
         }
 
-        internal static object GetColumns(object grid)
+        internal static object GetGridColumns(object grid)
         {
             return ((DataGridView)grid).Columns;
         }

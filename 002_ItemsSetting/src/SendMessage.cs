@@ -15,6 +15,14 @@ namespace ItemsSetting
         private string urlx;
 
         /// <summary>
+        /// 云短信发送地址：取程序设置 ItemsSetting_SmsSendUrl（见 005_MainExe/App.config，指向本机），未设置时为本机。
+        /// </summary>
+        private static string SmsSendUrl
+        {
+            get { return System.Configuration.ConfigurationManager.AppSettings["ItemsSetting_SmsSendUrl"] ?? "http://127.0.0.1/http/sendSms.async"; }
+        }
+
+        /// <summary>
         /// 短信Web服务
         /// </summary>
         private com._020sms.y.ISmsService Wss;
@@ -26,7 +34,7 @@ namespace ItemsSetting
         /// </summary>
         public SendMessage()
         {
-            urlx = "http://sms.20sms.cn/http/sendSms.async";
+            urlx = SmsSendUrl;
             Wss = new com._020sms.y.ISmsService();
         }
 
@@ -54,7 +62,7 @@ namespace ItemsSetting
                     mobile = item + "," + mobile;
                 mobile = mobile.Trim(new char[] { ',' });//去掉末尾的逗号
                 string postData = "method=SDK_BatchSend&key=" + FormEncode(str_企业代码) + "&password=" + FormEncode(Frame.global_Set.pw_短信群发) + "&phone=" + FormEncode(mobile) + "&content=" + FormEncode(str_发送内容);
-                string url = "http://sms.20sms.cn/http/sendSms.async";
+                string url = SmsSendUrl;
 
                 string str_代码 = "";
                 try
@@ -105,7 +113,7 @@ namespace ItemsSetting
                     if (str_企业代码.StartsWith("#"))
                         str_企业代码 = str_企业代码.Substring("#".Length);
 
-                    string url = "http://sms.20sms.cn/http/sendSms.async";
+                    string url = SmsSendUrl;
 
                     string[] strPostData = new string[8];
                     strPostData[0] = "method=SDK_Send&key=";
@@ -177,7 +185,7 @@ namespace ItemsSetting
                     if (str_企业代码.StartsWith("#"))
                         str_企业代码 = str_企业代码.Substring("#".Length);
 
-                    url = "http://sms.20sms.cn/http/sendSms.async";
+                    url = SmsSendUrl;
                     postData = "method=SDK_Balance&key=" + FormEncode(str_企业代码) + "&password=" + FormEncode(Frame.global_Set.pw_短信群发);
                     str_调用结果 = remotePost(url, postData);
 
@@ -257,7 +265,7 @@ namespace ItemsSetting
                 {
                     str_企业代码 = str_企业代码.Substring("#".Length);
 
-                    string url = "http://sms.20sms.cn/http/sendSms.async";
+                    string url = SmsSendUrl;
                     string postData = "method=SDK_Register&key=" + FormEncode(str_企业代码) + "&password=" + FormEncode(str_密码);
 
                     strResult = remotePost(url, postData);

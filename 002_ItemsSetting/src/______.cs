@@ -20,28 +20,16 @@ namespace ItemsSetting
         {
             this.dgv_售价.AllowUserToAddRows = false;
 
-            if (db_Config.售价商品类型权限 == "生鲜水果,熟食,食品,非食品,熟食中餐,一次性商品")
-            {
-                this.dgv_售价.Columns.Remove("批发价");
-                this.dgv_售价.Columns.Remove("列名2");
-                this.dgv_售价.Columns.Remove("列名3");
-            }
-
-            if (db_Config.售价商品类型权限 == "食品,非食品,散装超市商品,内购商品,吧台商品,吧台台费,吧台酒水,吧台特色菜,熟食中餐")
-            {
-                this.dgv_售价.Columns.Remove("资金价");
-            }
-
-            this.cb_是否特价.SetText("全部");
-            this.Tree_售价.InitTypeAll();
-            this.Query_查询.Init();
+            this.cb_是否特价.Text = "全部";
+            this.Tree_售价.Refresh_Tree();
+            this.Query_查询.refresh_Dgv所有列();
 
             Refresh_dgv();
         }
 
         private void Frm_售价管理_Shown(object sender, EventArgs e)
         {
-            this.txt_品名.InputFocus();
+            this.txt_品名.Focus();
         }
 
         private void Frm_售价管理_FormClosing(object sender, FormClosingEventArgs e)
@@ -50,7 +38,7 @@ namespace ItemsSetting
             {
                 if (MessageBox.Show("数据修改了还没有保存，退出吗?", "", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    this.btn_保存售价.Click_Nobeep();
+                    this.btn_保存售价.PerformClick();
                 }
             }
         }
@@ -66,7 +54,7 @@ namespace ItemsSetting
 
             foreach (DataGridViewRow dr in this.dgv_售价.Rows)
             {
-                if (dr.Cells["序号"].Value.ParseTo_Str() == "")
+                if (Convert.ToString(dr.Cells["是否修改"].Value) != "")
                 {
                     is修改 = true;
                     break;
@@ -115,7 +103,7 @@ namespace ItemsSetting
             {
                 if (MessageBox.Show("数据修改了还没有保存，退出吗?", "", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    this.btn_保存售价.Click_Nobeep();
+                    this.btn_保存售价.PerformClick();
                 }
             }
 
@@ -126,9 +114,9 @@ namespace ItemsSetting
                 && this.Tree_售价.SelectedNode.Tag != null)
             {
                 gt = (Parameters.o_GoodsType)this.Tree_售价.SelectedNode.Tag;
-                if (gt.ID > 0)
+                if (gt.分类ID > 0)
                 {
-                    str_sql += " and 类型编码 like '" + gt.编码 + "%'";
+                    str_sql += " and 类型编码 like '" + gt.分类编号 + "%'";
                 }
             }
 
@@ -140,7 +128,7 @@ namespace ItemsSetting
 
             if (this.txt_条码.Text.Trim() != "")
             {
-                str_sql += " and " + db_Goods.GetBarCodeWhere(this.txt_条码.Text);
+                str_sql += " and (" + Common.CommonFunction.sBianMa_Cond(this.txt_条码.Text) + ")";
             }
 
             if (this.cb_是否特价.Text == "是")
@@ -153,11 +141,11 @@ namespace ItemsSetting
                 str_sql += " and 是否特价='否'";
             }
 
-            str_sql += " and " + this.Query_查询.WhereSql;
+            str_sql += " and " + this.Query_查询.getWhere();
 
             str_sql += @" Order By id ";
 
-            var ds = new db_Goods().Select(str_sql);
+            var ds = db_Goods.dbFunction.GetDataSet(str_sql);
             if (ds == null)
             {
                 _dt_售价 = null;
@@ -169,13 +157,13 @@ namespace ItemsSetting
 
             if (_dt_售价 == null)
             {
-                this.dgv_售价.InitDgvDataSource(null);
-                this.txt_合计售价.SetText("");
+                this.dgv_售价.DataSource = null;
+                this.txt_合计售价.Text = "";
                 return;
             }
 
-            this.dgv_售价.InitDgvDataSource(this._dt_售价);
-            this.txt_合计售价.SetText("合计售价：" + this._dt_售价.Rows.Count.ToString());
+            this.dgv_售价.DataSource = this._dt_售价;
+            this.txt_合计售价.Text = "合计售价：" + this._dt_售价.Rows.Count.ToString();
         }
 
         private void btn_保存售价_Click(object sender, EventArgs e)
@@ -195,26 +183,26 @@ namespace ItemsSetting
             int i_id;
             foreach (DataGridViewRow dr in this.dgv_售价.Rows)
             {
-                if (dr.Cells["序号"].Value.ParseTo_Str() != "")
+                if (Convert.ToString(dr.Cells["是否修改"].Value) == "")
                 {
                     continue;
                 }
 
-                i_id = int.Parse(dr.Cells["ID"].Value.ToString());
+                i_id = int.Parse(dr.Cells["商品ID"].Value.ToString());
                 if (i_id < 1)
                 {
                     continue;
                 }
 
-                og = db_Goods.Fill_Goods_model(i_id.ToString());
+                og = biz_Goods.Query_oByID(i_id.ToString());
                 if (og == null)
                 {
                     continue;
                 }
 
-                og.商品名称 = Convert.ToString(dr.Cells["商品名称"].Value);
+                og.默认进价 = DataType.decimal_from_obj(dr.Cells["默认进价"].Value);
 
-                if (db_Goods.Update(og, "商品名称"))
+                if (biz_Goods.Modify(og, "默认进价"))
                 {
                     continue;
                 }
@@ -228,16 +216,18 @@ namespace ItemsSetting
             this.Refresh_dgv();
         }
 
+        private void ShowFormErr(string text) { MessageBox.Show(text); }
+
         private void dgv_售价_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             ShowFormErr("存在重复数据");
 
             if (dgv_售价.EditingControl != null)
             {
-                dgv_售价.EditingControl.SetText("");
+                dgv_售价.EditingControl.Text = "";
             }
 
-            dgv_售价.InputFocus();
+            dgv_售价.Focus();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -248,9 +238,9 @@ namespace ItemsSetting
 
         private void dgv_售价_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgv_售价.Columns[e.ColumnIndex].Name == "商品名称")
+            if (this.dgv_售价.Columns[e.ColumnIndex].Name == "默认进价")
             {
-                this.dgv_售价.Rows[e.RowIndex].Cells["序号"].Value = "";
+                this.dgv_售价.Rows[e.RowIndex].Cells["是否修改"].Value = "修改";
             }
         }
 
@@ -258,12 +248,12 @@ namespace ItemsSetting
         {
             foreach (DataGridViewRow item in this.dgv_售价.Rows)
             {
-                if (item.Cells["是否选择"].Value == null)
+                if (item.Cells["选择"].Value == null)
                 {
                     continue;
                 }
 
-                if (item.Cells["是否选择"].Value.ToString() == "True")
+                if (item.Cells["选择"].Value.ToString() != "True")
                 {
                     continue;
                 }

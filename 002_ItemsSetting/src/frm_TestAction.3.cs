@@ -120,10 +120,19 @@ namespace ItemsSetting
             show_程序日志();
         }
 
+        /// <summary>
+        /// 从日志文件中删除与该日志内容相同的行。
+        /// </summary>
+        private static void Del_Text(string path, string text)
+        {
+            string[] lines = System.IO.File.ReadAllLines(path, System.Text.Encoding.Default);
+            System.IO.File.WriteAllLines(path, Array.FindAll(lines, l => l != text), System.Text.Encoding.Default);
+        }
+
         private void btn_删除程序日志_Click(object sender, EventArgs e)
         {
             txt_显示日志.Clear();
-            if (FunctionSet.IsExisted(Frame.global_Set.save_log_Path))
+            if (System.IO.File.Exists(Frame.global_Set.save_log_Path))
             {
                 if (MessageBox.Show("是否删除：", "选中的程序日志", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
@@ -135,7 +144,7 @@ namespace ItemsSetting
                         s日志内容 = lst_显示程序日志列表.Items[lst_显示程序日志列表.SelectedIndex].ToString();
                         // The file is changed before the list item is removed, so the list matches
                         // the file only when Del_Text succeeds.
-                        GlobalFunction.Del_Text(Frame.global_Set.save_log_Path, s日志内容);
+                        Del_Text(Frame.global_Set.save_log_Path, s日志内容);
                         lst_显示程序日志列表.Items.RemoveAt(lst_显示程序日志列表.SelectedIndex);
                     }
                 }

@@ -15,7 +15,7 @@ namespace Query
         }
         private void FrmQ_报损报溢查询_Load(object sender, EventArgs e)
         {
-            if (G._权限.数据 != "组织内")
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权"))
             {
                 // Users whose data right is not "组织内" lose the cost and purchase-price columns
                 // here, so later code must not assume these columns exist in either grid.
@@ -39,11 +39,11 @@ namespace Query
             // The warehouse pickers are locked to the default warehouse only when the user lacks
             // the all-warehouses right, warehouse limiting is on, and a default warehouse
             // (nonzero) exists.
-            bool 全部仓库 = G._权限.HasRight(G.g._用户ID, "仓储系统", "查询全部仓库");
-            if (!全部仓库 && G._仓储系统.限定仓库 && G._仓储系统.getdefaultck() != 0)
+            bool 全部仓库 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("仓储系统", "查询全部仓库");
+            if (!全部仓库 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
             {
                 cb_仓库_单.Enabled = cb_仓库_明细.Enabled = false;
-                cb_仓库_单.SelectedValue = cb_仓库_明细.SelectedValue = G._仓储系统.getdefaultck();
+                cb_仓库_单.SelectedValue = cb_仓库_明细.SelectedValue = global_Set.LimitLibID;
             }
 
             // _cb_类型 is set to "" in the constructor; any other value besides "报损" or "报溢" keeps
@@ -60,25 +60,17 @@ namespace Query
                     cb_查询方式_明细.Text = "报溢";
                 }
 
-            dgv_票.setDgvSumFooter(false);
-            dgv_明细.setDgvSumFooter(false);
-            dgv_全部明细.setDgvSumFooter(false);
-
             // The default period starts at midnight one month back and ends at the current time;
             // for example, if the time is 2024-03-31 15:20, it runs from 2024-02-29 00:00:00 until
             // then.
-            dtp_明细.beginTime = Convert.ToDateTime(G.g.getdate().AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_明细.endTime = G.g.getdate();
-            dtp_单.beginTime = Convert.ToDateTime(G.g.getdate().AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_单.endTime = G.g.getdate();
+            dtp_明细._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_明细._EndDate = DateTime.Now;
+            dtp_单._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_单._EndDate = DateTime.Now;
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            // These run after the first refresh, so the initial queries use the condition panels
-            // as they were before being set read-only.
-            Query_票.SetReadOnly();
-            Query_全部明细.SetReadOnly();
         }
         private string getCond_票()
         {
@@ -87,9 +79,9 @@ namespace Query
             // Only the date part of each picker is used, so the end bound compares against
             // midnight of the end day rather than the picker's time.
             DefaultParam[0] = "Pd_报损报溢.记录状态=1 and Pd_报损报溢.开单日期>='";
-            DefaultParam[1] = dtp_单.beginTime.ToString("yyyy-MM-dd");
+            DefaultParam[1] = dtp_单._BeginDate.ToString("yyyy-MM-dd");
             DefaultParam[2] = "' and Pd_报损报溢.开单日期<='";
-            DefaultParam[3] = dtp_单.endTime.ToString("yyyy-MM-dd");
+            DefaultParam[3] = dtp_单._EndDate.ToString("yyyy-MM-dd");
             DefaultParam[4] = "'";
             cond = string.Concat(DefaultParam);
 
@@ -113,7 +105,7 @@ namespace Query
             }
             // Every condition is joined with "and", so GetCondsBody must return a non-empty
             // expression or the SQL ends in a dangling "and".
-            cond = cond + " and " + Query_票.GetCondsBody();
+            cond = cond + " and " + Query_票.getWhere();
             return cond;
         }
 
@@ -122,9 +114,9 @@ namespace Query
             string cond = "";
             string[] DefaultParam = new string[5];
             DefaultParam[0] = "Pd_报损报溢.记录状态=1 and Pd_报损报溢.开单日期>='";
-            DefaultParam[1] = dtp_明细.beginTime.ToString("yyyy-MM-dd");
+            DefaultParam[1] = dtp_明细._BeginDate.ToString("yyyy-MM-dd");
             DefaultParam[2] = "' and Pd_报损报溢.开单日期<='";
-            DefaultParam[3] = dtp_明细.endTime.ToString("yyyy-MM-dd");
+            DefaultParam[3] = dtp_明细._EndDate.ToString("yyyy-MM-dd");
             DefaultParam[4] = "'";
             cond = string.Concat(DefaultParam);
 
@@ -158,7 +150,7 @@ namespace Query
             {
                 cond += " and Pd_基础资料.拼音码 Like '%" + txt_输入码_明细.Text.Trim().Replace("'", "''") + "%'";
             }
-            cond = cond + " and " + Query_全部明细.GetCondsBody();
+            cond = cond + " and " + Query_全部明细.getWhere();
             return cond;
         }
 
@@ -172,7 +164,7 @@ namespace Query
             };
            
             
-                tmp= entry_in.Huo_PankuiyangSelPiao(getCond_票());
+                tmp= entry_in.SelectSunYi_ByCond(getCond_票());
 
                 if (tmp != null)
                 {
@@ -180,8 +172,8 @@ namespace Query
                     // The count shown is the number of grid rows; the amount total keeps default
                     // formatting while cost is shown to two decimals.
                     txt_票合计.Text = "合计数量：" + dgv_票.RowCount.ToString()
-                                     + " 合计金额：" + dgv_票.numSum("金额","").ToString()
-                                     + " 合计成本：" + dgv_票.numSum("成本", "").ToString("#0.00")+"";
+                                     + " 合计金额：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "金额", "").ToString()
+                                     + " 合计成本：" + Frame.CommFun.GetSumFrom_Dgv(dgv_票, "成本", "").ToString("#0.00")+"";
                 }
                 else
                 {
@@ -192,9 +184,9 @@ namespace Query
                     txt_票合计.Text = "";
                 }
 
-                team = "查询期间：" + dtp_单.beginTime.ToString("yyyy-MM-dd") + " 至 " + dtp_单.endTime.ToString("yyyy-MM-dd");
-                dgvToolButton2.SetTitle(team);
-                dgvToolButton2.SetLabelText(txt_票合计.Text);
+                team = "查询期间：" + dtp_单._BeginDate.ToString("yyyy-MM-dd") + " 至 " + dtp_单._EndDate.ToString("yyyy-MM-dd");
+                dgvToolButton2.TheHeaderText = team;
+                dgvToolButton2.TheEndText = txt_票合计.Text;
             
             
         }
@@ -212,7 +204,7 @@ namespace Query
 
                 };
 
-                    DataSet tmp = entry_in.Huo_PankuiyangSelMx(dgv_票.CurrentRow.Cells["简易单号"].Value.ToString());
+                    DataSet tmp = entry_in.SelectSoldalixInfoByPiaoID(dgv_票.CurrentRow.Cells["简易单号"].Value.ToString());
 
                 if (tmp != null)
                 {

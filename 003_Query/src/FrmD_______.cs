@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Frame;
-using Frame.ConstCollection;
 using Common;
 using Parameters;
 using Finance;

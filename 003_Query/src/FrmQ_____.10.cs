@@ -21,7 +21,7 @@ namespace Query
             this.dgv_明细.AutoGenerateColumns = false;
             this.dgv_全部明细.AutoGenerateColumns = false;
 
-            _IsHave_进价利润查看权 = global_Set.HaveCommandRight(global_Set.UserID, FrameRes.Pri_查看进价利润ID);
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
 
             this.cb_票状态.SelectedIndex = 0;
             this.cb_票状态_调库明细.SelectedIndex = 0;
@@ -34,15 +34,15 @@ namespace Query
                 this.cb_票状态_调库明细.Visible = false;
             }
 
-            dtp_日期_调库单.Control1.Value = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01 23:59:59");
-            dtp_日期_调库单.Control2.Value = DateTime.Now;
-            this.dtp_日期_调库明细.Control1.Value = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01 23:59:59");
-            this.dtp_日期_调库明细.Control2.Value = DateTime.Now;
+            dtp_日期_调库单._BeginDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01 23:59:59");
+            dtp_日期_调库单._EndDate = DateTime.Now;
+            this.dtp_日期_调库明细._BeginDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM") + "-01 23:59:59");
+            this.dtp_日期_调库明细._EndDate = DateTime.Now;
 
             this.RefreshData_Piao();
             this.RefreshData_AllMingXi();
-            this.Query_调库单.FillControls_Auto();
-            this.Query_调库明细.FillControls_Auto();
+            this.Query_调库单.refresh_Dgv所有列();
+            this.Query_调库明细.refresh_Dgv所有列();
         }
 
         /// <summary>
@@ -55,9 +55,9 @@ namespace Query
             string[] strList = new string[]
                 {
                     " AND t.入库日期>='",
-                    this.dtp_日期_调库单.Control1.Value.ToString("yyyy-MM"),
+                    this.dtp_日期_调库单._BeginDate.ToString("yyyy-MM"),
                     "' AND t.入库日期<='",
-                    this.dtp_日期_调库单.Control2.Value.ToString("yyyy-MM"),
+                    this.dtp_日期_调库单._EndDate.ToString("yyyy-MM"),
                     "'"
                 };
             strCond = string.Concat(strList);
@@ -68,7 +68,7 @@ namespace Query
 					{
 						strCond,
 						" AND t.CangKuID IN ( ",
-						this.cb_从仓库.SelectedItems[0].ToString(),
+						this.cb_从仓库.SelectedValue.ToString(),
 						" )"
 					});
             }
@@ -78,12 +78,12 @@ namespace Query
 					{
 						strCond,
 						" AND t.ToCangKuID IN ( ",
-						this.cb_到仓库.SelectedItems[0].ToString(),
+						this.cb_到仓库.SelectedValue.ToString(),
 						" )"
 					});
             }
 
-            strCond = strCond + this.Query_调库单.GetControlsCondition();
+            strCond = strCond + " AND " + this.Query_调库单.getWhere();
             return strCond;
         }
 
@@ -93,7 +93,7 @@ namespace Query
         private void RefreshData_Piao()
         {
             Parameters.db_Piao_To db = new Parameters.db_Piao_To();
-            System.Data.DataSet ds = db.Get_List_To(this.getPiaoCond());
+            System.Data.DataSet ds = db.SelectPiaoInfoByCond(this.getPiaoCond());
 
             if (ds == null)
             {
@@ -105,9 +105,9 @@ namespace Query
             {
                 this.dgv_票.DataSource = ds.Tables[0];
                 this.txt_票合计.Text = "数量:" + this.dgv_票.Rows.Count.ToString()
-                    + "    金额：" + global_Set.GetGridSumOfCurrencyValue(this.dgv_票, "金额", "").ToString();
+                    + "    金额：" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_票, "金额", "").ToString();
             }
-            this.dgvToolButton_调库单.ItemText = txt_票合计.Text;
+            this.dgvToolButton_调库单.TheEndText = txt_票合计.Text;
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace Query
                 return;
             }
             db_Soldalix_To db = new db_Soldalix_To();
-            System.Data.DataSet ds = db.Get_ListBy_Soldalix(((System.Data.DataRowView)this.dgv_票.CurrentRow.DataBoundItem).Row["Soldalix"].ToString());
+            System.Data.DataSet ds = db.SelectSoldalixInfoByPiaoID(((System.Data.DataRowView)this.dgv_票.CurrentRow.DataBoundItem).Row["Soldalix"].ToString());
             if (ds == null)
             {
                 this.dgv_明细.DataSource = null;
@@ -140,9 +140,9 @@ namespace Query
             string[] strList = new string[]
                 {
                     " AND t.入库日期>='",
-                    this.dtp_日期_调库明细.Control1.Value.ToString("yyyy-MM"),
+                    this.dtp_日期_调库明细._BeginDate.ToString("yyyy-MM"),
                     "' AND t.入库日期<='",
-                    this.dtp_日期_调库明细.Control2.Value.ToString("yyyy-MM"),
+                    this.dtp_日期_调库明细._EndDate.ToString("yyyy-MM"),
                     "'"
                 };
             strCond = string.Concat(strList);
@@ -153,7 +153,7 @@ namespace Query
 					{
 						strCond,
 						" AND t.CangKuID IN ( ",
-						this.cb_从仓库_调库明细.SelectedItems[0].ToString(),
+						this.cb_从仓库_调库明细.SelectedValue.ToString(),
 						" )"
 					});
             }
@@ -163,7 +163,7 @@ namespace Query
 					{
 						strCond,
 						" AND t.ToCangKuID IN ( ",
-						this.cb_到仓库_调库明细.SelectedItems[0].ToString(),
+						this.cb_到仓库_调库明细.SelectedValue.ToString(),
 						" )"
 					});
             }
@@ -178,7 +178,7 @@ namespace Query
 					});
             }
 
-            strCond = strCond + this.Query_调库明细.GetControlsCondition();
+            strCond = strCond + " AND " + this.Query_调库明细.getWhere();
             return strCond;
         }
 
@@ -188,7 +188,7 @@ namespace Query
         private void RefreshData_AllMingXi()
         {
             db_Piao_To db = new Parameters.db_Piao_To();
-            System.Data.DataSet ds = db.GetSumms_MingXi_To(this.getMingXiCond());
+            System.Data.DataSet ds = db.selectPiaoSoldalixByCond(this.getMingXiCond());
             if (ds == null)
             {
                 dgv_全部明细.DataSource = null;
@@ -201,16 +201,16 @@ namespace Query
                     .Append(" 合计 数量: ")
                     .Append(dgv_全部明细.Rows.Count)
                     .Append(" 批发金额: ")
-                    .Append(global_Set.GetGridSumOfCurrencyValue(this.dgv_全部明细, "批发金额", "").ToString("F2"))
+                    .Append(Frame.CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "批发金额", "").ToString("F2"))
                     .Append(" ")
                     .ToString();
-                if (HasRight(FrameRes.Pri_查看进价利润ID))
+                if (_IsHave_进价利润查看权)
                 {
                     this.txt_明细合计.Text = this.txt_明细合计.Text
-                        + "    调库金额：" + global_Set.GetGridSumOfCurrencyValue(this.dgv_全部明细, "调库金额", "").ToString("0.00");
+                        + "    调库金额：" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_全部明细, "调库金额", "").ToString("0.00");
                 }
             }
-            this.dgvToolButton_调库明细.ItemText = txt_明细合计.Text;
+            this.dgvToolButton_调库明细.TheEndText = txt_明细合计.Text;
         }
     }
 }

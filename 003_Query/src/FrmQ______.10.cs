@@ -36,13 +36,13 @@ namespace Query
 		{
 			string[] array = new string[5];
 			array[0] = " and t1.发生日期 between ";
-			array[1] = this.dtp_资金流动表.StartDate.ToString("yyyy-MM-dd");
+			array[1] = this.dtp_资金流动表._BeginDate.ToString("yyyy-MM-dd");
 			array[2] = " and ";
-			array[3] = this.dtp_资金流动表.EndDate.ToString("yyyy-MM-dd");
+			array[3] = this.dtp_资金流动表._EndDate.ToString("yyyy-MM-dd");
 			array[4] = " order by t1.发生日期";
 			string text = string.Concat(array);
 			// A null result clears the grid but leaves the previous summary text in place.
-			DataSet dataSet = (DataSet)HelpV.getQueryDataDataSet(new db_FinanceRecord(), text);
+			DataSet dataSet = new db_FinanceRecord().SelectByCond_资金流动表(text);
 			if (dataSet == null)
 			{
 				this.dgv_资金流动表.DataSource = null;
@@ -56,11 +56,11 @@ namespace Query
 				"记录数:",
 				this.dgv_资金流动表.Rows.Count.ToString(),
 				" 收入:",
-				HelpQ.convertToDecimal(dataSet.Tables[0], "金额").ToString("#,##0.00"),
+				Frame.CommFun.GetSumFromDataTable(dataSet.Tables[0], "金额").ToString("#,##0.00"),
 				" 支出:",
-				HelpQ.convertToDecimal(dataSet.Tables[0], "报销金额").ToString("#,##0.00"),
+				Frame.CommFun.GetSumFromDataTable(dataSet.Tables[0], "报销金额").ToString("#,##0.00"),
 				" 金额总计:",
-				HelpQ.convertToDecimal(dataSet.Tables[0], "报销金额总计").ToString("#,##0.00")
+				Frame.CommFun.GetSumFromDataTable(dataSet.Tables[0], "报销金额总计").ToString("#,##0.00")
 			};
 			this.txt_Sum资金流动表.Text = string.Concat(image);
 		}
@@ -107,8 +107,8 @@ namespace Query
 			{
 				text = text + " " + "";
 			}
-			text = text + " and t1.发生日期 between " + this.dtp_资金使用统计.StartDate.ToString("yyyy-MM-dd");
-			text = text + " and " + this.dtp_资金使用统计.EndDate.ToString("yyyy-MM-dd");
+			text = text + " and t1.发生日期 between " + this.dtp_资金使用统计._BeginDate.ToString("yyyy-MM-dd");
+			text = text + " and " + this.dtp_资金使用统计._EndDate.ToString("yyyy-MM-dd");
 			return text;
 		}
 
@@ -148,8 +148,8 @@ namespace Query
 			{
 				text = text + " " + "";
 			}
-			text = text + " and t1.发生日期 between " + this.dtp_资金使用统计.StartDate.ToString("yyyy-MM-dd");
-			text = text + " and " + this.dtp_资金使用统计.EndDate.ToString("yyyy-MM-dd");
+			text = text + " and t1.发生日期 between " + this.dtp_资金使用统计._BeginDate.ToString("yyyy-MM-dd");
+			text = text + " and " + this.dtp_资金使用统计._EndDate.ToString("yyyy-MM-dd");
 			return text;
 		}
 
@@ -162,7 +162,7 @@ namespace Query
 			// shows the 按经营分类统计 result unpivoted.
 			if (this.cb_分类统计.Text == "经营分类")
 			{
-				dataSet = (DataSet)HelpV.getQueryDataDataSet(DMY.NewInstance(), this.getCond_资金统计表_按月统计(), "", false);
+				dataSet = Frame.Database.base_db.dbFunction.GetDataSet(this.getCond_资金统计表_按月统计(), "", false);
 				if (dataSet != null)
 				{
 					dataTable = convertColumnRowForDataTable(dataSet.Tables[0], this._ColumnNames_资金使用统计, "经营单位名称");
@@ -170,7 +170,7 @@ namespace Query
 			}
 			else
 			{
-				dataSet = (DataSet)HelpV.getQueryDataDataSet(DMY.NewInstance(), this.getCond_资金统计表_按经营分类统计(), "", false);
+				dataSet = Frame.Database.base_db.dbFunction.GetDataSet(this.getCond_资金统计表_按经营分类统计(), "", false);
 				if (dataSet != null)
 				{
 					dataTable = dataSet.Tables[0];
@@ -190,12 +190,12 @@ namespace Query
 				this.txt_资金使用统计.Text = "        总计:" + this.dgv_资金统计表.Rows.Count.ToString();
 				if (this.cb_分类统计.Text == "经营分类")
 				{
-					this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "        银行收入:" + HelpQ.convertToDecimal(dataTable, "银行收入").ToString("#,##0.00");
-					this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "        收入:" + HelpQ.convertToDecimal(dataTable, "金额").ToString("#,##0.00");
+					this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "        银行收入:" + Frame.CommFun.GetSumFromDataTable(dataTable, "银行收入").ToString("#,##0.00");
+					this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "        收入:" + Frame.CommFun.GetSumFromDataTable(dataTable, "金额").ToString("#,##0.00");
 				}
 				else
 				{
-					this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "        总金额:" + HelpQ.convertToDecimal(dataTable, "报销金额").ToString("#,##0.00");
+					this.txt_资金使用统计.Text = this.txt_资金使用统计.Text + "        总金额:" + Frame.CommFun.GetSumFromDataTable(dataTable, "报销金额").ToString("#,##0.00");
 				}
 			}
 			this.setDgv_金额格式(dataTable);
@@ -247,7 +247,7 @@ namespace Query
 			this._ColumnNames_资金使用统计 = frmD_选择经营分类._ColumnNames;
 			// Reruns the query at once so the grid reflects the new column selection; cancelling
 			// keeps the old selection and grid.
-			this.btn_查询_资金使用统计.HControlClick();
+			this.btn_查询_资金使用统计.PerformClick();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -255,7 +255,7 @@ namespace Query
 		{
 			// Switching mode requeries because the two modes build different SQL and different
 			// result shapes.
-			this.btn_查询_资金使用统计.HControlClick();
+			this.btn_查询_资金使用统计.PerformClick();
 		}
 	}
 }

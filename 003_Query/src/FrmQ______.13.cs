@@ -45,6 +45,24 @@ namespace Query
         {
             InitWindowShow();
         }
+
+        /// <summary>
+        /// Creates the chart report, which fills itself in gReport_Initialize each time the viewer
+        /// shows it, selects the first entry of each list and opens the events.
+        /// </summary>
+        private void InitWindowShow()
+        {
+            gReport = new grproLib.GridppReport();
+            gReport.Initialize += new grproLib._IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+            grid_view.Report = gReport;
+            cb_统计类型.SelectedIndex = 0;
+            cb_金额显示.SelectedIndex = 0;
+            cb_图形状.SelectedIndex = 0;
+            cb_显示金额及数量.SelectedIndex = 0;
+            tree_Menu.Refresh_Tree();
+            grid_view.Start();
+            _IsInitOk = true;
+        }
         #endregion
 
         #region "公共过程"
@@ -297,7 +315,7 @@ namespace Query
             // The purchase-receipt filter from Parameters.Biz_Common is always appended, whether
             // or not a category is selected.
             str += " and $采购入库过滤条件";
-            str = str.Replace("$采购入库过滤条件", Parameters.Biz_Common.采购入库过滤条件);
+            str = str.Replace("$采购入库过滤条件", Parameters.Biz_Common.get_采购入库过滤条件());
 
             return str;
         }

@@ -21,8 +21,10 @@ namespace Query
         public FrmQ_进销存统计()
         {
             InitializeComponent();
-            global_Control.InitDTP(dtp_日期1);
-            _GENERALQUERY.Set_WarehousePopedom( cb_仓库, 账套信息类.CurrentMemberAccount.ServiceName, ( int )企业权限设置_枚举.明细权限_仓库查看权限, 账套信息类.CurrentMemberAccount.CompanyID );
+            // The chart report fills itself in gReport_Initialize whenever the viewer starts.
+            gReport = new grproLib.GridppReport();
+            gReport.Initialize += new grproLib._IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+            grid_view.Report = gReport;
         }
 
         /// <summary>
@@ -30,8 +32,8 @@ namespace Query
         /// </summary>
         private void FrmQ_进销存统计_Shown( object sender, EventArgs e )
         {
-            _GENERALQUERY.GetProductNO1( this.Tree_Goods_明细 );
-            _GENERALQUERY.GetProductNO1( this.Tree_Goods );
+            this.Tree_Goods_明细.Refresh_Tree();
+            this.Tree_Goods.Refresh_Tree();
             // Set only after both trees are filled, so node selections raised while loading them
             // do not trigger a query.
             _是否刷新数据 = true;
@@ -48,15 +50,15 @@ namespace Query
         {
             // " 1=1 " lets every later filter be appended with " and " whatever its position.
             string 条件 = " 1=1 ";
-            if ( this.Tree_Goods_明细.UFO_SelectNode != null
-                && this.Tree_Goods_明细.UFO_SelectNode.Level != 0
-                && this.Tree_Goods_明细.UFO_SelectNode.Tag != null )
+            if ( this.Tree_Goods_明细.SelectedNode != null
+                && this.Tree_Goods_明细.SelectedNode.Level != 0
+                && this.Tree_Goods_明细.SelectedNode.Tag != null )
             {
-                Parameters.o_GoodsType 商品 = ( Parameters.o_GoodsType )this.Tree_Goods_明细.UFO_SelectNode.Tag;
+                Parameters.o_GoodsType 商品 = ( Parameters.o_GoodsType )this.Tree_Goods_明细.SelectedNode.Tag;
                 // Level 0 is the tree root and is skipped, so choosing it applies no category
                 // filter; any other node restricts goods to the children of its tree ID.
                 条件 = 条件 + " and GoodsNo in ( select GoodsNo  from TreeNumber where ParentNo="
-                      + 商品.f_GoodsTreeID
+                      + 商品.分类ID
                       + ")";
             }
             if ( this.txt_编码.Text != "" )
@@ -66,7 +68,7 @@ namespace Query
                 string 编码 = this.txt_编码.Text.Replace( "'", "''" );
                 条件 = 条件 + " and ( GoodsNo like '%" + 编码 + "%' or GoodsName like '%" + 编码 + "%' )";
             }
-            DataSet dst列表 = new db_Goods().GetGoodsList( 条件 );
+            DataSet dst列表 = new db_Goods().query_Goods( 条件 );
             // The single-goods filter applies only to the statistics query, and only when the
             // single-goods option is on and a row is current; the row's code has its quotes
             // doubled like the typed code.
@@ -82,7 +84,7 @@ namespace Query
             {
                 仓库 = cb_仓库.SelectedValue.ToString();
             }
-            DataSet dst = new db_Goods().GetINSTOCKTONGJI( 条件, dtp_日期1.StartDate, dtp_日期1.EndDate, 仓库 );
+            DataSet dst = new db_Goods().Select_进销存( 条件, dtp_日期1._BeginDate, dtp_日期1._EndDate, 仓库 );
             // A null set or an empty first table clears the grid, so the totals below see zero
             // rows.
             if ( dst == null || dst.Tables[0].Rows.Count <= 0 )
@@ -116,17 +118,17 @@ namespace Query
                 return;
             }
             // Each sum uses "#####0.#### ": 12.5 shows as "12.5", 3 as "3", at most four decimals.
-            this.txt_合计.Text = "数量合计：" + this.dgv_商品.SumColumn( "f_Qty", "" ).ToString( "#####0.#### " )
-                + "    金额合计：" + this.dgv_商品.SumColumn( "f_Money", "" ).ToString( "#####0.#### " )
-                + "    已出货合计：" + this.dgv_商品.SumColumn( "f_Delivered", "" ).ToString( "#####0.#### " )
-                + "    七天内出货数合计：" + this.dgv_商品.SumColumn( "f_七天内出货数", "" ).ToString( "#####0.#### " )
-                + "    三个月出货数合计：" + this.dgv_商品.SumColumn( "f_三个月出货数", "" ).ToString( "#####0.#### " )
-                + "    六个月出货数合计：" + this.dgv_商品.SumColumn( "f_六个月出货数", "" ).ToString( "#####0.#### " )
-                + "    七天内采购数合计：" + this.dgv_商品.SumColumn( "f_七天内采购数", "" ).ToString( "#####0.#### " )
-                + "    三个月采购数合计：" + this.dgv_商品.SumColumn( "f_三个月采购数", "" ).ToString( "#####0.#### " )
-                + "    六个月采购数合计：" + this.dgv_商品.SumColumn( "f_六个月采购数", "" ).ToString( "#####0.#### " )
-                + "     明细金额合计：" + this.dgv_商品.SumColumn( "f_出仓价格", "" ).ToString( "#####0.#### " )
-                + " 满一年均价金额合计：" + this.dgv_商品.SumColumn( "f_均价", "" ).ToString( "#####0.#### " );
+            this.txt_合计.Text = "数量合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_Qty", "" ).ToString( "#####0.#### " )
+                + "    金额合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_Money", "" ).ToString( "#####0.#### " )
+                + "    已出货合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_Delivered", "" ).ToString( "#####0.#### " )
+                + "    七天内出货数合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_七天内出货数", "" ).ToString( "#####0.#### " )
+                + "    三个月出货数合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_三个月出货数", "" ).ToString( "#####0.#### " )
+                + "    六个月出货数合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_六个月出货数", "" ).ToString( "#####0.#### " )
+                + "    七天内采购数合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_七天内采购数", "" ).ToString( "#####0.#### " )
+                + "    三个月采购数合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_三个月采购数", "" ).ToString( "#####0.#### " )
+                + "    六个月采购数合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_六个月采购数", "" ).ToString( "#####0.#### " )
+                + "     明细金额合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_出仓价格", "" ).ToString( "#####0.#### " )
+                + " 满一年均价金额合计：" + Frame.CommFun.GetSumFrom_Dgv( this.dgv_商品, "f_均价", "" ).ToString( "#####0.#### " );
         }
 
         /// <summary>

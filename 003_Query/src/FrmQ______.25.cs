@@ -20,21 +20,21 @@ namespace Query
             string sql = string.Concat(shuzu);
 
             string where = GetString(49462);
-            if (Tree_Goods.SelectNode != null && Tree_Goods.SelectNode.Level != 0 && Tree_Goods.SelectNode.Tag != null)
+            if (Tree_Goods.SelectedNode != null && Tree_Goods.SelectedNode.Level != 0 && Tree_Goods.SelectedNode.Tag != null)
             {
-                o_GoodsType type = (o_GoodsType)Tree_Goods.SelectNode.Tag;
+                o_GoodsType type = (o_GoodsType)Tree_Goods.SelectedNode.Tag;
                 where = where + GetString(56972) + Convert.ToString(type) + GetString(13398);
             }
             sql = sql.Replace(GetString(7796), where);
 
-            DataSet ds = new db_Goods().psbGetBs(sql);
+            DataSet ds = new db_Goods().Select_分月进销(sql);
             DataTable dt = ds.Tables[0];
 
             DateTime month = time;
             int cnt = 0;
             while (month.Date <= Convert.ToDateTime(dt_结束日期.Value.Date) && cnt < 121)
             {
-                DataSet ds_month = new db_Goods().psbGetBs(where, month);
+                DataSet ds_month = new db_Goods().Select_库存(where, month);
                 if (ds_month != null && ds_month.Tables[0].Rows.Count > 0)
                 {
                     DataRow row = dt.NewRow();
@@ -62,7 +62,7 @@ namespace Query
                 valueColumn = GetString(528);
             }
 
-            return ToCrossTable(sorted, GetString(43598), GetString(34552), valueColumn);
+            return Common.CommonFunction.convertColumnRowForDataTable(sorted, GetString(43598), GetString(34552), valueColumn);
         }
         #endregion
 
@@ -143,7 +143,7 @@ namespace Query
             {
                 name = cb_仓库.SelectedValue.ToString();
             }
-            ds = new db_Goods().psbGetBs(where, dtp_日期1.dt_起始, dtp_日期1.dt_结束, name);
+            ds = new db_Goods().Select_进销存(where, dtp_日期1._BeginDate, dtp_日期1._EndDate, name);
             dgv_商品.DataSource = null;
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
@@ -162,7 +162,7 @@ namespace Query
 
         internal static string GetString(int id)
         {
-            return StringResources.Get(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
     }
 }

@@ -116,7 +116,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSelectedTab(object tabControl)
         {
-            return ((TabControl)tabControl).SelectedTab;
+            return ((DevComponents.DotNetBar.TabControl)tabControl).SelectedTab;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -61,6 +61,22 @@ namespace Query {
 		}
 		#endregion
 
+		/// <summary>
+		/// Creates the chart report, which fills itself in gReport_Initialize each time the viewer
+		/// shows it, selects the first entry of each list and opens the events.
+		/// </summary>
+		private void InitWindowShow() {
+			gReport = new grproLib.GridppReport();
+			gReport.Initialize += new grproLib._IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+			grid_view.Report = gReport;
+			cb_统计类型.SelectedIndex = 0;
+			cb_金额显示.SelectedIndex = 0;
+			cb_图形状.SelectedIndex = 0;
+			tree_Menu.Refresh_Tree();
+			grid_view.Start();
+			_IsInitOk = true;
+		}
+
 		#region    ShowReport
 		private void ShowReport() {
 			#region    没有选择任何统计项时不刷新报表

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using RightManage.Model;
 using Common;
 using Frame;
 using Parameters;
@@ -24,17 +23,17 @@ namespace Query
             // Columns come from the designer; auto-generation would add every column of the
             // returned table.
             dgv_Main.AutoGenerateColumns = dgv_序列号流通.AutoGenerateColumns = false;
-            cb_数量显示类型.SetValueByTag(0);
+            cb_数量显示类型.SelectedIndex = 0;
 
-            this.Query_采购单.InitInfo();
-            this._IsHave_进价利润查看权 =  rbUser.GetFunsRight(Common._FrmControl_AutoClear.用户权限ID, 4830, 4838);
+            this.Query_采购单.refresh_Dgv所有列();
+            this._IsHave_进价利润查看权 =  biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
             // MagicPanel is set up on the grid only for users without the purchase-price and
             // profit viewing right.
             if (!this._IsHave_进价利润查看权)
             {
-                MagicPanel.InitMagicTool(dgv_Main, 1522);
+                dgv_Main.Columns.Remove("进价");
             }
-            Tree_Goods.InitTree();
+            Tree_Goods.Refresh_Tree();
             refresh();
         }
 
@@ -67,12 +66,12 @@ namespace Query
                 var goodsType = (o_GoodsType)Tree_Goods.SelectedNode.Tag;
                 // Only types with o_GoodsTypeNumber above 0 narrow the query. The ID is matched as
                 // a substring of mainType.
-                if (goodsType.o_GoodsTypeNumber > 0)
-                    strWhere_Goods = strWhere_Goods + " and b_Goods.mainType like '%" + goodsType.ID + "%'";
+                if (goodsType.分类ID > 0)
+                    strWhere_Goods = strWhere_Goods + " and b_Goods.mainType like '%" + goodsType.分类编号 + "%'";
             }//非执行分类 有主类型时才限制查询          
-            if (this.Query_采购单.StrWhere != "")
+            if (this.Query_采购单.getWhere() != "")
             {
-                strWhere_Goods = strWhere_Goods + " and " + this.Query_采购单.StrWhere;
+                strWhere_Goods = strWhere_Goods + " and " + this.Query_采购单.getWhere();
             }
 
             #region 根据查询数据类型，获取对应的typeID
@@ -82,15 +81,15 @@ namespace Query
             string typeID = "";
             if (cb_数量显示类型.SelectedItem == this.ci_前100名)
             {
-                typeID = Soldalix_InLibUpgradeWay.数量显示类型_前100名;
+                typeID = "top 100";
             }
             if (cb_数量显示类型.SelectedItem == this.ci_前1000名)
             {
-                typeID = Soldalix_InLibUpgradeWay.数量显示类型_前1000名;
+                typeID = "top 1000";
             }
             #endregion
 
-            DataSet ds = new db_NowLib_serial().GetRecord(typeID, strWhere_Goods);
+            DataSet ds = new db_NowLib_serial().query_序列号管理(typeID, strWhere_Goods);
             if (ds == null)
             {
                 return;
@@ -147,15 +146,15 @@ namespace Query
             string id = this.dgv_Main.CurrentRow.Cells["ID"].Value.ToString();
             // A false result covers both a wrong password and a missing right, hence the combined
             // message.
-            if (!db_NowLib_serial.强制停用序列号(id))
+            if (!biz_NowLib_serial.delete_删除列号并更新商品资料状态(id))
             {
-                IErsReminder.BoxShow("密码错误或无该操作权限");
+                MessageBox.Show("密码错误或无该操作权限");
                 return;
             }
             // The list is reloaded before the success message so the disabled serial is already
             // reflected.
             refresh();
-            IErsReminder.BoxShow("强制停用成功。");
+            MessageBox.Show("强制停用成功。");
         }
 
         private void btn_序列号查询_Click(object sender, EventArgs e)
@@ -170,35 +169,35 @@ namespace Query
             // cleared.
             if (txt_序列号.Text.Contains("-1"))
             {
-                IErsReminder.BoxShow("序列号不可用。");
+                MessageBox.Show("序列号不可用。");
                 txt_序列号.Clear();
                 return;
             }
 
             // Exact match on s_ID, with quotes doubled as in refresh.
             string strWhere = " s_ID = '" + txt_序列号.Text.Replace("'", "''") + "'";
-            var zn = db_Soldalix_In.IN售出优先取出可售的(strWhere);
+            var zn = biz_Soldalix_In.Query_oByCond(strWhere);
             if (zn == null)
             {
-                IErsReminder.BoxShow("未找到该序列号。");
+                MessageBox.Show("未找到该序列号。");
                 txt_序列号.Clear();
                 return;
             }
 
-            int goodsID = zn.GoodsID;
+            int goodsID = zn.商品ID;
             // If the product cannot be resolved from the GoodsID, the history grid stays empty.
-            var good = goodsID.ToString().Get_Goods();
+            var good = biz_Goods.Query_oByID(goodsID.ToString());
             if (good == null)
             {
-                IErsReminder.BoxShow("未找到该序列号对应的商品，商品ID：" + goodsID.ToString());
+                MessageBox.Show("未找到该序列号对应的商品，商品ID：" + goodsID.ToString());
                 return;
             }
 
-            txt_商品规格.Text = good.ToSpec();
-            txt_商品名称.Text = good.ToName();
-            txt_商品品牌.Text = good.ToBrandName();
+            txt_商品规格.Text = good.规格;
+            txt_商品名称.Text = good.品名;
+            txt_商品品牌.Text = good.品牌;
 
-            var dsSirial = new db_Soldalix_In().GetRecord(txt_序列号.Text.Trim());
+            var dsSirial = new db_Soldalix_In().Select_流通情况_By序列号(txt_序列号.Text.Trim());
             if (dsSirial == null) { return; }
             this.dgv_序列号流通.DataSource = dsSirial.Tables[0];
         }

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Common;
 using grproLib;
 using Finance;
-using Frame.Controls;
 using Parameters;
 
 namespace Query

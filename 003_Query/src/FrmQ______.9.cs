@@ -23,6 +23,20 @@ namespace Query
         {
             this.InitWindowShow();
         }
+
+        /// <summary>
+        /// Creates the chart report, which fills itself in gReport_Initialize each time the viewer
+        /// is refreshed (查询), and selects the first entry of each list before the events open.
+        /// </summary>
+        private void InitWindowShow()
+        {
+            this.gReport = new GridppReport();
+            this.gReport.Initialize += new _IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+            this.grid_view.Report = this.gReport;
+            this.cb_金额显示.SelectedIndex = 0;
+            this.cb_分类统计.SelectedIndex = 0;
+            this._IsInitOk = true;
+        }
         #endregion
 
         private void btn_查询_Click(object sender, EventArgs e)
@@ -100,7 +114,7 @@ namespace Query
                     #endregion
                     break;
             }
-            DataSet ds = (DataSet)SrvProxy.CallMethod("SrvWorkNoLine.ParametersMng.dll", "GetReportList", getCond_曲线图(), "", false);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(getCond_曲线图(), "", false);
 
             #region     数据处理，excel数据转换在DataTable中
             // Source rows are pivoted into one row per period, with one column per selected
@@ -199,8 +213,8 @@ namespace Query
             {
                 cond = cond + " " + "";
             }
-            cond = cond + " and t_budget_contract_income.ddate>='" + this.dtp_曲线图.StartDate.ToString("yyyy-MM-dd");
-            cond = cond + "' and t_budget_contract_income.ddate<='" + this.dtp_曲线图.EndDate.ToString("yyyy-MM-dd");
+            cond = cond + " and t_budget_contract_income.ddate>='" + this.dtp_曲线图._BeginDate.ToString("yyyy-MM-dd");
+            cond = cond + "' and t_budget_contract_income.ddate<='" + this.dtp_曲线图._EndDate.ToString("yyyy-MM-dd");
             return cond;
         }
         #region 数据转换

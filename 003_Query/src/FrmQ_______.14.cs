@@ -36,7 +36,7 @@ namespace Query
         public FrmQ_积分兑现查询()
         {
             InitializeComponent();
-            CommFun.AutoSizeFormEx(this);
+            ZoomInit(this);
         }
         private void FrmQ_积分兑现查询_Load(object sender, EventArgs e)
         {

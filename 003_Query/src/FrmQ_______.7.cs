@@ -25,7 +25,7 @@ namespace Query
             string cond = getCond_明细(); //获取全部明细条件
 
             db_Piao_In dsBillIn = new db_Piao_In { };
-            var dsRep = dsBillIn.query(cond); //报损报溢查询
+            var dsRep = dsBillIn.SelectSunYiMingXi_ByCond(cond); //报损报溢查询
 
             if (dsRep != null)
             {
@@ -34,11 +34,11 @@ namespace Query
                 dgv_全部明细.DataSource = dsRep.Tables[0]; //赋书数据（绑定明细中的数据）
 
                 //实现合计功能，合计dgv指定列
-                txt_明细合计.Text = "合计：" + dgv_全部明细.Rows.Count + "条  盘亏数量" + dgv_全部明细.getColumnTotal("盘亏数量", "").ToString("N2") + "  盘盈数量" + dgv_全部明细.getColumnTotal("盘盈数量", "").ToString("N2");
+                txt_明细合计.Text = "合计：" + dgv_全部明细.Rows.Count + "条  盘亏数量" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "盘亏数量", "").ToString("N2") + "  盘盈数量" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "盘盈数量", "").ToString("N2");
                 // The returns total is added only when the company name matches this string
                 // exactly. Other setups show only the loss and gain totals.
-                if (GlobalClass.CompanyName == "示例公司")
-                    txt_明细合计.Text = txt_明细合计.Text + "  退货量" + dgv_全部明细.getColumnTotal("退货量", "").ToString("N2");
+                if (global_Set.en_公司名称 == "示例公司")
+                    txt_明细合计.Text = txt_明细合计.Text + "  退货量" + Frame.CommFun.GetSumFrom_Dgv(dgv_全部明细, "退货量", "").ToString("N2");
             }
             else
             {
@@ -48,7 +48,7 @@ namespace Query
 
             // The header comes from the date picker, not from the data, so it is written even when
             // the query returns nothing.
-            dgvToolButton1.TheHeaderText = "由 " + dtp_明细.FirstDate.ToString("yyyy-MM-dd") + " 至 " + dtp_明细.LastDate.ToString("yyyy-MM-dd");
+            dgvToolButton1.TheHeaderText = "由 " + dtp_明细._BeginDate.ToString("yyyy-MM-dd") + " 至 " + dtp_明细._EndDate.ToString("yyyy-MM-dd");
             // The footer copies the summary text built above, so it must be set after that text;
             // when the query returns null, both are empty.
             dgvToolButton1.TheEndText = txt_明细合计.Text;
@@ -73,11 +73,11 @@ namespace Query
         #region 文本框改变事件
         private void txt_品名_明细_TextChanged(object sender, EventArgs e)
         {
-            txt_品名_明细.Text = Tools.GetTopConverted(txt_品名_明细.Text); //全部明细 -->输入品名首字母快速查询，转化成大写字母
+            txt_品名_明细.Text = txt_品名_明细.Text.ToUpper(); //全部明细 -->输入品名首字母快速查询，转化成大写字母
         }
         private void txt_输入码_明细_TextChanged(object sender, EventArgs e)
         {
-            txt_输入码_明细.Text = Tools.GetTopConverted(txt_输入码_明细.Text); //全部明细 -->输入商品快速查询条件，首字符转成大写
+            txt_输入码_明细.Text = txt_输入码_明细.Text.ToUpper(); //全部明细 -->输入商品快速查询条件，首字符转成大写
         }
 
 

@@ -1,9 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using Frame.Class;
 using Common;
-using Utility;
 using Frame;
 using RightManage;
 

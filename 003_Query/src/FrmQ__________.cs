@@ -21,7 +21,6 @@ namespace Query
         public FrmQ_销售订单按商品汇总()
         {
             _Isinit = true;
-            RightControl(this);
             InitializeComponent();
         }
 

@@ -38,7 +38,7 @@ namespace Query
             // Clears the previous report before building a new one, so each date change shows a
             // single report.
             this.panel_报表容器.Controls.Clear();
-            frm = new Common.Frm_PrintBase("FrmSetting", "收银报表", Common.printType.报表格式2);
+            frm = new Common.Frm_PrintBase("FrmSetting", "收银报表", Common.printType.prType_预览_不打印);
             frm.FormBorderStyle = FormBorderStyle.None;
             frm.Dock = DockStyle.Fill;
             // A form can only be hosted inside another control once TopLevel is false; adding a

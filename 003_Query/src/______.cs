@@ -17,29 +17,29 @@ namespace Query
 
         private void chk_到仓库_CheckedChanged(object sender, EventArgs e)
         {
-            Common.app.MyComboBox查询_CheckedChanged(this.cb_到仓库, this.chk_到仓库.Checked);
+            this.cb_到仓库.Enabled = this.chk_到仓库.Checked;
         }
 
         private void chk_从仓库_CheckedChanged(object sender, EventArgs e)
         {
-            Common.app.MyComboBox查询_CheckedChanged(this.cb_从仓库, this.chk_从仓库.Checked);
+            this.cb_从仓库.Enabled = this.chk_从仓库.Checked;
         }
 
         private void chk_从仓库_调库明细_CheckedChanged(object sender, EventArgs e)
         {
-            Common.app.MyComboBox查询_CheckedChanged(this.cb_从仓库_调库明细, this.chk_从仓库_调库明细.Checked);
+            this.cb_从仓库_调库明细.Enabled = this.chk_从仓库_调库明细.Checked;
         }
 
         private void chk_到仓库_调库明细_CheckedChanged(object sender, EventArgs e)
         {
-            Common.app.MyComboBox查询_CheckedChanged(this.cb_到仓库_调库明细, this.chk_到仓库_调库明细.Checked);
+            this.cb_到仓库_调库明细.Enabled = this.chk_到仓库_调库明细.Checked;
         }
 
         private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)
         {
             // Assigning Text inside its own TextChanged handler raises TextChanged again, so this
             // conversion runs once more on its own output.
-            this.txt_拼音码_明细.Text = Common.PinYin.获取大写拼音头(Common.app.dgv转拼音(this.txt_拼音码_明细));
+            this.txt_拼音码_明细.Text = this.txt_拼音码_明细.Text.ToUpper();
         }
 
         private void Query_调库明细_MagicQuery查询事件()

@@ -134,9 +134,9 @@ namespace MainExe
                 ShowMessage(sErr);
                 return false;
             }
-            // Takes everything before the first backslash as the drive. For "D:\App\Bin" this
-            // gives "D:".
-            string sPath = Application.StartupPath.Substring(0, Application.StartupPath.IndexOf("\\"));	//取得程序所在的盘符
+            // Takes the root of the start path as the drive: "D:" for "D:\App\Bin", and "/" where
+            // the path has no drive letter (Mono on Linux).
+            string sPath = Path.GetPathRoot(Application.StartupPath).TrimEnd('\\');	//取得程序所在的盘符
             long lSize = GetDiskSN.GetHardDiskFreeSpace(sPath) * 1024;
             // The warning appears only when the computed size is between 1 and 99. Startup
             // continues in every case, because this method returns true after the message as well.
@@ -200,7 +200,7 @@ namespace MainExe
                 MessageBoxShow_Face("权限文件不存在：" + global_Set.xml_RightFile);
                 return false;
             }
-            global_Set.type_商品选择模式 = CommonX.LoadReg("Setting", "商品选择模式", "商品选择模式", Common.Type_商品选择方式.列表选择.ToString());
+            global_Set.type_商品选择模式 = CommonX.LoadReg("Setting", "商品选择模式", "商品选择模式", Common.Type_商品选择方式.按编码.ToString());
             return true;
         }
 
@@ -252,7 +252,7 @@ namespace MainExe
         {
             string sTemp;
             global_Set.use_code = Safety.sUseCode("") + fenverel_Code._ErrCode;
-            global_Set.sSoftSource = ((Frm_UseReg)FrmRegist).下载来源;	//从下载源下载的已嵌入值。
+            global_Set.sSoftSource = ((Frm_UseReg)FrmRegist).get_下载来源();	//从下载源下载的已嵌入值。
             // Takes two characters starting at position 4 of the edition enum name. A name shorter
             // than 6 characters throws here, and the catch in Main reports it.
             sTemp = "Ver" + global_Set.en_版本名称.ToString().Substring(4, 2);

@@ -45,7 +45,7 @@ namespace Common
             // Under weighted average costing only quantity is compared, so deci_统计金额 stays 0 on
             // return. Under any other costing setting the method returns true without comparing
             // anything.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均库存.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
                 if (deci_统计数量 != deci_库存数量)
                 {
@@ -53,7 +53,7 @@ namespace Common
                 }
             }
 
-            else if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
+            else if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString())
             {
                 if (_DataSet != null)
                 {

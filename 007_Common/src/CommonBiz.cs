@@ -73,7 +73,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static FrmD_SelectGoodsX GetWindows_SelectGoods()
         {
-            return Frame.global_Set.IInteraction.GetWindows_SelectGoods();
+            return (FrmD_SelectGoodsX)Frame.global_Set.IInteraction.GetWindows_SelectGoods();
         }
 
         /// <summary>
@@ -211,28 +211,28 @@ namespace Common
         public static decimal Deal_售价按规则四舍五入(decimal deci_价格)
         {
 
-            // A unit not matched below keeps mode 0, the same as "角".
+            // A unit not matched below keeps mode 0, the same as "元".
             int _四舍五入模式变量 = 0;
 
             string str_售价取整单位 = Frame.global_Set.str_售价取整单位;
 
-            // The unit maps to a mode: 十元 is 2, 元 is 1, 角 is 0 and 分 is -1. The mode and the
-            // configured carry rule are passed on to CommFun.To_四舍五入.
+            // The unit maps to the number of decimals CommFun.To_四舍五入 keeps: 十元 is -1, 元 is 0,
+            // 角 is 1 and 分 is 2. The mode and the configured carry rule are passed on to it.
             if (str_售价取整单位 == "十元")
             {
-                _四舍五入模式变量 = 2;
+                _四舍五入模式变量 = -1;
             }
             if (str_售价取整单位 == "元")
             {
-                _四舍五入模式变量 = 1;
+                _四舍五入模式变量 = 0;
             }
             if (str_售价取整单位 == "角")
             {
-                _四舍五入模式变量 = 0;
+                _四舍五入模式变量 = 1;
             }
             if (str_售价取整单位 == "分")
             {
-                _四舍五入模式变量 = -1;
+                _四舍五入模式变量 = 2;
             }
 
             return CommFun.To_四舍五入(deci_价格, _四舍五入模式变量, Frame.global_Set.str_售价进位规则);

@@ -44,7 +44,7 @@ namespace Common
                     }
                     // Price only separates lines under FIFO, since other costing methods keep one
                     // stock record regardless of price.
-                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出FIFO.ToString()
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString()
                         && Frame.DataType.decimal_from_obj(dgv.Rows[i].Cells["进价"].Value) != Frame.DataType.decimal_from_obj(dgv.Rows[j].Cells["进价"].Value))
                     {
                         continue;
@@ -118,7 +118,7 @@ namespace Common
 
             string sql = "SELECT SUM(数量)	FROM tb_WareHouseLib WHERE 商品ID =" + int_商品ID.ToString() + "	 AND 仓库ID=" + int_仓库ID.ToString();
 
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出FIFO.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString())
             {
                 // decPrice.ToString() uses the current culture, so the SQL literal depends on the
                 // decimal separator in effect.
@@ -178,7 +178,7 @@ namespace Common
                 if (Frame.DataType.strToInt(dgvr.Cells["商品ID"].Value.ToString()) == int_商品ID
                     && Frame.DataType.int_from_obj(dgvr.Cells["仓库ID"].Value) == int_仓库ID
                     && dgvr.Cells["批号"].Value.ToString().Trim() == str_批号
-                    && (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.先进先出FIFO.ToString()
+                    && (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.先进先出法.ToString()
                         || Frame.DataType.strToDecimal(dgvr.Cells["进价"].Value.ToString()) == deci_进价)
                     && (!Frame.global_Set.Is_启用库存区分供应商
                         || Frame.DataType.strToInt(dgvr.Cells["供应商ID"].Value.ToString()) == int_供应商ID)

@@ -645,7 +645,7 @@ namespace Common
                 for (int i = 0; i < os.objs.Length; i++)
                 {
                     int id1 = os.objs[i].顾客ID;
-                    if (biz_Customer.QueryCustomer_Used(id1.ToString()))
+                    if (new db_Customer().QueryCustomer_Used(id1.ToString()))
                     {
                         MessageBox.Show("对不起,客户:" + os.objs[i].顾客名称 + " 已经被使用,不能删除");
                         return (false);

@@ -31,9 +31,9 @@ namespace Common
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             this.SuspendLayout();
             // 
             // btn_Ok
@@ -56,35 +56,35 @@ namespace Common
             // 
             // lb_Caption
             // 
-            ((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(534, 40);
-            ((Frame.FrmBaseFrame)this).lb_Caption.Text = "Choose days";
+            this.lb_Caption.Size = new System.Drawing.Size(534, 40);
+            this.lb_Caption.Text = "Choose days";
             // 
             // panel_Close
             // 
-            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(437, 0);
+            this.panel_Close.Location = new System.Drawing.Point(437, 0);
             // 
             // panel_Top
             // 
-            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(534, 40);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Size = new System.Drawing.Size(534, 40);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            this.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
             // 
             // panel_Main
             // 
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.monthCalendarAdv_日期);
-            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(534, 313);
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.monthCalendarAdv_日期, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.Add(this.monthCalendarAdv_日期);
+            this.panel_Main.Size = new System.Drawing.Size(534, 313);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.Controls.SetChildIndex(this.monthCalendarAdv_日期, 0);
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
             // 
             // monthCalendarAdv_日期
             // 
@@ -139,9 +139,9 @@ namespace Common
             this.Load += new System.EventHandler(this.FrmD_ChooseDays_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 

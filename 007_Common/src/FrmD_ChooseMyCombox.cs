@@ -157,4 +157,15 @@ namespace Common
         public MyComboBox mycombox;
         private System.Windows.Forms.Label lb_选择统一售价类型1;
     }
+
+    /// <summary>
+    /// 界面文字（按编号取的隐藏字符串）
+    /// </summary>
+    internal static class LanguageMgr
+    {
+        public static string GetLanguage(int id)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+        }
+    }
 }

@@ -957,4 +957,55 @@ namespace Common
         private Frame.MyControls.dgvToolButton dgvToolButton_Goods;
 
     }
+
+    /// <summary>
+    /// 销售票查询用的列名（与表格的列名相同）
+    /// </summary>
+    internal static class TheSys
+    {
+        public const string strColName_销售票ID = "销售票ID";
+        public const string strColName_票状态 = "票状态";
+        public const string strColName_票据号 = "票据号";
+        public const string strColName_票据类型 = "票据类型";
+        public const string strColName_票据日期 = "票据日期";
+        public const string strColNameP_顾客ID = "顾客ID";
+        public const string strColName_库房ID = "库房ID";
+        public const string strColName_收款员 = "收款员";
+        public const string strColName_付款方式 = "付款方式";
+    }
+
+    /// <summary>
+    /// 票据状态
+    /// </summary>
+    internal static class 票状态
+    {
+        public const string 草稿 = "草稿";
+    }
+
+    /// <summary>
+    /// 提示文字
+    /// </summary>
+    internal static class StringValue
+    {
+        public const string s_操作出错 = "操作出错";
+        public const string s_指定票清空_可还原 = "指定票清空，可还原";
+        public const string s_票清空操作前要审核 = "票清空操作前要审核";
+    }
+
+    /// <summary>
+    /// 提示窗口标题
+    /// </summary>
+    internal static class StrOper
+    {
+        public const string strMessageBox_Caption = "提示";
+    }
+
+    /// <summary>
+    /// 选择顾客按钮的文字
+    /// </summary>
+    internal static class strBtnName
+    {
+        public const string _按钮_显示所有顾客 = "显示所有顾客";
+        public const string _按钮_清空顾客选择 = "清空顾客选择";
+    }
 }

@@ -259,7 +259,7 @@ namespace Common
 			this.txt_条码.DecimalPlaces = 0;
 			this.txt_条码.FocusHighlightEnabled = true;
 			this.txt_条码.ImeMode = System.Windows.Forms.ImeMode.Disable;
-			this.txt_条码.InputType = Frame.TextNumBox.enumInputType.String;
+			this.txt_条码.InputType = Frame.TextNumBox.enumInputType.不限制;
 			this.txt_条码.Location = new System.Drawing.Point(357, 29);
 			this.txt_条码.MaxLength = 100;
 			this.txt_条码.Name = "txt_条码";
@@ -288,7 +288,7 @@ namespace Common
 			this.txt_Hide.Border.Class = "";
 			this.txt_Hide.DecimalPlaces = 0;
 			this.txt_Hide.FocusHighlightEnabled = true;
-			this.txt_Hide.InputType = Frame.TextNumBox.enumInputType.String;
+			this.txt_Hide.InputType = Frame.TextNumBox.enumInputType.不限制;
 			this.txt_Hide.Location = new System.Drawing.Point(357, 206);
 			this.txt_Hide.Name = "txt_Hide";
 			this.txt_Hide.Size = new System.Drawing.Size(195, 23);

@@ -635,8 +635,8 @@ namespace Common
             this.txt_姓名.Border.Class = "TextBoxBorder";
             this.txt_姓名.DecimalPlaces = 0;
             this.txt_姓名.FocusHighlightEnabled = true;
-            this.txt_姓名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
-            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.ABC019;
+            this.txt_姓名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_姓名.Location = new System.Drawing.Point(100, 15);
             this.txt_姓名.MaxLength = 20;
             this.txt_姓名.Name = "txt_姓名";
@@ -670,8 +670,8 @@ namespace Common
             this.txt_职务.Border.Class = "TextBoxBorder";
             this.txt_职务.DecimalPlaces = 0;
             this.txt_职务.FocusHighlightEnabled = true;
-            this.txt_职务.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
-            this.txt_职务.InputType = Frame.TextNumBox.enumInputType.ABC019;
+            this.txt_职务.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_职务.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_职务.Location = new System.Drawing.Point(378, 15);
             this.txt_职务.MaxLength = 10;
             this.txt_职务.Name = "txt_职务";
@@ -697,8 +697,8 @@ namespace Common
             this.txt_身份证号.DecimalPlaces = 0;
             this.txt_身份证号.FocusHighlightEnabled = true;
             this.txt_身份证号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_身份证号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
-            this.txt_身份证号.InputType = Frame.TextNumBox.enumInputType.ABC019;
+            this.txt_身份证号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_身份证号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_身份证号.Location = new System.Drawing.Point(378, 44);
             this.txt_身份证号.MaxLength = 18;
             this.txt_身份证号.Name = "txt_身份证号";
@@ -724,8 +724,8 @@ namespace Common
             this.txt_联系电话.DecimalPlaces = 0;
             this.txt_联系电话.FocusHighlightEnabled = true;
             this.txt_联系电话.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_联系电话.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
-            this.txt_联系电话.InputType = Frame.TextNumBox.enumInputType.ABC019;
+            this.txt_联系电话.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_联系电话.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_联系电话.Location = new System.Drawing.Point(100, 131);
             this.txt_联系电话.MaxLength = 30;
             this.txt_联系电话.Name = "txt_联系电话";
@@ -786,8 +786,8 @@ namespace Common
             this.txt_员工ID.Border.Class = "TextBoxBorder";
             this.txt_员工ID.DecimalPlaces = 0;
             this.txt_员工ID.FocusHighlightEnabled = true;
-            this.txt_员工ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
-            this.txt_员工ID.InputType = Frame.TextNumBox.enumInputType.ABC019;
+            this.txt_员工ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_员工ID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_员工ID.Location = new System.Drawing.Point(12, 19);
             this.txt_员工ID.Name = "txt_员工ID";
             this.txt_员工ID.Size = new System.Drawing.Size(32, 23);
@@ -812,8 +812,8 @@ namespace Common
             this.txt_住址.Border.Class = "TextBoxBorder";
             this.txt_住址.DecimalPlaces = 0;
             this.txt_住址.FocusHighlightEnabled = true;
-            this.txt_住址.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
-            this.txt_住址.InputType = Frame.TextNumBox.enumInputType.ABC019;
+            this.txt_住址.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_住址.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_住址.Location = new System.Drawing.Point(100, 183);
             this.txt_住址.MaxLength = 25;
             this.txt_住址.Name = "txt_住址";
@@ -847,8 +847,8 @@ namespace Common
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.ABC019;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(100, 212);
             this.txt_备注.MaxLength = 50;
             this.txt_备注.Name = "txt_备注";
@@ -932,7 +932,7 @@ namespace Common
             this.txt_折扣.DecimalPlaces = 2;
             this.txt_折扣.FocusHighlightEnabled = true;
             this.txt_折扣.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.ABC019must;
+            this.txt_折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_折扣.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_折扣.Location = new System.Drawing.Point(100, 102);
             this.txt_折扣.MaxLength = 14;

@@ -143,14 +143,6 @@ namespace Common
             return biz_Goods.Query_oByCond((string)condition);
         }
 
-        /// <summary>
-        /// The arguments are cast to string, so a non-string value throws InvalidCastException. A
-        /// null string is treated as empty.
-        /// </summary>
-        internal static object ConcatThree(object first, object second, object third)
-        {
-            return string.Concat((string)first, (string)second, (string)third);
-        }
 
         /// <summary>
         /// Only trailing characters are removed, so "a,b,," trimmed of ',' gives "a,b". A null or

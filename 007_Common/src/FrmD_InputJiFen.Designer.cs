@@ -194,8 +194,8 @@ namespace Common
             this.txt_仓库ID.allowUp = true;
             this.txt_仓库ID.Border.Class = "TextBoxBorder";
             this.txt_仓库ID.DecimalPlaces = 0;
-            this.txt_仓库ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.字母加数字;
-            this.txt_仓库ID.InputType = Frame.TextNumBox.enumInputType.字符;
+            this.txt_仓库ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_仓库ID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_仓库ID.Location = new System.Drawing.Point(117, 192);
             this.txt_仓库ID.Name = "txt_仓库ID";
             this.txt_仓库ID.Size = new System.Drawing.Size(187, 23);
@@ -211,8 +211,8 @@ namespace Common
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.字母加数字;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.字符;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(148, 69);
             this.txt_备注.MaxLength = 30;
             this.txt_备注.Name = "txt_备注";
@@ -230,7 +230,7 @@ namespace Common
             this.txt_消耗积分.DecimalPlaces = 2;
             this.txt_消耗积分.FocusHighlightEnabled = true;
             this.txt_消耗积分.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_消耗积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.字母加数字;
+            this.txt_消耗积分.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_消耗积分.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_消耗积分.Location = new System.Drawing.Point(148, 40);
             this.txt_消耗积分.MaxLength = 14;
@@ -249,8 +249,8 @@ namespace Common
             this.txt_兑现商品.Border.Class = "TextBoxBorder";
             this.txt_兑现商品.DecimalPlaces = 0;
             this.txt_兑现商品.FocusHighlightEnabled = true;
-            this.txt_兑现商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.字母加数字;
-            this.txt_兑现商品.InputType = Frame.TextNumBox.enumInputType.字符;
+            this.txt_兑现商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_兑现商品.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_兑现商品.Location = new System.Drawing.Point(148, 11);
             this.txt_兑现商品.MaxLength = 30;
             this.txt_兑现商品.Name = "txt_兑现商品";
@@ -267,7 +267,7 @@ namespace Common
             this.txt_设置ID.Border.Class = "TextBoxBorder";
             this.txt_设置ID.DecimalPlaces = 0;
             this.txt_设置ID.FocusHighlightEnabled = true;
-            this.txt_设置ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.字母加数字;
+            this.txt_设置ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
             this.txt_设置ID.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_设置ID.Location = new System.Drawing.Point(148, 98);
             this.txt_设置ID.Name = "txt_设置ID";

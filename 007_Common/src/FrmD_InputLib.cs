@@ -319,8 +319,8 @@ namespace Common
             this.txt_仓库ID.allowUp = true;
             this.txt_仓库ID.Border.Class = "TextBoxX";
             this.txt_仓库ID.DecimalPlaces = 0;
-            this.txt_仓库ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.All;
-            this.txt_仓库ID.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_仓库ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_仓库ID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_仓库ID.Location = new System.Drawing.Point(117, 192);
             this.txt_仓库ID.Name = "txt_仓库ID";
             this.txt_仓库ID.Size = new System.Drawing.Size(187, 23);
@@ -346,8 +346,8 @@ namespace Common
             this.txt_仓库名称.Border.Class = "TextBoxX";
             this.txt_仓库名称.DecimalPlaces = 0;
             this.txt_仓库名称.FocusHighlightEnabled = true;
-            this.txt_仓库名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.All;
-            this.txt_仓库名称.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_仓库名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_仓库名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_仓库名称.Location = new System.Drawing.Point(84, 13);
             this.txt_仓库名称.MaxLength = 50;
             this.txt_仓库名称.Name = "txt_仓库名称";
@@ -373,8 +373,8 @@ namespace Common
             this.txt_备注.Border.Class = "TextBoxX";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.All;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(84, 120);
             this.txt_备注.MaxLength = 25;
             this.txt_备注.Name = "txt_备注";

@@ -186,4 +186,12 @@ namespace Common
             }
         }
     }
+
+    /// <summary>
+    /// 操作类型（与其它录入窗口相同：新增、修改）
+    /// </summary>
+    internal static class Pub_Static
+    {
+        public const string strOperator_Edit = "修改";
+    }
 }

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using RightManage;
 using Frame.MyControls;
-using DevComponents.AdvTree;
 
 namespace Common
 {

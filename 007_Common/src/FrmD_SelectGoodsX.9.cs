@@ -474,7 +474,7 @@ namespace Common
 
         internal static void DisposeDialog(object form, bool disposing)
         {
-            ((FrmBaseDialog)form).Dispose(disposing);
+            ((FrmD_SelectGoodsX)form).Dispose(disposing);
         }
 
         /// <summary>

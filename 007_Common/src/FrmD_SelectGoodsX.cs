@@ -5,9 +5,6 @@ using System.Collections.Generic;
 
 namespace Common
 {
-    using Common.Data;
-    using Common.ToolSet;
-
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
 
@@ -151,86 +148,6 @@ namespace Common
         #endregion
 
 
-        #region  控件
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel panel_Cond;
-        private DataGridViewX dgv_Goods;
-        private LableLine txt_历史价;
-        private GoodsTree Tree_Goods;
-        private System.Windows.Forms.Panel panel_History;
-        private System.Windows.Forms.Label lb_仓库;
-        private DataGridViewX dgv_NowLib;
-        private System.Windows.Forms.RadioButton rb_按分类树;
-        private TextBoxX txt_编码;
-        private System.Windows.Forms.RadioButton rb_按编码;
-        private System.Windows.Forms.Panel panel_Dgv;
-        private PanelEx panel_Tree;
-        private PanelEx panel_NowLib;
-        private PanelEx panel_Goods;
-        private System.Windows.Forms.CheckBox chk_批量添加商品;
-        private System.Windows.Forms.Splitter splitter1;
-        private PanelEx panel_显示区域;
-        private System.Windows.Forms.Label lb_进价;
-        private System.Windows.Forms.Label lb_提示;
-        private System.Windows.Forms.ContextMenuStrip Menu_商品菜单;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_修改商品信息;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_复制新增商品;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_显示商品图片;
-        private ButtonX btn_商品菜单;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_拆分商品;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_合并商品;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_查看数量;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_刷新商品分类树;
-        private MyButton btn_设置;
-        private dgvToolButton dgvToolButton_采购查询;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 库存ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 仓库ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 供应商ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 仓库名称;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 虚拟库存数量_库存;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位_1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 批号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 供应商;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 有效期;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 序列号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库日期;
-        private System.Windows.Forms.Label label6;
-        private MyComboBox cb_数量显示类型;
-        private DevComponents.Editors.ComboItem ci_前100名;
-        private DevComponents.Editors.ComboItem ci_前1000名;
-        private DevComponents.Editors.ComboItem ci_全部显示;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem_新增商品;
-        private System.Windows.Forms.Label label1;
-        private ButtonX btn_商品多选;
-        private System.Windows.Forms.CheckBox chk_商品多选;
-        private dgvToolButton dgvToolButton_库存;
-        private System.Windows.Forms.Label lb_商品行数;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 标识;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn 选中;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商家编码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 总数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 虚拟库存数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 默认进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 零售价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 参考售价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 参考价2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 参考价3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 特价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 普通限价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 最低限价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 拼音码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
-        #endregion
-
 
         #region  构造/析构
         /// <summary>
@@ -315,23 +232,23 @@ namespace Common
 
             // This reads the display-style integer, with 0 as the default when the parameter is
             // missing.
-            _queryStyle = Common.ToolSet.UiParmCheck.int_parm("商品选择窗口", "全部", "预订退货", 0);
+            _queryStyle = CommonX.LoadReg("商品选择窗口", "全部", "预订退货", 0);
 
             // Red match rendering stays on unless the stored setting is something other than "1".
             // The default is "1", so a missing setting counts as on.
-            is_商品选择窗口启用红色匹配渲染 = Frame.global_Set._get("商品选择窗口", "全部", "商品选择窗口_同时允许选中多个商品_启用红色匹配渲染", "1") == "1";
+            is_商品选择窗口启用红色匹配渲染 = CommonX.LoadReg("商品选择窗口", "全部", "商品选择窗口_同时允许选中多个商品_启用红色匹配渲染", "1") == "1";
 
             // The saved mode is compared as the enum name text. It has to match the string written
             // in FormClosing, or tree mode will not be recognised when the form reopens.
             if (global_Set.type_商品选择模式 == Type_商品选择方式.按商品树.ToString())
             {
                 // Refreshing the tree nodes here applies stock highlighting when browsing by tree.
-                Tree_Goods.RefreshTreeViewNode();//此步是为了在按树查询时进行库存高亮显示
+                Tree_Goods.Refresh_Tree();//此步是为了在按树查询时进行库存高亮显示
             }
 
             // Restricted users lose the two reference price columns and the default purchase price
             // column. The purchase query button is also labelled as excluding the purchase price.
-            if (Common.global_Confin.pER_IdentityBuffer == "营业员")
+            if (!_IsHave_进价利润查看权)
             {
                 dgv_Goods.Columns["参考价2"].Visible = false;
                 dgv_Goods.Columns["参考价3"].Visible = false;
@@ -443,13 +360,13 @@ namespace Common
             // This throws NullReferenceException unless set_窗口功能类型 has already run, because _rule
             // is only created there. Callers must set the window function type before the
             // warehouse ID or customer ID.
-            _rule.Set_Int仓库ID(int_仓库ID);
+            _rule.set_仓库ID(int_仓库ID);
 
             // The warehouse object is only looked up for a positive ID. When the ID is zero or
             // negative, _oLib keeps whatever value it already had and is not cleared.
-            if (_rule.Get_Int仓库ID() > 0)
+            if (_rule.int_仓库ID > 0)
             {
-                _oLib = (o_Lib)App.Get库(_rule.Get_Int仓库ID().ToString());
+                _oLib = biz_Lib.Query_oByID(_rule.int_仓库ID.ToString());
             }
         }
 
@@ -462,7 +379,7 @@ namespace Common
         {
             // This depends on _rule already existing, so set_窗口功能类型 must be called first, the same
             // as for the warehouse ID.
-            _rule.set_客户(int_顾客ID);
+            _rule.set_顾客ID(int_顾客ID);
         }
 
 

@@ -220,7 +220,7 @@ namespace Common
             this.cb_统一售价列表.allowEnter = true;
             this.cb_统一售价列表.allowUp = true;
             this.cb_统一售价列表.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_统一售价列表.ContentType = Frame.EnumContentType.none;
+            this.cb_统一售价列表.ContentType = Common.EnumContentType.none;
             this.cb_统一售价列表.DisplayMember = "销售价格";
             this.cb_统一售价列表.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_统一售价列表.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

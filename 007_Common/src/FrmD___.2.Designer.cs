@@ -227,25 +227,25 @@ namespace Common
             // 
             // txt_售价_上级商品
             // 
-            this.txt_售价_上级商品.CharInputControl = Frame.TextNumBox.enum_字符输入控制.控制输入小数;
+            this.txt_售价_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_售价_上级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.txt_售价_上级商品.Location = new System.Drawing.Point(49, 104);
-            this.txt_售价_上级商品.MaxLength_区块_1 = 4;
+            this.txt_售价_上级商品.MaxLength = 4;
             this.txt_售价_上级商品.Name = "txt_售价_上级商品";
             this.txt_售价_上级商品.Size = new System.Drawing.Size(116, 23);
             this.txt_售价_上级商品.TabIndex = 155;
-            this.txt_售价_上级商品.TextboxInputType = Frame.TextNumBox.enumInputType.float_数字;
+            this.txt_售价_上级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             // 
             // txt_规格_上级商品
             // 
-            this.txt_规格_上级商品.CharInputControl = Frame.TextNumBox.enum_字符输入控制.控制输入小数;
+            this.txt_规格_上级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_规格_上级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.txt_规格_上级商品.Location = new System.Drawing.Point(49, 48);
-            this.txt_规格_上级商品.MaxLength_区块_1 = 4;
+            this.txt_规格_上级商品.MaxLength = 4;
             this.txt_规格_上级商品.Name = "txt_规格_上级商品";
             this.txt_规格_上级商品.Size = new System.Drawing.Size(116, 23);
             this.txt_规格_上级商品.TabIndex = 153;
-            this.txt_规格_上级商品.TextboxInputType = Frame.TextNumBox.enumInputType.int_数字;
+            this.txt_规格_上级商品.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_规格_上级商品.TextChanged += new System.EventHandler(this.txt_规格_上级商品_TextChanged);
             // 
             // groupPanel_上级商品
@@ -524,14 +524,14 @@ namespace Common
             // 
             // txt_拆分比例
             // 
-            this.txt_拆分比例.CharInputControl = Frame.TextNumBox.enum_字符输入控制.控制输入小数;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_拆分比例.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.txt_拆分比例.Location = new System.Drawing.Point(113, 148);
-            this.txt_拆分比例.MaxLength_区块_1 = 4;
+            this.txt_拆分比例.MaxLength = 4;
             this.txt_拆分比例.Name = "txt_拆分比例";
             this.txt_拆分比例.Size = new System.Drawing.Size(52, 23);
             this.txt_拆分比例.TabIndex = 156;
-            this.txt_拆分比例.TextboxInputType = Frame.TextNumBox.enumInputType.float_数字;
+            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.TextChanged += new System.EventHandler(this.txt_拆分比例_TextChanged);
             // 
             // txt_数量_当前商品
@@ -566,14 +566,14 @@ namespace Common
             // 
             // txt_合并数量
             // 
-            this.txt_合并数量.CharInputControl = Frame.TextNumBox.enum_字符输入控制.控制输入小数;
+            this.txt_合并数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_合并数量.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.txt_合并数量.Location = new System.Drawing.Point(360, 232);
-            this.txt_合并数量.MaxLength_区块_1 = 4;
+            this.txt_合并数量.MaxLength = 4;
             this.txt_合并数量.Name = "txt_合并数量";
             this.txt_合并数量.Size = new System.Drawing.Size(62, 23);
             this.txt_合并数量.TabIndex = 158;
-            this.txt_合并数量.TextboxInputType = Frame.TextNumBox.enumInputType.float_数字;
+            this.txt_合并数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_合并数量.TextChanged += new System.EventHandler(this.txt_合并数量_TextChanged);
             // 
             // lb_合并后数量说明

@@ -22,13 +22,13 @@ namespace Common
             o_GoodsBili bili;
             // The key is this fixed prefix plus the current product id; the same prefix plus the
             // lower-level id is looked up in check_转换条件.
-            bili = DataService.GetGoodsBili("加载自定义商品单位规格" + _oGoods_当前商品.Id.ToString());
+            bili = biz_GoodsBili.Query_oByCond("下级ID = " + _oGoods_当前商品.商品ID.ToString());
 
             if (bili != null)
             {
-                int i = bili.GoodsId;
+                int i = bili.上级ID;
 
-                oGoods当前商品 = DataService.GetGoods(i.ToString());
+                oGoods当前商品 = biz_Goods.Query_oByID(i.ToString());
             }
 
             // Comparison trims and ignores case, so "Box " and "BOX" count as equal; an empty
@@ -68,7 +68,7 @@ namespace Common
 
             // Standard and Unit are used without a null check and are not trimmed, unlike the
             // label text.
-            if (oGoods当前商品.Standard.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper())
+            if (oGoods当前商品.规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper())
             {
                 if (lb_规格_下级商品.Text.Trim() != "")
                 {
@@ -76,7 +76,7 @@ namespace Common
                 }
             }
 
-            if (oGoods当前商品.Unit.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper())
+            if (oGoods当前商品.单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper())
             {
                 if (lb_单位_下级商品.Text.Trim() != "")
                 {
@@ -125,7 +125,7 @@ namespace Common
             }
 
             // Both stock checks apply only when negative stock is not allowed.
-            if (!SysSetting.IsAllowNegativeStock())
+            if (!global_Set.Allow产生负库存)
             {
                 if (decNum == 0)
                 {
@@ -133,7 +133,7 @@ namespace Common
                 }
             }
 
-            if (!SysSetting.IsAllowNegativeStock())
+            if (!global_Set.Allow产生负库存)
             {
                 if (decNum < deci拆分数量)
                 {
@@ -153,7 +153,7 @@ namespace Common
             }
 
             os_GoodsBili o_GoodsBilis_返回;
-            o_GoodsBilis_返回 = DataService.GetGoodsBilis("加载自定义商品单位规格" + goodsId.ToString());
+            o_GoodsBilis_返回 = biz_GoodsBili.Query_osByCond("下级ID = " + goodsId.ToString());
 
             if (o_GoodsBilis_返回 != null)
             {
@@ -161,7 +161,7 @@ namespace Common
                 {
                     // Every saved record for the selected product must point back to the current
                     // product; one mismatch rejects the selection.
-                    if (o.GoodsId != _oGoods_当前商品.Id)
+                    if (o.上级ID != _oGoods_当前商品.商品ID)
                     {
                         cb_选择下级商品.Focus();
                         return "选择的商品不是当前商品的下级商品";
@@ -251,10 +251,10 @@ namespace Common
             }
 
             // A non-empty return is an error message, and the dialog stays open.
-            if ((str_3 = db_NowLib.拆分商品
+            if ((str_3 = Parameters.KuCun.拆分合并加工.Do_商品拆分
                 (
                     int_仓库ID,
-                    _oGoods_当前商品.Id,
+                    _oGoods_当前商品.商品ID,
                     deci_拆分数量,
                     int_库存ID
                 )) != "")
@@ -276,8 +276,8 @@ namespace Common
             decimal dec_当前商品数量;
 
             int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            dec_当前商品数量 = new db_NowLib().GetNowLibNum(
-                _oGoods_当前商品.Id,
+            dec_当前商品数量 = new db_NowLib().SelectByID_库存数量(
+                _oGoods_当前商品.商品ID,
                 int_仓库ID
                 );
 
@@ -304,15 +304,15 @@ namespace Common
             o_Goods goods;
             int id, goodsId;
 
-            id = _oGoods_当前商品.Id;
+            id = _oGoods_当前商品.商品ID;
 
-            goods = DataService.GetGoods(id.ToString());
+            goods = biz_Goods.Query_oByID(id.ToString());
             if (goods == null)
             {
                 return "当前商品不存在";
             }
 
-            if (goods.IsSerial == 1)
+            if (goods.启用序列号 == 1)
             {
                 return "当前商品启用了序列号管理，不能拆分";
             }
@@ -322,15 +322,15 @@ namespace Common
                 return "";
             }
 
-            goodsId = _oGoods_下级商品.Id;
+            goodsId = _oGoods_下级商品.商品ID;
 
-            goods = DataService.GetGoods(goodsId.ToString());
+            goods = biz_Goods.Query_oByID(goodsId.ToString());
             if (goods == null)
             {
                 return "拆分的下级商品不存在";
             }
 
-            if (goods.IsSerial == 1)
+            if (goods.启用序列号 == 1)
             {
                 return "拆分的下级商品启用了序列号管理，不能拆分";
             }

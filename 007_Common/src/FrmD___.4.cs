@@ -17,7 +17,7 @@ namespace Common
         {
             if (_oGoods_当前商品 == null)
             {
-                MessageBox.Show(Pub.get_extentwords_value(44956, ""));
+                MessageBox.Show(GetString(44956));
                 return;
             }
             if (nowLib != null)
@@ -25,23 +25,23 @@ namespace Common
                 chk_指定批次.Checked = true;
             }
 
-            _IsHave_进价利润查看权 = Pub.IsHaveUserEntRight(Pub.CurrentLoginUser, Consts.str_ModCode_系统维护, Consts.str_EntRightCode_进价利润查看权);
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("系统维护", "进价利润查看权");
             lb_品名_当前商品.Text = _oGoods_当前商品.品名;
             lb_规格_当前商品.Text = _oGoods_当前商品.规格;
             lb_单位_当前商品.Text = _oGoods_当前商品.单位;
-            lb_售价_当前商品.Text = _oGoods_当前商品.售价.ToString(Pub.string_金额);
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString("0.######");
 
             // A locked login warehouse takes priority over the stock row's warehouse. In either
             // case the warehouse can't be changed, so the quantity shown matches that warehouse.
-            if (Pub.CurrentStorageID != 0 && Pub.IsLockCurrentStorage)
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                cb_仓库_当前商品.SelectedValue = Pub.CurrentStorageID;
+                cb_仓库_当前商品.SelectedValue = global_Set.LimitLibID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
             else if (_oLib != null)
             {
-                cb_仓库_当前商品.SelectedValue = _oLib.仓库编号;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
@@ -49,13 +49,13 @@ namespace Common
             int int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             // Reads the current item's total stock in the selected warehouse. This runs after the
             // warehouse is fixed above.
-            decimal 数量 = new db_NowLib().ReadNow当前商品总数量(_oGoods_当前商品.编号, int_仓库ID);
-            txt_数量_当前商品.Text = 数量.ToString(Pub.string_整数格式2);
+            decimal 数量 = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, int_仓库ID);
+            txt_数量_当前商品.Text = 数量.ToString("0.###");
 
-            o_Goods[] goods_上级商品 = (o_Goods[])biz_Goods.ReadSameNameGoods(_oGoods_当前商品.品名, _oGoods_当前商品.编号);
+            o_Goods[] goods_上级商品 = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.DataSource = goods_上级商品;
-            cb_选择上级商品.DisplayMember = Pub.get_extentwords_value(3482, "要合并到的商品");
-            cb_选择上级商品.ValueMember = Pub.get_extentwords_value(5602, "");
+            cb_选择上级商品.DisplayMember = GetString(3482);
+            cb_选择上级商品.ValueMember = GetString(5602);
             // Selects the last item in the list by default. An existing ratio below may replace
             // this choice.
             cb_选择上级商品.SelectedIndex = cb_选择上级商品.Items.Count - 1;
@@ -66,11 +66,11 @@ namespace Common
 
             // If a ratio is already saved for this item, its parent and ratio are loaded and
             // locked. Only the edit button unlocks them.
-            _oGoodsBili = (o_GoodsBili)biz_GoodsBili.Read(Pub.get_extentwords_value(45102,"由商品") + _oGoods_当前商品.编号.ToString());
+            _oGoodsBili = biz_GoodsBili.Query_oByCond("下级ID = " + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili != null)
             {
-                txt_拆分比例.Text = _oGoodsBili.拆前数量.ToString(Pub.string_金额);
-                cb_选择上级商品.SelectedValue = _oGoodsBili.合并后商品编号;
+                txt_拆分比例.Text = _oGoodsBili.拆分比例.ToString("0.######");
+                cb_选择上级商品.SelectedValue = _oGoodsBili.上级ID;
                 cb_选择上级商品.Enabled = false;
                 lb_说明_选择上级商品.Enabled = false;
                 txt_拆分比例.Enabled = false;
@@ -106,15 +106,15 @@ namespace Common
             if (!b_新商品)
             {
                 int_上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-                _oGoods_上级商品 = (o_Goods)biz_Goods.Read(int_上级商品ID.ToString());
+                _oGoods_上级商品 = biz_Goods.Query_oByID(int_上级商品ID.ToString());
                 if (_oGoods_上级商品 != null)
                 {
                     lb_规格_上级商品.Text = _oGoods_上级商品.规格;
                     lb_单位_上级商品.Text = _oGoods_上级商品.单位;
-                    lb_售价_上级商品.Text = _oGoods_上级商品.售价.ToString(Pub.string_金额);
-                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.编号;
+                    lb_售价_上级商品.Text = _oGoods_上级商品.零售价.ToString("0.######");
+                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.商品ID;
                     cb_单位_上级商品.Text = _oGoods_上级商品.单位;
-                    lb_换算说明_上级商品.Text = Pub.get_extentwords_value(59520, "") + _oGoods_上级商品.单位 + Pub.get_extentwords_value(44998, "");
+                    lb_换算说明_上级商品.Text = GetString(59520) + _oGoods_上级商品.单位 + GetString(44998);
                     lb_当前商品_单位.Text = _oGoods_当前商品.单位;
                 }
             }
@@ -160,9 +160,9 @@ namespace Common
             a = Convert.ToDecimal(txt_拆分比例.Text);
             if (a == 0)
                 return;
-            b = Pub.Convert_To_Decimal(txt_合并数量.Text.Trim());
+            b = DataType.strToDecimal(txt_合并数量.Text.Trim());
             decimal d = b / a;
-            txt_合并后数量.Text = d.ToString(Pub.string_整数格式2);
+            txt_合并后数量.Text = d.ToString("0.###");
         }
 
         /// <summary>
@@ -178,26 +178,26 @@ namespace Common
             os_GoodsBili os拆分比例;
             o_GoodsBili o_GoodsBili;
             int int_上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            o上级商品_New = (o_Goods)Parameters.biz_Goods.Read(int_上级商品ID.ToString());
+            o上级商品_New = Parameters.biz_Goods.Query_oByID(int_上级商品ID.ToString());
             if (o上级商品_New == null)
             {
                 o上级商品_New = new o_Goods();              
                 o上级商品_New.品名 = _oGoods_当前商品.品名;
                 o上级商品_New.单位 = cb_单位_上级商品.Text;
                 o上级商品_New.规格 = txt_规格_上级商品.Text;
-                o上级商品_New.售价 = Pub.Convert_To_Decimal(txt_售价_上级商品.Text);
-                o上级商品_New.类别 = _oGoods_当前商品.类别;
-                o上级商品_New.供应商 = _oGoods_当前商品.供应商;
-                str_拼音 = Pub.GetPinYin(_oGoods_当前商品.品名);
-                o上级商品_New.拼音 = str_拼音.ToUpper();
+                o上级商品_New.零售价 = DataType.strToDecimal(txt_售价_上级商品.Text);
+                o上级商品_New.分类编号 = _oGoods_当前商品.分类编号;
+                o上级商品_New.品牌 = _oGoods_当前商品.品牌;
+                str_拼音 = My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
+                o上级商品_New.拼音码 = str_拼音.ToUpper();
                 int_ind = 0;
                 if (Parameters.biz_Goods.Add(o上级商品_New, ref int_ind) == false)
-                    return Pub.get_extentwords_value(59530, "保存商品信息失败...");
+                    return GetString(59530);
                 // Add returns the new id through int_ind, and the ratio record below needs that
                 // id.
-                o上级商品_New.编号 = int_ind;
+                o上级商品_New.商品ID = int_ind;
             }
-            os拆分比例 =(os_GoodsBili) biz_GoodsBili.ReadBySourceGoods(Pub.get_extentwords_value(45102, "由商品") + _oGoods_当前商品.编号.ToString());
+            os拆分比例 =biz_GoodsBili.Query_osByCond("下级ID = " + _oGoods_当前商品.商品ID.ToString());
             if (os拆分比例 != null)
             {
 
@@ -206,20 +206,20 @@ namespace Common
                 for (int i = 0; i < os拆分比例.objs.Length; i++)
                 {
                     o_GoodsBili = os拆分比例.objs[i];
-                    if (o_GoodsBili.合并后商品编号.ToString() == o_GoodsBili.拆前编号.ToString())
+                    if (o_GoodsBili.上级ID.ToString() == o_GoodsBili.下级ID.ToString())
                     {
-                        return Pub.get_extentwords_value(45048, "");
+                        return GetString(45048);
                     }
                 }
 
             }
             o_GoodsBili = new o_GoodsBili();
-            o_GoodsBili.合并后商品编号 = o上级商品_New.编号;
-            o_GoodsBili.拆前编号 = _oGoods_当前商品.编号;
-            o_GoodsBili.拆前数量 = Pub.Convert_To_Decimal(txt_拆分比例.Text);
+            o_GoodsBili.上级ID = o上级商品_New.商品ID;
+            o_GoodsBili.下级ID = _oGoods_当前商品.商品ID;
+            o_GoodsBili.拆分比例 = DataType.strToDecimal(txt_拆分比例.Text);
             if (biz_GoodsBili.Add(o_GoodsBili) == false)
             {
-                return Pub.get_extentwords_value(45068, "保存商品失败，请和厂家联系...");
+                return GetString(45068);
             }
             return "";
         }

@@ -24,10 +24,10 @@ namespace Common
 
             //序列号及批次处理..................................
             sMsg = check_合并的商品是否启用了序列号管理();
-            if (sMsg != "") { messages(sMsg); return; } 
+            if (sMsg != "") { MessageBox.Show(sMsg); return; } 
 
             sMsg = check_转换条件();       //检查转换条件
-            if (sMsg != "") { messages(sMsg); return; }
+            if (sMsg != "") { MessageBox.Show(sMsg); return; }
 
             if (!is_通过单位规格检查()) { return; }
             #endregion
@@ -35,7 +35,7 @@ namespace Common
             sMsg1 = "";
             if (txt_合并后数量.Text == "0")
             {
-                messages("合并后数量不能为0"); return; 
+                MessageBox.Show("合并后数量不能为0"); return; 
             }
 
             // Stays 0 when no batch is picked; only a confirmed batch dialog sets it.
@@ -62,14 +62,14 @@ namespace Common
             }
 
             // The ratio is saved first, so a failure here returns before any stock is booked.
-            sMsg2 = save_合并比例();  if (sMsg2 != "") { messages(sMsg2); return; }     //保存拆分比例...
+            sMsg2 = save_合并比例();  if (sMsg2 != "") { MessageBox.Show(sMsg2); return; }     //保存拆分比例...
 
-            string sMsg0 = db_NowLib.UpdateAllIDSerialBycnxnKindintStoreqtyAllnChange(
-                iStore, _oGoods_当前商品.model_id, deciCount, iStoreID);
+            string sMsg0 = Parameters.KuCun.拆分合并加工.Do_商品合并(
+                iStore, _oGoods_当前商品.商品ID, deciCount, iStoreID);
 
             if (sMsg0 != "")
             {
-                messages(sMsg0); return;
+                MessageBox.Show(sMsg0); return;
             }
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -83,11 +83,11 @@ namespace Common
             Parameters.o_Goods o_Up = null;
             // Looks up an existing ratio with the current goods as source; its target is the
             // parent already on record.
-            Parameters.o_GoodsBili o_B = (o_GoodsBili)db_GoodsBili.getObject("goods_id_source =" + _oGoods_当前商品.model_id.ToString());
+            Parameters.o_GoodsBili o_B = biz_GoodsBili.Query_oByCond("下级ID = " + _oGoods_当前商品.商品ID.ToString());
             if (o_B != null)
             {
-                int iModel = o_B.i_Get_target_model_id();
-                o_Up = (o_Goods)db_Goods.getObject(iModel.ToString());
+                int iModel = o_B.上级ID;
+                o_Up = biz_Goods.Query_oByID(iModel.ToString());
             }
 
             string sMsg="";
@@ -121,12 +121,12 @@ namespace Common
                 return true;
             }
             // Compares the stored parent's values with the parent values entered in this dialog.
-            if (o_Up._商品属性.definition.ToString().ToUpper() == lb_规格_上级商品.Text.Trim().ToUpper()
+            if (o_Up.规格.ToUpper() == lb_规格_上级商品.Text.Trim().ToUpper()
                 && lb_规格_上级商品.Text.Trim() != "")
             {
                 sMsg = sMsg + "  商品的规格与上级商品的规格相同。  \r\n";
             }
-            if (o_Up._Properties.unite.ToUpper() == lb_单位_上级商品.Text.Trim().ToUpper()
+            if (o_Up.单位.ToUpper() == lb_单位_上级商品.Text.Trim().ToUpper()
                 && lb_单位_上级商品.Text.Trim() != "")
             {
                 sMsg = sMsg + "  商品的单位与上级商品的单位相同。  \r\n";
@@ -182,7 +182,7 @@ namespace Common
             // No parent selected means no relation check is needed.
             if (iUp <= 0) { return ""; }
 
-            os_B = (Parameters.os_GoodsBili)db_GoodsBili.getObjects("goods_id_source =" + iUp.ToString());
+            os_B = biz_GoodsBili.Query_osByCond("上级ID = " + iUp.ToString());
             // A parent with no ratio records passes.
             if (os_B == null) { return ""; }
             ss = os_B.objs;
@@ -191,7 +191,7 @@ namespace Common
             // a single mismatch fails the whole check.
             for (int i = 0; i < ss.Length; i++)
             {
-                if (ss[i].i_Get_source_unite_store() == this._oGoods_当前商品.model_id)
+                if (ss[i].下级ID == this._oGoods_当前商品.商品ID)
                 {
                     continue;
                 }
@@ -204,28 +204,28 @@ namespace Common
         string check_合并的商品是否启用了序列号管理()
         {
             int b; Parameters.o_Goods g;
-            b = this._oGoods_当前商品.model_id;
-            g = (o_Goods)db_Goods.getObject(b.ToString());
+            b = this._oGoods_当前商品.商品ID;
+            g = biz_Goods.Query_oByID(b.ToString());
             if (g == null)
             {
                 return "没有找到要合并的商品，请检查商品资料。";
             }
             // A value of 1 marks serial tracking; one packaged unit cannot carry several serial
             // numbers.
-            if (g.i_Get_is_serial() == 1)
+            if (g.启用序列号 == 1)
             {
                 return "合并的商品，启用了序列号管理，\r\n因为包装后的序列号无法多个，无法执行该操作";
             }
             // With no parent goods set, only the current goods is checked.
             if (_oGoods_上级商品 == null) { return ""; }
             int iprp; Parameters.o_Goods gUp;
-            iprp = this._oGoods_上级商品.model_id;
-            gUp = (o_Goods)db_Goods.getObject(iprp.ToString());
+            iprp = this._oGoods_上级商品.商品ID;
+            gUp = biz_Goods.Query_oByID(iprp.ToString());
             if (gUp == null)
             {
                 return "没有找到合并后的上级商品，请检查商品资料。";
             }
-            if (gUp.i_Get_is_serial() == 1)
+            if (gUp.启用序列号 == 1)
             {
                 return "合并的子商品，启用了序列号管理，\r\n因为包装后的序列号无法多个，无法执行该操作";
             }
@@ -244,7 +244,7 @@ namespace Common
             iStore = Convert.ToInt32(this.cb_仓库_当前商品.SelectedValue);
             // Stock is re-read on every warehouse change so the quantity check uses that
             // warehouse's count.
-            deciCount = new db_NowLib().deci_Get_Count(this._oGoods_当前商品.model_id, iStore);
+            deciCount = new db_NowLib().SelectByID_库存数量(this._oGoods_当前商品.商品ID, iStore);
 
             // "F0" rounds to whole units, e.g. 2.5 shows as 3.
             this.txt_数量_当前商品.Text = deciCount.ToString("F0");
@@ -261,7 +261,7 @@ namespace Common
         {
             this.lb_单位_上级商品.Text = this.cb_单位_上级商品.Text;
             this.lb_换算说明_上级商品.Text = "本次合并后的数量为： [ " + this.lb_单位_上级商品.Text + " ]。";
-            this.lb_当前商品_单位.Text = _oGoods_当前商品._Properties.unite;
+            this.lb_当前商品_单位.Text = _oGoods_当前商品.单位;
         }
 
         #endregion

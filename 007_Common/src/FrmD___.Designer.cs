@@ -472,9 +472,9 @@ namespace Common
             // 
             // txt_售价_下级商品
             // 
-            this.txt_售价_下级商品.DecLength = 4;
+            this.txt_售价_下级商品.DecimalPlaces = 4;
             this.txt_售价_下级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.货币;
+            this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_售价_下级商品.Location = new System.Drawing.Point(60, 103);
             this.txt_售价_下级商品.MaxLength = 40;
             this.txt_售价_下级商品.Name = "txt_售价_下级商品";
@@ -483,9 +483,9 @@ namespace Common
             // 
             // txt_规格_下级商品
             // 
-            this.txt_规格_下级商品.DecLength = 4;
+            this.txt_规格_下级商品.DecimalPlaces = 4;
             this.txt_规格_下级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.正数;
+            this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_规格_下级商品.Location = new System.Drawing.Point(60, 47);
             this.txt_规格_下级商品.MaxLength = 40;
             this.txt_规格_下级商品.Name = "txt_规格_下级商品";
@@ -643,9 +643,9 @@ namespace Common
             // 
             // txt_拆分数量
             // 
-            this.txt_拆分数量.DecLength = 4;
+            this.txt_拆分数量.DecimalPlaces = 4;
             this.txt_拆分数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.货币;
+            this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分数量.Location = new System.Drawing.Point(95, 246);
             this.txt_拆分数量.MaxLength = 40;
             this.txt_拆分数量.Name = "txt_拆分数量";
@@ -655,8 +655,8 @@ namespace Common
             // 
             // txt_拆分比例
             // 
-            this.txt_拆分比例.DecLength = 4;
-            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.货币;
+            this.txt_拆分比例.DecimalPlaces = 4;
+            this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_拆分比例.Location = new System.Drawing.Point(60, 148);
             this.txt_拆分比例.Name = "txt_拆分比例";
             this.txt_拆分比例.Size = new System.Drawing.Size(95, 23);

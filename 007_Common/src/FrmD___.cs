@@ -98,25 +98,25 @@ namespace Common
                 chk_指定批次.Checked = true;
             }
 
-            _IsHave_进价利润查看权 = biz_Right.IsHaveRight(biz_Right.GetCurrentUser(), "", "");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("", "");
 
-            lb_品名_当前商品.Text = _oGoods_当前商品.sGoodsName;
-            lb_规格_当前商品.Text = _oGoods_当前商品.sGoodsSpec;
-            lb_单位_当前商品.Text = _oGoods_当前商品.sUnit;
-            lb_售价_当前商品.Text = _oGoods_当前商品.nSalePackagePrice.ToString("0.######");
-            lb_换算说明_下级商品.Text = "" + _oGoods_当前商品.sUnit + "";
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString("0.######");
+            lb_换算说明_下级商品.Text = "" + _oGoods_当前商品.单位 + "";
 
             // A user limited to one warehouse always gets that warehouse, ahead of any _oLib
             // passed in; in both cases the warehouse choice is locked.
-            if (SysParam.GetUserLibID() != 0 && SysParam.IsLimitUserLib())
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
             {
-                cb_仓库_当前商品.SelectedValue = SysParam.GetUserLibID();
+                cb_仓库_当前商品.SelectedValue = global_Set.LimitLibID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
             else if (_oLib != null)
             {
-                cb_仓库_当前商品.SelectedValue = _oLib.nLibID;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Enabled = false;
             }
@@ -124,10 +124,10 @@ namespace Common
             // The stock shown is looked up for whichever warehouse ends up selected; with none
             // selected the value converts to 0.
             int libID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal num = new db_NowLib().GetGoodsPackagePriceByLibID(_oGoods_当前商品.nGoodsID, libID);
+            decimal num = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, libID);
             txt_数量_当前商品.Text = num.ToString("0.###");
 
-            o_Goods[] goodsList = (o_Goods[])biz_Goods.GetListByName(_oGoods_当前商品.sGoodsName, _oGoods_当前商品.nGoodsID);
+            o_Goods[] goodsList = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择下级商品.DataSource = goodsList;
             cb_选择下级商品.DisplayMember = "";
             cb_选择下级商品.ValueMember = "";
@@ -142,14 +142,14 @@ namespace Common
 
             // An existing ratio link fixes the sub-product and ratio: they are filled in and
             // locked, and only the edit button unlocks them again.
-            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.GetList("", _oGoods_当前商品.nGoodsID.ToString()).FirstObj;
+            _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond("上级ID = " + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
-                txt_拆分比例.Text = _oGoodsBili_下级.dBili.ToString("0.######");
+                txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString("0.######");
                 // Setting SelectedValue raises SelectedIndexChanged, which refreshes the
                 // sub-product fields; the explicit refresh below also covers the case with no
                 // saved link.
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.nSonGoodsID;
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
                 lb_说明_选择下级商品.Enabled
                     = cb_选择下级商品.Enabled
@@ -188,17 +188,17 @@ namespace Common
             }
             if (intOpen == 0)
             {
-                _oGoods_下级商品 = (o_Goods)biz_Goods.GetByID(Convert.ToInt32(cb_选择下级商品.SelectedValue).ToString());
+                _oGoods_下级商品 = biz_Goods.Query_oByID(Convert.ToInt32(cb_选择下级商品.SelectedValue).ToString());
                 if (_oGoods_下级商品 != null)
                 {
-                    lb_规格_下级商品.Text = _oGoods_下级商品.sGoodsSpec;
-                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.sUnit;
-                    lb_售价_下级商品.Text = _oGoods_下级商品.nSalePackagePrice.ToString("0.######");
+                    lb_规格_下级商品.Text = _oGoods_下级商品.规格;
+                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.单位;
+                    lb_售价_下级商品.Text = _oGoods_下级商品.零售价.ToString("0.######");
 
                     // Writing the same ID back into the combo can raise SelectedIndexChanged
                     // again; it only re-enters while the value actually changes.
-                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.nGoodsID;
-                    cb_单位_下级商品.Text = _oGoods_下级商品.sUnit;
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.商品ID;
+                    cb_单位_下级商品.Text = _oGoods_下级商品.单位;
                 }
             }
 
@@ -271,41 +271,41 @@ namespace Common
             // returns null, a new goods record is built from the unit, spec and price boxes and
             // added.
             size = Convert.ToInt32(cb_选择下级商品.SelectedValue);//有可能选择的商品是新建的
-            _oGoods = (o_Goods)biz_Goods.GetByID(size.ToString());
+            _oGoods = biz_Goods.Query_oByID(size.ToString());
             if (_oGoods == null)
             {
                 _oGoods = new o_Goods();
-                _oGoods.sGoodsName = _oGoods_当前商品.sGoodsName;
-                _oGoods.sUnit = cb_单位_下级商品.Text;
-                _oGoods.sGoodsSpec = txt_规格_下级商品.Text;
+                _oGoods.品名 = _oGoods_当前商品.品名;
+                _oGoods.单位 = cb_单位_下级商品.Text;
+                _oGoods.规格 = txt_规格_下级商品.Text;
                 // The price box must hold a number here, or Convert.ToDecimal throws before
                 // anything is saved.
-                _oGoods.nSalePackagePrice = Convert.ToDecimal(txt_售价_下级商品.Text);
-                _oGoods.nSupplierID = _oGoods_当前商品.nSupplierID;
-                _oGoods.nGoodsTypeID = _oGoods_当前商品.nGoodsTypeID;
+                _oGoods.零售价 = Convert.ToDecimal(txt_售价_下级商品.Text);
+                _oGoods.品牌 = _oGoods_当前商品.品牌;
+                _oGoods.分类编号 = _oGoods_当前商品.分类编号;
 
-                pinYin = (string)PinYin.GetFirstSpell(_oGoods_当前商品.sGoodsName);
-                _oGoods.sPinYin = pinYin.ToUpper();
+                pinYin = My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
+                _oGoods.拼音码 = pinYin.ToUpper();
 
                 lastID = 0;
                 // The new record's ID comes back through lastID; it has to be set on the object
                 // before it is used as nSonGoodsID in the link below.
                 if (!Parameters.biz_Goods.Add(_oGoods, ref lastID)) return "";
-                _oGoods.nGoodsID = lastID;
+                _oGoods.商品ID = lastID;
             }
 
             // Before adding a link, every existing link of the current product is checked; any
             // link whose child ID differs from its own goods ID stops the save, so at most one
             // real sub-product link is added per product.
-            _os_GoodsBili = (os_GoodsBili)biz_GoodsBili.GetList("", _oGoods_当前商品.nGoodsID.ToString()).Objs;
+            _os_GoodsBili = biz_GoodsBili.Query_osByCond("上级ID = " + _oGoods_当前商品.商品ID.ToString());
             if (_os_GoodsBili != null)
             {
                 temp = _os_GoodsBili.objs;
                 for (i = 0; i < temp.Length; i++)
                 {
                     objBili = temp[i];
-                    int goodsID = objBili.nGoodsID;
-                    if (!(goodsID.ToString() == objBili.nSonGoodsID.ToString()))
+                    int goodsID = objBili.上级ID;
+                    if (!(goodsID.ToString() == objBili.下级ID.ToString()))
                     {
                         errorInfo = "";
                         return errorInfo;
@@ -314,9 +314,9 @@ namespace Common
             }
 
             下级_o_GoodsBili = new o_GoodsBili();
-            下级_o_GoodsBili.nGoodsID = _oGoods_当前商品.nGoodsID;
-            下级_o_GoodsBili.nSonGoodsID = _oGoods.nGoodsID;
-            下级_o_GoodsBili.dBili = Convert.ToDecimal(txt_拆分比例.Text);
+            下级_o_GoodsBili.上级ID = _oGoods_当前商品.商品ID;
+            下级_o_GoodsBili.下级ID = _oGoods.商品ID;
+            下级_o_GoodsBili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
 
             // The result of Add does not change the returned text; both paths return the same
             // value.

@@ -188,8 +188,8 @@ namespace Common
             this.txt_单价_出库.Border.Class = "TextBoxBorder";
             this.txt_单价_出库.DecimalPlaces = 4;
             this.txt_单价_出库.FocusHighlightEnabled = true;
-            this.txt_单价_出库.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_单价_出库.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_单价_出库.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_单价_出库.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_单价_出库.Location = new System.Drawing.Point(96, 41);
             this.txt_单价_出库.Name = "txt_单价_出库";
             this.txt_单价_出库.Size = new System.Drawing.Size(100, 23);
@@ -215,8 +215,8 @@ namespace Common
             this.txt_数量_出库.Border.Class = "TextBoxBorder";
             this.txt_数量_出库.DecimalPlaces = 4;
             this.txt_数量_出库.FocusHighlightEnabled = true;
-            this.txt_数量_出库.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_数量_出库.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_数量_出库.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_数量_出库.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_数量_出库.Location = new System.Drawing.Point(96, 12);
             this.txt_数量_出库.Name = "txt_数量_出库";
             this.txt_数量_出库.Size = new System.Drawing.Size(100, 23);
@@ -274,8 +274,8 @@ namespace Common
             this.txt_进价_入库.DecimalPlaces = 4;
             this.txt_进价_入库.FocusHighlightEnabled = true;
             this.txt_进价_入库.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_进价_入库.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_进价_入库.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_进价_入库.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_进价_入库.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_进价_入库.Location = new System.Drawing.Point(99, 69);
             this.txt_进价_入库.Name = "txt_进价_入库";
             this.txt_进价_入库.Size = new System.Drawing.Size(100, 23);
@@ -302,8 +302,8 @@ namespace Common
             this.txt_数量_入库.DecimalPlaces = 4;
             this.txt_数量_入库.FocusHighlightEnabled = true;
             this.txt_数量_入库.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_数量_入库.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_数量_入库.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_数量_入库.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_数量_入库.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_数量_入库.Location = new System.Drawing.Point(99, 12);
             this.txt_数量_入库.Name = "txt_数量_入库";
             this.txt_数量_入库.Size = new System.Drawing.Size(100, 23);
@@ -330,8 +330,8 @@ namespace Common
             this.txt_批号_入库.Border.Class = "TextBoxBorder";
             this.txt_批号_入库.DecimalPlaces = 0;
             this.txt_批号_入库.FocusHighlightEnabled = true;
-            this.txt_批号_入库.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_批号_入库.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_批号_入库.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_批号_入库.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_批号_入库.Location = new System.Drawing.Point(99, 41);
             this.txt_批号_入库.Name = "txt_批号_入库";
             this.txt_批号_入库.Size = new System.Drawing.Size(100, 23);
@@ -385,8 +385,8 @@ namespace Common
             this.txt_价格_订单.Border.Class = "TextBoxBorder";
             this.txt_价格_订单.DecimalPlaces = 4;
             this.txt_价格_订单.FocusHighlightEnabled = true;
-            this.txt_价格_订单.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_价格_订单.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_价格_订单.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_价格_订单.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_价格_订单.Location = new System.Drawing.Point(98, 50);
             this.txt_价格_订单.Name = "txt_价格_订单";
             this.txt_价格_订单.Size = new System.Drawing.Size(100, 23);
@@ -412,8 +412,8 @@ namespace Common
             this.txt_数量_订单.Border.Class = "TextBoxBorder";
             this.txt_数量_订单.DecimalPlaces = 4;
             this.txt_数量_订单.FocusHighlightEnabled = true;
-            this.txt_数量_订单.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_数量_订单.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_数量_订单.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_数量_订单.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_数量_订单.Location = new System.Drawing.Point(98, 21);
             this.txt_数量_订单.Name = "txt_数量_订单";
             this.txt_数量_订单.Size = new System.Drawing.Size(100, 23);
@@ -455,8 +455,8 @@ namespace Common
             this.txt_数量_调库.Border.Class = "TextBoxBorder";
             this.txt_数量_调库.DecimalPlaces = 4;
             this.txt_数量_调库.FocusHighlightEnabled = true;
-            this.txt_数量_调库.InputControl = Frame.TextNumBox.enum_字符输入控制.Normal;
-            this.txt_数量_调库.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_数量_调库.InputControl = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_数量_调库.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_数量_调库.Location = new System.Drawing.Point(100, 29);
             this.txt_数量_调库.Name = "txt_数量_调库";
             this.txt_数量_调库.Size = new System.Drawing.Size(100, 23);

@@ -223,8 +223,8 @@ namespace Common
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txt_明细网格SQL.Border.Class = "TextBoxBorder";
             this.txt_明细网格SQL.DecimalPlaces = 2;
-            this.txt_明细网格SQL.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_明细网格SQL.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_明细网格SQL.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_明细网格SQL.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_明细网格SQL.Location = new System.Drawing.Point(95, 83);
             this.txt_明细网格SQL.Multiline = true;
             this.txt_明细网格SQL.Name = "txt_明细网格SQL";

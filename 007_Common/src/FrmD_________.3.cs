@@ -223,4 +223,25 @@ namespace Common
         }
         #endregion
     }
+
+    /// <summary>
+    /// 读取票账信息（浮窗显示用）
+    /// </summary>
+    public static class r_票账基类
+    {
+        public static enum_浮窗显示票账类型 Get浮窗显示票账类型(o_票账信息 o) { return o._票账类型; }
+        public static string Get票号(o_票账信息 o) { return o._票号; }
+        public static string Get票ID(o_票账信息 o) { return o._票ID; }
+        public static string Get日期(o_票账信息 o) { return o._日期; }
+        public static string Get客户或供应商名称(o_票账信息 o) { return o._客户或供应商; }
+        public static string Get单据号(o_票账信息 o) { return o._单据号; }
+        public static string Get采购员或业务员名称(o_票账信息 o) { return o._采购员或业务员; }
+        public static string Get交货日期(o_票账信息 o) { return o._交货日期; }
+        public static string Get仓库名称(o_票账信息 o) { return o._仓库信息; }
+        public static string Get备注(o_票账信息 o) { return o._备注信息; }
+        public static string Get合计品种(o_票账信息 o) { return o._合计品种; }
+        public static string Get合计数量(o_票账信息 o) { return o._合计数量; }
+        public static string Get合计金额(o_票账信息 o) { return o._合计金额; }
+        public static DataTable Get浮窗记录信息(o_票账信息 o) { return o._账明细数据; }
+    }
 }

@@ -119,7 +119,7 @@ namespace Common
             this.txt_序列号.DecimalPlaces = 0;
             this.txt_序列号.FocusHighlightEnabled = true;
             this.txt_序列号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_序列号.InputType = Frame.TextNumBox.enumInputType.Text;
+            this.txt_序列号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_序列号.Location = new System.Drawing.Point(76, 21);
             this.txt_序列号.MaxLength = 50;
             this.txt_序列号.Name = "txt_序列号";
@@ -148,7 +148,7 @@ namespace Common
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
             this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.Text;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(76, 56);
             this.txt_备注.MaxLength = 50;
             this.txt_备注.Name = "txt_备注";
@@ -213,4 +213,14 @@ namespace Common
         }
 }
 
+
+    /// <summary>
+    /// 序列号备注窗口的界面文字
+    /// </summary>
+    internal static class 净系统文字
+    {
+        public const string 检索条件 = "检索条件";
+        public const string 录入序列号 = "录入序列号";
+        public const string 保存失败 = "保存失败";
+    }
 }

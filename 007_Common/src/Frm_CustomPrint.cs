@@ -62,6 +62,37 @@ namespace Common
 		}
 
 
+		/// <summary>
+		/// 载入自定义报表：报表文件（ReportPath\FileID.short）、查询条件、报表的初始化和取数事件
+		/// </summary>
+		private void Frm_EditReport_Load(object sender, EventArgs e)
+		{
+			if (_oCustomReport == null)
+			{
+				return;
+			}
+			_TagName = _oCustomReport.报表名称;
+			this.Text = lb_Caption.Text = _TagName;
+			_ReportFile = global_Set.ReportPath + "\\" + _oCustomReport.FileID.ToString() + ".short";
+			if (System.IO.File.Exists(_ReportFile))
+			{
+				_GridppReport.LoadFromFile(_ReportFile);
+			}
+			_GridppReport.Initialize += new grproLib._IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+			_GridppReport.FetchRecord += new grproLib._IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
+			// 打印要有当前操作员
+			Parameters.os_Operator osOperator = new Parameters.os_Operator();
+			if (osOperator.Mapping(new Parameters.db_Operator().SelectByID(global_Set.sNowOperatorID)))
+			{
+				_oOperator = osOperator.objs[0];
+			}
+			magicQuery1.GridppReport_Using = _GridppReport;
+			magicQuery1.DisplayViewer_Using = grid_view;
+			grid_view.Report = _GridppReport;
+			grid_view.ShowToolbar = Is_显示工具条;
+			grid_view.Start();
+		}
+
 		private void gReport_Initialize()
 		{
 			try

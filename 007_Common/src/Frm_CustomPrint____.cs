@@ -28,6 +28,31 @@ namespace Common
             //Add any constructor code after InitializeComponent call
             mapType = 2;
         }
+        /// <summary>
+        /// 载入曲线图报表：报表文件（ReportPath\FileID.short）和报表的初始化事件，默认显示曲线图
+        /// </summary>
+        private void FrmQ_采购曲线图_Load(object sender, EventArgs e)
+        {
+            if (_oCustomReport == null)
+            {
+                return;
+            }
+            this.Text = lb_Caption.Text = _oCustomReport.报表名称;
+            _ReportFile = Frame.global_Set.ReportPath + "\\" + _oCustomReport.FileID.ToString() + ".short";
+            gReport = new grproLib.GridppReportClass();
+            gReport.Initialize += new grproLib._IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+            // 打印要有当前操作员
+            Parameters.os_Operator osOperator = new Parameters.os_Operator();
+            if (osOperator.Mapping(new Parameters.db_Operator().SelectByID(Frame.global_Set.sNowOperatorID)))
+            {
+                _oOperator = osOperator.objs[0];
+            }
+            cb_显示方式.Text = "曲线图";
+            grid_view.Report = gReport;
+            _IsInitOk = true;
+            grid_view.Start();
+        }
+
         #region grid_view格式化
         #region gReport_Initialize
         /// <summary>

@@ -70,6 +70,26 @@ namespace Common
             InitializeComponent();
         }
 
+        /// <summary>
+        /// 打印报表
+        /// </summary>
+        /// <param name="str_报表文件名">报表文件名（ReportPath 下）</param>
+        /// <param name="str_TagName">报表标题（界面名称）</param>
+        /// <param name="printtype">打印方式</param>
+        public Frm_PrintBase(string str_报表文件名, string str_TagName, printType printtype)
+            : this()
+        {
+            this._ReportName = str_报表文件名;
+            this._TagName = str_TagName;
+            this._printType = printtype;
+            if (System.IO.File.Exists(this._ReportFilePath + this._ReportName))
+            {
+                this._GridppReport.LoadFromFile(this._ReportFilePath + this._ReportName);
+            }
+            this._GridppReport.Initialize += new _IGridppReportEvents_InitializeEventHandler(gReport_Initialize);
+            this._GridppReport.FetchRecord += new _IGridppReportEvents_FetchRecordEventHandler(ReportFetchRecord);
+        }
+
         #region 对外函数
         /// <summary>
         /// 外部调用,填充明细控件

@@ -10,6 +10,15 @@ namespace Common
 {
     public partial class Frm_添加条件 : FrmBaseDialog
     {
+        /// <summary>
+        /// 表格列 ToolTipText 以此开头：该列的条件放在 having 里，其后是条件用的 SQL 表达式
+        /// </summary>
+        public const string const_HavingSql = "[Having]";
+        /// <summary>
+        /// 表格列 ToolTipText 含有此标记：该列不出现在查询条件和隐藏列的列表中
+        /// </summary>
+        public const string const_隐藏列Str = "[隐藏列]";
+
         public int _iDgv当前列;
         public int _iDgv当前行;
 
@@ -41,17 +50,17 @@ namespace Common
                 // texts are the same, but they are separate objects from the string operators.
                 cb_符号.Items.AddRange(new object[] { 等于_数值, 大于, 大于等于, 小于, 小于等于, 不等于_数值});
                 // All three numeric types share the int32 input mode.
-                txt_条件值.InputType = TextNumBox.enumInputType.int32;
+                txt_条件值.InputType = TextNumBox.enumInputType.整数;
             }
             else if (_DataType == typeof(System.String))
             {
                 cb_符号.Items.AddRange(new object[] { 包含, 等于, 开头,不等于});
-                txt_条件值.InputType = TextNumBox.enumInputType.None;
+                txt_条件值.InputType = TextNumBox.enumInputType.不限制;
             }
             else if (_DataType == typeof(System.DateTime))
             {
                 cb_符号.Items.AddRange(new object[] { 等于_数值, 大于, 大于等于, 小于, 小于等于, 不等于_数值});
-                txt_条件值.InputType = TextNumBox.enumInputType.None;
+                txt_条件值.InputType = TextNumBox.enumInputType.不限制;
             }
             // Preselects the first operator. The list stays empty only for types not handled
             // above, so the OK check's "operator empty" message fires only for those types.
@@ -63,6 +72,14 @@ namespace Common
             SetBackColor(this);
 
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 设置窗口底色（与标题栏的浅蓝色相同）
+        /// </summary>
+        private static void SetBackColor(Control control)
+        {
+            control.BackColor = Color.FromArgb(227, 239, 255);
         }
         
 
@@ -219,8 +236,8 @@ namespace Common
             this.txt_条件值.allowUp = true;
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
-            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.Number;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.None;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(177, 19);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";
@@ -235,8 +252,8 @@ namespace Common
             this.txt_dgv列名.allowUp = true;
             this.txt_dgv列名.Border.Class = "TextBoxBorder";
             this.txt_dgv列名.DecimalPlaces = 0;
-            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.Number;
-            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.None;
+            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
             this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);
             this.txt_dgv列名.Name = "txt_dgv列名";

@@ -159,8 +159,8 @@ namespace Common
             this.txt_条件值.allowUp = true;
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
-            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.无限制;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(162, 19);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";
@@ -229,8 +229,8 @@ namespace Common
             this.txt_dgv列名.allowUp = true;
             this.txt_dgv列名.Border.Class = "TextBoxBorder";
             this.txt_dgv列名.DecimalPlaces = 0;
-            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.无限制;
-            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_dgv列名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_dgv列名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_dgv列名.Location = new System.Drawing.Point(13, 4);
             this.txt_dgv列名.Margin = new System.Windows.Forms.Padding(4);
             this.txt_dgv列名.Name = "txt_dgv列名";
@@ -263,25 +263,25 @@ namespace Common
             {
                 cb_符号.Items.AddRange(new object[] { 包含, 等于, 开头, 不等于 });
 
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.String;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
             #endregion
             #region 数值
             else if (_DataType == grproLib.GRFieldType.grftDateTime)
             {
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.String;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
 
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
             }
             else if (_DataType == grproLib.GRFieldType.grftInteger)
             {
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.Number;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
 
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
             }
             else if (_DataType == grproLib.GRFieldType.grftFloat)
             {
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.Number;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
 
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
             }

@@ -54,8 +54,8 @@ namespace Common
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
             this.txt_条件值.Dock = System.Windows.Forms.DockStyle.Right;
-            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.谨慎模式;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.字符;
+            this.txt_条件值.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(133, 0);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";

@@ -68,20 +68,20 @@ namespace Common
             if (this._columnMsg.data_Type == typeof(string))
             {
                 this.cb_符号.Items.AddRange(new object[] { 包含, 等于, 开头, 不等于, });
-                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.字符;
+                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
             else if (this._columnMsg.data_Type == typeof(int) || this._columnMsg.data_Type == typeof(decimal) || this._columnMsg.data_Type == typeof(double))
             {
                 // The numeric list uses 等于_数值 and 不等于_数值, which show the same text as the string
                 // items but are separate objects, so the chosen item tells the two kinds apart.
                 this.cb_符号.Items.AddRange(new object[] { 等于_数值, 大于, 大于等于, 小于, 小于等于, 不等于_数值, });
-                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.浮点数;
+                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.小数;
             }
             else if (this._columnMsg.data_Type == typeof(DateTime))
             {
                 this.cb_符号.Items.AddRange(new object[] { 等于_数值, 大于, 大于等于, 小于, 小于等于, 不等于_数值, });
                 // Dates share the numeric operators but keep plain text input.
-                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.字符;
+                this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
             if (this.cb_符号.Items.Count > 0)
             {

@@ -76,12 +76,12 @@ namespace Common
                 // For strings the "Like" item shows 包含 and the 包含 item shows 结尾, so the shown text
                 // differs from the field name.
                 cb_符号.Items.AddRange(new object[] { 等于, 不等于, Like, 开头, 包含 });
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.任意;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
             else if (_columnMsg.data_Type == grproLib.GRFieldType.grftDateTime)
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.任意;
+                txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             }
             //
             if (cb_符号.Items.Count > 0)
@@ -177,7 +177,7 @@ namespace Common
             this.txt_条件值.Border.Class = "TextBoxBorder";
             this.txt_条件值.DecimalPlaces = 4;
             this.txt_条件值.Dock = System.Windows.Forms.DockStyle.Right;
-            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.任意;
+            this.txt_条件值.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_条件值.Location = new System.Drawing.Point(133, 0);
             this.txt_条件值.Margin = new System.Windows.Forms.Padding(4);
             this.txt_条件值.Name = "txt_条件值";

@@ -282,7 +282,7 @@ namespace Common
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeFrame(object b, bool c) {
-            ((Frame.FrmBaseFrame)b).Dispose(c);
+            ((FrmD_浮窗显示票账信息)b).Dispose(c);
         }
         /// <summary>
         /// Each SuspendLayout must be matched by a ResumeLayout on the same control, or docking and

@@ -257,8 +257,8 @@ namespace Common
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txt_SQL.Border.Class = "TextBoxBorder";
             this.txt_SQL.DecimalPlaces = 2;
-            this.txt_SQL.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_SQL.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_SQL.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_SQL.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_SQL.Location = new System.Drawing.Point(4, 47);
             this.txt_SQL.Multiline = true;
             this.txt_SQL.Name = "txt_SQL";

@@ -223,4 +223,21 @@ namespace Common
         #endregion
 
     }
+
+    /// <summary>
+    /// 商品图片窗口用的常量：图片分组、未选商品的标识、保存窗口设置的分组和项目名（与浮窗显示票账信息的设置名相同）
+    /// </summary>
+    internal static class ConstInfo
+    {
+        public const string DefaultValueString = "";
+        public const string Table_Picture = "与商品关联";
+        public const string 格式尺寸 = "XYWH";
+        public const string 格式高 = "Height";
+        public const string 格式宽 = "Width";
+        public const string 格式位置 = "Location";
+        public const string 格式x = "X";
+        public const string 格式y = "Y";
+        public const string 格式名称 = "Form";
+        public const string 格式透明度 = "Opacity";
+    }
 }

@@ -75,7 +75,7 @@ namespace Parameters
       }
     }
 
-    public static os_Goods Query_oByCond(string cond)
+    public static o_Goods Query_oByCond(string cond)
     {
       db_Goods db = new db_Goods();
 

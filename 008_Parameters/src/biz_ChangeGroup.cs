@@ -3,7 +3,6 @@ using System.Data;
 
 using Frame;
 using Frame.Database;
-using Frame.Constructs;
 
 namespace Parameters
 {
@@ -11,7 +10,7 @@ namespace Parameters
     {
         public biz_ChangeGroup()
         {
-            base_db.pdConnectionString = global_Set.sConnectionString;
+            base_db.pdConnectionString = global_Set.ConnectString;
         }
 
         #region 增删改

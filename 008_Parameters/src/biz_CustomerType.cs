@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 //下一条命名空间为系统函数使用
-using BLL;
 
 namespace Parameters
 {

@@ -3,9 +3,6 @@ namespace Parameters
 	using System;
 	using System.Data;
 	using System.Data.SqlClient;
-	using Org.Loushang.Framework.Data;
-	using Org.Loushang.Core.Context;
-	using Org.Loushang.Framework.Exception;
 	
 	/// <summary>
 	///biz_UsedInfo  对象层

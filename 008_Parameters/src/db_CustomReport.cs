@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Frame.Database;
 using System.Data;
 using Frame;
-using Frame.Log;
 
 namespace Parameters
 {
@@ -229,5 +228,13 @@ namespace Parameters
 				return id.ToString();
 			return "NULL";
 		}
-	}
+
+        /// <summary>
+        /// The obfuscator runtime's start-up call (stand-in: does nothing).
+        /// </summary>
+        private static void Region(object obj)
+        {
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.gTGgMCezXrLFY();
+        }
+    }
 }

@@ -215,7 +215,7 @@ namespace Parameters
 
                 string 末三编号 = 同辈最大编号.Substring(parentType.分类编号.Length, 3);
 
-                return parentType.分类编号 + (末三编号.strToInt() + 1).ToString("000");
+                return parentType.分类编号 + (DataType.strToInt(末三编号) + 1).ToString("000");
 
 
             }
@@ -230,7 +230,7 @@ namespace Parameters
                     return "000";
                 }
 
-                return (最大编号.strToInt() + 1).ToString("000");
+                return (DataType.strToInt(最大编号) + 1).ToString("000");
             }
 
         }

@@ -84,7 +84,7 @@ namespace Parameters
                 SQL = SQL.Replace("[InnerJoin不计库存商品]", "");
             }
 
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.成本核算.ToString ())
+            if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.不核算成本.ToString ())
 	        {
                 SQL = SQL.Replace("[and成本核算]", " and t_StoreLib.预退单ID = 0 ");
             }

@@ -357,4 +357,16 @@ public class db_Piao_Change:base_db
 
 	#endregion
 }
+
+/// <summary>
+/// The SQL texts db_Piao_Change reads by number. They stand in the obfuscator's string store, so
+/// this wrapper calls its stand-in, which decodes nothing.
+/// </summary>
+internal static class ts_1
+{
+    internal static string ts(int id)
+    {
+        return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+    }
+}
 }

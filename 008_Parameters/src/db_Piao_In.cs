@@ -453,7 +453,7 @@ and p.供应商ID=r.供应商ID and @cond";
 on s.商品ID=t.商品ID
 where (select isnull(sum(k.数量),0) from Kucun k where k.商品ID=t.商品ID and k.仓库ID=@cangkuID@供应商条件) < t.数量";
 
-			if (global_Set.str_成本核算 == Type_成本核算.数量.ToString())
+			if (global_Set.str_成本核算 == Type_成本核算.不核算成本.ToString())
 			{
 				sql = @"select s.* from Shangpin s inner join
 (select m.商品ID@供应商字段,数量=sum(m.数量@副单位) from Piao_In_Mx m where m.入库票ID=@piaoID group by m.商品ID@供应商字段) t
@@ -666,5 +666,5 @@ as c1 where @filter";
                 dbFunction.ExecuteSQL_throw(sql);
             }
         }
-	}
+    }
 }

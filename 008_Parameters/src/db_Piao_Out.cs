@@ -398,7 +398,7 @@ namespace Parameters
                 + "#供应商条件# "
                 + " and a.待审批票ID=#票ID# ";
 
-            if (global_Set.str_成本核算 == Type_成本核算.加权平均.ToString())
+            if (global_Set.str_成本核算 == Type_成本核算.加权平均法.ToString())
             {
                 sql = "select (select 全名 from 仓库 where ID=a.仓库ID) as 仓库名称 "
                     + ",isnull(b.代码,'已删') as 商品代码 "

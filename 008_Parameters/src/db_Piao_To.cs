@@ -370,7 +370,7 @@ namespace Parameters
                                 INNER JOIN 库存商品 ON 库存商品.库存商品ID=tb_boStockInfo.库存商品ID
                                 LEFT JOIN 采购供应商 AS 往来单位 ON 往来单位.采购供应商ID=tb_boStockInfo.采购供应商ID{往来条件}{往来排序}";
 
-            if (global_Set.str_成本核算 == Type_成本核算.按客户核算.ToString())
+            if (global_Set.str_成本核算 == Type_成本核算.个别计价法.ToString())
             {
                 strSql = @"SELECT 库存商品.名称,库存商品.单位, {往来列}库存商品.是否属于组成品,
                                     tb_boPiaoDiaoDetail.件数,
@@ -403,6 +403,14 @@ namespace Parameters
                 strSql = strSql.Replace("{往来排序}", "");
             }
             return dbFunction.GetDataSet(strSql);
+        }
+
+        /// <summary>
+        /// The obfuscator runtime's start-up call (stand-in: does nothing).
+        /// </summary>
+        private static void __ClsInit()
+        {
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.gTGgMCezXrLFY();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace Parameters
         #region 构造函数
         public db_SetJiFen()
         {
-            base_db.pdConnectionString = global_Set.sConnectionString;
+            base_db.pdConnectionString = global_Set.ConnectString;
         }
         #endregion
 
@@ -96,5 +96,13 @@ namespace Parameters
             return (System.Data.DataSet)base_db.dbFunction.GetDataSet(strSql);
         }
         #endregion
+    }
+
+    /// <summary>
+    /// Table names the db_ classes share.
+    /// </summary>
+    public static class DefineTableNames
+    {
+        public const string SetJiFen = "SetJiFen";
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Frame;
@@ -157,5 +158,31 @@ namespace Parameters
                 return id.ToString();
             return "NULL";
         }
+
+        private const string OBJ_FIELD = "调库帐";
+    }
+
+    /// <summary>
+    /// 自定义属性映射 of db_Soldalix_To: the named columns its statements use (主键: the key).
+    /// </summary>
+    internal static class ObjectPropertys
+    {
+        internal static readonly Dictionary<string, ObjectProperty> PropertysList = new Dictionary<string, ObjectProperty>
+        {
+            { "主键", new ObjectProperty { KeyName = "调库帐ID" } }
+        };
+    }
+
+    internal class ObjectProperty
+    {
+        internal string KeyName;
+    }
+
+    /// <summary>
+    /// The object db_Soldalix_To last gave the property mapping to.
+    /// </summary>
+    internal static class ScriptObj
+    {
+        internal static object Data;
     }
 }

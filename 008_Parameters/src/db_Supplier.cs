@@ -383,4 +383,15 @@ namespace Parameters
 
 
     }
+
+    /// <summary>
+    /// The obfuscator runtime's start-up call db_Supplier's constructor makes (stand-in: does nothing).
+    /// </summary>
+    internal static class カスタムCommon4
+    {
+        internal static void F2ClassName(object obj)
+        {
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.gTGgMCezXrLFY();
+        }
+    }
 }

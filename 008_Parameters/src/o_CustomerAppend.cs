@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 //下一条命令为映射转换
-using BLL;
 
 namespace Parameters
 {

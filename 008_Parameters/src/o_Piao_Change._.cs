@@ -164,3 +164,28 @@ namespace Parameters
         }
     }
 }
+
+namespace Parameters.tables
+{
+    /// <summary>
+    /// Column names of the 拆分合并 ticket table (Piao_Change) that o_Piao_Change.Mapping reads.
+    /// </summary>
+    public static class ks_piao_change
+    {
+        public const string 转换票ID = "转换票ID";
+        public const string 商品ID = "商品ID";
+        public const string 仓库ID = "仓库ID";
+        public const string 拆分或合并 = "拆分或合并";
+        public const string 日期 = "日期";
+        public const string 时间 = "时间";
+        public const string 票号 = "票号";
+        public const string 操作员 = "操作员";
+        public const string 经办人 = "经办人";
+        public const string 数量 = "数量";
+        public const string 单价 = "单价";
+        public const string 金额 = "金额";
+        public const string 批号 = "批号";
+        public const string 备注 = "备注";
+        public const string 票供应商ID = "票供应商ID";
+    }
+}

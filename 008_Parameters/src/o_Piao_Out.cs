@@ -485,5 +485,42 @@ namespace Parameters
                 this._打印次数 = int.Parse(dr[ColumnName.打印次数].ToString());
             }
         }
+
+        /// <summary>
+        /// Column names Mapping reads, as the sales ticket query returns them.
+        /// </summary>
+        public static class ColumnName
+        {
+            public const string 销售票ID = "销售票ID";
+            public const string 顾客ID = "顾客ID";
+            public const string 班组ID = "班组ID";
+            public const string 强制仓库ID = "强制仓库ID";
+            public const string 销售方式 = "销售方式";
+            public const string 日期 = "日期";
+            public const string 票号 = "票号";
+            public const string 时间 = "时间";
+            public const string 操作员 = "操作员";
+            public const string 业务员 = "业务员";
+            public const string 收款员 = "收款员";
+            public const string 品种数 = "品种数";
+            public const string 付款方式 = "付款方式";
+            public const string 收银 = "收银";
+            public const string 收款额 = "收款额";
+            public const string 欠款额 = "欠款额";
+            public const string 优惠额 = "优惠额";
+            public const string 销售金额 = "销售金额";
+            public const string 成本金额 = "成本金额";
+            public const string 利润 = "利润";
+            public const string 票状态 = "票状态";
+            public const string 备注 = "备注";
+            public const string 单据号 = "单据号";
+            public const string 订单票ID = "订单票ID";
+            public const string 付款说明 = "付款说明";
+            public const string 评价 = "评价";
+            public const string 退入仓库ID = "退入仓库ID";
+            public const string 仓库ID = "仓库ID";
+            public const string 本次积分 = "本次积分";
+            public const string 打印次数 = "打印次数";
+        }
     }
 }

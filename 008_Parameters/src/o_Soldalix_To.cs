@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 
 namespace Parameters
@@ -158,6 +159,17 @@ namespace Parameters
             {
                 _帐供应商ID = int.Parse(dr["帐供应商ID"].ToString());
             }
+        }
+
+        internal Dictionary<string, ObjectProperty> Propertys = new Dictionary<string, ObjectProperty>();
+
+        /// <summary>
+        /// Takes the named column mapping of db_Soldalix_To.
+        /// </summary>
+        internal void AddPropertys(Dictionary<string, ObjectProperty> propertys)
+        {
+            foreach (KeyValuePair<string, ObjectProperty> p in propertys)
+                Propertys[p.Key] = p.Value;
         }
     }
 }

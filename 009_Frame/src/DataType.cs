@@ -222,6 +222,17 @@ namespace Frame
             return bResult;
         }
         /// <summary>
+        /// 字符串的字节长度（按数据库 varchar 计：汉字等双字节字符算 2，其余算 1；null 为 0）
+        /// </summary>
+        public static int strLen(string str)
+        {
+            int len = 0;
+            foreach (char c in str ?? "")
+                len += c > 0xFF ? 2 : 1;
+            return len;
+        }
+
+        /// <summary>
         /// 转换为int类型
         /// </summary>
         /// <param name="strSource"></param>

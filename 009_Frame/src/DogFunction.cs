@@ -9,9 +9,11 @@ namespace Frame
 	{
 		public static bool isDllFileOk;
 
-		private static byte[] _pid;
+		// The key's PID and user PIN bytes are not in the first commit; these empty buffers have the
+		// sizes the calls use (8-byte PID, 16-byte PIN), and no key answers to them.
+		private static byte[] _pid = new byte[8];
 
-		private static byte[] _userPin;
+		private static byte[] _userPin = new byte[16];
 
 		private static byte[] _soPin;
 

@@ -12,6 +12,11 @@ namespace Frame
         protected System.Windows.Forms.Panel panel_Bottom;
         protected System.Windows.Forms.Panel panel_BottomBtn;
 
+        public FrmBaseDialog()
+        {
+            InitializeComponent();
+        }
+
         /// <summary> 
         /// 清理所有正在使用的资源。
         /// </summary>

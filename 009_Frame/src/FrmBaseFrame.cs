@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using VGB.NativeConfig;
 using System.Drawing.Imaging;
 
 namespace Frame
@@ -15,6 +14,7 @@ namespace Frame
         #region 基类全局变量定义区
         protected String FunctionName; //是那个菜单发开的子窗口
         public ControlParameters InParameters; //外部输入的窗口参数
+        public Panel base_Panel; //子窗口指定的主要容器
         static float zoomProportion=-1;
         public bool hasZoom;
 

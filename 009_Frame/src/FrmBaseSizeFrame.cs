@@ -11,6 +11,11 @@ namespace Frame
     /// </summary>
     public class FrmBaseSizeFrame : FrmBaseFrame
     {
+        public FrmBaseSizeFrame()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
 
         /// <summary>

@@ -1,5 +1,10 @@
 namespace Frame {
     public class FrmD_Dialog : Frame.FrmBaseDialog {
+        public FrmD_Dialog()
+        {
+            InitializeComponent();
+        }
+
 
         private System.ComponentModel.IContainer components;
 

@@ -11,6 +11,11 @@ namespace Frame
     /// </summary>
     public class FrmD_MessageBox : FrmBaseDialog
     {
+        public FrmD_MessageBox()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Message text; copied into the label only when the form is first shown, so it must be set
         /// before ShowDialog. Later changes are not displayed.

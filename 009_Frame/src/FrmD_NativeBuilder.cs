@@ -17,6 +17,14 @@ namespace Frame
 
 		private static FrmD_NativeBuilder frmD_NativeBuilder;
 
+		public FrmD_NativeBuilder(string formTitle, string type, Control formControl)
+		{
+			InitializeComponent();
+			_moudle_formTitle = formTitle;
+			_moudle_type = type;
+			_currentFormControl = formControl;
+		}
+
 		public string moudle_formTitle
 		{
 			get

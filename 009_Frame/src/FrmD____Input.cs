@@ -18,6 +18,11 @@ namespace Frame
         public string returnText = "";
         public string PromptText = "";        
 
+        public FrmD_菜单项Input()
+        {
+            InitializeComponent();
+        }
+
         private void Frm_InputDialog_Load(object sender, EventArgs e)
         {
             this.Text = CaptionText;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.AdvTree;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.Web;
@@ -18,6 +16,11 @@ namespace Frame
     /// </summary>
     public class FrmD_打印设置 : Frame.FrmBaseDialog
     {
+        public FrmD_打印设置()
+        {
+            InitializeComponent();
+        }
+
 
 
         //窗口标题                    

@@ -11,6 +11,11 @@ namespace Frame
     /// </summary>
     public class FrmEdit_QueryBase : FrmBaseFrame, ICommand
     {
+        public FrmEdit_QueryBase()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>增加状态标识</summary>
         private const string OPERATE_ADD_NEW = "ADD_NEW";
 

@@ -6,6 +6,11 @@ namespace Frame
 {
     public class Frm_InputDialog : FrmBaseDialog
     {
+        public Frm_InputDialog()
+        {
+            InitializeComponent();
+        }
+
         public string CaptionText;
         /// <summary>
         /// Works both ways: read on Load to pre-fill the box, and overwritten only by OK, so after

@@ -241,5 +241,19 @@ namespace Frame
                 return dDefault;
             }
         }
+
+        /// <summary>
+        /// 取 global_Set 中同名（或加前缀 s 的）本机设置的值，没有时返回 sDefault。
+        /// </summary>
+        public static object GetGlobalSet(string sName, string sDefault)
+        {
+            foreach (string name in new[] { sName, "s" + sName })
+            {
+                System.Reflection.FieldInfo field = typeof(global_Set).GetField(name);
+                if (field != null && field.GetValue(null) != null)
+                    return field.GetValue(null).ToString();
+            }
+            return sDefault;
+        }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Management;
-using Frame.Database; using Frame.Class;
+using Frame.Database;
 
 namespace Frame
 {

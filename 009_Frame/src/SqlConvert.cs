@@ -73,7 +73,7 @@ namespace Frame
                 sql = System.Text.RegularExpressions.Regex.Replace(sql, @"substr\(", "left(", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 sql = System.Text.RegularExpressions.Regex.Replace(sql, @"_monthdays\s*\(", "getmontheveryday(", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             }
-            else
+            else if (global_Set.isAccessDatabase)
             {
                 sql = System.Text.RegularExpressions.Regex.Replace(sql, @"\byear\(", "date_part('year',");
                 sql = System.Text.RegularExpressions.Regex.Replace(sql, @"\bmonth\(", "date_part('month',");

@@ -2,17 +2,8 @@ using System;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Web;
-using PortableApp;
-using PortableApp.Logic;
-using PortableApp.Info;
-using PortableApp.DibHelper.Data;
 using DevComponents.DotNetBar;
-using PortableApp.Controller;
-using Common;
-using Common.Models;
 using System.Runtime.CompilerServices;
-using PrintPlan.Models;
-using PortableApp.Services;
 using System.Windows.Forms;
 namespace Frame
 {

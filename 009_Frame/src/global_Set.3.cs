@@ -126,18 +126,18 @@ namespace Frame
 
             // Every text field in the payment section defaults to an empty string, and both
             // switches default to off when their rows are missing.
-            payment.文本参数1 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3164), "", dt);
-            payment.文本参数2 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3192), "", dt);
-            payment.文本参数3 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3216), "", dt);
-            payment.开关参数1 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3238), 0m, dt) == 1m;
-            payment.文本参数4 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3264), "", dt);
-            payment.文本参数5 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3288), "", dt);
-            payment.文本参数6 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3310), "", dt);
-            payment.文本参数7 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3334), "", dt);
-            payment.文本参数8 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3360), "", dt);
-            payment.文本参数9 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3382), "", dt);
-            payment.开关参数2 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3406), 0m, dt) == 1m;
-            payment.文本参数10 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3428), "", dt);
+            payment.ali_开发者AppID = t_Set_ServerSetting.GetValue(section, StringTable.Get(3164), "", dt);
+            payment.ali_开发者PID = t_Set_ServerSetting.GetValue(section, StringTable.Get(3192), "", dt);
+            payment.ali_开发者私钥 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3216), "", dt);
+            payment.ali_启用支付宝支付 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3238), 0m, dt) == 1m;
+            payment.ali_应用授权令牌 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3264), "", dt);
+            payment.ali_支付宝公钥 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3288), "", dt);
+            payment.ali_子商户PID = t_Set_ServerSetting.GetValue(section, StringTable.Get(3310), "", dt);
+            payment.wx_开发者AppID = t_Set_ServerSetting.GetValue(section, StringTable.Get(3334), "", dt);
+            payment.wx_开发者商户号 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3360), "", dt);
+            payment.wx_开发者支付秘钥 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3382), "", dt);
+            payment.wx_启用微信支付 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3406), 0m, dt) == 1m;
+            payment.wx_子商户商户号 = t_Set_ServerSetting.GetValue(section, StringTable.Get(3428), "", dt);
 
             return true;
         }

@@ -14,7 +14,7 @@ namespace Frame
             msg = msg.Replace("Sd0msghtm3wEM9VZjyc(5466)", "Sd0msghtm3wEM9VZjyc(5460)");
             msg = msg.Replace("Sd0msghtm3wEM9VZjyc(5474)", "Sd0msghtm3wEM9VZjyc(208)");
             SymmetryCrypt crypt = new SymmetryCrypt("Sd0msghtm3wEM9VZjyc(5406)");
-            return crypt.Decrypt(msg);
+            return crypt.DecryptString(msg);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@
 using System.IO.Ports;
 using System.Net.NetworkInformation;
 using System.Windows.Forms.VisualStyles;
-using DevComponents.DotNetBar.Ribbon;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using DevComponents.DotNetBar.Controls;

@@ -40,7 +40,7 @@ namespace Finance
                 return;
             }
 
-            dec_折扣 = DataType.strToDecimal("DISCOUNT_PREFIX" + txt_信息.Text);
+            dec_折扣 = DataType.strToDecimal("0." + txt_信息.Text);
 
             // btn_Ok has DialogResult None, so the dialog closes only here, after the empty check;
             // the caller reads dec_折扣 once OK is returned.

@@ -57,7 +57,7 @@ namespace Finance
 			}
 			catch (Exception ex)
 			{
-				MsgInfo(ex.Message);
+				MessageBox.Show(ex.Message);
 				return false;
 			}
 		}
@@ -74,7 +74,7 @@ namespace Finance
 		{
 			this.dgv_票.Rows.Clear();
 			db_Piao_Out db_Piao_Out = new db_Piao_Out();
-			DataSet dataBase = db_Piao_Out.getDataBase(" where PiaoID in " + this._strPiaoIDs + " ");
+			DataSet dataBase = db_Piao_Out.SelectPiaoInfoByCond(" where PiaoID in " + this._strPiaoIDs + " ");
 			if (dataBase != null && dataBase.Tables != null && dataBase.Tables[0].Rows.Count > 0)
 			{
 				int num = 0;
@@ -83,11 +83,11 @@ namespace Finance
 				this.dgv_票.DataSource = dataBase.Tables[0];
 				foreach (DataRow dataRow in dataBase.Tables[0].Rows)
 				{
-					this.dgv_票["Sum", num].Value = decimal.Parse(dataRow["Sum"].ToString()).ToString("0.00");
-					this.dgv_票["c_票_付款额", num].Value = dataRow["Pay"].ToString();
-					this.dgv_票["c_票_优惠额", num].Value = 0;
-					this.dgv_票["danjubianhao", num].Value = dataRow["danjubianhao"].ToString();
-					this.dgv_票["piaoHao", num].Value = dataRow["piaoHao"].ToString();
+					this.dgv_票["销售金额", num].Value = decimal.Parse(dataRow["销售金额"].ToString()).ToString("0.00");
+					// Each bill starts fully received with no discount.
+					this.dgv_票["收款额", num].Value = dataRow["欠款额"].ToString();
+					this.dgv_票["优惠额", num].Value = 0;
+					this.dgv_票["票号", num].Value = dataRow["票号"].ToString();
 					num++;
 				}
 			}
@@ -100,8 +100,8 @@ namespace Finance
 
 		private void set_合计信息()
 		{
-			this.txt_实际付款.Text = this.dgv_票.CurrentRowSum("c_票_付款额", "").ToString("0.00");
-			this.txt_优惠额.Text = this.dgv_票.CurrentRowSum("c_票_优惠额", "").ToString("0.00");
+			this.txt_实际付款.Text = CommFun.GetSumFrom_Dgv(this.dgv_票, "收款额", "").ToString("0.00");
+			this.txt_优惠额.Text = CommFun.GetSumFrom_Dgv(this.dgv_票, "优惠额", "").ToString("0.00");
 			// Remaining debt is recomputed from the totals, e.g. 500 - 300 - 50 = 150.
 			this.txt_欠款额.Text = (decimal.Parse(this.txt_金额.Text) - decimal.Parse(this.txt_实际付款.Text) - decimal.Parse(this.txt_优惠额.Text)).ToString("0.00");
 		}
@@ -118,25 +118,25 @@ namespace Finance
 			{
 				this.dgv_票.CurrentCell.Value = 0;
 			}
-			decimal num = decimal.Parse(this.dgv_票.CurrentRow.Cells["Pay"].Value.ToString());
-			decimal num2 = decimal.Parse(this.dgv_票.CurrentRow.Cells["c_票_付款额"].Value.ToString());
-			decimal num3 = decimal.Parse(this.dgv_票.CurrentRow.Cells["c_票_优惠额"].Value.ToString());
+			decimal num = decimal.Parse(this.dgv_票.CurrentRow.Cells["欠款额"].Value.ToString());
+			decimal num2 = decimal.Parse(this.dgv_票.CurrentRow.Cells["收款额"].Value.ToString());
+			decimal num3 = decimal.Parse(this.dgv_票.CurrentRow.Cells["优惠额"].Value.ToString());
 			string name = this.dgv_票.Columns[iColumnIndex].Name;
 			// A negative amount owed (a credit) marks the row so that a payment filled in later
 			// keeps the negative sign.
 			if (num < 0)
 			{
 				flag = true;
-				if (name == "c_票_付款额" && num2 > 0)
+				if (name == "收款额" && num2 > 0)
 				{
-					MsgInfo("欠款额不足付款额");
+					MessageBox.Show("欠款额不足付款额");
 					this.dgv_票.CurrentCell.Value = 0;
 					return false;
 				}
 			}
-			if (num > 0 && name == "c_票_付款额" && num2 < 0)
+			if (num > 0 && name == "收款额" && num2 < 0)
 			{
-				MsgInfo("欠款额不足付款额");
+				MessageBox.Show("欠款额不足付款额");
 				this.dgv_票.CurrentCell.Value = 0;
 				return false;
 			}
@@ -144,7 +144,7 @@ namespace Finance
 			// against -100 owed counts as 30 against 100.
 			num2 = Math.Abs(num2);
 			num = Math.Abs(num);
-			if (name == "c_票_付款额")
+			if (name == "收款额")
 			{
 				if (num2 + num3 > num || num == 0)
 				{
@@ -152,7 +152,7 @@ namespace Finance
 					return false;
 				}
 			}
-			else if (name == "c_票_优惠额")
+			else if (name == "优惠额")
 			{
 				if (num3 > num)
 				{
@@ -165,10 +165,10 @@ namespace Finance
 				{
 					if (num != 0)
 					{
-						MsgInfo("欠款额不足付款额");
+						MessageBox.Show("欠款额不足付款额");
 					}
 					num2 = num - num3;
-					this.dgv_票.CurrentRow.Cells["c_票_付款额"].Value = (flag ? -num2 : num2);
+					this.dgv_票.CurrentRow.Cells["收款额"].Value = (flag ? -num2 : num2);
 					return false;
 				}
 			}
@@ -200,16 +200,16 @@ namespace Finance
 		{
 			if (this.dgv_票.Rows.Count > 0)
 			{
-				this.dgv_票.CurrentCell = this.dgv_票.Rows[0].Cells["c_票_付款额"];
+				this.dgv_票.CurrentCell = this.dgv_票.Rows[0].Cells["收款额"];
 			}
 		}
 
 		private void btn_银行设置_Click(object sender, EventArgs e)
 		{
 			string text = this.cb_付款方式.Text;
-			if (!AuthorityManagerNameFrame.CheckAuthority("银行账户设置", "basicItems_zhichangSet"))
+			if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("银行账户设置", "basicItems_zhichangSet"))
 			{
-				MsgInfo("您尚未设置有支出账户，请先设置");
+				MessageBox.Show("您尚未设置有支出账户，请先设置");
 				return;
 			}
 			ItemsSetting.Frm_ZiChan frm_ZiChan = new ItemsSetting.Frm_ZiChan();
@@ -230,7 +230,7 @@ namespace Finance
 				{
 					return;
 				}
-				this.txt_预付金额.Text = this._oCustomer.jk_GetYuE().ToString("0.00");
+				this.txt_预付金额.Text = this._oCustomer.预收款.ToString("0.00");
 			}
 			else
 			{

@@ -68,16 +68,16 @@ namespace Finance
 
                     // A DataTable cell holds DBNull rather than null, so this check never skips a
                     // row, and Convert then throws on DBNull.
-                    if (dtPay.Rows[j][colMoney.Name] == null)
+                    if (dtPay.Rows[j][欠款额.Name] == null)
                         continue;
 
-                    if (dtPay.Rows[j][colAcceptMoney.Name] != null
-                        && dtPay.Rows[j][colAcceptMoney.Name].ToString() != "")
+                    if (dtPay.Rows[j][优惠额.Name] != null
+                        && dtPay.Rows[j][优惠额.Name].ToString() != "")
                     {
-                        acceptMoney = Convert.ToDecimal(dtPay.Rows[j][colAcceptMoney.Name].ToString());
+                        acceptMoney = Convert.ToDecimal(dtPay.Rows[j][优惠额.Name].ToString());
                     }
 
-                    money = Convert.ToDecimal(dtPay.Rows[j][colMoney.Name].ToString()) - acceptMoney;
+                    money = Convert.ToDecimal(dtPay.Rows[j][欠款额.Name].ToString()) - acceptMoney;
 
                     // A negative balance adds its size back to _payMoney, so a credit of -20
                     // against a pay amount of 100 leaves 120 to spread.
@@ -85,27 +85,27 @@ namespace Finance
                     {
                         if (_payMoney - totalMoney > money && _payMoney - totalMoney > 0)
                         {
-                            dtPay.Rows[j][colDtMoney.Name] = money;
+                            dtPay.Rows[j][收款额.Name] = money;
                             _payMoney = _payMoney + Math.Abs(money);
                         }
                         else
                         {
-                            dtPay.Rows[j][colDtMoney.Name] = 0;
+                            dtPay.Rows[j][收款额.Name] = 0;
                         }
                     }
                     else if (_payMoney - totalMoney >= money)
                     {
-                        dtPay.Rows[j][colDtMoney.Name] = money;
+                        dtPay.Rows[j][收款额.Name] = money;
                         totalMoney = totalMoney + money;
                     }
                     else if (_payMoney > totalMoney)
                     {
-                        dtPay.Rows[j][colDtMoney.Name] = _payMoney - totalMoney;
+                        dtPay.Rows[j][收款额.Name] = _payMoney - totalMoney;
                         totalMoney = totalMoney + money;
                     }
                     else
                     {
-                        dtPay.Rows[j][colDtMoney.Name] = 0;
+                        dtPay.Rows[j][收款额.Name] = 0;
                         totalMoney = totalMoney + money;
                     }
                 }
@@ -115,15 +115,15 @@ namespace Finance
             dt.DefaultView.RowFilter = "";
             dt.DefaultView.ToTable();
 
-            // Writes the results back into the grid by matching colDtID. If dgv_票 has no data,
+            // Writes the results back into the grid by matching 销售票ID. If dgv_票 has no data,
             // dtPay is null here and this loop throws.
             for (int i = 0; i < dtPay.Rows.Count; i++)
             {
                 for (int j = 0; j < dgv_票.Rows.Count; j++)
                 {
-                    if (dtPay.Rows[i][colDtID.Name].ToString() == dgv_票.Rows[j].Cells[colDtID.Name].Value.ToString())
+                    if (dtPay.Rows[i][销售票ID.Name].ToString() == dgv_票.Rows[j].Cells[销售票ID.Name].Value.ToString())
                     {
-                        dgv_票.Rows[j].Cells[colDtMoney.Name].Value = dtPay.Rows[i][colDtMoney.Name];
+                        dgv_票.Rows[j].Cells[收款额.Name].Value = dtPay.Rows[i][收款额.Name];
                     }
                 }
             }
@@ -136,7 +136,7 @@ namespace Finance
         private void chk_收付款后打印_CheckedChanged(object sender, EventArgs e)
         {
             // Saves the print-after-payment choice as 1 or 0 each time the box is toggled.
-            UserSetting.SetItemSettingValueSignCode("Finance_FrmD_CustomerPay", "Finance_FrmD_CustomerPay", "Print", this.chk_收付款后打印.Checked ? 1 : 0);
+            CommonX.SaveReg("Finance_FrmD_CustomerPay", "Finance_FrmD_CustomerPay", "Print", this.chk_收付款后打印.Checked ? 1 : 0);
         }
         #endregion
 
@@ -145,7 +145,7 @@ namespace Finance
         private void dgv_票_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataGridViewTextBoxEditingControl tb;
-            if (e.Control.GetType().ToString() == "Frame.FrmDF_ViewControl+DataGridFilterEditingControlShowingEventArgs")
+            if (e.Control is DataGridViewTextBoxEditingControl)
             {
                 tb = e.Control as DataGridViewTextBoxEditingControl;
             }
@@ -165,12 +165,12 @@ namespace Finance
 
             string ColumnName = (string)dgv_票.Columns[dgv_票.CurrentCell.ColumnIndex].Name;
 
-            if (ColumnName == colDtMoney.Name
-                || ColumnName == colAcceptMoney.Name)
+            if (ColumnName == 收款额.Name
+                || ColumnName == 优惠额.Name)
             {
                 // Only the two money columns are limited, to digits and a point with 2 decimal
                 // places.
-                SetDataGrid.ControlPointAndNumber(dgv_票, e, 2);
+                CommFun.KeyPress_只允许数字录入(dgv_票, e, 2);
             }
         }
         #endregion

@@ -38,8 +38,6 @@ namespace Finance
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetReadOnly(object e, bool i) { ((System.Windows.Forms.DataGridViewBand)e).ReadOnly = i; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetVisible(object e, bool i) { ((System.Windows.Forms.DataGridViewBand)e).Visible = i; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetWidth(object e, int i) { ((System.Windows.Forms.DataGridViewColumn)e).Width = i; }
         /// <summary>
         /// Format changes only how the value is displayed, not the stored value.
@@ -77,8 +75,6 @@ namespace Finance
         internal static void SetFormBorderStyle(object e, System.Windows.Forms.FormBorderStyle i) { ((System.Windows.Forms.Form)e).FormBorderStyle = i; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetKeyPreview(object e, bool i) { ((System.Windows.Forms.Form)e).KeyPreview = i; }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object e, object i) { ((System.Windows.Forms.Control)e).Name = (string)i; }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddLoad(object e, object i) { ((System.Windows.Forms.Form)e).Load += (System.EventHandler)i; }
         /// <summary>

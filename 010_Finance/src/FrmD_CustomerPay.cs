@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Frame;
 using Common;
 using Parameters;
-using Common.CustomeAttribute;
 
 
 
@@ -78,7 +77,7 @@ namespace Finance
 
             // -1 marks the business category as not yet loaded; the load event sets it.
             _ID_经营分类 = -1;
-            _osFinance_ZiChan = Common._Installation.InstallationBase.成本资产;
+            _osFinance_ZiChan = Parameters.biz_Finance_ZiChan.QueryAll();
         }
 
         private void FrmD_CustomerPay_Load(object sender, EventArgs e)
@@ -87,32 +86,32 @@ namespace Finance
             // defaults.
             if (_oCustomer == null)
             {
-                sMessageBox("顾客信息不存在，无法收款！");
+                MessageBox.Show("顾客信息不存在，无法收款！");
                 return;
             }
 
-            bool tbool = FrmLogon.GetPswEnable("FrmD_CustomerPay_付款后打印", "付款后打印", 0) == 1;
+            bool tbool = CommonX.LoadReg("Finance_FrmD_CustomerPay", "Finance_FrmD_CustomerPay", "Print", 0) == 1;
 
             chk_收付款后打印.Checked = tbool;
 
             // The operator's maximum discount is read once at load.
-            _JinE_最大优惠 = QuanXianJinE.最大优惠额(global_Set.sNowOperatorID);
+            _JinE_最大优惠 = Parameters.biz_Operator.GetMaxYouHuiJinE(global_Set.sNowOperatorID);
 
-            UserRight.SetButLimited(cb_付款方式,"FrmD_CustomerPay_选择付款方式");
-            Common.Present.PresentControls.SetCategory(cb_付款方式, Common.Present.Type_Category.支付方式编码);
+            cb_付款方式.Enabled = Parameters.biz_Right.os_NowOperatorRights.HaveRight("FrmD_CustomerPay", "选择付款方式");
+            cb_付款方式.refresh_data();
 
-            _ID_经营分类 = Common.function.Common.Get_ID_经营分类(Common.Type_JingYing.财务);
+            _ID_经营分类 = Common.CommonBiz.get_经营分类ID(Common.Type_JingYing.收入_销售收入);
 
             dtp_日期.Text = DateTime.Now.ToString("yyyy-MM-dd");
-            DateTimePickerFull.SetTimePickerValue(dtp_日期, CSystemTime.CSystemTime.Now());
+            dtp_日期.Value = DateTime.Now;
 
             // The amount and the debt both start at the total receivable to two decimals.
             txt_金额.Text = txt_欠款额.Text = _JinE_总应收额.ToString("f2");
-            txt_名称.Text = _oCustomer.名称;
+            txt_名称.Text = _oCustomer.顾客名称;
 
             if (_oCustomer != null)
             {
-                cb_付款方式.SelectedValue = _oCustomer.ID_默认支付方式_收款;
+                cb_付款方式.SelectedValue = _oCustomer.默认资产分类ID;
                 // An empty text means the customer's default method did not match any list item,
                 // so cash is used.
                 if (cb_付款方式.Text == "")
@@ -121,7 +120,7 @@ namespace Finance
                 }
             }
 
-            function.Nomal.SetDataGridViewSetting(dgv_票, false);
+            dgv_票.AutoGenerateColumns = false;
             RefreshData_Piao();
         }
         
@@ -136,28 +135,28 @@ namespace Finance
             stru_单票付款信息 stru;
 
             if (dgv_票.Rows.Count < 1)
-            { sMessageBox("应至少确认一个付款单据！"); return; }
+            { MessageBox.Show("应至少确认一个付款单据！"); return; }
 
             // The totals are refreshed before the grid sums are compared against the text boxes,
             // so the checks below test current values.
             set_合计信息();
 
-            收款合计 = function.Nomal.GetDataGridViewSum(dgv_票, "收款额", "");
+            收款合计 = CommFun.GetSumFrom_Dgv(dgv_票, "收款额", "");
             // The comparisons are exact decimal equality after the price parse, so any rounding
             // difference between rows and the total blocks the save.
-            if (收款合计 != function.Nomal.GetObjToLit_Price(txt_实际付款.Text))
-            { sMessageBox("各票收款额合计与实际付款不一致！"); return; }
+            if (收款合计 != DataType.strToDecimal(txt_实际付款.Text))
+            { MessageBox.Show("各票收款额合计与实际付款不一致！"); return; }
 
-            优惠合计 = function.Nomal.GetDataGridViewSum(dgv_票, "优惠额", "");
-            if (优惠合计 != function.Nomal.GetObjToLit_Price(txt_优惠额.Text))
-            { sMessageBox("各票优惠额合计与优惠额不一致！"); return; }
+            优惠合计 = CommFun.GetSumFrom_Dgv(dgv_票, "优惠额", "");
+            if (优惠合计 != DataType.strToDecimal(txt_优惠额.Text))
+            { MessageBox.Show("各票优惠额合计与优惠额不一致！"); return; }
 
             // The grid's remaining debt is its total debt minus the totals received and
             // discounted. It must equal the displayed debt: grid debt 500, received 300, discount
             // 20 leaves 180.
-            欠款差额 = function.Nomal.GetDataGridViewSum(dgv_票, "欠款额", "") - 收款合计 - 优惠合计;
-            if (欠款差额 != function.Nomal.GetObjToLit_Price(txt_欠款额.Text))
-            { sMessageBox("各票欠款额合计与欠款额不一致！"); return; }
+            欠款差额 = CommFun.GetSumFrom_Dgv(dgv_票, "欠款额", "") - 收款合计 - 优惠合计;
+            if (欠款差额 != DataType.strToDecimal(txt_欠款额.Text))
+            { MessageBox.Show("各票欠款额合计与欠款额不一致！"); return; }
 
             tCanSave = false;
             // At least one row must carry a nonzero payment or discount; a row with only a
@@ -165,13 +164,13 @@ namespace Finance
             foreach (DataGridViewRow dr in dgv_票.Rows)
             {
                 if (dr.Cells["收款额"].Value != null
-                    && function.Nomal.GetObjToLit_Price(dr.Cells["收款额"].Value.ToString()) != 0)
+                    && DataType.strToDecimal(dr.Cells["收款额"].Value.ToString()) != 0)
                 {
                     tCanSave = true;
                     break;
                 }
                 if (dr.Cells["优惠额"].Value != null
-                    && function.Nomal.GetObjToLit_Price(dr.Cells["优惠额"].Value.ToString()) != 0)
+                    && DataType.strToDecimal(dr.Cells["优惠额"].Value.ToString()) != 0)
                 {
                     tCanSave = true;
                     break;
@@ -179,7 +178,7 @@ namespace Finance
             }
             if (tCanSave == false)
             {
-                sMessageBox("本票收款额不能为0。");
+                MessageBox.Show("本票收款额不能为0。");
                 dgv_票.Focus();
                 return;
             }
@@ -188,7 +187,7 @@ namespace Finance
 
             int OrganizationID;
 
-            OrganizationID = cb_付款方式.SelectedValue.ToInt();
+            OrganizationID = DataType.int_from_obj(cb_付款方式.SelectedValue);
             stru_收款信息.资产分类ID = OrganizationID;
 
             stru_收款信息.使用预付款 = false;
@@ -196,25 +195,25 @@ namespace Finance
             {
                 // A prepaid method is refused when the prepaid balance is below the actual
                 // payment; an equal amount is allowed.
-                if (function.Nomal.GetObjToLit_Price(txt_预付金额.Text) < function.Nomal.GetObjToLit_Price(txt_实际付款.Text))
+                if (DataType.strToDecimal(txt_预付金额.Text) < DataType.strToDecimal(txt_实际付款.Text))
                 {
-                    sMessageBox("预付款方式支付的金额不能大于预付金额.");
+                    MessageBox.Show("预付款方式支付的金额不能大于预付金额.");
                     return;
                 }
                 stru_收款信息.使用预付款 = true;
             }
 
-            stru_收款信息.财务记录类型 = Parameters.enumFinanceRec.应收款;
+            stru_收款信息.财务记录类型 = Parameters.enumFinanceRec.顾客_应收;
             stru_收款信息.备注 = txt_备注.Text;
             stru_收款信息.付款方式 = cb_付款方式.Text;
             stru_收款信息.付款人 = txt_付款人.Text;
-            stru_收款信息.顾客或供应商 = _oCustomer.名称;
-            stru_收款信息.顾客或供应商ID = _oCustomer.ID_顾客单位;
+            stru_收款信息.顾客或供应商 = _oCustomer.顾客名称;
+            stru_收款信息.顾客或供应商ID = _oCustomer.顾客ID;
 
-            stru_收款信息.金额 = function.Nomal.GetObjToLit_Price(txt_实际付款.Text);
+            stru_收款信息.金额 = DataType.strToDecimal(txt_实际付款.Text);
             stru_收款信息.日期 = dtp_日期.Value.Date;
             stru_收款信息.收款人 = txt_收款人.Text;
-            stru_收款信息.优惠额 = function.Nomal.GetObjToLit_Price(txt_优惠额.Text);
+            stru_收款信息.优惠额 = DataType.strToDecimal(txt_优惠额.Text);
 
             p票信息 = new List<stru_单票付款信息>();
             strMsg = "";
@@ -223,9 +222,9 @@ namespace Finance
             {
                 stru = new stru_单票付款信息();
 
-                票应付 = function.Nomal.GetObjToLit_Price(dr.Cells["欠款额"].Value.ToString());
-                票收款 = function.Nomal.GetObjToLit_Price(dr.Cells["收款额"].Value.ToString());
-                票优惠 = function.Nomal.GetObjToLit_Price(dr.Cells["优惠额"].Value.ToString());
+                票应付 = DataType.strToDecimal(dr.Cells["欠款额"].Value.ToString());
+                票收款 = DataType.strToDecimal(dr.Cells["收款额"].Value.ToString());
+                票优惠 = DataType.strToDecimal(dr.Cells["优惠额"].Value.ToString());
 
                 // The message is built for every row but only shown when that row fails; it cites
                 // the 1-based row number and ticket number.
@@ -239,7 +238,7 @@ namespace Finance
                 if ((票应付 > 0 && 票收款 + 票优惠 > 票应付)
                     || (票应付 < 0 && 票收款 + 票优惠 < 票应付))
                 {
-                    sMessageBox(strMsg);
+                    MessageBox.Show(strMsg);
                     dgv_票.ClearSelection();
                     // Moves the cursor to the failing row's payment cell so the user can correct
                     // it directly.
@@ -256,7 +255,7 @@ namespace Finance
                 }
 
                 stru.付款额 = 票收款;
-                stru.票ID = function.Nomal.GetObjToLit_Int(dr.Cells["顾客ID"].Value.ToString());
+                stru.票ID = DataType.strToInt(dr.Cells["销售票ID"].Value.ToString());
                 stru.优惠额 = 票优惠;
 
                 p票信息.Add(stru);
@@ -274,7 +273,7 @@ namespace Finance
 
             // Cancelling here leaves the dialog open and DialogResult unset, although the payment
             // record has already been replaced.
-            if (sMessageBox("确定保存本次收款？", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确定保存本次收款？", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }

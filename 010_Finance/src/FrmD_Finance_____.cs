@@ -212,8 +212,8 @@ namespace Finance
             this.txt_金额.DecimalPlaces = 2;
             this.txt_金额.FocusHighlightEnabled = true;
             this.txt_金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.半角;
-            this.txt_金额.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_金额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_金额.Location = new System.Drawing.Point(223, 127);
             this.txt_金额.MaxLength = 14;
             this.txt_金额.Name = "txt_金额";
@@ -251,8 +251,8 @@ namespace Finance
             this.txt_经办人.Border.Class = "TextBoxBorder";
             this.txt_经办人.DecimalPlaces = 0;
             this.txt_经办人.FocusHighlightEnabled = true;
-            this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.半角;
-            this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_经办人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_经办人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_经办人.Location = new System.Drawing.Point(223, 156);
             this.txt_经办人.MaxLength = 20;
             this.txt_经办人.Name = "txt_经办人";
@@ -347,7 +347,7 @@ namespace Finance
             this.txt_备注.allowDown = true;
             this.txt_备注.allowEnter = true;
             this.txt_备注.allowUp = true;
-            this.txt_备注.ContentType = Common.EnumContentType.Text;
+            this.txt_备注.ContentType = Common.EnumContentType.none;
             this.txt_备注.DisplayMember = "Text";
             this.txt_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.txt_备注.FormattingEnabled = true;

@@ -21,11 +21,11 @@ namespace Finance
                 Parameters.db_YingSF_rec but;
                 DateTime time = DateTime.MinValue;
 
-                Decimal JinE_应收取 = MyToDecimal(this.txt_金额.Text);
+                Decimal JinE_应收取 = DataType.strToDecimal(this.txt_金额.Text);
 
-                实际付款 = MyToDecimal(this.txt_实际付款.Text);
-                优惠额 = MyToDecimal(this.txt_优惠额.Text);
-                欠款额 = MyToDecimal(txt_欠款额.Text);
+                实际付款 = DataType.strToDecimal(this.txt_实际付款.Text);
+                优惠额 = DataType.strToDecimal(this.txt_优惠额.Text);
+                欠款额 = DataType.strToDecimal(txt_欠款额.Text);
 
                 // Only a negative discount is checked against the maximum discount, using its
                 // absolute value.
@@ -53,7 +53,7 @@ namespace Finance
                 if (JinE_应收取 != 实际付款 + 优惠额 + 欠款额) { throw new Exception(msgWrongInput); }
 
                 but = new db_YingSF_rec();
-                time = but.Get_应收日期(_strPiaoIDs, "应收日期");
+                time = but.SelectMaxPiaoDate(_strPiaoIDs, "应付款");
                 记录日期 = this.dtp_日期.Value;
 
                 // An empty message is used as a silent cancel; the catch shows nothing when the
@@ -82,20 +82,21 @@ namespace Finance
             Parameters.db_Piao_In _db_Piao_In; System.Data.DataSet ds;
             _db_Piao_In = new db_Piao_In();
             this.dgv_Main.Rows.Clear();
-            ds = _db_Piao_In.searchAboutIDs(db_Piao_In_Help.SelectField.all, this._strPiaoIDs, "");
+            ds = _db_Piao_In.SelectPiaoInfoByCond(" p.入库票ID in (" + this._strPiaoIDs + ") ");
             if (ds != null && ds.Tables != null) { if (ds.Tables[0].Rows.Count <= 0) { return; } }
             else { return; }
+            // Bound like FrmD_CustomerPay, so set_自动填充金额 finds the bills' table behind the grid.
+            this.dgv_Main.DataSource = ds.Tables[0];
             int i = 0;
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                this.dgv_Main.Rows.Add();
-                this.dgv_Main.Rows[i].Cells["票_ID_In"].Value = dr["票_ID_In"].ToString();
-                this.dgv_Main.Rows[i].Cells["票_金额"].Value = dr["票_金额"].ToString();
+                this.dgv_Main.Rows[i].Cells["入库票ID"].Value = dr["入库票ID"].ToString();
+                this.dgv_Main.Rows[i].Cells["欠款额"].Value = dr["欠款额"].ToString();
                 // Each invoice starts fully paid with no discount, so the totals start with no
                 // remaining debt.
-                this.dgv_Main.Rows[i].Cells["付款金额"].Value = dr["票_金额"].ToString();
-                this.dgv_Main.Rows[i].Cells["优惠金额"].Value = 0;
-                this.dgv_Main.Rows[i].Cells["票_号码"].Value = dr["票_号码"].ToString();
+                this.dgv_Main.Rows[i].Cells["付款额"].Value = dr["欠款额"].ToString();
+                this.dgv_Main.Rows[i].Cells["优惠额"].Value = 0;
+                this.dgv_Main.Rows[i].Cells["票号"].Value = dr["票号"].ToString();
                 i++;
             }
         }
@@ -107,11 +108,11 @@ namespace Finance
 
         private void set_合计信息()
         {
-            this.txt_优惠额.Text = MyToDecimal(this.dgv_Main, "优惠金额", "").ToString("########0.00");
-            this.txt_实际付款.Text =MyToDecimal(this.dgv_Main, "付款金额", "").ToString("########0.00");
+            this.txt_优惠额.Text = CommFun.GetSumFrom_Dgv(this.dgv_Main, "优惠额", "").ToString("########0.00");
+            this.txt_实际付款.Text =CommFun.GetSumFrom_Dgv(this.dgv_Main, "付款额", "").ToString("########0.00");
             // Debt is derived from the totals just written to the text boxes, so those two lines
             // must run first.
-            this.txt_欠款额.Text=(MyToDecimal(this.txt_金额.Text)-MyToDecimal(this.txt_实际付款.Text)-MyToDecimal(this.txt_优惠额.Text)).ToString("0.00");
+            this.txt_欠款额.Text=(DataType.strToDecimal(this.txt_金额.Text)-DataType.strToDecimal(this.txt_实际付款.Text)-DataType.strToDecimal(this.txt_优惠额.Text)).ToString("0.00");
         }
 
         private void dgv_票_CellValidated(object sender, DataGridViewCellEventArgs e)
@@ -125,19 +126,19 @@ namespace Finance
             bool bTemp = false;
             string strColumnName = dgv_Main.Columns[iColumnIndex].Name;
 
-            if (strColumnName != "付款金额" && strColumnName != "优惠金额") { return true; }
+            if (strColumnName != "付款额" && strColumnName != "优惠额") { return true; }
 
             // A cleared cell becomes 0 so the ToString calls below do not meet a null cell value.
             if (dgv_Main.CurrentCell.Value == null) { dgv_Main.CurrentCell.Value = 0; }
 
-            金额 = MyToDecimal(dgv_Main.CurrentRow.Cells["票_金额"].Value.ToString());
-            实际付款 = MyToDecimal(dgv_Main.CurrentRow.Cells["付款金额"].Value.ToString());
-            优惠额 = MyToDecimal(dgv_Main.CurrentRow.Cells["优惠金额"].Value.ToString());
+            金额 = DataType.strToDecimal(dgv_Main.CurrentRow.Cells["欠款额"].Value.ToString());
+            实际付款 = DataType.strToDecimal(dgv_Main.CurrentRow.Cells["付款额"].Value.ToString());
+            优惠额 = DataType.strToDecimal(dgv_Main.CurrentRow.Cells["优惠额"].Value.ToString());
 
             if (金额 < 0)
             {
                 bTemp = true;
-                if (strColumnName == "付款金额" && 实际付款 > 0)
+                if (strColumnName == "付款额" && 实际付款 > 0)
                 {
                     MessageBox.Show("不可大于剩余");
                     dgv_Main.CurrentCell.Value = 0;
@@ -147,7 +148,7 @@ namespace Finance
 
             if (金额 > 0)
             {
-                if (strColumnName == "付款金额" && 实际付款 < 0)
+                if (strColumnName == "付款额" && 实际付款 < 0)
                 {
                     MessageBox.Show("不可大于剩余");
                     dgv_Main.CurrentCell.Value = 0;
@@ -160,7 +161,7 @@ namespace Finance
             // written back as a negative amount for a negative invoice.
             金额 = Math.Abs(金额);
 
-            if (strColumnName == "付款金额")
+            if (strColumnName == "付款额")
             {
                 // A zero-amount invoice accepts no payment, and it accepts no discount either.
                 if (实际付款 + 优惠额 > 金额 || 金额 == 0)
@@ -171,7 +172,7 @@ namespace Finance
                 }
             }
 
-            if (strColumnName == "优惠金额")
+            if (strColumnName == "优惠额")
             {
                 if (优惠额 > 金额 || 金额 == 0)
                 {
@@ -189,7 +190,7 @@ namespace Finance
                     实际付款 = 金额 - 优惠额;
                     // The reduced payment gets the invoice's sign back, negative when the amount
                     // was below zero.
-                    dgv_Main.CurrentRow.Cells["付款金额"].Value = bTemp ? decimal.Negate(实际付款) : 实际付款;
+                    dgv_Main.CurrentRow.Cells["付款额"].Value = bTemp ? decimal.Negate(实际付款) : 实际付款;
                     return false;
                 }
             }
@@ -214,20 +215,20 @@ namespace Finance
         private void dgv_票_Enter(object sender, EventArgs e)
         {
             // This assumes the grid has at least one row when it gains focus.
-            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[0].Cells["付款金额"];
+            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[0].Cells["付款额"];
         }
         #endregion
 
         private void btn_银行设置_Click(object sender, EventArgs e)
         {
-            if (MyRight.GetCurrent().HasRight("账户", "设置"))
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("账户", "设置"))
             {
                 // The chosen payment method is kept and restored, because refreshing the list
                 // after account setup would otherwise lose it.
                 string s = cb_付款方式.Text;
                 Frm_ZiChan frm = new Frm_ZiChan();
                 frm.ShowDialog();
-                cb_付款方式.RefreshItems();
+                cb_付款方式.refresh_data();
                 cb_付款方式.Text = s;
             }
             else { MessageBox.Show("未添加账户"); }

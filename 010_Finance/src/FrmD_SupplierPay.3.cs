@@ -24,7 +24,7 @@ namespace Finance
                 this.txt_显示预付款.Visible = lb_显示预付款.Visible = true;
                 if (_oSupplier != null)
                 {
-                    this.txt_显示预付款.Text = _oSupplier.SupplierAmount.ToString("0.00");
+                    this.txt_显示预付款.Text = _oSupplier.预付款.ToString("0.00");
                 }
             }
             else
@@ -100,11 +100,11 @@ namespace Finance
             // _payType 0 settles the oldest dates first. Any other value settles the newest first.
             if (_payType == 0)
             {
-                payType = "d_日期 asc";
+                payType = "日期 asc";
             }
             else
             {
-                payType = "d_日期 desc";
+                payType = "日期 desc";
             }
             dt.DefaultView.Sort = payType;
             // ToTable makes a separate table in date order. Settlements written to it do not reach
@@ -119,17 +119,17 @@ namespace Finance
                 {
                     tmpMoney = 0;
                     paidMoney = 0;
-                    if (dataTable.Rows[i]["n_应付总额"] == null || dataTable.Rows[i]["n_应付总额"].ToString() == "")
+                    if (dataTable.Rows[i]["欠款额"] == null || dataTable.Rows[i]["欠款额"].ToString() == "")
                     {
                         continue;
                     }
-                    if (dataTable.Rows[i]["n_已付金额"] != null && dataTable.Rows[i]["n_已付金额"].ToString() != "")
+                    if (dataTable.Rows[i]["优惠额"] != null && dataTable.Rows[i]["优惠额"].ToString() != "")
                     {
-                        paidMoney = Convert.ToDecimal(dataTable.Rows[i]["n_已付金额"].ToString());
+                        paidMoney = Convert.ToDecimal(dataTable.Rows[i]["优惠额"].ToString());
                     }
                     // Outstanding is the total payable minus the amount already paid. An empty
                     // paid amount counts as zero.
-                    tmpMoney = Convert.ToDecimal(dataTable.Rows[i]["n_应付总额"].ToString()) - paidMoney;
+                    tmpMoney = Convert.ToDecimal(dataTable.Rows[i]["欠款额"].ToString()) - paidMoney;
 
                     // A negative outstanding line is a credit. It is written as a negative
                     // settlement and its absolute value is added to _payMoney, so later lines can
@@ -139,12 +139,12 @@ namespace Finance
                         //负数金额冲抵，可用金额增加
                         if (_payMoney - money > tmpMoney && _payMoney - money > 0)
                         {
-                            dataTable.Rows[i]["n_本次结清"] = tmpMoney;
+                            dataTable.Rows[i]["付款额"] = tmpMoney;
                             _payMoney = _payMoney + Math.Abs(tmpMoney);
                         }
                         else
                         {
-                            dataTable.Rows[i]["n_本次结清"] = 0;
+                            dataTable.Rows[i]["付款额"] = 0;
                         }
                     }
                     else
@@ -154,15 +154,15 @@ namespace Finance
                         // then 0.
                         if (_payMoney - money >= tmpMoney)
                         {
-                            dataTable.Rows[i]["n_本次结清"] = tmpMoney;
+                            dataTable.Rows[i]["付款额"] = tmpMoney;
                         }
                         else if (_payMoney > money)
                         {
-                            dataTable.Rows[i]["n_本次结清"] = _payMoney - money;
+                            dataTable.Rows[i]["付款额"] = _payMoney - money;
                         }
                         else
                         {
-                            dataTable.Rows[i]["n_本次结清"] = 0;
+                            dataTable.Rows[i]["付款额"] = 0;
                         }
                         // money grows by the full outstanding amount, not by the amount written.
                         // Once it passes _payMoney, every later positive line gets 0.
@@ -171,7 +171,7 @@ namespace Finance
                 }
             }
 
-            dt.DefaultView.Sort = "s_单号 asc";
+            dt.DefaultView.Sort = "票号 asc";
 
             //回写到表格
             for (j = 0; j < dataTable.Rows.Count; j++)
@@ -180,9 +180,9 @@ namespace Finance
                 {
                     // Rows are matched by document number. Every grid row with that number
                     // receives the value.
-                    if (dataTable.Rows[j]["s_单号"].ToString() == dgv_Main.Rows[k].Cells["s_单号"].Value.ToString())
+                    if (dataTable.Rows[j]["票号"].ToString() == dgv_Main.Rows[k].Cells["票号"].Value.ToString())
                     {
-                        dgv_Main.Rows[k].Cells["n_本次结清"].Value = dataTable.Rows[j]["n_本次结清"];
+                        dgv_Main.Rows[k].Cells["付款额"].Value = dataTable.Rows[j]["付款额"];
                     }
                 }
             }

@@ -49,6 +49,8 @@ namespace Finance
         public bool _IsPrint;
         public Parameters.stru_付款参数集 stru_付款信息;
         private int _ID_经营分类;
+        // The message CheckInput shows when the amounts do not add up.
+        private const string msgWrongInput = "输入的金额不正确";
         private int _payType;
         private decimal _payMoney;
 

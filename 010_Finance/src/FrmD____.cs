@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Parameter;
 using RightManage;
 using Frame;
 
@@ -49,9 +48,8 @@ namespace Finance
                     return;
                 }
 
-                // Stores the untrimmed text, so the caller may get surrounding spaces that the
-                // 18-character check ignored.
-                _str_支付授权码 = txt_微信条码.Text;
+                // Stores the trimmed code that passed the 18-character check.
+                _str_支付授权码 = str余额支付编码;
                 
             }
             else

@@ -24,7 +24,7 @@ namespace Finance
             _FrmD_两个值输入._Lb_名称 = "预收款金额:";
             _FrmD_两个值输入._int_名称_小数位数 = 2;
             // A zero or empty prepayment opens the input empty rather than showing 0.
-            if (Frame.global_fun.Function.ToDecimal(txt_进预收款.Text) != new decimal(0.0))
+            if (Frame.DataType.strToDecimal(txt_进预收款.Text) != new decimal(0.0))
             {
                 _FrmD_两个值输入.Value_名称 = txt_进预收款.Text;
             }
@@ -39,14 +39,14 @@ namespace Finance
                 return;
             }
 
-            decimal _decimal_预收款金额 = Frame.global_fun.Function.ToDecimal(txt_进预收款.Text);//预收款金额
-            decimal _decimal_找零金额 = Frame.global_fun.Function.ToDecimal(txt_找零.Text);   //找零金额
+            decimal _decimal_预收款金额 = Frame.DataType.strToDecimal(txt_进预收款.Text);//预收款金额
+            decimal _decimal_找零金额 = Frame.DataType.strToDecimal(txt_找零.Text);   //找零金额
 
             // The prepayment already entered goes back into the pool before the new amount is
             // taken from it. For example, prepayment 20 and change 30 give 50 to split, and asking
             // for 35 leaves 15 as change.
             decimal _decimal_可转金额 = _decimal_预收款金额 + _decimal_找零金额;
-            decimal _decimal_新预收款 = Frame.global_fun.Function.ToDecimal(_FrmD_两个值输入.Value_名称);
+            decimal _decimal_新预收款 = Frame.DataType.strToDecimal(_FrmD_两个值输入.Value_名称);
 
             if (_decimal_新预收款 <= _decimal_可转金额)
             {
@@ -287,7 +287,7 @@ namespace Finance
                     return false;
                 }
 
-                decimal _decimal_优惠 = Frame.global_fun.Function.ToDecimal(txt_优惠.Text);
+                decimal _decimal_优惠 = Frame.DataType.strToDecimal(txt_优惠.Text);
                 // The discount may not be larger than this operator's discount limit.
                 if (_decimal_优惠 > _YouHuiJinE_Operator)
                 {
@@ -317,7 +317,7 @@ namespace Finance
                         MessageBox.Show("预收款操作，需要顾客系统参数为【使用】，请于信息维护->系数参数设定中更改此参数！");
                         return false;
                     }
-                    if (_oCustomer.预收款余额 < _decimal_用顾客预收款)
+                    if (_oCustomer.预收款 < _decimal_用顾客预收款)
                     {
                         MessageBox.Show("顾客预收款余额不足！");
                         return false;
@@ -327,13 +327,13 @@ namespace Finance
                 //判断欠款
                 _decimal_欠款 = return_欠款金额();
 
-                // Any nonzero debt, including a negative one, is allowed only for regular
-                // customers. This reads _oCustomer without the null check used for prepayment.
+                // Any nonzero debt, including a negative one, is allowed only for customers allowed
+                // to owe. This reads _oCustomer without the null check used for prepayment.
                 if (_decimal_欠款 != new decimal(0.0))
                 {
-                    if (_oCustomer.CustomerCategory != Parameters.oCustomerCategory.常规顾客)
+                    if (_oCustomer.是否允许欠款 == 0)
                     {
-                        MessageBox.Show(_oCustomer.Name + "：非常规顾客不能有欠款！");
+                        MessageBox.Show(_oCustomer.顾客名称 + "：非常规顾客不能有欠款！");
                         return false;
                     }
                 }
@@ -362,13 +362,13 @@ namespace Finance
                 //找零
                 if (lb_找零.Text == _str_找零文本)
                 {
-                    _decimal_找零 = Frame.global_fun.Function.ToDecimal(txt_找零.Text);
+                    _decimal_找零 = Frame.DataType.strToDecimal(txt_找零.Text);
 
                     // When change becomes prepayment automatically, the prepayment already entered
                     // is counted back in before the change is checked.
                     if (Frame.global_Set.is_找零自动变成预收款==true)
                     {
-                        _decimal_找零 = _decimal_找零 + Frame.global_fun.Function.ToDecimal(txt_进预收款.Text);
+                        _decimal_找零 = _decimal_找零 + Frame.DataType.strToDecimal(txt_进预收款.Text);
                     }
                 }
 

@@ -6,7 +6,6 @@ using Frame;
 using Parameters;
 using Common;
 using RightManage;
-using Finance.YingShou;
 using Parameters.XiaoShou;
 using ItemsSetting;
 
@@ -19,12 +18,12 @@ namespace Finance
         {
             if (cb_收款方式1.Text == "")
             {
-                ZfrmMessageBoxDevMsg.Show("付款方式选择错误！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("付款方式选择错误！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             if (txt_收款1.Text == "")
             {
-                ZfrmMessageBoxDevMsg.Show("付款金额不能为空！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("付款金额不能为空！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txt_收款1.Focus();
                 return false;
             }
@@ -34,7 +33,7 @@ namespace Finance
             {
                 if (cb_收款方式2.Text == "")
                 {
-                    ZfrmMessageBoxDevMsg.Show("付款方式选择错误！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("付款方式选择错误！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式2.Focus();
                     return false;
                 }
@@ -42,13 +41,13 @@ namespace Finance
                 // as the same method.
                 if (cb_收款方式1.SelectedIndex == cb_收款方式2.SelectedIndex)
                 {
-                    ZfrmMessageBoxDevMsg.Show("付款方式相同！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("付款方式相同！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式2.Focus();
                     return false;
                 }
                 if (txt_收款2.Text == "")
                 {
-                    ZfrmMessageBoxDevMsg.Show("付款金额不能为空！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("付款金额不能为空！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txt_收款2.Focus();
                     return false;
                 }
@@ -57,25 +56,25 @@ namespace Finance
             {
                 if (cb_收款方式3.Text == "")
                 {
-                    ZfrmMessageBoxDevMsg.Show("付款方式选择错误！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("付款方式选择错误！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式3.Focus();
                     return false;
                 }
                 if (cb_收款方式1.SelectedIndex == cb_收款方式3.SelectedIndex)
                 {
-                    ZfrmMessageBoxDevMsg.Show("付款方式相同！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("付款方式相同！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式3.Focus();
                     return false;
                 }
                 if (cb_收款方式2.SelectedIndex == cb_收款方式3.SelectedIndex)
                 {
-                    ZfrmMessageBoxDevMsg.Show("付款方式相同！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("付款方式相同！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cb_收款方式3.Focus();
                     return false;
                 }
                 if (txt_收款3.Text == "")
                 {
-                    ZfrmMessageBoxDevMsg.Show("付款金额不能为空！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("付款金额不能为空！", "付款方式检查", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txt_收款3.Focus();
                     return false;
                 }
@@ -86,7 +85,7 @@ namespace Finance
         {
             // Only applies when the change box shows a positive amount labelled as debt; otherwise
             // there is nothing to forbid.
-            if (sf.GetStringValue_decimal(txt_找零) <= 0)
+            if (Frame.DataType.strToDecimal(txt_找零.Text) <= 0)
                 return true;
             if (lb_找零.Text != _str_欠款文本)
                 return true;
@@ -107,7 +106,7 @@ namespace Finance
                     b_错误 = true;
             }
             if (b_错误)
-                ZfrmMessageBoxDevMsg.Show("选择欠款方式后，付款不能再有金额");
+                MessageBox.Show("选择欠款方式后，付款不能再有金额");
             return !b_错误;
         }
         #endregion
@@ -116,11 +115,11 @@ namespace Finance
         {
             decimal deci_找零付款额 = 0;
             if (cb_收款方式1.Text == _str_找零文本)
-                deci_找零付款额 = sf.GetStringValue_decimal(txt_收款1);
+                deci_找零付款额 = Frame.DataType.strToDecimal(txt_收款1.Text);
             else if (cb_收款方式2.Text == _str_找零文本)
-                deci_找零付款额 = sf.GetStringValue_decimal(txt_收款2);
+                deci_找零付款额 = Frame.DataType.strToDecimal(txt_收款2.Text);
             else if (cb_收款方式3.Text == _str_找零文本)
-                deci_找零付款额 = sf.GetStringValue_decimal(txt_收款3);
+                deci_找零付款额 = Frame.DataType.strToDecimal(txt_收款3.Text);
 
             // Signs are ignored, so a change row entered as -20 still matches a change of 20.
             if (Math.Abs(deci_找零付款额) == Math.Abs(deci_找零))
@@ -129,30 +128,30 @@ namespace Finance
             // A zero or negative change row is reported as an invalid amount; any other mismatch
             // is reported as a wrong total.
             if (deci_找零付款额 <= 0)
-                ZfrmMessageBoxDevMsg.Show("付款方式的金额不合法", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("付款方式的金额不合法", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
-                ZfrmMessageBoxDevMsg.Show("找零金额的合，应该与购货金额与客户给付总额的差，相同","", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("找零金额的合，应该与购货金额与客户给付总额的差，相同","", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return false;
         }
         #endregion Check_付款方式检查
         #region 返回优惠金额
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private decimal return_积分折现金额() {
-            // Matches rows by the debt label, not a points label; if several rows match, the last
-            // visible one wins.
+            // Matches rows by the points method, as change_积分显示 does; if several rows match, the
+            // last visible one wins.
             decimal deci_积分优惠 = 0;
-            string str_欠款文本 = _str_欠款文本;
-            if (cb_收款方式1.Text == str_欠款文本)
-                deci_积分优惠 = sf.GetStringValue_decimal(txt_收款1);
+            string str_积分文本 = GetString(11396);
+            if (cb_收款方式1.Text == str_积分文本)
+                deci_积分优惠 = Frame.DataType.strToDecimal(txt_收款1.Text);
             if (pl_2种付款.Visible)
             {
-                if (cb_收款方式2.Text == str_欠款文本)
-                    deci_积分优惠 = sf.GetStringValue_decimal(txt_收款2);
+                if (cb_收款方式2.Text == str_积分文本)
+                    deci_积分优惠 = Frame.DataType.strToDecimal(txt_收款2.Text);
             }
             if (pl_3种付款.Visible)
             {
-                if (cb_收款方式3.Text == str_欠款文本)
-                    deci_积分优惠 = sf.GetStringValue_decimal(txt_收款3);
+                if (cb_收款方式3.Text == str_积分文本)
+                    deci_积分优惠 = Frame.DataType.strToDecimal(txt_收款3.Text);
             }
 
             return deci_积分优惠;
@@ -165,24 +164,24 @@ namespace Finance
             // takes precedence over any unselected payment row.
             if (lb_找零.Text == _str_欠款文本)
             {
-                if (sf.GetStringValue_decimal(txt_找零) > 0)
-                    return sf.GetStringValue_decimal(txt_找零);
+                if (Frame.DataType.strToDecimal(txt_找零.Text) > 0)
+                    return Frame.DataType.strToDecimal(txt_找零.Text);
             }
 
             // A row with no method selected (SelectedIndex -1) counts as debt; later visible rows
             // overwrite earlier ones, so only one such amount is returned.
             decimal deci_欠款额 = 0;
             if (cb_收款方式1.SelectedIndex == -1)
-                deci_欠款额 = sf.GetStringValue_decimal(txt_收款1);
+                deci_欠款额 = Frame.DataType.strToDecimal(txt_收款1.Text);
             if (pl_2种付款.Visible)
             {
                 if (cb_收款方式2.SelectedIndex == -1)
-                    deci_欠款额 = sf.GetStringValue_decimal(txt_收款2);
+                    deci_欠款额 = Frame.DataType.strToDecimal(txt_收款2.Text);
             }
             if (pl_3种付款.Visible)
             {
                 if (cb_收款方式3.SelectedIndex == -1)
-                    deci_欠款额 = sf.GetStringValue_decimal(txt_收款3);
+                    deci_欠款额 = Frame.DataType.strToDecimal(txt_收款3.Text);
             }
             return deci_欠款额;
         }
@@ -193,22 +192,22 @@ namespace Finance
         private void btn_Ok_Click(object sender, EventArgs e) {
             if (CheckInput())
             {
-                decimal deci_优惠 =sf.GetStringValue_decimal( txt_优惠);
+                decimal deci_优惠 =Frame.DataType.strToDecimal(txt_优惠.Text);
                 decimal deci_收银 = return_收银金额();
                 decimal deci_欠款额 = return_欠款金额();
 
                 decimal deci_进预收款 = 0;
                 if (txt_进预收款.Visible)
-                    deci_进预收款 = sf.GetStringValue_decimal(txt_进预收款);
+                    deci_进预收款 = Frame.DataType.strToDecimal(txt_进预收款.Text);
 
                 decimal deci_找零 = 0;
                 if (lb_找零.Text == _str_找零文本)
                 {
-                    deci_找零 =  sf.GetStringValue_decimal(txt_找零);
+                    deci_找零 =  Frame.DataType.strToDecimal(txt_找零.Text);
                     // With automatic conversion on, the prepayment amount is folded into the
                     // change figure as well as stored separately.
                     if (Frame.global_Set.is_找零自动变成预收款)
-                        deci_找零 += sf.GetStringValue_decimal(txt_进预收款);
+                        deci_找零 += Frame.DataType.strToDecimal(txt_进预收款.Text);
                 }
 
                 decimal deci_积分折现金额 = return_积分折现金额();
@@ -217,10 +216,10 @@ namespace Finance
                     // The cash value is multiplied by the company exchange ratio to get points;
                     // e.g. 10 cashed at a ratio of 100 needs 1000 points, and the sale stops if
                     // the customer holds fewer.
-                    decimal deci_所需积分 = deci_积分折现金额 * rf.CompanySetInfo.deci_积分兑换比例;
+                    decimal deci_所需积分 = deci_积分折现金额 * Frame.global_Set.JiFen_ZheXian;
                     if (deci_所需积分 > _oCustomer.积分)
                     {
-                        ZfrmMessageBoxDevMsg.Show("会员积分不足！");
+                        MessageBox.Show("会员积分不足！");
                         return;
                     }
                 }
@@ -235,7 +234,7 @@ namespace Finance
                 // empty or a literal "0".
                 if (txt_优惠.Text.Trim() != "0" && txt_优惠.Text.Trim() != "")
                     str_确认信息 = "优惠金额：" + txt_优惠.Text + "，确认收款吗？";
-                if (ZfrmMessageBoxDevMsg.Show(str_确认信息, "付款方式检查", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
+                if (MessageBox.Show(str_确认信息, "付款方式检查", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                     return;
 
                 // The result record is rebuilt on each attempt, so a cancelled or failed attempt
@@ -245,7 +244,7 @@ namespace Finance
                 List<stru_销售一种收款信息> stru_销售一种收款信息s = return_多种付款明细(ref str_出错信息);
                 if (str_出错信息 != "")
                 {
-                    ZfrmMessageBoxDevMsg.Show(str_出错信息);
+                    MessageBox.Show(str_出错信息);
                     return;
                 }
                 // The authorisation code step may alter the method list, so it runs before the
@@ -257,11 +256,11 @@ namespace Finance
                 // the other series.
                 if (_PiaoType == "2" || _PiaoType == "3")
                 {
-                    stru_销售收款.财务记录类型 = enumFinanceRec._WangLaiDanWei销售;
+                    stru_销售收款.财务记录类型 = enumFinanceRec.顾客_销售;
                 }
                 else
                 {
-                    stru_销售收款.财务记录类型 = enumFinanceRec._YiShouPay系列;
+                    stru_销售收款.财务记录类型 = enumFinanceRec.顾客_销售;
                 }
 
                 stru_销售收款.日期 = _日期;
@@ -270,8 +269,8 @@ namespace Finance
                 stru_销售收款.S付款人 = txt_付款人.Text;
                 stru_销售收款.str_备注 = txt_备注.Text;
 
-                stru_销售收款.顾客ID = _oCustomer.ID;
-                stru_销售收款.S顾客 = _oCustomer.Name;
+                stru_销售收款.顾客ID = _oCustomer.顾客ID;
+                stru_销售收款.S顾客 = _oCustomer.顾客名称;
                 stru_销售收款.Int_票ID = _票ID;
 
                 stru_销售收款.deci_优惠额 = deci_优惠;

@@ -19,14 +19,14 @@ namespace Finance
             // Cash is always offered, and the other methods are OR-ed onto it.
             string str_取数据条件 = "名称 = '现金'";
             //付款方式
-            if ((global_Set.payment & Convert.ToInt32(PaymentStyle.Wechatpay)) == (int)PaymentStyle.Wechatpay && allow_微信支付)
+            if (global_Set.payment.wx_启用微信支付 && allow_微信支付)
             {
                 // WeChat and Alipay are added only for return or red-reversal tickets, and only
                 // when the global payment flags and the caller both allow them.
                 if (_PiaoType.Contains("销售退货") || _PiaoType.Contains("冲红"))
                     str_取数据条件 += " or 名称 = '微信支付'";
             }
-            if ((global_Set.payment & Convert.ToInt32(PaymentStyle.Alipay)) == (int)PaymentStyle.Alipay && allow_支付宝支付)
+            if (global_Set.payment.ali_启用支付宝支付 && allow_支付宝支付)
             {
                 if (_PiaoType.Contains("销售退货") || _PiaoType.Contains("冲红"))
                     str_取数据条件 += " or 名称 = '支付宝'";
@@ -39,7 +39,7 @@ namespace Finance
             // The parentheses keep the OR terms as one grouped condition.
             str_取数据条件 = "(" + str_取数据条件 + ")";
 
-            DataSet ds_付款方式 = biz_Finance_ZiChan.Query_ds(new db_Finance_ZiChan(), str_取数据条件, true);
+            DataSet ds_付款方式 = new db_Finance_ZiChan().SelectByCond_销售收款对话框(str_取数据条件, true);
             cb_付款方式.DataSource = ds_付款方式.Tables[0];
             cb_付款方式.ValueMember = "资产分类ID";
             cb_付款方式.DisplayMember = "名称";
@@ -117,22 +117,22 @@ namespace Finance
             decimal deci_收银 = 0;
             // A method whose selected ID is not positive is ignored, and panels 2 and 3 count only
             // while visible.
-            if (cb_收款方式1.SelectedValue.Tran_To_Int() > 0)
+            if (Frame.DataType.int_from_obj(cb_收款方式1.SelectedValue) > 0)
             {
-                deci_收银 = deci_收银 + txt_收款1.Text.Tran_To_Decimal();
+                deci_收银 = deci_收银 + Frame.DataType.strToDecimal(txt_收款1.Text);
             }
             if (pl_2种付款.Visible)
             {
-                if (cb_收款方式2.SelectedValue.Tran_To_Int() > 0)
+                if (Frame.DataType.int_from_obj(cb_收款方式2.SelectedValue) > 0)
                 {
-                    deci_收银 = deci_收银 + txt_收款2.Text.Tran_To_Decimal();
+                    deci_收银 = deci_收银 + Frame.DataType.strToDecimal(txt_收款2.Text);
                 }
             }
             if (pl_3种付款.Visible)
             {
-                if (cb_收款方式3.SelectedValue.Tran_To_Int() > 0)
+                if (Frame.DataType.int_from_obj(cb_收款方式3.SelectedValue) > 0)
                 {
-                    deci_收银 = deci_收银 + txt_收款3.Text.Tran_To_Decimal();
+                    deci_收银 = deci_收银 + Frame.DataType.strToDecimal(txt_收款3.Text);
                 }
             }
             return deci_收银;
@@ -330,7 +330,7 @@ namespace Finance
                 return true;
 
             // The limit applies to existing debt plus this sale's new debt.
-            decimal deci_qk = 应收额限制.return_欠款金额(_oCustomer) + deci_本次欠款;
+            decimal deci_qk = _oCustomer.应收额 + deci_本次欠款;
             // Reaching the limit exactly is still allowed, and only exceeding it blocks the sale.
             if (deci_qk > _oCustomer.欠款限额)
             {
@@ -340,7 +340,7 @@ namespace Finance
                 strMessage[2] = "元；欠款限额为";
                 strMessage[3] = _oCustomer.欠款限额.ToString("F" + global_Set.intDecimalPlace);
                 strMessage[4] = "元；不能继续销售啦！";
-                Parameters.msg.ShowInformation(string.Concat(strMessage));
+                MessageBox.Show(string.Concat(strMessage));
                 return false;
             }
             return true;
@@ -351,7 +351,7 @@ namespace Finance
             {
                 //输入授权码
                 Parameters.XiaoShou.stru_销售一种收款信息 str = list[i];
-                if (global_Set.付款方法是微信支付(str.付款方式) || global_Set.付款方法是支付宝支付(str.付款方式))
+                if (PayMentString.Is_微信支付(str.付款方式) || PayMentString.Is_支付宝支付(str.付款方式))
                 {
                     FrmD_移动支付授权码 frmD_移动支付授权码 = new FrmD_移动支付授权码();
                     // Cancelling any code dialog aborts the whole check. Entries already updated
@@ -379,12 +379,12 @@ namespace Finance
                 return;
             try
             {
-                Frame.DeviceCommon.WriteToPoleDisplay(str_显示内容, PoleDisplayType.ijinyintai, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
+                PoleDisplayer.Display(str_显示内容, PoleDisplayType.ijinyintai, global_Set.sCustomerDisplayPort, global_Set.sCustomerDisplayPortBit);
             }
             catch (Exception ex)
             {
                 // Display errors are shown to the user but never stop the checkout.
-                Frame.msg.ShowError(ex.Message, "客显显示错误");
+                MessageBox.Show(ex.Message, "客显显示错误");
             }
         }
     }

@@ -111,23 +111,20 @@ namespace Finance
             }
         }
 
+        // The obfuscator's proxies of this part's calls, each one line (PLAN): the hidden-string wrapper and
+        // the helpers of FrmD____Pay.7.cs they stand for.
+        static string Ri1dXxDd0casCQxoJiH(int id) => GetString(id);
+        static bool lap7vumwjIaFwIkYPhn(object control) => FocusControl(control);
+        static decimal Vgc0A7m8iAeQ6BibC1k(decimal a, decimal b) => DecimalDivide(a, b);
+        static decimal BLnbg3DXIUGE93GeNnM(object text) => StringToDecimal(text);
+        static decimal KqncYaDtpXeuOhB2ReY(int value) => IntToDecimal(value);
+        static int QxPUE8DHu4iOPV4pqxQ() => GetPointsConversionRate();
+        static bool dYMI52NbnZrZAQvl9y4(object a, object b, object c, int value) => SaveRegistryValue(a, b, c, value);
+
         private void chk_收款后打印_CheckedChanged(object sender, EventArgs e)
         {
             // Stores the checkbox as 1 when checked and 0 otherwise, each time it changes.
             dYMI52NbnZrZAQvl9y4(Ri1dXxDd0casCQxoJiH(9610), Ri1dXxDd0casCQxoJiH(10156), Ri1dXxDd0casCQxoJiH(10174), chk_收款后打印.Checked ? 1 : 0);
-        }
-
-        /// <summary> 
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

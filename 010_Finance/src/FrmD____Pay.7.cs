@@ -23,7 +23,7 @@ namespace Finance
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            RuntimeSupport.Bootstrap.Initialize();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.iPUhfqEzXc4lF();
         }
         /// <summary>
         /// Local clock time, not UTC.
@@ -37,9 +37,9 @@ namespace Finance
         /// The argument is an index into the runtime string table, not text.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetString(int e)
+        internal static string GetString(int e)
         {
-            return RuntimeSupport.StringTable.Get(e);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ReturnTrue()
@@ -545,7 +545,7 @@ namespace Finance
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeBase(object e, bool i)
         {
-            ((FrmBaseDialog)e).Dispose(i);
+            ((FrmD_销售_Pay)e).Dispose(i);
         }
         /// <summary>
         /// Layout stays deferred until a matching ResumeLayout runs on the same control.

@@ -25,51 +25,11 @@ namespace Finance
         private readonly string _str_欠款文本;
         private readonly string _str_找零文本;
 
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Panel panel3;
-        private Frame.MyControls.LableLine txt_找零;
-        private System.Windows.Forms.Label lb_找零;
-        private System.Windows.Forms.Panel pl_3种付款;
-        private System.Windows.Forms.Label label5;
-        private Frame.TextNumBox txt_收款3;
-        private Common.MyComboBox cb_收款方式3;
-        private System.Windows.Forms.Panel pl_2种付款;
-        private System.Windows.Forms.Label label3;
-        private Frame.TextNumBox txt_收款2;
-        private Common.MyComboBox cb_收款方式2;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Label label2;
-        private Frame.TextNumBox txt_收款1;
-        private Common.MyComboBox cb_收款方式1;
-        private Frame.MyControls.LableLine txt_应收金额;
-        private System.Windows.Forms.Label lb_应收付金额;
-        private System.Windows.Forms.Label lb_优惠;
-        private DevComponents.DotNetBar.ButtonX btn_说明;
-        private DevComponents.DotNetBar.LabelX lb_预收款;
-        private System.Windows.Forms.Label label1;
-        private Frame.TextNumBox txt_备注;
-        private DevComponents.DotNetBar.ButtonX btn_增加付款方式;
-        private System.Windows.Forms.CheckBox chk_收款后打印;
-        private System.Windows.Forms.Label lb_积分折现3;
-        private System.Windows.Forms.Label lb_积分折现2;
-        private System.Windows.Forms.Label lb_积分折现1;
-        private DevComponents.DotNetBar.LabelX lb_积分余额;
-        private DevComponents.DotNetBar.ButtonX btn_计算打折;
-        private Frame.TextNumBox txt_收款人;
-        private System.Windows.Forms.Label lb_收款人;
-        private Frame.TextNumBox txt_付款人;
-        private System.Windows.Forms.Label lb_付款人;
-        private System.Windows.Forms.Label lb_进预收款;
-        private Frame.MyControls.LableLine txt_优惠;
-        private DevComponents.DotNetBar.ButtonX btn_优惠;
-        private Frame.MyControls.LableLine txt_进预收款;
-        private DevComponents.DotNetBar.ButtonX btn_进预收款;
-
         #region __约定__
         public FrmD_销售_Pay()
             : base()
         {
-            _日期 = Frame.global_Set.now_Date.Date;
+            _日期 = Parameters.Biz_Common.CurrentDate().Date;
             _PiaoType = "";
             // -1 marks the limit as not yet loaded. Load replaces it with the operator's limit.
             _YouHuiJinE_Operator = -1;
@@ -80,8 +40,8 @@ namespace Finance
         }
         private void FrmD_POS_Pay_Load(object sender, EventArgs e)
         {
-            _YouHuiJinE_Operator = Get_操作员优惠额度(Frame.global_Set.sNowOperatorID);
-            _ID_经营分类 = Get_经营分类ID(Common.Type_JingYing.销售);
+            _YouHuiJinE_Operator = GetMaxDiscountAmount(Frame.global_Set.sNowOperatorID);
+            _ID_经营分类 = GetBusinessCategoryId(Common.Type_JingYing.收入_销售收入);
             // These ticket types cannot print after payment, so the option is hidden.
             if (_PiaoType == GetString(10128) || _PiaoType == GetString(10142))
             {
@@ -89,7 +49,7 @@ namespace Finance
             }
             // The setting is stored as an integer, and only 1 turns printing on. It defaults to 0,
             // meaning off.
-            int i = Read_设置(GetString(9610), GetString(10156), GetString(10174), 0);
+            int i = LoadRegistryValue(GetString(9610), GetString(10156), GetString(10174), 0);
             chk_收款后打印.Checked = i == 1;
             Refresh_cb付款方式_and_欠款额(cb_收款方式1, true, true);
             Refresh_cb付款方式_and_欠款额(cb_收款方式2, false, false);
@@ -97,32 +57,32 @@ namespace Finance
             lb_预收款.Text = "";
             if (_oCustomer != null)
             {
-                if (_oCustomer._预收款 != 0)
+                if (_oCustomer.预收款 != 0)
                 {
-                    lb_预收款.Text = GetString(10188) + _oCustomer._预收款.ToString(GetString(662));
+                    lb_预收款.Text = GetString(10188) + _oCustomer.预收款.ToString(GetString(662));
                 }
-                if (_oCustomer._欠款 != 0)
+                if (_oCustomer.应收额 != 0)
                 {
                     // The separator is added only when both prepayment and debt are shown.
                     if (lb_预收款.Text != "")
                     {
                         lb_预收款.Text = lb_预收款.Text + GetString(4296);
                     }
-                    lb_预收款.Text = lb_预收款.Text + GetString(10200) + _oCustomer._欠款.ToString(GetString(662));
+                    lb_预收款.Text = lb_预收款.Text + GetString(10200) + _oCustomer.应收额.ToString(GetString(662));
                 }
                 decimal o = 0;
-                if (Get_积分折现比例() != 0)
+                if (GetPointsConversionRate() != 0)
                 {
-                    decimal aa = _oCustomer._积分;
+                    decimal aa = _oCustomer.积分;
                     // Points are formatted and parsed back before dividing by the ratio, e.g. 500
                     // points at a ratio of 100 show 5 of cash value. A zero ratio skips this and
                     // shows 0.
-                    o = decimal.Parse(aa.ToString(GetString(662))) / Get_积分折现比例();
+                    o = decimal.Parse(aa.ToString(GetString(662))) / GetPointsConversionRate();
                 }
                 lb_积分余额.Text = string.Concat(new string[]
                 {
                     GetString(10212),
-                    _oCustomer._积分.ToString(GetString(662)),
+                    _oCustomer.积分.ToString(GetString(662)),
                     GetString(10226),
                     o.ToString(GetString(662)),
                     GetString(9672)
@@ -135,7 +95,7 @@ namespace Finance
                 txt_付款人.Visible = !_IS_POS销售;
             if (_oCustomer != null)
             {
-                cb_收款方式1.SelectedValue = _oCustomer._付款方式;
+                cb_收款方式1.SelectedValue = _oCustomer.默认资产分类ID;
                 // If the customer's stored payment method is not in the list, the selection yields
                 // empty text, so a default method is shown instead.
                 if (cb_收款方式1.Text == "")
@@ -168,6 +128,15 @@ namespace Finance
             txt_收款1.SelectAll();
         }
         #endregion
+
+        /// <summary>
+        /// Saves the receipt the dialog returned in stru_销售收款 (Stock's POS calls it after OK): audits
+        /// the sale with its payments; "" on success, otherwise the error.
+        /// </summary>
+        public static string Save_收款(Parameters.XiaoShou.stru_销售收款参数集 stru_销售收款)
+        {
+            return Parameters.XiaoShou.销售出库.Auditing_Trans_销售审核(stru_销售收款);
+        }
 
         /// <summary>
         /// Every payment field recomputes the change and the points display, so the totals stay in

@@ -68,7 +68,7 @@ public class FrmD_两个值输入 : Frame.FrmBaseDialog {private System.Componen
         // 
         // txt_名称
         // 
-        this.txt_名称.allowDown = true; this.txt_名称.allowEnter = true; this.txt_名称.AllowNegative = true; this.txt_名称.allowUp = true; this.txt_名称.Border.Class = ""; this.txt_名称.DecimalPlaces = 0; this.txt_名称.FocusHighlightEnabled = true; this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.文本框内最多允许输入2位;this.txt_名称.InputType = Frame.TextNumBox.enumInputType.文本格式;this.txt_名称.Location = new System.Drawing.Point(59, 15); this.txt_名称.MaxLength = 50; this.txt_名称.Name = "txt_名称"; this.txt_名称.Size = new System.Drawing.Size(270, 23); this.txt_名称.TabIndex = 0;     
+        this.txt_名称.allowDown = true; this.txt_名称.allowEnter = true; this.txt_名称.AllowNegative = true; this.txt_名称.allowUp = true; this.txt_名称.Border.Class = ""; this.txt_名称.DecimalPlaces = 0; this.txt_名称.FocusHighlightEnabled = true; this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;this.txt_名称.Location = new System.Drawing.Point(59, 15); this.txt_名称.MaxLength = 50; this.txt_名称.Name = "txt_名称"; this.txt_名称.Size = new System.Drawing.Size(270, 23); this.txt_名称.TabIndex = 0;     
         // 
         // lb_名称
         // 
@@ -84,7 +84,7 @@ public class FrmD_两个值输入 : Frame.FrmBaseDialog {private System.Componen
         // 
         // txt_信息
         // 
-        this.txt_信息.allowDown = true; this.txt_信息.allowEnter = true; this.txt_信息.AllowNegative = true; this.txt_信息.allowUp = true; this.txt_信息.Border.Class = ""; this.txt_信息.DecimalPlaces = 0; this.txt_信息.FocusHighlightEnabled = true;this.txt_信息.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.文本框内最多允许输入2位;this.txt_信息.InputType = Frame.TextNumBox.enumInputType.文本格式;this.txt_信息.Location = new System.Drawing.Point(59, 44); this.txt_信息.MaxLength = 50; this.txt_信息.Name = "txt_信息"; this.txt_信息.Size = new System.Drawing.Size(270, 23); this.txt_信息.TabIndex = 0;     
+        this.txt_信息.allowDown = true; this.txt_信息.allowEnter = true; this.txt_信息.AllowNegative = true; this.txt_信息.allowUp = true; this.txt_信息.Border.Class = ""; this.txt_信息.DecimalPlaces = 0; this.txt_信息.FocusHighlightEnabled = true;this.txt_信息.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;this.txt_信息.InputType = Frame.TextNumBox.enumInputType.不限制;this.txt_信息.Location = new System.Drawing.Point(59, 44); this.txt_信息.MaxLength = 50; this.txt_信息.Name = "txt_信息"; this.txt_信息.Size = new System.Drawing.Size(270, 23); this.txt_信息.TabIndex = 0;     
         // 
         // lb_元
         // 
@@ -116,7 +116,7 @@ public class FrmD_两个值输入 : Frame.FrmBaseDialog {private System.Componen
         Value_名称 = ""; 
     _Lb_信息 = ""; 
         Value_信息 = "";}private void FrmD_一两个值输入_Load(object sender, EventArgs e) 
-    {if (_int_名称_小数位数 > 0) {txt_名称.DecimalPlaces = _int_名称_小数位数;txt_名称.InputType = Frame.TextNumBox.enumInputType.数字格式;txt_名称.MaxLength = 12;}this.lb_Caption.Text= _Lb_Title;this.lb_名称.Text = _Lb_名称;this.lb_信息.Text = _Lb_信息;if (!_isShow_名称) {txt_名称.Visible = false;}if (_Lb_信息 == "") {txt_信息.Visible = false;}if (_Lb_Title == "默认最高授信额")lb_元.Visible = true;txt_名称.Text = Value_名称;txt_信息.Text = Value_信息;
+    {if (_int_名称_小数位数 > 0) {txt_名称.DecimalPlaces = _int_名称_小数位数;txt_名称.InputType = Frame.TextNumBox.enumInputType.小数;txt_名称.MaxLength = 12;}this.lb_Caption.Text= _Lb_Title;this.lb_名称.Text = _Lb_名称;this.lb_信息.Text = _Lb_信息;if (!_isShow_名称) {txt_名称.Visible = false;}if (_Lb_信息 == "") {txt_信息.Visible = false;}if (_Lb_Title == "默认最高授信额")lb_元.Visible = true;txt_名称.Text = Value_名称;txt_信息.Text = Value_信息;
      }/// <summary>
     ///确定
     /// </summary> 

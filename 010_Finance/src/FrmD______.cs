@@ -147,8 +147,8 @@ namespace Finance
             this.txt_付款金额.allowUp = true;
             this.txt_付款金额.Border.Class = "TextBoxBorder";
             this.txt_付款金额.DecimalPlaces = 2;
-            this.txt_付款金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字_负数_小数;
-            this.txt_付款金额.InputType = Frame.TextNumBox.enumInputType.inputMoney;
+            this.txt_付款金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_付款金额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_付款金额.Location = new System.Drawing.Point(66, 55);
             this.txt_付款金额.Name = "txt_付款金额";
             this.txt_付款金额.Size = new System.Drawing.Size(100, 23);
@@ -180,9 +180,8 @@ namespace Finance
 			//
 			// Windows 窗体设计器支持所必需的
 			//
-            base.InitializeFrame();
-			// Runs after InitializeFrame, so the inherited panels and btn_Ok already exist when
-			// the designer code sets their layout and hooks the click.
+			// The base constructor has already built the inherited panels and btn_Ok, so they
+			// exist when the designer code sets their layout and hooks the click.
 			InitializeComponent();
 		}
 

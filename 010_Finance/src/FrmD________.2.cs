@@ -25,11 +25,11 @@ namespace Finance
 
             if (this._oSupplier != null)
             {
-                txt_收付款对象.Text = this._oSupplier.供应商名称;
+                txt_收付款对象.Text = this._oSupplier.名称;
 
                 // A zero balance hides the label rather than showing 0.00.
-                if ((decimal)(this._oSupplier.BalanceDebt) != 0)
-                { lb_以往欠款额.Text = "欠款以往：" + this._oSupplier.BalanceDebt.ToString("#,0.00") + "元"; }
+                if ((decimal)(this._oSupplier.应付额) != 0)
+                { lb_以往欠款额.Text = "欠款以往：" + this._oSupplier.应付额.ToString("#,0.00") + "元"; }
                 else { lb_以往欠款额.Visible = false; }
 
                 // Each fragment starts with " or " so that it can be appended to a base condition.
@@ -40,10 +40,10 @@ namespace Finance
             // If both parties are set, the customer's name and balance overwrite the supplier's.
             if (this._oCustomer != null)
             {
-                txt_收付款对象.Text = this._oCustomer.客户名称;
+                txt_收付款对象.Text = this._oCustomer.顾客名称;
 
-                if (_oCustomer.BalanceDebt != 0)
-                { lb_以往欠款额.Text = "欠款以往：" + _oCustomer.BalanceDebt.ToString("#,0.00") + "元"; }
+                if (_oCustomer.应收额 != 0)
+                { lb_以往欠款额.Text = "欠款以往：" + _oCustomer.应收额.ToString("#,0.00") + "元"; }
                 else { lb_以往欠款额.Visible = false; }
 
                 if (this._recType != enumFinanceRec.客户管理充值)
@@ -53,28 +53,29 @@ namespace Finance
 
             #region 获取数据
 
-            DataSet ds = new db_Finance_ZiChan().find付款方式(sql, _rule.is允许欠款);
+            DataSet ds = new db_Finance_ZiChan().SelectByCond_公共付款对话框(sql, _rule.is允许欠款);
 
             #endregion
 
             this.cb_付款方式.DataSource = ds.Tables[0];
             this.cb_付款方式.DisplayMember = "名称";
-            this.cb_付款方式.ValueMember = "ID";
+            this.cb_付款方式.ValueMember = "资产分类ID";
         }
 
         private void cb_付款方式_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ("现金" == (string)this.cb_付款方式.SelectedItem || "其他" == (string)this.cb_付款方式.SelectedItem)
+            // The balance is shown for the prepayment methods, the ones CheckInput holds against it.
+            if (this.cb_付款方式.Text == "预付款" || this.cb_付款方式.Text == "预收款")
             {
                 this.lb_显示预付款.Visible = true;
                 this.txt_显示预付款.Visible = true;
 
                 //查找出当前选中的客户显示预付款的值，并将其显示在txt_显示预付款中
                 if (_oCustomer != null)
-                { this.txt_显示预付款.Text = _oCustomer.BalanceDebt.ToString("#,0.00"); }
+                { this.txt_显示预付款.Text = _oCustomer.预收款.ToString("#,0.00"); }
                 // The supplier is checked last, so its balance wins when both are set.
                 if (_oSupplier != null)
-                { this.txt_显示预付款.Text = _oSupplier.BalanceDebt.ToString("#,0.00"); }
+                { this.txt_显示预付款.Text = _oSupplier.预付款.ToString("#,0.00"); }
             }
             else
             {
@@ -85,7 +86,7 @@ namespace Finance
 
             // Prepaid deduction forces the amount to 0 and locks it. Choosing another method only
             // re-enables the box and keeps the 0.
-            if ("预付款抵扣" == (string)this.cb_付款方式.SelectedItem)
+            if ("预付款抵扣" == this.cb_付款方式.Text)
             {
                 this.txt_实际收付金额.Text = "0";
                 this.lb_欠款金额.Text = "欠款金额:";
@@ -102,7 +103,7 @@ namespace Finance
         /// </summary>
         private void btn_银行设置_Click(object sender, EventArgs e)
         {
-            if (!RightManage.RightUtil.HasRight(RightManage.RightUtil.CurrentUser, "银行设置", "修改"))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("银行设置", "修改"))
             {
                 MessageBox.Show("没有银行设置的权限！");
                 return;
@@ -111,7 +112,7 @@ namespace Finance
             // The selection is saved before the list is refreshed, because rebinding the
             // DataSource in Refresh_cb付款方式_and_欠款额 replaces the items and loses the current
             // choice.
-            string oldValue = (string)cb_付款方式.SelectedItem;//该变量存储现有的value值
+            string oldValue = cb_付款方式.Text;//该变量存储现有的value值
             ItemsSetting.Frm_ZiChan frmSco = new ItemsSetting.Frm_ZiChan();
 
             frmSco.ShowDialog();
@@ -127,7 +128,7 @@ namespace Finance
         {
             // Only in 预付款抵扣 mode is the amount box disabled, so Down or Enter jumps straight to
             // 付款人 instead.
-            if ("预付款抵扣" != (string)this.cb_付款方式.SelectedItem) return;
+            if ("预付款抵扣" != this.cb_付款方式.Text) return;
 
             if (e.KeyData == System.Windows.Forms.Keys.Down || e.KeyData == System.Windows.Forms.Keys.Return)
             {
@@ -159,7 +160,7 @@ namespace Finance
         {
             // This is checked before the discount test so that Up still returns to the combo while
             // the amount box is locked.
-            if ("预付款抵扣" == (string)this.cb_付款方式.SelectedItem && e.KeyData == System.Windows.Forms.Keys.Up)
+            if ("预付款抵扣" == this.cb_付款方式.Text && e.KeyData == System.Windows.Forms.Keys.Up)
             {
                 this.cb_付款方式.Focus();
                 return;
@@ -192,7 +193,7 @@ namespace Finance
             // The print preference is stored only for customer top-ups.
             if (_recType == enumFinanceRec.客户管理充值)
             {
-                alib.Xml.RunParameterUtil.Set("充值后打印", "Y", "Y", this.chk_收付款后打印.Checked ? 1 : 0);
+                Frame.CommonX.SaveReg("充值后打印", "Y", "Y", this.chk_收付款后打印.Checked ? 1 : 0);
             }
         }
     }

@@ -226,10 +226,6 @@ namespace Finance
             // 
             // txt_付款人
             // 
-            this.txt_付款人.AutoSelectAll = true;
-            this.txt_付款人.AutoTab = true;
-            this.txt_付款人.BackColorFocused = true;
-            this.txt_付款人.BeepOnError = true;
             // 
             // 
             // 
@@ -237,8 +233,8 @@ namespace Finance
             this.txt_付款人.DecimalPlaces = 0;
             this.txt_付款人.FocusHighlightEnabled = true;
             this.txt_付款人.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_付款人.InputCharacterRestraint = Frame.TextNumBox.enum_字符输入控制.英文_大写;
-            this.txt_付款人.InputStyle = Frame.TextNumBox.enumInputType.中文;
+            this.txt_付款人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_付款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_付款人.Location = new System.Drawing.Point(100, 178);
             this.txt_付款人.MaxLength = 8;
             this.txt_付款人.Name = "txt_付款人";
@@ -248,10 +244,6 @@ namespace Finance
             // 
             // txt_收款人
             // 
-            this.txt_收款人.AutoSelectAll = true;
-            this.txt_收款人.AutoTab = true;
-            this.txt_收款人.BackColorFocused = true;
-            this.txt_收款人.BeepOnError = true;
             // 
             // 
             // 
@@ -259,8 +251,8 @@ namespace Finance
             this.txt_收款人.DecimalPlaces = 0;
             this.txt_收款人.FocusHighlightEnabled = true;
             this.txt_收款人.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_收款人.InputCharacterRestraint = Frame.TextNumBox.enum_字符输入控制.英文_大写;
-            this.txt_收款人.InputStyle = Frame.TextNumBox.enumInputType.中文;
+            this.txt_收款人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_收款人.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_收款人.Location = new System.Drawing.Point(100, 210);
             this.txt_收款人.MaxLength = 8;
             this.txt_收款人.Name = "txt_收款人";
@@ -279,10 +271,6 @@ namespace Finance
             // 
             // txt_备注
             // 
-            this.txt_备注.AutoSelectAll = false;
-            this.txt_备注.AutoTab = false;
-            this.txt_备注.BackColorFocused = true;
-            this.txt_备注.BeepOnError = true;
             // 
             // 
             // 
@@ -290,8 +278,8 @@ namespace Finance
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
             this.txt_备注.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_备注.InputCharacterRestraint = Frame.TextNumBox.enum_字符输入控制.英文_大写;
-            this.txt_备注.InputStyle = Frame.TextNumBox.enumInputType.中文;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(100, 242);
             this.txt_备注.MaxLength = 199;
             this.txt_备注.Name = "txt_备注";
@@ -301,10 +289,6 @@ namespace Finance
             // 
             // txt_实际收付金额
             // 
-            this.txt_实际收付金额.AutoSelectAll = true;
-            this.txt_实际收付金额.AutoTab = true;
-            this.txt_实际收付金额.BackColorFocused = true;
-            this.txt_实际收付金额.BeepOnError = true;
             // 
             // 
             // 
@@ -313,8 +297,8 @@ namespace Finance
             this.txt_实际收付金额.FocusHighlightEnabled = true;
             this.txt_实际收付金额.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_实际收付金额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_实际收付金额.InputCharacterRestraint = Frame.TextNumBox.enum_字符输入控制.英文_大写;
-            this.txt_实际收付金额.InputStyle = Frame.TextNumBox.enumInputType.小数;
+            this.txt_实际收付金额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_实际收付金额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_实际收付金额.Location = new System.Drawing.Point(100, 111);
             this.txt_实际收付金额.MaxLength = 12;
             this.txt_实际收付金额.Name = "txt_实际收付金额";
@@ -371,7 +355,6 @@ namespace Finance
             this.txt_应收付金额.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_应收付金额.BackgroundStyle.Class = "";
             this.txt_应收付金额.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_应收付金额.FontColor = System.Drawing.Color.Red;
             this.txt_应收付金额.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_应收付金额.Location = new System.Drawing.Point(404, 46);
             this.txt_应收付金额.Name = "txt_应收付金额";
@@ -419,7 +402,6 @@ namespace Finance
             this.txt_收付款日期.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_收付款日期.BackgroundStyle.Class = "";
             this.txt_收付款日期.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.txt_收付款日期.FontColor = System.Drawing.Color.Blue;
             this.txt_收付款日期.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_收付款日期.Location = new System.Drawing.Point(100, 41);
             this.txt_收付款日期.Name = "txt_收付款日期";
@@ -503,10 +485,6 @@ namespace Finance
             // 
             // txt_输入优惠额
             // 
-            this.txt_输入优惠额.AutoSelectAll = true;
-            this.txt_输入优惠额.AutoTab = true;
-            this.txt_输入优惠额.BackColorFocused = true;
-            this.txt_输入优惠额.BeepOnError = true;
             // 
             // 
             // 
@@ -515,8 +493,8 @@ namespace Finance
             this.txt_输入优惠额.FocusHighlightEnabled = true;
             this.txt_输入优惠额.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txt_输入优惠额.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_输入优惠额.InputCharacterRestraint = Frame.TextNumBox.enum_字符输入控制.英文_大写;
-            this.txt_输入优惠额.InputStyle = Frame.TextNumBox.enumInputType.小数;
+            this.txt_输入优惠额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_输入优惠额.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_输入优惠额.Location = new System.Drawing.Point(100, 146);
             this.txt_输入优惠额.MaxLength = 12;
             this.txt_输入优惠额.Name = "txt_输入优惠额";
@@ -526,11 +504,7 @@ namespace Finance
             // 
             // cb_付款方式
             // 
-            this.cb_付款方式.ReadOnly = false;
-            this.cb_付款方式.Can自动最大长度 = true;
-            this.cb_付款方式.DropDown自动扩充宽度 = true;
-            this.cb_付款方式.ViewPlaceHolder = false;
-            this.cb_付款方式.ContentType = Common.EnumContentType.无按键事件限制;
+            this.cb_付款方式.ContentType = Common.EnumContentType.none;
             this.cb_付款方式.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_付款方式.DropDownWidth = 220;
             this.cb_付款方式.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -540,7 +514,6 @@ namespace Finance
             this.cb_付款方式.ItemHeight = 20;
             this.cb_付款方式.Location = new System.Drawing.Point(100, 79);
             this.cb_付款方式.Name = "cb_付款方式";
-            this.cb_付款方式.WaterMarkText = "提示文本";
             this.cb_付款方式.Size = new System.Drawing.Size(174, 26);
             this.cb_付款方式.TabIndex = 0;
             this.cb_付款方式.SelectedIndexChanged += new System.EventHandler(this.cb_付款方式_SelectedIndexChanged);
@@ -632,7 +605,7 @@ namespace Finance
         private System.Windows.Forms.Label lb_以往欠款额;
         private TextNumBox txt_付款人;
         private System.Windows.Forms.Label lb_付款人;
-        private MyControls.LableLine txt_显示预付款;
+        private Frame.MyControls.LableLine txt_显示预付款;
         private System.Windows.Forms.Label lb_显示预付款;
         private TextNumBox txt_实际收付金额;
         private System.Windows.Forms.Label lb_实际收付金额;
@@ -644,13 +617,13 @@ namespace Finance
         private System.Windows.Forms.Label lb_应收付金额;
         private System.Windows.Forms.Label lb_收付款日期;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
-        private MyControls.LableLine txt_收付款对象;
-        private MyControls.LableLine txt_应收付金额;
-        private MyControls.LableLine txt_欠款金额;
+        private Frame.MyControls.LableLine txt_收付款对象;
+        private Frame.MyControls.LableLine txt_应收付金额;
+        private Frame.MyControls.LableLine txt_欠款金额;
         private System.Windows.Forms.Label lb_欠款金额;
         private DevComponents.DotNetBar.ButtonX btn_银行设置;
         private DevComponents.DotNetBar.ButtonX btn_优惠;
-        private MyControls.LableLine txt_收付款日期;
+        private Frame.MyControls.LableLine txt_收付款日期;
         private System.Windows.Forms.CheckBox chk_收付款后打印;
     }
 }

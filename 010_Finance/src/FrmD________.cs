@@ -4,13 +4,23 @@ using System.Windows.Forms;
 using Parameters;
 using Common;
 using Frame;
-using Frame.Class;
-using Frame.AllFrm;
 
 namespace Finance
 {
     public partial class FrmD_公共付款对话框 : FrmBaseDialog
     {
+        // What the dialog works on and hands back; its callers set _日期 and read _stru_返回参数 and
+        // _IsPrint after OK.
+        public stru_付款参数集 _stru_返回参数;
+        public o_Customer _oCustomer;
+        public o_Supplier _oSupplier;
+        public enumFinanceRec _recType;
+        public string _str_备注;
+        public DateTime _日期;
+        public bool _IsPrint;
+        private decimal _JinE_应收付;
+        private Parameters.Rule_公共付款 _rule;
+
         #region "构造方法"
 
         public FrmD_公共付款对话框(enumFinanceRec _recTypeIni, o_Supplier _oSupplierIni, o_Customer _oCustomerIni, decimal _JinE_应收付Ini)
@@ -27,10 +37,10 @@ namespace Finance
             _oSupplier = _oSupplierIni;
             _str_备注 = "";
 
-            _rule = new Rule_公共付款(_recTypeIni);
+            _rule = new Parameters.Rule_公共付款(_recTypeIni);
 
             // Only the date part is kept; time of day is dropped.
-            _日期 = GetTime().Date;
+            _日期 = Parameters.Biz_Common.CurrentDate().Date;
             _JinE_应收付 = _JinE_应收付Ini;
         }
 
@@ -53,7 +63,7 @@ namespace Finance
             //默认打印
             if (_recType == enumFinanceRec.销售_结算带打印)
             {
-                int IsPrint = WebRight.GetRightOfAll(SpecRightName.date财务模块_付款时_打印, SpecRightName.name财务模块_付款时_打印, SpecRightName.name财务模块_付款时_打印, 0);
+                int IsPrint = Frame.CommonX.LoadReg("充值后打印", "Y", "Y", 0);
                 // The print box is only turned on by default when the right returns exactly 1.
                 chk_收付款后打印.Checked = IsPrint == 1 ? true : false;
             }
@@ -100,11 +110,11 @@ namespace Finance
 
             if (_rule.thisPayType == enumFinanceRec.销售_结算带打印)
             {
-                txt_应收付金额.Text = _oCustomer.结算欠款金额.ToString();
+                txt_应收付金额.Text = _oCustomer.应收额.ToString();
             }
             if (_rule.thisPayType == enumFinanceRec.采购_结算)
             {
-                txt_应收付金额.Text = _oSupplier.结算欠款金额.ToString();
+                txt_应收付金额.Text = _oSupplier.应付额.ToString();
             }
 
             //可优惠额
@@ -113,7 +123,7 @@ namespace Finance
             //付款方式(现金 / 支票 , 客预付款 / 现金等)
             if (_oCustomer != null)
             {
-                cb_付款方式.Items2Str(_oCustomer.GetCrmFundBal());
+                cb_付款方式.SelectedValue = _oCustomer.默认资产分类ID;
                 if (cb_付款方式.Text == "")
                 {
                     // This falls back to a preset method name only when the loaded list leaves the
@@ -124,7 +134,7 @@ namespace Finance
 
             if (_oSupplier != null)
             {
-                cb_付款方式.Items2Str(_oSupplier.GetRptFundBal());
+                cb_付款方式.SelectedValue = _oSupplier.默认资产分类ID;
                 if (cb_付款方式.Text == "")
                 {
                     cb_付款方式.Text = "默认方式";
@@ -142,13 +152,13 @@ namespace Finance
 
             if (str_检查输入信息 != "")
             {
-                Show_a_Message(str_检查输入信息);
+                MessageBox.Show(str_检查输入信息);
                 return;
             }
             #endregion
 
             //金额
-            _stru_返回参数.金额 = Money.ToMoney(txt_实际收付金额.Text);
+            _stru_返回参数.金额 = Frame.DataType.strToDecimal(txt_实际收付金额.Text);
 
             //付款人
             _stru_返回参数.付款人 = txt_付款人.Text;
@@ -165,41 +175,41 @@ namespace Finance
             //顾客或供应商
             _stru_返回参数.顾客或供应商
                 = _rule.顾客或供应商 == "顾客"
-                ? _oCustomer.名称 : _oSupplier.名称;
+                ? _oCustomer.顾客名称 : _oSupplier.名称;
 
             //供应商id or 顾客id
             if (_oSupplier != null)
             {
-                _stru_返回参数.顾客或供应商ID = _oSupplier.g_Guid();
+                _stru_返回参数.顾客或供应商ID = _oSupplier.供应商ID;
             }
             if (_oCustomer != null)
             {
                 // The customer is checked after the supplier, so if both are passed in, the
                 // customer's ID wins.
-                _stru_返回参数.顾客或供应商ID = _oCustomer.g_Guid();
+                _stru_返回参数.顾客或供应商ID = _oCustomer.顾客ID;
             }
 
             //设置
             _stru_返回参数.财务记录类型 = _recType;
 
             //资产分类( 为在这个业务环节方便,输出了该值,该值也有可能传入)
-            _stru_返回参数.资产分类ID = cb_付款方式.Selected资产分类ID();
-            _stru_返回参数.使用预付款 = (cb_付款方式.Text == o_apstorageclass.sys_预付款 || cb_付款方式.Text == o_apstorageclass.sys_预收款);
+            _stru_返回参数.资产分类ID = Frame.DataType.int_from_obj(cb_付款方式.SelectedValue);
+            _stru_返回参数.使用预付款 = (cb_付款方式.Text == "预付款" || cb_付款方式.Text == "预收款");
 
             //优惠
             if (txt_输入优惠额.Visible)
             {
-                _stru_返回参数.优惠额 = Money.ToMoney(txt_输入优惠额.Text);
+                _stru_返回参数.优惠额 = Frame.DataType.strToDecimal(txt_输入优惠额.Text);
             }
             else
             {
                 // With no separate discount box, the debt field only counts as a discount when the
                 // label has been toggled to "优惠额"; as a debt it contributes 0.
-                _stru_返回参数.优惠额 = lb_欠款金额.Text == "优惠额" ? Money.ToMoney(txt_欠款金额.Text) : 0;
+                _stru_返回参数.优惠额 = lb_欠款金额.Text == "优惠额" ? Frame.DataType.strToDecimal(txt_欠款金额.Text) : 0;
             }
         
             //日期
-            _stru_返回参数.日期 = txt_收付款日期.Text.ToDateTimeNew();
+            _stru_返回参数.日期 = dtp_日期.Value;
 
             //是否打印
             _IsPrint = chk_收付款后打印.Checked;
@@ -237,10 +247,10 @@ namespace Finance
                 return "请输入实际收付金额";
             }
 
-            decimal temp = txt_实际收付金额.Text.ToMoney(),
-                yTemp = txt_输入优惠额.Text.ToMoney();  //临时实收付金额和优惠金额
+            decimal temp = Frame.DataType.strToDecimal(txt_实际收付金额.Text),
+                yTemp = Frame.DataType.strToDecimal(txt_输入优惠额.Text);  //临时实收付金额和优惠金额
 
-            decimal YouHui = txt_欠款金额.Text.ToMoney();
+            decimal YouHui = Frame.DataType.strToDecimal(txt_欠款金额.Text);
 
             string strYouHui = ((lb_欠款金额.Visible == true) ? lb_欠款金额.Text : "");
 
@@ -278,11 +288,11 @@ namespace Finance
                     return "余额不平";
             }
 
-            if (cb_付款方式.Text == o_apstorageclass.sys_预付款 || cb_付款方式.Text == o_apstorageclass.sys_预收款)
+            if (cb_付款方式.Text == "预付款" || cb_付款方式.Text == "预收款")
             {
                 // A prepaid account must cover the whole actual amount, compared as displayed text
                 // values.
-                if (txt_显示预付款.Text.ToMoney() < txt_实际收付金额.Text.ToMoney())
+                if (Frame.DataType.strToDecimal(txt_显示预付款.Text) < Frame.DataType.strToDecimal(txt_实际收付金额.Text))
                 {
                     return "使用预付款账户时，账户余额不够本次交易金额";
                 }
@@ -293,12 +303,12 @@ namespace Finance
             {
                 // The sum is compared as an absolute value against the displayed amount due, which
                 // is not made absolute here.
-                if (Math.Abs(temp + yTemp) > txt_应收付金额.Text.ToMoney()) return "实收款与优惠额之和不能大于应收金额";
+                if (Math.Abs(temp + yTemp) > Frame.DataType.strToDecimal(txt_应收付金额.Text)) return "实收款与优惠额之和不能大于应收金额";
             }
 
             if (_recType == enumFinanceRec.采购_结账打印收据)
             {
-                if (Math.Abs(temp + yTemp) > txt_应收付金额.Text.ToMoney()) return "实付款与优惠额之和不能大于应付金额";
+                if (Math.Abs(temp + yTemp) > Frame.DataType.strToDecimal(txt_应收付金额.Text)) return "实付款与优惠额之和不能大于应付金额";
             }
 
             return "";
@@ -313,7 +323,7 @@ namespace Finance
         {
             if (_rule.输入正负限制 == "负数")
             {
-                decimal paySum = txt_实际收付金额.Text.ToMoney();//实际收付款
+                decimal paySum = Frame.DataType.strToDecimal(txt_实际收付金额.Text);//实际收付款
 
                 if (paySum > 0)
                 {
@@ -331,7 +341,7 @@ namespace Finance
             }
 
             //应收付额 减去 输入收付额
-            txt_欠款金额.Text = (_JinE_应收付 - txt_实际收付金额.Text.ToMoney()).ToString();
+            txt_欠款金额.Text = (_JinE_应收付 - Frame.DataType.strToDecimal(txt_实际收付金额.Text)).ToString();
         }
 
         //点优惠
@@ -343,7 +353,7 @@ namespace Finance
                 return;
             }
 
-            if (cb_付款方式.Text == o_apstorageclass.sys_预收款 )//不能手动输入优惠额
+            if (cb_付款方式.Text == "预收款" )//不能手动输入优惠额
             {
                 return;
             }

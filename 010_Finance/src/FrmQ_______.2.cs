@@ -47,7 +47,7 @@ namespace Finance
                     this.progressBar2.Value = i;
                 }
                 lb_检索位置2.Text = "正在处理第" + _dt_顾客应收2.Rows[i]["票ID"].ToString();
-                if (Common.CheckData.Check_应收_By票(_dt_顾客应收2.Rows[i]["票ID"].ToString(), Convert.ToInt32(_dt_顾客应收2.Rows[i]["销售来源"]), Convert.ToInt32(_dt_顾客应收2.Rows[i]["财务来源"]), out _able_统计应付额) == false)
+                if (Common.CheckData.Check_应收_By票(_dt_顾客应收2.Rows[i]["票ID"].ToString(), Convert.ToInt32(_dt_顾客应收2.Rows[i]["销售来源"]), Convert.ToInt32(_dt_顾客应收2.Rows[i]["财务来源"]), ref _able_统计应付额) == false)
                 {
                     Add_异常应付2(i, _able_统计应付额);
                 }
@@ -145,7 +145,7 @@ namespace Finance
                 return;
             }
             Parameters.db_YingSF_rec _Y1 = new Parameters.db_YingSF_rec();
-            DataSet ds1 = _Y1.YingSF_rec_Search_弹窗逐条明细(str_顾客ID);
+            DataSet ds1 = _Y1.Select_顾客应收明细2(str_顾客ID);
 
             if (ds1 == null)
             {
@@ -169,7 +169,7 @@ namespace Finance
         private void btn_票检查_Click(object sender, EventArgs e)
         {
             string sql = "YingSF_rec_Search_顾客所有未销账";
-            DataSet ds = Frame.Common.DBAccess.dbAccessBasic.FillSet(sql);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             if (ds == null)
             {
                 MessageBox.Show("没有需要检查的数据");

@@ -25,8 +25,6 @@ namespace Finance
             //初始化方法
             _bl_执行 = true;
             _bl_执行2 = true;
-            this.BeginInit();
-
             InitializeComponent();
         }
         private void FrmQ_查询异常应付_Load(object sender, EventArgs e)
@@ -45,7 +43,7 @@ namespace Finance
                 // this message.
                 if (Convert.ToInt32(this.txt_供应商ID.Text.Trim()) <= 0)
                 {
-                    Show_提示("请输入供应商编号！");
+                    MessageBox.Show("请输入供应商编号！");
                     return;
                 }
             }
@@ -53,7 +51,7 @@ namespace Finance
             // Locks the start ID for the whole run. Only Clear_变量 unlocks it again.
             this.txt_供应商ID.Enabled = false;
 
-            _dt_供应商应付 = (DataTable)Data_DBAccess.GetRecords_主键(new Parameters.db_YingSF_rec(), txt_供应商ID.Text.Trim());
+            _dt_供应商应付 = Common.CheckData.Get_所有供应商();
             if (_dt_供应商应付 == null)
             {
                 return;
@@ -201,7 +199,7 @@ namespace Finance
                 this.dgv_往来.DataSource = null;
                 return;
             }
-            DataSet dataSet = (DataSet)Data_DBAccess.GetRecords_Field_exact(new Parameters.db_YingSF_rec(), str_供应商ID);
+            DataSet dataSet = new Parameters.db_YingSF_rec().Select_供应商应付明细(str_供应商ID);
             if (dataSet == null)
             {
                 this.dgv_往来.DataSource = null;

@@ -58,7 +58,7 @@ namespace Finance
 
         private void Check_应付与统计应付()
         {
-            int num = DataValidation.RoundNumericValue(this.txt_顾客ID.Text.Trim());
+            int num = Frame.DataType.strToInt(this.txt_顾客ID.Text.Trim());
             decimal num2 = 0M;
             if (this._dt_顾客应收 == null)
             {
@@ -73,7 +73,7 @@ namespace Finance
                 }
                 if ((num > 0) && (this._当前数组下标 < 1))
                 {
-                    if (DataValidation.RoundNumericValue(this._dt_顾客应收.Rows[num3]["顾客ID"].ToString()) < num)
+                    if (Frame.DataType.strToInt(this._dt_顾客应收.Rows[num3]["顾客ID"].ToString()) < num)
                     {
                         continue;
                     }
@@ -120,14 +120,13 @@ namespace Finance
         private void FrmQ_查询异常应收_Load(object sender, EventArgs e)
         {
             this.dgv_应收差异.AutoGenerateColumns = this.dgv_往来.AutoGenerateColumns = this.dgv_往来2.AutoGenerateColumns = this.dgv_应收差异2.AutoGenerateColumns = false;
-            UserOperate.SetTabItemWithCanClose(this.tabControl1, this.tabItem1);
         }
 
         private void ReFresh_顾客应收明细(string str_顾客ID)
         {
             if (str_顾客ID != "")
             {
-                DataSet set = new db_YingSF_rec()._fill_应收(str_顾客ID);
+                DataSet set = new db_YingSF_rec().Select_顾客应收明细(str_顾客ID);
                 if (set != null)
                 {
                     DataTable table = set.Tables[0];
@@ -152,13 +151,13 @@ namespace Finance
 
         private void Star_搜素异常应付()
         {
-            if ((this.txt_顾客ID.Text.Trim() != "") && (DataValidation.RoundNumericValue(this.txt_顾客ID.Text.Trim()) <= 0))
+            if ((this.txt_顾客ID.Text.Trim() != "") && (Frame.DataType.strToInt(this.txt_顾客ID.Text.Trim()) <= 0))
             {
                 MessageBox.Show("请输入正确的顾客ID");
                 return;
             }
             this.txt_顾客ID.Enabled = false;
-            this._dt_顾客应收 = DataAdapterSet.Star_通过任意存储过程获取数据集();
+            this._dt_顾客应收 = Common.CheckData.Get_全部顾客();
             if (this._dt_顾客应收 == null)
             {
                 return;
@@ -177,13 +176,13 @@ namespace Finance
 
         private void Star_搜素异常应付2()
         {
-            if ((this.txt_顾客ID2.Text.Trim() != "") && (DataValidation.RoundNumericValue(this.txt_顾客ID2.Text.Trim()) <= 0))
+            if ((this.txt_顾客ID2.Text.Trim() != "") && (Frame.DataType.strToInt(this.txt_顾客ID2.Text.Trim()) <= 0))
             {
                 MessageBox.Show("请输入正确的顾客ID");
                 return;
             }
             this.txt_顾客ID2.Enabled = false;
-            this._dt_顾客应收2 = DataAdapterSet.Star_通过任意存储过程获取数据集();
+            this._dt_顾客应收2 = Common.CheckData.Get_全部顾客();
             if (this._dt_顾客应收2 == null)
             {
                 return;

@@ -15,43 +15,6 @@ namespace Finance
         int _i_顾客ID = 0;
 
         private System.ComponentModel.IContainer components;
-        private DevComponents.DotNetBar.TabControl tabControl1;
-        private TabControlPanel tabControlPanel2;
-        private DataGridViewEx dgv_往来;
-        private System.Windows.Forms.Panel panel2;
-        private ButtonX btn_查询;
-        private ButtonX btn_作废;
-        private LabelX labelX2;
-        private DateInterval date_往来日期;
-        private PanelEx panelEx4;
-        private TextBoxLine txt_往来;
-        private System.Windows.Forms.Label label6;
-        private Frame.MyControls.dgvToolButton dgvToolButton3;
-        private TabItem tp_往来记录;
-        private DataGridViewTextBoxColumn 销售票ID_票;
-        private DataGridViewTextBoxColumn 顾客ID_票;
-        private DataGridViewTextBoxColumn 日期_票;
-        private DataGridViewTextBoxColumn 票号_票;
-        private DataGridViewTextBoxColumn 顾客名称;
-        private DataGridViewTextBoxColumn 销售金额_票;
-        private DataGridViewTextBoxColumn 首次付款_票;
-        private DataGridViewTextBoxColumn 欠款额_票;
-        private DataGridViewTextBoxColumn 操作员_票;
-        private DataGridViewButtonColumn btn_明细查询;
-        private DataGridViewTextBoxColumn 付款对象_单;
-        private DataGridViewTextBoxColumn 付款单号_单;
-        private DataGridViewTextBoxColumn 付款方式_单;
-        private DataGridViewTextBoxColumn 付款额_单;
-        private DataGridViewTextBoxColumn 优惠额_单;
-        private DataGridViewTextBoxColumn 付款人_单;
-        private DataGridViewTextBoxColumn 收款人_单;
-        private DataGridViewTextBoxColumn 操作员_单;
-        private DataGridViewTextBoxColumn 备注_单;
-        private DataGridViewTextBoxColumn 付款记录ID;
-        private DataGridViewTextBoxColumn 来源;
-        private DataGridViewTextBoxColumn 记录类型;
-        private ButtonX btn_定位销售票付款单;
-        private System.Windows.Forms.CheckBox chk_仅显示应收收款记录;
 
         public FrmQ_往来记录_应收()
         {
@@ -64,8 +27,8 @@ namespace Finance
             dgv_往来.AutoGenerateColumns = false;
             // The range defaults to the last month of the database server's date, not the local
             // clock.
-            date_往来日期.DateBegin = DataBaseCommon.ObtainDateFromDataBase().AddMonths(-1);
-            date_往来日期.DateEnd = DataBaseCommon.ObtainDateFromDataBase();
+            date_往来日期._BeginDate = DateTime.Now.AddMonths(-1);
+            date_往来日期._EndDate = DateTime.Now;
             dgv_往来.MergeColumnHeader(3, 5, "票");
             dgv_往来.MergeColumnHeader(10, 9, "dgv_往来Is");
         }
@@ -85,7 +48,7 @@ namespace Finance
                 txt_往来.Text = "";
                 return;
             }
-            o_Customer CustomerModel = (o_Customer)CustomerCache.GetCustomer(this._i_顾客ID.ToString());
+            o_Customer CustomerModel = biz_Customer.Query_oByID(this._i_顾客ID.ToString());
             // An unknown customer returns early and leaves the previous grid and totals on screen.
             if (CustomerModel == null)
             {
@@ -94,9 +57,9 @@ namespace Finance
 
             string[] ARRAY_ConstrStr = new string[5];
             ARRAY_ConstrStr[0] = " and 日期 >= '";
-            ARRAY_ConstrStr[1] = date_往来日期.DateBegin.ToString("yyyy-MM-dd");
+            ARRAY_ConstrStr[1] = date_往来日期._BeginDate.ToString("yyyy-MM-dd");
             ARRAY_ConstrStr[2] = "' and 日期 <= '";
-            ARRAY_ConstrStr[3] = date_往来日期.DateEnd.ToString("yyyy-MM-dd");
+            ARRAY_ConstrStr[3] = date_往来日期._EndDate.ToString("yyyy-MM-dd");
             ARRAY_ConstrStr[4] = "' and 顾客ID = @顾客ID";
             string strWhere = string.Concat(ARRAY_ConstrStr);
             // Only the integer ID text replaces the placeholder. The dates are written as
@@ -110,7 +73,7 @@ namespace Finance
             }
 
             db_YingSF_rec dbYingSFRec = new db_YingSF_rec();
-            DataSet ds = (DataSet)dbYingSFRec.查询往来记录(strWhere);
+            DataSet ds = dbYingSFRec.SelectLaiWangRecord_Out(strWhere);
             // The totals line is appended at the end, so it is cleared first to avoid stacking
             // summaries.
             txt_往来.Text = "";
@@ -190,11 +153,11 @@ namespace Finance
                 }
                 // This makes one database call per payment row, plus another when exactly one
                 // ticket is related.
-                int i_票数 = dbYingSFRec.GetRelatedTicketCount(str_付款记录ID);
+                int i_票数 = dbYingSFRec.Select_Detail数目(str_付款记录ID);
                 // With a count of 0, 来源 is left as the query returned it.
                 if (i_票数 == 1)
                 {
-                    dgv_往来.Rows[ad].Cells["来源"].Value = "票号:" + dbYingSFRec.GetRelatedTicketNo(str_付款记录ID);
+                    dgv_往来.Rows[ad].Cells["来源"].Value = "票号:" + dbYingSFRec.Select_Out票号By付款记录ID(str_付款记录ID);
                 }
                 else if (i_票数 > 1)
                 {

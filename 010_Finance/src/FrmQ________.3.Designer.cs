@@ -208,8 +208,8 @@ namespace Finance
             // 
             // date_往来日期
             // 
-            this.date_往来日期.d1 = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
-            this.date_往来日期.d2 = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
+            this.date_往来日期._BeginDate = new System.DateTime(2010, 6, 17, 0, 0, 0, 0);
+            this.date_往来日期._EndDate = new System.DateTime(2010, 6, 17, 11, 32, 46, 136);
             this.date_往来日期.BackColor = System.Drawing.Color.Transparent;
             this.date_往来日期.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.date_往来日期.Location = new System.Drawing.Point(43, 3);
@@ -250,7 +250,6 @@ namespace Finance
             this.txt_往来.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_往来.Location = new System.Drawing.Point(32, 10);
             this.txt_往来.Name = "txt_往来";
-            this.txt_往来.PreventEnterBeep = true;
             this.txt_往来.Size = new System.Drawing.Size(771, 17);
             this.txt_往来.TabIndex = 77;
             // 

@@ -16,7 +16,7 @@ namespace Finance
             if (dgv_往来.SelectedRows.Count < 1)
                 return false;
 
-            string s_状态 = dgv_往来.SelectedRows[0].Cells["状态"].Value.ToString();
+            string s_状态 = dgv_往来.SelectedRows[0].Cells["记录类型"].Value.ToString();
             // Records in the 已点货 or 已结算 status are refused before any database lookup.
             if (s_状态 == "已点货" || s_状态 == "已结算")
             {
@@ -28,25 +28,25 @@ namespace Finance
             if (s_付款记录ID == "")
                 return false;
 
-            Parameters.o_YingSF_rec yingSFArray = Parameters.o_YingSF_rec.GetByID(s_付款记录ID);
+            Parameters.o_YingSF_rec yingSFArray = Parameters.biz_YingSF_rec.Query_oByID(s_付款记录ID);
             if (yingSFArray == null)
                 return false;
 
             // Permission is checked only after the record is confirmed to exist, so a missing
             // record returns false without a permission message.
-            if (!RightManage.RightCheck.HasRight(Common.LoginInfo.UserID, "财务", "作废往来记录"))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("财务", "作废往来记录"))
             {
                 MessageBox.Show("您没有作废往来记录的权限！");
                 return false;
             }
 
-            if (yingSFArray.票类型 == "反冲票")
+            if (yingSFArray.来源 == "反冲票")
             {
                 MessageBox.Show("反冲票不可作废！");
                 return false;
             }
 
-            if (yingSFArray.invalidated == 1)
+            if (yingSFArray.已红冲 == 1)
             {
                 MessageBox.Show("此票据已被作废！");
                 return false;
@@ -60,13 +60,13 @@ namespace Finance
             string s_错误 = "";
             // Only the 退票号 and 期初余额 types call a void routine. Any other type leaves s_错误 empty
             // and falls through to the success message.
-            if (yingSFArray.票类型 == "退票号")
+            if (yingSFArray.来源 == "退票号")
             {
-                s_错误 = yingSFArray.作废收款单();
+                s_错误 = Parameters.CaiWu.付款记录.KillRecord_收款_应收应付(yingSFArray);
             }
-            else if (yingSFArray.票类型 == "期初余额")
+            else if (yingSFArray.来源 == "期初余额")
             {
-                s_错误 = yingSFArray.作废期初余额();
+                s_错误 = Parameters.CaiWu.付款记录.KillRecord_收款_期初(yingSFArray);
             }
 
             if (s_错误.Trim() != "")
@@ -78,7 +78,7 @@ namespace Finance
             MessageBox.Show("已经作废。");
 
             // Listeners are notified only after a successful void, so they can reload the list.
-            if (n != null) n(this);
+            if (Boiled != null) Boiled(this);
             return true;
         }
 
@@ -94,15 +94,15 @@ namespace Finance
         }
         private void ShowWangLaiDetail(int rowIndex)
         {
-            String type = dgv_往来.Rows[rowIndex].Cells["票类型"].Value.ToString();
+            String type = dgv_往来.Rows[rowIndex].Cells["记录类型"].Value.ToString();
 
             string s_ID = "";
             // A row without a 票ID falls back to its 付款记录ID, so the detail form receives whichever
             // ID the row carries.
-            if (dgv_往来.Rows[rowIndex].Cells["票ID"].Value != null
-                && dgv_往来.Rows[rowIndex].Cells["票ID"].Value.ToString().Trim() != "")
+            if (dgv_往来.Rows[rowIndex].Cells["销售票ID_票"].Value != null
+                && dgv_往来.Rows[rowIndex].Cells["销售票ID_票"].Value.ToString().Trim() != "")
             {
-                s_ID = dgv_往来.Rows[rowIndex].Cells["票ID"].Value.ToString();
+                s_ID = dgv_往来.Rows[rowIndex].Cells["销售票ID_票"].Value.ToString();
             }
             else
             {
@@ -121,7 +121,7 @@ namespace Finance
             {
                 //应收票付款单
                 FrmD_YingSF_PiaoDetail frm = new FrmD_YingSF_PiaoDetail();
-                frm._收款或付款 = "收款单";
+                frm._收款或付款 = "收款";
                 frm._付款记录ID = s_ID;
                 frm.ShowDialog();
             }
@@ -142,7 +142,7 @@ namespace Finance
             if (e.ColumnIndex < 0)
                 return;
             // A click on the 选择标志 column opens the same details as a double-click.
-            if (dgv_往来.Columns[e.ColumnIndex].Name == "选择标志")
+            if (dgv_往来.Columns[e.ColumnIndex].Name == "btn_明细查询")
                 ShowWangLaiDetail(e.RowIndex);
         }
         private void dgv_往来_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -156,8 +156,8 @@ namespace Finance
             {
                 DataGridViewRow row = dgv_往来.Rows[rowIndex];
 
-                if (row.Cells["票ID"].Value == null ||
-                    row.Cells["票ID"].Value.ToString().Trim() == "")
+                if (row.Cells["销售票ID_票"].Value == null ||
+                    row.Cells["销售票ID_票"].Value.ToString().Trim() == "")
                 {
                     // Columns 3 to 8 are greyed by position, not by name, so reordering the grid
                     // columns changes which cells are dimmed.
@@ -178,20 +178,20 @@ namespace Finance
                 string s_付款记录ID = row.Cells["付款记录ID"].Value.ToString();
                 // Opening-balance rows are labelled directly and get no linked-ticket count. A
                 // count of 0 leaves the 关联票 cell unchanged.
-                if (row.Cells["票类型"].Value.ToString() == "期初余额")
+                if (row.Cells["记录类型"].Value.ToString() == "期初余额")
                 {
-                    row.Cells["关联票"].Value = "期初余额";
+                    row.Cells["来源"].Value = "期初余额";
                     continue;
                 }
 
-                int count = db.Get关联票数(s_付款记录ID);
+                int count = db.Select_Detail数目(s_付款记录ID);
                 if (count == 1)
                 {
-                    row.Cells["关联票"].Value = "关联票：" + db.Get关联票号(s_付款记录ID);
+                    row.Cells["来源"].Value = "关联票：" + db.Select_Out票号By付款记录ID(s_付款记录ID);
                 }
                 else if (count > 1)
                 {
-                    row.Cells["关联票"].Value = count.ToString() + " 张关联票";
+                    row.Cells["来源"].Value = count.ToString() + " 张关联票";
                 }
             }
         }
@@ -200,19 +200,19 @@ namespace Finance
 
             if (dgv_往来.CurrentRow == null)
                 return;
-            if (dgv_往来.CurrentRow.Cells["票ID"].Value == null)
+            if (dgv_往来.CurrentRow.Cells["销售票ID_票"].Value == null)
                 return;
-            if (dgv_往来.CurrentRow.Cells["票ID"].Value.ToString() == "")
+            if (dgv_往来.CurrentRow.Cells["销售票ID_票"].Value.ToString() == "")
                 return;
 
-            String 销售票短号 = dgv_往来.CurrentRow.Cells["票ID"].Value.ToString();
+            String 销售票短号 = dgv_往来.CurrentRow.Cells["销售票ID_票"].Value.ToString();
 
             String wang;
-            wang = dgv_往来.CurrentRow.Cells["计量"].Value.ToString();
+            wang = dgv_往来.CurrentRow.Cells["顾客名称"].Value.ToString();
 
             // Doubling single quotes keeps a 票ID containing a quote inside the SQL string literal.
             String sql = "select * from t_YingSF where 票ID = '" + 销售票短号.Replace("'", "''") + "'";
-            Parameters.os_YingSF_rec yingSFArray = Parameters.os_YingSF_rec.Query(sql);
+            Parameters.os_YingSF_rec yingSFArray = Parameters.biz_YingSF_rec.Query_应收付记录(sql);
 
             if (yingSFArray == null || yingSFArray.objs == null || yingSFArray.objs.Length == 0)
             {
@@ -233,7 +233,7 @@ namespace Finance
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                set_定位(frm.付款记录ID.ToString());
+                set_定位(frm.付款记录ID);
             }
         }
     }

@@ -245,10 +245,8 @@ namespace Finance
             // 
             this.dgvToolButton3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton3.DirectionalMenuArrow = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton3.Location = new System.Drawing.Point(808, 3);
             this.dgvToolButton3.Name = "dgvToolButton3";
-            this.dgvToolButton3.PopupOwnerControl = this.dgv_往来;
             this.dgvToolButton3.Size = new System.Drawing.Size(70, 23);
             this.dgvToolButton3.TabIndex = 80;
             this.dgvToolButton3.Tag = "";
@@ -615,7 +613,7 @@ namespace Finance
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.DataGridViewButtonColumn btn_明细查询;
         private DataGridViewEx dgv_往来;
-        private MyControls.dgvToolButton dgvToolButton3;
+        private Frame.MyControls.dgvToolButton dgvToolButton3;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.CheckBox chk_仅显示应付付款记录;
         private DevComponents.DotNetBar.LabelX labelX2;

@@ -19,16 +19,16 @@ namespace Finance
         {
             InitializeComponent();
 
-            Init(this);
+            ZoomInit(this);
         }
 
         private void FrmQ_供应商往来记录_应付_Load(object sender, EventArgs e)
         {
             dgv_往来.ReadOnly = false;
-            date_日期.bg = DateTime.Now.AddMonths(-1);
-            date_日期.ed = DateTime.Now;
-            AddColumnEx(dgv_往来, 3, 4, "付款");
-            AddColumnEx(dgv_往来, 9, 9, "状态");//往来记录新增状态列
+            date_日期._BeginDate = DateTime.Now.AddMonths(-1);
+            date_日期._EndDate = DateTime.Now;
+            dgv_往来.MergeColumnHeader(3, 4, "付款");
+            dgv_往来.MergeColumnHeader(9, 9, "状态");//往来记录新增状态列
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace Finance
                 return;
             }
 
-            Parameters.o_Supplier o_supp = new Parameters.o_Supplier(_供应商ID.ToString());
+            Parameters.o_Supplier o_supp = Parameters.biz_Supplier.Query_oByID(_供应商ID.ToString());
 
 
             #region 获取往来信息
@@ -70,8 +70,8 @@ namespace Finance
             // last day are included.
             string sql =
                              "select YingSF_id,FaSheng_D,ShengYue_money,Bz_name from z_view_YingSF_statistics where FaSheng_D>='" +
-                             date_日期.bg.ToString("yyyy-MM-dd") + " 00:00:00' and FaSheng_D<='" +
-                             date_日期.ed.ToString("yyyy-MM-dd") + " 23:59:59' ";
+                             date_日期._BeginDate.ToString("yyyy-MM-dd") + " 00:00:00' and FaSheng_D<='" +
+                             date_日期._EndDate.ToString("yyyy-MM-dd") + " 23:59:59' ";
 
             // The supplier filter sits in a subquery on YingSF_id, and records with Bz_state 5 are
             // left out.
@@ -81,7 +81,7 @@ namespace Finance
             if (chk_仅显示应付付款记录.Checked)
                 sql += " and YuanYin_style=3";
 
-            System.Data.DataSet ds = new Parameters.db_YingSF_rec().GetDataSet(sql);
+            System.Data.DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
             txt_往来.Text = "";
             Parameters.db_YingSF_rec db_rec = new Parameters.db_YingSF_rec();
 
@@ -132,19 +132,19 @@ namespace Finance
 
                 // One link shows that sheet's name; several show only the count; zero leaves the
                 // status empty.
-                i关联数 = db_rec.GetRelatedCount(str_单据编号);
+                i关联数 = db_rec.Select_Detail数目(str_单据编号);
                 if (i关联数 == 1)
-                    row.Cells["状态"].Value = "关联：" + db_rec.GetRelatedSheetName(str_单据编号);
+                    row.Cells["状态"].Value = "关联：" + db_rec.Select_In票号By付款记录ID(str_单据编号);
                 else if (i关联数 > 1)
                     row.Cells["状态"].Value = i关联数.ToString() + "张关联单";
             }
 
             // Totals are summed over the grid rows after binding, so they follow what is shown
             // rather than running a second query.
-            money_YingF = MyConvert.GetDGVDoubleCell(dgv_往来, "应付金额", "");
-            money_YuSh = MyConvert.GetDGVDoubleCell(dgv_往来, "余额", "");
-            money_YuFu = MyConvert.GetDGVDoubleCell(dgv_往来, "付款金额", "");
-            money_YingS = MyConvert.GetDGVDoubleCell(dgv_往来,"收款金额","");
+            money_YingF = dgv_往来.GetColumnSum("应付金额", "");
+            money_YuSh = dgv_往来.GetColumnSum("余额", "");
+            money_YuFu = dgv_往来.GetColumnSum("付款金额", "");
+            money_YingS = dgv_往来.GetColumnSum("收款金额","");
 
             txt_往来.Text += "应付账款总计 " + money_YingF.ToString("#,##0.00") +
                           ",应付余额 " + money_YuSh.ToString("#,##0.00") +
@@ -181,7 +181,7 @@ namespace Finance
             t样式 = dgv_往来.SelectedRows[0].Cells["单据类型"].Value.ToString();
             // Purchase settlement and manual sheet rows are voided through their source document,
             // never here.
-            if (t样式.Equals(C_SheetName.C_采购结算单) == true || t样式.Equals("手工单") == true)
+            if (t样式.Equals("采购结算单") == true || t样式.Equals("手工单") == true)
             {
                 MessageBox.Show("单据类型为\"" + t样式 + "\"的单据请通过作废原单据来作废！");
                 return false;
@@ -190,11 +190,11 @@ namespace Finance
             if (YingSF_id == "")
                 return false;
 
-            o_yingsf = new Parameters.o_YingSF_rec(YingSF_id);
+            o_yingsf = Parameters.biz_YingSF_rec.Query_oByID(YingSF_id);
 
             // The permission check comes before the confirmation box, so a user without the right
             // is never asked to confirm.
-            if (CheckUserRight(AppSys.Instance.curUser, AppSys.Usertype_Supper, AppSys.ACTION_ID_财务_日台账_作废) == false)
+            if (Parameters.biz_Right.os_NowOperatorRights.HaveRight("财务-台账", "作废") == false)
             {
                 MessageBox.Show("对不起，您没有作废往来记录的权限！");
                 return false;
@@ -202,7 +202,7 @@ namespace Finance
 
             // A non-empty message from ChkBill_Invalidate means the record cannot be voided, and
             // it is shown as is.
-            YingSF_G = o_yingsf.ChkBill_Invalidate();
+            YingSF_G = Parameters.CaiWu.付款记录.isKillRecord(o_yingsf);
             if (YingSF_G != "")
             {
                 MessageBox.Show(YingSF_G);
@@ -215,10 +215,10 @@ namespace Finance
             // Only "应付付款" and "手工" states are voided; any other state leaves str_Error empty and
             // is reported as a success.
             str_Error = "";
-            if (o_yingsf.YuanYin_state == "应付付款")
-                str_Error = o_yingsf.Invalidate_FuKuan();
-            else if (o_yingsf.YuanYin_state == "手工")
-                str_Error = o_yingsf.Invalidate_ShouGong();
+            if (o_yingsf.来源 == "应付付款")
+                str_Error = Parameters.CaiWu.付款记录.KillRecord_付款_应收应付(o_yingsf);
+            else if (o_yingsf.来源 == "手工")
+                str_Error = Parameters.CaiWu.付款记录.KillRecord_付款_期初(o_yingsf);
 
             if (str_Error.Trim() != "")
             {
@@ -230,9 +230,9 @@ namespace Finance
 
             // Subscribers to Boiled are raised only after a successful void, before the caller
             // refreshes the grid.
-            if (l != null)
+            if (boiledHandler != null)
             {
-                l(this);
+                boiledHandler(this);
             }
             return true;
         }
@@ -252,28 +252,28 @@ namespace Finance
 
         public event BoiledEventHandler Boiled
         {
-            // Handlers are added and removed with compare-and-swap on l, retrying until no other
-            // thread changed l in between, so no subscription is lost.
+            // Handlers are added and removed with compare-and-swap on boiledHandler, retrying until no other
+            // thread changed it in between, so no subscription is lost.
             add
             {
-                BoiledEventHandler current = l;
+                BoiledEventHandler current = boiledHandler;
                 BoiledEventHandler previous;
                 do
                 {
                     previous = current;
                     BoiledEventHandler combined = (BoiledEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref l, combined, previous);
+                    current = Interlocked.CompareExchange(ref boiledHandler, combined, previous);
                 } while (current != previous);
             }
             remove
             {
-                BoiledEventHandler current = l;
+                BoiledEventHandler current = boiledHandler;
                 BoiledEventHandler previous;
                 do
                 {
                     previous = current;
                     BoiledEventHandler removed = (BoiledEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref l, removed, previous);
+                    current = Interlocked.CompareExchange(ref boiledHandler, removed, previous);
                 } while (current != previous);
             }
         }

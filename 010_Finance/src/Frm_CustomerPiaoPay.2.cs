@@ -63,7 +63,7 @@ namespace Finance
                 return;
             }
 
-            new FrmD_PiaoPrint(strPiaoID);
+            Common.ToPrint.print_销售清单打印(strPiaoID);
         }
     
         private void 导出明细ExcelToolStripMenuItem_Click(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace Finance
             }
 
             // 重新加载选择票信息.
-            ds = (DataSet)Frame.PublicFun.DatasetMix(new Parameters.db_YingSF_rec(), strPiaoID);
+            ds = new Parameters.db_YingSF_rec().SelectPiaoDetailBy多销售票(strPiaoID);
 
             // When no detail lines come back, the export grid is cleared so it keeps no lines from
             // an earlier ticket, and no file dialog is shown.
@@ -108,7 +108,7 @@ namespace Finance
 
             string fileName = this.saveFileDialog.FileName;
 
-            bool sAveBool = Frame.Param.ExcelOperate(this.dgv_明细Excel, fileName, "客供票", "");
+            bool sAveBool = Frame.dgvToExcel.writeExcelFile(this.dgv_明细Excel, fileName, "客供票", "");
 
             switch (sAveBool)
             {

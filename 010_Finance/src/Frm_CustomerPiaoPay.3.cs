@@ -467,7 +467,7 @@ namespace Finance
         /// </summary>
         internal static void EnableDoubleBuffering(object form)
         {
-            ((Frame.FrmBaseFrame)form).SetAll_双缓存();
+            ((Frm_CustomerPiaoPay)form).SetAll_双缓存();
         }
 
         /// <summary>

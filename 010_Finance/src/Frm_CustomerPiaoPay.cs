@@ -18,7 +18,7 @@ namespace Finance
         public Frm_CustomerPiaoPay()
         {
             InitializeComponent();
-            UserRight.LoadDgv_SaveOrRead(this);
+            this.dgvToolButton2.Read_RegSetting();
         }
 
         private void Frm_CustomerPiaoPay_Load(object sender, EventArgs e)
@@ -32,19 +32,19 @@ namespace Finance
 
             // Users without this right cannot see the cost and returned-amount columns on screen
             // or in print.
-            _IsHave_进价利润查看权 = UserRight.IsHaveRight(UserRight.CurUser, "应收应付", "进价利润查看权");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("应收应付", "进价利润查看权");
             if (!_IsHave_进价利润查看权)
             {
-                this.dgv_Main.Columns["成本价"].Visible = false;
-                this.dgv_Main.Columns["已退票额"].Visible = false;
-                this.dgvToolButton2.str不打印列 = this.dgvToolButton2.str不打印列 + ",成本价,已退票额";
+                this.dgv_Main.Columns["成本金额"].Visible = false;
+                this.dgv_Main.Columns["利润"].Visible = false;
+                this.dgvToolButton2.NoShowColumns = this.dgvToolButton2.NoShowColumns + ",成本金额,利润";
             }
             // Only the columns defined in the designer are shown, not every column of the returned
             // table.
             this.dgv_Main.AutoGenerateColumns = false;
 
-            dtp_日期.LdtP_Begin = System.DateTime.Now.AddMonths(-1);
-            dtp_日期.LdtP_End = System.DateTime.Now;
+            dtp_日期._BeginDate = System.DateTime.Now.AddMonths(-1);
+            dtp_日期._EndDate = System.DateTime.Now;
 
             // Must be set before RefreshDgv, which reads SelectedItem.
             cb_销售方式.SelectedIndex = 0;
@@ -60,13 +60,13 @@ namespace Finance
         {
             // Reloads the customer from the database so the opening balances show what the last
             // collection left. If the lookup returns null, the text boxes keep their old values.
-            _oCustomer = (o_Customer)InterfaceDB.FinanceIO.SelectCustomer(_oCustomer.ID.ToString());
+            _oCustomer = biz_Customer.Query_oByID(_oCustomer.顾客ID.ToString());
     
             if (_oCustomer != null)
             {
                 this.txt_期初欠款额.Text = this._oCustomer.期初欠款额.ToString("N2");
                 this.txt_期初已收额.Text = this._oCustomer.期初已收额.ToString("N2");
-                this.txt_期初应收额.Text = this._oCustomer.银行余额.ToString("N2");
+                this.txt_期初应收额.Text = this._oCustomer.期初应收额.ToString("N2");
                 this.txt_期初优惠额.Text = this._oCustomer.期初优惠额.ToString("N2");
             }
         }
@@ -80,7 +80,7 @@ namespace Finance
                 MessageBox.Show("期初已全部收完！");
                 return;
             }
-            FrmD_公共付款对话框 f = new FrmD_公共付款对话框(enumFinanceRec.客户收款, null, this._oCustomer, jinE_已购金额);
+            FrmD_公共付款对话框 f = new FrmD_公共付款对话框(enumFinanceRec.顾客_应收, null, this._oCustomer, jinE_已购金额);
             f._日期 = System.DateTime.Now.Date;
             if (f.ShowDialog() == DialogResult.Cancel)
             {
@@ -91,7 +91,7 @@ namespace Finance
                 return;
             }
             Parameters.stru_付款返回 sr;
-            sr = (stru_付款返回)f._stru_返回参数;
+            sr = Parameters.CaiWu.期初收付款.Save_Transact_顾客_收期初欠款(f._stru_返回参数);
 
             // A non-empty strMsg means the dialog reported a failure. Nothing is logged or
             // refreshed in that case.
@@ -101,8 +101,8 @@ namespace Finance
                 return;
             }
 
-            UserRight.WriteLog("期初收款", "付款金额：" + f._stru_返回参数.金额.ToString("N2"));
-            UserRight.WriteLog("客户收款", "付款金额：" + f._stru_返回参数.金额.ToString("N2"));
+            Common.CommonFunction.PlayAction("期初收款", "付款金额：" + f._stru_返回参数.金额.ToString("N2"));
+            Common.CommonFunction.PlayAction("客户收款", "付款金额：" + f._stru_返回参数.金额.ToString("N2"));
       
             // Refreshes the balances only after a successful collection, so the boxes show the new
             // debt.
@@ -112,7 +112,7 @@ namespace Finance
             this._Is_已经收款 = true;
             if (f._IsPrint)
             {
-                fpb28_打印条码normerio.MProcess.PrintToPrinter(fpb28_打印条码normerio.MProcess.Get付款记录(sr.Int_付款记录ID.ToString()), printType.票据打印连开);//打印
+                Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(sr.Int_付款记录ID.ToString()), printType.prType_直接打印);//打印
             }
             else
             {
@@ -133,18 +133,18 @@ namespace Finance
             }
             for (int i = 0; i < this.dgv_Main.Rows.Count;i++ )
             {
-                if (this.dgv_Main.Rows[i].Cells["选择"].Value == null)
+                if (this.dgv_Main.Rows[i].Cells["选中"].Value == null)
                 {
                     // An unticked checkbox cell can hold null. It is written back as 0 so the
                     // Convert below never sees null; this changes the grid cell itself.
-                    this.dgv_Main.Rows[i].Cells["选择"].Value = 0;
+                    this.dgv_Main.Rows[i].Cells["选中"].Value = 0;
                 }
                 // Only a value of exactly 1 counts as selected.
-                if (Convert.ToInt32(this.dgv_Main.Rows[i].Cells["选择"].Value.ToString()) != 1)
+                if (Convert.ToInt32(this.dgv_Main.Rows[i].Cells["选中"].Value.ToString()) != 1)
                 {
                     continue;
                 }
-                strPiaoIDs = strPiaoIDs + this.dgv_Main.Rows[i].Cells["票流水"].Value.ToString() + ",";
+                strPiaoIDs = strPiaoIDs + this.dgv_Main.Rows[i].Cells["销售票ID"].Value.ToString() + ",";
             }
             if (strPiaoIDs.Trim() == "")
             {
@@ -167,13 +167,13 @@ namespace Finance
         {
             // Every filter after this one is appended with a leading "and", so this customer
             // condition must come first.
-            string whereStr = "  and  客户流水=" + this._oCustomer.ID + "";
+            string whereStr = "  and  客户流水=" + this._oCustomer.顾客ID + "";
 
             if (chk_日期.Checked)
             {
                 // The end bound is the end date at 23:59, so tickets from that whole day up to
                 // 23:59 are included.
-                whereStr = whereStr + "  and t1.添加日期 between '" + this.dtp_日期.LdtP_Begin.ToString("yyyy-MM-dd") + " 00:00:00'  and '" + this.dtp_日期.LdtP_End.ToString("yyyy-MM-dd") +" 23:59"+ "'";
+                whereStr = whereStr + "  and t1.添加日期 between '" + this.dtp_日期._BeginDate.ToString("yyyy-MM-dd") + " 00:00:00'  and '" + this.dtp_日期._EndDate.ToString("yyyy-MM-dd") +" 23:59"+ "'";
             }
             if (this.cb_销售方式.SelectedItem.ToString() != "全部")
             {
@@ -187,7 +187,7 @@ namespace Finance
             }
 
             db_YingSF_rec o = new db_YingSF_rec();
-            DataSet oDs = (DataSet)InterfaceDB.FinanceIO.Get_o_f_YingSF_RecForClient(o, this._oCustomer.ID.ToString(), this.chk_显示完全付款的票.Checked, whereStr);
+            DataSet oDs = o.SelectYingShouByCond(this._oCustomer.顾客ID.ToString(), this.chk_显示完全付款的票.Checked, whereStr);
             // With no rows, the grid and the total text are cleared so figures from an earlier
             // query do not stay on screen.
             if (oDs == null || oDs.Tables == null || oDs.Tables[0].Rows.Count <= 0)
@@ -198,11 +198,11 @@ namespace Finance
             else
             {
                 this.dgv_Main.DataSource = oDs.Tables[0];
-                this.txt_合计PayFor.Text = "共" + dgv_Main.Rows.Count.ToString() + "张票，金额:" + this.dgv_Main.get合计("多少钱", "").ToString() + "  优惠金额:" + this.dgv_Main.get合计("优惠金额", "").ToString() + "  本次付款:" + this.dgv_Main.get合计("本次付款", "").ToString() + "  应收款:" + this.dgv_Main.get合计("应收款", "").ToString();
+                this.txt_合计PayFor.Text = "共" + dgv_Main.Rows.Count.ToString() + "张票，金额:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_销售金额", "").ToString() + "  优惠金额:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_优惠额", "").ToString() + "  本次付款:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_收款额", "").ToString() + "  应收款:" + CommFun.GetSumFrom_Dgv(this.dgv_Main, "_欠款额", "").ToString();
             }
 
-            this.dgvToolButton2.str打印副标题 = "日期:" + this.dtp_日期.LdtP_Begin.ToString("yyyy-MM-dd") + " 至 " + this.dtp_日期.LdtP_End.ToString("yyyy-MM-dd");
-            this.dgvToolButton2.lnkL_Text = this.txt_合计PayFor.Text;
+            this.dgvToolButton2.TheHeaderText = "日期:" + this.dtp_日期._BeginDate.ToString("yyyy-MM-dd") + " 至 " + this.dtp_日期._EndDate.ToString("yyyy-MM-dd");
+            this.dgvToolButton2.TheEndText = this.txt_合计PayFor.Text;
         }
 
         private void btn_对所有票付款_Click(object sender, EventArgs e)
@@ -222,12 +222,12 @@ namespace Finance
             // The comma list of selected ticket IDs is used as the IN list. The due total is the
             // sum of 多少 and stays 0 if the lookup returns null.
             string wherStr=" ID in (" + strPiaoIDs + ") ";
-            os_Piao_Out os_p_o = InterfaceDB.PiaoIO.Select_o_Piao_Out_List(wherStr);
+            os_Piao_Out os_p_o = biz_Piao_Out.Query_osByCond(wherStr);
             if (os_p_o != null)
             {
                 foreach (o_Piao_Out o in os_p_o.objs)
                 {
-                    jinE_已购金额 = jinE_已购金额 + o.多少;
+                    jinE_已购金额 = jinE_已购金额 + o.欠款额;
                 }
             }
 
@@ -243,22 +243,22 @@ namespace Finance
             }
 
             Parameters.stru_付款返回 sr;
-            sr = (stru_付款返回)oF.stru_收款信息;
+            sr = Parameters.CaiWu.销售收款.Save_Transact_顾客_对销售票付款(oF.stru_收款信息);
 
             if (sr.strMsg != "")
             {
                 MessageBox.Show(sr.strMsg + "！");
                 return;
             }
-            UserRight.WriteLog("期初收款", "付款金额：" + oF.stru_收款信息.金额.ToString("N2"));
-            UserRight.WriteLog("客户收款", "付款金额：" + oF.stru_收款信息.金额.ToString("N2"));
+            Common.CommonFunction.PlayAction("期初收款", "付款金额：" + oF.stru_收款信息.金额.ToString("N2"));
+            Common.CommonFunction.PlayAction("客户收款", "付款金额：" + oF.stru_收款信息.金额.ToString("N2"));
 
             // Reloads the grid so paid tickets show their new amounts.
             RefreshDgv();
             this._Is_已经收款 = true;
             if (oF._IsPrint)
             {
-                fpb28_打印条码normerio.MProcess.PrintToPrinter(fpb28_打印条码normerio.MProcess.Get付款记录(sr.Int_付款记录ID.ToString()), printType.票据打印连开);//打印
+                Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(sr.Int_付款记录ID.ToString()), printType.prType_直接打印);//打印
             }
             else
             {

@@ -22,13 +22,13 @@ namespace Finance
 
             // An empty result skips printing and shows a message instead; the ID is captured in
             // the same test for the print call.
-            if (Func_A.GetOnlyFromIDFoSale(发货单ID = this.GetSelectPiaoID()) != "")
+            if ((发货单ID = this.GetSelectPiaoID()) != "")
             {
-                Func_A.PrintSaleBill(发货单ID);
+                Common.ToPrint.print_采购清单打印(发货单ID);
                 return;
             }
 
-            MessageBoxAdv.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4584));
+            MessageBox.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4584));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -41,15 +41,15 @@ namespace Finance
 
             string 销售票ID = this.GetSelectPiaoID();
 
-            if (Func_A.GetOnlyFromIDFoSale(销售票ID) == "")
+            if (销售票ID == "")
             {
-                MessageBoxAdv.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4688));
+                MessageBox.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4688));
                 return;
             }
 
             string 文件路径, Excel文件名;
 
-            DataSet DatSal_Cost = (DataSet)BaseParame.BaseParames.GetParameFromTypeAndID_ReturnDataSet(new Parameters.db_YingSF_rec(), 销售票ID);
+            DataSet DatSal_Cost = new Parameters.db_YingSF_rec().SelectPiaoDetailBy多采购票(销售票ID);
 
             // With no detail rows the grid is cleared and the method returns silently, before the
             // save dialog is shown.
@@ -72,15 +72,15 @@ namespace Finance
 
             Excel文件名 = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5528);
 
-            bool 是否导出成功 = FunDatagridview.ExportToExcel(this.dgv_明细Excel, 文件路径, Excel文件名, "");
+            bool 是否导出成功 = Frame.dgvToExcel.writeExcelFile(this.dgv_明细Excel, 文件路径, Excel文件名, "");
 
             if (是否导出成功)
             {
-                MessageBoxAdv.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4764));
+                MessageBox.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4764));
                 return;
             }
 
-            MessageBoxAdv.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4732));
+            MessageBox.Show((string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(4732));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -88,7 +88,7 @@ namespace Finance
         {
             Point point = new Point();
 
-            ShowScreenTopMenu(this.menu_明细菜单, this.btn_销售明细菜单, point, ToolStripDropDownDirection.BelowLeft);
+            this.menu_明细菜单.Show(this.btn_销售明细菜单, point, ToolStripDropDownDirection.BelowLeft);
         }
     }
 }

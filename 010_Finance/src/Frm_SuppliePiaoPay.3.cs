@@ -514,7 +514,7 @@ namespace Finance
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void EnableDoubleBuffering(object e)
         {
-            ((Frame.FrmBaseFrame)e).SetAll_双缓存();
+            ((Frm_SuppliePiaoPay)e).SetAll_双缓存();
         }
 
         /// <summary>

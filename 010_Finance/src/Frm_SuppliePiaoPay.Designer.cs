@@ -60,6 +60,9 @@ namespace Finance
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
         private DevComponents.DotNetBar.TabItem tp_Piao;
         private DevComponents.DotNetBar.TabItem tp_Init;
+        // Read and set by Frm_SupplierPay, which opens this form for one supplier.
+        public Parameters.o_Supplier _oSupplier;
+        public bool _Is_已经收款;
         #endregion
     }
 }

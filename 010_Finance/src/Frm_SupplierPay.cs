@@ -109,12 +109,12 @@ namespace Finance
                 return;
 
             int cur_確認密碼 = 0;
-            if (My_System.忙状态控制.TestBusy_收付款(My_System.BusyState_收付款.付款, o_供应商.供应商ID, ref cur_確認密碼))
+            if (Parameters.My_System.忙状态控制.TestBusy_收付款(Parameters.My_System.BusyState_收付款.付款, o_供应商.供应商ID, ref cur_確認密碼))
             {
                 MessageBox.Show("用户" + cur_確認密碼 + "正在编辑...");
                 return ;
             }
-            if (!My_System.忙状态控制.Set_Busy_收付款(My_System.BusyState_收付款.付款, o_供应商.供应商ID))
+            if (!Parameters.My_System.忙状态控制.Set_Busy_收付款(Parameters.My_System.BusyState_收付款.付款, o_供应商.供应商ID))
             {
                 MessageBox.Show("设置忙状态失败");
                 return;
@@ -149,7 +149,7 @@ namespace Finance
             {
                 RefreshData();
             }
-            if (!My_System.忙状态控制.CancelBusy_收付款(My_System.BusyState_收付款.付款))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_收付款(Parameters.My_System.BusyState_收付款.付款))
             {
                 MessageBox.Show("忙状态错误");
                 return;

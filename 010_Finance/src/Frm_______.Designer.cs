@@ -166,8 +166,8 @@ namespace Finance
             this.txt_拼音码.DecimalPlaces = 0;
             this.txt_拼音码.FocusHighlightEnabled = true;
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.输入大写_只限于26个字母;
-            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_拼音码.Location = new System.Drawing.Point(55, 5);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(106, 23);
@@ -183,8 +183,8 @@ namespace Finance
             this.txt_名称.Border.Class = "TextBoxBorder";
             this.txt_名称.DecimalPlaces = 0;
             this.txt_名称.FocusHighlightEnabled = true;
-            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.输入大写_只限于26个字母;
-            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_名称.Location = new System.Drawing.Point(216, 7);
             this.txt_名称.Name = "txt_名称";
             this.txt_名称.Size = new System.Drawing.Size(106, 23);
@@ -572,7 +572,7 @@ namespace Finance
             this.cb_数量显示类型.allowDown = true;
             this.cb_数量显示类型.allowEnter = true;
             this.cb_数量显示类型.allowUp = true;
-            this.cb_数量显示类型.ContentType = Common.EnumContentType.无;
+            this.cb_数量显示类型.ContentType = Common.EnumContentType.none;
             this.cb_数量显示类型.DisplayMember = "Text";
             this.cb_数量显示类型.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_数量显示类型.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

@@ -170,7 +170,7 @@ namespace Finance
                 }
             }
             // The dialog starts with an amount of zero; the user enters it there.
-            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(Parameters.enumFinanceRec.预收款单, null, oCustomer, new decimal(0));
+            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, null, oCustomer, new decimal(0));
             frm._日期 = DateTime.Now.Date;
             // Every path past this point ends in the finally block, which releases the busy state,
             // including the Cancel return.
@@ -209,7 +209,7 @@ namespace Finance
                 if (frm._IsPrint)
                 {
                     Parameters.o_YingSF_rec _O = (Parameters.o_YingSF_rec)Parameters.biz_YingSF_rec.Query_oByID(stru_返回.Int_付款记录ID.ToString());
-                    Common.ToPrint.print_收付款(_O, Common.printType.预览);
+                    Common.ToPrint.print_收付款(_O, Common.printType.prType_预览_打印);
                 }
                 this.Activate();
             }

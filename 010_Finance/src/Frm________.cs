@@ -141,19 +141,19 @@ namespace Finance
             // The busy flag is keyed by payment type and supplier ID. It is checked first so a
             // supplier already in a payment gets a clear message instead of a generic start
             // failure.
-            if (My_System.忙状态控制.TestBusy_收付款(My_System.BusyState_收付款.单笔预付款, o供应商.供应商ID))
+            if (Parameters.My_System.忙状态控制.TestBusy_收付款(Parameters.My_System.BusyState_收付款.单笔预付款, o供应商.供应商ID))
             {
                 MessageBox.Show("该供应商正在收付款，请稍后再试");
                 return;
             }
 
-            if (My_System.忙状态控制.Set_Busy_收付款(My_System.BusyState_收付款.单笔预付款, o供应商.供应商ID) == false)
+            if (Parameters.My_System.忙状态控制.Set_Busy_收付款(Parameters.My_System.BusyState_收付款.单笔预付款, o供应商.供应商ID) == false)
             {
                 MessageBox.Show("无法启动预付款功能");
                 return;
             }
 
-            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(enumFinanceRec.供应商往来_预付款, o供应商, null,0);
+            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(enumFinanceRec.供应商_预付, o供应商, null,0);
             frm._日期 = System.DateTime.Now.Date;
 
             // Once the busy flag is set, this finally block clears it on every exit path,
@@ -179,14 +179,14 @@ namespace Finance
                 // Math.Abs shows the amount as positive, for example -500 becomes "500.00".
                 Common.CommonFunction.PlayAction("预付款收银", "预付款金额 " + Math.Abs(frm._stru_返回参数.金额).ToString("N2"));
                 if (frm._IsPrint == true)
-                    Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(stru.Int_付款记录ID.ToString()), printType.参数);
+                    Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(stru.Int_付款记录ID.ToString()), printType.prType_直接打印);
 
                 this.Activate();
                 
             }
             finally
             {
-                if (!My_System.忙状态控制.CancelBusy_收付款(My_System.BusyState_收付款.单笔预付款))
+                if (!Parameters.My_System.忙状态控制.CancelBusy_收付款(Parameters.My_System.BusyState_收付款.单笔预付款))
                 {
                     MessageBox.Show("取消【预付款】繁忙状态失败");
                 }

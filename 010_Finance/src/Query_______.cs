@@ -3,8 +3,6 @@ using System.Data;
 using Frame;
 using Common;
 using System.Windows.Forms;
-using Parameter;
-using Garvevik.RightManage;
 
 namespace Finance
 {

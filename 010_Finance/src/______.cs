@@ -25,7 +25,7 @@ namespace Finance
             // built.
             if (leixiang.Trim() == "期初" || leixiang.Trim() == "核销")
             {
-                MsgShow.Error(leixiang + "类型无明细可查看");
+                MessageBox.Show(leixiang + "类型无明细可查看");
                 return;
             }
             // Both 收款 and 付款 open the slip detail with 付 fixed, because this window lists payables
@@ -33,7 +33,7 @@ namespace Finance
             if (leixiang.Trim() == "收款" || leixiang.Trim() == "付款")
             {
                 FrmD_YingSF_PiaoDetail from = new FrmD_YingSF_PiaoDetail();
-                from._收款或付款 = "付";
+                from._收款或付款 = "付款";
                 from._付款记录ID = liushuiID;
                 from.ShowDialog();
                 return;
@@ -98,9 +98,9 @@ namespace Finance
                 }
                 // A count of 0 leaves 付款状态 untouched, so an earlier value stays until the grid is
                 // reloaded.
-                int count = rec.Get付款单数(jiluID);
+                int count = rec.Select_Detail数目(jiluID);
                 if (count == 1)
-                    row.Cells["付款状态"].Value = "已付：" + rec.Get付款单号(jiluID);
+                    row.Cells["付款状态"].Value = "已付：" + rec.Select_In票号By付款记录ID(jiluID);
                 else if (count > 1)
                     row.Cells["付款状态"].Value = count.ToString() + "笔付款";
             }
@@ -125,10 +125,10 @@ namespace Finance
             FrmD_往来记录_定位 dlg;
             // Single quotes are doubled so the ID stays inside the SQL string literal.
             type = "收付款记录ID ='" + ID.Replace("'", "''") + "'";
-            rec = Search.GetData.GetDataTable_Sql<os_YingSF_rec>(type);
+            rec = biz_YingSF_rec.Query_osByCond(type);
             if (rec == null || rec.objs == null || rec.objs.Length == 0)
             {
-                MsgShow.Error("未查询到记录");
+                MessageBox.Show("未查询到记录");
                 return;
             }
             // One match jumps straight to it; several matches let the user choose in a dialog

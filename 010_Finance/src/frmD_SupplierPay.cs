@@ -24,24 +24,21 @@ namespace Finance
                 MessageBox.Show("请先选择供应商！");
                 return;
             }
-            _JinE_最大优惠 = MyComputer.Get_YouHuiMax(Frame.global_Set.sNowOperatorID);
-            cb_付款方式.FillData_ByDic("付款方式");
-            cb_付款方式.Set_BackColor_Must();
-            cb_付款方式.Set_Value(_oSupplier.Get付款方式());
+            _JinE_最大优惠 = Parameters.biz_Operator.GetMaxYouHuiJinE(Frame.global_Set.sNowOperatorID);
+            cb_付款方式.refresh_data();
+            cb_付款方式.SelectedValue = _oSupplier.默认资产分类ID;
             // When the supplier has no stored payment method, cash is the default.
             if (cb_付款方式.Text == "")
             {
                 cb_付款方式.Text = "现金";
             }
-            _ID_经营分类 = myDGView.Get_GuDingFenLeiID(Common.Type_JingYing.JingYing);
+            _ID_经营分类 = Common.CommonBiz.get_经营分类ID(Common.Type_JingYing.支出_采购支出);
             dtp_日期.Value = System.DateTime.Now;
-            // Widens a two-digit year in the global format to four digits.
-            dtp_日期.CustomFormat = Frame.global_Set.Get_DateFormat().Replace("yy", "yyyy");
             string tv_欠款额 = _JinE_总应付金额.ToString("G");
             txt_欠款额.Text = tv_欠款额;
             // The payment amount starts at the full amount owed.
             txt_金额.Text = tv_欠款额;
-            txt_名称.Text = _oSupplier.Get名称();
+            txt_名称.Text = _oSupplier.名称;
             dgv_Main.ReadOnly = false;
             Refresh_Dgv_Main();
         }
@@ -55,7 +52,7 @@ namespace Finance
                 return;
             }
             set_合计信息();
-            decimal tv_付款合计 = myDGView.Get_ColSum(dgv_Main, "付款额", "");
+            decimal tv_付款合计 = CommFun.GetSumFrom_Dgv(dgv_Main, "付款额", "");
             // The grid's payment column must match the paid-total box exactly, so the summary
             // fields are refreshed first by set_合计信息.
             if (tv_付款合计 != Convert.ToDecimal(txt_实际付款.Text))
@@ -63,7 +60,7 @@ namespace Finance
                 MessageBox.Show("您输入的已付款总额不符！请修改付款明细或减免额");
                 return;
             }
-            decimal tv_优惠合计 = myDGView.Get_ColSum(dgv_Main, "优惠额", "");
+            decimal tv_优惠合计 = CommFun.GetSumFrom_Dgv(dgv_Main, "优惠额", "");
             if (tv_优惠合计 != Convert.ToDecimal(txt_优惠额.Text))
             {
                 MessageBox.Show("优惠明细合计与优惠额不符！");
@@ -71,7 +68,7 @@ namespace Finance
             }
             // Remaining debt is the balance column less payments and discounts. Example: balances
             // 500, payments 300, discounts 20 give 180, which must equal the debt box.
-            decimal tv_欠款合计 = myDGView.Get_ColSum(dgv_Main, "应付余额", "") - tv_付款合计 - tv_优惠合计;
+            decimal tv_欠款合计 = CommFun.GetSumFrom_Dgv(dgv_Main, "欠款额", "") - tv_付款合计 - tv_优惠合计;
             if (tv_欠款合计 != Convert.ToDecimal(txt_欠款额.Text))
             {
                 MessageBox.Show("欠款明细合计与欠款额不符！");
@@ -118,11 +115,11 @@ namespace Finance
                 stru_付款信息.使用预付款 = true;
             }
             stru_付款信息.备注 = txt_备注.Text;
-            stru_付款信息.财务记录类型 = enumFinanceRec.供应商付款;
+            stru_付款信息.财务记录类型 = enumFinanceRec.供应商_应付;
             stru_付款信息.付款方式 = cb_付款方式.Text;
             stru_付款信息.付款人 = txt_付款人.Text;
-            stru_付款信息.顾客或供应商 = _oSupplier.Get名称();
-            stru_付款信息.顾客或供应商ID = _oSupplier.GetID();
+            stru_付款信息.顾客或供应商 = _oSupplier.名称;
+            stru_付款信息.顾客或供应商ID = _oSupplier.供应商ID;
             stru_付款信息.金额 = Convert.ToDecimal(txt_实际付款.Text);
             Parameters.stru_付款参数集 stru_付款参数集_ = stru_付款信息;
             DateTime dateTime = dtp_日期.Value;
@@ -136,14 +133,14 @@ namespace Finance
             foreach (DataGridViewRow row in this.dgv_Main.Rows)
             {
                 stru_单票付款信息 pay = new stru_单票付款信息();
-                decimal tv_应付 = Convert.ToDecimal(row.Cells["应付余额"].Value.ToString());
+                decimal tv_应付 = Convert.ToDecimal(row.Cells["欠款额"].Value.ToString());
                 decimal amount = Convert.ToDecimal(row.Cells["付款额"].Value.ToString());
                 decimal yhAmount = Convert.ToDecimal(row.Cells["优惠额"].Value.ToString());
                 string[] tv_备注 = new string[5];
                 tv_备注[0] = "第 ";
                 tv_备注[1] = (row.Index + 1).ToString();
                 tv_备注[2] = " 行，单据 ";
-                tv_备注[3] = row.Cells["单据编号"].Value.ToString();
+                tv_备注[3] = row.Cells["票号"].Value.ToString();
                 tv_备注[4] = " 的付款额和优惠额总和大于应付款，无法处理！";
                 tv_提示 = string.Concat(tv_备注);
                 // For a positive balance, payment plus discount may not exceed it; for a negative
@@ -164,7 +161,7 @@ namespace Finance
                 if (amount == 0 && yhAmount == 0) continue;
                 pay.付款额 = amount;
                 pay.优惠额 = yhAmount;
-                pay.票ID = Convert.ToInt32(row.Cells["来单据ID"].Value.ToString());
+                pay.票ID = Convert.ToInt32(row.Cells["入库票ID"].Value.ToString());
                 tv_Piao_付款明细.Add(pay);
             }
             stru_付款信息.票付款明细 = tv_Piao_付款明细.ToArray();

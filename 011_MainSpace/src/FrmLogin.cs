@@ -167,8 +167,8 @@ namespace MainSpace
             this.txt_PassWord.Border.Class = "TextBoxBorder";
             this.txt_PassWord.DecimalPlaces = 0;
             this.txt_PassWord.Font = new System.Drawing.Font("幼圆", 10F);
-            this.txt_PassWord.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.None;
-            this.txt_PassWord.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_PassWord.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_PassWord.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_PassWord.Location = new System.Drawing.Point(111, 61);
             this.txt_PassWord.MaxLength = 32;
             this.txt_PassWord.Name = "txt_PassWord";
@@ -431,8 +431,8 @@ namespace MainSpace
             else
             {
                 this.cb_UserName.DataSource = osOperator.objs;
-                this.cb_UserName.DisplayMember = "名称";
-                this.cb_UserName.ValueMember = "Pkid";
+                this.cb_UserName.DisplayMember = "姓名";
+                this.cb_UserName.ValueMember = "操作员ID";
 
                 if (global_Set.lastOperator != "")
                 {

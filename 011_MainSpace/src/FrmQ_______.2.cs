@@ -11,11 +11,6 @@ namespace MainSpace
     /// </summary>
     public partial class FrmQ_查询商品信息 : FrmBaseFrame
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_Goods;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_NowLib;
-        public DevComponents.DotNetBar.Controls.TextBoxX txt_编码;
-        private DevComponents.DotNetBar.ButtonX btn_查询;
-
         /// <summary>
         /// Up, Down and Space are consumed here. Left and Right only move focus to the code box and
         /// still fall through to normal handling.

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame.Database;
-using Frame.Gloabal;
-using Frame.User;
 using Frame;
 using ItemsSetting;
 

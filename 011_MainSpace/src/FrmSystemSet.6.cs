@@ -7,7 +7,6 @@ using Frame;
 using Common;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.AdvTree;
 using Parameters;
 
 namespace MainSpace

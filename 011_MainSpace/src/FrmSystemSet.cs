@@ -174,7 +174,7 @@ namespace MainSpace
             }
             // In the simplified edition these controls are disabled but still loaded below, so
             // they show the stored values without letting them be changed.
-            if (Frame.global_Set.en_版本名称 == en_软件版本.精简版)
+            if (Frame.global_Set.en_版本名称 == en_软件版本.ver_精简版)
             {
                 this.panel_No精简版1.Enabled = this.chk_允许销售产生负库存.Enabled = false;
                 this.chk_启用条码识别部分匹配.Enabled = this.txt_条码识别_开始位.Enabled = this.txt_条码识别_字符长度.Enabled = false;

@@ -28,7 +28,7 @@ namespace MainSpace
             }
             // A local agent file, when present, takes priority and the web service is never asked.
             filePath = (string)global_Set.AppStartPath + Frame.global_Set.file_AgentService;
-            if (Tool.DetectingFileIsExists(filePath))
+            if (System.IO.File.Exists(filePath))
             {
                 this.InitQQLink_代理商服务(filePath);
                 return;
@@ -62,7 +62,7 @@ namespace MainSpace
         {
             XmlDocument document = null;
             XmlElement documentElement = null;
-            if (!Tool.DetectingFileIsExists(filePath))
+            if (!System.IO.File.Exists(filePath))
             {
                 return;
             }
@@ -329,6 +329,43 @@ namespace MainSpace
             {
                 this.show_商品速查();
             }
+        }
+
+        /// <summary>
+        /// 在线客服的状态信息：记入日志，并作为客服按钮的提示文字（在后台加载时也不弹出对话框）。
+        /// </summary>
+        private void btn_获取信息_Click(string sMsg, bool isErr)
+        {
+            WriteLog(sMsg);
+            this.btn_在线客服.Tooltip = sMsg;
+        }
+
+        /// <summary>
+        /// 渠道聊天链接打不开时，把链接告诉用户。
+        /// </summary>
+        private void btn_获取信息_Click(string sPage, string sLink)
+        {
+            MessageBox.Show("请在浏览器中打开：" + sLink, sPage);
+        }
+
+        private void WriteLog(string sMsg)
+        {
+            SaveLog.Write_App(sMsg);
+        }
+
+        private static void SetButtonAppearance(DevComponents.DotNetBar.ButtonX btn, Color backColor)
+        {
+            btn.BackColor = backColor;
+        }
+
+        private static Color HoverAppearance()
+        {
+            return Color.FromArgb(0x65, 0x93, 0xcf);
+        }
+
+        private static Color NormalAppearance()
+        {
+            return Color.FromArgb(0x47, 0x68, 0xa2);
         }
     }
 }

@@ -2,32 +2,11 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using ItemsSetting;
-using ItemsSetting.Business;
-using DBLayer.Business;
-using RightManage.Business;
-using FormFrame;
 using Parameters;
-using FrmOthers;
-using MainSpace._ToolsClass;
 using Common;
-using DevComponents.DotNetBar.Schedule;
-using AccountingCore.Business.Amortize;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using MainSpace;
-using MainSpace.Service;
-using MainSpace._ToolsClass.AutoCompleteBox.AutoCompleteBox;
-using MainSpace._ToolsClass.AutoCompleteBox.AutoCompleteBox.Member;
-using MainSpace._ToolsClass.FrmCommon.界面通用类;
-using MainSpace.HelperClasses;
-using MainSpace.HelperClasses._BaseHelper;
-using MainSpace.HelperClasses._BaseHelper._CommonHelpers;
-using MainSpace.HelperClasses._BaseHelper._CommonHelpers.GetDataRowsCountFromMainFormOrGetCount;
-using MainSpace.HelperClasses.FrmMain_Helpers;
-using MainSpace.TransitSpace;
-using ScheduleSpace;
-using msLibrary.Service;
-using msLibrary;
 
 namespace MainSpace
 {

@@ -542,5 +542,28 @@ namespace MainSpace
             }
             return _Bl_Active;
         }
+
+        /// <summary>
+        /// 数据检测窗口的界面文字。各检测阶段的名称同时是检测状态的值，互不相同。
+        /// </summary>
+        private static class Message
+        {
+            public const string 校对票帐数据 = "校对票帐数据";
+            public const string 检查供应商库存量 = "检查供应商库存量";
+            public const string 检测顾客库存量 = "检测顾客库存量";
+            public const string 筛查库存总量 = "筛查库存总量";
+            public const string 检测商品序列号 = "检测商品序列号";
+            public const string 按钮_开始检测 = "开始检测";
+            public const string 按钮_暂停检测 = "暂停检测";
+            public const string 按钮_恢复执行 = "恢复执行";
+            public const string 按钮_检测已完成 = "检测已完成";
+            public const string 是否终止检测 = "检测已完成，请关闭窗口。";
+            public const string 检测结束提示 = "检测结束，没有发现异常数据。";
+            public const string 非冗余检测 = "发现异常数据，检测结果将上传以便分析。";
+            public const string 序列号强制检测 = "序列号异常:";
+            public const string 个 = "个";
+            /// <summary>加在数据上传服务地址后，取服务说明，用来判断服务是否可用。</summary>
+            public const string 服务地址后缀 = "?WSDL";
+        }
     }
 }

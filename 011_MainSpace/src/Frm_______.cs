@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Common;
-using Language.Component;
-using Language.Component.ControlDotNetBar;
-using Language.Util;
 using RightManage;
 
 namespace MainSpace

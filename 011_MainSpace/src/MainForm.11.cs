@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using Console = System.Console;
 using Control = System.Windows.Forms.Control;
 using Font = System.Drawing.Font;

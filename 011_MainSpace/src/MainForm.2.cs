@@ -47,11 +47,11 @@ namespace MainSpace
                 System.Drawing.Icon icon = new System.Drawing.Icon(global_Set.AppStartPath + "\\仓库.ico");
                 this.Icon = icon;
             }
-            Reload_整个界面(global_Set.sInterfaceName);
+            Reload_整个界面(global_Set.xml_RightFile);
             #endregion
 
             #region 登录后，立即更新主界面底部的用户信息
-            labelItem_操作员.Text = "操作员：" + LoginMessage.UserName;
+            labelItem_操作员.Text = "操作员：" + global_Set.sNowOperatorName;
             labelItem_日期.Text = DateTime.Now.ToString("yyyy-MM-dd");
             #endregion
 
@@ -86,7 +86,7 @@ namespace MainSpace
                     Parameters.o_Lib oLib = (Parameters.o_Lib)FrameDBOperate.GetLibByID(libID.ToString());
                     if (oLib != null)
                     {
-                        labelItem_数据库.Text = labelItem_数据库.Text + "; 仓库:[" + oLib.LibName + "]";
+                        labelItem_数据库.Text = labelItem_数据库.Text + "; 仓库:[" + oLib.仓库名称 + "]";
                     }
                 }
                 #endregion
@@ -97,8 +97,8 @@ namespace MainSpace
 
             // Server name and instance or port are added only when each is non-empty, each
             // followed by a backslash, e.g. "srv\inst\db(acct)".
-            Frame.Database.DBConnect dbConnect = (Frame.Database.DBConnect)DBConfigImport.GetConnect();
-            if (global_Set.str_IP获取方式 == Type_IP获取方式.服务器名称.ToString())
+            Frame.Database.DBConnect dbConnect = (Frame.Database.DBConnect)Frame.Database.base_db.dbFunction;
+            if (global_Set.str_IP获取方式 == Type_IP获取方式.通过主机名称.ToString())
             {
                 if (dbConnect.conMsg.sServerName.Length > 0)
                 {
@@ -119,12 +119,12 @@ namespace MainSpace
             #endregion
 
             #region 卡号相关
-            string sCardNum = LoginMessage.CardNum;
+            string sCardNum = global_Set.str_用户卡号;
             // With no card number the user ID is logged in its place, so the log field is never
             // left empty.
             if (sCardNum == "")
             {
-                SaveLog._UserCardNumber = LoginMessage.UserID;
+                SaveLog._UserCardNumber = global_Set.sNowOperatorID;
             }
             else
             {

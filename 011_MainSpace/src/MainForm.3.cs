@@ -34,7 +34,7 @@ namespace MainSpace
         {
             //定义操作员的权限ID可返回空值
             os_Right tmpos;
-            tmpos = Frame.PubClass.RightIdsOfOperator(operator_id, programName);
+            tmpos = Parameters.biz_Right.QueryMenuByLevel(operator_id, 1, programName);
             if (tmpos == null || !tmpos.isValid)
             {
                 return;
@@ -51,14 +51,14 @@ namespace MainSpace
                 {
                     // Only root entries (parent id -1) are handled here. Their children are loaded
                     // by Load_next_level_menu through enable_node.
-                    if (tmpos.objs[a].menu_parent_id != -1)
+                    if (tmpos.objs[a].上级菜单ID != -1)
                         continue;
 
                     o_Right obj;
                     //直接定义，避免报错误[当操作员不存在的时候]
                     obj = tmpos.objs[a];
                     LabelX label = new LabelX();
-                    label.Text = obj.menu_name;
+                    label.Text = obj.菜单标题;
                     // An item whose setup throws is skipped by the catch below, and the remaining
                     // entries still load.
                     label.BackgroundImage = Frame.AllControlQulity.label_back.BackgroundImage;
@@ -69,37 +69,37 @@ namespace MainSpace
                     label.Click += FrmButtons.btn_ItemSet_Click;
                     //第一层菜单是固定的。
                     label.Location = new Point(7, 55 * litnum);
-                    if (obj.size != -1)
+                    if (obj.菜单层次 != -1)
                     {
-                        if (obj.size == 1 || obj.size >7)
+                        if (obj.菜单层次 == 1 || obj.菜单层次 >7)
                         {
-                            tmpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem(obj.menu_name, Frame.AllControlQulity.menu_img.Image,
+                            tmpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem(obj.菜单标题, Frame.AllControlQulity.menu_img.Image,
                                          new EventHandler(menuItem_Click));
                         }
                         else
                         {
-                            tmpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem(obj.menu_name, Frame.AllControlQulity.menu_img.Image,
+                            tmpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem(obj.菜单标题, Frame.AllControlQulity.menu_img.Image,
                                          new EventHandler(menuItem_Click));
                         }
                     }
                     else
                     {
-                        tmpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem(obj.menu_name, Frame.AllControlQulity.menu_img.Image,
+                        tmpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem(obj.菜单标题, Frame.AllControlQulity.menu_img.Image,
                                          new EventHandler(menuItem_Click));
                     }
                     // The edition and online-shop filters below apply only to entries that name a
                     // program. Entries without one are always kept.
-                    if (obj.pro_name != null)
+                    if (obj.程序访问名称 != null)
                     {
-                        if (obj.pro_name == "FrmCustomerSalesUpdate")//暂时无盘点模块
+                        if (obj.程序访问名称 == "FrmCustomerSalesUpdate")//暂时无盘点模块
                         {
                             continue;
                         }
                         //不想让普通查询员工看到
-                        if (Frame.global_Set.en_版本名称 == en_软件版本.普通版本)
+                        if (Frame.global_Set.en_版本名称 == en_软件版本.ver_标准版)
                         {
-                            if (obj.menu_name == Frame.verystring.gys销售数据助手
-                                || obj.menu_name == Frame.verystring.gys采购数据助手)
+                            if (obj.菜单标题 == Frame.verystring.gys销售数据助手
+                                || obj.菜单标题 == Frame.verystring.gys采购数据助手)
                             {
                                 continue;
                             }
@@ -109,19 +109,19 @@ namespace MainSpace
                         // online-shop features are enabled.
                         if (!global_Set.is_启用网店功能)
                         {
-                            if (obj.pro_name == "Frm_cjb_ft_测试")
+                            if (obj.程序访问名称 == "Frm_cjb_ft_测试")
                                 continue;
 
-                            if (obj.pro_name == "Frm_AlibabaExcelSum"
-                                || obj.pro_name == "Frm_TempSellDownLoad_new"
-                                || obj.pro_name == "Frm_TempSellDownLoad")
+                            if (obj.程序访问名称 == "Frm_AlibabaExcelSum"
+                                || obj.程序访问名称 == "Frm_TempSellDownLoad_new"
+                                || obj.程序访问名称 == "Frm_TempSellDownLoad")
                                 continue;
 
                             // Any program name containing "Sql" is hidden unless it also contains
                             // "MultiShopSql". The match is case-sensitive, so "sql" in lower case
                             // stays visible.
-                            if (obj.pro_name.IndexOf("Sql") >= 0
-                                && obj.pro_name.IndexOf("MultiShopSql") < 0)
+                            if (obj.程序访问名称.IndexOf("Sql") >= 0
+                                && obj.程序访问名称.IndexOf("MultiShopSql") < 0)
                             {
                                 continue;
                             }
@@ -130,22 +130,23 @@ namespace MainSpace
                     }
 
                     // menuItem_Click and child loading identify the entry by this menu id.
-                    tmpToolStripMenuItem.Tag = obj.menu_id;
+                    tmpToolStripMenuItem.Tag = obj.权限ID;
+                    tmpToolStripMenuItem.MergeIndex = obj.权限ID;
 
-                    if (obj.enable_node == 1)
+                    if (obj.是否显示菜单 == 1)
                     {//第1层菜单下面有下一层菜单；
                         // Children are attached before the item is added to mainMenu, so the item
                         // arrives with its full drop-down.
-                        Load_next_level_menu(tmpToolStripMenuItem, operator_id, obj.menu_id);
+                        Load_next_level_menu(tmpToolStripMenuItem, operator_id, obj.权限ID);
                     }
 
-                    label.Text = obj.menu_name;
-                    label.Tag = obj.pro_name;
+                    label.Text = obj.菜单标题;
+                    label.Tag = obj.程序访问名称;
 
                     // Labels and menu items are added in the same order, so the navigation panel
                     // mirrors the main menu.
                     FrmButtons.panel_Nav.Controls.Add(label);
-                    tmpToolStripMenuItem.Text = obj.menu_name;
+                    tmpToolStripMenuItem.Text = obj.菜单标题;
 
                     mainMenu.Items.Add(tmpToolStripMenuItem);
                     litnum++;
@@ -167,7 +168,7 @@ namespace MainSpace
             os_Right tempOs;
 
             System.Windows.Forms.ToolStripMenuItem tmpmenu;
-            tempOs = Frame.PubClass.RightIdsOfOperator(operator_id, menu_parent_id);
+            tempOs = Parameters.biz_Right.QueryMenuByParent(operator_id, menu_parent_id);
             if (tempOs == null || !tempOs.isValid)
             {
                 return;
@@ -175,7 +176,7 @@ namespace MainSpace
             for (int a = 0; a < tempOs.objs.Length; a++)
             {
                 var menuData = tempOs.objs[a];
-                string menuName = menuData.menu_name;
+                string menuName = menuData.菜单标题;
 
                 
                 string img_color = null;
@@ -203,7 +204,7 @@ namespace MainSpace
                 tmpbtn.Size = new Size(24, 24);
                 tmpbtn.Cursor = Cursors.Hand;
                 tmpbtn.TextAlign = ContentAlignment.MiddleLeft;
-                tmpbtn.Image = menuData.isCompleted?
+                tmpbtn.Image = menuData.是否显示按钮 == 1?
                     Lib.All_Image_List.UserManualImageList.Images["链接1"] :
                     Lib.All_Image_List.UserManualImageList.Images["重要问题"];
                 tmpbtn.Resize_button();
@@ -212,17 +213,17 @@ namespace MainSpace
 
                 // The button is already built at this point, but a skipped entry gets neither a
                 // menu item nor a button on panel_Main.
-                if (Frame.global_Set.isAccessDatabase && operator_id != ((int)Frame.Type_成本核算.累计加权成本核算).ToString())
+                if (Frame.global_Set.isAccessDatabase && operator_id != ((int)Frame.Type_成本核算.加权平均法).ToString())
                 {
                     continue;
                 }
                 tmpmenu = new System.Windows.Forms.ToolStripMenuItem(menuName, null,
                                         new EventHandler(menuItem_Click));
-                tmpmenu.Tag = menuData.menu_id;
-                if (menuData.pro_name != null && (string)menuData.pro_name != "")
+                tmpmenu.Tag = menuData.权限ID;
+                if (menuData.程序访问名称 != null && (string)menuData.程序访问名称 != "")
                 {
-                    interact_text = menuData.menu_info;
-                    img_color = menuData.menu_imgname;
+                    interact_text = menuData.功能说明;
+                    img_color = menuData.按钮样式;
 
                     // A caption already set on the button is kept. The menu name is used only when
                     // it is empty.
@@ -233,14 +234,14 @@ namespace MainSpace
                     }
 
                 }
-                else if(menuData.pro_name==null)
+                else if(menuData.程序访问名称==null)
                 {//没有功能执行程序的菜单
                     interact_text = menuName;
                     tmpbtn.Text = menuName;
                     Load_system_img(menuName, out img_color);
                 }
 
-                tmpbtn.Tag = menuData.pro_name;
+                tmpbtn.Tag = menuData.程序访问名称;
 
                 // No balloon is attached when there is no tooltip text, for example when a program
                 // entry has an empty menu_info.
@@ -248,16 +249,25 @@ namespace MainSpace
                 {
                     balloonTip1.SetBalloonCaption(tmpbtn, interact_text + "\n" + img_color);
                 }
-                if (menuData.enable_node == 1)//有下一层菜单
+                if (menuData.是否显示菜单 == 1)//有下一层菜单
                 {
-                     Load_next_level_menu(tmpmenu, operator_id,menuData.menu_id);
+                     Load_next_level_menu(tmpmenu, operator_id,menuData.权限ID);
                 }
 
                 FrmButtons.panel_Main.Controls.Add(tmpbtn);
                 menuParent.DropDownItems.Add(tmpmenu);
-                // A MergeIndex of -1 keeps the item in its natural position when menus are merged.
-                tmpmenu.MergeIndex = -1;
+                // menuItem_Click reads the right ID from MergeIndex.
+                tmpmenu.MergeIndex = menuData.权限ID;
             }
+        }
+
+        /// <summary>
+        /// A menu entry without a program has no picture of its own, so its balloon gets no
+        /// picture line.
+        /// </summary>
+        private void Load_system_img(string menuName, out string img_color)
+        {
+            img_color = "";
         }
         #endregion
 

@@ -190,8 +190,8 @@ namespace MainSpace
             // form's Location.X.
             Frame.global_Set.MainFormContent.X = (Screen.PrimaryScreen.Bounds.Width - this.Size.Width) / 2 + this.Location.X;
             // ClientSize.Height - ClientRectangle.Height is zero for a form, so Y comes down to
-            // GlobalFormHeight plus the menu and toolbar heights plus 6.
-            Frame.global_Set.MainFormContent.Y = Frame.global_Set.GlobalFormHeight + this.m_MainMenu.Height + tabPanel_ToolBar.Height + this.ClientSize.Height - this.ClientRectangle.Height + 6;
+            // the caption height plus the menu and toolbar heights plus 6.
+            Frame.global_Set.MainFormContent.Y = SystemInformation.CaptionHeight + this.m_MainMenu.Height + tabPanel_ToolBar.Height + this.ClientSize.Height - this.ClientRectangle.Height + 6;
             Frame.global_Set.MainFormContent.Width = this.Size.Width;
 
             if (this.m_MainMenu.Visible)
@@ -202,7 +202,7 @@ namespace MainSpace
             {
                 // With the menu hidden, Y is recomputed without the menu height so the content
                 // area moves up.
-                Frame.global_Set.MainFormContent.Y = Frame.global_Set.GlobalFormHeight + tabPanel_ToolBar.Height + this.ClientSize.Height - this.ClientRectangle.Height + 6;
+                Frame.global_Set.MainFormContent.Y = SystemInformation.CaptionHeight + tabPanel_ToolBar.Height + this.ClientSize.Height - this.ClientRectangle.Height + 6;
                 Frame.global_Set.MainFormContent.Height = this.Size.Height - tabPanel_ToolBar.Height - bar_Status.Height;
             }
         }
@@ -223,27 +223,27 @@ namespace MainSpace
                     return;
                 }
             }
-            // Power-off state is saved only when the database is not Access. A failed save is
-            // reported but does not stop the exit.
+            // This machine's busy states are cleared only when the database is not Access. A
+            // failed clear is reported but does not stop the exit.
             if (!Frame.global_Set.isAccessDatabase)
             {
-                if (!Frame.global_Func.SavePowerOffState())
+                if (!Parameters.My_System.忙状态控制.ClearAll_忙状态())
                 {
-                    MessageBox.Show("断电保存状态失败，请联系技术支持" + Frame.global_Func.GetLastErrorCode().ToString());
+                    MessageBox.Show("断电保存状态失败，请联系技术支持" + Frame.global_Set.ComputerNum.ToString());
                 }
 
                 string isUpdateSQLState;
-                isUpdateSQLState = Frame.global_Func.GetPendingState();
+                isUpdateSQLState = Safety.Get_本机序列号();
 
-                // If a pending state is returned, the flag is written and the method returns
-                // early, so the ButtonColorLayout setting below is not saved on that exit.
+                // With this machine's serial the machine is logged out and the method returns
+                // early, so the 商品选择模式 setting below is not saved on that exit.
                 if (!string.IsNullOrEmpty(isUpdateSQLState))
                 {
-                    Frame.global_Set.GlobalParamsWriter.WriteBool("FirstDivisionShowUp1111", true);
+                    Parameters.biz_ComputerLogin.ComputerLogout(isUpdateSQLState);
                     return;
                 }
             }
-            Frame.global_Set.GlobalParamsWriter.WriteString("Params.dat", "ButtonColorLayout", "ButtonColorLayout", Frame.global_Set.type_商品选择模式);
+            Frame.CommonX.SaveReg("Setting", "商品选择模式", "商品选择模式", Frame.global_Set.type_商品选择模式);
         }
 
 
@@ -253,9 +253,9 @@ namespace MainSpace
 
         private void MainForm_Shown(object sender, EventArgs e)
         {
-            if (Frame.global_Set.UserNu != "")
+            if (Frame.global_Set.printCompanyName != "")
             {
-                this.Text = this.Text + " [" + Frame.global_Set.UserNu + "]";
+                this.Text = this.Text + " [" + Frame.global_Set.printCompanyName + "]";
             }
             
             this.WindowState = FormWindowState.Maximized;
@@ -263,7 +263,7 @@ namespace MainSpace
 
             // The help button is clicked unless the stored key is empty. It is also clicked when
             // the key is absent, since the default "0" is not empty.
-            if (Frame.global_Set.GlobalParamsReader.ReadString("Params.dat", "JPushBaidu", "KEY", "0") != "")         
+            if (Frame.CommonX.LoadReg("Params.dat", "JPushBaidu", "KEY", "0") != "")         
             {           
                 FrmButtons.btn_Help.PerformClick();
 
@@ -275,7 +275,7 @@ namespace MainSpace
                 backgroundWorker_宣传.RunWorkerAsync();
             }
 
-            if (Frame.global_Set.str_IP获取方式 == Frame.Type_IP获取方式.远程服务器.ToString())
+            if (Frame.global_Set.str_IP获取方式 == Frame.Type_IP获取方式.通过新海账号.ToString())
             {
                 backgroundWorker_云服务.RunWorkerAsync();
             }
@@ -316,7 +316,7 @@ namespace MainSpace
 
         private void menu_Calculator_Click(object sender, System.EventArgs e)
         {
-           Frame.global_Func.CallProcess("calc");
+           System.Diagnostics.Process.Start("calc");
         }
 
 

@@ -17,11 +17,11 @@ namespace MainSpace
             {
                 strDog = "";
 
-                // Read the key up to three times and stop early on an empty result, because an
-                // empty string is what counts as the key being present.
+                // Ask the registration server up to three times and stop early on an empty
+                // answer, because an empty string is what counts as login being allowed.
                 for (i2 = 0; i2 < 3; i2++)
                 {
-                    strDog = (string)Fun.ReadDogCode();
+                    strDog = (string)Frame.ServerRegCheck.IsAllow_Login_服务器登录验证();
                     if (strDog == "")
                         break;
 
@@ -45,20 +45,20 @@ namespace MainSpace
 
             if (global_Set.reg_type == "2436")
             {
-                bl加密狗 = Fun.K20C();
+                bl加密狗 = Frame.fenverel_Code.fenverelCode();
 
                 // Retry at most twice, 300 ms apart, and only while the check keeps failing.
                 for (i2 = 0; i2 < 2 && bl加密狗 == false; i2++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(300);
-                    bl加密狗 = Fun.K20C();
+                    bl加密狗 = Frame.fenverel_Code.fenverelCode();
                 }
             }
 
             if (global_Set.reg_type == "2456")
             {
-                bl加密狗 = FrmReg.TestDog();
+                bl加密狗 = FrmReg.test_code();
             }
 
             if (bl加密狗 == true)
@@ -68,7 +68,7 @@ namespace MainSpace
 
             // When the key check fails, a positive result here still keeps the program running.
             // Zero or less ends it.
-            i = FrmReg.jjm();
+            i = FrmReg.testInstallDateOk();
             if (i > 0)
             {
                 return;
@@ -146,37 +146,15 @@ namespace MainSpace
         }
 
 
-        object IInterAction.GetWindows_SelectGoods()
-        {
-            // Created on first use and reused after that, so later calls reload or refresh the
-            // same instance.
-            if (_frmD_SelectGoodsX == null)
-                _frmD_SelectGoodsX = new FrmD_SelectGoodsX();
-
-            _frmD_SelectGoodsX.加载数据();
-
-            return _frmD_SelectGoodsX;
-        }
-
-        void IInterAction.RefreshTree_SelectGoods()
-        {
-            if (_frmD_SelectGoodsX == null)
-                _frmD_SelectGoodsX = new FrmD_SelectGoodsX();
-
-            _frmD_SelectGoodsX.刷新数据();
-        }
-
-
-
         private void labelItem_公司_Click(object sender, EventArgs e)
         {
             try
             {
-                Fun.LocalProcess("http://www.company.example");
+                System.Diagnostics.Process.Start("http://www.company.example");
             }
             catch
             {
-                Fun.Msg("公司官网链接切换到浏览器失败,请手动打开公司官网链接!", "http://www.company.example");
+                MessageBox.Show("公司官网链接切换到浏览器失败,请手动打开公司官网链接!", "http://www.company.example");
             }
         }
 

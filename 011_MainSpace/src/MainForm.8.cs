@@ -46,7 +46,7 @@ namespace MainSpace
             string str = "";
             string str2 = "";
 
-            WebService_API.getXuanChuan(ref str, ref str2, ref dt_宣传日期, "select " + global_Set.str_数据库表_宣传.Str设置_栏_标题 + "," + global_Set.str_数据库表_宣传.Str设置_栏_网址 + " from " + global_Set.str_数据库表_宣传.Str设置_数据库表);
+            WebService_API.getXuanChuan(ref str, ref str2, ref dt_宣传日期);
             // The fields are written on the worker thread and read in the completed handler, which
             // runs after DoWork ends.
             str_标题 = str;
@@ -79,7 +79,7 @@ namespace MainSpace
         {
             // The account lookup runs only for the rented-server IP mode; otherwise _RentInfo
             // stays as it was.
-            if (global_Set.str_IP获取方式 == Type_IP获取方式.租赁服务器.ToString())
+            if (global_Set.str_IP获取方式 == Type_IP获取方式.租用服务器.ToString())
             {
                 _RentInfo = (o_Service)new PublicCache_公共参数_API().Method_新海_获取账号信息api(global_Set.str_新海账号);
             }

@@ -95,10 +95,10 @@ namespace MainSpace
             }
 
             // The path is stored globally before the rights data is opened and read.
-            Frame.global_Set.sRightFileName = rightFileName;
+            Frame.global_Set.xml_RightFile = rightFileName;
             Parameters.db_Right db_right = new Parameters.db_Right();
-            db_right.Open_DBall();
-            string str = db_right.Get_str_WorkNo();
+            db_right.ReadRight_重新读文件();
+            string str = Frame.global_Set.sNowOperatorID;
             if (str == "")
             {
                 MessageBox.Show("工号无效：" + str);
@@ -114,7 +114,7 @@ namespace MainSpace
             m_MainMenu.Items.Clear();
             // The operator's rights are refreshed before the menus are built, so the rebuilt menus
             // follow the current rights.
-            Frame.global_Set.dt_OperatorRights = Parameters.db_Right.Get_OperatorRights(Frame.global_Set.sNowOperatorID);
+            Parameters.biz_Right.os_NowOperatorRights = Parameters.biz_Right.QueryAllByOperator(Frame.global_Set.sNowOperatorID);
             Load_menu(m_MainMenu, Frame.global_Set.sNowOperatorID, "");
             for (int i = 0; i < m_MainMenu.Items.Count; i++)
             {

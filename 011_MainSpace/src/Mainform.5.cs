@@ -60,30 +60,30 @@ namespace MainSpace
             Parameters.o_Right MyRight = addRight.objs[index];
             // This is set before any of the checks below, so it changes even when the module is
             // then refused.
-            global_Set.sCurrentWindowName = MyRight.FormName;
-            if (MyRight.ShowButtons == "1")
+            global_Set.sCurrentWindowName = MyRight.系统功能;
+            if (MyRight.是否显示按钮 == 1)
             {
                 Frm_ButtonsTool buttonsTool = new Frm_ButtonsTool(FrmButtons);
                 buttonsTool.Show();
             }
             // This is only used in the error message if instance creation fails.
-            string sClass = MyRight.DllName + "." + MyRight.ClassName;
+            string sClass = MyRight.DLL名称 + "." + MyRight.程序访问名称;
 
             //特殊行为的功能
-            if (MyRight.FormType == "Alone" && this.NowMdiHaveSimple())
+            if (MyRight.多窗口限制 == "Alone" && this.NowMdiHaveSimple())
             {
                 MessageBoxEx.Show("请先关闭已打开的窗口！");
                 return;
             }
             // A Simple module is single-instance. If it is already open, its tab and the child
             // form with the same caption are brought to the front instead.
-            if (MyRight.FormType == "Simple")
+            if (MyRight.多窗口限制 == "Simple")
             {
-                if (this.NowMdiHaveID(MyRight.FormID))//已有窗口
+                if (this.NowMdiHaveID(MyRight.权限ID))//已有窗口
                 {
                     for (int i = 0; i < this.tabStrip_Nav.Tabs.Count; i++)
                     {
-                        if (this.tabStrip_Nav.Tabs[i].Text == MyRight.FormName)
+                        if (this.tabStrip_Nav.Tabs[i].Text == MyRight.系统功能)
                         {
                             this.tabStrip_Nav.SelectedTab = this.tabStrip_Nav.Tabs[i];
                             foreach (Form subFormInstance in this.MdiChildren)
@@ -108,11 +108,11 @@ namespace MainSpace
             }
 
             //以免权限菜单没有配置
-            if (MyRight.DllName.Length <= 0 || MyRight.ClassName.Length <= 0)
+            if (MyRight.DLL名称.Length <= 0 || MyRight.程序访问名称.Length <= 0)
             {
                 return;
             }
-            ICommand cmd = (ICommand)Functions.CreateInstance(MyRight.DllName, MyRight.ClassName);
+            ICommand cmd = (ICommand)Functions.CreateInstance(MyRight.DLL名称, MyRight.程序访问名称);
             if (cmd == null)
             {
                 MessageBox.Show("无法创建窗口：" + sClass);
@@ -121,11 +121,11 @@ namespace MainSpace
             ControlParameters ctlparams = new ControlParameters();
             // The caption is numbered so repeated windows stay distinct. Tabs and children are
             // matched by this text.
-            ctlparams.Caption = getNextCaption(MyRight.FormName.Trim());
-            ctlparams.FunctionName = MyRight.FunctionName;
-            ctlparams.isMdiWindow = (MyRight.isParent == 1);
-            ctlparams.isModalWindow = (MyRight.isDisplayedModel == 1);
-            cmd.SetOwnerForm(this, ctlparams);
+            ctlparams.Caption = getNextCaption(MyRight.系统功能.Trim());
+            ctlparams.FunctionName = MyRight.附加信息;
+            ctlparams.isMdiWindow = (MyRight.是否MDI窗口 == 1);
+            ctlparams.isModalWindow = (MyRight.是否模式窗口 == 1);
+            cmd.Execute(this, ctlparams);
             // Windows that are not MDI children get no navigation tab.
             if (!ctlparams.isMdiWindow)
             {
@@ -137,7 +137,7 @@ namespace MainSpace
             // GetThumbnailImage requires an abort callback. ThumbnailCallback always returns
             // false, so it never aborts.
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
-            string thumbs = MyRight.FunctionPath;
+            string thumbs = MyRight.按钮图片;
             // Both empty and "none" fall back to this path, which is relative to the working
             // directory.
             if (thumbs == "" || thumbs == "none")
@@ -152,7 +152,7 @@ namespace MainSpace
             tabItem.MouseDown += new MouseEventHandler(tabItem_MouseDown);
             // NowMdiHaveID and the form-type lookups read the FormID back from Tag, so it must be
             // numeric.
-            tabItem.Tag = MyRight.FormID;
+            tabItem.Tag = MyRight.权限ID;
             this.tabStrip_Nav.Tabs.Add(tabItem);
             this.tabStrip_Nav.SelectedTab = tabItem;
         }
@@ -233,7 +233,7 @@ namespace MainSpace
             for (int i = 0; i < this.tabStrip_Nav.Tabs.Count; i++)
             {
                 // The form type is looked up per open tab using its FormID.
-                string sName = dbRight.GetFormType(this.tabStrip_Nav.Tabs[i].Tag.ToString());
+                string sName = dbRight.getFormLimitStr(this.tabStrip_Nav.Tabs[i].Tag.ToString());
 
                 if (sName == "Simple" || sName == "Alone")
                 {
@@ -249,7 +249,7 @@ namespace MainSpace
             Parameters.db_Right dbRight = new Parameters.db_Right();
             for (int i = 0; i < this.tabStrip_Nav.Tabs.Count; i++)
             {
-                string sName = dbRight.GetFormType(this.tabStrip_Nav.Tabs[i].Tag.ToString());
+                string sName = dbRight.getFormLimitStr(this.tabStrip_Nav.Tabs[i].Tag.ToString());
 
                 if (sName == "Alone")
                 {

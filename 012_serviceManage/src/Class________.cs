@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using Extended.Filesystem.Ftp;
 using System.Windows.Forms;
 using service_Manage.com.norvovan.www;
 using System.ComponentModel;

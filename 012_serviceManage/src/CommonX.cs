@@ -55,7 +55,11 @@ namespace service_Manage
                     // Both paths are lowercased so the match ignores case, as Windows paths do.
                     // The current process matches too, which is why the count must be greater than
                     // one.
-                    if (myCompletePath == Application.ExecutablePath.ToLower())
+                    // Under Mono the main module of every program is the runtime itself; the
+                    // program's own file is then found among the files the process has mapped.
+                    string myMaps = "/proc/" + temp_Process.Id + "/maps";
+                    if (myCompletePath == Application.ExecutablePath.ToLower()
+                        || (File.Exists(myMaps) && File.ReadAllText(myMaps).ToLower().Contains(Application.ExecutablePath.ToLower())))
                     {
                         // *** 如果进程名相同，让计数器增加1
                         intCount = intCount + 1;
@@ -155,7 +159,7 @@ namespace service_Manage
         {
             // Returns null when no resource has that name. The cast throws if the resource exists
             // but is not an Icon.
-            return (Icon)Resource.ResourceManager.GetObject(sName);
+            return (Icon)Properties.Resources.ResourceManager.GetObject(sName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1001,13 +1005,13 @@ namespace service_Manage
             string err;
 
             myStrPath[0] = "Data Source=";
-            myStrPath[1] = sPassword;
+            myStrPath[1] = sServerName;
             myStrPath[2] = ";User ID=";
             myStrPath[3] = sLoginName;
             myStrPath[4] = ";Initial Catalog=";
-            myStrPath[5] = sServerName;
-            myStrPath[6] = ";Connect Timeout=100;";
-            myStrPath[7] = sIniDataBase;
+            myStrPath[5] = sIniDataBase;
+            myStrPath[6] = ";Connect Timeout=100;Password=";
+            myStrPath[7] = sPassword;
             myStrPath[8] = ";Persist Security Info=True";
 
             myConnection = string.Concat(myStrPath);
@@ -1057,13 +1061,13 @@ namespace service_Manage
             string err;
 
             myStrPath[0] = "Data Source=";
-            myStrPath[1] = sPassword;
+            myStrPath[1] = sServerName;
             myStrPath[2] = ";User ID=";
             myStrPath[3] = sLoginName;
             myStrPath[4] = ";Initial Catalog=";
-            myStrPath[5] = sServerName;
-            myStrPath[6] = ";Connect Timeout=60;";
-            myStrPath[7] = DBName;
+            myStrPath[5] = DBName;
+            myStrPath[6] = ";Connect Timeout=60;Password=";
+            myStrPath[7] = sPassword;
             myStrPath[8] = " ;Persist Security Info=True";
 
             myConnection = String.Concat(myStrPath);
@@ -1095,13 +1099,13 @@ namespace service_Manage
             string err = "";
 
             myStrPath[0] = "Data Source=";
-            myStrPath[1] = sPassword;
+            myStrPath[1] = sServerName;
             myStrPath[2] = ";User ID=";
             myStrPath[3] = sLoginName;
             myStrPath[4] = ";Initial Catalog=";
-            myStrPath[5] = sServerName;
-            myStrPath[6] = ";Connect Timeout=60;";
-            myStrPath[7] = DBName;
+            myStrPath[5] = DBName;
+            myStrPath[6] = ";Connect Timeout=60;Password=";
+            myStrPath[7] = sPassword;
             myStrPath[8] = " ;Persist Security Info=True";
 
             myConnection = String.Concat(myStrPath);
@@ -1136,13 +1140,13 @@ namespace service_Manage
             string err;
 
             myStrPath[0] = "Data Source=";
-            myStrPath[1] = sPassword;
+            myStrPath[1] = sServerName;
             myStrPath[2] = ";User ID=";
             myStrPath[3] = sLoginName;
             myStrPath[4] = ";Initial Catalog=";
-            myStrPath[5] = sServerName;
-            myStrPath[6] = ";Connect Timeout=100;";
-            myStrPath[7] = DBName;
+            myStrPath[5] = DBName;
+            myStrPath[6] = ";Connect Timeout=100;Password=";
+            myStrPath[7] = sPassword;
             myStrPath[8] = " ;Persist Security Info=True";
 
             myConnection = string.Concat(myStrPath);

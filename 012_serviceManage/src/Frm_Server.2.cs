@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using HMWeb;
-using global_System;
 
 namespace service_Manage
 {
@@ -16,33 +14,35 @@ namespace service_Manage
             string str = "";
             try
             {
-                // A non-empty string here means the service is stopped and the countdown text is
-                // only logged; GetString_分秒 always returns text, so this branch always runs and
-                // the backup below is never reached from this path.
-                string str_日志路径 = this.GetString_分秒(global_Set.int_云备份_每隔秒数, "后进行备份...");
+                // A non-empty string here means a required parameter is missing: it is logged and
+                // the service is stopped.
+                string str_日志路径 = Class_云备份参数管理.Check_检查必备参数_云备份();
                 if (str_日志路径 != "")
                 {
-                    Class_日志文件.log_Add(this.txt_日志_云备份, false, 0, str_日志路径);
+                    CommonX.Write_显示信息_换行(this.txt_日志_云备份, str_日志路径);
                     this.StateNow_云备份 = Frm_Server.enum_State.停止;
                     return;
                 }
                 str = "";
+                // Today's backup is made only while none has succeeded yet today.
+                if (!Class_云备份参数管理.Is_当前成功完成了云备份(this.txt_日志_云备份, ref str) && str == "")
+                    Class_云备份管理.do_云备份(this.txt_日志_云备份);
                 if (Class_云备份参数管理.Is_当前成功完成了云备份(this.txt_日志_云备份, ref str))
                 {
-                    Class_日志文件.log_Add(this.txt_日志_云备份, false, 0, "云备份完成.");
+                    CommonX.Write_显示信息_换行(this.txt_日志_云备份, "云备份完成.");
                     this._int_倒计时读秒_云备份 = this._int_倒计时读秒_总秒数;
                     return;
                 }
                 if (str != "")
-                    Class_日志文件.log_Add(this.txt_日志_云备份, true, 0, "本次备份遇到错误, 原因: " + str);
+                    CommonX.Write_显示信息_换行(this.txt_日志_云备份, "本次备份遇到错误, 原因: " + str);
                 else
-                    Class_日志文件.log_Add(this.txt_日志_云备份, false, 0, "(不可能)本次备份出错.");
+                    CommonX.Write_显示信息_换行(this.txt_日志_云备份, "(不可能)本次备份出错.");
             }
             catch (Exception ex)
             {
-                Class_用户信息.My_用户管理后台访问日志("卡号: " + global_Set.Cloud_卡号, false);
-                Class_用户信息.My_用户管理后台访问日志("运行服务器(云备份)时, 发生致命的Bug: " + ex.ToString(), false);
-                Class_日志文件.log_Add(this.txt_日志_云备份, true, 0, "我发生了错误--" + ex.ToString());
+                SaveLog.Write_App("卡号: " + global_Set.Cloud_卡号, false);
+                SaveLog.Write_App("运行服务器(云备份)时, 发生致命的Bug: " + ex.ToString(), false);
+                CommonX.Write_显示信息_换行(this.txt_日志_云备份, "我发生了错误--" + ex.ToString());
             }
         }
 
@@ -60,7 +60,7 @@ namespace service_Manage
             if (this._stateNow_动态IP == Frm_Server.enum_State.启动)
             {
                 str = str + "动态IP";
-                MessageBoxHelper.ShowTip("请<暂停>：当前" + str + "服务,\r\n再进行参数的修改!");
+                MessageBox.Show("请<暂停>：当前" + str + "服务,\r\n再进行参数的修改!");
                 return;
             }
             if (!this.CheckOk_登录密码())
@@ -93,14 +93,22 @@ namespace service_Manage
             if (this._stateNow_云备份 == Frm_Server.enum_State.启动)
             {
                 str = str + "云备份";
-                MessageBoxHelper.ShowTip("请<暂停>：当前" + str + "服务,\r\n再进行参数的修改!");
+                MessageBox.Show("请<暂停>：当前" + str + "服务,\r\n再进行参数的修改!");
                 return;
             }
             if (!this.CheckOk_登录密码())
                 return;
-            FrmEdit_云备份服务 云备份服务 = new FrmEdit_云备份服务();
+            FrmD_编辑卡号 云备份服务 = new FrmD_编辑卡号();
+            云备份服务.txt_新海卡号.Text = global_Set.Cloud_卡号;
+            云备份服务.txt_新海密码.Text = global_Set.Cloud_密码;
+            云备份服务._str_数据库名称 = global_Set.sIniDataBase;
             if (云备份服务.ShowDialog() != DialogResult.OK)
                 return;
+            global_Set.Cloud_卡号 = 云备份服务.txt_新海卡号.Text.Trim();
+            global_Set.Cloud_密码 = 云备份服务.txt_新海密码.Text.Trim();
+            global_Set.sIniDataBase = 云备份服务._str_数据库名称;
+            if (!global_Set.SaveAll_LocalSetting())
+                MessageBox.Show("操作失败!");
             this.toolTip_Main.SetToolTip(this.lb_说明_卡号, global_Set.Cloud_卡号);
             this.ChangeState_云备份();
         }
@@ -112,7 +120,7 @@ namespace service_Manage
         {
             if (this._stateNow_云备份 == Frm_Server.enum_State.启动)
             {
-                MessageBoxHelper.ShowTip("请<暂停>：当前云备份服务,\r\n再进行<数据库参数设置>的修改!");
+                MessageBox.Show("请<暂停>：当前云备份服务,\r\n再进行<数据库参数设置>的修改!");
                 return;
             }
             if (!this.CheckOk_登录密码())
@@ -169,13 +177,13 @@ namespace service_Manage
                 if (global_Set.Is_启用服务_云备份 && this.StateNow_云备份 == Frm_Server.enum_State.启动)
                 {
                     this.MenuItem_云备份.Checked = true;
-                    MessageBoxHelper.ShowTip("当前:[云备份]服务已开启");
+                    MessageBox.Show("当前:[云备份]服务已开启");
                     return;
                 }
             }
             global_Set.Is_启用服务_云备份 = this.MenuItem_云备份.Checked;
-            if (!ServerUtil.UseAccess())
-                MessageBoxHelper.ShowTip("操作失败!");
+            if (!global_Set.SaveAll_LocalSetting())
+                MessageBox.Show("操作失败!");
             this.ChangeState_云备份();
         }
         private void MenuItem_动态IP_Click(object sender, EventArgs e)
@@ -185,13 +193,13 @@ namespace service_Manage
                 if (global_Set.Is_启用服务_动态IP && this.StateNow_动态IP == Frm_Server.enum_State.启动)
                 {
                     this.MenuItem_动态IP.Checked = true;
-                    MessageBoxHelper.ShowTip("当前:[动态IP]服务已开启");
+                    MessageBox.Show("当前:[动态IP]服务已开启");
                     return;
                 }
             }
             global_Set.Is_启用服务_动态IP = this.MenuItem_动态IP.Checked;
-            if (!ServerUtil.UseAccess())
-                MessageBoxHelper.ShowTip("操作失败!");
+            if (!global_Set.SaveAll_LocalSetting())
+                MessageBox.Show("操作失败!");
             this.ChangeState_动态IP();
         }
 
@@ -209,17 +217,24 @@ namespace service_Manage
         {
             if (!this._init_OK)
                 return;
-            RegistryHelper.SetRegeditValue("HKEY_CURRENT_USER", "Software\\ExampleSoft\\webTool", "run", this.chk_开机启动.Checked ? "1" : "0");
-            CFunction.SetRegeditBootValue(Application.ProductName, this.chk_开机启动.Checked);
+            CommonX.SaveReg("serviceManage", "Run", "Run", this.chk_开机启动.Checked ? "Service_Cloud" : "None");
+            CommonX.SetAutoRun(Application.ExecutablePath, this.chk_开机启动.Checked);
         }
 
         private void btn_用户安全密码_Click(object sender, EventArgs e)
         {
             if (!this.CheckOk_登录密码())
                 return;
-            if (new FrmD_修改安全认证密码().ShowDialog() != DialogResult.OK)
+            FrmD_修改登录密码 frmD_修改安全认证密码 = new FrmD_修改登录密码();
+            if (frmD_修改安全认证密码.ShowDialog() != DialogResult.OK)
                 return;
-            MessageBoxHelper.ShowTip("修改安全认证密码成功...");
+            global_Set.Cloud_用户安全密码 = frmD_修改安全认证密码._strName1;
+            if (!global_Set.SaveAll_LocalSetting())
+            {
+                MessageBox.Show("操作失败!");
+                return;
+            }
+            MessageBox.Show("修改安全认证密码成功...");
         }
 
         private void btn_修改设置_Click(object sender, EventArgs e)
@@ -239,7 +254,7 @@ namespace service_Manage
                 return false;
             if (Tools_String.strMD5_And_BinToHex(frmD_InputPath._retrun_Value) != global_Set.sDBToolPwd)
             {
-                MessageBoxHelper.ShowTip("您的密码输入错误!");
+                MessageBox.Show("您的密码输入错误!");
             }
             else
             {
@@ -257,18 +272,18 @@ namespace service_Manage
                 return;
             if (Tools_String.strMD5_And_BinToHex(frmD_InputPath._retrun_Value) != global_Set.sDBToolPwd)
             {
-                MessageBoxHelper.ShowTip("您的密码输入错误!");
+                MessageBox.Show("您的密码输入错误!");
             }
             else
             {
                 FrmD_修改登录密码 frmD_修改登录密码 = new FrmD_修改登录密码();
                 if (frmD_修改登录密码.ShowDialog() != DialogResult.OK)
                     return;
-                if (MessageBoxHelper.ShowQuestion("登录密码已经修改成功.\r\n系统将会重新登录!", "修改登录密码", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                if (MessageBox.Show("登录密码已经修改成功.\r\n系统将会重新登录!", "修改登录密码", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     return;
-                global_Set.sDBToolPwd = frmD_修改登录密码._strName1;
-                ServerUtil.UseAccess();
-                MessageBoxHelper.ShowTip("修改登录密码成功...");
+                global_Set.sDBToolPwd = Tools_String.strMD5_And_BinToHex(frmD_修改登录密码._strName1);
+                global_Set.SaveAll_LocalSetting();
+                MessageBox.Show("修改登录密码成功...");
             }
         }
 

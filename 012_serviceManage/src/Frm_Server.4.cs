@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
-using FenveRex;
-using FenveRex.Database.SqlExpress;
 
 namespace service_Manage
 {
@@ -88,6 +86,7 @@ namespace service_Manage
             this.timer_定时清空文本内容 = new System.Windows.Forms.Timer(this.components);
             this.timer_定时删除文件 = new System.Windows.Forms.Timer(this.components);
             this.btn_关闭定时删除 = new System.Windows.Forms.Button();
+            this.lab_错误 = new System.Windows.Forms.Label();
             this.menu_功能菜单.SuspendLayout();
             this.panel_Main.SuspendLayout();
             this.panel_读秒窗口.SuspendLayout();
@@ -268,6 +267,7 @@ namespace service_Manage
             this.tabPage_动态IP.Controls.Add(this.lb_动态IP);
             this.tabPage_动态IP.Controls.Add(this.lb_启动状态_动态IP);
             this.tabPage_动态IP.Controls.Add(this.label6);
+            this.tabPage_动态IP.Controls.Add(this.lab_错误);
             this.tabPage_动态IP.Location = new System.Drawing.Point(4, 22);
             this.tabPage_动态IP.Name = "tabPage_动态IP";
             this.tabPage_动态IP.Padding = new System.Windows.Forms.Padding(3);
@@ -392,6 +392,15 @@ namespace service_Manage
             this.label6.Size = new System.Drawing.Size(59, 12);
             this.label6.TabIndex = 66;
             this.label6.Text = "启动状态：";
+            // 
+            // lab_错误
+            // 
+            this.lab_错误.AutoSize = true;
+            this.lab_错误.ForeColor = System.Drawing.Color.Red;
+            this.lab_错误.Location = new System.Drawing.Point(129, 121);
+            this.lab_错误.Name = "lab_错误";
+            this.lab_错误.Size = new System.Drawing.Size(0, 12);
+            this.lab_错误.TabIndex = 70;
             // 
             // tabPage_云备份
             // 

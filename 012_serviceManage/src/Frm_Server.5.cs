@@ -258,10 +258,10 @@ namespace service_Manage
                 {
                     return;
                 }
-                el_LogShow.Do_添加Log("动态IP服务已启动", false);
+                SaveLog.Write_App("动态IP服务已启动", false);
                 this.backgroundWorker_发送动态IP.RunWorkerAsync();
             }
-            else if (DarkMsgBox.Show("动态IP服务使用中", "是否确认暂停服务?", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            else if (MessageBox.Show("是否确认暂停服务?", "动态IP服务使用中", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 this.Do_停止动态IP服务();
             }
@@ -325,10 +325,10 @@ namespace service_Manage
                 {
                     return;
                 }
-                el_LogShow.Do_添加Log("云备份服务已启动", false);
+                SaveLog.Write_App("云备份服务已启动", false);
                 this.backgroundWorker_执行云备份.RunWorkerAsync();
             }
-            else if (DarkMsgBox.Show("云备份服务使用中", "是否确认暂停服务?", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            else if (MessageBox.Show("是否确认暂停服务?", "云备份服务使用中", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 this.Do_停止云备份服务();
             }

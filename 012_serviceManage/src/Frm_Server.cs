@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using Microsoft.Win32;
 
 // 发送动态IP
-using System.Functions.net;
 
 
 namespace service_Manage
@@ -126,6 +125,7 @@ namespace service_Manage
         private System.Windows.Forms.NumericUpDown num_SaveSize;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Button btn_关闭定时删除;
+        private System.Windows.Forms.Label lab_错误;
 
         public Frm_Server()
         {
@@ -138,10 +138,10 @@ namespace service_Manage
             // below are read.
             if (!File.Exists(global_Set.xmlFileName))
             {
-                FuncOfManage.Create_TheXmlFile();
+                global_Set.SaveAll_LocalSetting();
             }
 
-            string errMsg = FuncOfManage.Check_运行环境();
+            string errMsg = global_Set.LoadAll_LocalSetting();
             // On a failed check the form stays out of the taskbar and no services or timers start.
             if (errMsg != "")
             {
@@ -167,12 +167,11 @@ namespace service_Manage
 
             // Rewrites the Run entry to either "Service_Cloud" or "None", which turns any other
             // existing value into "None".
-            string i = ReadInRun();
+            string i = CommonX.LoadReg("serviceManage", "Run", "Run", "None");
             this.chk_开机启动.Checked = (i == "Service_Cloud");
-            WriteInRun(
-                WAY.置于键,
+            CommonX.SaveReg("serviceManage", "Run", "Run",
                 i == "Service_Cloud" ? "Service_Cloud" : "None");
-            FuncOfManage.Use_FuncOfRun(FuncOfManage.Get_RegistryAccess(), chk_开机启动.Checked);
+            CommonX.SetAutoRun(Application.ExecutablePath, chk_开机启动.Checked);
 
             // 看出备份服务是否需要开启
             MenuItem_动态IP.Visible = global_Set.Is_启用服务_动态IP;
@@ -336,8 +335,8 @@ namespace service_Manage
                     // AppendText_日志 handling the cross-thread call; stopping the service here also
                     // means the completed handler restarts the countdown, while the countdown tick
                     // refuses to resend unless the state is 启动.
-                    FuncOfManage.AppendText_日志(txt_日志_动态IP, "1-3 动态IP服务提示>", strERR);
-                    FuncOfManage.WriteLog(strERR, false);
+                    CommonX.Write_出错信息(txt_日志_动态IP, "1-3 动态IP服务提示>", strERR);
+                    SaveLog.Write_App(strERR, false);
                     this.StateNow_动态IP = enum_State.停止;
                     return;
                 }
@@ -354,8 +353,8 @@ namespace service_Manage
                      + global_Set.str_新海账号 + "   密码："
                      + "******"
                      + "    \r\n 动态IP发送中...="
-                     + cClient.Get_ex_Info(ex);
-                FuncOfManage.WriteLog(str, false);
+                     + ex.Message;
+                SaveLog.Write_App(str, false);
             }
         }
 
@@ -379,7 +378,7 @@ namespace service_Manage
                         + global_Set.str_新海账号 + "   密码："
                         + "******"
                         + "]";
-                FuncOfManage.WriteLog(str, false);
+                SaveLog.Write_App(str, false);
                 return;
             }
 

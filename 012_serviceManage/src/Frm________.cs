@@ -74,7 +74,7 @@ namespace service_Manage
                 this.Close();
                 return;
             }
-            if (global_Set.sIniDataBase.Contains(""))
+            if (global_Set.sIniDataBase.Contains("请选择数据库"))
             {
                 MessageBox.Show("软件尚未进入任何机构的账套.");
                 this.Close();

@@ -41,7 +41,7 @@ namespace service_Manage
         private void Frm_备份管理_租用服务器_Shown(object sender, EventArgs e)
         {
             dgv_云文件列表.AutoGenerateColumns = false;
-            biz_Enum.DataBindings(cb_日期条件, typeof(enum_日期条件));
+            biz_Enum.DataBindings(cb_日期条件, typeof(Frm_管理互联网备份.enum_日期条件));
 
             if (!init_卡号列表(""))
             {
@@ -527,9 +527,9 @@ namespace service_Manage
             if (MessageBox.Show("  ??确认要\n\r清空本地配置_已完成的备份日期", "系统提示", MessageBoxButtons.OKCancel) != DialogResult.OK) return;
 
             // Clears the stored date of the latest successful cloud backup, then saves all local
-            // settings. A true result means saving raised a warning.
+            // settings. A true result means saving failed.
             global_Set.Cloud_最新成功云备份日期 = "";
-            b_带有危险元素警告 = global_Set.SaveAll_LocalSetting();
+            b_带有危险元素警告 = !global_Set.SaveAll_LocalSetting();
             if (b_带有危险元素警告)
             {
                 MessageBox.Show("保存本地配置时有警告。");
@@ -565,27 +565,27 @@ namespace service_Manage
             dv = new DataView(dt);
             dt_最早日期 = DateTime.MinValue;
 
-            if (cb_日期条件.Text == enum_日期条件.最近7天.ToString())
+            if (cb_日期条件.Text == Frm_管理互联网备份.enum_日期条件.最近7天.ToString())
             {
                 // 最近7天 reaches back 8 days, while 最近15天 and 最近30天 reach back exactly 15 and 30
                 // days.
                 dt_最早日期 = DateTime.Now.AddDays(-8);
             }
-            else if (cb_日期条件.Text == enum_日期条件.最近15天.ToString())
+            else if (cb_日期条件.Text == Frm_管理互联网备份.enum_日期条件.最近15天.ToString())
             {
                 dt_最早日期 = DateTime.Now.AddDays(-15);
             }
-            else if (cb_日期条件.Text == enum_日期条件.最近30天.ToString())
+            else if (cb_日期条件.Text == Frm_管理互联网备份.enum_日期条件.最近30天.ToString())
             {
                 dt_最早日期 = DateTime.Now.AddDays(-30);
             }
             // Any choice other than 全部 gets a lower bound. A text matching none of the enum names
             // keeps DateTime.MinValue, so in effect only the upper bound filters.
-            if (cb_日期条件.Text != enum_日期条件.全部.ToString())
+            if (cb_日期条件.Text != Frm_管理互联网备份.enum_日期条件.全部.ToString())
             {
-                str_过滤条件 = "(备份日期 >= #" + dt_最早日期.ToString("yyyyMMdd") + "#)";
+                str_过滤条件 = "(备份日期 >= #" + dt_最早日期.ToString("yyyy-MM-dd") + "#)";
                 // The upper bound is tomorrow's date, so everything dated today is still included.
-                str_过滤条件 = str_过滤条件 + " AND (备份日期 < #" + DateTime.Now.AddDays(1).ToString("yyyyMMdd") + "#)";
+                str_过滤条件 = str_过滤条件 + " AND (备份日期 < #" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd") + "#)";
                 dv.RowFilter = str_过滤条件;
             }
             dv.Sort = "备份日期 DESC";

@@ -55,7 +55,7 @@ namespace service_Manage
             // 文件名
             string fileName = (this.txt_上传_本地文件全路径.Text.Substring(this.txt_上传_本地文件全路径.Text.LastIndexOf("\\") + 1)).ToString();
             //本地目录
-            string _fileUrl = this.txt_上传_本地文件全路径.Text.Substring(0, this.txt_上传_本地文件全路径.Text.LastIndexOf("\\"));
+            string _fileUrl = this.txt_上传_本地文件全路径.Text.Substring(0, this.txt_上传_本地文件全路径.Text.LastIndexOf("\\") + 1);
 
             //初始化
             ftpManage = new FtpManage(this.txt_服务器IP.Text.Trim(), this.txt_user.Text, this.txt_password.Text);

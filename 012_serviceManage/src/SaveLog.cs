@@ -193,3 +193,17 @@ namespace service_Manage
         }
     }
 }
+
+namespace service_Manage
+{
+    /// <summary>
+    /// The kind of a SQL record that SaveLog.Write_Sql writes.
+    /// </summary>
+    public enum SqlLogType
+    {
+        Error,
+        OK_Edit,
+        OK_Edit_0_Line,
+        OK_Query
+    }
+}

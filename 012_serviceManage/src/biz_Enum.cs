@@ -76,7 +76,7 @@ namespace service_Manage
         public static void DataBindings(object obj, Type myType)
         {
             string objName = obj.GetType().Name.ToString();
-            if(objName == "DataGridViewComboBoxColumn")
+            if(objName == "ComboBox")
             {
                 os_Enum myEnums = (os_Enum)QueryAll(myType);
                 // An empty enum clears the list instead of binding nothing.
@@ -86,8 +86,8 @@ namespace service_Manage
                     return;
                 }
                 ((ComboBox)obj).DataSource = myEnums.objs;
-                ((ComboBox)obj).DisplayMember = "text";
-                ((ComboBox)obj).ValueMember = "val";
+                ((ComboBox)obj).DisplayMember = "DisplayMember";
+                ((ComboBox)obj).ValueMember = "SelectedValue";
                 ((ComboBox)obj).SelectedIndex = 0;
             }
         }

@@ -197,15 +197,16 @@ namespace service_Manage
 
             sy = new SymmetryCrypt("ENCRYPTION_KEY_PLACEHOLDER");
             s = sy.EncryptString(str);
-            // Characters in the ciphertext are swapped for fixed letter sequences. Dec_Pass undoes
-            // these swaps, so both lists must change together.
-            s = s.Replace("!", "ayWyK");
-            s = s.Replace("@", "sEgd");
+            // The Base64 characters that can't stand in an XML element name are swapped for fixed
+            // letter sequences. Dec_Pass undoes these swaps, so both lists must change together.
+            s = s.Replace("+", "ayWyK");
+            s = s.Replace("/", "sEgd");
 
-            s = s.Replace("\"", "KrXw");
+            s = s.Replace("=", "KrXw");
 
-            // The leading "!" is a marker that Dec_Pass removes before decoding.
-            return "!" + s;
+            // The leading "_" is a marker that Dec_Pass removes before decoding; it also makes the
+            // text a valid element name when the ciphertext starts with a digit.
+            return "_" + s;
         }
 
         public static string Dec_Pass(string strMM)
@@ -216,9 +217,9 @@ namespace service_Manage
             s = strMM;
             // This drops the marker added by Add_Pass. Input with no characters throws here.
             s = s.Substring(1);
-            s = s.Replace("ayWyK", "!");
-            s = s.Replace("sEgd", "@");
-            s = s.Replace("KrXw", "\"");
+            s = s.Replace("ayWyK", "+");
+            s = s.Replace("sEgd", "/");
+            s = s.Replace("KrXw", "=");
 
             sy = new SymmetryCrypt("ENCRYPTION_KEY_PLACEHOLDER");
 

@@ -73,5 +73,13 @@ namespace MetadataSupport
 		{
 			return ((Module)e).ModuleHandle;
 		}
+
+		/// <summary>
+		/// The obfuscator runtime's hook for a new instance (stand-in: does nothing).
+		/// </summary>
+		internal static void Attach(object instance)
+		{
+			cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.gTGgMCezXrLFY();
+		}
 	}
 }

@@ -205,6 +205,14 @@ namespace Parameters
         /// </summary>
         /// <param name="cond">条件表达式,为""时返回全部</param>
         /// <returns>记录集DataSet</returns>
+        /// <summary>
+        /// The rows of sql, a whole select the operator list builds.
+        /// </summary>
+        public DataSet db_查询数据集(string sql)
+        {
+            return ((DBConnect)dbFunction).GetDataSet(sql);
+        }
+
         public DataSet SelectByCond(string cond)
         {
             string sql = "select * from v_操作员 Where 1=1" + cond;

@@ -263,8 +263,8 @@ namespace RightManage
             this.txt_Password.allowUp = true;
             this.txt_Password.Border.Class = "TextBoxBorder";
             this.txt_Password.DecimalPlaces = 0;
-            this.txt_Password.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部字符;
-            this.txt_Password.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_Password.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_Password.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_Password.Location = new System.Drawing.Point(114, 127);
             this.txt_Password.MaxLength = 64;
             this.txt_Password.Name = "txt_Password";
@@ -281,8 +281,8 @@ namespace RightManage
             this.txt_操作员ID.allowUp = true;
             this.txt_操作员ID.Border.Class = "TextBoxBorder";
             this.txt_操作员ID.DecimalPlaces = 0;
-            this.txt_操作员ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部字符;
-            this.txt_操作员ID.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_操作员ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_操作员ID.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_操作员ID.Location = new System.Drawing.Point(114, 156);
             this.txt_操作员ID.MaxLength = 9;
             this.txt_操作员ID.Name = "txt_操作员ID";
@@ -298,8 +298,8 @@ namespace RightManage
             this.txt_输入码.allowUp = true;
             this.txt_输入码.Border.Class = "TextBoxBorder";
             this.txt_输入码.DecimalPlaces = 0;
-            this.txt_输入码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部字符;
-            this.txt_输入码.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_输入码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_输入码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_输入码.Location = new System.Drawing.Point(114, 39);
             this.txt_输入码.MaxLength = 20;
             this.txt_输入码.Name = "txt_输入码";
@@ -314,8 +314,8 @@ namespace RightManage
             this.txt_姓名.allowUp = true;
             this.txt_姓名.Border.Class = "TextBoxBorder";
             this.txt_姓名.DecimalPlaces = 0;
-            this.txt_姓名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部字符;
-            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_姓名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_姓名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_姓名.Location = new System.Drawing.Point(114, 10);
             this.txt_姓名.MaxLength = 40;
             this.txt_姓名.Name = "txt_姓名";
@@ -331,8 +331,8 @@ namespace RightManage
             this.txt_联系方式.allowUp = true;
             this.txt_联系方式.Border.Class = "TextBoxBorder";
             this.txt_联系方式.DecimalPlaces = 0;
-            this.txt_联系方式.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部字符;
-            this.txt_联系方式.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_联系方式.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_联系方式.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_联系方式.Location = new System.Drawing.Point(399, 10);
             this.txt_联系方式.MaxLength = 30;
             this.txt_联系方式.Name = "txt_联系方式";
@@ -347,8 +347,8 @@ namespace RightManage
             this.txt_备注.allowUp = true;
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部字符;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(114, 98);
             this.txt_备注.MaxLength = 100;
             this.txt_备注.Name = "txt_备注";
@@ -449,8 +449,8 @@ namespace RightManage
             this.txt_销售优惠限额.allowUp = true;
             this.txt_销售优惠限额.Border.Class = "TextBoxBorder";
             this.txt_销售优惠限额.DecimalPlaces = 0;
-            this.txt_销售优惠限额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.全部字符;
-            this.txt_销售优惠限额.InputType = Frame.TextNumBox.enumInputType.String;
+            this.txt_销售优惠限额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_销售优惠限额.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_销售优惠限额.Location = new System.Drawing.Point(399, 39);
             this.txt_销售优惠限额.MaxLength = 14;
             this.txt_销售优惠限额.Name = "txt_销售优惠限额";
@@ -641,7 +641,7 @@ namespace RightManage
                 Parameters.o_Right oRight = Parameters.biz_Right.os_NowOperatorRights.getRight("操作", "权限授予");
                 if (oRight != null)
                 {
-                    string strSql = "where 是否停用='否' and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text)
+                    string strSql = " and 是否停用='否' and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text)
                         + " and 操作员ID in (select 操作员ID from 操作员权限 where 权限ID=" + oRight.权限ID + ")";
                     DataSet dsOperator = new Parameters.db_Operator().SelectByCond(strSql);
                     if (dsOperator == null || dsOperator.Tables[0].Rows.Count == 0)
@@ -653,7 +653,7 @@ namespace RightManage
             }
 
             //检测姓名是否存在，由于姓名不允许重复，所以修改时排除自己
-            strWhere = "where 姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
+            strWhere = " and 姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
             if (_strOperatorType == EditState.MODIFY)
             {
                 strWhere += " and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text);
@@ -887,7 +887,7 @@ namespace RightManage
             //其他启用的操作员中，至少要有一个拥有权限授予的权限
             Parameters.os_Operator oss;
 
-            oss = Parameters.biz_Operator.Query_osByCond("where 是否停用 ='否' and 操作员ID<>" + _oOperator.操作员ID.ToString());
+            oss = Parameters.biz_Operator.Query_osByCond(" and 是否停用 ='否' and 操作员ID<>" + _oOperator.操作员ID.ToString());
             if (oss == null)
             {
                 MessageBox.Show("没有其他启用的操作员，不能停用");

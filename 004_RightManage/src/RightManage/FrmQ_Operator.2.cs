@@ -22,7 +22,7 @@ namespace RightManage
             InitImageList();
             // The view mode is read from the stored setting, defaulting to "图形" (icon view) when
             // nothing was saved; any other stored value selects the table view.
-            string 显示方式 = (string)q_mod.Mod_GetRegedit("RightManage", "FrmQ_Operator", "显示方式", "图形");
+            string 显示方式 = CommonX.LoadReg("RightManage", "FrmQ_Operator", "显示方式", "图形");
             if (显示方式 == "图形")
             {
                 btn_图形.Checked = true;
@@ -117,7 +117,7 @@ namespace RightManage
                         return;
                     }
                 }
-                被复制的Operator = GetSpecifiedOperator(OperatorID);
+                被复制的Operator = biz_Operator.Query_oByID(OperatorID);
                 if (被复制的Operator == null)
                 {
                     MessageBox.Show("没有找到指定的" + _strObjectName + "信息！");
@@ -128,7 +128,7 @@ namespace RightManage
             }
             FrmD_InputOperator frm = new FrmD_InputOperator();
             frm._oOperator = 被复制的Operator;
-            frm._strOperatorType = "操作员";
+            frm._strOperatorType = EditState.ADD;
             // The list is reloaded on any result except Cancel, so a save in the dialog shows up
             // immediately.
             if (frm.ShowDialog() != DialogResult.Cancel)
@@ -170,7 +170,7 @@ namespace RightManage
                     return;
                 }
             }
-            Parameters.o_Operator frmOperator = GetSpecifiedOperator(OperatorID);
+            Parameters.o_Operator frmOperator = biz_Operator.Query_oByID(OperatorID);
             if (frmOperator == null)
             {
                 MessageBox.Show("没有找到指定的" + _strObjectName + "信息！");
@@ -178,7 +178,7 @@ namespace RightManage
             }
             FrmD_InputOperator frm = new FrmD_InputOperator();
             frm._oOperator = frmOperator;
-            frm._strOperatorType = "操作员";
+            frm._strOperatorType = EditState.MODIFY;
             if (frm.ShowDialog() != DialogResult.Cancel)
             {
                 setListViewAndcount();
@@ -223,18 +223,18 @@ namespace RightManage
             }
             // If the selected record can no longer be found, the delete is dropped without a
             // message, unlike edit and copy, which report it.
-            ee = GetSpecifiedOperator(OperatorID);
+            ee = biz_Operator.Query_oByID(OperatorID);
             if (ee == null)
             {
                 return;
             }
             // The confirmation shows the operator's name, and Cancel aborts before anything is
             // deleted.
-            if (MessageBox.Show("确定要删除" + _strObjectName + "【" + ee.OperatorName + "】吗？", "删除确认", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            if (MessageBox.Show("确定要删除" + _strObjectName + "【" + ee.姓名 + "】吗？", "删除确认", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
-            if (DeleteSpecifiedOperator(OperatorID) == false)
+            if (biz_Operator.Delete(OperatorID) == false)
             {
                 MessageBox.Show("删除失败！");
                 return;
@@ -282,16 +282,16 @@ namespace RightManage
         }
         private string getSQL()
         {
-            string strSql = "select * from tbl_Operator";
+            string strSql = "select * from v_操作员";
             // Filters are appended as literal text, so single quotes are doubled to keep a quote
             // in a name from ending the string literal early. An empty or all-blank box adds no
             // condition at all.
-            if (this.txt_姓名.Text.Trim() != "") strSql = strSql + " where Operatorname like '%" + this.txt_姓名.Text.Trim().Replace("'", "''") + "%'";
+            if (this.txt_姓名.Text.Trim() != "") strSql = strSql + " where 姓名 like '%" + this.txt_姓名.Text.Trim().Replace("'", "''") + "%'";
             // The input-code filter joins with " and " only when the name filter already added a
             // where clause; otherwise it opens one. For example, name "Li" and code "ab" give
             // "select * from tbl_Operator where Operatorname like '%Li%' and OperatorCode like
             // '%ab%'".
-            if (this.txt_输入码.Text.Trim() != "") strSql = strSql + (strSql.Contains(" where ") ? " and OperatorCode like '%" : " where OperatorCode like '%") + this.txt_输入码.Text.Trim().Replace("'", "''") + "%'";
+            if (this.txt_输入码.Text.Trim() != "") strSql = strSql + (strSql.Contains(" where ") ? " and 输入码 like '%" : " where 输入码 like '%") + this.txt_输入码.Text.Trim().Replace("'", "''") + "%'";
             return strSql;
         }
         private void dgv_Main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -306,13 +306,13 @@ namespace RightManage
         {
             // 32-bit depth keeps the alpha channel of the icon images.
             this.imageListMain.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            System.Drawing.Image 图形图片 = (System.Drawing.Image)q_Res.ResourceManager.GetObject("图形");
+            System.Drawing.Image 图形图片 = (System.Drawing.Image)Properties.Resources.ResourceManager.GetObject("图形");
             this.imageListMain.Images.Add("图形", 图形图片);
-            System.Drawing.Image 图形_选中图片 = (System.Drawing.Image)q_Res.ResourceManager.GetObject("图形_选中");
+            System.Drawing.Image 图形_选中图片 = (System.Drawing.Image)Properties.Resources.ResourceManager.GetObject("图形_选中");
             this.imageListMain.Images.Add("图形_选中", 图形_选中图片);
-            System.Drawing.Image 表格图片 = (System.Drawing.Image)q_Res.ResourceManager.GetObject("表格");
+            System.Drawing.Image 表格图片 = (System.Drawing.Image)Properties.Resources.ResourceManager.GetObject("表格");
             this.imageListMain.Images.Add("表格", 表格图片);
-            System.Drawing.Image 表格_选中图片 = (System.Drawing.Image)q_Res.ResourceManager.GetObject("表格_选中");
+            System.Drawing.Image 表格_选中图片 = (System.Drawing.Image)Properties.Resources.ResourceManager.GetObject("表格_选中");
             this.imageListMain.Images.Add("表格_选中", 表格_选中图片);
         }
 
@@ -325,7 +325,7 @@ namespace RightManage
             btn_表格.Checked = !btn_图形.Checked;
             // Saves the view mode that the Load handler reads back next session, where any value
             // other than "图形" opens the table tab.
-            q_mod.Mod_SaveRegedit("RightManage", "FrmQ_Operator", "显示方式", btn_图形.Checked ? "图形" : "表格");
+            CommonX.SaveReg("RightManage", "FrmQ_Operator", "显示方式", btn_图形.Checked ? "图形" : "表格");
         }
 
 

@@ -25,7 +25,7 @@ namespace RightManage
                     return;
 
                 os
-                    = new RightManage.db_Right().Get_os_RightBy_OperatorID(iOperatorID.ToString());
+                    = Parameters.biz_Right.QueryByOperator("按钮", iOperatorID.ToString());
 
                 if(os != null && os.isValid)
                 {
@@ -35,7 +35,7 @@ namespace RightManage
                     {
                         // Each o_Right is cast to int, the same numeric form the node Tags are
                         // converted to.
-                        iRightID = (int)(os.objs[j]);
+                        iRightID = os.objs[j].权限ID;
 
                         alRightID.Add(iRightID);
                     }
@@ -181,7 +181,7 @@ namespace RightManage
             {
                 // The comparison is on strings, so a rightID with leading zeros or spaces does not
                 // match.
-                if(rightID == ((int)s).ToString())
+                if(rightID == s.权限ID.ToString())
                 {
                     isFlage = true;
                     break;
@@ -303,7 +303,7 @@ namespace RightManage
             Parameters.os_Right osRight;
 
             osRight
-                = new RightManage.db_Right().Get_os_RightBy_OperatorID(iOperatorID.ToString());
+                = Parameters.biz_Right.QueryRoleRight(iOperatorID.ToString());
             if(osRight == null)
                 return;
 
@@ -311,7 +311,7 @@ namespace RightManage
 
             for(int i = 0; i < osRight.objs.Length; i++)
             {
-                R = (int)(osRight.objs[i]);
+                R = osRight.objs[i].权限ID;
 
                 // One full tree search runs per right, so the cost grows with rights × nodes.
                 FindNodeExt((System.Windows.Forms.TreeNode)(tree_Menu.Nodes[0]), R, "控件按钮");
@@ -321,7 +321,7 @@ namespace RightManage
         {
             int iOperatorID;
 
-            iOperatorID = get_操作员ID();
+            iOperatorID = 操作员ID;
 
             // An ID of zero or less means no operator is selected, and nothing is refreshed.
             if(iOperatorID <= 0)

@@ -17,10 +17,10 @@ namespace RightManage
             string sMsg = "";
             if (this.tree_Menu.Nodes[0] != null)
             {
-                if (get_操作员ID() >= 1)
+                if (操作员ID >= 1)
                 {
                     right = new o_OperatorRight();
-                    right.操作员ID = get_操作员ID();
+                    right.操作员ID = 操作员ID;
                     right.权限类型 = "菜单权限";
                     if (this.checkOper())
                     {
@@ -55,7 +55,7 @@ namespace RightManage
             int int_操作员权限ID = int.Parse(rowArray[0]["权限ID"].ToString());
             // The current tick state of that right is passed along. An empty message means the
             // change is allowed and the save goes ahead.
-            string sMsg = VarDefine.fun_CheckOperRight(get_操作员ID(), int_操作员权限ID, this.isSelect(this.tree_Menu.Nodes[0], int_操作员权限ID));
+            string sMsg = VarDefine.fun_CheckOperRight(操作员ID, int_操作员权限ID, this.isSelect(this.tree_Menu.Nodes[0], int_操作员权限ID));
             if (string.IsNullOrEmpty(sMsg))
             {
                 return true;
@@ -173,7 +173,7 @@ namespace RightManage
             if (e.Index >= 0)
             {
                 o_Right tag = (o_Right) ((ComboBox) sender).Items[e.Index];
-                content = tag.模块名称;
+                content = tag.业务权限名称;
             }
             e.Graphics.DrawString(content, e.Font, brush, e.Bounds, StringFormat.GenericDefault);
             e.DrawFocusRectangle();
@@ -189,10 +189,10 @@ namespace RightManage
                 // the description stays cleared.
                 if ((this.dg_BizRight.RowCount >= 1) && (this.dg_BizRight.SelectedRows.Count >= 1) && (this.dg_BizRight.SelectedRows[0].Cells["权限ID"].Value != null))
                 {
-                    o_Right op = o_Right.GetRight(this.dg_BizRight.SelectedRows[0].Cells["权限ID"].Value.ToString());
+                    o_Right op = biz_Right.Query_oByID(this.dg_BizRight.SelectedRows[0].Cells["权限ID"].Value.ToString());
                     if (op != null)
                     {
-                        this.lb_业务说明.Text = op.业务说明;
+                        this.lb_业务说明.Text = op.功能说明;
                     }
                 }
             }
@@ -208,20 +208,20 @@ namespace RightManage
             {
                 return;
             }
-            if (get_操作员ID() < 1)
+            if (操作员ID < 1)
             {
                 return;
             }
             right = new o_OperatorRight();
-            right.操作员ID = get_操作员ID();
+            right.操作员ID = 操作员ID;
             Console.WriteLine(right.操作员ID.ToString());
             for (int i = 0; i < this.dg_BizRight.Rows.Count; i++)
             {
                 right.权限ID = int.Parse(this.dg_BizRight.Rows[i].Cells["权限ID"].Value.ToString());
                 right.权限类型 = "菜单权限";
-                // Rows whose 模块英文名 is "菜单权限" are granted, and every other row is removed. Each row
-                // is saved under the type "菜单权限".
-                if (this.dg_BizRight.Rows[i].Cells["模块英文名"].Value.ToString() == "菜单权限")
+                // Rows ticked in 启用 are granted, and every other row is removed. Each row is saved
+                // under the type "菜单权限".
+                if (Convert.ToInt32(this.dg_BizRight.Rows[i].Cells["启用"].Value ?? 0) == 1)
                 {
                     if (right.SaveRight(true))
                     {
@@ -252,7 +252,7 @@ namespace RightManage
             dialog.cm_ShowDialog("保存业务权限:" + sMsg);
             // The table tool flag is re-read after saving, since the business rights just written
             // may change it.
-            Frame.global_Set.IsHave_表格工具使用权 = VarDefine.fun_DateBaseToBool(Frame.VarDefine.ass_ConnForLogin, "查业务表权限", "操作员权限ID");
+            Frame.global_Set.IsHave_表格工具使用权 = new db_OperatorRight().OperatorHaveBizRight("查业务表权限");
         }
     }
 }

@@ -34,6 +34,17 @@ namespace RightManage
             this.changeOperator();
             this.ShowHelpByName(Parameters.HelpKey.权限管理_操作员基础权限);
         }
+        /// <summary>
+        /// The help topic of what the form shows now. The program holds no help texts, so the
+        /// topic is only kept for the caller that opens help.
+        /// </summary>
+        private string HelpName = "";
+
+        private void ShowHelpByName(string name)
+        {
+            HelpName = name;
+        }
+
         #region//切换操作员
         private void lstv_operator_Click(object sender, EventArgs e)
         {
@@ -72,7 +83,7 @@ namespace RightManage
                     if (this.dg_Operator.CurrentRow != null)
                     {
                         // An empty OperatorId cell or non-numeric text throws here.
-                        iOperatorId = Convert.ToInt32(this.dg_Operator.CurrentRow.Cells["OperatorId"].Value.ToString());
+                        iOperatorId = Convert.ToInt32(this.dg_Operator.CurrentRow.Cells["操作员ID"].Value.ToString());
                     }
                 }
                 if (this.tabControl1.SelectedTab == this.tabItem_图形)

@@ -169,7 +169,7 @@ namespace RightManage
             ((o_OperatorRight)operatorRight).权限值 = (string)value;
         }
 
-        internal static int GetOperatorId(object operatorRight)
+        internal static int GetRightOperatorId(object operatorRight)
         {
             return ((o_OperatorRight)operatorRight).操作员ID;
         }

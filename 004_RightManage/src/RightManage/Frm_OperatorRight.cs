@@ -75,7 +75,7 @@ namespace RightManage
         {
             // Only the exact value 图形显示 picks the graphical view; an empty, missing or other
             // setting falls back to the table view.
-            string str = Frame.FrmParameterSettings.Instance().get_Value(Frame.Pub_Class.sPathINIFileName, "权限设置", "权限显示方式");
+            string str = Frame.CommonX.LoadReg("RightManage", "权限设置", "权限显示方式", "");
             if (str == "图形显示")
             {
                 //设置按钮的状态 
@@ -100,7 +100,7 @@ namespace RightManage
         /// </summary>
         private void load_操作员()
         {
-            Parameters.os_Operator re = (Parameters.os_Operator)((new Parameters.db_Operator()).SelectAll());
+            Parameters.os_Operator re = Parameters.biz_Operator.QueryAll();
             if (re == null) { return; }
             if (re.objs == null) { return; }
             this.dg_Operator.DataSource = re.objs;
@@ -113,10 +113,10 @@ namespace RightManage
             {
                 Parameters.o_Operator obj = objs[i];
 
-                string strTitle = obj.s显示姓名;
-                string strType = obj.s操作员类型;
-                string strState = obj.s状态;
-                string _ID = obj.ID_操作人.ToString();
+                string strTitle = obj.姓名;
+                string strType = obj.权限类别;
+                string strState = obj.是否停用 == "是" ? "停用" : "正常";
+                string _ID = obj.操作员ID.ToString();
 
                 ListViewItem lst = new ListViewItem(strTitle);
                 // The Tag holds the operator ID as a string.
@@ -241,7 +241,7 @@ namespace RightManage
                 this.lstv_operator.Items[0].Selected = true;
             }
 
-            int iOperatorID = this.get_操作员ID();
+            int iOperatorID = this.操作员ID;
             // An ID of 0 or less means no operator is selected, and both permission views are left
             // unchanged.
             if (iOperatorID > 0)
@@ -261,7 +261,7 @@ namespace RightManage
             // during Load (such as selection changes while the grids are being bound) does not
             // touch permissions.
             if (this._IsInitOk == false) { return; }
-            Parameters.os_Right re = (Parameters.os_Right)((new Parameters.db_Right()).SelectByType("业务逻辑" , ID_操作员.ToString()));
+            Parameters.os_Right re = Parameters.biz_Right.QueryByOperator("业务逻辑", ID_操作员.ToString());
 
             //清空【将选中的变为未选中】
             for (int i = 0; i < dg_BizRight.RowCount; i++)
@@ -290,10 +290,10 @@ namespace RightManage
             if (this._IsInitOk == false) { return; }
 
             //选择按钮的权限
-            Parameters.os_Right re = (Parameters.os_Right)((new Parameters.db_Right()).SelectByType("菜单按钮", iOperatorID.ToString()));
+            Parameters.os_Right re = Parameters.biz_Right.QueryByOperator("菜单按钮", iOperatorID.ToString());
 
             //清空【将选中的变为未选中】
-            SetTreeAll(this.tree_Menu.Nodes[0], false);
+            SetTreeAll(this.tree_Menu.Nodes[0], false, Color.Empty);
 
             if (re != null && re.isValid)
             {
@@ -302,7 +302,7 @@ namespace RightManage
                 {
                     // Each returned entry must convert to an integer permission ID, or Convert
                     // throws.
-                    int _PermiID = Convert.ToInt32(re.objs[i]);
+                    int _PermiID = re.objs[i].权限ID;
                     node必选节点.Add(_PermiID);
                 }
                 FindNodeExt_New(this.tree_Menu.Nodes[0], ref node必选节点, "_必选权限");

@@ -44,10 +44,10 @@ namespace RightManage
             }
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
-                string opName = ds.Tables[0].Rows[i]["OP_Name"].ToString();
-                string state = ds.Tables[0].Rows[i]["State"].ToString();
-                string enable = ds.Tables[0].Rows[i]["ENABLE"].ToString();
-                string opId = ds.Tables[0].Rows[i]["OP_ID"].ToString();
+                string opName = ds.Tables[0].Rows[i]["姓名"].ToString();
+                string state = ds.Tables[0].Rows[i]["权限类别"].ToString() == "超级管理员" ? "1" : "0";
+                string enable = ds.Tables[0].Rows[i]["是否停用"].ToString() == "是" ? "0" : "1";
+                string opId = ds.Tables[0].Rows[i]["操作员ID"].ToString();
                 ListViewItem lsi_temp1 = new ListViewItem(opName);
                 // The Tag holds OP_ID as text; the password reset and report rights handlers read
                 // it back from here.
@@ -94,13 +94,13 @@ namespace RightManage
             }
             if (btn_表格.Checked && dgv_Main.CurrentRow != null)
             {
-                OP_ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["OP_ID"].Value.ToString());
+                OP_ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["操作员ID"].Value.ToString());
             }
             if (OP_ID == 0)
             {
                 return;
             }
-            o_Operator operators = (o_Operator)Operator.Select(OP_ID.ToString());
+            o_Operator operators = biz_Operator.Query_oByID(OP_ID.ToString());
             if (operators == null)
             {
                 MessageBox.Show("没有选择操作员");
@@ -108,12 +108,12 @@ namespace RightManage
             }
             // The new password value is set before confirmation; on Cancel the object is discarded
             // without being saved.
-            operators._OP_Pass = "Empty";
+            operators.密码 = "Empty";
             if (MessageBox.Show("确定将该操作员的密码置空吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
             {
                 return;
             }
-            if (Operator.Update(operators))
+            if (biz_Operator.Modify(operators))
             {
                 MessageBox.Show("密码置空成功");
                 // Reloads the list only after a successful update.
@@ -146,8 +146,8 @@ namespace RightManage
                 }
                 // The key column name is built from _strObjectName plus "_ID" and is assumed to
                 // exist in the grid.
-                OP_ID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "_ID"].Value.ToString();
-                operators = Operator.Select(OP_ID) as o_Operator;
+                OP_ID = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
+                operators = biz_Operator.Query_oByID(OP_ID);
             }
             if (tabControl1.SelectedTab == tabItem_图形)
             {
@@ -160,7 +160,7 @@ namespace RightManage
                     return;
                 }
                 OP_ID = lstv_顾客.SelectedItems[0].Tag.ToString();
-                operators = Operator.Select(OP_ID) as o_Operator;
+                operators = biz_Operator.Query_oByID(OP_ID);
             }
             // Also reached when neither tab is selected, since operators stays null.
             if (operators == null)
@@ -170,15 +170,15 @@ namespace RightManage
             }
             FrmD_报表查看权 fr1 = new FrmD_报表查看权();
             // The dialog starts from the rights the operator already has.
-            fr1._reportIDs = (string)operators._EditReportIDs;
+            fr1._reportIDs = operators.reportIDs;
             if (fr1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
                 return;
             }
-            operators._EditReportIDs = fr1._reportIDs;
+            operators.reportIDs = fr1._reportIDs;
             // Only the EditReportIDs field is passed to the update, so the operator's other fields
             // are not written here.
-            if (Operator.Update(operators, "EditReportIDs"))
+            if (biz_Operator.Modify(operators, "reportIDs"))
             {
                 MessageBox.Show("报表权限设置成功");
             }

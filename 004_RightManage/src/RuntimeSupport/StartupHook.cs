@@ -23,5 +23,13 @@ namespace RuntimeSupport
 		static StartupHook()
 		{
 		}
+
+		/// <summary>
+		/// The obfuscator runtime's hook for a new instance (stand-in: does nothing).
+		/// </summary>
+		internal static void Attach(object instance)
+		{
+			cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.gTGgMCezXrLFY();
+		}
 	}
 }

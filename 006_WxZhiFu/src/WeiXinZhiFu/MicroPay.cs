@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading;
+using WxPayAPI;
 
 namespace WeiXinZhiFu
 {
@@ -86,7 +87,7 @@ namespace WeiXinZhiFu
                 {
                     reason = succ.GetValue("trade_state_desc").ToString();
                 }
-                return "付款未成功（" + reason + "）";
+                return "付款失败（" + reason + "）";
             }
 
             //确认失败，则撤销订单
@@ -126,7 +127,7 @@ namespace WeiXinZhiFu
 
             if (result.IsSet("err_code_des") && result.GetValue("err_code_des").ToString() != "")
             {
-                Log.Error("refundquery err", result.GetValue("err_msg").ToString());
+                Log.Error("refundquery err", result.GetValue("err_code_des").ToString());
                 return "";
             }
             return "";

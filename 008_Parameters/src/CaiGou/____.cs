@@ -58,8 +58,8 @@ namespace Parameters.CaiGou
             dbc.BeginTransaction();
             try
             {
-                int iPiaoIn;
-                if (!biz_Piao_In.Add(oPiaoInN, out iPiaoIn))
+                int iPiaoIn = 0;
+                if (!biz_Piao_In.Add(oPiaoInN, ref iPiaoIn))
                 {
                     throw new Exception("生成入库单据失败");
                 }

@@ -4,7 +4,6 @@ using System.ServiceModel;
 using Frame.Database;
 using System.Web;
 using Frame;
-using Frame.Msg;
 
 namespace Parameters.CaiWu
 {

@@ -2,7 +2,6 @@ using System;
 using Parameters.KuCun;
 using Parameters.ZiLiao;
 using Frame.Database;
-using Frame.Class;
 namespace Parameters.CaiWu
 {
     /// <summary>

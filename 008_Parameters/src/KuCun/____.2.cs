@@ -62,7 +62,7 @@ namespace Parameters.KuCun
                         // product's current average cost (4 decimals) and its amount recalculated
                         // (2 decimals), e.g. average 12.34567 and quantity 3 give price 12.3457
                         // and amount 37.04.
-                        if (global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString())
+                        if (global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
                         {
                             ozt.进价 = Frame.CommFun.To_四舍五入(成本核算.Get_平均成本价(ozt.商品ID.ToString()), 4);
                             ozt.金额 = Frame.CommFun.To_四舍五入(ozt.进价 * ozt.数量, 2);
@@ -116,7 +116,7 @@ namespace Parameters.KuCun
 
                 o.票状态 = s票状态;
 
-                if (global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString() && s调库方式.Contains("出库"))
+                if (global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString() && s调库方式.Contains("出库"))
                     o.调库金额 = total_成本;
 
                 if (!biz_Piao_To.Modify(o, "票状态,调库金额"))
@@ -177,7 +177,7 @@ namespace Parameters.KuCun
             if (s仓库.Trim() != "")
                 return s仓库;
 
-            if (global_Set.str_成本核算 == Frame.Type_成本核算.移动平均法.ToString())
+            if (global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 int int商品ID = ((o_Soldalix_To)oSoldalixTo).商品ID;
                 // The moving-average cost is updated with the line amount, negated on the removal

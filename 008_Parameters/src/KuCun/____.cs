@@ -5,10 +5,6 @@ using Frame.Database;
 using Parameters;
 using Parameters.KuCun;
 using Parameters.ShangPin;
-using Parameters.KeHu;
-using Parameters.GongYingShang;
-using Parameters.QiTa;
-using Parameters.UserManage;
 
 using Frame;
 
@@ -111,7 +107,7 @@ namespace Parameters.KuCun
             }
 
             // The average cost is only recalculated in 等于平均采购价 mode.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.等于平均采购价.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
                 string str_成本核算 = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), deci_减少金额);
                 if (str_成本核算.Trim() != "")
@@ -151,7 +147,7 @@ namespace Parameters.KuCun
 
 
             //最后，要把金额分摊到每个入库品名上去。
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.等于平均采购价.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
                 string str_成本核算 = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), deci_总金额);
                 if (str_成本核算.Trim() != "")
@@ -233,7 +229,7 @@ namespace Parameters.KuCun
         {
             // In average-cost mode every deducted row already carries the same average price, so
             // the list is returned unmerged and unsorted.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.等于平均采购价.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
                 return list_变更库存;
             }
@@ -353,7 +349,7 @@ namespace Parameters.KuCun
             }
 
             decimal deci_平均成本价 = 0;
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.等于平均采购价.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
                 deci_平均成本价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(int_商品ID.ToString()), 4);
             }
@@ -375,7 +371,7 @@ namespace Parameters.KuCun
                 //减库存，数量取负数
                 o_批次库存.数量 = -o_批次库存.数量;
 
-                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.等于平均采购价.ToString())
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
                 {
                     // In average-cost mode every deducted batch is priced at the current average
                     // cost instead of its own purchase price.
@@ -406,20 +402,20 @@ namespace Parameters.KuCun
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string get_商品信息(object oGoods)
         {
-            string retStr = ((Parameters.ShangPin.o_Goods)oGoods).品名;
+            string retStr = ((Parameters.o_Goods)oGoods).品名;
 
             // Only non-empty spec, brand and merchant code are appended to the name.
-            if (((Parameters.ShangPin.o_Goods)oGoods).规格 != "")
+            if (((Parameters.o_Goods)oGoods).规格 != "")
             {
-                retStr = retStr + " 规格：" + ((Parameters.ShangPin.o_Goods)oGoods).规格 + " ";
+                retStr = retStr + " 规格：" + ((Parameters.o_Goods)oGoods).规格 + " ";
             }
-            if (((Parameters.ShangPin.o_Goods)oGoods).品牌 != "")
+            if (((Parameters.o_Goods)oGoods).品牌 != "")
             {
-                retStr = retStr + " 品牌：" + ((Parameters.ShangPin.o_Goods)oGoods).品牌 + " ";
+                retStr = retStr + " 品牌：" + ((Parameters.o_Goods)oGoods).品牌 + " ";
             }
-            if (((Parameters.ShangPin.o_Goods)oGoods).商家编码 != "")
+            if (((Parameters.o_Goods)oGoods).商家编码 != "")
             {
-                retStr = retStr + " 商家编码：" + ((Parameters.ShangPin.o_Goods)oGoods).商家编码 + " ";
+                retStr = retStr + " 商家编码：" + ((Parameters.o_Goods)oGoods).商家编码 + " ";
             }
 
             return retStr;
@@ -448,7 +444,7 @@ namespace Parameters.KuCun
 
 
             // The purchase price is part of the row key only in 等于历史采购价 mode.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.等于历史采购价.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString())
             {
                 str_cond += " and b.进价 = " + oNowLib.进价.ToString() + " ";
             }
@@ -479,7 +475,7 @@ namespace Parameters.KuCun
                 return "库存信息为空!";
             }
 
-            o_Goods oGoods = (o_Goods)Parameters.ShangPin.biz_Goods.Query_oByID(oNowLib.商品ID.ToString());
+            o_Goods oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(oNowLib.商品ID.ToString());
             if (oGoods == null)
             {
                 string[] msg = { "找不到商品! 进价:", oNowLib.进价.ToString(), " 数量:", oNowLib.数量.ToString(), " 商品ID:", oNowLib.商品ID.ToString(), "" };
@@ -587,7 +583,7 @@ namespace Parameters.KuCun
             //数量为0但副数量不为0时提示
             if (o_已保存库存.数量 == 0 && o_已保存库存.副数量 != 0 && (string)Frame.global_Set.Is_启用副单位 == "是")
             {
-                o_Goods oGoods0 = (o_Goods)Parameters.ShangPin.biz_Goods.Query_oByID(o_已保存库存.商品ID.ToString());
+                o_Goods oGoods0 = (o_Goods)Parameters.biz_Goods.Query_oByID(o_已保存库存.商品ID.ToString());
                 if (oGoods0 == null)
                 {
                     return "商品ID=" + o_已保存库存.商品ID.ToString() + " 找不到商品!";
@@ -620,7 +616,7 @@ namespace Parameters.KuCun
                  str_mesg = string.Concat(msg);
              }
 
-             o_Lib o_仓库 = (o_Lib)Lib.biz_Lib.Query_oByID(o_库存.仓库ID.ToString());
+             o_Lib o_仓库 = (o_Lib)biz_Lib.Query_oByID(o_库存.仓库ID.ToString());
              if (o_仓库 == null)
              {
                  str_mesg = str_mesg + "\r\n仓库ID:" + o_库存.仓库ID.ToString();

@@ -52,7 +52,7 @@ namespace Parameters.KuCun
                 if (oPiaoChange.拆分或合并 == "拆分")//拆分时先处理拆前库存
                 {
                     //成本核算方式为平均成本时 重新计算拆前的进价 并更改票的单价和金额
-                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本核算法.ToString())
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
                     {
                         // In average-cost mode the pre-split price is refreshed before stock is
                         // reduced, so the removal is valued at the current average. Example: an
@@ -90,7 +90,7 @@ namespace Parameters.KuCun
                     oSoldalixChange_1.转换帐ID = int_ID_帐;
                     if (oPiaoChange.拆分或合并 == "合并")//合并时先处理合并前库存
                     {
-                        if (str_模块拆分or单位转换 == "模块拆分" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本核算法.ToString())//则为拆分模块  另一种方式是单位转换
+                        if (str_模块拆分or单位转换 == "模块拆分" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())//则为拆分模块  另一种方式是单位转换
                         {
                             //更改金额和单价
                             oSoldalixChange_1.单价 = Frame.CommFun.To_四舍五入(Parameters.ShangPin.成本核算.Get_平均成本价(oSoldalixChange_1.商品ID.ToString()), 4);
@@ -117,7 +117,7 @@ namespace Parameters.KuCun
 
                     if (oPiaoChange.拆分或合并 == "拆分")//拆分时拆后 增加库存
                     {
-                        if (str_模块拆分or单位转换 == "模块拆分" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本核算法.ToString())//则为拆分模块  另一种方式是通过单位转换
+                        if (str_模块拆分or单位转换 == "模块拆分" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())//则为拆分模块  另一种方式是通过单位转换
                         {
                             // The post-split line takes the negated ticket amount, so the cost
                             // removed from the source goods moves onto the new goods. A zero
@@ -145,7 +145,7 @@ namespace Parameters.KuCun
                 if (oPiaoChange.拆分或合并 == "合并")//合并时票更改
                 {
                     //计算合并后成本 
-                    if (str_模块拆分or单位转换 == "模块拆分" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本核算法.ToString())//则为拆分模块  另一种方式是通过单位转换
+                    if (str_模块拆分or单位转换 == "模块拆分" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())//则为拆分模块  另一种方式是通过单位转换
                     {
                         //更改金额和单价
                         oPiaoChange.金额 = deci_合并后成本;
@@ -207,7 +207,7 @@ namespace Parameters.KuCun
 
             // Average cost is refreshed only in average-cost mode, and only after the stock row
             // has been saved.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本核算法.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
                 int int_商品ID = ((o_Soldalix_Change)oSoldalixChange).商品ID;
                 str_return = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), ((o_Soldalix_Change)oSoldalixChange).金额);
@@ -248,7 +248,7 @@ namespace Parameters.KuCun
 
             // This mirrors the ledger-line version, but uses the ticket's own goods, price, amount
             // and supplier.
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本核算法.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
                 int int_商品ID = ((o_Piao_Change)oPiaoChange).商品ID;
                 str_return = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), ((o_Piao_Change)oPiaoChange).金额);
@@ -797,7 +797,7 @@ namespace Parameters.KuCun
                             throw new Exception(Str_Value);
                         }
 
-                        if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.平均成本核算法.ToString())
+                        if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
                         {
                             // The cost refresh uses the price times quantity rounded to 2 places.
                             // Example: 3.1416 × 3 = 9.4248, which is passed as 9.42.

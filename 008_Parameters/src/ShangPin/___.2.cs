@@ -234,7 +234,7 @@ namespace Parameters.ShangPin
                     string str条件 = string.Concat(aStrCmds);
                     // Under first-in-first-out costing the serial must also match the purchase
                     // price on this line before it is deleted.
-                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString())
                     {
                         str条件 += " and 进价 = " + oSoldalixIn.进价.ToString();
                     }
@@ -312,7 +312,7 @@ namespace Parameters.ShangPin
                                           , "", oSoldalixOut.商品ID.ToString()
                                       };
                     string str条件 = string.Concat(aStrCmds);
-                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString())
                     {
                         str条件 += " and 进价 = " + oSoldalixOut.进价.ToString();
                     }
@@ -360,7 +360,7 @@ namespace Parameters.ShangPin
                 {
                     return check;
                 }
-                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString())
                 {
                     foreach (o_Soldalix_To o调拨 in os调拨.objs)
                     {

@@ -1,8 +1,5 @@
 using Frame;
-using Frame.Command;
 using Frame.Database;
-using Frame.Model;
-using Frame.Model.DateBaseBase;
 using System;
 using System.Windows.Forms;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using Frame;
-using Frame.Tool;
 using Frame.Database;
 using System.Windows.Forms;
 

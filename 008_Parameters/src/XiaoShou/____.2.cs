@@ -1,7 +1,6 @@
 using System;
 using Frame;
 using Frame.Database;
-using Frame.DB;
 using System.Runtime.CompilerServices;
 
 namespace Parameters.XiaoShou

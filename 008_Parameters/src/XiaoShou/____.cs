@@ -155,7 +155,7 @@ namespace Parameters.XiaoShou
                     oSoldalixOut.退入仓库ID = oPiaoOut.退入仓库ID;
 
                 //成本核算
-                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString() &&
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString() &&
                     (oPiaoOut.销售方式 == "微信支付" || oPiaoOut.销售方式 == "支付宝支付"))
                 {
                     // In this branch the cost is re-priced from the average cost price. The unit
@@ -255,7 +255,7 @@ namespace Parameters.XiaoShou
                     break;
             }
 
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString() &&
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString() &&
                 (oPiaoOut.销售方式 == "微信支付" || oPiaoOut.销售方式 == "支付宝支付"))
             {
                 oPiaoOut.成本金额 = deci_本次卖出进价;
@@ -595,12 +595,12 @@ namespace Parameters.XiaoShou
 
             // Only stock moving into the return warehouse may create a stock row that does not
             // exist yet. Negative stock follows the global setting.
-            str_result = Parameters.KuCun.库存管理.SaveNowLib(oNowLib, b_增减库存方向是增加 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许添加如果不存在的商品 : Parameters.KuCun.库存管理.Enum是否允许新增库存.不允许添加, Frame.global_Set.Allow产生负库存);
+            str_result = Parameters.KuCun.库存管理.SaveNowLib(oNowLib, b_增减库存方向是增加 ? Parameters.KuCun.库存管理.Enum是否允许新增库存.允许新增库存 : Parameters.KuCun.库存管理.Enum是否允许新增库存.禁止新增库存, Frame.global_Set.Allow产生负库存);
             if (str_result.Trim() != "")
                 return str_result;
 
             //成本核算
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString())
             {
                 // Under FIFO, the cost amount is pushed with the same sign as the quantity.
                 str_result = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(((o_Soldalix_Out)oSoldalixOut).商品ID.ToString(), ((o_Soldalix_Out)oSoldalixOut).成本金额 * (bl_数量成本取反 ? -1 : 1));

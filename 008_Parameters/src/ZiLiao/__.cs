@@ -82,4 +82,24 @@ namespace Parameters.ZiLiao
         }
         #endregion
     }
+
+    /// <summary>
+    /// Supplier helpers; results are message strings where an empty string means success.
+    /// </summary>
+    public static class 供应商
+    {
+        /// <summary>
+        /// Like 顾客.Check_顾客预收款满足使用, on the supplier's 预付款: a balance equal to the
+        /// amount passes.
+        /// </summary>
+        public static string Check_供应商预付款满足使用(string str_供应商ID, decimal deci_使用金额)
+        {
+            o_Supplier supplier = biz_Supplier.Query_oByID(str_供应商ID);
+            if (supplier == null)
+                return "没有所指定供应商编号匹配！！";
+            if (supplier.预付款 < deci_使用金额)
+                return "供应商预付款余额不足！！";
+            return "";
+        }
+    }
 }

@@ -18,7 +18,7 @@ namespace Frame.Database
         private IDbConnection dbConnectBase;
 
         private IDbCommand dbCommandBase;
-        public OleDbCommand dbCommand1 { get { return (OleDbCommand)dbCommandBase; } }
+        public IDbCommand dbCommand1 { get { return dbCommandBase; } }
 
         private IDbTransaction dbTransactionBase;
         public ConnectMsg conMsg;//本次数据库连接信息
@@ -110,14 +110,14 @@ namespace Frame.Database
             }
 
             dbConnectBase = iMakeConnect();
-            // The connection string is built after sServerName has been replaced by the fetched
-            // IP.
-            dbConnectBase.ConnectionString = conMsg.getConnectString();
 
             DbConnect1 = dbConnectBase;
 
             try
             {
+                // The connection string is built after sServerName has been replaced by the fetched
+                // IP. A string the driver cannot read fails the connect like any other error.
+                dbConnectBase.ConnectionString = conMsg.getConnectString();
                 if (dbConnectBase.ConnectionString.Trim() == "")
                     throw new Exception("连接不上数据库服务器");
 
@@ -179,7 +179,7 @@ namespace Frame.Database
                 }
             }
             else
-                return new OleDbConnection();
+                return new SqlConnection();
             return null;
         }
 
@@ -193,7 +193,7 @@ namespace Frame.Database
                 }
             }
             else
-                return new OleDbCommand();
+                return new SqlCommand();
             return null;
         }
 
@@ -207,7 +207,7 @@ namespace Frame.Database
                 }
             }
             else
-                return new OleDbDataAdapter();
+                return new SqlDataAdapter();
             return null;
         }
 
@@ -1175,8 +1175,8 @@ namespace Frame.Database
                 }
                 else
                 {
-                    OleDbDataAdapter adapter1 = (OleDbDataAdapter)adapter;
-                    OleDbCommandBuilder SQLBuilder1 = new OleDbCommandBuilder(adapter1);
+                    SqlDataAdapter adapter1 = (SqlDataAdapter)adapter;
+                    SqlCommandBuilder SQLBuilder1 = new SqlCommandBuilder(adapter1);
                     a = adapter1.Update(dtNewData);
                     adapter1.Dispose();
                 }

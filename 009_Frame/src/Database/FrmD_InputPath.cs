@@ -14,6 +14,11 @@ namespace Frame.Database
     /// </summary>
     public class FrmD_InputPath : Frame.FrmBaseDialog
     {
+        public FrmD_InputPath()
+        {
+            InitializeComponent();
+        }
+
         #region 变量
         public String _InputType;
         public String _strName;

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using Frame.Class;
 
 namespace Frame.Database
 {

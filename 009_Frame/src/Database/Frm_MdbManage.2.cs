@@ -22,7 +22,7 @@ namespace Frame.Database
                 for (int i = 0; i < sourceArray.Length; i++)
                 {
                     string str = sourceArray[i];
-                    str2 = str.Substring(str.LastIndexOf('\\') + 1);
+                    str2 = Path.GetFileName(str);
                     if (str2.LastIndexOf('.') >= 0)
                     {
                         // The extension test ignores case, so "X.MDB" is listed as "X".
@@ -65,7 +65,7 @@ namespace Frame.Database
                 for (int i = 0; i < strArray3.Length; i++)
                 {
                     string path = strArray3[i];
-                    string str2 = path.Substring(path.LastIndexOf('\\') + 1);
+                    string str2 = Path.GetFileName(path);
                     if (str2.LastIndexOf('.') >= 0)
                     {
                         if (str2.Substring(str2.LastIndexOf('.')).ToLower() == ".mdb")
@@ -94,7 +94,7 @@ namespace Frame.Database
             }
             if (path2._strName == "")
             {
-                PubFunc.Form_OperateDlg("请输入帐套名称!");
+                MessageBox.Show("请输入帐套名称!");
                 return;
             }
             // The path is built by plain concatenation, so _DBPath must end with a separator.
@@ -103,7 +103,7 @@ namespace Frame.Database
             string sourceFileName = this._DBPath + "M-init.mdb";
             if (!File.Exists(sourceFileName))
             {
-                PubFunc.Form_Dlg("初始化数据库未找到:" + sourceFileName, "信息提示");
+                MessageBox.Show("初始化数据库未找到:" + sourceFileName, "信息提示");
                 return;
             }
             // An existing file is never overwritten; a duplicate name is refused.
@@ -112,10 +112,10 @@ namespace Frame.Database
                 MessageBox.Show("该帐套已存在,请检查是否添加过该帐套!", "信息提示", MessageBoxButtons.OK);
                 return;
             }
-            string strMsg = FileOperate.FileManage.Copy(sourceFileName, file);
+            string strMsg = DBCommonObject.BackupAccess(sourceFileName, file);
             if (strMsg != "")
             {
-                PubFunc.Form_OperateDlg(strMsg);
+                MessageBox.Show(strMsg);
                 return;
             }
             this.Refresh_帐套();
@@ -135,16 +135,16 @@ namespace Frame.Database
             // names without regard to case.
             if (this.dgv_帐套.SelectedRows[0].Cells["帐套名称"].Value.ToString().ToLower() == "m-init")
             {
-                PubFunc.Form_OperateDlg("禁止删除初始化模板!");
+                MessageBox.Show("禁止删除初始化模板!");
             }
             else if (this.dgv_帐套.SelectedRows[0].Cells["帐套状态"].Value.ToString() == "当前帐套")
             {
-                PubFunc.Form_OperateDlg("禁止删除当前帐套!");
+                MessageBox.Show("禁止删除当前帐套!");
             }
             else if (MessageBox.Show("确认删除帐套?", "删除帐套", MessageBoxButtons.OKCancel) != DialogResult.Cancel)
             {
                 fileToDel = this._DBPath + this.dgv_帐套.SelectedRows[0].Cells[0].Value.ToString() + ".mdb";
-                if (FileOperate.FileManage.Delete(fileToDel))
+                if (DBCommonObject.DeleteAccess(fileToDel))
                 {
                     this.Refresh_帐套();
                 }
@@ -171,19 +171,19 @@ namespace Frame.Database
             // the compaction can work on the file.
             if (global_Set.sIniDataBase.ToLower() == this.dgv_帐套.SelectedRows[0].Cells[0].Value.ToString().ToLower())
             {
-                UDBConnect.CloseDb(((DBConnect)SengokuMusou.CurrentConnectDBGroup()).DbConnect1);
+                base_db.dbFunction.DbConnect1.Close();
             }
             // The path here is built from AppStartPath plus "\Data\" rather than from _DBPath.
-            CommFunc.压缩帐套(cmd);
+            DBCommonObject.CompactAccess(cmd);
             // The same name test is repeated after compaction so only the data set in use is
             // reconnected, with connection details read fresh into a new ConnectMsg.
             if (global_Set.sIniDataBase.ToLower() == this.dgv_帐套.SelectedRows[0].Cells[0].Value.ToString().ToLower())
             {
                 ConnectMsg msg = new ConnectMsg();
-                CommFunc.读取连接信息(msg);
-                UDBConnect.Connect(SengokuMusou.CurrentConnectDBGroup(), msg);
+                msg.Read_XML_File();
+                base_db.dbFunction.IniConnect(msg);
             }
-            PubFunc.Form_OperateDlg("压缩成功!");
+            MessageBox.Show("压缩成功!");
         }
         private void btn_备份帐套_Click(object sender, EventArgs e)
         {
@@ -196,9 +196,9 @@ namespace Frame.Database
             {
                 return;
             }
-            if (!FileOperate.DirectoryManage.IsExisted(this._BackUpPath))
+            if (!Directory.Exists(this._BackUpPath))
             {
-                PubFunc.Form_OperateDlg("备份目录不存在!");
+                MessageBox.Show("备份目录不存在!");
                 return;
             }
             string sourceFileName = this._DBPath + this.cb_数据库_备份还原.Text + ".mdb";
@@ -217,13 +217,13 @@ namespace Frame.Database
                     return;
                 }
             }
-            str3 = FileOperate.FileManage.Copy(sourceFileName, destFileName);
+            str3 = DBCommonObject.BackupAccess(sourceFileName, destFileName);
             if (str3 != "")
             {
-                PubFunc.Form_OperateDlg("备份失败!");
+                MessageBox.Show("备份失败!");
                 return;
             }
-            PubFunc.Form_OperateDlg("备份成功!");
+            MessageBox.Show("备份成功!");
             this.Refresh_所有备份();
         }
         private void btn_还原帐套_Click(object sender, EventArgs e)
@@ -248,10 +248,10 @@ namespace Frame.Database
             {
                 return;
             }
-            str3 = FileOperate.FileManage.Restore(sourceFileName, fileName);
+            str3 = DBCommonObject.RecoverAccess(sourceFileName, fileName);
             if (str3 != "")
             {
-                PubFunc.Form_OperateDlg(str3);
+                MessageBox.Show(str3);
                 return;
             }
             // Restoring over the data set in use leaves the open connection pointing at a replaced
@@ -259,12 +259,12 @@ namespace Frame.Database
             // any other data set keeps the program running.
             if (global_Set.sIniDataBase.ToLower() == this.cb_数据库_备份还原.Text.ToLower())
             {
-                PubFunc.Form_OperateDlg("还原成功,程序将退出,请重新登录!");
+                MessageBox.Show("还原成功,程序将退出,请重新登录!");
                 Process.GetCurrentProcess().Kill();
             }
             else
             {
-                PubFunc.Form_OperateDlg("还原成功!");
+                MessageBox.Show("还原成功!");
             }
         }
     }

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 using System.Drawing;
 using System;
 using System.Diagnostics;
@@ -64,7 +63,7 @@ namespace Frame.Database
             if (MessageBox.Show("", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 return;
             global_Set.sIniDataBase = dataBase;
-            if (global_Set.SaveIni())
+            if (global_Set.SaveAll_LocalSetting())
                 MessageBox.Show("");
             else
                 MessageBox.Show("");
@@ -239,7 +238,7 @@ namespace Frame.Database
                 // ms) it wraps back to 0. The bar shows activity, not real progress.
                 if (step >= 30)
                     step = 0;
-                frm.SetProgress(30, step);
+                frm.AddValue(30, step);
                 frm.Refresh();
             }
         }

@@ -16,7 +16,7 @@ namespace Frame.Database
             string _str_备份还原结果 = null;
             // Reset on every run so a success from an earlier run is never reported.
             _is备份还原成功 = false;//设为false，当Copy函数执行成功时设为True
-            _str_备份还原结果 = Copy(_SourcePath, _TargetPath);//调用同拷贝函数备份还原数据库
+            _str_备份还原结果 = DBCommonObject.BackupAccess(_SourcePath, _TargetPath);//调用同拷贝函数备份还原数据库
             // Copy returns an empty string on success and error text otherwise.
             if (_str_备份还原结果.Equals(""))
             {
@@ -31,7 +31,7 @@ namespace Frame.Database
             string _str_备份还原结果 = null;
             // Reset on every run so a success from an earlier run is never reported.
             _is备份还原成功 = false;//设为false，当Copy函数执行成功时设为True
-            _str_备份还原结果 = Copy(_SourcePath, _TargetPath);//调用同拷贝函数备份还原数据库
+            _str_备份还原结果 = DBCommonObject.BackupAccess(_SourcePath, _TargetPath);//调用同拷贝函数备份还原数据库
             if (_str_备份还原结果.Equals(""))
             {
                 _is备份还原成功 = true;
@@ -124,7 +124,7 @@ namespace Frame.Database
                 {
                     _int_备份进度 = 30;
                 }
-                frm_进度条.SetProgress(100, _int_备份进度);
+                frm_进度条.AddValue(100, _int_备份进度);
                 System.Threading.Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -195,7 +195,7 @@ namespace Frame.Database
                 {
                     I_备份云进度 = 30;
                 }
-                frm_备份云进度条.SetProgress(100, I_备份云进度);
+                frm_备份云进度条.AddValue(100, I_备份云进度);
                 System.Threading.Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -272,7 +272,7 @@ namespace Frame.Database
                 {
                     I_还原进度 = 30;
                 }
-                frm_还原进度条.SetProgress(100, I_还原进度);
+                frm_还原进度条.AddValue(100, I_还原进度);
                 System.Threading.Thread.Sleep(200);
                 Application.DoEvents();
             }
@@ -289,7 +289,7 @@ namespace Frame.Database
                 MessageBox.Show("解压后的数据库文件不存在！");
                 return;
             }
-            string result = Copy(mdbPath, targetPath);
+            string result = DBCommonObject.BackupAccess(mdbPath, targetPath);
             if (!result.Equals(""))
             {
                 MessageBox.Show("还原失败：" + result);

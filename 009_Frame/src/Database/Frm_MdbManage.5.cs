@@ -18,13 +18,13 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            RuntimeModule.Loader.Initialize();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.PVbs8I1zWTQjJ();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetString(int id)
         {
-            return StringResources.Decoder.Decode(id);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Frame.Database
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool StartProcess(object c)
+        internal static bool StartPreparedProcess(object c)
         {
             // Returns true only when a new process resource was started. False means an existing
             // one was reused. Throws if the start info names no file.

@@ -23,11 +23,6 @@ namespace Frame.Database
             ((System.Windows.Forms.Form)c).MinimizeBox = e;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetName(object c, object e)
-        {
-            ((System.Windows.Forms.Control)c).Name = (string)e;
-        }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddLoadHandler(object c, object e)
         {
             ((System.Windows.Forms.Form)c).Load += (System.EventHandler)e;

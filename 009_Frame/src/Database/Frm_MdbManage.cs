@@ -94,21 +94,20 @@ namespace Frame.Database
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool do_设置新备份路径()
         {
-            string str = global_Set.sfrmSetting.sPath_数据库备份路径;
+            string str = global_Set.DB_备份路径;
             if (!Directory.Exists(str))
             {
-                str = global_Set.sDataFramePath + @"数据库备份\";
+                str = global_Set.AppStartPath + @"数据库备份\";
             }
             if (!Directory.Exists(str))
             {
-                str = global_Set.sDataProjectPath;
+                str = global_Set.AppStartPath;
             }
             if (!Directory.Exists(str))
             {
                 return false;
             }
             this._BackUpPath = str;
-            sqllogHelper.dbLogType = global_Set.dbLog;
             return true;
         }
 
@@ -189,7 +188,7 @@ namespace Frame.Database
             {
                 return false;
             }
-            string bakName = this._DBPath + @"\" + global_Set.sIniDataBase;
+            string bakName = this._DBPath + @"\" + global_Set.sIniDataBase + ".mdb";
             try
             {
                 // Limits backups to one per day: if a file ending in today's yyyyMMdd date and
@@ -205,8 +204,8 @@ namespace Frame.Database
                     // which looks for the name ending directly in the date.
                     string[] textArray1 = new string[] { this._BackUpPath, global_Set.sIniDataBase, "_", DateTime.Now.ToString("yyyyMMddHHmmssff"), ".bak" };
                     string backUpFile = string.Concat(textArray1);
-                    string results = dtop.bakDb(bakName, backUpFile);
-                    // dtop.bakDb signals success with an empty string; any other text counts as
+                    string results = DBCommonObject.BackupAccess(bakName, backUpFile);
+                    // BackupAccess signals success with an empty string; any other text counts as
                     // failure.
                     if (results == "")
                     {
@@ -220,7 +219,7 @@ namespace Frame.Database
             }
             catch (Exception exception)
             {
-                sqllogHelper.WriteLog("备份数据库出错:" + ConvertHelper.ObjectToStr(exception), SqlLogType.Error);
+                SaveLog.Write_Sql("备份数据库出错:" + DataType.string_from_obj(exception), SqlLogType.Error);
                 flag = false;
             }
             return flag;
@@ -240,7 +239,7 @@ namespace Frame.Database
                 string str = strArray[index];
                 FileInfo info = new FileInfo(str);
                 DateTime creationTime = info.CreationTime;
-                string str2 = str.Substring(str.LastIndexOf('\\') + 1);
+                string str2 = Path.GetFileName(str);
                 // Files with no extension are skipped.
                 if (str2.LastIndexOf('.') >= 0)
                 {
@@ -270,10 +269,10 @@ namespace Frame.Database
                 string str2 = strArray[num];
                 FileInfo info = new FileInfo(str2);
                 DateTime creationTime = info.CreationTime;
-                string str = str2.Substring(str2.LastIndexOf('\\') + 1);
+                string str = Path.GetFileName(str2);
                 // Nothing is listed unless an account set is selected in the combo box, so with no
                 // selection the grid stays empty.
-                if (CommonUI.Instance.getNewCmbSelItem(this.cb_数据库_备份还原) <= 0)
+                if (this.cb_数据库_备份还原.SelectedIndex < 0)
                 {
                     continue;
                 }

@@ -28,7 +28,7 @@ namespace Frame.Database
             this.tabItem1 = new DevComponents.DotNetBar.TabItem(this.components);
             this.tabControlPanel9 = new DevComponents.DotNetBar.TabControlPanel();
             this.panelEx2 = new DevComponents.DotNetBar.PanelEx();
-            this.txt_连接超时_秒 = new Frame.Database.TextNumBox();
+            this.txt_连接超时_秒 = new Frame.TextNumBox();
             this.lb_连接超时_提示2 = new System.Windows.Forms.Label();
             this.lb_连接超时_提示1 = new System.Windows.Forms.Label();
             this.lb_客户端_数据库用户名 = new System.Windows.Forms.Label();
@@ -36,9 +36,9 @@ namespace Frame.Database
             this.btn_帐套管理 = new DevComponents.DotNetBar.ButtonX();
             this.btn_连接测试_数据库 = new DevComponents.DotNetBar.ButtonX();
             this.lb_客户端_数据库密码 = new System.Windows.Forms.Label();
-            this.txt_实例名或端口号 = new Frame.Database.TextNumBox();
-            this.txt_数据库用户名 = new Frame.Database.TextNumBox();
-            this.txt_数据库密码 = new Frame.Database.TextNumBox();
+            this.txt_实例名或端口号 = new Frame.TextNumBox();
+            this.txt_数据库用户名 = new Frame.TextNumBox();
+            this.txt_数据库密码 = new Frame.TextNumBox();
             this.lb_实例名或端口号_提示2 = new System.Windows.Forms.Label();
             this.lb_实例名或端口号_提示1 = new System.Windows.Forms.Label();
             this.lb_客户端_数据库端口号 = new System.Windows.Forms.Label();
@@ -49,10 +49,10 @@ namespace Frame.Database
             this.btn_自动连接_租用服务器 = new DevComponents.DotNetBar.ButtonX();
             this.rb_租用服务器 = new System.Windows.Forms.RadioButton();
             this.rb_使用新海账号 = new System.Windows.Forms.RadioButton();
-            this.txt_主机名称 = new Frame.Database.TextNumBox();
-            this.txt_客户端_输入密码 = new Frame.Database.TextNumBox();
+            this.txt_主机名称 = new Frame.TextNumBox();
+            this.txt_客户端_输入密码 = new Frame.TextNumBox();
             this.lb_客户端_输入密码 = new System.Windows.Forms.Label();
-            this.txt_客户端_输入账号 = new Frame.Database.TextNumBox();
+            this.txt_客户端_输入账号 = new Frame.TextNumBox();
             this.lb_客户端_输入账号 = new System.Windows.Forms.Label();
             this.btn_搜索局域网内主机 = new DevComponents.DotNetBar.ButtonX();
             this.tabItem_客户端 = new DevComponents.DotNetBar.TabItem(this.components);
@@ -330,8 +330,8 @@ namespace Frame.Database
             // txt_连接超时_秒
             // 
             this.txt_连接超时_秒.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_连接超时_秒.输入控制 = Frame.Database.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
-            this.txt_连接超时_秒.输入方式 = Frame.Database.TextNumBox.enumInputType.整数;
+            this.txt_连接超时_秒.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_连接超时_秒.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_连接超时_秒.Location = new System.Drawing.Point(457, 44);
             this.txt_连接超时_秒.Name = "txt_连接超时_秒";
             this.txt_连接超时_秒.Size = new System.Drawing.Size(32, 23);
@@ -413,8 +413,8 @@ namespace Frame.Database
             // txt_实例名或端口号
             // 
             this.txt_实例名或端口号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_实例名或端口号.输入控制 = Frame.Database.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
-            this.txt_实例名或端口号.输入方式 = Frame.Database.TextNumBox.enumInputType.不限制;
+            this.txt_实例名或端口号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_实例名或端口号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_实例名或端口号.Location = new System.Drawing.Point(257, 102);
             this.txt_实例名或端口号.Name = "txt_实例名或端口号";
             this.txt_实例名或端口号.Size = new System.Drawing.Size(130, 23);
@@ -423,8 +423,8 @@ namespace Frame.Database
             // txt_数据库用户名
             // 
             this.txt_数据库用户名.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_数据库用户名.输入控制 = Frame.Database.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
-            this.txt_数据库用户名.输入方式 = Frame.Database.TextNumBox.enumInputType.不限制;
+            this.txt_数据库用户名.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_数据库用户名.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_数据库用户名.Location = new System.Drawing.Point(256, 44);
             this.txt_数据库用户名.Name = "txt_数据库用户名";
             this.txt_数据库用户名.Size = new System.Drawing.Size(130, 23);
@@ -433,8 +433,8 @@ namespace Frame.Database
             // txt_数据库密码
             // 
             this.txt_数据库密码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_数据库密码.输入控制 = Frame.Database.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
-            this.txt_数据库密码.输入方式 = Frame.Database.TextNumBox.enumInputType.不限制;
+            this.txt_数据库密码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_数据库密码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_数据库密码.Location = new System.Drawing.Point(256, 73);
             this.txt_数据库密码.Name = "txt_数据库密码";
             this.txt_数据库密码.PasswordChar = '*';
@@ -587,8 +587,8 @@ namespace Frame.Database
             // 
             this.txt_主机名称.BackColor = System.Drawing.SystemColors.Window;
             this.txt_主机名称.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_主机名称.输入控制 = Frame.Database.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
-            this.txt_主机名称.输入方式 = Frame.Database.TextNumBox.enumInputType.不限制;
+            this.txt_主机名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_主机名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_主机名称.Location = new System.Drawing.Point(232, 58);
             this.txt_主机名称.Name = "txt_主机名称";
             this.txt_主机名称.Size = new System.Drawing.Size(234, 23);
@@ -597,8 +597,8 @@ namespace Frame.Database
             // txt_客户端_输入密码
             // 
             this.txt_客户端_输入密码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_客户端_输入密码.输入控制 = Frame.Database.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
-            this.txt_客户端_输入密码.输入方式 = Frame.Database.TextNumBox.enumInputType.不限制;
+            this.txt_客户端_输入密码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_客户端_输入密码.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_客户端_输入密码.Location = new System.Drawing.Point(219, 90);
             this.txt_客户端_输入密码.Name = "txt_客户端_输入密码";
             this.txt_客户端_输入密码.PasswordChar = '*';
@@ -620,8 +620,8 @@ namespace Frame.Database
             // txt_客户端_输入账号
             // 
             this.txt_客户端_输入账号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_客户端_输入账号.输入控制 = Frame.Database.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
-            this.txt_客户端_输入账号.输入方式 = Frame.Database.TextNumBox.enumInputType.不限制;
+            this.txt_客户端_输入账号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不允许输入特殊字符;
+            this.txt_客户端_输入账号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_客户端_输入账号.Location = new System.Drawing.Point(219, 63);
             this.txt_客户端_输入账号.Name = "txt_客户端_输入账号";
             this.txt_客户端_输入账号.Size = new System.Drawing.Size(130, 23);

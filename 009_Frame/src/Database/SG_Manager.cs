@@ -4,8 +4,6 @@ namespace Frame.Database
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
     using Frame;
-    using Frame.Logic;
-    using GTL;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;
@@ -22,7 +20,7 @@ namespace Frame.Database
         private Label label2;
         private Label label6;
         private ButtonX btn_互联网服务器_发送IP;
-        private TabControl tabControl_Main;
+        private DevComponents.DotNetBar.TabControl tabControl_Main;
         private TabControlPanel tabControlPanel9;
         private TabItem tabItem_客户端;
         private RadioButton rb_使用主机名称;
@@ -112,16 +110,16 @@ namespace Frame.Database
             // The connection is rebuilt from the settings stored by global_Set rather than from
             // what is typed in the dialog, so unsaved edits have no effect here.
             ConnectMsg conMsg = new ConnectMsg();
-            global_Set.LoadConnectMsg(conMsg);
+            conMsg.Read_XML_File();
             // With no open connection the client cannot go on and exits at once; every path
             // through this handler ends by killing the process.
-            if (DBConnect.Instance.DbConnect1 == null)
+            if (base_db.dbFunction.DbConnect1 == null)
             {
                 MessageBox.Show("数据库未连接，程序将退出。");
                 Process.GetCurrentProcess().Kill();
                 return;
             }
-            if (DBConnect.Instance.Connect(conMsg))
+            if (base_db.dbFunction.IniConnect(conMsg))
             {
                 MessageBox.Show("设置已保存，请重新启动程序。");
             }
@@ -192,7 +190,7 @@ namespace Frame.Database
             global_Set.sPassword = txt_数据库密码.Text;
             global_Set.sLoginName = txt_数据库用户名.Text;
             global_Set.str_实例名或端口号 = txt_实例名或端口号.Text;
-            if (global_Set.Save())
+            if (global_Set.SaveAll_LocalSetting())
             {
                 return true;
             }
@@ -227,10 +225,10 @@ namespace Frame.Database
             {
                 _conMsg.type_IP获取方式 = Type_IP获取方式.租用服务器;
             }
-            if (!DBConnect.Instance.TestConnect(_conMsg, true))
+            if (!base_db.dbFunction.IniConnect(_conMsg, true))
             {
                 _isConnectOk = false;
-                MessageBox.Show("连接失败：" + DBConnect.Instance.sErrMsg);
+                MessageBox.Show("连接失败：" + base_db.dbFunction.sErrMsg);
                 return;
             }
             _isConnectOk = true;

@@ -28,6 +28,11 @@ namespace Frame.Database
             ClearAllFields();
         }
 
+        public static SqlBuilder CreateNew()
+        {
+            return new SqlBuilder();
+        }
+
         public void ClearAllFields()
         {
             iNextFieldIndex = 0;

@@ -20,6 +20,10 @@ namespace Frame.Database
         /// </summary>
         private static DBConnect? _dbFunction;
         /// <summary>
+        /// 单独保存的连接字符串（积分等模块在调用前写入）
+        /// </summary>
+        public static string? pdConnectionString;
+        /// <summary>
         /// 数据库连接对象
         /// </summary>
         public static DBConnect? dbFunction

@@ -8,10 +8,14 @@ namespace Frame.MyControls
 {
     public class Frm_统计 : FrmBaseDialog
     {
+        public Frm_统计()
+        {
+            InitializeComponent();
+        }
+
 
         /// <summary>
-        /// Builds both check lists and a text copy of the grid; assumes dt was assigned before
-        /// Load, since only the grid is null-checked here.
+        /// Builds both check lists and a text copy of the grid in dt.
         /// </summary>
         private void Frm_统计_Load(object sender, EventArgs e)
         {
@@ -129,7 +133,7 @@ namespace Frame.MyControls
             frmReport.ShowDialog();
         }
 
-        private DataTable dt;
+        private DataTable dt = new DataTable();
         #region 代码
         protected override void Dispose(bool disposing)
         {

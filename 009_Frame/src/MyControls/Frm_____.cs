@@ -14,6 +14,11 @@ namespace Frame.MyControls
     /// </summary>
     public class Frm_统计结果 : FrmBaseDialog
     {
+        public Frm_统计结果()
+        {
+            InitializeComponent();
+        }
+
         public DataTable _dt_源;
         public string[] _str_统计项目;
         public string[] _str_统计条件;

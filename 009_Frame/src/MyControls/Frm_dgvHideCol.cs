@@ -12,6 +12,11 @@ namespace Frame.MyControls
     /// </summary>
     public class Frm_dgvHideCol : FrmBaseDialog
     {
+        public Frm_dgvHideCol()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         public System.Windows.Forms.CheckedListBox clst_columns;
         private System.Windows.Forms.Label lb_Prompt;

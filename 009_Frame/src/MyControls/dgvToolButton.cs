@@ -6,7 +6,6 @@ namespace Frame.MyControls
     using System.Drawing.Printing;
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
-    using Common;
 
 
     /// <summary>

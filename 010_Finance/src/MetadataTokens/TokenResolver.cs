@@ -22,6 +22,9 @@ namespace MetadataTokens
 			return TokenResolver.moduleHandle.GetRuntimeFieldHandleFromMetadataToken(token);
 		}
 
+		// The obfuscator runtime's instance hook; under the stand-in (PLAN) it does nothing.
+		private void InitializeInstance(object instance) { }
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TokenResolver()
 		{

@@ -13,6 +13,9 @@ namespace ModuleInit
 		{
 		}
 
+		// The obfuscator runtime's instance hook; under the stand-in (PLAN) it does nothing.
+		private void InitializeInstance(object instance) { }
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ModuleInitializer()
 		{

@@ -23,7 +23,7 @@ namespace Parameters
             // would show no title or label and allow neither debt nor discount.
             switch (IniPayType)
             {
-                case enumFinanceRec.付销售单据:
+                case enumFinanceRec.供应商_应付:
                     顾客或供应商 = "供应商";
                     付款窗口标题 = "付款";
                     应收付额显示文字 = "应付额";
@@ -36,7 +36,7 @@ namespace Parameters
                     Is优惠手输入 = true;
 
                     break;
-                case enumFinanceRec.收销售单据:
+                case enumFinanceRec.顾客_应收:
                     顾客或供应商 = "顾客";
                     付款窗口标题 = "收款";
                     // Receiving on a sales document labels the amount as the outstanding debt,
@@ -49,7 +49,7 @@ namespace Parameters
                     Is优惠手输入 = false;
 
                     break;
-                case enumFinanceRec.付款预支:
+                case enumFinanceRec.供应商_预付:
                     顾客或供应商 = "供应商";
                     付款窗口标题 = "单独付款";
                     应收付额显示文字 = "付款金额";
@@ -60,7 +60,7 @@ namespace Parameters
                     Is优惠手输入 = false;
 
                     break;
-                case enumFinanceRec.收款预支:
+                case enumFinanceRec.顾客_预收:
                     顾客或供应商 = "顾客";
                     付款窗口标题 = "收取定金";
                     应收付额显示文字 = "收款金额";

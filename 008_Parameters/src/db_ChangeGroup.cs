@@ -1,0 +1,66 @@
+using System;
+using System.Data;
+
+namespace Parameters
+{
+    /// <summary>
+    /// db_ChangeGroup: the SQL of o_ChangeGroup, table ChangeGroup keyed by 班组ID; values go as parameters (ParamSql).
+    /// </summary>
+    public class db_ChangeGroup : Frame.Database.base_db
+    {
+        private const string TableName = "ChangeGroup";
+        private const string KeyName = "班组ID";
+        private static readonly string[] Fields = { "交班操作员", "交班时间", "交班金额", "收款金额", "接班操作员", "备注" };
+
+        public bool Insert(o_ChangeGroup obj1)
+        {
+            return ParamSql.Insert(TableName, obj1, Fields);
+        }
+
+        public bool Insert(o_ChangeGroup obj1, ref int autoID)
+        {
+            return ParamSql.Insert(TableName, obj1, Fields, ref autoID);
+        }
+
+        public bool Update(o_ChangeGroup obj1)
+        {
+            return ParamSql.Update(TableName, obj1, Fields, KeyName);
+        }
+
+        public bool Update(o_ChangeGroup obj1, string fieldList)
+        {
+            return ParamSql.Update(TableName, obj1, fieldList, KeyName);
+        }
+
+        public bool Delete(string str_班组ID)
+        {
+            return ParamSql.Delete(TableName, KeyName, str_班组ID);
+        }
+
+        public DataSet SelectAll()
+        {
+            return dbFunction.GetDataSet("select * from " + TableName);
+        }
+
+        public DataSet SelectByID(string str_班组ID)
+        {
+            return ParamSql.SelectByKey(TableName, KeyName, str_班组ID);
+        }
+
+        /// <summary>
+        /// cond is the where clause text the caller builds.
+        /// </summary>
+        public DataSet SelectByCond(string cond)
+        {
+            return dbFunction.GetDataSet("select * from " + TableName + " where " + cond);
+        }
+
+        /// <summary>
+        /// Puts the sales tickets not yet handed over (班组ID 0) into the shift 班组ID.
+        /// </summary>
+        public bool ExecSetChangeGroup(int 班组ID)
+        {
+            return ParamSql.ExecuteSQL("update 销售票 set 班组ID=? where 班组ID=0", 班组ID);
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+
+namespace Parameters
+{
+    /// <summary>
+    /// db_Finance_ZiChan: the SQL of o_Finance_ZiChan, table 资产分类 keyed by 资产分类ID; values go as parameters (ParamSql).
+    /// </summary>
+    public class db_Finance_ZiChan : Frame.Database.base_db
+    {
+        private const string TableName = "资产分类";
+        private const string KeyName = "资产分类ID";
+        private static readonly string[] Fields = { "资产类别", "名称", "金额", "图片编号", "备注", "停用" };
+
+        public bool Insert(o_Finance_ZiChan obj1)
+        {
+            return ParamSql.Insert(TableName, obj1, Fields);
+        }
+
+        public bool Insert(o_Finance_ZiChan obj1, ref int autoID)
+        {
+            return ParamSql.Insert(TableName, obj1, Fields, ref autoID);
+        }
+
+        public bool Update(o_Finance_ZiChan obj1)
+        {
+            return ParamSql.Update(TableName, obj1, Fields, KeyName);
+        }
+
+        public bool Update(o_Finance_ZiChan obj1, string fieldList)
+        {
+            return ParamSql.Update(TableName, obj1, fieldList, KeyName);
+        }
+
+        public bool Delete(string str_资产分类ID)
+        {
+            return ParamSql.Delete(TableName, KeyName, str_资产分类ID);
+        }
+
+        public DataSet SelectAll()
+        {
+            return dbFunction.GetDataSet("select * from " + TableName);
+        }
+
+        public DataSet SelectByID(string str_资产分类ID)
+        {
+            return ParamSql.SelectByKey(TableName, KeyName, str_资产分类ID);
+        }
+
+        /// <summary>
+        /// cond is the where clause text the caller builds.
+        /// </summary>
+        public DataSet SelectByCond(string cond)
+        {
+            return dbFunction.GetDataSet("select * from " + TableName + " where " + cond);
+        }
+
+        /// <summary>
+        /// Adds str_金额 (negative to take off) to the 金额 of the asset category.
+        /// </summary>
+        public bool Update_资产金额(string str_金额, string str_资产分类ID)
+        {
+            decimal 金额;
+            if (!decimal.TryParse(str_金额, out 金额))
+                return false;
+            return ParamSql.ExecuteSQL("update " + TableName + " set 金额=金额+? where " + KeyName + "=?", 金额, ParamSql.Key(str_资产分类ID));
+        }
+    }
+}

@@ -1,0 +1,255 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Xml;
+
+namespace Frame
+{
+    /// <summary>
+    /// global_Set 的文件调用而未声明的成员：隐藏字符串取值、SaveAll_ServerSetting 使用的写入与取值调用
+    /// （各指向 .5/.6 中已有的对应方法与属性），以及本地配置文件（xmlFileName）的保存与载入。
+    /// </summary>
+    public partial class global_Set
+    {
+        public static object GetConstValue(int id) => btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
+
+        /// <summary>积分等调用出错时返回的结果。</summary>
+        public static string ERROR = "ERROR";
+        /// <summary>表格工具的使用许可数据（有时 IsHave_表格工具使用权 据它判断）。</summary>
+        public static byte[] uCount;
+
+        /// <summary>本机 Access 帐套文件所在的目录（ConnectMsg 由它与帐套名拼出帐套文件）。</summary>
+        public static string sIniDataBasePath => AppStartPath + (string)LoadString(68326);
+        /// <summary>界面上显示日期时间的格式。</summary>
+        public static string DateFormaterString = "yyyy-MM-dd HH:mm:ss";
+
+        /// <summary>在线客服名单文件（AppStartPath 下的文件名，空为没有）。</summary>
+        public static string file_AgentService = "";
+        /// <summary>在线客服按钮在线、掉线时的图标（第一次提交没有图片：空白图）。</summary>
+        public static System.Drawing.Image ui客服图标 = new System.Drawing.Bitmap(16, 16);
+        public static System.Drawing.Image ui掉线图标 = new System.Drawing.Bitmap(16, 16);
+
+        /// <summary>公司名称：stringDB/intDB 的设置组名以它开头。</summary>
+        public static string en_公司名称 = "";
+        /// <summary>本机用户设置文件（stringFile/intFile 写入）。</summary>
+        public static string UserSetIni => AppStartPath + "UserSet.ini";
+
+        /// <summary>程序开始路径的起点（AppStartPath 由它与隐藏字符串拼成）。</summary>
+        internal static object ndR31vXq3CN8vWGR2xL() => System.Windows.Forms.Application.StartupPath;
+
+        #region SaveAll_ServerSetting / SaveAll_PayMent 的调用
+        internal static bool WriteSetting(object c, object e, object g) => SaveIniString(c, e, g);
+        internal static bool WriteSettingValue(object c, object e, decimal dVal) => SaveIniDecimal(c, e, dVal);
+        internal static decimal ToSettingValue(int c) => IntToDecimal(c);
+
+        internal static object SettingText01() => GetPrintCompanyName();
+        internal static object SettingText02() => GetIs启用副单位();
+        internal static object SettingText03() => GetDate已处理日期();
+        internal static object SettingText04() => GetDB备份路径();
+        internal static object SettingText05() => GetIs售价方案();
+        internal static object SettingText06() => GetStr折扣规则();
+        internal static object SettingText07() => GetStr成本核算();
+        internal static object SettingText08() => H4Juy8qqLHLinYO4maP();
+        internal static object SettingText09() => WZbDmrqTbSMDGAkqdLY();
+        internal static object SettingText10() => iRjqiwqXdtcrgifoojP();
+        internal static object SettingText11() => FVaXh3qLu7m1ujPR4yF();
+        internal static object SettingText12() => iYRb5QqSn7JfvHuUdZs();
+        internal static object SettingText13() => LswNwhq6ffKEPmcg6AO();
+        internal static object SettingText14() => XWeBTfqHwtt8TnDNDSg();
+        internal static object SettingText15() => lD0F7SqtDTwUjp071NI();
+        internal static object SettingText16() => JbWiwmqZEAocLFRNqDL();
+
+        internal static int SettingNumber01() => GetJiFenJinE();
+        internal static int SettingNumber02() => GetJiFenZheXian();
+        internal static int SettingNumber03() => GetJiFenXiaoShu();
+        internal static int SettingNumber04() => GetUseMultiCode();
+        internal static int SettingNumber05() => GetI几天后清空0库存();
+        internal static int SettingNumber06() => GetI商品近效期天数();
+        internal static int SettingNumber07() => kduQoDqyVYOWJUySR5W();
+
+        internal static bool SettingFlag01() => GetAllow特价商品积分();
+        internal static bool SettingFlag02() => GetAllow产生负库存();
+        internal static bool SettingFlag03() => GetIs启用条码包含功能();
+        internal static bool SettingFlag04() => GetIs自动计算主单位数量();
+        internal static bool SettingFlag05() => GetIsPrintMustCheck();
+        internal static bool SettingFlag06() => GetIsSelectSellPrice();
+        internal static bool SettingFlag07() => GetIs强制刷卡选顾客();
+        internal static bool SettingFlag08() => GetIs入库窗口禁止修改成本价();
+        internal static bool SettingFlag09() => GetIs连锁模式();
+        internal static bool SettingFlag10() => iU8Rluq9f31fATwGKIc();
+        internal static bool SettingFlag11() => LVF01Aq7A1a4CbSf8Wf();
+        internal static bool SettingFlag12() => U7vhktqukry77rtlIhk();
+        internal static bool SettingFlag13() => pKg5eCqaTDn64TqlNcu();
+        internal static bool SettingFlag14() => flhfx1qYjx3sowWc1JZ();
+        internal static bool SettingFlag15() => AoJjLdqpsZCAX4gMWvA();
+
+        internal static object PayMentText01(object c) => Jc7lyCqvfHT2DHoR4nQ(c);
+        internal static object PayMentText02(object c) => wM7aMQqbsektyBY93Et(c);
+        internal static object PayMentText03(object c) => fdEbtyqjlOLyvqdS4Aw(c);
+        internal static object PayMentText04(object c) => gktvnNqwAnEWDP4myTL(c);
+        internal static object PayMentText05(object c) => RUO0FQqm5mL3IGFbphn(c);
+        internal static object PayMentText06(object c) => vW1PD2qnpOc5unquOpl(c);
+        internal static object PayMentText07(object c) => h7jFO8qRl7H2hfl7iOt(c);
+        internal static object PayMentText08(object c) => O8vexiqfqwxhWRO9Nes(c);
+        internal static object PayMentText09(object c) => QLYX2GqCmldfSI9UnB5(c);
+        internal static object PayMentText10(object c) => oWPvl1q3SNeL86I787q(c);
+        internal static bool PayMentFlag01(object c) => cWCM4yqFsFkHJfYFEm6(c);
+        internal static bool PayMentFlag02(object c) => F4LV6xqVjtTnIRpjNhh(c);
+        #endregion
+
+        #region 本地配置文件
+        /// <summary>
+        /// 本机设置（数据库连接、本机操作员、POS 与电子秤、云备份等）写入 xmlFileName，元素名与值都经 Add_Pass 加密
+        /// （元素名再经 XmlConvert.EncodeLocalName，使其中的密文字符不破坏 XML）。
+        /// </summary>
+        public static bool SaveAll_LocalSetting()
+        {
+            XmlTextWriter tx;
+            try
+            {
+                tx = new XmlTextWriter(xmlFileName, Encoding.Unicode);
+                tx.Formatting = Formatting.Indented;
+                tx.WriteStartDocument();
+                tx.WriteStartElement("Functions");
+                foreach (string name in localSettingNames)
+                {
+                    object value = typeof(global_Set).GetField(name, BindingFlags.Static | BindingFlags.Public)?.GetValue(null)
+                        ?? typeof(global_Set).GetProperty(name, BindingFlags.Static | BindingFlags.Public)?.GetValue(null, null)
+                        ?? "";
+                    tx.WriteElementString(XmlConvert.EncodeLocalName(Add_Pass(name)), Add_Pass(value));
+                }
+                tx.WriteEndElement();
+                tx.WriteEndDocument();
+                tx.Close();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SaveLog.Write_App("global_Set.SaveAll_LocalSetting:" + ex.Message, true);
+                return false;
+            }
+        }
+
+        private static readonly string[] localSettingNames = {
+            "sLoginName", "sPassword", "sServerName", "sIniDataBase", "str_实例名或端口号", "sDBToolPwd",
+            "str_IP获取方式", "str_新海账号", "str_新海密码", "int_新海通道_端口号", "Is_启用新海账号服务", "Is_启用新海远程通道服务",
+            "dt_宣传信息不显示", "isAccessDatabase", "str_单机数据库类型", "use_code", "reg_code", "install_Date",
+            "lastOperator", "lastOffice", "int_本机默认业务员ID", "str_本机操作员ID", "str_本机业务员ID", "type_商品选择模式",
+            "is_显示虚拟库存", "type_显示虚拟库存方式", "is启用动画线", "SellReportFormat", "isDefaultPrice_History",
+            "sn_短信群发", "pw_短信群发", "qydm_短信群发", "is启用条码部分匹配", "i_条码开始位", "i_条码长度",
+            "sMoneyBoxPort", "sCustomerDisplayPort", "sCustomerDisplayBrand", "sCustomerDisplayPortBit", "iAutoUnLockMoneyBox",
+            "sReportStyle", "sReportTitle1", "sReportTitle2", "sReportFootnote1", "sReportFootnote2", "iPrintPiaoWithPay",
+            "is_Pos显示打印预览", "Pos_OutLib", "Pos_OutLib_Fixed", "PosKey", "is_启用电子秤", "str_电子秤_商品条码",
+            "str_电子秤_金额", "str_电子秤_单价", "str_电子秤_金额_小数位", "str_电子秤_单价_小数位", "addGoodsType",
+            "str_弹出钱箱密码", "str_界面放大倍数", "Cloud_Enable_云备份", "Cloud_Smtp端口", "Cloud_Pop端口",
+            "Cloud_Smtp服务器地址", "Cloud_Pop服务器地址", "Cloud_User", "Cloud_PassWord", "Cloud_MaxBoxSiz",
+            "LimitLibID", "type_入库价格输入" };
+
+        /// <summary>
+        /// 读回 xmlFileName：每个公共静态字段与可写属性按加密后的名称查找，找到的值解密后按其类型赋回。
+        /// 成功返回空串，否则返回给用户看的信息。
+        /// </summary>
+        public static string LoadAll_LocalSetting()
+        {
+            if (!File.Exists(xmlFileName))
+                return "本地配置文件(*.xml)丢失,请重新配置！路径:" + xmlFileName;
+            try
+            {
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.XmlResolver = null;
+                xmlDoc.Load(xmlFileName);
+                XmlElement xmlElem = xmlDoc.DocumentElement;
+                foreach (MemberInfo member in typeof(global_Set).GetMembers(BindingFlags.Static | BindingFlags.Public))
+                {
+                    FieldInfo field = member as FieldInfo;
+                    PropertyInfo property = member as PropertyInfo;
+                    if (field == null && (property == null || !property.CanWrite))
+                        continue;
+                    XmlNodeList nodeList = xmlElem.GetElementsByTagName(XmlConvert.EncodeLocalName(Add_Pass(member.Name)));
+                    if (nodeList.Count <= 0)
+                        continue;
+                    string value = Dec_Pass(nodeList[0].InnerXml);
+                    if (field != null)
+                        field.SetValue(null, Convert.ChangeType(value, field.FieldType));
+                    else
+                        property.SetValue(null, Convert.ChangeType(value, property.PropertyType), null);
+                }
+                return "";
+            }
+            catch (Exception ex)
+            {
+                string strError = "加载本地配置文件global_Set.LoadAll_LocalSetting出现系统错误:" + ex.Message;
+                SaveLog.Write_App(strError, true);
+                return strError;
+            }
+        }
+
+        /// <summary>Dec_Pass 的逆运算：加密，作同样三组替换的反向替换，再加一个前缀字符。</summary>
+        public static string Add_Pass(object oNoMM)
+        {
+            SymmetryCrypt crypt = new SymmetryCrypt("Sd0msghtm3wEM9VZjyc(5406)");
+            string msg = crypt.EncryptString(oNoMM.ToString());
+            msg = msg.Replace("Sd0msghtm3wEM9VZjyc(5446)", "Sd0msghtm3wEM9VZjyc(5452)");
+            msg = msg.Replace("Sd0msghtm3wEM9VZjyc(5460)", "Sd0msghtm3wEM9VZjyc(5466)");
+            msg = msg.Replace("Sd0msghtm3wEM9VZjyc(208)", "Sd0msghtm3wEM9VZjyc(5474)");
+            return "!" + msg;
+        }
+        #endregion
+    }
+
+    /// <summary>LoadAll_ServerSetting 读取服务器参数表 tbl_sys_setting 的调用（IniSetting 与 global_Set 的属性）。</summary>
+    internal static class t_Set_ServerSetting
+    {
+        internal static System.Data.DataTable GetAll() => (System.Data.DataTable)global_Set.GFOx6iqWy7l0aMx3tyL();
+        internal static void Prepare(System.Data.DataTable dt) => global_Set.ggMc6XqKFlbyMWugAWC(dt);
+        internal static string GetValue(string sGroup, string sName, string sDefault, System.Data.DataTable dt) => (string)global_Set.ybFG5tqN1L7n3DGoivS(sGroup, sName, sDefault, dt);
+        internal static decimal GetValue(string sGroup, string sName, decimal dDefault, System.Data.DataTable dt) => global_Set.LYlB4Xqskexl1beUOrS(sGroup, sName, dDefault, dt);
+        internal static string GetDefaultText() => global_Set.str_商品条码生成规则;
+
+        internal static string s_文本参数1 { set => global_Set.printCompanyName = value; }
+        internal static int s_数值参数1 { set => global_Set.JiFen_JinE = value; }
+        internal static int s_数值参数2 { set => global_Set.JiFen_ZheXian = value; }
+        internal static int s_数值参数3 { set => global_Set.JiFen_XiaoShu = value; }
+        internal static int s_数值参数4 { set => global_Set.UseMultiCode = value; }
+        internal static bool s_开关参数1 { set => global_Set.is_启用条码包含功能 = value; }
+        internal static string s_文本参数2 { set => global_Set.Is_启用副单位 = value; }
+        internal static bool s_开关参数2 { set => global_Set.Is_自动计算主单位数量 = value; }
+        internal static bool s_开关参数3 { set => global_Set.Allow特价商品积分 = value; }
+        internal static bool s_开关参数4 { set => global_Set.Allow产生负库存 = value; }
+        internal static bool s_开关参数5 { set => global_Set.isPrintMustCheck = value; }
+        internal static bool s_开关参数6 { set => global_Set.isSelectSellPrice = value; }
+        internal static string s_文本参数3 { set => global_Set.date已处理日期 = value; }
+        internal static string s_文本参数4 { set => global_Set.DB_备份路径 = value; }
+        internal static int s_数值参数5 { set => global_Set.i几天后清空0库存 = value; }
+        internal static int s_数值参数6 { set => global_Set.i商品近效期天数 = value; }
+        internal static bool s_开关参数7 { set => global_Set.Is_强制刷卡选顾客 = value; }
+        internal static bool s_开关参数8 { set => global_Set.Is_入库窗口禁止修改成本价 = value; }
+        internal static bool s_开关参数9 { set => global_Set.is_连锁模式 = value; }
+        internal static string s_文本参数5 { set => global_Set.is_售价方案 = value; }
+        internal static string s_文本参数6 { set => global_Set.str_折扣规则 = value; }
+        internal static string s_成本核算方式 { set => global_Set.str_成本核算 = value; }
+        internal static bool s_开关参数10 { set => global_Set.Is_启用有效期 = value; }
+        internal static bool s_开关参数11 { set => global_Set.Is_启用库存区分供应商 = value; }
+        internal static string s_文本参数7 { set => global_Set.date最后上传日期 = value; }
+        internal static string s_文本参数8 { set => global_Set.Used_用户号 = value; }
+        internal static string s_文本参数9 { set => global_Set.str_每日一报手机号 = value; }
+        internal static string s_文本参数10 { set => global_Set.str_商品条码生成规则 = value; }
+        internal static bool s_开关参数12 { set => global_Set.is_商品条码生成 = value; }
+        internal static bool s_开关参数13 { set => global_Set.is_检测数值过大的错误 = value; }
+        internal static bool s_开关参数14 { set => global_Set.is_显示期初建账页 = value; }
+        internal static bool s_开关参数15 { set => global_Set.is_启用顾客积分自定义 = value; }
+        internal static string s_文本参数11 { set => global_Set.str_售价取整单位 = value; }
+        internal static string s_文本参数12 { set => global_Set.str_售价进位规则 = value; }
+        internal static int s_数值参数7 { set => global_Set.i销售几天后不能退货 = value; }
+        internal static string s_文本参数13 { set => global_Set.str_商品重复检测 = value; }
+        internal static string s_文本参数14 { set => global_Set.str_用户卡号 = value; }
+        internal static string s_文本参数15 { set => global_Set.str_用户密码 = value; }
+    }
+
+    /// <summary>隐藏字符串取值（LoadString）。</summary>
+    internal static class StringTable
+    {
+        internal static string Get(int id) => (string)global_Set.LoadString(id);
+    }
+}

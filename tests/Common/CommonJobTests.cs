@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Frame;
+using grproLib;
+using Xunit;
+
+namespace Tests.Common
+{
+    /// <summary>
+    /// Closes the message boxes a form shows while the test drives it, and keeps their texts.
+    /// </summary>
+    internal sealed class MessageBoxes : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        private readonly Timer timer = new Timer { Interval = 20 };
+
+        public MessageBoxes()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    {
+                        Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Common's jobs through its own code: custom print layouts and custom reports printed through
+    /// the Grid++Report stand-in, customer types, the shared dialogs. No SQL Server answers here, so
+    /// database calls take their own error path.
+    /// </summary>
+    public class CommonJobTests
+    {
+        internal static T Field<T>(object target, string name)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null)
+                {
+                    return (T)f.GetValue(target);
+                }
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        internal static string ReportDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "CommonReports_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            global_Set.ReportPath = dir + Path.DirectorySeparatorChar;
+            return dir;
+        }
+
+        [Fact]
+        public void PrintLayoutPrintsItsRowsAndValuesThroughGridppReport()
+        {
+            string dir = ReportDir();
+            File.WriteAllText(Path.Combine(dir, "销售单.grf"), "layout");
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+
+            using (var f = new global::Common.Frm_PrintBase("销售单.grf", "销售单", global::Common.printType.prType_预览_打印))
+            {
+                IGridppReport report = f.GridppReport;
+                Assert.Equal(Path.Combine(dir, "销售单.grf"), report.FileName);
+                var rows = new DataTable();
+                rows.Columns.Add("品名");
+                rows.Columns.Add("数量", typeof(decimal));
+                rows.Rows.Add("苹果", 3m);
+                rows.Rows.Add("梨", 5m);
+                f.fill_From_DataTable(rows);
+                f.set_控件赋值("val_客户", "张三");
+                f.set_隐藏或显示列("数量", false);
+
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal("打印", Field<Control>(f, "btn_Ok").Text);
+                Field<Control>(f, "btn_Ok").Invoke((MethodInvoker)delegate { ((Button)Field<Control>(f, "btn_Ok")).PerformClick(); });
+
+                Assert.True(f._IsPrint);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("张三", report.ControlByName("val_客户").AsStaticBox.Text);
+                Assert.False(report.ColumnByName("数量").Visible);
+                Assert.Equal("销售单", report.ControlByName("val_reportName").AsStaticBox.Text);
+            }
+        }
+    
+        [Fact]
+        public void CustomReportLoadsItsLayoutAndFillsTheTitleWhenRun()
+        {
+            string dir = ReportDir();
+            // Custom reports join ReportPath and the file name with a backslash.
+            global_Set.ReportPath = dir;
+            File.WriteAllText(Path.Combine(dir, "57.short"), "layout");
+            var report = new global::Parameters.o_CustomReport();
+            report.报表名称 = "月销售汇总";
+            report.FileID = "57";
+            report.明细网格sql = "select * from o_Piao_Out where 日期 >= '@BeginDate' @Where_And";
+            report.参数sql = "";
+
+            using (var f = new global::Common.Frm_CustomPrint())
+            {
+                f._oCustomReport = report;
+                f.Show();
+                Application.DoEvents();
+
+                Assert.Equal("月销售汇总", f.Text);
+                Assert.Equal("layout", f.GridppReport.Text);
+                // Running the report put the title into the layout and cleared the layout's own
+                // query, so its rows come only from the report's SQL (no database here: none).
+                Assert.Equal("月销售汇总", f.GridppReport.ControlByName("lb_TitleName").AsStaticBox.Text);
+                Assert.Equal("", f.GridppReport.QuerySQL);
+                Assert.Equal("", f.GridppReport.DetailGrid.Recordset.QuerySQL);
+            }
+        }
+
+        [Fact]
+        public void CustomReportDefinitionRefusesAnEmptyNameOrQuery()
+        {
+            using (var f = new global::Common.FrmD_自定义报表定义())
+            using (var boxes = new MessageBoxes())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<Control>(f, "txt_报表名称").Text = "";
+                ((Button)Field<Control>(f, "btn_Ok")).PerformClick();
+                Field<Control>(f, "txt_报表名称").Text = "月销售汇总";
+                Field<Control>(f, "txt_明细网格SQL").Text = " ";
+                ((Button)Field<Control>(f, "btn_Ok")).PerformClick();
+
+                Assert.Equal(new[] { "报表名称不能为空", "明细网格SQL不能为空" }, boxes.Texts.ToArray());
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.Equal(0, f._oReport.ReportID);
+            }
+        }
+
+        [Fact]
+        public void CustomerTypeDialogShowsTheTypeAndSavesThroughTheBusinessRules()
+        {
+            var type = new global::Parameters.o_CustomerType();
+            type.顾客类型ID = 3;
+            type.类型名称 = "批发";
+            type.折扣 = 9.5m;
+            type.备注 = "老客户";
+
+            using (var f = new global::Common.FrmD_InputCustomerType())
+            using (var boxes = new MessageBoxes())
+            {
+                f._oCustomerType = type;
+                f._strOperatorType = "修改";
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal("批发", Field<Control>(f, "txt_类型名称").Text);
+                Assert.Equal("老客户", Field<Control>(f, "txt_备注").Text);
+
+                Field<Control>(f, "txt_折扣").Text = "12";
+                ((Button)Field<Control>(f, "btn_Ok")).PerformClick();
+                Field<Control>(f, "txt_折扣").Text = "9.5";
+                Field<Control>(f, "txt_类型名称").Text = "";
+                ((Button)Field<Control>(f, "btn_Ok")).PerformClick();
+
+                Assert.Equal(new[] { "当前设置的顾客折扣超过限置范围(0.00-10.00之间)！", "必须输入正确的顾客类型！" }, boxes.Texts.ToArray());
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                // A refused save leaves the caller's type as it was.
+                Assert.Same(type, f._oCustomerType);
+            }
+        }
+
+        [Fact]
+        public void FloatingBillWindowShowsAPurchaseBill()
+        {
+            var bill = new global::Common.o_票账信息();
+            bill._票账类型 = global::Common.enum_浮窗显示票账类型.采购票;
+            bill._票号 = "CG-0001";
+            bill._客户或供应商 = "华北供应商";
+            bill._仓库信息 = "";
+            bill._合计金额 = "120.00";
+            var rows = new DataTable();
+            rows.Columns.Add("品名");
+            rows.Columns.Add("数量");
+            rows.Rows.Add("苹果", "3");
+            bill._账明细数据 = rows;
+
+            using (var f = new global::Common.FrmD_浮窗显示票账信息())
+            {
+                f.Show();
+                f.Show_票账信息(bill);
+                Application.DoEvents();
+                Assert.Equal("采购票", f.Text);
+                Assert.Equal("CG-0001", Field<Control>(f, "txt_票号").Text);
+                Assert.Equal("供应商：", Field<Control>(f, "lb_客户或供应商").Text);
+                Assert.Equal("仓库：多仓", Field<Control>(f, "lb_仓库信息").Text);
+                DataGridView grid = Field<DataGridView>(f, "dgv_Main");
+                Assert.Same(rows, grid.DataSource);
+                Assert.False(grid.Columns["售价"].Visible);
+                Assert.True(grid.Columns["进价"].Visible);
+            }
+        }
+    }
+}

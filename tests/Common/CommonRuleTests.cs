@@ -1,0 +1,251 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Frame;
+using Xunit;
+using Rule = global::Common.Rule_公共付款;
+using 选择 = global::Common.enum_选择商品类型;
+
+namespace Tests.Common
+{
+    /// <summary>
+    /// The rules and branches Common's jobs rest on: the goods picker's rule per document type,
+    /// duplicate stock lines, price kinds, report file names, report restore, printing branches.
+    /// </summary>
+    public class CommonRuleTests
+    {
+        private static void WithSettings(bool negativeStock, int limitLib, bool chain, Action body)
+        {
+            bool oldNegative = global_Set.Allow产生负库存;
+            int oldLimit = global_Set.LimitLibID;
+            bool oldChain = global_Set.is_连锁模式;
+            try
+            {
+                global_Set.Allow产生负库存 = negativeStock;
+                global_Set.LimitLibID = limitLib;
+                global_Set.is_连锁模式 = chain;
+                body();
+            }
+            finally
+            {
+                global_Set.Allow产生负库存 = oldNegative;
+                global_Set.LimitLibID = oldLimit;
+                global_Set.is_连锁模式 = oldChain;
+            }
+        }
+
+        [Fact]
+        public void PickerRuleWithoutADocumentTypeIsRefused()
+        {
+            var rule = new Rule(default(选择));
+            Assert.NotEqual("", rule.InitRule(1, 1));
+            Assert.Equal("", rule.ShowGoods);
+        }
+
+        [Fact]
+        public void SalesPickerNeedsTheCustomerSetBeforeInit()
+        {
+            WithSettings(false, 0, false, () =>
+            {
+                var rule = new Rule(选择.销售出库);
+                // The customer passed to InitRule is not the one checked: set_顾客ID must come first.
+                Assert.Equal("Form设置里没有正确 SetRule\r\nDEBUG模式", rule.InitRule(5, 2));
+
+                rule.set_顾客ID(5);
+                rule.set_仓库ID(2);
+                Assert.Equal("", rule.InitRule(5, 2));
+                Assert.Equal("BarCode", rule.ShowGoods);
+                Assert.False(rule.is_允许无库存选择);
+                Assert.True(rule.isShow_批量添加按钮);
+                Assert.Equal(2, rule.int_仓库ID);
+            });
+        }
+
+        [Fact]
+        public void StockOutPickerNeedsAWarehouseUnlessTheChainStoreFixesIt()
+        {
+            WithSettings(false, 0, false, () =>
+            {
+                var rule = new Rule(选择.商品出库);
+                Assert.Equal("商品出库没有选择仓库，", rule.InitRule(0, 0));
+            });
+            WithSettings(false, 7, true, () =>
+            {
+                var rule = new Rule(选择.商品出库);
+                Assert.Equal("", rule.InitRule(0, 0));
+            });
+        }
+
+        [Fact]
+        public void ChainStorePickerUsesTheStoreWarehouseAndGoodsDataAllowsPickingWithoutStock()
+        {
+            WithSettings(true, 7, true, () =>
+            {
+                var rule = new Rule(选择.销售出库);
+                rule.set_顾客ID(5);
+                Assert.Equal("", rule.InitRule(5, 2));
+                Assert.Equal(7, rule.int_仓库ID);
+                Assert.False(rule.is_允许无库存选择);
+            });
+            WithSettings(false, 0, false, () =>
+            {
+                var rule = new Rule(选择.商品资料);
+                Assert.Equal("", rule.InitRule(0, 3));
+                Assert.True(rule.is_允许无库存选择);
+                Assert.True(rule.isShow_不计算库存的商品);
+                Assert.False(rule.isShow_批量添加按钮);
+            });
+        }
+
+        private static DataGridView StockLines(params object[][] rows)
+        {
+            var dgv = new DataGridView { AllowUserToAddRows = false };
+            foreach (string c in new[] { "商品ID", "进价", "批号", "供应商ID" })
+            {
+                dgv.Columns.Add(c, c);
+            }
+            foreach (object[] r in rows)
+            {
+                dgv.Rows.Add(r);
+            }
+            return dgv;
+        }
+
+        [Fact]
+        public void SameGoodsAndBatchOnTwoLinesIsReportedWithBothLineNumbers()
+        {
+            string oldCost = global_Set.str_成本核算;
+            bool oldSupplier = global_Set.Is_启用库存区分供应商;
+            try
+            {
+                global_Set.str_成本核算 = Type_成本核算.加权平均法.ToString();
+                global_Set.Is_启用库存区分供应商 = false;
+                using (DataGridView dgv = StockLines(new object[] { 1, 5m, "A", 1 }, new object[] { 2, 5m, "A", 1 }, new object[] { 1, 6m, "A", 2 }))
+                {
+                    Assert.Equal("第1,3行数据重复;", global::Common.Common_库存唯一标识.Check_HasSameLibs(dgv));
+                }
+                using (DataGridView dgv = StockLines(new object[] { 1, 5m, "A", 1 }, new object[] { 1, 5m, "B", 1 }))
+                {
+                    Assert.Equal("", global::Common.Common_库存唯一标识.Check_HasSameLibs(dgv));
+                }
+            }
+            finally
+            {
+                global_Set.str_成本核算 = oldCost;
+                global_Set.Is_启用库存区分供应商 = oldSupplier;
+            }
+        }
+
+        [Fact]
+        public void FifoCostingAndSupplierStockKeepLinesApartByPriceAndSupplier()
+        {
+            string oldCost = global_Set.str_成本核算;
+            bool oldSupplier = global_Set.Is_启用库存区分供应商;
+            try
+            {
+                global_Set.str_成本核算 = Type_成本核算.先进先出法.ToString();
+                global_Set.Is_启用库存区分供应商 = true;
+                using (DataGridView dgv = StockLines(new object[] { 1, 5m, "A", 1 }, new object[] { 1, 6m, "A", 1 }, new object[] { 1, 5m, "A", 2 }))
+                {
+                    Assert.Equal("", global::Common.Common_库存唯一标识.Check_HasSameLibs(dgv));
+                }
+            }
+            finally
+            {
+                global_Set.str_成本核算 = oldCost;
+                global_Set.Is_启用库存区分供应商 = oldSupplier;
+            }
+        }
+
+        [Fact]
+        public void SpecialPriceCountsOnlyForGoodsMarkedAsSpecial()
+        {
+            using (var f = new global::Common.FrmD_SetType())
+            {
+                var goods = new global::Parameters.o_Goods();
+                goods.零售价 = 10m;
+                goods.特价 = 8m;
+                Assert.Equal(0m, f.Get_销售价格(global::Common.FrmD_SetType.Type_销售价格.特价, goods));
+                goods.是否特价商品 = 1;
+                Assert.Equal(8m, f.Get_销售价格(global::Common.FrmD_SetType.Type_销售价格.特价, goods));
+                Assert.Equal(10m, f.Get_销售价格(global::Common.FrmD_SetType.Type_销售价格.售价, goods));
+                Assert.Equal(0m, f.Get_销售价格(global::Common.FrmD_SetType.Type_销售价格.售价, null));
+            }
+        }
+
+        [Fact]
+        public void RetailReportFileFollowsTheSalesFormatAndUnknownFormatsFallBack()
+        {
+            Assert.Equal("win1.dir", global::Common.FrmD_选择网络报表样式.return_物理报表文件名(global::Frame.Service1.Web1.enum_FunType.零售报表样式设置, "套打80格式"));
+            Assert.Equal("win.dir", global::Common.FrmD_选择网络报表样式.return_物理报表文件名(global::Frame.Service1.Web1.enum_FunType.零售报表样式设置, "别的格式"));
+            Assert.Equal("吊牌.dir", global::Common.FrmD_选择网络报表样式.return_物理报表文件名(global::Frame.Service1.Web1.enum_FunType.吊牌报表样式设置, "套打80格式"));
+            Assert.Equal("", global::Common.FrmD_选择网络报表样式.return_物理报表文件名(global::Frame.Service1.Web1.enum_FunType.BS, ""));
+        }
+
+        [Fact]
+        public void RestoringAReportCopiesTheOriginalOverTheCurrentOne()
+        {
+            string dir = CommonJobTests.ReportDir();
+            string original = Path.Combine(dir, "原始.grf");
+            string current = Path.Combine(dir, "当前.grf");
+            File.WriteAllText(original, "原始版本");
+            File.WriteAllText(current, "改过的版本");
+            using (var f = new global::Common.Frm_EditReport())
+            {
+                MethodInfo replace = typeof(global::Common.Frm_EditReport).GetMethod("ReplaceFile", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal("", replace.Invoke(f, new object[] { original, current }));
+                Assert.Equal("原始版本", File.ReadAllText(current));
+
+                string missing = Path.Combine(dir, "没有.grf");
+                Assert.Equal("找不到原始版本的报表，源路径：" + missing, replace.Invoke(f, new object[] { missing, current }));
+                Assert.Equal("原始版本", File.ReadAllText(current));
+            }
+        }
+
+        [Fact]
+        public void PreviewOnlyPrintLayoutClosesWithoutPrinting()
+        {
+            string dir = CommonJobTests.ReportDir();
+            File.WriteAllText(Path.Combine(dir, "价签.grf"), "layout");
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            using (var f = new global::Common.Frm_PrintBase("价签.grf", "", global::Common.printType.prType_预览_不打印))
+            {
+                f.set_控件赋值("val_店名", "一号店");
+                f.Show();
+                Application.DoEvents();
+                Button ok = (Button)CommonJobTests.Field<Control>(f, "btn_Ok");
+                Assert.Equal("确定", ok.Text);
+                ok.PerformClick();
+                Assert.False(f._IsPrint);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                // The viewer still prepared the layout with the values it was given.
+                Assert.Equal("一号店", f.GridppReport.ControlByName("val_店名").AsStaticBox.Text);
+            }
+        }
+
+        [Fact]
+        public void CustomReportIsNotPrintedWithoutASignedInOperator()
+        {
+            string dir = CommonJobTests.ReportDir();
+            global_Set.ReportPath = dir;
+            File.WriteAllText(Path.Combine(dir, "58.short"), "layout");
+            var report = new global::Parameters.o_CustomReport();
+            report.报表名称 = "库存";
+            report.FileID = "58";
+            report.明细网格sql = "select 1";
+            report.参数sql = "";
+            using (var f = new global::Common.Frm_CustomPrint())
+            using (var boxes = new MessageBoxes())
+            {
+                f._oCustomReport = report;
+                f.Show();
+                Application.DoEvents();
+                ((Button)CommonJobTests.Field<Control>(f, "btn_打印")).PerformClick();
+                // No operator: the print button asks nothing and prints nothing.
+                Assert.Empty(boxes.Texts);
+                Assert.Null(f._oOperator);
+            }
+        }
+    }
+}

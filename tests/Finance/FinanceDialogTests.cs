@@ -1,0 +1,198 @@
+using System.Windows.Forms;
+using global::Finance;
+using Tests.MainExe;
+using Xunit;
+
+namespace Tests.Finance
+{
+    /// <summary>
+    /// Finance's payment dialogs, shown the way their callers show them and driven through their own
+    /// controls. No database answers here, so the operator's discount limit reads 0 and the bill
+    /// queries come back empty; the bills are put in the grid by hand.
+    /// </summary>
+    public class FinanceDialogTests
+    {
+        static T Ctl<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static void Click(Form form)
+        {
+            Ctl<Button>(form, "btn_Ok").PerformClick();
+            Application.DoEvents();
+        }
+
+        static FrmD_CustomerPay ShowCustomerPay(decimal owed)
+        {
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            FrmD_CustomerPay f = new FrmD_CustomerPay();
+            f._oCustomer = new global::Parameters.o_Customer { 顾客ID = 12, 顾客名称 = "张三" };
+            f._JinE_总应收额 = owed;
+            f._strPiaoIDs = "7";
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static void AddBill(FrmD_CustomerPay f, int id, decimal owed, decimal received, decimal discount)
+        {
+            DataGridView dgv = Ctl<DataGridView>(f, "dgv_票");
+            int i = dgv.Rows.Add();
+            dgv.Rows[i].Cells["销售票ID"].Value = id;
+            dgv.Rows[i].Cells["票号"].Value = "XS" + id;
+            dgv.Rows[i].Cells["欠款额"].Value = owed;
+            dgv.Rows[i].Cells["优惠额"].Value = discount;
+            dgv.Rows[i].Cells["收款额"].Value = received;
+        }
+
+        // Job: record a receipt from a customer against the bills chosen on Frm_CustomerPiaoPay.
+        [Fact]
+        public void CustomerReceiptIsRecordedAgainstTheSelectedBills()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_CustomerPay f = ShowCustomerPay(100m))
+            {
+                AddBill(f, 7, 100m, 100m, 0m);
+                Click(f);
+
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(global::Parameters.enumFinanceRec.顾客_应收, f.stru_收款信息.财务记录类型);
+                Assert.Equal(12, f.stru_收款信息.顾客或供应商ID);
+                Assert.Equal(100m, f.stru_收款信息.金额);
+                Assert.Single(f.stru_收款信息.票付款明细);
+                // The detail names the sales bill, not the customer.
+                Assert.Equal(7, f.stru_收款信息.票付款明细[0].票ID);
+                Assert.Equal(100m, f.stru_收款信息.票付款明细[0].付款额);
+            }
+        }
+
+        [Fact]
+        public void CustomerReceiptRefusesABillPaidBeyondWhatItOwes()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_CustomerPay f = ShowCustomerPay(150m))
+            {
+                AddBill(f, 7, 100m, 100m, 0m);
+                AddBill(f, 8, 50m, 0m, 0m);
+                // The second bill takes more than it owes; the first row's total still adds up.
+                DataGridView dgv = Ctl<DataGridView>(f, "dgv_票");
+                dgv.Rows[1].Cells["收款额"].Value = 60m;
+                dgv.Rows[0].Cells["收款额"].Value = 90m;
+                Click(f);
+
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.True(dialogs.SawMessage("第2行"));
+            }
+        }
+
+        [Fact]
+        public void CustomerReceiptRefusesADiscountAboveTheOperatorsLimit()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_CustomerPay f = ShowCustomerPay(100m))
+            {
+                AddBill(f, 7, 100m, 90m, 10m);
+                Click(f);
+
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.True(dialogs.SawMessage("优惠额不能大于"));
+            }
+        }
+
+        [Theory]
+        [InlineData("85", "0.85")]
+        [InlineData("9", "0.9")]
+        public void DiscountRateIsReadAsADecimalFraction(string typed, string rate)
+        {
+            using (FrmD_计算打折 f = new FrmD_计算打折())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txt_信息").Text = typed;
+                Click(f);
+
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(decimal.Parse(rate), f.dec_折扣);
+            }
+        }
+
+        [Fact]
+        public void DiscountRateMustNotBeEmpty()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_计算打折 f = new FrmD_计算打折())
+            {
+                f.Show();
+                Click(f);
+
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.True(dialogs.SawMessage("折扣不能为空"));
+            }
+        }
+
+        [Theory]
+        [InlineData("-600", false)]
+        [InlineData("600", false)]
+        [InlineData("300", true)]
+        public void AmountInputHoldsTheMaximumByAbsoluteValue(string typed, bool accepted)
+        {
+            using (FrmD_两个值输入 f = new FrmD_两个值输入 { _deci_最大金额 = 500m, _int_名称_小数位数 = 2 })
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txt_名称").Text = typed;
+                Click(f);
+
+                Assert.Equal(accepted, f.DialogResult == DialogResult.OK);
+                Assert.Equal(accepted ? typed : "", f.Value_名称);
+                Assert.Equal(!accepted, Ctl<Label>(f, "lb_Msg").Visible);
+            }
+        }
+
+        [Fact]
+        public void MobilePaymentCodeMustHaveEighteenCharacters()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_移动支付授权码 f = new FrmD_移动支付授权码())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txt_微信条码").Text = "13456789012345678";
+                Click(f);
+
+                Assert.True(dialogs.SawMessage("18"));
+                Assert.Equal("", f._str_支付授权码);
+                Assert.True(f.Visible);
+            }
+        }
+
+        [Fact]
+        public void MobilePaymentCodeIsHandedOnWithoutTheScannersSpaces()
+        {
+            using (FrmD_移动支付授权码 f = new FrmD_移动支付授权码())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "txt_微信条码").Text = " 134567890123456789 ";
+                Click(f);
+
+                Assert.Equal("134567890123456789", f._str_支付授权码);
+            }
+        }
+
+        [Theory]
+        [InlineData(true, 0)]
+        [InlineData(false, 1)]
+        public void AutoFillChoosesOlderOrNewerBillsFirst(bool olderFirst, int payType)
+        {
+            using (FrmD_自动填金额 f = new FrmD_自动填金额 { _payType = olderFirst ? 1 : 0 })
+            {
+                f.Show();
+                Ctl<RadioButton>(f, olderFirst ? "rb_优先付旧票据" : "rb_优先付新票据").Checked = true;
+                Ctl<TextBox>(f, "txt_付款金额").Text = "120.5";
+                Click(f);
+
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(payType, f._payType);
+                Assert.Equal(120.5m, f._payMoney);
+            }
+        }
+    }
+}

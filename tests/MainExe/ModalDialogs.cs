@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests.MainExe
+{
+    /// <summary>
+    /// Answers the modal windows (message boxes, dialogs) that the code under test opens on this
+    /// thread, and records each one as "type|caption|message", so a test can run steps that ask
+    /// the user something.
+    /// </summary>
+    internal sealed class ModalDialogs : IDisposable
+    {
+        public readonly List<string> Seen = new List<string>();
+        private readonly Timer _timer = new Timer();
+        private readonly Func<Form, DialogResult> _answer;
+
+        public ModalDialogs(Func<Form, DialogResult> answer = null)
+        {
+            _answer = answer ?? (f => DialogResult.Cancel);
+            _timer.Interval = 200;
+            _timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (!f.Modal || !f.Visible)
+                        continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Seen.Add(f.GetType().FullName + "|" + f.Text + "|" + (text == null ? "" : text.GetValue(f)));
+                    f.DialogResult = _answer(f);
+                    return;
+                }
+            };
+            _timer.Start();
+        }
+
+        private static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form f in Application.OpenForms)
+                yield return f;
+        }
+
+        public bool SawType(string fullName)
+        {
+            return Seen.Exists(s => s.StartsWith(fullName + "|"));
+        }
+
+        public bool SawMessage(string part)
+        {
+            return Seen.Exists(s => s.Contains(part));
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+}
