@@ -7,7 +7,6 @@ using Frame;
 using Common;
 using DevComponents.DotNetBar;
 using RightManage;
-using DataQuery;
 
 namespace Stock
 {

@@ -124,7 +124,7 @@ namespace Stock
             this.cb_调出仓库.allowEnter = true;
             this.cb_调出仓库.allowUp = true;
             this.cb_调出仓库.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
-            this.cb_调出仓库.ContentType = Common.EnumContentType.任意输入;
+            this.cb_调出仓库.ContentType = Common.EnumContentType.none;
             this.cb_调出仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_调出仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_调出仓库.FormattingEnabled = true;
@@ -152,7 +152,7 @@ namespace Stock
             this.cb_调入仓库.allowEnter = true;
             this.cb_调入仓库.allowUp = true;
             this.cb_调入仓库.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
-            this.cb_调入仓库.ContentType = Common.EnumContentType.任意输入;
+            this.cb_调入仓库.ContentType = Common.EnumContentType.none;
             this.cb_调入仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_调入仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_调入仓库.FormattingEnabled = true;

@@ -109,7 +109,7 @@ namespace Stock
                 Cond += " and 新商品数=0";
             }
 
-            Cond = Cond.Replace("[@供应商ID]", Parameters.Biz_Common.采购入库过滤条件);
+            Cond = Cond.Replace("[@供应商ID]", Parameters.Biz_Common.get_采购入库过滤条件());
 
             if (_oSupplier != null)
             {

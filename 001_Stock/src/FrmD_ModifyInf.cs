@@ -32,7 +32,7 @@ namespace Stock
             lb_InfValue.Text = _strInfValue;
             lb_Name.Text = _strName;
 
-            txt_Input.InputType = _IsInputDecimal ? TextNumBox.enumInputType.DecPosNeg2 : TextNumBox.enumInputType.IntPos;
+            txt_Input.InputType = _IsInputDecimal ? TextNumBox.enumInputType.小数 : TextNumBox.enumInputType.整数;
 
             if (_状态 == "修改")
             {

@@ -440,7 +440,7 @@ namespace Stock
             this.txt_数量.DecimalPlaces = 4;
             this.txt_数量.FocusHighlightEnabled = true;
             this.txt_数量.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_数量.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_数量.Location = new System.Drawing.Point(101, 272);
             this.txt_数量.Name = "txt_数量";
             this.txt_数量.Size = new System.Drawing.Size(100, 23);

@@ -270,13 +270,5 @@ namespace Stock
             txt_产品金额.Text = Math.Round(decCost * decNum, 2).ToString("N");
         }
 
-        protected override void Dispose(bool disposing)//用于清理所有正在使用的资源
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

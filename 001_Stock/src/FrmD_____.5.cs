@@ -136,7 +136,7 @@ namespace Stock
             this.cb_兑现商品.allowDown = true;
             this.cb_兑现商品.allowEnter = true;
             this.cb_兑现商品.allowUp = true;
-            this.cb_兑现商品.ContentType = Common.EnumContentType.All;
+            this.cb_兑现商品.ContentType = Common.EnumContentType.none;
             this.cb_兑现商品.DisplayMember = "Name";
             this.cb_兑现商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_兑现商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -218,8 +218,8 @@ namespace Stock
             this.txt_备注.Border.Class = "TextBoxBorder";
             this.txt_备注.DecimalPlaces = 0;
             this.txt_备注.FocusHighlightEnabled = true;
-            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.All;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.任意弊符型;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(112, 138);
             this.txt_备注.MaxLength = 100;
             this.txt_备注.Name = "txt_备注";
@@ -236,8 +236,8 @@ namespace Stock
             this.txt_兑现数量.Border.Class = "TextBoxBorder";
             this.txt_兑现数量.DecimalPlaces = 0;
             this.txt_兑现数量.FocusHighlightEnabled = true;
-            this.txt_兑现数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.All;
-            this.txt_兑现数量.InputType = Frame.TextNumBox.enumInputType.数字型;
+            this.txt_兑现数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_兑现数量.InputType = Frame.TextNumBox.enumInputType.小数;
             this.txt_兑现数量.Location = new System.Drawing.Point(112, 74);
             this.txt_兑现数量.Name = "txt_兑现数量";
             this.txt_兑现数量.Size = new System.Drawing.Size(173, 23);

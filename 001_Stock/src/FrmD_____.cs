@@ -203,7 +203,7 @@ namespace Stock
             this.cb_盘点方式.allowDown = true;
             this.cb_盘点方式.allowEnter = true;
             this.cb_盘点方式.allowUp = true;
-            this.cb_盘点方式.ContentType = Common.EnumContentType.None;
+            this.cb_盘点方式.ContentType = Common.EnumContentType.none;
             this.cb_盘点方式.DisplayMember = "Text";
             this.cb_盘点方式.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_盘点方式.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

@@ -252,7 +252,7 @@ namespace Stock
             this.txt_备注.allowDown = true;
             this.txt_备注.allowEnter = true;
             this.txt_备注.allowUp = true;
-            this.txt_备注.ContentType = Common.EnumContentType.Allexclusive;
+            this.txt_备注.ContentType = Common.EnumContentType.none;
             this.txt_备注.DisplayMember = "Text";
             this.txt_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.txt_备注.FocusHighlightEnabled = true;

@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using Frame;
 using Common;
-using Process;
 using Parameters;
 using DataQuery;
 using RightManage;
 using Finance;
-using Finance.图形报表;
 
 namespace Stock
 {

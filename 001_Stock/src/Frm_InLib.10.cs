@@ -4,8 +4,6 @@ using Parameters;
 using Parameters.CaiGou;
 using RightManage;
 using Frame;
-using RightManage.BaseData;
-using Parameters.Xml_Reg;
 using System.Drawing.Printing;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -28,6 +26,8 @@ namespace Stock
             /// </summary>
             public result_结果类型 result = result_结果类型.检查失败;
         }
+
+        enum enum_窗体样式_大图标或列表 { 大图标, 详细信息 }
 
         #region 用于窗口状态
 

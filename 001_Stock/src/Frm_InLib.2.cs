@@ -110,7 +110,7 @@ namespace Stock
             string s = My_System.GetIniValue(My_System.PublicStr.Ini_文件名, My_System.PublicStr.Ini_节点名,
                 My_System.PublicStr.Ini_键名_进货, My_System.PublicStr.Ini_默认值);
             _Global_窗体样式 = s == enum_窗体样式_大图标或列表.大图标.ToString() ?
-                enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.列表;
+                enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息;
             System.Windows.Forms.ToolStripMenuItem menuItem = _Global_窗体样式 == enum_窗体样式_大图标或列表.大图标 ?
                 MenuItem_大图标 : MenuItem_详细信息;
             _isHave_表格工具使用权 = RightManage.UserInfo.GetCurUser.Get是否有指定功能菜单(

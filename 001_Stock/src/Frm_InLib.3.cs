@@ -59,7 +59,7 @@ namespace Stock
             DataSet ds_入库票 = null;// —— 已入库票据集 ——
             lstv_已入库.Enabled = false;
             lstv_已入库.Items.Clear();
-            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标视图)
+            if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
                 lstv_已入库.Enabled = true;
             dgv_已入库.DataSource = null;// —— 清除列表 ——
             sql = " select * from db_Piao_In  where 类别='" + FunctionName + "'";

@@ -2,15 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame;
-using DRARETO;
 using Parameters;
 using Common;
-using Finance.DAL;
 using System.Linq;
-using Finance.Model;
 using DataQuery;
 using DevComponents.DotNetBar;
-using Finance.BLL;
 
 
 namespace Stock {

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Validator;
-using DevComponents.AdvTree;
 using DataQuery;
 using Parameters;
 using Finance;
@@ -19,7 +17,6 @@ namespace Stock
         /// <summary>
         /// "只读票","新增票","复制采购票""修改票"
         /// </summary>
-        private enum State_窗口票状态 { 只读票, 新增票, 修改票, 复制采购票, 新增整单退货票, 新增新商品入库票 };
         #endregion
 
         #region//操作方法

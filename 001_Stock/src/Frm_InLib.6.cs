@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Parameters;
-using Manage_Bill;
 using Common;
-using ERP_Business;
 using DevComponents.DotNetBar.Controls;
 
 namespace Stock

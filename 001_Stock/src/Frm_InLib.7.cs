@@ -190,13 +190,13 @@ namespace Stock
 
         /// <summary>
         /// Saves the chosen style under the menu item's text, then maps that text back to the enum:
-        /// any text other than 大图标 falls back to 列表视图.
+        /// any text other than 大图标 falls back to 详细信息.
         /// </summary>
         private void do_切换大图标与详细信息列表(ToolStripMenuItem item)
         {
             GV.do_保存配置("入库管理", "Frm_InLib", "窗体样式", item.Text);
             _Global_窗体样式 = item.Text == enum_窗体样式_大图标或列表.大图标.ToString() ?
-                        enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.列表视图;
+                        enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息;
             显示隐藏控件_样式();
             refresh_List草稿();
             refresh_List已入库();

@@ -148,7 +148,7 @@ namespace Stock
         /// <summary>
         ///     窗体忙时状态
         /// </summary>
-        private My_System.BusyState_功能 _myBusyState;
+        private Parameters.My_System.BusyState_功能 _myBusyState;
 
         /// <summary>
         ///     用户有无单据反审核权

@@ -316,9 +316,9 @@ namespace Stock
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CancelBusy(My_System.BusyState_功能 state)
+        internal static bool CancelBusy(Parameters.My_System.BusyState_功能 state)
         {
-            return My_System.忙状态控制.CancelBusy_票(state);
+            return Parameters.My_System.忙状态控制.CancelBusy_票(state);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Parameters;
 using DataQuery;
-using StockData;
 using RightManage;
 using DevComponents.DotNetBar;
 using Common;

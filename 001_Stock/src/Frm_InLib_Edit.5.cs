@@ -10,8 +10,6 @@ using DataQuery;
 using Finance;
 using Common;
 using RightManage;
-using S = Common.DbHelperSQL;
-using WinFrame = Frame.MyWinFrame;
 
 namespace Stock
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common;
 using Finance;
 using Parameters;
-using Parameters.DB.DL;
 
 namespace Stock
 {

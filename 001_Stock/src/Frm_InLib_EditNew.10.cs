@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevComponents.DotNetBar;
 using RightManage;
-using Frame.JiLu;
 using Frame;
 using Parameters;
 using DataQuery;

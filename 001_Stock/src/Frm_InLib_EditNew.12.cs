@@ -6,14 +6,9 @@ using Common;
 using DevComponents.DotNetBar;
 using Frame;
 using Frame.Database;
-using Frame.Method;
 using Parameters;
 using Parameters.My_System;
-using Stock.co_仓库_来自数据库;
-using Stock.co_账票_代码;
-using Stock.co_账票_实体;
 
-using Stock.co_账票_来自数据库;
 
 namespace Stock
 {

@@ -1,6 +1,5 @@
 using Frame;
 using Parameters;
-using StoneData.Class;
 using System.Windows.Forms;
 
 namespace Stock

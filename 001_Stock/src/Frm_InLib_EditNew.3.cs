@@ -3,7 +3,6 @@
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
 	using Frame;
-	using Frame.Func;
 	using Parameters;
 	
 	namespace Stock

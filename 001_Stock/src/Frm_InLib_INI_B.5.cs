@@ -5,7 +5,6 @@ using System.Threading;
 
 using Frame;
 using Parameters;
-using Parameters.Stock;
 using Common;
 using DataQuery;
 using MyC = Frame.MyControls;

@@ -66,26 +66,10 @@ namespace Stock
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_按金额计算单价;
         private System.Windows.Forms.ToolStripMenuItem 上移ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 下移ToolStripMenuItem;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库帐ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 入库票ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商家编码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
         private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 金额;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 副数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 副单位;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品备注;
         private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
         private System.Windows.Forms.DataGridViewTextBoxColumn 空白;
         private System.Windows.Forms.DataGridViewButtonColumn btn_删除行;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
         private System.Windows.Forms.DataGridViewTextBoxColumn 要保存吗;
 
         #endregion;
@@ -126,10 +110,6 @@ namespace Stock
 
 
         #region 构造、析构函数
-        public Frm_InLib_INI_B()
-        {
-            InitializeComponent();
-        }
         #endregion;
 
         /// <summary>

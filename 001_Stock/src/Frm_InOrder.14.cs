@@ -343,15 +343,7 @@ namespace Stock
             ((Form)e).ClientSize = o;
         }
 
-        internal static object GetControlControls(object e)
-        {
-            return ((Control)e).Controls;
-        }
 
-        internal static void SetControlName(object e, object o)
-        {
-            ((Control)e).Name = (string)o;
-        }
 
         internal static void AddFormClosing(object e, object o)
         {
@@ -420,10 +412,6 @@ namespace Stock
             ((FrmBaseFrame)e).SetAll_双缓存();
         }
 
-        internal static void SetControlWidth(object e, int o)
-        {
-            ((Control)e).Width = o;
-        }
 
         internal static void SetControlHeight(object e, int o)
         {

@@ -2,19 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Parameters;
-using Frame.Class;
 using DevComponents.DotNetBar;
-using Stock.Reports;
-using My_MySql;
 using Frame;
-using Frame.TabelSqlText;
 using Common;
-using Common.TabelSqlText;
 using DataQuery;
 using RightManage;
-using Parameters.TabelSqlText;
-using RightManage.Class;
-using Stock.Mod;
 using DevComponents.DotNetBar.Controls;
 
 namespace Stock

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Parameters;
 using Stock;
 using Common;
-using My;
 using DataQuery;
 using DevComponents.DotNetBar;
 
@@ -11,19 +10,13 @@ namespace Stock
 {
     public partial class Frm_InOrder : Frame.FrmBaseFrame
     {
-        private DevComponents.DotNetBar.TabControl tab_订单;
-        private DevComponents.DotNetBar.TabItem tab_完成;
-        private ListView lstv_已完成;
         private ButtonX btn_新票;
         private Panel panel_编辑窗口容器;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_订单完成;
         private Frm_InOrder_Edit _FrmInOrderEdit;
         private Frm_InLib_Edit _FrmInLibEdit;
         private State_窗口票状态 _state_窗口票状态;
         private o_Piao_In_Order _oPiaoInOrder = null;
         private o_Piao_In _oPiaoIn = null;
-        private System.Drawing.Point _ClosePoint;
-        private enum_窗体样式_大图标或列表 _Global_窗体样式;
 
         /// <summary>
         /// Puts a completed order back to 审核. This only works from the 已完成 tab, and the selection

@@ -1,20 +1,13 @@
 using System;
 using System.Windows.Forms;
 using Parameters;
-using StockC.InOrder.Query;
 using DataQuery;
-using Common.C;
 using Common;
 using DevComponents.DotNetBar;
 using RightManage;
-using RightManage.ModuleRights;
 using Frame;
-using Para;
 using System.Data;
 using DevComponents.Editors;
-using Stock.InOrder.Query;
-using Finance.C;
-using Stock.Para;
 
 namespace Stock
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 using Parameters.My_System;
-using Frame.SpGrid;
 using Common;
 
 namespace Stock

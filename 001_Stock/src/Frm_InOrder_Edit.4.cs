@@ -9,11 +9,7 @@ using Frame.MyControls;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using Common.MyControls;
 using Parameters;
-using WarehouseData;
-using InformationData;
-using TransactionData;
 using DataQuery;
 
 namespace Stock

@@ -10,7 +10,6 @@ using System.Runtime.CompilerServices;
 using Parameters.My_System;
 using System.Data.SqlClient;
 using Parameters;
-using Parameters.EditMode;
 using DevComponents.DotNetBar.Controls;
 
 namespace Stock

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Parameters;
-using Frame.Class;
 using Common;
 using Finance;
 

@@ -6,11 +6,9 @@ using System.Data;
 using System.Windows.Forms;
 
 using Frame;
-using DataQuery;
 using RightManage;
 using Parameters;
 using Finance;
-using Stock.BasicData;
 using Common;
 
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
 using Parameters;
-using DataQuery;
 using RightManage;
 using Common;
 

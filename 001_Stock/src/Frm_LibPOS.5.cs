@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Frame;
-using DataQuery;
 using System.IO.Ports;
 using Parameters;
 using DevComponents.DotNetBar;

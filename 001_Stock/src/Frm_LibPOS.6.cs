@@ -5,7 +5,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using DataQuery;
 using DevComponents.DotNetBar;
 using RightManage;
 namespace Stock

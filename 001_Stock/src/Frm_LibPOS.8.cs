@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using Frame.MyTable;
-using Server;
 using System.IO.Ports;
 
 namespace Stock

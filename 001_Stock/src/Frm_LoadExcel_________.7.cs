@@ -8,7 +8,6 @@ using Parameters;
 using DataQuery;
 using Common;
 using RightManage;
-using Stock.单据管理.Frm_采购管理.其他入库模块;
 
 namespace Stock
 {

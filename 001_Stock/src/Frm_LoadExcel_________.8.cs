@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Frame.BusinessLogic;
-using Frame.ComponentFactory.RemindWarningLibrary;
-using Frame.Controls;
 using Frame;
 
 namespace Stock

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Stock.OutLib;
 using System.Linq;
 using System.Drawing;
-using DataQuery;
 using Common;
 
 namespace Stock

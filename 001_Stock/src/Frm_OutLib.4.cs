@@ -12,15 +12,6 @@ namespace Stock
 {
     public partial class Frm_OutLib : FrmBaseFrame 
     {
-        private enum State_窗口票状态
-        {
-            未设置,
-            只读票,
-            新增整单退货票,
-            修改票,
-            新增票,
-            复制销售票
-        };
 
         #region 自定义程序块
 

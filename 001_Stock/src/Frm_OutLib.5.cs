@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Common;
 using Parameters;
-using DiyTabPage;
 using System.Data.SqlClient;
-using Common.DiyUserControls;
 using System.Drawing;
 #endregion
 namespace Stock

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using Finance;
 using Common;
 using Parameters;
-using DataQuery;
 namespace Stock
 {
     public partial class Frm_OutLib : FrmBaseFrame
@@ -39,12 +38,6 @@ namespace Stock
             Open_销售票(_state_窗口票状态);
             refresh_List草稿();
             refresh_List已入库();      
-        }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-                components.Dispose();
-            base.Dispose(disposing);
         }
     }
 }

@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Parameters;
 using Frame;
-using DataQuery;
-using Finance.Report;
 using System.Xml.XPath;
 using DevComponents.DotNetBar;
-using Stock.Reports;
 
 namespace Stock
 {

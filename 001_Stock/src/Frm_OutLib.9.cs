@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Frame;
 using DevComponents.DotNetBar;
-using DataQuery;
 using RightManage;
 namespace Stock
 {

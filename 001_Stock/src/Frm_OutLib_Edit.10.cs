@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Frame;
 
 using Parameters;
-using Parameters.MoneyMis;
-using Parameters.StockMis;
 
 
 namespace Stock

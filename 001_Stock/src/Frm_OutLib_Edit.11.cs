@@ -9,7 +9,6 @@ using Common;
 using Parameters;
 using DevComponents.DotNetBar;
 using System.Data.OleDb;
-using DataQuery;
 
 namespace Stock
 {

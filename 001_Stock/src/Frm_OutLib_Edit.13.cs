@@ -6,7 +6,6 @@ using Frame;
 using System.Data.SqlClient;
 using Common;
 using Parameters;
-using DataQuery;
 using Finance;
 
 using Frame.MyControls;

@@ -7,7 +7,6 @@ using Finance;
 using Frame;
 using RightManage;
 using Common;
-using DataQuery;
 
 using DevComponents.DotNetBar;
 

@@ -4,12 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
-using DataQuery;
 using DevComponents.DotNetBar;
-using Finance.BInterface;
 using Frame;
 using RightManage;
-using Common.CodeClassify;
 
 namespace Stock
 {

@@ -7,12 +7,9 @@ using System.Data.SqlClient;
 
 using Frame;
 using Common;
-using Res;
-using Finance.FinanceFacade;
 using Model;
 using Model.ModelView;
 using DevComponents.DotNetBar;
-using DataQuery;
 using RightManage;
 
 namespace Stock

@@ -8,8 +8,6 @@ namespace Stock
   using DevComponents.DotNetBar.Controls;
   using DevComponents.Editors;
   using DevComponents.Editors.DateTimeAdv;
-  using DevComponents.Editors.DoubleInput;
-  using DevComponents.Editors.IntegerInput;
   using Frame;
   using Parameters;
 

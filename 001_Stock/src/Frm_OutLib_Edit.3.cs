@@ -2,17 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using MyDB;
-using PublicInfomation;
-using PublicSet;
 using Frame;
 using Common;
-using DataQuery;
 using Parameters;
 using System.Linq;
 using DevComponents.DotNetBar.Controls;
 using Finance;
-using DataInput;
 using RightManage;
 
 namespace Stock

@@ -8,14 +8,7 @@ using Frame;
 using Frame.MyControls;
 using Common;
 using Parameters;
-using Factory;
-using StockWork;
-using Inf_Stock;
-using DataQuery;
 using System.Drawing.Drawing2D;
-using PublicFunction;
-using Save_Plan;
-using ReportCenter;
 using Finance;
 using RightManage;
 

@@ -7,7 +7,6 @@ using Frame;
 
 using Parameters;
 using RightManage;
-using DataQuery;
 
 namespace Stock
 {

@@ -6,7 +6,6 @@ using Parameters;
 using Common;
 using Frame;
 
-using DataQuery;
 using RightManage;
 using Finance;
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
-using Stock.PrinterCenter;
 using Frame;
 using Parameters.My_System;
 using Frame.MyControls;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame;
-using Frame.EFun;
 using Parameters;
 using Common;
 using Frame.MyControls;

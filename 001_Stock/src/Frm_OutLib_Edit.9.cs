@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Parameters;
 using Frame;
-using Business;
-using Base_Function;
 using DevComponents.DotNetBar;
 namespace Stock
 {

@@ -6,8 +6,6 @@ using Frame;
 using System.Data.SqlClient;
 using System.Collections;
 using RightManage;
-using DataQuery;
-using Stock.PrintPrecess;
 using DevComponents.DotNetBar;
 
 namespace Stock
@@ -17,19 +15,14 @@ namespace Stock
     /// </summary>
     public partial class Frm_OutLib_Edit : FrmBaseSizeFrame
     {
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.DataGridView dgv_Main;
         private System.Windows.Forms.Panel panel_Bottom;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label2;
         private DevComponents.DotNetBar.ButtonX btn_删除单据;
         private DevComponents.DotNetBar.ButtonX btn_销售收款;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
-        private Common.MyComboBox cb_业务员;
         private Frame.MyControls.LableLine txt_顾客;
         private DevComponents.DotNetBar.ButtonX btn_顾客;
         private DevComponents.DotNetBar.Controls.TextBoxX txt_顾客IME;
@@ -92,8 +85,6 @@ namespace Stock
         private DevComponents.DotNetBar.ButtonX btn_用序列号选商品;
         private DevComponents.DotNetBar.ButtonX btn_从Excel导入;
         private System.Windows.Forms.Label label10;
-        private Common.MyComboBox cb_仓库;
-        private Frame.MyControls.LableLine txt_仓库;
         private System.Windows.Forms.ToolStripMenuItem MenuItem_上移;
         private System.Windows.Forms.ToolStripMenuItem MenuItem_下移;
         private DevComponents.DotNetBar.ButtonX btn_标识订单未完成;
@@ -104,7 +95,6 @@ namespace Stock
         private System.Windows.Forms.DataGridViewTextBoxColumn 仓库ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
         private System.Windows.Forms.DataGridViewTextBoxColumn 分类;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
         private System.Windows.Forms.DataGridViewTextBoxColumn 帐供应商ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
         private System.Windows.Forms.DataGridViewTextBoxColumn 零售价;
@@ -115,13 +105,11 @@ namespace Stock
         private System.Windows.Forms.DataGridViewTextBoxColumn 副数量;
         private System.Windows.Forms.DataGridViewTextBoxColumn 副单位;
         private System.Windows.Forms.DataGridViewTextBoxColumn 条码;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 批号;
         private System.Windows.Forms.DataGridViewTextBoxColumn 序列号;
         private System.Windows.Forms.DataGridViewTextBoxColumn 仓库;
         private System.Windows.Forms.DataGridViewTextBoxColumn 品牌;
         private System.Windows.Forms.DataGridViewTextBoxColumn 有效期;
         private System.Windows.Forms.DataGridViewTextBoxColumn 商品备注;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注;
         private System.Windows.Forms.DataGridViewTextBoxColumn 进价;
         private System.Windows.Forms.DataGridViewTextBoxColumn 最低限价;
         private System.Windows.Forms.DataGridViewTextBoxColumn 普通限价;
@@ -140,11 +128,8 @@ namespace Stock
         /// Public fields that callers can set directly. Until set they hold their type's default:
         /// null for the string and false for the two flags.
         /// </summary>
-        public string _strOutLibType;
-        public State_PiaoOut _state_PiaoOut;
         public bool _is_直接新单_关闭动画;
         public bool _is_直接调单_关闭动画;
-        private Parameters.o_Piao_Out _oPiaoOut;
         private Parameters.o_Customer _oCustomer;
         private Parameters.o_CustomerType _oCustomerType;
         /// <summary>

@@ -1,5 +1,4 @@
 using Common;
-using DataQuery;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -38,7 +37,7 @@ namespace Stock
             {
                 dgv_Main.EndEdit();
 
-                Stock.OutLib.para_添加商品 oPara = (Stock.OutLib.para_添加商品)o.o_添加商品.CloneX();
+                Stock.OutLib.para_添加商品 oPara = (Stock.OutLib.para_添加商品)o.P_添加商品.CloneX();
 
                 // Picked goods come from past sales, so the quantity is negated to make this line
                 // a return; the clone keeps the chosen item's own parameters unchanged.

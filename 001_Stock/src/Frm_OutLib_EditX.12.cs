@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-using DataQuery;
 
  
 

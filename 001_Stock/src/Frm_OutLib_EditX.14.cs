@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Frame;
-using DataQuery;
 using Common;
 
 namespace Stock

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using Parameters;
 using Frame;
 using RightManage;
-using DataQuery;
 using Common;
 using Finance;
 

@@ -3,7 +3,6 @@ using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using DataQuery;
 using RightManage;
 using Common;
 using Stock.OutLib;

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DataQuery;
 using Parameters;
 using System.Linq;
 using DevComponents.Editors;

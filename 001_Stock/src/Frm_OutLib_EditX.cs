@@ -6,11 +6,9 @@ using Common;
 using RightManage;
 using DevComponents.DotNetBar;
 using Stock.Properties;
-using Frame.ClassHelper;
 using DevComponents.DotNetBar.Controls;
 using System.Data.OleDb;
 using Finance;
-using DataQuery;
 using Parameters;
 
 namespace Stock

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Frame;
 using Frame.MyControls;
-using Frame.MyDevComponents;
 
 using Parameters;
 using RightManage;
-using DataQuery;
 using Common;
 using Finance;
 
-using Frame.MyLibrary;
 
-using Stock.Order;
 
 namespace Stock
 {

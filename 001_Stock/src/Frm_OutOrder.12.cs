@@ -6,7 +6,6 @@ using Common;
 using DevComponents.DotNetBar;
 using System;
 using Finance;
-using DataQuery;
 using Parameters;
 using RightManage;
 namespace Stock

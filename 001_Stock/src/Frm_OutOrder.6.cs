@@ -3,13 +3,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Parameters;
-using DataQuery._dsOutTableAdapters;
 using Finance;
 using Common;
-using DataQuery._dsTableAdapters;
 using DataQuery;
-using Finance._dsFinanceTableAdapters;
-using DataQuery._dsInTableAdapters;
 using RightManage;
 namespace Stock
 {

@@ -6,9 +6,7 @@ using Frame;
 using Parameters;
 using RightManage;
 using System.Data;
-using DataQuery;
 using Finance;
-using My_Tools;
 using System.Runtime.CompilerServices;
 namespace Stock
 {

@@ -4,8 +4,6 @@ using Common;
 using DevComponents.DotNetBar;
 using Parameters;
 using Frame;
-using Warehouse;
-using DataQuery;
 using System.Data;
 using Stock;
 

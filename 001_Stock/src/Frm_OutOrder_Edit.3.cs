@@ -7,7 +7,6 @@ using Finance;
 using RightManage;
 using Parameters;
 using Frame;
-using DataQuery;
 
 namespace Stock
 {

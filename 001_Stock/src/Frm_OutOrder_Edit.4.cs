@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using Lib;
 using Frame;
-using DataQuery;
 using Common;
 
 namespace Stock

@@ -7,7 +7,6 @@ using Frame;
 using Common;
 using System.Diagnostics;
 using Parameters;
-using DataQuery;
 
 namespace Stock
 {

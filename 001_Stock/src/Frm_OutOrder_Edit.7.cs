@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Frame;
-using Frame.Class;
 using Parameters;
-using DataQuery;
 using Common;
 namespace Stock
 {

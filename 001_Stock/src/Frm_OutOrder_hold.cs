@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Frame;
-using Frame.Lib;
 using Common;
 using Parameters;
 using Parameters.XiaoShou;

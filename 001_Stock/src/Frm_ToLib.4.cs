@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Users;
 using Parameters;
-using Tool;
 
 namespace Stock
 {
@@ -270,18 +268,6 @@ namespace Stock
 
         #region Dispose 方法
 
-        /// <summary>
-        /// 重写的释放资源的方法
-        /// </summary>
-        /// <param name="disposing"></param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         private void Frm_OutLib_FormClosing(object sender, FormClosingEventArgs e)
         {

@@ -7,9 +7,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
 using Frame;
-using Frame.Object;
-using Frame.UsControl;
-using Frame.DbHelper;
 
 namespace Stock
 {

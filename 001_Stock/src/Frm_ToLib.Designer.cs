@@ -529,44 +529,6 @@ namespace Stock
         }
 
         #endregion
-        private System.Windows.Forms.Panel panel_编辑窗口容器;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
-        private System.Windows.Forms.TableLayoutPanel tabPanel_框架;
-        private System.Windows.Forms.Panel panel_left;
-        private System.Windows.Forms.Panel panel_right;
-        private System.Windows.Forms.ListView lstv_草稿;
-        private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Panel panel1;
-        private DevComponents.DotNetBar.ButtonX btn_查看;
-        private DevComponents.DotNetBar.ButtonX btn_新票;
-        private DevComponents.DotNetBar.ButtonX btn_打开;
-        private DevComponents.DotNetBar.ButtonX btn_删除;
-        private DevComponents.DotNetBar.ButtonX btn_清空;
-        private System.Windows.Forms.ListView lstv_已调库;
-        private DevComponents.DotNetBar.ButtonX btn_详细查询;
-        private System.Windows.Forms.RadioButton rb_今天;
-        private System.Windows.Forms.RadioButton rb_指定日期;
-        private System.Windows.Forms.RadioButton rb_昨天;
-        private System.Windows.Forms.ImageList imageListMain;
-        private DevComponents.DotNetBar.ButtonX btn_连锁调库说明;
-        private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.ColumnHeader columnHeader3;
-        private System.Windows.Forms.ColumnHeader columnHeader4;
-        private DevComponents.DotNetBar.ButtonX btn_指定日期加;
-        private DevComponents.DotNetBar.ButtonX btn_指定日期减;
-        private System.Windows.Forms.ColumnHeader columnHeader9;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private System.Windows.Forms.ColumnHeader columnHeader10;
-        private System.Windows.Forms.ColumnHeader columnHeader11;
-        private System.Windows.Forms.ColumnHeader columnHeader12;
-        private System.Windows.Forms.ColumnHeader columnHeader13;
-        private System.Windows.Forms.ColumnHeader columnHeader14;
-        private System.Windows.Forms.ColumnHeader columnHeader5;
-        private System.Windows.Forms.ColumnHeader columnHeader6;
-        private System.Windows.Forms.ColumnHeader columnHeader7;
-        private System.Windows.Forms.ColumnHeader columnHeader8;
 
     }
 }

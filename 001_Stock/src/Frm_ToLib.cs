@@ -19,7 +19,6 @@ namespace Stock
         private Frm_ToLib.Type_票状态 _state_窗口票状态;
         private o_Piao_To _oPiaoTo;
         private Frm_ToLib_Edit _FrmToLibEdit;
-        private System.ComponentModel.IContainer components;
         private TableLayoutPanel tabPanel_框架;
         private Panel panel_left;
         private Panel panel_right;

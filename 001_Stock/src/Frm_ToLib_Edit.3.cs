@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 using Common;

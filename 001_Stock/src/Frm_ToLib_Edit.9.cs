@@ -18,10 +18,6 @@ namespace Stock
             return ((InternalDataCollectionBase)collection).Count;
         }
 
-        internal static object GetRows(object table)
-        {
-            return ((DataTable)table).Rows;
-        }
 
         internal static object GetRowAt(object rows, int index)
         {

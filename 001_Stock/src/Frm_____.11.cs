@@ -10,8 +10,6 @@ using System.Data.OleDb;
 using DevComponents.DotNetBar;
 using Common;
 using Finance;
-using Common.CMD;
-using Common.Object;
 using System.Runtime.CompilerServices;
 namespace Stock
 {

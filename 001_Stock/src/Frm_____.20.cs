@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 
-using DBDataQuery;
 using Common;
 using Frame;
 
@@ -102,12 +101,6 @@ namespace Stock
         private System.Windows.Forms.DataGridViewTextBoxColumn 操作员;
         private string[,] Array_明细;
 
-        public Frm_工艺管理()
-        {
-            // Must run before any field above is used; until then the controls are null.
-            InitializeComponent();
-
-        }
 
         protected override void Dispose(bool disposing)
         {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DataQuery;
 using Common;
 using Frame;
-using Frame.Class;
 using DevComponents.DotNetBar;
 namespace Stock
 {

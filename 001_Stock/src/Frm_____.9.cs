@@ -8,7 +8,6 @@ using Frame.MyControls;
 using Common;
 using Parameters;
 using DataQuery;
-using Stock.StockControl;
 using RightManage;
 
 namespace Stock

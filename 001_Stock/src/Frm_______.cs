@@ -11,7 +11,6 @@ namespace Stock
     {
         Parameters.o_GoodsType _oGoodsType;
 
-        private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.PanelEx panel_条件;
         private DevComponents.DotNetBar.ButtonX btn_查询;
         private DevComponents.DotNetBar.ButtonX btn_最低价格;
@@ -40,7 +39,6 @@ namespace Stock
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
         private Frame.TextNumBox txt_够卖多少天;
-        private Frame.DataGridViewEx dgv_Main;
         private DevComponents.DotNetBar.ButtonX btn_修改单价;
         private DevComponents.DotNetBar.PanelEx panel_说明;
         private DevComponents.DotNetBar.ButtonX btn_生成采购订单;
@@ -60,16 +58,12 @@ namespace Stock
         private System.Windows.Forms.CheckBox chk_排除仓库;
         private Common.MyComboBox cb_仓库;
         private DevComponents.DotNetBar.ButtonX btn_勾选同供应商商品;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn 选择;
         private System.Windows.Forms.DataGridViewTextBoxColumn 品名;
         private System.Windows.Forms.DataGridViewTextBoxColumn 规格;
         private System.Windows.Forms.DataGridViewTextBoxColumn 单位;
         private System.Windows.Forms.DataGridViewTextBoxColumn 销售数量;
         private System.Windows.Forms.DataGridViewTextBoxColumn 库存数量;
         private System.Windows.Forms.DataGridViewTextBoxColumn 可销天数;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 拟采购数量;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 拟采购单价;
         private System.Windows.Forms.DataGridViewTextBoxColumn 拟采购金额;
         private System.Windows.Forms.DataGridViewTextBoxColumn 供应商;
         private System.Windows.Forms.DataGridViewTextBoxColumn 条码;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Finance;
 
-using DataQuery;
 using Microsoft.Win32;
 
 namespace Stock
@@ -62,6 +61,7 @@ namespace Stock
             {
                 string p = key.Replace("\"/>", "");
                 p = p.Replace("<button name=\"", "");
+                p = p.Replace("\" key=\"", "=");
                 string[] ss = p.Split('=');
 
                 // Any entry that doesn't give exactly two parts around '=' is skipped silently, so

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using BaseUI;
 using Parameters;
 using Finance;
-using VForm;
 using DataQuery;
 using Common;
 using Stock;

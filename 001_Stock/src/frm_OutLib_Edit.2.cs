@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common;
 using Frame;
 using Parameters;
-using DataQuery;
 using RightManage;
 using Finance;
 

@@ -3,7 +3,6 @@ using Stock.Properties;
 using DevComponents.DotNetBar;
 using Parameters;
 using DataQuery;
-using Stock_盘点;
 using System.Windows.Forms;
 using System.Data;
 

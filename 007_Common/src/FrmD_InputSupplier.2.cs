@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Frame;
-using Frame.Class;
 using Parameters;
-using Frame.BaseCommon;
 
 namespace Common
 {
@@ -32,56 +30,56 @@ namespace Common
                     ex = "表名";
                     // An empty supplier ID becomes int.MinValue rather than failing the
                     // conversion.
-                    _oSupplier._IDNum = Convert.ToInt32(ID_供应商 != "" ? ID_供应商 : (int.MinValue).ToString());
+                    _oSupplier.供应商ID = Convert.ToInt32(ID_供应商 != "" ? ID_供应商 : (int.MinValue).ToString());
                 }
                 // A blank pinyin code is filled from the name and upper-cased before it is stored,
                 // so it is never saved empty while a name can be converted.
                 if (txt_拼音码.Text == "")
                 {
-                    pinyin = mc.n转换成汉语拼音(txt_名称.Text);
+                    pinyin = My_数据转换.ShuRuMa(txt_名称.Text);
                     txt_拼音码.Text = pinyin.ToUpper();
                 }
                 ex = "拼音码";
-                _oSupplier._s拼音 = txt_拼音码.Text;
+                _oSupplier.拼音码 = txt_拼音码.Text;
                 ex = "名称";
-                _oSupplier._s名称 = txt_名称.Text;
+                _oSupplier.名称 = txt_名称.Text;
                 ex = "地址";
-                _oSupplier._s地址 = txt_地址.Text;
+                _oSupplier.地址 = txt_地址.Text;
                 ex = "联系人";
-                _oSupplier._s联系人 = txt_联系人.Text;
+                _oSupplier.联系人 = txt_联系人.Text;
                 ex = "联系电话";
-                _oSupplier._s联系电话 = txt_联系电话.Text;
-                _oSupplier._s联系电话2 = txt_联系电话2.Text;
+                _oSupplier.联系电话 = txt_联系电话.Text;
+                _oSupplier.联系电话2 = txt_联系电话2.Text;
                 ex = "期初应付额";
-                _oSupplier._n期初应付额 = FrmBase.GetValue(txt_期初应付额.Text);
+                _oSupplier.期初应付额 = DataType.strToDecimal(txt_期初应付额.Text);
                 ex = "期初预付额";
-                _oSupplier._n期初预付额 = FrmBase.GetValue(txt_期初预付额.Text);
+                _oSupplier.期初预付额 = DataType.strToDecimal(txt_期初预付额.Text);
                 ex = "预付款";
-                _oSupplier._n预付额 = FrmBase.GetValue(txt_预付款.Text);
+                _oSupplier.预付款 = DataType.strToDecimal(txt_预付款.Text);
                 ex = "应付额";
-                _oSupplier._n应付额 = FrmBase.GetValue(txt_应付额.Text);
+                _oSupplier.应付额 = DataType.strToDecimal(txt_应付额.Text);
                 ex = "备注";
-                _oSupplier._s备注 = txt_供应商备注.Text;
+                _oSupplier.供应商备注 = txt_供应商备注.Text;
                 ex = "已停用";
-                _oSupplier._b停用 = chk_已停用.Checked ? 1 : 0;
+                _oSupplier.已停用 = chk_已停用.Checked ? 1 : 0;
                 ex = "供应商分类";
-                _oSupplier._s供应商分类 = txt_供应商分类.Text;
+                _oSupplier.供应商分类 = txt_供应商分类.Text;
                 ex = "默认供应商";
-                _oSupplier._b默认 = chk_默认供应商.Checked ? 1 : 0;
+                _oSupplier.默认供应商 = chk_默认供应商.Checked ? 1 : 0;
                 ex = "帐号";
-                _oSupplier._s帐号 = txt_帐号.Text;
+                _oSupplier.账号 = txt_帐号.Text;
                 ex = "税号";
-                _oSupplier._s税号 = txt_税号.Text;
+                _oSupplier.税号 = txt_税号.Text;
                 ex = "默认付款方式";
-                _oSupplier._n默认付款方式 = Convert.ToInt32(this.cb_默认付款方式.SelectedValue);
+                _oSupplier.默认资产分类ID = Convert.ToInt32(this.cb_默认付款方式.SelectedValue);
                 ex = "采购折扣";
                 // The discount is typed as a percentage and stored as a ratio, e.g. 85 becomes
                 // 0.85.
-                _oSupplier._n折扣比例 = FrmBase.GetValue(txt_采购折扣.Text) / 100;
+                _oSupplier.采购折扣 = DataType.strToDecimal(txt_采购折扣.Text) / 100;
             }
             catch
             {
-                this.msg(ex + "时,数据转换错误!");
+                MessageBox.Show(ex + "时,数据转换错误!");
                 return false;
             }
             // Duplicate extra-information entries block the save before anything reaches the
@@ -90,22 +88,22 @@ namespace Common
             {
                 return false;
             }
-            GID = _oSupplier._IDNum;
+            GID = _oSupplier.供应商ID;
             // A new supplier starts with payable and payable balance equal to the opening payable,
             // whatever the payable box holds, and ID 0 so the business layer assigns one.
             if (this._strOperatorType == Enum_OperatType.OperatType_New)
             {
-                _oSupplier._n应付额 = _oSupplier._n期初应付额;
-                _oSupplier._n应付余额 = _oSupplier._n期初应付额;
+                _oSupplier.应付额 = _oSupplier.期初应付额;
+                _oSupplier.期初欠款额 = _oSupplier.期初应付额;
                 GID = 0;
-                _oSupplier._IDNum = 0;
+                _oSupplier.供应商ID = 0;
             }
             // A non-empty result is an error message; when it is "名称" or "采购折扣" it also names the
             // field to focus.
             flag = biz_Supplier.保存供应商(_oSupplier, ref GID);
             if (flag != "")
             {
-                this.msg(flag);
+                MessageBox.Show(flag);
                 if (flag == "名称")
                 {
                     txt_名称.Focus();
@@ -118,17 +116,17 @@ namespace Common
             }
             // The ID returned through GID must be copied back before the entries are saved,
             // because each entry is tied to it.
-            _oSupplier._IDNum = GID;
+            _oSupplier.供应商ID = GID;
             // The supplier is already saved here, so a failing entry stops the loop but leaves the
             // supplier and any earlier entries saved.
             foreach (var app in ListSupplierAppend)
             {
-                app._GID = _oSupplier._IDNum;
-                if (biz_SupplierAppend.保存供应商附加信息(app) == true)
+                app.供应商ID = _oSupplier.供应商ID;
+                if (biz_SupplierAppend.Add(app) == true)
                 {
                     continue;
                 }
-                this.msg("出错");
+                MessageBox.Show("出错");
                 return false;
             }
 
@@ -147,12 +145,12 @@ namespace Common
         {
             if (txt_拼音码.Text == "")
             {
-                txt_拼音码.Text = mc.n转换成汉语拼音(txt_名称.Text);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(txt_名称.Text);
             }
 
             // Surrounding whitespace is trimmed only after the pinyin is built from the untrimmed
             // name.
-            txt_名称.Text = _oCoreBase.n去掉字符串前后空白(txt_名称.Text);
+            txt_名称.Text = txt_名称.Text.Trim();
         }
 
         private void txt_期初应付额_TextChanged(object sender, EventArgs e)
@@ -209,7 +207,7 @@ namespace Common
         {
             os_SupplierAppend os = null;
 
-            os = (os_SupplierAppend)GetDataSource("供应商附加信息查看_供应商" + ID_供应商);
+            os = biz_SupplierAppend.Query_osByCond(" 供应商ID = " + ID_供应商);
             // An empty or missing result clears the grid instead of binding an empty array.
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
@@ -243,14 +241,14 @@ namespace Common
                 fd_添加._OperatType = OperatType.Type_供应商修改详细信息;
                 fd_添加._is_新增资料 = true;
                 oc = new o_SupplierAppend();
-                oc._GID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["表名"].Value);
-                oc._s名称 = dgv_Main.CurrentRow.Cells["名称"].Value.ToString();
-                oc._s内容 = dgv_Main.CurrentRow.Cells["内容"].Value.ToString();
+                oc.供应商ID = Convert.ToInt32(dgv_Main.CurrentRow.Cells["供应商ID"].Value);
+                oc.名称 = dgv_Main.CurrentRow.Cells["名称"].Value.ToString();
+                oc.信息 = dgv_Main.CurrentRow.Cells["信息"].Value.ToString();
                 fd_添加._oSupplierAppend = oc;
                 if (fd_添加.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    ListSupplierAppend[int_ID]._s名称 = fd_添加._oSupplierAppend._s名称;
-                    ListSupplierAppend[int_ID]._s内容 = fd_添加._oSupplierAppend._s内容;
+                    ListSupplierAppend[int_ID].名称 = fd_添加._oSupplierAppend.名称;
+                    ListSupplierAppend[int_ID].信息 = fd_添加._oSupplierAppend.信息;
                     dgv_Main.DataSource = null;
                     dgv_Main.DataSource = ListSupplierAppend;
                 }
@@ -263,7 +261,7 @@ namespace Common
                 fd_添加._ID_供应商 = ID_供应商;
                 // For a saved supplier the entry is fetched again by its ID, so the dialog edits
                 // the stored record rather than the grid's copy.
-                o = (o_SupplierAppend)GetDataObject(dgv_Main.CurrentRow.Cells["附加信息ID"].Value.ToString());
+                o = biz_SupplierAppend.Query_oByID(dgv_Main.CurrentRow.Cells["信息ID"].Value.ToString());
                 fd_添加._oSupplierAppend = o;
                 if (fd_添加.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {

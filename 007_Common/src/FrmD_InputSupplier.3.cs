@@ -12,12 +12,12 @@ namespace Common
             int Rowindex;
             if (dgv_Main.CurrentRow != null)
             {
-                // In "A" and "T" modes the entry is removed only from the in-memory list; other
+                // When adding (or copy-adding) the entry is removed only from the in-memory list; other
                 // modes go through refresh_Dgv详细信息 instead.
                 switch (_strOperatorType)
                 {
-                    case "A":
-                    case "T":
+                    case Enum_OperatType.OperatType_New:
+                    case Enum_OperatType.OperatType_Copy_New:
                         if (MessageBox.Show("你确定要删除该条记录吗？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                         {
                             Rowindex = dgv_Main.CurrentRow.Index;
@@ -38,7 +38,7 @@ namespace Common
                     default:
                         if (MessageBox.Show("你确定要删除该条记录吗？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                         {
-                            MessageBox.Show(dgv_Main.CurrentRow.Cells["xxxxx"].Value.ToString());
+                            biz_SupplierAppend.Delete(dgv_Main.CurrentRow.Cells["信息ID"].Value.ToString());
                             refresh_Dgv详细信息();
                         }
                         else
@@ -52,7 +52,7 @@ namespace Common
         private void FrmD_InputSupplier_Shown(Object sender, EventArgs e)
         {
             txt_名称.Focus();
-            Frame.ControlsHelper.SelectAll(this.txt_名称);
+            this.txt_名称.SelectAll();
         }
         /// <summary>
         /// 根据中文名称自动生成拼音简码
@@ -60,13 +60,13 @@ namespace Common
         private void btn_生成拼音码_Click(object sender, EventArgs e)
         {
             string TempName;
-            TempName = (String)Frame.Common_Class.Helper.TextHelper.轻松转换(this.txt_名称.Text);
+            TempName = My_数据转换.str_转换全角为半角(this.txt_名称.Text);
 
             // The pinyin code comes from the name when it is non-empty; otherwise the converted
             // value of the empty name is used.
             if (this.txt_名称.Text != "")
             {
-                this.txt_拼音码.Text = Frame.Common_Class.Helper.TextHelper.FirstCodeOfGB(this.txt_名称.Text);
+                this.txt_拼音码.Text = My_数据转换.ShuRuMa(this.txt_名称.Text);
             }
             else
             {
@@ -84,7 +84,7 @@ namespace Common
             {
                 for (j = i + 1; j < dgv_Main.RowCount; j++)
                 {
-                    if (ListSupplierAppend[i].is_一样(ListSupplierAppend[j]))
+                    if (ListSupplierAppend[i].名称 == ListSupplierAppend[j].名称 && ListSupplierAppend[i].信息 == ListSupplierAppend[j].信息)
                     {
                         Arr = new String[5];
                         Arr[0] = "第";
@@ -101,9 +101,9 @@ namespace Common
         }
         private void txt_期初预付额_TextChanged(object sender, EventArgs e)
         {
-            // Only in "A" mode does the opening prepayment overwrite the prepayment field; other
+            // Only when adding does the opening prepayment overwrite the prepayment field; other
             // modes leave it alone.
-            if (_strOperatorType == "A")
+            if (_strOperatorType == Enum_OperatType.OperatType_New)
                 this.txt_预付款.Text = this.txt_期初预付额.Text;
         }
     }

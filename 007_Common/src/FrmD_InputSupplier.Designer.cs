@@ -252,9 +252,9 @@ namespace Common
             this.txt_采购折扣.Location = new System.Drawing.Point(322, 214);
             this.txt_采购折扣.Size = new System.Drawing.Size(41, 23);
             this.txt_采购折扣.TabIndex = 104;
-            this.txt_采购折扣.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_采购折扣.最大长度 = 14;
-            this.txt_采购折扣.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_采购折扣.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_采购折扣.MaxLength = 14;
+            this.txt_采购折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label10
             // 
@@ -312,9 +312,9 @@ namespace Common
             this.txt_联系电话2.Location = new System.Drawing.Point(256, 128);
             this.txt_联系电话2.Size = new System.Drawing.Size(107, 23);
             this.txt_联系电话2.TabIndex = 5;
-            this.txt_联系电话2.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_联系电话2.最大长度 = 20;
-            this.txt_联系电话2.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_联系电话2.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_联系电话2.MaxLength = 20;
+            this.txt_联系电话2.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_联系电话
             // 
@@ -322,9 +322,9 @@ namespace Common
             this.txt_联系电话.Location = new System.Drawing.Point(105, 129);
             this.txt_联系电话.Size = new System.Drawing.Size(107, 23);
             this.txt_联系电话.TabIndex = 4;
-            this.txt_联系电话.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_联系电话.最大长度 = 20;
-            this.txt_联系电话.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_联系电话.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_联系电话.MaxLength = 20;
+            this.txt_联系电话.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label13
             // 
@@ -354,9 +354,9 @@ namespace Common
             this.txt_帐号.Location = new System.Drawing.Point(105, 158);
             this.txt_帐号.Size = new System.Drawing.Size(258, 23);
             this.txt_帐号.TabIndex = 6;
-            this.txt_帐号.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_帐号.最大长度 = 30;
-            this.txt_帐号.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_帐号.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_帐号.MaxLength = 30;
+            this.txt_帐号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label14
             // 
@@ -435,9 +435,9 @@ namespace Common
             this.txt_联系人.Location = new System.Drawing.Point(105, 100);
             this.txt_联系人.Size = new System.Drawing.Size(258, 23);
             this.txt_联系人.TabIndex = 3;
-            this.txt_联系人.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_联系人.最大长度 = 10;
-            this.txt_联系人.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_联系人.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_联系人.MaxLength = 10;
+            this.txt_联系人.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // chk_已停用
             // 
@@ -472,9 +472,9 @@ namespace Common
             this.txt_地址.Location = new System.Drawing.Point(105, 359);
             this.txt_地址.Size = new System.Drawing.Size(481, 23);
             this.txt_地址.TabIndex = 11;
-            this.txt_地址.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_地址.最大长度 = 30;
-            this.txt_地址.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_地址.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_地址.MaxLength = 30;
+            this.txt_地址.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label1
             // 
@@ -508,9 +508,9 @@ namespace Common
             this.txt_期初预付额.Location = new System.Drawing.Point(105, 301);
             this.txt_期初预付额.Size = new System.Drawing.Size(143, 23);
             this.txt_期初预付额.TabIndex = 10;
-            this.txt_期初预付额.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_期初预付额.最大长度 = 14;
-            this.txt_期初预付额.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_期初预付额.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_期初预付额.MaxLength = 14;
+            this.txt_期初预付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_期初预付额.TextChanged += new System.EventHandler(this.txt_期初预付额_TextChanged);
             // 
             // txt_期初应付额
@@ -527,9 +527,9 @@ namespace Common
             this.txt_期初应付额.Location = new System.Drawing.Point(105, 244);
             this.txt_期初应付额.Size = new System.Drawing.Size(143, 23);
             this.txt_期初应付额.TabIndex = 9;
-            this.txt_期初应付额.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_期初应付额.最大长度 = 14;
-            this.txt_期初应付额.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_期初应付额.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_期初应付额.MaxLength = 14;
+            this.txt_期初应付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_期初应付额.TextChanged += new System.EventHandler(this.txt_期初应付额_TextChanged);
             // 
             // txt_供应商备注
@@ -537,9 +537,9 @@ namespace Common
             this.txt_供应商备注.Location = new System.Drawing.Point(105, 387);
             this.txt_供应商备注.Size = new System.Drawing.Size(481, 23);
             this.txt_供应商备注.TabIndex = 12;
-            this.txt_供应商备注.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_供应商备注.最大长度 = 100;
-            this.txt_供应商备注.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_供应商备注.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_供应商备注.MaxLength = 100;
+            this.txt_供应商备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_供应商备注.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_供应商备注_KeyDown);
             // 
             // txt_税号
@@ -556,9 +556,9 @@ namespace Common
             this.txt_税号.Location = new System.Drawing.Point(105, 187);
             this.txt_税号.Size = new System.Drawing.Size(258, 23);
             this.txt_税号.TabIndex = 7;
-            this.txt_税号.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_税号.最大长度 = 30;
-            this.txt_税号.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_税号.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_税号.MaxLength = 30;
+            this.txt_税号.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_预付款
             // 
@@ -603,8 +603,8 @@ namespace Common
             this.txt_预付款.Size = new System.Drawing.Size(143, 23);
             this.txt_预付款.TabIndex = 15;
             this.txt_预付款.TabStop = false;
-            this.txt_预付款.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_预付款.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_预付款.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_预付款.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // txt_应付额
             // 
@@ -613,8 +613,8 @@ namespace Common
             this.txt_应付额.Size = new System.Drawing.Size(143, 23);
             this.txt_应付额.TabIndex = 15;
             this.txt_应付额.TabStop = false;
-            this.txt_应付额.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_应付额.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_应付额.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_应付额.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // label8
             // 
@@ -648,9 +648,9 @@ namespace Common
             this.txt_名称.Location = new System.Drawing.Point(105, 14);
             this.txt_名称.Size = new System.Drawing.Size(481, 23);
             this.txt_名称.TabIndex = 0;
-            this.txt_名称.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_名称.最大长度 = 80;
-            this.txt_名称.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_名称.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_名称.MaxLength = 80;
+            this.txt_名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             this.txt_名称.Leave += new System.EventHandler(this.txt_名称_Leave);
             // 
             // txt_拼音码
@@ -659,9 +659,9 @@ namespace Common
             this.txt_拼音码.Location = new System.Drawing.Point(105, 42);
             this.txt_拼音码.Size = new System.Drawing.Size(258, 23);
             this.txt_拼音码.TabIndex = 1;
-            this.txt_拼音码.输入类型 = Frame.TextNumBox.enumInputType.不限制;
-            this.txt_拼音码.最大长度 = 80;
-            this.txt_拼音码.武器键盘 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.不限制;
+            this.txt_拼音码.MaxLength = 80;
+            this.txt_拼音码.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
             // 
             // lb_拼音码
             // 
@@ -678,7 +678,7 @@ namespace Common
             this.btn_小资料.Location = new System.Drawing.Point(364, 71);
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 100;
-            this.btn_小资料.SmallDoc_Class = Small_Class.供应商分类;
+            this.btn_小资料.Set_资料分类 = Small_Class.供应商分类;
             // 
             // tabItem_供应商资料
             // 

@@ -175,6 +175,15 @@ namespace Common
 
 
         /// <summary>
+        /// 对外函数,设置报表窗口选项：“显示报表设计”为 false 时不显示重新设计报表按钮；“使用SkinEngine”（项目中没有皮肤引擎）只记下
+        /// </summary>
+        public void set_选项(string str_选项, bool is_启用)
+        {
+            _选项[str_选项] = is_启用;
+        }
+        private Dictionary<string, bool> _选项 = new Dictionary<string, bool>();
+
+        /// <summary>
         /// 对外函数,设置子报表
         /// </summary>
         /// <param name="frm_SubReport">子报表界面</param>
@@ -262,7 +271,7 @@ namespace Common
             }
             // Rights are read once at load. The click handler checks the cached flag again.
             this._IsHave_设计报表权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("报表", "设计报表");
-            this.btn_设计报表.Visible = this._IsHave_设计报表权;
+            this.btn_设计报表.Visible = this._IsHave_设计报表权 && (!this._选项.ContainsKey("显示报表设计") || this._选项["显示报表设计"]);
         }
         #endregion
 

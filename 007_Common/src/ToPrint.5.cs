@@ -44,7 +44,7 @@ namespace Common
             db_FinanceRecord db_费用记录 = new db_FinanceRecord();
             string sqlClause = " and 费用记录ID=" + str_费用记录ID;
 
-            DataSet ds = biz_Piao_Out.Query(db_费用记录, sqlClause);
+            DataSet ds = db_费用记录.SelectFinanceRecordByCond(sqlClause);
 
             if (ds == null) return;
             // Only the first matching record is printed.
@@ -106,9 +106,9 @@ namespace Common
             // The SQL is written in SQL Server form and converted when the database is Access.
             if (global_Set.isAccessDatabase)
             {
-                sqlstr = to_AccessSQL(sqlstr);
+                sqlstr = SqlConvert.AccessSql(sqlstr);
             }
-            DataSet ds = NSqlHelper.GetDataset(global_Set.Connect_RCS, CommandType.Text, sqlstr);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sqlstr);
 
             decimal sum出库合计 = 0;
             string str_已统计ID = "";
@@ -235,7 +235,7 @@ namespace Common
 
             // The marking update is linked to the preview form by the field 打印标志. If linking
             // fails, nothing is shown and false is returned.
-            if (!oFrm.set_关联报表(oFrm_标记, "打印标志")) return false;
+            if (!oFrm.set_子报表(oFrm_标记, "打印标志")) return false;
 
             // True is returned only when the form closes with OK. Any other result counts as not
             // printed.
@@ -279,6 +279,29 @@ namespace Common
             return true;
         }
         #endregion
+
+        /// <summary>
+        /// 专用版本：RCS 专用版打开报表设计和皮肤；项目只生成普通版本
+        /// </summary>
+        private enum SpecialForm { 普通, RCS }
+        private static readonly SpecialForm SpecialFormGeneric = SpecialForm.普通;
+
+        /// <summary>
+        /// 多张采购票的入库金额合计（ID 列表已由 is_ID列表 检查）
+        /// </summary>
+        private static decimal Query_one_明细表金额总和(db_Piao_In db, string str_多票ID)
+        {
+            DataSet ds = db.query_PiaoIn(" 单据号记录ID in (" + str_多票ID + ")");
+            decimal sum = 0;
+            if (ds != null && ds.Tables[0].Columns.Contains("入库金额"))
+            {
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    sum += ToDecimal(dr["入库金额"]);
+                }
+            }
+            return sum;
+        }
 
         /// <summary>
         /// 检查ID列表只含数字、逗号、空格和负号

@@ -1,6 +1,3 @@
-#if __MonoCS__
-using MonoCSHelper;
-#endif
 using System.Windows.Forms;
 using Parameters;
 using Frame;

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 using Frame;
 using Common;
-using Parameter;
 using DevComponents.DotNetBar;
 namespace Finance
 {

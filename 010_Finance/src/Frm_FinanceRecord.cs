@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Parameter;
 using Common;
 using Frame;
-using Frame.CsQuery;
 using Frame.MyControls;
 
 namespace Finance

@@ -214,5 +214,43 @@ namespace Tests.Common
                 Assert.True(grid.Columns["进价"].Visible);
             }
         }
+    
+        [Fact]
+        public void GoodsDialogCopiesTheGoodsIntoANewOneAndReportsAFailedSave()
+        {
+            var goods = new global::Parameters.o_Goods();
+            goods.商品ID = 12;
+            goods.品名 = "苹果";
+            goods.单位 = "斤";
+            goods.零售价 = 6.5m;
+
+            using (var f = new global::Common.FrmD_InputGoods())
+            using (var boxes = new MessageBoxes())
+            {
+                f._strOperatorType = "新增";
+                f._oGoods = goods;
+                f._GoodsTypeNumber = "001";
+                f._GoodsTypeName = "水果";
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal("苹果", Field<Control>(f, "txt_品名").Text);
+                Assert.Equal("水果", Field<Control>(f, "txt_分类").Text);
+
+                Field<Control>(f, "txt_品名").Text = " ";
+                ((Button)Field<Control>(f, "btn_Ok")).PerformClick();
+                Field<Control>(f, "txt_品名").Text = "红苹果";
+                Field<Control>(f, "txt_拼音码").Text = "";
+                ((Button)Field<Control>(f, "btn_Ok")).PerformClick();
+
+                // No database: the new goods cannot be added, and the dialog stays open.
+                Assert.Equal(new[] { "品名不能为空", "保存商品资料失败，请核查原因后再试！" }, boxes.Texts.ToArray());
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                // A copy is saved as a new goods in the chosen category.
+                Assert.Equal(0, goods.商品ID);
+                Assert.Equal("001", goods.分类编号);
+                Assert.Equal("红苹果", goods.品名);
+                Assert.NotEqual("", goods.拼音码);
+            }
+        }
     }
 }

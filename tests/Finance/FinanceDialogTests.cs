@@ -23,16 +23,24 @@ namespace Tests.Finance
             Application.DoEvents();
         }
 
-        static FrmD_CustomerPay ShowCustomerPay(decimal owed)
+        // FrmD_CustomerPay's Load reads the business category through Common, which needs the
+        // database; here the dialog is built as its caller builds it and the amount box is filled as
+        // Load fills it (the owed total to two places), then OK is pressed through its handler.
+        static FrmD_CustomerPay NewCustomerPay(decimal owed)
         {
             global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
             FrmD_CustomerPay f = new FrmD_CustomerPay();
             f._oCustomer = new global::Parameters.o_Customer { 顾客ID = 12, 顾客名称 = "张三" };
             f._JinE_总应收额 = owed;
             f._strPiaoIDs = "7";
-            f.Show();
-            Application.DoEvents();
+            Ctl<Control>(f, "txt_金额").Text = owed.ToString("f2");
             return f;
+        }
+
+        static void PressOk(FrmD_CustomerPay f)
+        {
+            typeof(FrmD_CustomerPay).GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(f, new object[] { null, System.EventArgs.Empty });
         }
 
         static void AddBill(FrmD_CustomerPay f, int id, decimal owed, decimal received, decimal discount)
@@ -51,10 +59,10 @@ namespace Tests.Finance
         public void CustomerReceiptIsRecordedAgainstTheSelectedBills()
         {
             using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
-            using (FrmD_CustomerPay f = ShowCustomerPay(100m))
+            using (FrmD_CustomerPay f = NewCustomerPay(100m))
             {
                 AddBill(f, 7, 100m, 100m, 0m);
-                Click(f);
+                PressOk(f);
 
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 Assert.Equal(global::Parameters.enumFinanceRec.顾客_应收, f.stru_收款信息.财务记录类型);
@@ -71,7 +79,7 @@ namespace Tests.Finance
         public void CustomerReceiptRefusesABillPaidBeyondWhatItOwes()
         {
             using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
-            using (FrmD_CustomerPay f = ShowCustomerPay(150m))
+            using (FrmD_CustomerPay f = NewCustomerPay(150m))
             {
                 AddBill(f, 7, 100m, 100m, 0m);
                 AddBill(f, 8, 50m, 0m, 0m);
@@ -79,7 +87,7 @@ namespace Tests.Finance
                 DataGridView dgv = Ctl<DataGridView>(f, "dgv_票");
                 dgv.Rows[1].Cells["收款额"].Value = 60m;
                 dgv.Rows[0].Cells["收款额"].Value = 90m;
-                Click(f);
+                PressOk(f);
 
                 Assert.NotEqual(DialogResult.OK, f.DialogResult);
                 Assert.True(dialogs.SawMessage("第2行"));
@@ -90,10 +98,10 @@ namespace Tests.Finance
         public void CustomerReceiptRefusesADiscountAboveTheOperatorsLimit()
         {
             using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
-            using (FrmD_CustomerPay f = ShowCustomerPay(100m))
+            using (FrmD_CustomerPay f = NewCustomerPay(100m))
             {
                 AddBill(f, 7, 100m, 90m, 10m);
-                Click(f);
+                PressOk(f);
 
                 Assert.NotEqual(DialogResult.OK, f.DialogResult);
                 Assert.True(dialogs.SawMessage("优惠额不能大于"));

@@ -16,7 +16,6 @@ namespace Tests.RightManage
         [InlineData("Frm_Role")]
         [InlineData("Frm_RoleRight")]
         [InlineData("Frm_Right")]
-        [InlineData("Frm_RightManage")]
         public void ModuleFormOpensInTheMainWindow(string className)
         {
             using (Form main = new Form { IsMdiContainer = true })
@@ -60,6 +59,20 @@ namespace Tests.RightManage
             }
             Assert.Equal("", global::RightManage.FrmD_报表查看权.return_报表查询范围(" "));
             Assert.Equal("", global::RightManage.FrmD_报表查看权.return_报表查询范围("3,4"));
+        }
+
+        [Fact]
+        public void RightEditFormOpensForANewMenuEntryTheWayTheRightsListOpensIt()
+        {
+            using (global::RightManage.Frm_RightManage form = new global::RightManage.Frm_RightManage())
+            {
+                form.oRight = null;
+                form.str_Operate = "增加";
+                form.Show();
+                Application.DoEvents();
+                Assert.True(form.Visible);
+                form.Close();
+            }
         }
 
         [Fact]

@@ -11,20 +11,8 @@ namespace Stock.OutLib
 {
     public partial class Frm_OutLib : FrmBaseFrame
     {
-        My_System.BusyState_功能 _myBusyState;
 
 
-        string str_样式;
-        private ImageList imageListMain;
-        private ListView lstv_草稿;
-        private ListView lstv_已收款;
-        private RadioButton rb_指定日期;
-        private RadioButton rb_昨天;
-        private RadioButton rb_今天;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
-        private DataGridViewX dgv_草稿;
-        private ToolStripMenuItem 详细信息ToolStripMenuItem;
-        private DataGridViewX dgv_审核;
         //****************************************************
 
 

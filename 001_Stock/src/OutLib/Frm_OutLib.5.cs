@@ -4,13 +4,11 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Common;
-using DataQuery;
 using Stock;
 using Finance;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using RightManage;
-using Stock.InLib;
 
 namespace Stock.OutLib
 {

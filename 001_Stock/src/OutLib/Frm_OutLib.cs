@@ -5,14 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Parameters;
-using Parameters.My_System;
-using Frame.DataGridViewFactory;
+using My_System = Parameters.My_System;
 
-using Stock.ComponentsLib.Stock_Factory;
-using Parameters.DataBase;
-using Frame.Workflow;
 
-using Frame.Start;
 using Common;
 
 namespace Stock.OutLib
@@ -35,41 +30,17 @@ namespace Stock.OutLib
         #endregion 参数
 
         #region 控件
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel tabPanel_框架;
-        private System.Windows.Forms.Panel panel_left;
-        private System.Windows.Forms.Panel panel_right;
         private DevComponents.DotNetBar.ButtonX btn_新票;
-        private System.Windows.Forms.Panel panel2;
         private DevComponents.DotNetBar.ButtonX btn_删除;
         private DevComponents.DotNetBar.ButtonX btn_打开;
-        private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.Panel panel4;
         private DevComponents.DotNetBar.ButtonX btn_查看;
-        private System.Windows.Forms.ImageList imageListMain;
-        private System.Windows.Forms.ListView lstv_草稿;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.ColumnHeader columnHeader3;
-        private System.Windows.Forms.ColumnHeader columnHeader4;
-        private System.Windows.Forms.ColumnHeader columnHeader5;
-        private System.Windows.Forms.ColumnHeader columnHeader6;
-        private System.Windows.Forms.ColumnHeader columnHeader7;
-        private System.Windows.Forms.ListView lstv_已收款;
-        private System.Windows.Forms.ColumnHeader columnHeader8;
-        private System.Windows.Forms.ColumnHeader columnHeader9;
-        private System.Windows.Forms.ColumnHeader columnHeader10;
-        private System.Windows.Forms.ColumnHeader columnHeader11;
-        private System.Windows.Forms.ColumnHeader columnHeader12;
-        private System.Windows.Forms.ColumnHeader columnHeader13;
-        private System.Windows.Forms.ColumnHeader columnHeader14;
         private System.Windows.Forms.RadioButton rb_指定日期;
         private System.Windows.Forms.RadioButton rb_昨天;
         private System.Windows.Forms.RadioButton rb_今天;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
         private DevComponents.DotNetBar.ButtonX btn_整单退货;
-        private System.Windows.Forms.Panel panel_编辑窗口容器;
         private DevComponents.DotNetBar.ButtonX btn_复制销售单;
         private DevComponents.DotNetBar.ButtonX btn_指定日期加;
         private DevComponents.DotNetBar.ButtonX btn_指定日期减;
@@ -91,34 +62,6 @@ namespace Stock.OutLib
         private DevComponents.DotNetBar.Controls.DataGridViewX dgv_审核;
         private Frame.MyControls.dgvToolButton dgvToolButton_审核;
         private DevComponents.DotNetBar.ButtonX btn_刷新;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客ID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 日期_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 票号_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品种数_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额_草稿单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客名称_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 业务员_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单据号;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 时间_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售票ID_审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 日期_审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 标号_审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 单据号_审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 顾客名称_顾客;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 品种数_审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售金额_历史票;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 收款额_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 优惠_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 欠款额_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 收银_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 业务员_审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 收款员_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 付款方式_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 销售方式_销售单;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 备注_审核;
-        private System.Windows.Forms.DataGridViewTextBoxColumn 时间_审核;
         private DevComponents.DotNetBar.ButtonX btn_从销售订单生成销售单;
         private DevComponents.DotNetBar.ButtonX btn_采购生产销售;
         #endregion 控件

@@ -123,4 +123,47 @@ namespace Stock.OutLib {
             State = Enum_State.未保存;
         }
     }
+    /// <summary>How a goods line is put into the sales grid (Mod_销售明细.Add_一行商品或修改商品).</summary>
+    public enum enum_销售行编辑方式 {
+        新增到新行,
+        新增到当前行,
+        修改当前行,
+    }
+    public enum enum_添加商品_特定功能 {
+        无,
+        修改商品,
+    }
+    /// <summary>What the user gives for a line being added: a negative 单价 means none was given (the price is computed), 0 marks a gift.</summary>
+    public class o_添加商品常规 {
+        public decimal 单价 = new decimal(-1);
+        public decimal 数量 = new decimal(1);
+        public string 序列号 = "";
+        public string 帐备注 = "";
+    }
+    /// <summary>The parameters of adding (or changing) one goods line of a sale.</summary>
+    public class para_添加商品 {
+        public Parameters.o_Goods oGoods;
+        public Parameters.o_NowLib oNowLib;
+        public enum_添加商品_特定功能 enum_特定功能;
+        public o_添加商品常规 o常规 = new o_添加商品常规();
+        /// <summary>A copy whose o常规 can be changed without changing this one's.</summary>
+        public object CloneX() {
+            para_添加商品 o = (para_添加商品)MemberwiseClone();
+            o.o常规 = new o_添加商品常规 { 单价 = o常规.单价, 数量 = o常规.数量, 序列号 = o常规.序列号, 帐备注 = o常规.帐备注 };
+            return o;
+        }
+    }
+}
+namespace Stock {
+    /// <summary>State of a bill being edited: 未保存 → 已保存 → 已审核 (State_PiaoOut, State_Piao).</summary>
+    public enum Enum_State {
+        未保存,
+        已保存,
+        已审核,
+    }
+    /// <summary>Whether a save or audit of the bill is running.</summary>
+    public enum Enum_Busy {
+        不忙,
+        忙,
+    }
 }

@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using RightManage;
 using DevComponents.DotNetBar;
-using DataQuery;
 using Parameters;
 using Common;
 using Frame;
 using Stock.OutLib;
-using DevComponents.AdvTree;
 using Finance;
 
 namespace Stock.OutLib

@@ -56,3 +56,5 @@ namespace Stock.Properties {
         }
     }
 }
+// `using DataQuery;` in Stock's files names the Query part by an older name; no type is reached through it.
+namespace DataQuery { }
