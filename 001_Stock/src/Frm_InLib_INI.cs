@@ -97,10 +97,10 @@ namespace Stock
             lstv.Items.Clear();
             // Each list filters on its own setup mode, chosen by the ListView's name. A chain-mode
             // limit of 0 means tickets from all warehouses are shown.
-            sql = "select * from y_Piao_In where 入库方式=" + ((int)Parameters.Enum_库存初始化方式.快速初始化单).ToString();
+            sql = "select * from y_Piao_In where 入库方式=" + ((int)Parameters.Enum_库存初始化方式.库存初始化方式A).ToString();
             if (lstv.Name.Contains("lstv_方式B"))
             {
-                sql = "select * from y_Piao_In where 入库方式=" + ((int)Parameters.Enum_库存初始化方式.全面初始化单).ToString();
+                sql = "select * from y_Piao_In where 入库方式=" + ((int)Parameters.Enum_库存初始化方式.库存初始化方式B).ToString();
             }
 
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式 == true)
@@ -232,29 +232,29 @@ namespace Stock
         #region 打开相关函数
         private void btn_打开_Click(object sender, EventArgs e)
         {
-            Open_一张票(lstv_方式A, Parameters.Enum_库存初始化方式.快速初始化单);
+            Open_一张票(lstv_方式A, Parameters.Enum_库存初始化方式.库存初始化方式A);
         }
 
         private void btn_打开2_Click(object sender, EventArgs e)
         {
-            Open_一张票(lstv_方式B, Parameters.Enum_库存初始化方式.全面初始化单);
+            Open_一张票(lstv_方式B, Parameters.Enum_库存初始化方式.库存初始化方式B);
         }
 
         private void lstv_方式A_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Open_一张票(lstv_方式A, Parameters.Enum_库存初始化方式.快速初始化单);
+            Open_一张票(lstv_方式A, Parameters.Enum_库存初始化方式.库存初始化方式A);
         }
 
         private void lstv_方式B_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Open_一张票(lstv_方式B, Parameters.Enum_库存初始化方式.全面初始化单);
+            Open_一张票(lstv_方式B, Parameters.Enum_库存初始化方式.库存初始化方式B);
         }
 
         private void lstv_方式A_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                Open_一张票(lstv_方式A, Parameters.Enum_库存初始化方式.快速初始化单);
+                Open_一张票(lstv_方式A, Parameters.Enum_库存初始化方式.库存初始化方式A);
             }
         }
 
@@ -262,7 +262,7 @@ namespace Stock
         {
             if (e.KeyCode == Keys.Enter)
             {
-                Open_一张票(lstv_方式B, Parameters.Enum_库存初始化方式.全面初始化单);
+                Open_一张票(lstv_方式B, Parameters.Enum_库存初始化方式.库存初始化方式B);
             }
         }
 
@@ -328,13 +328,13 @@ namespace Stock
                 FrmD.ShowDialog();
             }
             _state_窗口票状态 = State_窗口票状态.新增票;
-            Open_库存初始化票(State_窗口票状态.新增票, null, Parameters.Enum_库存初始化方式.快速初始化单);
+            Open_库存初始化票(State_窗口票状态.新增票, null, Parameters.Enum_库存初始化方式.库存初始化方式A);
             lstv_方式A.Focus();
         }
         private void btn_新票2_Click(object sender, EventArgs e)
         {
             _state_窗口票状态 = State_窗口票状态.新增票;
-            Open_库存初始化票(State_窗口票状态.新增票, null, Parameters.Enum_库存初始化方式.全面初始化单);
+            Open_库存初始化票(State_窗口票状态.新增票, null, Parameters.Enum_库存初始化方式.库存初始化方式B);
             lstv_方式B.Focus();
         }
 
@@ -356,7 +356,7 @@ namespace Stock
                 // A new mode-B ticket is created here, before the editor opens. After this the
                 // editor receives it as an existing ticket in edit state, so the busy lock below
                 // is also taken for it.
-                if (enum_库库存初始化方式 == Parameters.Enum_库存初始化方式.全面初始化单)
+                if (enum_库库存初始化方式 == Parameters.Enum_库存初始化方式.库存初始化方式B)
                 {
                     int tmp_PiaoInID = 0;
                     Parameters.os_GoodsType o = (Parameters.os_GoodsType)Parameters.biz_GoodsType.QueryAll();
@@ -436,7 +436,7 @@ namespace Stock
             panel_编辑窗口容器.Controls.Clear();//先清空容器中已有的
             panel_编辑窗口容器.Visible = true;
 
-            if (enum_库库存初始化方式 == Parameters.Enum_库存初始化方式.快速初始化单)
+            if (enum_库库存初始化方式 == Parameters.Enum_库存初始化方式.库存初始化方式A)
             {
                 _FrmInLibEditNew = new Frm_InLib_EditNew();
                 // A Form must have TopLevel set to false before it can be added to a panel's
@@ -450,7 +450,7 @@ namespace Stock
                 panel_编辑窗口容器.Controls.Add(_FrmInLibEditNew);
                 _FrmInLibEditNew.Dock = DockStyle.Fill;
             }
-            else if (enum_库库存初始化方式 == Parameters.Enum_库存初始化方式.全面初始化单)
+            else if (enum_库库存初始化方式 == Parameters.Enum_库存初始化方式.库存初始化方式B)
             {
                 _Frm_INI_B = new Frm_InLib_INI_B();
                 _Frm_INI_B.TopLevel = false;

@@ -73,7 +73,7 @@ namespace Common
             ar_条件[1] = _int_商品ID.ToString();
             ar_条件[2] = " and int_仓库ID=";
             ar_条件[3] = _int_仓库ID.ToString();
-            ar_条件[4] = " and str_状态='" + ((int)Type_序列号状态.状态_未使用) + "'";
+            ar_条件[4] = " and str_状态='" + ((int)Parameters.Type_序列号状态.状态_未使用) + "'";
             str_条件 = string.Concat(ar_条件);
 
             // Under first-in-first-out costing, only serials bought at this purchase price are

@@ -310,7 +310,7 @@ namespace Parameters
 		{
 			try
 			{
-				return enum_连接方式.OleDb;
+				return Frame.global_Set.isAccessDatabase ? enum_连接方式.OleDb : enum_连接方式.SqlClient;
 			}
 			catch
 			{

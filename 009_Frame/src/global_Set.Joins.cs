@@ -30,6 +30,13 @@ namespace Frame
         public static System.Drawing.Image ui客服图标 = new System.Drawing.Bitmap(16, 16);
         public static System.Drawing.Image ui掉线图标 = new System.Drawing.Bitmap(16, 16);
 
+        /// <summary>金额显示的小数位数。</summary>
+        public static int intDecimalPlace = 2;
+        /// <summary>收款时是否提供欠款方式（非 0 为提供）。</summary>
+        public static int int_启用欠款 = 1;
+        /// <summary>找零转为预收款时的取整单位（不能为 0）。</summary>
+        public static decimal deci_预存款取整单位 = 1;
+
         /// <summary>公司名称：stringDB/intDB 的设置组名以它开头。</summary>
         public static string en_公司名称 = "";
         /// <summary>本机用户设置文件（stringFile/intFile 写入）。</summary>

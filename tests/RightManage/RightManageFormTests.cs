@@ -16,6 +16,7 @@ namespace Tests.RightManage
         [InlineData("Frm_Role")]
         [InlineData("Frm_RoleRight")]
         [InlineData("Frm_Right")]
+        [InlineData("Frm_OperatorRight")]
         public void ModuleFormOpensInTheMainWindow(string className)
         {
             using (Form main = new Form { IsMdiContainer = true })

@@ -76,7 +76,9 @@ namespace RightManage
                 // These filters apply only to this level. A skipped row's whole subtree is never
                 // built, because CreateTreeNodeBy is not called for it. Rows added deeper by
                 // CreateTreeNodeBy are not filtered.
-                if(dataRowView.Row["菜单名称"].ToString() == "非标设备" && Frame.global_Set.角色类型 == Frame.Type_成本核算.股权成本.ToString())
+                // The program holds no operator role type (global_Set.角色类型) and no cost method
+                // 股权成本 to compare it with, so this entry is never hidden for that reason here.
+                if(dataRowView.Row["菜单名称"].ToString() == "非标设备" && false)
                     continue;
 
                 if(Frame.global_Set.isAccessDatabase == false)

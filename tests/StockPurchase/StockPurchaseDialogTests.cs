@@ -1,0 +1,94 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Stock;
+using Xunit;
+
+namespace Tests.StockPurchase
+{
+    /// <summary>
+    /// Stock's purchase-side dialogs, built the way their callers build them and driven through their
+    /// own handlers. No database answers here; the paths tested ask it nothing.
+    /// </summary>
+    public class StockPurchaseDialogTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string method)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        // Job (stock check): FrmI_NewPanDian's "设定商品" opens FrmD_ChooseGoodsCond with the count and
+        // the warehouse; on the remaining-goods tab OK hands back the fixed marker and the condition
+        // limiting goods to that count's planned list in that warehouse.
+        [Fact]
+        public void StockCheck_RemainingGoodsTab_ReturnsMarkerAndCountCondition()
+        {
+            using (FrmD_ChooseGoodsCond f = new FrmD_ChooseGoodsCond())
+            {
+                f._sPanDianID = "12";
+                f._sLibID = "3";
+                DevComponents.DotNetBar.TabControl tabs = Field<DevComponents.DotNetBar.TabControl>(f, "tabC_Main");
+                tabs.SelectedTab = Field<DevComponents.DotNetBar.TabItem>(f, "tabItem_剩余商品");
+                Call(f, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("剩余商品", f._sCond);
+                Assert.Contains("PanDianID ='12' and LibID='3'", f._sSQL);
+                Assert.EndsWith("and LibID ='3'", f._sSQL);
+            }
+        }
+
+        // The count and warehouse codes go into SQL literals: a quote in them is doubled.
+        [Fact]
+        public void StockCheck_QuoteInCountCode_IsDoubledInCondition()
+        {
+            using (FrmD_ChooseGoodsCond f = new FrmD_ChooseGoodsCond())
+            {
+                f._sPanDianID = "1' or '1'='1";
+                f._sLibID = "3";
+                DevComponents.DotNetBar.TabControl tabs = Field<DevComponents.DotNetBar.TabControl>(f, "tabC_Main");
+                tabs.SelectedTab = Field<DevComponents.DotNetBar.TabItem>(f, "tabItem_剩余商品");
+                Call(f, "btn_Ok_Click");
+                Assert.Contains("PanDianID ='1'' or ''1''=''1'", f._sSQL);
+            }
+        }
+
+        // Job (price change): FrmD_ModifyInf opened for a fixed price shows the discount of the given
+        // price against the retail price, as a fraction with trailing zeros cut.
+        [Theory]
+        [InlineData("85", "0.85")]
+        [InlineData("80", "0.8")]
+        [InlineData("120", "")]
+        public void FixedPrice_ShowsDiscountAgainstRetailPrice(string price, string discount)
+        {
+            using (FrmD_ModifyInf f = new FrmD_ModifyInf())
+            {
+                f._str_ModifyType = "固定价";
+                f._str_零售价 = 100m;
+                f._sReturnText = price;
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(discount, Field<Control>(f, "txt_折扣").Text);
+                f.Close();
+            }
+        }
+
+        // A bargain price that is not zero is accepted and handed back as typed.
+        [Fact]
+        public void Bargain_NonZeroAmount_IsAccepted()
+        {
+            using (FrmD_ModifyInf f = new FrmD_ModifyInf())
+            {
+                f._str_ModifyType = "议价";
+                Field<Control>(f, "txt_Input").Text = "12.5";
+                Call(f, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("12.5", f._sReturnText);
+            }
+        }
+    }
+}
