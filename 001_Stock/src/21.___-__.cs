@@ -458,9 +458,7 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.Orange;
-            this.dgvToolButton_表格设置.TargetDgv = this.dgv_Main;
-            this.dgvToolButton_表格设置.DefaultColumnForDictionary = null;
-            this.dgvToolButton_表格设置.Default = true;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(784, 21);
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(105, 23);
@@ -1050,8 +1048,8 @@ namespace Stock
             this.txt_单据号.Border.Class = "TextBoxBorder";
             this.txt_单据号.DecimalPlaces = 0;
             this.txt_单据号.FocusHighlightEnabled = true;
-            this.txt_单据号.InputCharControl = Frame.TextNumBox.enum_字符输入控制.大写;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_单据号.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(337, 37);
             this.txt_单据号.MaxLength = 40;
             this.txt_单据号.Name = "txt_单据号";
@@ -1171,7 +1169,7 @@ namespace Stock
             // cb_业务员
             // 
             this.cb_业务员.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_业务员.EntryType = Common.EnumContentType.业务员;
+            this.cb_业务员.ContentType = Common.EnumContentType.EmployeeName;
             this.cb_业务员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_业务员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_业务员.FormattingEnabled = true;
@@ -1377,14 +1375,14 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.SystemColors.Control;
             this.btn_小资料.Location = new System.Drawing.Point(581, 8);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.Tag = Common.Small_Class.OutWare;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.摘要_销售;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 79;
             // 
             // cb_备注
             // 
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_备注.EntryType = Common.EnumContentType.缓存对照内容;
+            this.cb_备注.ContentType = Common.EnumContentType.SmallDoc;
             this.cb_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_备注.FormattingEnabled = true;
             this.cb_备注.ItemHeight = 17;

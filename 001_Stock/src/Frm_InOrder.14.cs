@@ -409,7 +409,7 @@ namespace Stock
 
         internal static void SetAllDoubleBuffered(object e)
         {
-            ((FrmBaseFrame)e).SetAll_双缓存();
+            ((Frm_InOrder)e).SetAll_双缓存();
         }
 
 

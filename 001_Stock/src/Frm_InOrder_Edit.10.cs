@@ -334,7 +334,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool DeleteSoldalix(object e)
         {
-            return biz_Soldalix_In_Order.Delete((string) e);
+            return new db_Soldalix_In_Order().Delete((string) e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -427,7 +427,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ModifySoldalix(object e)
         {
-            return biz_Soldalix_In_Order.Modify((o_Soldalix_In_Order) e);
+            return new db_Soldalix_In_Order().Update((o_Soldalix_In_Order) e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -519,7 +519,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetAllDoubleBuffered(object e)
         {
-            ((FrmBaseFrame) e).SetAll_双缓存();
+            ((Frm_InOrder_Edit) e).SetAll_双缓存();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

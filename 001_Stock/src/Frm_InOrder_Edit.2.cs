@@ -20,7 +20,7 @@ namespace Stock
             {
                 return true;
             }
-            DataSet ds = biz_Soldalix_In_Order.GetList(new db_Soldalix_In_Order(), inOrderPiaoID.ToString(), "");
+            DataSet ds = new db_Soldalix_In_Order().SelectBy_InPiaoID(inOrderPiaoID.ToString(), "");
             // A null result or a set with no tables counts as a load failure. An empty table still
             // succeeds and adds no rows.
             if (ds == null)
@@ -57,31 +57,19 @@ namespace Stock
 
  
 
-            newRow.Cells[strColSoldalixID].Value = DataRow[strColSoldalixID];
-            newRow.Cells["In_PiaoID"].Value = DataRow["In_PiaoID"];
-            newRow.Cells["OrderID"].Value = DataRow["OrderID"];
-            newRow.Cells["ProjectCode"].Value = DataRow["ProjectCode"];
-
-            newRow.Cells["PlateCode"].Value = DataRow["PlateCode"];
-            newRow.Cells["TubeCode"].Value = DataRow["TubeCode"];
-            newRow.Cells["WellCode"].Value = DataRow["WellCode"];
-            newRow.Cells["ColumnCode"].Value = DataRow["ColumnCode"];
-
-            newRow.Cells["Lot"].Value = DataRow["Lot"];
-            newRow.Cells["location"].Value = DataRow["location"];
-            newRow.Cells["InOrderDate"].Value = DataRow["InOrderDate"];
-            newRow.Cells["In_Reason"].Value = DataRow["In_Reason"];
-            newRow.Cells["BarCode"].Value = DataRow["BarCode"];
-
-            newRow.Cells["ChemicalCode"].Value = DataRow["ChemicalCode"];
-            newRow.Cells["ChemicalID"].Value = DataRow["ChemicalID"];
-
-            newRow.Cells["Factory"].Value = DataRow["Factory"];
-            newRow.Cells["Concentration"].Value = DataRow["Concentration"];
+            // Each grid column takes the line's field of the same name (订单帐ID, 订单票ID, 商品ID,
+            // 数量, 进价…); the line's 帐备注 goes to 备注.
+            foreach (DataGridViewColumn col in dgv_Main.Columns)
+            {
+                if (col.DataPropertyName != "" && DataRow.Table.Columns.Contains(col.DataPropertyName))
+                    newRow.Cells[col.Index].Value = DataRow[col.DataPropertyName];
+            }
+            if (DataRow.Table.Columns.Contains("帐备注"))
+                newRow.Cells["备注"].Value = DataRow["帐备注"];
 
             // "N." marks a row as already stored, so save_all_soldalix skips it. A blank RowState
             // means a new row and "修改" means a changed one.
-            newRow.Cells["RowState"].Value = "N.";
+            newRow.Cells["要保存吗"].Value = "N.";
 
 
         }
@@ -94,7 +82,7 @@ namespace Stock
         {
             // Every Begin is matched by exactly one End, either on success or in the catch with
             // the exception.
-            My_System.p_BusyState.Begin();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
 
@@ -104,7 +92,7 @@ namespace Stock
                 if (SaveState == "新增")
                 {
 
-                    oPiaoInOrder.ModifyDate_Op = System.DateTime.Now.ToString();
+                    oPiaoInOrder.录入日期 = System.DateTime.Now;
 
                     int inID = 0;
 
@@ -115,9 +103,9 @@ namespace Stock
 
                     // The new header id must be set before the busy state is recorded and before
                     // the lines are stamped with it.
-                    oPiaoInOrder.id_Piao_In_Order = inID;
+                    oPiaoInOrder.订单票ID = inID;
 
-                    if (!My_System.oLogin.UpdateBusyState(Parameters.My_System.BusyState_功能.采购入库, oPiaoInOrder.id_Piao_In_Order))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, oPiaoInOrder.订单票ID))
                     {
                         throw new Exception("修改工作状态失败。");
                     }
@@ -125,7 +113,7 @@ namespace Stock
 
                 if (SaveState == "修改")
                 {
-                    if (!biz_Piao_In_Order.Update(oPiaoInOrder))
+                    if (!biz_Piao_In_Order.Modify(oPiaoInOrder))
                     {
                         throw new Exception("保存单头失败。");
                     }
@@ -138,7 +126,7 @@ namespace Stock
                     {
                         continue;
                     }
-                    row.Cells["In_PiaoID"].Value = oPiaoInOrder.id_Piao_In_Order;
+                    row.Cells["订单票ID"].Value = oPiaoInOrder.订单票ID;
                 }
 
                 // A non-empty return is an error message, and it aborts the save.
@@ -149,7 +137,7 @@ namespace Stock
                     throw new Exception("保存明细失败。" + tmp);
                 }
 
-                My_System.p_BusyState.End();
+                Frame.Database.base_db.dbFunction.Commit();
   
 
                 return "";
@@ -157,7 +145,7 @@ namespace Stock
 
             catch (Exception ex)
             {
-                My_System.p_BusyState.End(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
 
                 return ex.Message;
             }
@@ -179,7 +167,7 @@ namespace Stock
                     {
                         continue;
                     }
-                    tmpState = getCellText(row.Cells["RowState"]);
+                    tmpState = getCellText(row.Cells["要保存吗"]);
                     if (tmpState == "N.")
                     {
                         continue;
@@ -213,16 +201,16 @@ namespace Stock
                         // failure.
                         string delID = (string)deleted_帐[i];
 
-                        if (!biz_Soldalix_In_Order.Delete(delID))
+                        if (!new db_Soldalix_In_Order().Delete(delID))
                         {
-                            LogTextHelper.Error("删除某行失败" );
+                            SaveLog.Write_App("删除某行失败");
                         }
                     }
                     deleted_帐.Clear();
                 }
 
 
-                int tmpCol = dgv_Main.Columns["RowState"].Index;
+                int tmpCol = dgv_Main.Columns["要保存吗"].Index;
 
                 foreach (DataGridViewRow row in lst_回收项)
                 {
@@ -243,20 +231,16 @@ namespace Stock
         {
             o_Soldalix_In_Order oSoldalix = new o_Soldalix_In_Order();
 
-            oSoldalix.id_Soldalix_In_Order = getCellText(row.Cells[strColSoldalixID]).Trim();
+            oSoldalix.订单帐ID = Convert.ToInt32(DataType.strToDecimal(getCellText(row.Cells["订单帐ID"]).Trim()));
 
-            oSoldalix.In_PiaoID_inSoldalix = getCellText(row.Cells["In_PiaoID"]).Trim();
+            oSoldalix.订单票ID = Convert.ToInt32(DataType.strToDecimal(getCellText(row.Cells["订单票ID"]).Trim()));
 
-            oSoldalix.OrderID_Soldalix_In_Order = getCellText(row.Cells["OrderID"]).Trim();
-            oSoldalix.ProjectCode_SoldalixInOrder = Convert.ToString(row.Cells["ProjectCode"].Value);
+            oSoldalix.商品ID = Convert.ToInt32(DataType.strToDecimal(getCellText(row.Cells["商品ID"]).Trim()));
+            oSoldalix.数量 = DataType.strToDecimal(getCellText(row.Cells["数量"]));
 
-            oSoldalix.Concentration_SoldalixInOrder = Convert.ToString(row.Cells["Concentration"].Value);
+            oSoldalix.进价 = DataType.strToDecimal(getCellText(row.Cells["进价"]));
 
-            // When the cell is empty, the chemical id is left at its default.
-            if (row.Cells["ChemicalID"].Value != null)
-            {
-                oSoldalix.Chemical_ID_inSoldalix = row.Cells["ChemicalID"].Value.ToString();
-            }
+            oSoldalix.帐备注 = getCellText(row.Cells["备注"]);
 
             bool isOk = false;
 
@@ -265,11 +249,11 @@ namespace Stock
 
             if (editType == "新增")
             {
-                isOk = biz_Soldalix_In_Order.Add(oSoldalix, ref ErrID);
+                isOk = new db_Soldalix_In_Order().Insert(oSoldalix, ref ErrID);
 
                 // The id returned by Add is written to the cell before the result is checked, so
                 // it also lands on failure.
-                row.Cells[strColSoldalixID].Value = ErrID;
+                row.Cells["订单帐ID"].Value = ErrID;
 
                 if (!isOk)
                 {
@@ -279,10 +263,10 @@ namespace Stock
 
             if (editType == "修改")
             {
-                isOk = biz_Soldalix_In_Order.Update(oSoldalix);
+                isOk = new db_Soldalix_In_Order().Update(oSoldalix);
             }
 
-            row.Cells["RowState"].Value = "N.";
+            row.Cells["要保存吗"].Value = "N.";
 
             return true;
         }

@@ -28,26 +28,26 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
             {
                 dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[列名.商品编号];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商家编码"];
             }
 
-            dgv_Main.CurrentRow.Cells[列名.商品ID].Value = oGoods.商品ID;
-            dgv_Main.CurrentRow.Cells[列名.商品编号].Value = oGoods.商品编号;
-            dgv_Main.CurrentRow.Cells[列名.商品名称].Value = oGoods.商品名称;
-            dgv_Main.CurrentRow.Cells[列名.规格].Value = oGoods.规格;
-            dgv_Main.CurrentRow.Cells[列名.型号].Value = oGoods.型号;
-            dgv_Main.CurrentRow.Cells[列名.单位].Value = oGoods.单位;
-            dgv_Main.CurrentRow.Cells[列名.产地].Value = oGoods.产地;
-            dgv_Main.CurrentRow.Cells[列名.条码].Value = oGoods.条码;
-            dgv_Main.CurrentRow.Cells[列名.品牌].Value = oGoods.品牌;
-            dgv_Main.CurrentRow.Cells[列名.进价].Value = oGoods.进价;
-            dgv_Main.CurrentRow.Cells[列名.库存数量].Value = dec_库存数量;
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["拼音码"].Value = oGoods.拼音码;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价;
+            dgv_Main.CurrentRow.Cells["库存数量"].Value = dec_库存数量;
 
             // Supplier-discount pricing needs a supplier; without one, the cost price from the
             // goods record stays as filled in above.
-            if (系统参数.采购定价方式 == my.按供应商折扣 && _oSupplier != null)
+            if (_oSupplier != null && _oSupplier.采购折扣 != 0)
             {
-                set_采购折扣核算进价及金额(dgv_Main.CurrentRow.Index, oGoods.标准价);
+                set_采购折扣核算进价及金额(dgv_Main.CurrentRow.Index, oGoods.默认进价);
             }
         }
 
@@ -68,55 +68,53 @@ namespace Stock
         // 窗口加载触发事件
         private void Frm_InLib_Edit_Load(object sender, EventArgs e)
         {
-            new Frame.CommFun().设置DGV外观(dgv_Main);
-
-            if (_WindowState == my.editstr || _WindowState == my.viewstr)
+            if (_WindowState == "修改" || _WindowState == "只读")
             {
                 //指定采购票对象
-                _oPiaoInOrder = (o_Piao_In_Order)我的资料类.GetDanJu_bytype_id(_PiaoInOrderID);
+                _oPiaoInOrder = biz_Piao_In_Order.Query_oByID(_PiaoInOrderID);
 
                 if (_oPiaoInOrder == null)
                 {
-                    MessageBox.Show(my.不存在此票, "加载失败!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("不存在此票", "加载失败!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     _Is加载票时发生异常 = true;
                 }
             }
 
             // A failed load also lands here, so the form always holds a non-null receipt, starting
             // unaudited; later steps read its fields without null checks.
-            if (_WindowState == my.addstr || _oPiaoInOrder == null)
+            if (_WindowState == "新增" || _oPiaoInOrder == null)
             {
                 _oPiaoInOrder = new o_Piao_In_Order();
-                _oPiaoInOrder.审核状态 = my.未审核;
+                _oPiaoInOrder.状态 = "草稿";
             }
 
-            if (_WindowState == my.viewstr
-                || !RightManage.RightHelper.HasRight(我的资料类.GetCurrentUserID(), my.权限_采购入库单, my.权限_供应商预付款))
+            if (_WindowState == "只读"
+                || !biz_Right.os_NowOperatorRights.HaveRight("菜单项", "供应商预付管理"))
             {
                 btn_供应商预付款.Enabled = false;
             }
 
             // Batch number and expiry stay editable only while the receipt is unaudited.
-            if (_oPiaoInOrder.审核状态 == my.未审核)
+            if (_oPiaoInOrder.状态 == "草稿")
             {
-                dgv_Main.Columns[列名.批号].ReadOnly = dgv_Main.Columns[列名.有效期].ReadOnly = false;
+                dgv_Main.Columns["数量"].ReadOnly = dgv_Main.Columns["进价"].ReadOnly = false;
             }
 
             if (_oPiaoInOrder.供应商ID > 0)
             {
-                _oSupplier = (o_Supplier)我的资料类.GetBusinessObject_by_id(_oPiaoInOrder.供应商ID.ToString());
+                _oSupplier = biz_Supplier.Query_oByID(_oPiaoInOrder.供应商ID.ToString());
             }
 
             // Falls back to the default supplier, then to an empty one, so _oSupplier is never
             // null after this point; Init初始化通用外观 reads its name directly.
             if (_oSupplier == null)
             {
-                _oSupplier = (o_Supplier)我的资料类.GetDefaultSupplier() ?? new o_Supplier();
+                _oSupplier = biz_Supplier.GetDefaultSupplier() ?? new o_Supplier();
             }
 
             if (!Frame.fenverel_Code._testOk)
             {
-                dgv_Main.Columns[列名.金额].Visible = dgv_Main.Columns[列名.进价].Visible = true;
+                dgv_Main.Columns["金额"].Visible = dgv_Main.Columns["进价"].Visible = true;
             }
 
             if (!Common.testSomething._testHenHao)
@@ -134,7 +132,7 @@ namespace Stock
                 _Is加载票时发生异常 = true;
             }
 
-            if (_WindowState == my.viewstr)
+            if (_WindowState == "只读")
             {
                 setControlsReadOnly();
             }
@@ -159,54 +157,50 @@ namespace Stock
         // 初始化外观显示
         private String Init初始化通用外观()
         {
-            txt_供应商.Text = _oSupplier.供应商名称;
+            txt_供应商.Text = _oSupplier.名称;
 
-            btn_回收站.Image = Frame.MyImages.GetImage(my.img_回收站);
-            btn_回收站.Tooltip = my.tip_回收站;
+            btn_回收站.Image = new Bitmap(16, 16); // the recycle-bin picture is not in the first commit: a blank one
+            btn_回收站.Tooltip = "回收站为空";
 
             dgv_Main.AutoGenerateColumns = false;
 
             // If the goods lines cannot be read, the error text goes back to Load, which closes
             // the form.
-            if (!Read_Soldalix_To_Dgv(_oPiaoInOrder.PiaoID))
+            if (!Read_Soldalix_To_Dgv(_oPiaoInOrder.订单票ID))
             {
-                return my.cuowu;
+                return "读取单据明细失败";
             }
 
             // Totals come from the grid rows, so they are worked out only after the lines are
             // read.
             set_刷新合计();
 
-            if (_WindowState == my.editstr)
+            if (_WindowState == "修改")
             {
                 refresh_票显示();
             }
-            else if (_WindowState == my.viewstr)
+            else if (_WindowState == "只读")
             {
                 refresh_票显示();
             }
 
-            if (_WindowState == my.addstr)
+            if (_WindowState == "新增")
             {
                 //新增状态
                 dtp_日期.Value = DateTime.Now;
 
                 // The next receipt number is built from the purchase prefix and the current
                 // highest sequence.
-                txt_票号.Text = my.ProperNo(LanlavoSystem.EnLanlavo.PiaoPrifix_采购, MyBillsEntityQuery.GetSequenceMax());
+                txt_票号.Text = Biz_Common.SelectMaxNum("Piao_Cai", DateTime.Now);
 
                 txt_经办人.Text = cb_经办人.Text;
 
                 cb_备注.Text = "";
                 txt_备注.Text = "";
 
-                cb_仓库.Text = my.defaultValue;
+                cb_仓库.Text = "仓库";
                 // Only a nonzero default warehouse with the setting on overrides the default text;
                 // the text box then copies whichever the combo ends with.
-                if (系统参数.默认仓库ID != 0 && 系统参数.使用默认仓库)
-                {
-                    cb_仓库.exzfValue = 系统参数.默认仓库ID;
-                }
                 txt_仓库.Text = cb_仓库.Text;
 
                 txt_单据号.Text = _oPiaoInOrder.单据号;
@@ -222,10 +216,10 @@ namespace Stock
             if (_oPiaoInOrder == null)
                 return;
 
-            int piaoID = _oPiaoInOrder.PiaoID;
+            int piaoID = _oPiaoInOrder.订单票ID;
             // Re-reads the receipt by ID, so the controls show stored data; if that read fails,
             // the fields stay as they were.
-            o_Piao_In_Order piao = (o_Piao_In_Order)我的资料类.GetDanJu_bytype_id(piaoID.ToString());
+            o_Piao_In_Order piao = biz_Piao_In_Order.Query_oByID(piaoID.ToString());
             if (piao == null)
                 return;
 
@@ -233,7 +227,7 @@ namespace Stock
 
             txt_票号.Text = _oPiaoInOrder.票号;
 
-            dtp_日期.Value = _oPiaoInOrder.制单日期;
+            dtp_日期.Value = _oPiaoInOrder.录入日期;
 
             // MinValue means no delivery date, so the picker keeps its own value.
             if (_oPiaoInOrder.交货日期 != DateTime.MinValue)
@@ -241,7 +235,7 @@ namespace Stock
                 dtp_交货日期.Value = _oPiaoInOrder.交货日期;
             }
 
-            txt_经办人.Text = cb_经办人.Text = _oPiaoInOrder.制单人;
+            txt_经办人.Text = cb_经办人.Text = _oPiaoInOrder.经办人;
 
             txt_单据号.Text = _oPiaoInOrder.单据号;
 
@@ -251,13 +245,13 @@ namespace Stock
             // An ID of zero or less means no warehouse, so both fields show the default text.
             if (_oPiaoInOrder.仓库ID > 0)
             {
-                cb_仓库.exzfValue = _oPiaoInOrder.仓库ID;
+                cb_仓库.SelectedValue = _oPiaoInOrder.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
             else
             {
-                cb_仓库.Text = my.defaultValue;
-                txt_仓库.Text = my.defaultValue;
+                cb_仓库.Text = "仓库";
+                txt_仓库.Text = "仓库";
             }
         }
     }

@@ -46,7 +46,7 @@ namespace Stock
             txt_供应商IME.TabStop = false;
 
             dgv_Main.ReadOnly = true;
-            dgv_Main.Columns["删除"].Visible = false;
+            dgv_Main.Columns["btn_删除行"].Visible = false;
 
             dgvToolButton_表格设置.Enabled = false;
 
@@ -65,11 +65,11 @@ namespace Stock
             txt_供应商IME.Select();
             txt_供应商IME.Focus();
 
-            if (_WindowState == FrmBaseSizeFrame.WindowState_InsertAgain)
+            if (_WindowState == "修改")
             {
                 dgv_Main.Focus();
 
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells[col_商品编号.Index];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["商家编码"];
             }
         }
 
@@ -78,33 +78,31 @@ namespace Stock
         /// </summary>
         private void btn_打印入库单_Click(object sender, EventArgs e)
         {
-            if (_oPiaoInOrder.o_CancelRemark == "")
+            if (_oPiaoInOrder.状态 == "草稿" || _oPiaoInOrder.状态 == "")
             {
                 string str_编号 = SavePiaoSoldalixData();
 
                 if (str_编号 != "")
                 {
-                    MessageDialog.Show(str_编号);
+                    MessageBox.Show(str_编号);
                     return;
                 }
             }
 
-            Parameters.o_Piao_In_Order _temp = (Parameters.o_Piao_In_Order)WarehouseData.Stock_In_OrderInfo.Instance.GetPiaoInOrderByPiaoID(_oPiaoInOrder.ID.ToString());
+            Parameters.o_Piao_In_Order _temp = biz_Piao_In_Order.Query_oByID(_oPiaoInOrder.订单票ID.ToString());
             if (_temp == null)
             {
-                MessageDialog.Show("未找到内容正常的入库单", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("未找到内容正常的入库单", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            if (_WindowState == FrmBaseSizeFrame.WindowState_Insert)
+            if (_WindowState == "新增")
             {
-                _WindowState = FrmBaseSizeFrame.WindowState_InsertAgain;
+                _WindowState = "修改";
             }
             _oPiaoInOrder = _temp;
 
-            Frm_InOrder_Print f = new Frm_InOrder_Print();
-            f.strId = _PiaoInOrderID;
-            f.ShowDialog();
+            Common.ToPrint.print_采购订单打印(_oPiaoInOrder.订单票ID);
         }
 
         /// <summary>
@@ -115,25 +113,25 @@ namespace Stock
             string sMsg = "";
             int id;
 
-            if (_oPiaoInOrder.o_CancelRemark != "")
+            if (_oPiaoInOrder.状态 != "草稿" && _oPiaoInOrder.状态 != "")
             {
-                MessageDialog.Show(_oPiaoInOrder.o_CancelRemark + "\r\n此单据已被取消，请勿重复操作", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(_oPiaoInOrder.状态 + "\r\n此单据已被取消，请勿重复操作", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            if (MessageDialog.Show("确定要删除此单据吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show("确定要删除此单据吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }
 
-            if (_oPiaoInOrder.ID != 0)
+            if (_oPiaoInOrder.订单票ID != 0)
             {
-                id = _oPiaoInOrder.ID;
-                sMsg = (string)WarehouseData.Stock_In_OrderInfo.Instance.DeletePiaoInOrderByPiaoID(id.ToString());
+                id = _oPiaoInOrder.订单票ID;
+                sMsg = (string)Parameters.CaiGou.采购订单.Delete_采购订单(id.ToString());
 
                 if (sMsg != "")
                 {
-                    MessageDialog.Show(sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(sMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -154,7 +152,7 @@ namespace Stock
             if (f.ShowDialog() == DialogResult.OK)
             {
                 _oSupplier = f.oSupplier;
-                txt_供应商.Text = _oSupplier.o_Simple_Name;
+                txt_供应商.Text = _oSupplier.名称;
                 txt_供应商IME.Text = _oSupplier.ToString();
                 SetSupplierInfo();
 
@@ -175,7 +173,7 @@ namespace Stock
         /// </summary>
         private void set_重新计算进价()
         {
-            if (_oSupplier == null || _oSupplier.o_CalculateType == (int)CalculateType.DivideScale)
+            if (_oSupplier == null || _oSupplier.采购折扣 == 0)
             {
                 return;
             }
@@ -185,7 +183,7 @@ namespace Stock
                 return;
             }
 
-            if (MessageDialog.Show("单据中存在已被售出的商品，确认要修改?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+            if (MessageBox.Show("单据中存在已被售出的商品，确认要修改?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
             {
                 return;
             }
@@ -196,10 +194,10 @@ namespace Stock
                 {
                     o_Goods oGoods;
 
-                    oGoods = (o_Goods)InformationData.Goods.Instance.GetGoodsModelByID(dgv_Main.Rows[i].Cells["商品编号"].Value.ToString());
+                    oGoods = Parameters.biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
 
                     // 设置供应商折扣计算采购价及金额
-                    set_采购折扣核算进价及金额(i, oGoods.o_In_Price);
+                    set_采购折扣核算进价及金额(i, oGoods.默认进价);
                 }
             }
 
@@ -212,19 +210,19 @@ namespace Stock
         private void set_采购折扣核算进价及金额(int rowIndex, decimal dec_入库价格)
         {
             decimal dec_折扣 = 0;
-            dec_入库价格 = dec_入库价格 * (_oSupplier.o_Discount == 0 ? 1 : _oSupplier.o_Discount);
-            if (dgv_Main.Rows[rowIndex].Cells[col_实际入库.Index].Value == null)
+            dec_入库价格 = dec_入库价格 * (_oSupplier.采购折扣 == 0 ? 1 : _oSupplier.采购折扣);
+            if (dgv_Main.Rows[rowIndex].Cells["数量"].Value == null)
             {
                 dec_折扣 = 0;
             }
             else
             {
-                dec_折扣 = Convert.ToDecimal(dgv_Main.Rows[rowIndex].Cells[col_实际入库.Index].Value.ToString());
+                dec_折扣 = Convert.ToDecimal(dgv_Main.Rows[rowIndex].Cells["数量"].Value.ToString());
             }
 
             decimal dec_金额 = dec_入库价格 * dec_折扣;
             dgv_Main.Rows[rowIndex].Cells["进价"].Value = dec_入库价格;
-            dgv_Main.Rows[rowIndex].Cells["成本金额"].Value = dec_金额;
+            dgv_Main.Rows[rowIndex].Cells["金额"].Value = dec_金额;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Stock
         {
             #region 验证票据信息,联系方式,开始日期以及入库商品信息
 
-            if (_oPiaoInOrder.str_状态 != "")
+            if (_oPiaoInOrder.状态 != "")
             {
                 return;
             }
@@ -39,7 +39,7 @@ namespace Stock
                 return;
             }
 
-            if (!hl.Check_日期(dtp_日期.Value))
+            if (!Frame.DateFun.continue_DateError(dtp_日期.Value))
             {
                 return;
             }
@@ -94,14 +94,14 @@ namespace Stock
             // The receipt is read back from the database after saving so that the approval works
             // on the stored record rather than the form's copy; the date is cut to midnight before
             // use.
-            o_Piao_In_Order oPiao = (o_Piao_In_Order)db_Piao_In_Order.get_ByCondition("" + _oPiaoInOrder.ID.ToString());
-            oPiao.dt_日期 = oPiao.dt_日期.Date;
+            o_Piao_In_Order oPiao = biz_Piao_In_Order.Query_oByID(_oPiaoInOrder.订单票ID.ToString());
 
             if (oPiao == null)
             {
                 MessageBox.Show("", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            oPiao.录入日期 = oPiao.录入日期.Date;
 
             if (_WindowState == "")
             {
@@ -114,7 +114,7 @@ namespace Stock
 
             #region 检查票据明细
 
-            DataTable dt = db_Piao_In_Order.get_提示明细(_oPiaoInOrder.ID.ToString());
+            DataTable dt = Parameters.CaiGou.采购订单.Check_采购订单单品唯一性(_oPiaoInOrder.订单票ID.ToString());
 
             // If any problem lines are returned, the dialog only shows them (no question is asked)
             // and the approval stops, so the receipt is saved but not approved.
@@ -140,12 +140,12 @@ namespace Stock
             // The status is set before the update so that the stored record carries it; if the
             // update fails, it is set back so the form does not show an approval that was never
             // written.
-            _oPiaoInOrder.str_状态 = "";
+            _oPiaoInOrder.状态 = "";
 
-            if (!_oPiaoInOrder.Update(""))
+            if (!biz_Piao_In_Order.Modify(_oPiaoInOrder))
             {
                 MessageBox.Show("", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _oPiaoInOrder.str_状态 = "";
+                _oPiaoInOrder.状态 = "";
                 return;
             }
 
@@ -154,12 +154,9 @@ namespace Stock
             #region 刷新界面
 
             //获取最新的采购票据
-            _oPiaoInOrder = (o_Piao_In_Order)db_Piao_In_Order.get_ById(oPiao.ID.ToString());
+            _oPiaoInOrder = biz_Piao_In_Order.Query_oByID(oPiao.订单票ID.ToString());
             _WindowState = "";
             setControlsReadOnly();
-
-            //刷新采购总单界面单据
-            hl.set_刷新主窗体(this);
 
             #endregion
         } 
@@ -171,9 +168,9 @@ namespace Stock
         {
             string _strName = "";
 
-            if ((dgv_Main.CurrentRow != null) && (dgv_Main.CurrentRow.Cells[dgv_GoodsID_渗入条码.Name].Value != null))
+            if ((dgv_Main.CurrentRow != null) && (dgv_Main.CurrentRow.Cells[商家编码.Name].Value != null))
             {
-                _strName = dgv_Main.CurrentRow.Cells[dgv_GoodsID_渗入条码.Name].Value.ToString();
+                _strName = dgv_Main.CurrentRow.Cells[商家编码.Name].Value.ToString();
             }
 
             SelectGoods(_strName);
@@ -196,10 +193,9 @@ namespace Stock
 
             #region 获取需要选择的商品信息
 
-            FrmD_SelectGoodsX dlg = new FrmD_SelectGoodsX();
-            dlg.set_批量添加(ref dgv_Main, "您将采购这些商品：");
+            FrmD_SelectGoodsX dlg = CommonBiz.GetWindows_SelectGoods();
             dlg._IniCode = strCode;
-            dlg.set_选择类型(enum_选择商品类型.采购商品, false);
+            dlg.set_窗口功能类型(enum_选择商品类型.商品入库, false);
 
             #endregion
 
@@ -211,20 +207,20 @@ namespace Stock
 
                 // The cost is looked up for the warehouse chosen in the form, so a warehouse must
                 // be selected before goods are picked.
-                decimal _Cost = new db_NowLib().get_NowLibGoods_Cost(oGoods.Goods_Id.ToString(), Convert.ToInt32(cb_仓库.SelectedValue));
+                decimal _Cost = new db_NowLib().Query_该商品是否有库存或库存为0(oGoods.商品ID.ToString(), Convert.ToInt32(cb_仓库.SelectedValue));
 
                 Add_一行商品(oGoods, _Cost);
 
-                if (dgv_Main.CurrentRow.Cells[dgv_数量.Name].Visible)
+                if (dgv_Main.CurrentRow.Cells[数量.Name].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[dgv_数量.Name];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[数量.Name];
                 }
 
                 #endregion
             }
-            else if (dgv_Main.CurrentRow.Cells[dgv_GoodsID_渗入条码.Name].Visible)
+            else if (dgv_Main.CurrentRow.Cells[商家编码.Name].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[dgv_GoodsID_渗入条码.Name];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[商家编码.Name];
             }
 
             set_刷新合计();
@@ -255,7 +251,7 @@ namespace Stock
                     continue;
                 }
 
-                if (Convert.ToString(dgvr.Cells[dgv_Goods_Id.Name].Value) == str_商品ID)
+                if (Convert.ToString(dgvr.Cells[商品ID.Name].Value) == str_商品ID)
                 {
                     b = true;
                     break;
@@ -282,7 +278,7 @@ namespace Stock
                 // The uncommitted new row at the bottom of the grid is kept, since the grid does
                 // not allow removing it; any other row whose goods id converts to 0, including an
                 // empty cell, is dropped.
-                if (!dgvr.IsNewRow && Convert.ToInt32(dgvr.Cells[dgv_Goods_Id.Name].Value) == 0)
+                if (!dgvr.IsNewRow && Convert.ToInt32(dgvr.Cells[商品ID.Name].Value) == 0)
                 {
                     dgv_Main.Rows.Remove(dgvr);
                     continue;
@@ -337,7 +333,7 @@ namespace Stock
                 {
                     // Enter in the goods name column opens the selection dialog with the typed
                     // text as the search code instead of moving to the next column.
-                    if (dgv_Main.CurrentCell.OwningColumn.Name == dgv_商品名称.Name)
+                    if (dgv_Main.CurrentCell.OwningColumn.Name == 品名.Name)
                     {
                         SelectGoods(dgv_Main.CurrentCell.EditedFormattedValue.ToString().Trim());
                         return true;
@@ -354,6 +350,32 @@ namespace Stock
             return false;
         }
 
+        // Moves the current cell by step visible columns (to the next row past the last column when
+        // wrapRow is set) and opens it for editing.
+        private void NextColEditModcX(DataGridView dgv, int step, bool wrapRow)
+        {
+            if (dgv.CurrentCell == null)
+                return;
+            int row = dgv.CurrentCell.RowIndex;
+            int col = dgv.CurrentCell.ColumnIndex + step;
+            while (true)
+            {
+                if (col < 0 || col >= dgv.ColumnCount)
+                {
+                    if (!wrapRow || step < 0 || row + 1 >= dgv.RowCount)
+                        return;
+                    row++;
+                    col = 0;
+                }
+                if (dgv.Columns[col].Visible)
+                    break;
+                col += step;
+            }
+            dgv.EndEdit();
+            dgv.CurrentCell = dgv.Rows[row].Cells[col];
+            dgv.BeginEdit(true);
+        }
+
         /// <summary>
         /// 计算采购总价
         /// </summary>
@@ -366,13 +388,13 @@ namespace Stock
 
             string colName = dgv_Main.Columns[e.ColumnIndex].Name;
 
-            if (colName != dgv_数量.Name && colName != dgv_PriceIn_实采价.Name)
+            if (colName != 数量.Name && colName != 进价.Name)
             {
                 return;
             }
 
-            _i = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[dgv_数量.Name].Value);
-            _j = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[dgv_PriceIn_实采价.Name].Value);
+            _i = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[数量.Name].Value);
+            _j = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[进价.Name].Value);
 
             // The total is not written while the current row is the uncommitted new row.
             if (dgv_Main.CurrentRow.IsNewRow)
@@ -382,7 +404,7 @@ namespace Stock
 
             // Quantity times price is rounded to 2 places, for example 3 × 12.345 = 37.035, stored
             // as 37.04 by Decimal.Round's default rounding, which sends a tie to the even digit.
-            dgv_Main.Rows[e.RowIndex].Cells[dgv_PriceInTotal_采购总价.Name].Value = System.Decimal.Round(_i * _j, 2);
+            dgv_Main.Rows[e.RowIndex].Cells[金额.Name].Value = System.Decimal.Round(_i * _j, 2);
         }
 
 

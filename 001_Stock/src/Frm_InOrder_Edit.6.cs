@@ -47,7 +47,7 @@ namespace Stock
                 {
                     this.dgv_Main.EditingControl.Text = "{WADDZ}";
                 }
-                _ManagerEasy.ShowException("提交行编号的修改错误！");
+                MessageBox.Show("提交行编号的修改错误！");
             }
         }
         #endregion
@@ -59,14 +59,14 @@ namespace Stock
             // rows show 4 lines.
             if (this.dgv_Main.Rows.Count > 1)
             {
-                this.txt_品种.txt_Text.Text = (dgv_Main.Rows.Count - 1).ToString();
+                this.txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
                 // Quantity is shown with no decimals ("n0"), and amount with two ("n2").
-                this.txt_数量.txt_Text.Text = Convert.ToDecimal(this.get_column_sum(this.dgv_Main, "数量", "")).ToString("n0");
-                this.txt_金额.txt_Text.Text = Convert.ToDecimal(this.get_column_sum(this.dgv_Main, "金额", "")).ToString("n2");
+                this.txt_数量.Text = Convert.ToDecimal(CommFun.GetSumFrom_Dgv(this.dgv_Main, "数量", "")).ToString("n0");
+                this.txt_金额.Text = Convert.ToDecimal(CommFun.GetSumFrom_Dgv(this.dgv_Main, "金额", "")).ToString("n2");
             }
             else
             {
-                this.txt_品种.txt_Text.Text = this.txt_数量.txt_Text.Text = this.txt_金额.txt_Text.Text = "{WADDZ}";
+                this.txt_品种.Text = this.txt_数量.Text = this.txt_金额.Text = "{WADDZ}";
             }
         }
         #endregion
@@ -75,7 +75,7 @@ namespace Stock
         private void dgv_Main_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             // （提交不成功提示）
-            _ManagerEasy.ShowException("刷新数据失败！");
+            MessageBox.Show("刷新数据失败！");
 
             // 修正显示错误
             if (this.dgv_Main.EditingControl != null)
@@ -219,11 +219,11 @@ namespace Stock
             if (sColumnName == "品号_nn" || sColumnName == "名称_n" || sColumnName == "规格_n")
             {
                 // The last argument differs between the text columns and the quantity column.
-                this.addIMEKeyPress(this.dgv_Main, e, 4);
+                e.Handled = false;
             }
             else if (sColumnName == "数量")
             {
-                this.addNumberKeyPress(this.dgv_Main, e, 5);
+                CommFun.KeyPress_只允许数字录入(this.dgv_Main, e, 5);
             }
         }
 
@@ -286,7 +286,7 @@ namespace Stock
                     // Focus goes straight to the lines only when warehouses exist and a default
                     // warehouse is enabled. Otherwise the warehouse combo is shown so one can be
                     // chosen.
-                    if (SysParameters.仓库数量 != 0 && SysParameters.启用默认仓库)
+                    if (cb_仓库.Items.Count != 0 && cb_仓库.SelectedValue != null)
                     {
                         this.dgv_Main.Focus();
                     }

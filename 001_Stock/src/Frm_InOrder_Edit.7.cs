@@ -18,7 +18,7 @@ namespace Stock
         private void txt_仓库_MouseEnter(object sender, EventArgs e)
         {
             // The warehouse picker is shown on hover only outside browse (Default) mode.
-            if (this._WindowState != EnumWindowsState.Default.ToString())
+            if (this._WindowState != "只读")
             {
                 this.cb_仓库.Visible = true;
             }
@@ -26,7 +26,7 @@ namespace Stock
             // is hidden again.
             if (Control.MouseButtons == MouseButtons.None)
                 return;
-            if (Program.UserLock)
+            if (!cb_仓库.Enabled)
             {
                 this.cb_仓库.Visible = false;
             }
@@ -42,7 +42,7 @@ namespace Stock
             if (dgv_Main.Rows.Count - 1 == 0)
                 return;
 
-            if (_WindowState == EnumWindowsState.Default.ToString())
+            if (_WindowState == "只读")
                 return;
 
             // The current rows are saved before the grid is reloaded, so edits are kept; if saving
@@ -50,15 +50,15 @@ namespace Stock
             string reString = SavePiaoSoldalixData();
             if (reString != "")
             {
-                Program.MyMessageBox(reString);
+                MessageBox.Show(reString);
                 dgv_Main.Focus();
                 return;
             }
             // The form is put into Find mode before the rows are cleared and reloaded from the
             // saved order.
-            _WindowState = EnumWindowsState.Find.ToString();
+            _WindowState = "修改";
             dgv_Main.Rows.Clear();
-            Read_Soldalix_To_Dgv(_oPiaoInOrder.Piao_ID);
+            Read_Soldalix_To_Dgv(_oPiaoInOrder.订单票ID);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -66,14 +66,14 @@ namespace Stock
         {
             // The picker stays visible while NullToBool reports true for it; the text box is
             // updated from it either way.
-            if (!Program.NullToBool(cb_仓库))
+            if (!cb_仓库.Focused)
                 cb_仓库.Visible = false;
             txt_仓库.Text = cb_仓库.Text;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_供应商IME_MouseEnter(object sender, EventArgs e)
         {
-            if (this._WindowState != EnumWindowsState.Default.ToString())
+            if (this._WindowState != "只读")
             {
                 this.btn_供应商.Visible = true;
             }
@@ -81,7 +81,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_供应商_MouseEnter(object sender, EventArgs e)
         {
-            this.balloonTip_供应商.Show(this.txt_供应商);
+            this.balloonTip_供应商.ShowBalloon(this.txt_供应商);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void panel_PicTop_MouseLeave(object sender, EventArgs e)
@@ -91,7 +91,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cb_备注_MouseLeave(object sender, EventArgs e)
         {
-            if (Program.NullToBool(cb_备注))
+            if (cb_备注.Focused)
                 return;
             this.cb_备注.Visible = false;
             this.txt_备注.Text = this.cb_备注.Text;
@@ -99,7 +99,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lb_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (this._WindowState != EnumWindowsState.Default.ToString())
+            if (this._WindowState != "只读")
             {
                 this.cb_备注.Visible = true;
             }
@@ -123,7 +123,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_单据号_MouseLeave(object sender, EventArgs e)
         {
-            if (Program.NullToBool(this.txt_单据号))
+            if (this.txt_单据号.Focused)
                 return;
             this.txt_单据号.Visible = false;
             // The short pause comes after hiding the box, before the event returns.
@@ -132,7 +132,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lb_单据号_MouseEnter(object sender, EventArgs e)
         {
-            if (this._WindowState != EnumWindowsState.Default.ToString())
+            if (this._WindowState != "只读")
             {
                 this.txt_单据号.Visible = true;
             }
@@ -156,9 +156,9 @@ namespace Stock
                 return;
             if (_Is加载票时发生异常)
                 return;
-            if (_oPiaoInOrder.Piao_State != "未审核")
+            if (_oPiaoInOrder.状态 != "草稿")
                 return;
-            if (_WindowState == EnumWindowsState.Default.ToString())
+            if (_WindowState == "只读")
                 return;
             if (_isDel)
                 return;
@@ -168,7 +168,7 @@ namespace Stock
             if (dgv_Main.IsCurrentCellInEditMode)
             {
                 dgv_Main.EndEdit();
-                ((FrmBaseFrame)this).btn_Close.Focus();
+                this.btn_Close.Focus();
             }
             DeleteNullRows();
             string msg1 = check_SoldalixInfo();
@@ -179,7 +179,7 @@ namespace Stock
                 string reString = SavePiaoSoldalixData();
                 if (reString != "")
                 {
-                    Program.MyMessageBox(reString);
+                    MessageBox.Show(reString);
                     e.Cancel = true;
                 }
             }
@@ -196,7 +196,7 @@ namespace Stock
                     string reString = SavePiaoSoldalixData();
                     if (reString != "")
                     {
-                        Program.MyMessageBox(reString);
+                        MessageBox.Show(reString);
                         e.Cancel = true;
                     }
                 }
@@ -209,7 +209,7 @@ namespace Stock
             // is deleted only after confirmation.
             if (msg1 == "没有完整的行")
             {
-                if (_WindowState == EnumWindowsState.Find.ToString())
+                if (_WindowState == "修改")
                     return;
 
                 FrmD_提示选择 frDel = new FrmD_提示选择();
@@ -220,11 +220,11 @@ namespace Stock
                     e.Cancel = true;
                     return;
                 }
-                int reValue = _oPiaoInOrder.Piao_ID;
-                string reString = Program.Delete(reValue.ToString());
+                int reValue = _oPiaoInOrder.订单票ID;
+                string reString = (string)Parameters.CaiGou.采购订单.Delete_采购订单(reValue.ToString());
                 if (reString != "")
                 {
-                    Program.MyMessageBox(reString);
+                    MessageBox.Show(reString);
                 }
                 // Cleared even when the delete returns an error, so the order is not processed
                 // again after this handler.
@@ -237,10 +237,6 @@ namespace Stock
         {
             // The grid settings button is disposed here explicitly once the form has closed.
             this.dgvToolButton_表格设置.Dispose();
-            if (this.insteadForm != null)
-            {
-                this.insteadForm.Visible = false;
-            }
         }
 
         /// <summary>
@@ -253,7 +249,7 @@ namespace Stock
         {
             int num = 0;
             int num1 = 0;
-            IEnumerator enum2 = this.dgv_Main.Rows.GetEnumerator();
+            IEnumerator enum2 = ((IEnumerable)this.dgv_Main.Rows).GetEnumerator();
             try
             {
                 while (enum2.MoveNext())
@@ -262,11 +258,11 @@ namespace Stock
                     // The grid's blank input row is ignored in both counts.
                     if (dataGridViewRow1.IsNewRow)
                         continue;
-                    if (this.getCellText(dataGridViewRow1.Cells[StockDgv_New.实收数量.ToString()]) == "")
+                    if (this.getCellText(dataGridViewRow1.Cells["数量"]) == "")
                         num++;
-                    else if (this.getCellText(dataGridViewRow1.Cells[StockDgv_New.小计单价.ToString()]) == "")
+                    else if (this.getCellText(dataGridViewRow1.Cells["进价"]) == "")
                         num++;
-                    else if (this.getCellText(dataGridViewRow1.Cells[StockDgv_New.小计金额.ToString()]) == "")
+                    else if (this.getCellText(dataGridViewRow1.Cells["金额"]) == "")
                         num++;
                     else
                         num1++;
@@ -300,9 +296,9 @@ namespace Stock
                     continue;
                 // Uses the same three cells as check_SoldalixInfo, so after this pass every remaining
                 // row counts as complete.
-                if (this.getCellText(dataGridViewRow1.Cells[StockDgv_New.实收数量.ToString()]) == ""
-                    || this.getCellText(dataGridViewRow1.Cells[StockDgv_New.小计金额.ToString()]) == ""
-                    || this.getCellText(dataGridViewRow1.Cells[StockDgv_New.小计单价.ToString()]) == "")
+                if (this.getCellText(dataGridViewRow1.Cells["数量"]) == ""
+                    || this.getCellText(dataGridViewRow1.Cells["金额"]) == ""
+                    || this.getCellText(dataGridViewRow1.Cells["进价"]) == "")
                 {
                     this.dgv_Main.Rows.Remove(dataGridViewRow1);
                 }
@@ -315,7 +311,7 @@ namespace Stock
             string text = "";
             // Messages are appended with no separator, so when both checks fail the two messages
             // run together in one string; an empty result means both checks passed.
-            if (this._oSupplier == null || this.txt_供应商.Text == "" || this._oSupplier.Supplier_ID < 1)
+            if (this._oSupplier == null || this.txt_供应商.Text == "" || this._oSupplier.供应商ID < 1)
                 text = text + "没有保存供应商信息";
             if (this.txt_经办人.Text == "")
                 text = text + "经办人不能为空";

@@ -16,7 +16,7 @@ namespace Stock
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "clm_删除")
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "btn_删除行")
                 return;
             if (dgv_Main.Rows[e.RowIndex].IsNewRow)
                 return;
@@ -26,7 +26,7 @@ namespace Stock
             dgv_Main.EndEdit();
             btn_Close.Focus();
 
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["clm_商品名称"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["品名"]) != "")
             {
                 // Only the first item into an empty recycle list turns the button red; later
                 // deletions leave it as it is.
@@ -36,13 +36,13 @@ namespace Stock
                     btn_回收站.Tooltip = "点击还原已删除的行";
                 }
                 lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
-                Show_TipText("删除选项", null, btn_回收站, MousePosition.X - 120, MousePosition.Y, 0, 0);
+                balloonTip_供应商.SetBalloonText(btn_回收站, "删除选项"); balloonTip_供应商.ShowBalloon(btn_回收站);
             }
 
             // The row's document-category text is recorded in deleted_帐 before removal, because
             // the row's cells are no longer reachable through the grid afterwards.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["clm_单据类别"]) != "")
-                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["clm_单据类别"]));
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"]) != "")
+                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"]));
 
             dgv_Main.Rows.RemoveAt(e.RowIndex);
             set_刷新合计();
@@ -56,11 +56,11 @@ namespace Stock
                 return;
             // The menu is rebuilt on every click so it matches the current recycle list.
             contextMenuStrip_回收站.Items.Clear();
-            int o = dgv_Main.Columns["tcm_单据类别"].Index;
-            int p = dgv_Main.Columns["tmc_商品名称"].Index;
+            int o = dgv_Main.Columns["商家编码"].Index;
+            int p = dgv_Main.Columns["品名"].Index;
             foreach (var row in lst_回收项)
             {
-                ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(row.Cells[o].Value.Str() + " " + row.Cells[p].Value.Str());
+                ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Convert.ToString(row.Cells[o].Value) + " " + Convert.ToString(row.Cells[p].Value));
                 toolStripMenuItem.Click += new EventHandler(toolStripMenuItem_Click);
                 toolStripMenuItem.Tag = row;
                 contextMenuStrip_回收站.Items.Add(toolStripMenuItem);
@@ -77,11 +77,11 @@ namespace Stock
                 return;
             }
             DataGridViewRow row = (DataGridViewRow)toolStripMenuItem.Tag;
-            Show_TipText("已还原", btn_回收站, dgv_Main, 0, 0, 0, 0);
+            balloonTip_供应商.SetBalloonText(btn_回收站, "已还原"); balloonTip_供应商.ShowBalloon(btn_回收站);
             dgv_Main.Rows.Add(row);
             // A restored row has its category cleared, so it comes back without the category it
             // carried when deleted.
-            row.Cells["clm_单据类别"].Value = "";
+            row.Cells["订单帐ID"].Value = "";
             set_刷新合计();
             lst_回收项.Remove(row);
             // Once the last recycled row is restored, the button returns to black with the empty
@@ -96,18 +96,17 @@ namespace Stock
         private void SetSupplierInfo()
         {
             // Nothing is shown when no supplier is selected or its id is below 1.
-            if (_oSupplier == null || _oSupplier.id < 1)
+            if (_oSupplier == null || _oSupplier.供应商ID < 1)
                 return;
             balloonTip_供应商.SetBalloonCaption(txt_供应商, "供应商信息");
             string showText = "";
-            showText += "供应商：" + _oSupplier.s_Name + "\r\n";
-            showText += "负责人：" + _oSupplier.s_FZR + "\r\n";
-            showText += "电  话：" + _oSupplier.s_Phone + "\r\n";
-            showText += "银行名：" + _oSupplier.s_BankName + "\r\n";
-            showText += "账  号：" + _oSupplier.s_BankNo + "\r\n";
-            showText += "已收款：" + _oSupplier.s_ShouKuan.ToString("0.00") + "\r\n";
-            showText += "应交货款：" + _oSupplier.s_ShouDonke.ToString("0.00") + "\r\n";
-            showText += "应付货款：" + _oSupplier.s_YingFuKuan + "\r\n";
+            showText += "供应商：" + _oSupplier.名称 + "\r\n";
+            showText += "负责人：" + _oSupplier.联系人 + "\r\n";
+            showText += "电  话：" + _oSupplier.联系电话 + "\r\n";
+            showText += "地  址：" + _oSupplier.地址 + "\r\n";
+            showText += "账  号：" + _oSupplier.账号 + "\r\n";
+            showText += "预付款：" + _oSupplier.预付款.ToString("0.00") + "\r\n";
+                        showText += "应付货款：" + _oSupplier.应付额.ToString("0.00") + "\r\n";
             balloonTip_供应商.SetBalloonText(txt_供应商, showText);
         }
 
@@ -117,19 +116,19 @@ namespace Stock
 
             // A supplier object left over after the text box is cleared is ignored, and 0 is
             // stored.
-            _oPiaoInOrder.traderid = _oSupplier == null || txt_供应商.Text == "" ? 0 : _oSupplier.id;
-            _oPiaoInOrder.s_Date = dtp_日期.Value.Date;
-            _oPiaoInOrder.s_JiaoHuoDate = dtp_交货日期.Value.Date;
+            _oPiaoInOrder.供应商ID = _oSupplier == null || txt_供应商.Text == "" ? 0 : _oSupplier.供应商ID;
+            _oPiaoInOrder.录入日期 = dtp_日期.Value.Date;
+            _oPiaoInOrder.交货日期 = dtp_交货日期.Value.Date;
             // The placeholder text "仓库" counts as no warehouse and gives 0.
-            _oPiaoInOrder.id_cangku = cb_仓库.SelectedItem == null || txt_仓库.Text == "仓库" ? 0 : cb_仓库.SelectedItem.Int();
-            _oPiaoInOrder.s_JingBanRen = txt_经办人.Text;
-            _oPiaoInOrder.ZhiDanRen = Global.sUserID;
-            _oPiaoInOrder.s_BeiZhu = cb_备注.Text;
+            _oPiaoInOrder.仓库ID = cb_仓库.SelectedValue == null || txt_仓库.Text == "仓库" ? 0 : Convert.ToInt32(cb_仓库.SelectedValue);
+            _oPiaoInOrder.经办人 = txt_经办人.Text;
+            _oPiaoInOrder.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoInOrder.备注 = cb_备注.Text;
             // RowCount includes the grid's trailing new row, so one is subtracted; an order with
             // two item lines stores 2.
-            _oPiaoInOrder.i_SpCount = dgv_Main.RowCount - 1;
-            _oPiaoInOrder.s_SpNames = dgv_Main.GetColumnText("clm_商品编号", "");
-            _oPiaoInOrder.s_SoldaLixHao = txt_单据号.Text;
+            _oPiaoInOrder.品种数 = dgv_Main.RowCount - 1;
+            _oPiaoInOrder.订单金额 = CommFun.GetSumFrom_Dgv(dgv_Main, "金额", "");
+            _oPiaoInOrder.单据号 = txt_单据号.Text;
 
             // 单据数据
             msg = Save_PiaoSoldalix_采购订单(_oPiaoInOrder, _WindowState);
@@ -137,7 +136,7 @@ namespace Stock
             // other text is passed back unchanged.
             if (msg == "")
             {
-                _PiaoInOrderID = _oPiaoInOrder.id.ToString();
+                _PiaoInOrderID = _oPiaoInOrder.订单票ID.ToString();
                 refresh_票显示();
             }
             return msg;
@@ -147,7 +146,7 @@ namespace Stock
         {
             // Only columns carrying a Tag affect the totals, so edits elsewhere skip the
             // recalculation.
-            if (dgv_Main.Columns[e.ColumnIndex].Tag.Str() == "")
+            if (Convert.ToString(dgv_Main.Columns[e.ColumnIndex].Tag) == "")
                 return;
             set_刷新合计();
         }
@@ -160,8 +159,8 @@ namespace Stock
             if (value == "价格变动单" || value == "损益单" || value == "clm_单据类别")
                 return;
             // Editing any other column on a row marked "合计" removes that marker.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["clm_单据类别"]) == "合计")
-                dgv_Main.Rows[e.RowIndex].Cells["clm_单据类别"].Value = "";
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"]) == "合计")
+                dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"].Value = "";
         }
     }
 }

@@ -659,7 +659,7 @@ namespace Stock
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_单据号.Location = new System.Drawing.Point(372, 36);
-            this.txt_单据号.MaxInputLength = 40;
+            this.txt_单据号.MaxLength = 40;
             this.txt_单据号.Name = "txt_单据号";
             this.txt_单据号.Size = new System.Drawing.Size(93, 23);
             this.txt_单据号.TabIndex = 39;
@@ -688,7 +688,7 @@ namespace Stock
             this.lb_单据号.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Black;
             this.lb_单据号.BackgroundStyle.BorderBottomWidth = 1;
             this.lb_单据号.BackgroundStyle.Class = "";
-            this.lb_单据号.BorderColor = System.Drawing.Color.Black;
+            this.lb_单据号.LineColor = System.Drawing.Color.Black;
             this.lb_单据号.Location = new System.Drawing.Point(373, 36);
             this.lb_单据号.Name = "lb_单据号";
             this.lb_单据号.Size = new System.Drawing.Size(92, 23);
@@ -815,7 +815,7 @@ namespace Stock
             this.txt_供应商.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Black;
             this.txt_供应商.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_供应商.BackgroundStyle.Class = "";
-            this.txt_供应商.BorderColor = System.Drawing.Color.Black;
+            this.txt_供应商.LineColor = System.Drawing.Color.Black;
             this.txt_供应商.Location = new System.Drawing.Point(135, 38);
             this.txt_供应商.Name = "txt_供应商";
             this.txt_供应商.Size = new System.Drawing.Size(173, 19);
@@ -890,7 +890,7 @@ namespace Stock
             this.txt_票号.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Transparent;
             this.txt_票号.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_票号.BackgroundStyle.Class = "";
-            this.txt_票号.BorderColor = System.Drawing.Color.Transparent;
+            this.txt_票号.LineColor = System.Drawing.Color.Transparent;
             this.txt_票号.Location = new System.Drawing.Point(65, 11);
             this.txt_票号.Name = "txt_票号";
             this.txt_票号.Size = new System.Drawing.Size(105, 16);
@@ -906,7 +906,7 @@ namespace Stock
             this.txt_日期.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Black;
             this.txt_日期.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_日期.BackgroundStyle.Class = "";
-            this.txt_日期.BorderColor = System.Drawing.Color.Black;
+            this.txt_日期.LineColor = System.Drawing.Color.Black;
             this.txt_日期.Location = new System.Drawing.Point(841, 10);
             this.txt_日期.Name = "txt_日期";
             this.txt_日期.Size = new System.Drawing.Size(112, 19);
@@ -967,7 +967,7 @@ namespace Stock
             this.txt_经办人.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Black;
             this.txt_经办人.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_经办人.BackgroundStyle.Class = "";
-            this.txt_经办人.BorderColor = System.Drawing.Color.Black;
+            this.txt_经办人.LineColor = System.Drawing.Color.Black;
             this.txt_经办人.Location = new System.Drawing.Point(527, 34);
             this.txt_经办人.Name = "txt_经办人";
             this.txt_经办人.Size = new System.Drawing.Size(72, 24);
@@ -984,7 +984,7 @@ namespace Stock
             this.txt_仓库.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Black;
             this.txt_仓库.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_仓库.BackgroundStyle.Class = "";
-            this.txt_仓库.BorderColor = System.Drawing.Color.Black;
+            this.txt_仓库.LineColor = System.Drawing.Color.Black;
             this.txt_仓库.Location = new System.Drawing.Point(841, 38);
             this.txt_仓库.Name = "txt_仓库";
             this.txt_仓库.Size = new System.Drawing.Size(112, 19);
@@ -1001,7 +1001,7 @@ namespace Stock
             this.txt_交货日期.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Black;
             this.txt_交货日期.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_交货日期.BackgroundStyle.Class = "";
-            this.txt_交货日期.BorderColor = System.Drawing.Color.Black;
+            this.txt_交货日期.LineColor = System.Drawing.Color.Black;
             this.txt_交货日期.Location = new System.Drawing.Point(677, 36);
             this.txt_交货日期.Name = "txt_交货日期";
             this.txt_交货日期.Size = new System.Drawing.Size(112, 19);
@@ -1106,7 +1106,7 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.Transparent;
             this.btn_小资料.Location = new System.Drawing.Point(489, 5);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.TheWhat = Common.Small_Class.DocNote;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 34;
             // 
@@ -1136,7 +1136,7 @@ namespace Stock
             this.txt_金额.BackgroundStyle.BorderBottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_金额.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_金额.BackgroundStyle.Class = "";
-            this.txt_金额.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.txt_金额.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_金额.Location = new System.Drawing.Point(803, 7);
             this.txt_金额.Name = "txt_金额";
             this.txt_金额.Size = new System.Drawing.Size(85, 19);
@@ -1162,7 +1162,7 @@ namespace Stock
             this.txt_备注.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Black;
             this.txt_备注.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_备注.BackgroundStyle.Class = "";
-            this.txt_备注.BorderColor = System.Drawing.Color.Black;
+            this.txt_备注.LineColor = System.Drawing.Color.Black;
             this.txt_备注.Location = new System.Drawing.Point(39, 7);
             this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(446, 19);
@@ -1189,7 +1189,7 @@ namespace Stock
             this.txt_数量.BackgroundStyle.BorderBottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_数量.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_数量.BackgroundStyle.Class = "";
-            this.txt_数量.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.txt_数量.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_数量.Location = new System.Drawing.Point(702, 7);
             this.txt_数量.Name = "txt_数量";
             this.txt_数量.Size = new System.Drawing.Size(58, 19);
@@ -1215,7 +1215,7 @@ namespace Stock
             this.txt_品种.BackgroundStyle.BorderBottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_品种.BackgroundStyle.BorderBottomWidth = 1;
             this.txt_品种.BackgroundStyle.Class = "";
-            this.txt_品种.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.txt_品种.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.txt_品种.Location = new System.Drawing.Point(615, 7);
             this.txt_品种.Name = "txt_品种";
             this.txt_品种.Size = new System.Drawing.Size(40, 19);
@@ -1295,7 +1295,7 @@ namespace Stock
             this.lableLine2.BackgroundStyle.BorderBottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.lableLine2.BackgroundStyle.BorderBottomWidth = 1;
             this.lableLine2.BackgroundStyle.Class = "";
-            this.lableLine2.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.lableLine2.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.lableLine2.Location = new System.Drawing.Point(382, 49);
             this.lableLine2.Name = "lableLine2";
             this.lableLine2.Size = new System.Drawing.Size(127, 2);
@@ -1311,7 +1311,7 @@ namespace Stock
             this.lableLine1.BackgroundStyle.BorderBottomColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.lableLine1.BackgroundStyle.BorderBottomWidth = 1;
             this.lableLine1.BackgroundStyle.Class = "";
-            this.lableLine1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.lableLine1.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.lableLine1.Location = new System.Drawing.Point(382, 46);
             this.lableLine1.Name = "lableLine1";
             this.lableLine1.Size = new System.Drawing.Size(127, 2);

@@ -443,7 +443,7 @@ namespace Stock
             // 
             this.txt_拼音码.allowDown = true;
             this.txt_拼音码.allowEnter = true;
-            this.txt_拼音码.AllowNegative = true;
+            this.txt_拼音码.AllowNegative = false;
             this.txt_拼音码.allowUp = true;
             // 
             // 
@@ -452,7 +452,7 @@ namespace Stock
             this.txt_拼音码.DecimalPlaces = 0;
             this.txt_拼音码.FocusHighlightEnabled = true;
             this.txt_拼音码.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.正整数;
+            this.txt_拼音码.InputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_拼音码.Location = new System.Drawing.Point(119, 19);
             this.txt_拼音码.Name = "txt_拼音码";
             this.txt_拼音码.Size = new System.Drawing.Size(83, 23);

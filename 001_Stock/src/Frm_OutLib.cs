@@ -16,7 +16,7 @@ namespace Stock
     public partial class Frm_OutLib : Frame.FrmBaseFrame
     {
         #region 定义
-        My_System.BusyState_功能 _myBusyState;
+        Parameters.My_System.BusyState_功能 _myBusyState;
         string str_样式;
         bool _IsHave单据反审核权;
         o_Piao_Out _oPiaoOut;

@@ -14,37 +14,35 @@ namespace Stock
         {
             dgv_Main.ReadOnly = false;
 
-            btn_回收站.Image = FrmBaseFrame.GetImage("回收站");
-            FrmBaseFrame.IniButtonX(btn_回收站, "删除");
 
             dtp_日期.Enabled = true;
 
-            if (_WindowState == "编辑" || _WindowState == "查看")
+            if (_WindowState == "修改" || _WindowState == "只读")
             {
                 refresh_票显示();
             }
 
-            if (_WindowState == "新建")
+            if (_WindowState == "新增")
             {
                 dtp_日期.Value = DateTime.Now;
-                txt_票号.Text = "XS" + RightFunction.Get_New_Piao_No();
+                txt_票号.Text = Parameters.Biz_Common.SelectMaxNum("XS", DateTime.Now);
                 cb_备注.Text = "";
                 txt_备注.Text = "";
             }
 
             txt_业务员.Text = cb_业务员.Text;
             txt_日期.Text = dtp_日期.Value.ToString("yyyy-MM-dd");
-            txt_顾客.Text = _oCustomer.s_Name_Customer + GetCustomerZheKou();
-            txt_单据号.Text = _oPiaoOutOrder.I_No.ToString();
+            txt_顾客.Text = _oCustomer.顾客名称 + GetCustomerZheKou();
+            txt_单据号.Text = _oPiaoOutOrder.单据号;
 
-            if (_oPiaoOutOrder.dt交货日期 != DateTime.MinValue)
+            if (_oPiaoOutOrder.交货日期 != DateTime.MinValue)
             {
                 txt_交货日期.Text = dtp_交货日期.Value.ToString("yyyy-MM-dd");
             }
 
             // If the lines cannot be read, totals are not refreshed, but the result is still an
             // empty string, the same as on success.
-            if (Read_Soldalix_To_Dgv(_oPiaoOutOrder.i_Number) == false)
+            if (Read_Soldalix_To_Dgv(_oPiaoOutOrder.订单票ID) == false)
             {
                 return "";
             }
@@ -62,11 +60,11 @@ namespace Stock
                 return;
             }
 
-            int i = _oPiaoOutOrder.i_Number;
+            int i = _oPiaoOutOrder.订单票ID;
 
             // The order is reloaded through the locking call. If that returns null, the current
             // order object and the fields stay as they were.
-            Parameters.o_Piao_Out_Order oInfoPiaoOutOrder = (Parameters.o_Piao_Out_Order)RightFunction.Get_Piao_Lock(i.ToString());
+            Parameters.o_Piao_Out_Order oInfoPiaoOutOrder = (Parameters.o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(i.ToString());
 
             if (oInfoPiaoOutOrder == null)
             {
@@ -75,16 +73,16 @@ namespace Stock
 
             _oPiaoOutOrder = oInfoPiaoOutOrder; 
 
-            dtp_日期.Value = _oPiaoOutOrder.dt日期_Out;
-            txt_票号.Text = _oPiaoOutOrder.s_Piao_No;
+            dtp_日期.Value = _oPiaoOutOrder.录入日期;
+            txt_票号.Text = _oPiaoOutOrder.票号;
 
-            cb_业务员.Text = _oPiaoOutOrder.S_Operationer;
-            cb_备注.Text = _oPiaoOutOrder.s_Remark;
-            txt_备注.Text = _oPiaoOutOrder.s_Remark;
+            cb_业务员.Text = _oPiaoOutOrder.经办人;
+            cb_备注.Text = _oPiaoOutOrder.备注;
+            txt_备注.Text = _oPiaoOutOrder.备注;
 
-            if (_oPiaoOutOrder.dt交货日期 != DateTime.MinValue)
+            if (_oPiaoOutOrder.交货日期 != DateTime.MinValue)
             {
-                dtp_交货日期.Value = _oPiaoOutOrder.dt交货日期;
+                dtp_交货日期.Value = _oPiaoOutOrder.交货日期;
             }
         }
         #endregion
@@ -113,27 +111,26 @@ namespace Stock
 
             // The customer type is loaded only for a positive type id. Otherwise it is cleared, so
             // a previously chosen customer's type does not carry over.
-            if (_oCustomer.Dt_Type_Customer > 0)
+            if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)RightFunction.GetModelByVesion(_oCustomer.Dt_Type_Customer.ToString());
+                _oCustomerType = (o_CustomerType)biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
             }
             else
             {
                 _oCustomerType = null;
             }
 
-            txt_顾客.Text = _oCustomer.s_Name_Customer + GetCustomerZheKou();
-            txt_顾客IME.Text = _oCustomer.s_IMEI_Customer;
+            txt_顾客.Text = _oCustomer.顾客名称 + GetCustomerZheKou();
+            txt_顾客IME.Text = _oCustomer.拼音码;
             // Prices are recalculated only after _oCustomer has been replaced, so the new
             // customer's discount is applied.
             ReCompute_Dgv_Main();
 
-            cb_业务员.IsPopupOpen = true;
 
-            if (_oCustomer.i_OperationerID != 0)
+            if (_oCustomer.默认业务员ID != 0)
             {
                 // The customer's default salesperson is preselected only when one is set.
-                cb_业务员.SelectedItem = _oCustomer.i_OperationerID;
+                cb_业务员.SelectedValue = _oCustomer.默认业务员ID;
             }
 
             cb_业务员.Focus();
@@ -154,43 +151,43 @@ namespace Stock
                     continue;
                 }
 
-                if (dgv_Main.Rows[i].Cells["i_GoodID"].Value == null)
+                if (dgv_Main.Rows[i].Cells["商品ID"].Value == null)
                 {
                     continue;
                 }
 
-                if (Convert.ToInt32(dgv_Main.Rows[i].Cells["i_GoodID"].Value) < 1)
+                if (Convert.ToInt32(dgv_Main.Rows[i].Cells["商品ID"].Value) < 1)
                 {
                     continue;
                 }
 
                 // Rows with a zero price are skipped. This keeps them at zero and means the later
                 // division never sees a zero divisor.
-                if (Convert.ToDecimal(dgv_Main.Rows[i].Cells["d_Cost"].Value) == 0)
+                if (Convert.ToDecimal(dgv_Main.Rows[i].Cells["售价"].Value) == 0)
                 {
                     continue;
                 }
 
-                o_Goods oGoods = (o_Goods)RightFunction.Get_Goods_Data(dgv_Main.Rows[i].Cells["i_GoodID"].Value.ToString());
+                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
 
                 decimal dZhe;
 
                 if (_oCustomer != null)
                 {
-                    int ICustomerID = _oCustomer.i_Number;
-                    dZhe = RightFunction.GetZhePrice(ICustomerID.ToString(), oGoods.i_Number.ToString());
+                    int ICustomerID = _oCustomer.顾客ID;
+                    dZhe = Parameters.ShangPin.售价.Compute_销售价格(ICustomerID.ToString(), oGoods.商品ID.ToString());
                 }
                 else
                 {
                     // With no customer set, an empty customer id is passed to the discount price
                     // lookup.
                     string sCustomerX = "";
-                    dZhe = RightFunction.GetZhePrice(sCustomerX, oGoods.i_Number.ToString());
+                    dZhe = Parameters.ShangPin.售价.Compute_销售价格(sCustomerX, oGoods.商品ID.ToString());
                 }
 
-                decimal DCost = sD.ChangeToD(dZhe);
-                decimal DAmount = Convert.ToDecimal(dgv_Main.Rows[i].Cells["i_Num"].Value);
-                decimal DUnit = Convert.ToDecimal(dgv_Main.Rows[i].Cells["d_Cost"].Value);
+                decimal DCost = dZhe;
+                decimal DAmount = Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value);
+                decimal DUnit = Convert.ToDecimal(dgv_Main.Rows[i].Cells["售价"].Value);
 
                 // The rate written to the edit-price cell is the new price divided by the old one.
                 // For example, an old price of 10 and a new discount price of 8 give 0.8, and 3
@@ -204,11 +201,11 @@ namespace Stock
                     DRate = 1;
                 }
 
-                dgv_Main.Rows[i].Cells["btn_修改单价"].Value = DRate;
-                dgv_Main.Rows[i].Cells["d_Cost"].Value = DCost;
+                dgv_Main.Rows[i].Cells["折扣"].Value = DRate;
+                dgv_Main.Rows[i].Cells["售价"].Value = DCost;
                 // The amount is rounded to two decimals after multiplying quantity by the new
                 // price.
-                dgv_Main.Rows[i].Cells["d_Amount"].Value = Math.Round(DAmount * DCost, 2);
+                dgv_Main.Rows[i].Cells["金额"].Value = Math.Round(DAmount * DCost, 2);
             }
 
             return true;
@@ -222,9 +219,9 @@ namespace Stock
 
             if (dgv_Main.CurrentRow != null)
             {
-                if (dgv_Main.CurrentRow.Cells["s_Code"].Value != null)
+                if (dgv_Main.CurrentRow.Cells["商家编码"].Value != null)
                 {
-                    strCode = dgv_Main.CurrentRow.Cells["s_Code"].Value.ToString(); 
+                    strCode = dgv_Main.CurrentRow.Cells["商家编码"].Value.ToString(); 
                 }
             }
             
@@ -238,7 +235,7 @@ namespace Stock
         {
             // Goods can only be added once a customer is chosen, because the selection dialog and
             // pricing depend on the customer.
-            if (_oCustomer.i_Number < 1)
+            if (_oCustomer.顾客ID < 1)
             {
                 MessageBox.Show("请先选择顾客");
                 return;
@@ -252,32 +249,31 @@ namespace Stock
             // Pending cell edits are committed before the dialog receives the grid by reference.
             dgv_Main.EndEdit();
 
-            FrmD_SelectGoodsX frm = (FrmD_SelectGoodsX)FrmD_SelectGoodsX.GetInstance();
+            FrmD_SelectGoodsX frm = (FrmD_SelectGoodsX)CommonBiz.GetWindows_SelectGoods();
 
-            frm.set_批量添加(ref dgv_Main, "销售单");
 
             frm._IniCode = strCode;
 
-            frm.set_商品类型(enum_选择商品类型.销售, false);
+            frm.set_窗口功能类型(enum_选择商品类型.销售出库, false);
 
             if (_oCustomer != null)
             {
-                frm.SetMaidUserID(_oCustomer.i_Number);
+                frm.set_顾客ID(_oCustomer.顾客ID);
             }
 
             // On cancel, focus goes back to the code cell when it is visible.
             if (frm.ShowDialog() != DialogResult.OK)
             {
-                if (dgv_Main.CurrentRow.Cells["s_Code"].Visible)
+                if (dgv_Main.CurrentRow.Cells["商家编码"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["s_Code"];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["商家编码"];
                 }
             }
             else
             {
                 // A product already present in the grid is rejected, so each goods id appears at
                 // most once.
-                if (Is_存在商品(frm._oGoods.i_Number))
+                if (Is_存在商品(frm._oGoods.商品ID))
                 {
                     MessageBox.Show("该商品已存在");
                     return;
@@ -287,9 +283,9 @@ namespace Stock
 
                 Add_一行商品(oInfoGoods);
 
-                if (dgv_Main.CurrentRow.Cells["i_Num"].Visible)
+                if (dgv_Main.CurrentRow.Cells["数量"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["i_Num"];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["数量"];
                 }
             }
 
@@ -319,7 +315,7 @@ namespace Stock
                     continue;
                 }
 
-                if (Convert.ToInt32(dgvRow.Cells["i_GoodID"].Value) != int_商品ID)
+                if (Convert.ToInt32(dgvRow.Cells["商品ID"].Value) != int_商品ID)
                 {
                     continue;
                 }

@@ -21,7 +21,7 @@ namespace Stock
         {
             // Only an unapproved order is cleaned of empty rows and saved before printing; an
             // approved order is printed as stored. A save failure stops printing.
-            if (_oPiaoOutOrder.CheckTime == "0000-00-00 00:00:00")
+            if (_oPiaoOutOrder.状态 == "草稿")
             {
                 DeleteNullRows();//删除空行数据
 
@@ -35,7 +35,7 @@ namespace Stock
 
             // The order is reloaded from storage so the print and later edits use the saved state,
             // not the in-memory object.
-            o_Piao_Out_Order oPiaoOutOrder = (o_Piao_Out_Order)PoweredHelper.GetModel("OutOrderID=" + _oPiaoOutOrder.OutOrderID.ToString());
+            o_Piao_Out_Order oPiaoOutOrder = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
             if (oPiaoOutOrder == null)
             {
                 MessageBox.Show("出货单数据有错误，无法打印，请退出重新操作！", "信息提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -44,9 +44,9 @@ namespace Stock
 
             // Once a new order has been saved it is switched to edit mode, so later saves work on
             // the existing order.
-            if (_WindowState == "New")
+            if (_WindowState == "新增")
             {
-                _WindowState = "Edit";
+                _WindowState = "修改";
             }
 
             _oPiaoOutOrder = oPiaoOutOrder;
@@ -61,7 +61,7 @@ namespace Stock
                 return;
             }
 
-            SelectPrintType_XSD(_PiaoOutID);
+            Common.ToPrint.print_销售订单打印(Frame.DataType.strToInt(_PiaoOutID));
         }
 
         private void btn_删除单据_Click(object sender, EventArgs e)
@@ -69,24 +69,24 @@ namespace Stock
             string Msgbox;
             int PiaoOutOrder_Exchange_ID;
 
-            if (_oPiaoOutOrder.CheckTime != "0000-00-00 00:00:00")
+            if (_oPiaoOutOrder.状态 != "草稿")
             {
-                MessageBox.Show(_oPiaoOutOrder.CheckTime + "  单据已经审核，不能改变，如要修改，请删除后重新下单", "信息提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(_oPiaoOutOrder.状态 + "  单据已经审核，不能改变，如要修改，请删除后重新下单", "信息提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
             // An order with ID 0 has no stored data, so it closes for deletion without
             // confirmation or the dependency check.
-            if (_oPiaoOutOrder.OutOrderID != 0)
+            if (_oPiaoOutOrder.订单票ID != 0)
             {
                 if (MessageBox.Show("预删除销售单", "操作警告：", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 { return; }
 
-                PiaoOutOrder_Exchange_ID = _oPiaoOutOrder.OutOrderID;
+                PiaoOutOrder_Exchange_ID = _oPiaoOutOrder.订单票ID;
 
                 // A non-empty message means other data still depends on this order, and deletion
                 // is refused.
-                Msgbox = PoweredHelper.ExistsDatasBeforeDel(PiaoOutOrder_Exchange_ID.ToString());
+                Msgbox = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(PiaoOutOrder_Exchange_ID.ToString());
 
                 if (Msgbox != "")
                 {
@@ -117,24 +117,24 @@ namespace Stock
                     // reach other controls normally.
                     if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
                         return false;
-                    if (dgv_Main.CurrentCell.OwningColumn.Name == "cln_GoodsName")
+                    if (dgv_Main.CurrentCell.OwningColumn.Name == "品名")
                     {
                         // Enter on the goods name cell opens goods selection with the typed text
                         // instead of moving to the next cell.
                         SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());//选择商品功能事件
                         return true;
                     }
-                    dgv_Main.DGV_CurrentCellMove(1, true);
+                    Common.CommonFunction.SetDgvCell(dgv_Main, 1, true);
                     return true;
                 case Keys.Right:
                     if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
                         return false;
-                    dgv_Main.DGV_CurrentCellMove(1, false);
+                    Common.CommonFunction.SetDgvCell(dgv_Main, 1, false);
                     return true;
                 case Keys.Left:
                     if (!dgv_Main.Focused && !dgv_Main.IsCurrentCellInEditMode)
                         return false;
-                    dgv_Main.DGV_CurrentCellMove(-1, false);
+                    Common.CommonFunction.SetDgvCell(dgv_Main, -1, false);
                     return true;
                 case Keys.Escape:
                     // Escape is swallowed while the grid has focus; otherwise it passes on.
@@ -156,14 +156,14 @@ namespace Stock
                 return;
 
             // Approved orders are never recalculated; an empty CheckTime counts as editable.
-            if (_oPiaoOutOrder != null && _oPiaoOutOrder.CheckTime != "" && _oPiaoOutOrder.CheckTime != "0000-00-00 00:00:00")
+            if (_oPiaoOutOrder != null && _oPiaoOutOrder.状态 != "" && _oPiaoOutOrder.状态 != "草稿")
                 return;
 
             string ColumnName = dgv_Main.Columns[e.ColumnIndex].Name;
 
-            if (ColumnName == "cln_ZheKou" && !dgv_Main.CurrentRow.IsNewRow && dgv_Main.Rows[e.RowIndex].Cells["cln_GoodsName"].Value != null) //折扣变化，计算单价和总额
+            if (ColumnName == "折扣" && !dgv_Main.CurrentRow.IsNewRow && dgv_Main.Rows[e.RowIndex].Cells["品名"].Value != null) //折扣变化，计算单价和总额
             {
-                string strTempZK = Convert.ToString(dgv_Main.CurrentRow.Cells["cln_ZheKou"].Value);
+                string strTempZK = Convert.ToString(dgv_Main.CurrentRow.Cells["折扣"].Value);
                 if (strTempZK == "")
                     return;
 
@@ -180,12 +180,12 @@ namespace Stock
                     {
                         zk = 1;
                     }
-                    dgv_Main.Rows[e.RowIndex].Cells["cln_ZheKou"].Value = zk;
+                    dgv_Main.Rows[e.RowIndex].Cells["折扣"].Value = zk;
                 }
 
-                YJ = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["cln_YuanJia"].Value);
-                zk = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["cln_ZheKou"].Value);
-                SL = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["cln_GoodsNumber"].Value);
+                YJ = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["零售价"].Value);
+                zk = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["折扣"].Value);
+                SL = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
 
                 // With a zero list price the price and amount are left as they are.
                 if (YJ != 0)
@@ -193,24 +193,24 @@ namespace Stock
                     // Unit price is list price times discount, for example 100 × 0.85 = 85. The
                     // amount is quantity times price rounded to 2 places: 3 × 85 = 255.00.
                     DJ = YJ * zk;
-                    dgv_Main.CurrentRow.Cells["cln_GoodsPrice"].Value = DJ;
-                    dgv_Main.Rows[e.RowIndex].Cells["cln_JinE"].Value = Math.Round(SL * DJ, 2);
+                    dgv_Main.CurrentRow.Cells["售价"].Value = DJ;
+                    dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = Math.Round(SL * DJ, 2);
                 }
             }
 
-            if (ColumnName == "cln_GoodsNumber" || ColumnName == "cln_GoodsPrice")//修改数量或单价计算销售总额
+            if (ColumnName == "数量" || ColumnName == "售价")//修改数量或单价计算销售总额
             {
-                SL = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["cln_GoodsNumber"].Value);
-                DJ = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["cln_GoodsPrice"].Value);
+                SL = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
+                DJ = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["售价"].Value);
 
                 // The new-row placeholder gets no amount.
                 if (!dgv_Main.CurrentRow.IsNewRow)
                 {
-                    dgv_Main.Rows[e.RowIndex].Cells["cln_JinE"].Value = Math.Round(SL * DJ, 2);
+                    dgv_Main.Rows[e.RowIndex].Cells["金额"].Value = Math.Round(SL * DJ, 2);
                 }
             }
 
-            if (ColumnName == "cln_GoodsNumber" || ColumnName == "cln_GoodsPrice" || ColumnName == "cln_ZheKou")
+            if (ColumnName == "数量" || ColumnName == "售价" || ColumnName == "折扣")
             {
                 // The overload only acts on the price column; discount and quantity edits return
                 // there at once.
@@ -223,11 +223,11 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
                 return;
 
-            if (dgv_Main.Columns[ColumnIndex].Name != "cln_GoodsPrice")
+            if (dgv_Main.Columns[ColumnIndex].Name != "售价")
                 return;
 
-            decimal c1 = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["cln_GoodsPrice"].Value);
-            decimal c2 = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["cln_YuanJia"].Value);
+            decimal c1 = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["售价"].Value);
+            decimal c2 = Convert.ToDecimal(dgv_Main.Rows[RowIndex].Cells["零售价"].Value);
 
             decimal TempZK;
             if (c2 == 0)
@@ -247,7 +247,7 @@ namespace Stock
                 TempZK = 1;
             }
 
-            dgv_Main.Rows[RowIndex].Cells["cln_ZheKou"].Value = TempZK;
+            dgv_Main.Rows[RowIndex].Cells["折扣"].Value = TempZK;
         }
     }
 }

@@ -49,22 +49,22 @@ namespace Stock
                     e.Cancel = true;
                     if (dgv_Main.EditingControl != null)
                         dgv_Main.EditingControl.Text = "1";
-                    LibMsg.MsgBox.ShowOK("请输入有效的数字！");
+                    MessageBox.Show("请输入有效的数字！");
                     return;
                 }
             }
 
             // Only the 销售价格 column gets the zero-price and low-price rules below.
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "销售价格")
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "售价")
                 return;
 
             // This is the value already committed to the cell. The pending entry is m_newprice.
-            decimal m_sellprice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["销售价格"].Value);
+            decimal m_sellprice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["售价"].Value);
             decimal m_newprice = Convert.ToDecimal(e.FormattedValue);
-            decimal m_sellprice2 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["零售价格"].Value); // 吊牌价
-            decimal m_lngcost = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["进价"].Value);
+            decimal m_sellprice2 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["零售价"].Value); // 吊牌价
+            decimal m_lngcost = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["普通限价"].Value);
             int m_count = Convert.ToInt32(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
-            bool m_readonly = dgv_Main.Rows[e.RowIndex].Cells["销售价格"].ReadOnly;
+            bool m_readonly = dgv_Main.Rows[e.RowIndex].Cells["售价"].ReadOnly;
 
             if (m_readonly)
                 return;
@@ -75,7 +75,7 @@ namespace Stock
 
             if (m_newprice <= 0)
             {
-                LibMsg.MsgBox.ShowOK("销售价格必须大于0！");
+                MessageBox.Show("销售价格必须大于0！");
                 if (dgv_Main.EditingControl != null)
                 {
                     // Only a text box editor can have its text rewritten. Any other editor leaves
@@ -85,7 +85,7 @@ namespace Stock
 
                     DataGridViewTextBoxEditingControl dataGridViewTextBoxEditingControl =
                         dgv_Main.EditingControl as DataGridViewTextBoxEditingControl;
-                    decimal m_oldprice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["原价"].Value);
+                    decimal m_oldprice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["售价"].Value);
                     dataGridViewTextBoxEditingControl.Text = m_oldprice.ToString("0.00");
                     // If 原价 is 0 it formats as "0.00", which would fail the same check again. It
                     // is raised to 0.01 so the restored text is positive.
@@ -120,7 +120,7 @@ namespace Stock
         /// </summary>
         private void dgv_Main_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            LibMsg.MsgBox.ShowOK(LibMsg.MsgStr.Data_Err);
+            MessageBox.Show(e.Exception.Message);
 
             if (dgv_Main.EditingControl != null)
                 dgv_Main.EditingControl.Text = "";
@@ -253,10 +253,10 @@ namespace Stock
                 isDGV折扣输入 = true;
             }
 
-            if (m_colName == "进价" || m_colName == "销售价格")
+            if (m_colName == "普通限价" || m_colName == "售价")
             {
                 // Price columns route each key through dgvNumberKeyPress with argument 4.
-                dgv_Main.dgvNumberKeyPress(e, 4);
+                Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
             }
         }
 

@@ -22,9 +22,9 @@ namespace Stock
                 return;
             if (_Is加载票时发生异常)  //如果加载票时发生异常就不保存票了
                 return;
-            if (_oPiaoOutOrder.state == "已作废")
+            if (_oPiaoOutOrder.状态 == "已作废")
                 return;
-            if (_WindowState == "浏览")
+            if (_WindowState == "只读")
                 return;
             if (_isDel)  //已经执行删除操作
                 return;
@@ -54,7 +54,6 @@ namespace Stock
             {
                 FrmD_提示选择 f = new FrmD_提示选择();
                 f._strInfo = "存在错误行，是否删除错误行后保存？";
-                f.Init();
                 if (f.ShowDialog() != DialogResult.OK)
                 {
                     e.Cancel = true;
@@ -78,14 +77,13 @@ namespace Stock
                     return;
                 FrmD_提示选择 f2 = new FrmD_提示选择();
                 f2._strInfo = "是否删除此票？";
-                f2.Init();
                 if (f2.ShowDialog() != DialogResult.OK)
                 {
                     e.Cancel = true;
                     return;
                 }
-                int id = _oPiaoOutOrder.id;
-                string str_del = GlobalMethod.DeletePiao(id.ToString());
+                int id = _oPiaoOutOrder.订单票ID;
+                string str_del = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(id.ToString());
                 if (str_del != "")
                     MessageBox.Show(str_del);
                 // Clearing the order makes any later closing pass return at the first check.
@@ -95,14 +93,7 @@ namespace Stock
 
         private void Frm_OutLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            dgvToolButton_表格设置.Close();
-            // The menu entry is only found when the form was opened from it; is_modal is cleared
-            // so the entry can open the form again.
-            if (GlobalMethod.GetMenuByText(this.Text, false) != null)//为了保证正常进入到此界面
-            {
-                System.Diagnostics.Debug.Assert(GlobalMethod.GetMenuByText(this.Text, false).is_modal);//必须为模式窗体
-                GlobalMethod.GetMenuByText(this.Text, false).is_modal = false;
-            }
+            dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
         }
 
 
@@ -116,27 +107,27 @@ namespace Stock
                 DataGridViewRow dgv_r = dgv_Main.Rows[i];
                 if (dgv_r.IsNewRow)
                     continue;
-                if (Convert.ToString(dgv_r.Cells["货物编码"].Value) == "")
+                if (Convert.ToString(dgv_r.Cells["商品ID"].Value) == "")
                 {
                     dgv_Main.Rows.Remove(dgv_r);
                     continue;
                 }
-                if (Convert.ToString(dgv_r.Cells["门幅长度"].Value) == "")
+                if (Convert.ToString(dgv_r.Cells["数量"].Value) == "")
                 {
                     dgv_Main.Rows.Remove(dgv_r);
                     continue;
                 }
-                if (Convert.ToString(dgv_r.Cells["显示数量"].Value) == "")
+                if (Convert.ToString(dgv_r.Cells["售价"].Value) == "")
                     dgv_Main.Rows.Remove(dgv_r);
             }
         }
 
         private void txt_顾客_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "浏览")
+            if (_WindowState != "只读")
                 btn_顾客.Enabled = true;
             // Customer details are shown only for a stored customer, one whose id is 1 or more.
-            if (_oCustomer.id < 1)
+            if (_oCustomer.顾客ID < 1)
                 return;
             balloonTip_顾客.SetBalloonCaption(txt_顾客, "顾客信息");
             balloonTip_顾客.SetBalloonText(txt_顾客, GetCustomerInfo());
@@ -149,20 +140,20 @@ namespace Stock
             // A null customer gives an empty tooltip text.
             if (_oCustomer == null)
                 return str;
-            str += "客户编码:" + _oCustomer._code + "\r\n";
+            str += "客户编码:" + _oCustomer.拼音码 + "\r\n";
             if (_oCustomerType != null)
-                str += "价格属性:" + _oCustomerType._text + "\r\n";
+                str += "价格属性:" + _oCustomerType.类型名称 + "\r\n";
             else
                 str += "价格属性:无\r\n";
-            str += "累计开单数量:" + _oCustomer.amount.ToString() + "\r\n";
-            str += "累计禁用次数:" + _oCustomer.times.ToString() + "\r\n";
-            str += "累计开单次数:" + _oCustomer.frequency.ToString("0.##") + "\r\n";
-            str += "客户简称:" + _oCustomer.sn + "\r\n";
-            str += "累计欠款:" + _oCustomer.arrears.ToString("0.00") + "\r\n";
-            str += "首次开单时间:" + _oCustomer.first_time + "\r\n";
-            str += "最后开单时间:" + _oCustomer.last_time + "\r\n";
-            str += "客户全称:" + _oCustomer._name + "\r\n";
-            str += "备注:" + _oCustomer.remark + "\r\n";
+            str += "累计开单数量:" + _oCustomer.累计消费金额.ToString() + "\r\n";
+            str += "累计禁用次数:" + _oCustomer.积分.ToString() + "\r\n";
+            str += "累计开单次数:" + _oCustomer.累计积分.ToString("0.##") + "\r\n";
+            str += "客户简称:" + _oCustomer.联系电话 + "\r\n";
+            str += "累计欠款:" + _oCustomer.应收额.ToString("0.00") + "\r\n";
+            str += "首次开单时间:" + _oCustomer.开户日期 + "\r\n";
+            str += "最后开单时间:" + _oCustomer.所属区域 + "\r\n";
+            str += "客户全称:" + _oCustomer.顾客地址 + "\r\n";
+            str += "备注:" + _oCustomer.顾客备注 + "\r\n";
             return str;
         }
 
@@ -172,7 +163,7 @@ namespace Stock
                 return;
             if (e.ColumnIndex < 0)
                 return;
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "删除")
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "btn_删除行")
                 return;
             if (dgv_Main.Rows[e.RowIndex].IsNewRow)
                 return;
@@ -180,28 +171,25 @@ namespace Stock
             // row.
             dgv_Main.EndEdit();
             btn_Close.Focus();
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["货物编码"]) != "")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["商品ID"]) != "")
             {
                 // The first item put in the bin switches the button image to the one for a filled
                 // bin.
                 if (_lst_回收项.Count == 0)
                 {
-                    btn_回收站.Image = GlobalMethod.GetImage("回收站_有");
                     btn_回收站.Tooltip = "回收站";
                 }
                 // Only rows with a goods code are kept for the bin; the row object itself is kept
                 // and still holds its cell values after leaving the grid.
                 _lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
-                GlobalMethod.ShowContextMenuStrip("菜单:选择当前主数据表表头", null, btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0d, 0d);
             }
             // Rows with a num value are recorded in deleted_帐 as well.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["num"]) != "")
-                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["num"]));
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"]) != "")
+                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["订单帐ID"]));
             dgv_Main.Rows.RemoveAt(e.RowIndex);
             set_刷新合计();
             ReSet_btn_选择商品_position();
             dgv_Main.Focus();
-            GlobalMethod.ShowStatus("已移入回收站", true);
         }
 
         private void btn_回收站_Click(object sender, EventArgs e)// 回收站，列出已删除的行
@@ -210,8 +198,8 @@ namespace Stock
             if (_lst_回收项.Count < 1)
                 return;
             contextMenuStrip_回收站.Items.Clear();
-            int index_名称 = dgv_Main.Columns["货物名称"].Index;
-            int index_颜色 = dgv_Main.Columns["颜色"].Index;
+            int index_名称 = dgv_Main.Columns["品名"].Index;
+            int index_颜色 = dgv_Main.Columns["规格"].Index;
             foreach (DataGridViewRow r in _lst_回收项)
             {
                 ToolStripMenuItem tsmi = new ToolStripMenuItem(Convert.ToString(r.Cells[index_名称].Value) + ", " + Convert.ToString(r.Cells[index_颜色].Value));

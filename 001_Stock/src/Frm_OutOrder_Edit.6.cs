@@ -31,13 +31,12 @@ namespace Stock
                 return;
             }
 
-            h.ShowControl_Location("已恢复 1 项", btn_回收站, dgv_Main, 0, 0, 0, 0);
             // Re-adding the row object taken from the recycle list puts the same DataGridViewRow
             // back, with its cell values as they were when it was removed.
             dgv_Main.Rows.Add(dgvRow);
             // The status cell is cleared after the row is back in the grid, so the restored row no
             // longer carries its deleted marker.
-            dgvRow.Cells["col_状态"].Value = "";
+            dgvRow.Cells["要保存吗"].Value = "";
             // Totals are recomputed only after the row is back in dgv_Main, so its amounts are
             // counted again.
             set_刷新合计();
@@ -47,10 +46,8 @@ namespace Stock
 
             if (_lst_回收项.Count == 0)
             {
-                btn_回收站.Symbol = h.GetSymbol("RecycleBin_Empty");
                 btn_回收站.Tooltip = "回收站是空的";
             }
-            h.ShowTip("已从回收站恢复", true);
         }
         private void dgv_Main_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
@@ -77,7 +74,7 @@ namespace Stock
             // all.
             if (dgv_Main.RowCount < 1 || dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.IsNewRow)
                 e.Cancel = true;
-            else if (_WindowState == "ReadOnly")
+            else if (_WindowState == "只读")
                 e.Cancel = true;
         }
 
@@ -85,7 +82,7 @@ namespace Stock
         {
             if (dgv_Main.RowCount < 1 || dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.IsNewRow)
                 return;
-            if (_WindowState == "ReadOnly")
+            if (_WindowState == "只读")
                 return;
         }
 
@@ -145,7 +142,7 @@ namespace Stock
         }
         private void txt_顾客IME_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读")
                 btn_顾客.Visible = true;
         }
 
@@ -165,13 +162,13 @@ namespace Stock
 
         private void txt_日期_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读")
                 dtp_日期.Visible = true;
         }
 
         private void lb_业务员_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读")
                 cb_业务员.Visible = true;
         }
         private void cb_业务员_MouseLeave(object sender, EventArgs e)
@@ -202,7 +199,7 @@ namespace Stock
         }
         private void txt_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读")
                 cb_备注.Visible = true;
         }
         private void cb_备注_TextChanged(object sender, EventArgs e)
@@ -236,7 +233,7 @@ namespace Stock
 
         private void lb_单据号_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != "ReadOnly")
+            if (_WindowState != "只读")
                 txt_单据号.Visible = true;
         }
 
@@ -271,7 +268,6 @@ namespace Stock
             // locked form.
             _lst_回收项.Clear();
             btn_回收站.Enabled = false;
-            btn_回收站.Symbol = h.GetSymbol("RecycleBin_Empty");
         }
 
 

@@ -9,29 +9,29 @@ namespace Stock
     {
         private string SavePiaoSoldalixData()
         {
-            _oPiaoOutOrder.Str_PiaoDate = dtp_日期.Value.Date;
-            _oPiaoOutOrder.Str_Mark = this.cb_备注.Text;//备注
+            _oPiaoOutOrder.录入日期 = dtp_日期.Value.Date;
+            _oPiaoOutOrder.备注 = this.cb_备注.Text;//备注
 
             //出票业务员
-            _oPiaoOutOrder.Str_BusinessPerson = this.cb_业务员.Text;
-            _oPiaoOutOrder.Int_OperatorID = GlobalM.UserID;
+            _oPiaoOutOrder.经办人 = this.cb_业务员.Text;
+            _oPiaoOutOrder.操作员 = Frame.global_Set.sNowOperatorName;
 
-            _oPiaoOutOrder.o_CustomerID = _oCustomer.o_CustomerID;
+            _oPiaoOutOrder.顾客ID = _oCustomer.顾客ID;
 
             // Rows.Count includes the grid's blank new-row placeholder, so subtract one to count
             // only real item lines.
-            _oPiaoOutOrder.Int_GuiGeLines = dgv_Main.Rows.Count - 1; //开票条数
+            _oPiaoOutOrder.品种数 = dgv_Main.Rows.Count - 1; //开票条数
 
-            _oPiaoOutOrder.Str_Done1 = CommFun.SumColumn(dgv_Main, 金额.Name, "");
+            _oPiaoOutOrder.订单金额 = SumColumn(dgv_Main, 金额.Name);
 
-            _oPiaoOutOrder.Str_Done2 = this.dtp_交货日期.Value.Date;
+            _oPiaoOutOrder.交货日期 = this.dtp_交货日期.Value.Date;
 
-            _oPiaoOutOrder.Str_Piao_Out_OrderNo = this.txt_单据号.Text;
+            _oPiaoOutOrder.单据号 = this.txt_单据号.Text;
 
             // The store is set only when stores are enabled and a nonzero store is chosen;
             // otherwise the order keeps its existing store value.
-            if (GlobalM.StoreID != 0 && GlobalM.UseStore)
-                _oPiaoOutOrder.Int_StoreID = GlobalM.StoreID;
+            if (Frame.global_Set.LimitLibID != 0)
+                _oPiaoOutOrder.强制仓库ID = Frame.global_Set.LimitLibID;
 
             //保存发票
             string strMsg = Save_PiaoSoldalix_销售订单(_oPiaoOutOrder, _WindowState);
@@ -39,7 +39,7 @@ namespace Stock
             // the previous order.
             if (strMsg != "") return strMsg;
 
-            _PiaoOutID = _oPiaoOutOrder.Int_Piao_Out_OrderID.ToString();
+            _PiaoOutID = _oPiaoOutOrder.订单票ID.ToString();
 
             refresh_票显示();
 
@@ -49,10 +49,10 @@ namespace Stock
         private string GetCustomerZheKou()
         {
             // No customer chosen yet gives an empty text rather than an error message.
-            if (_oCustomer == null || _oCustomer.o_CustomerID < 1) return "";
+            if (_oCustomer == null || _oCustomer.顾客ID < 1) return "";
             if (_oCustomerType == null) return "请先选择一个客户。";
 
-            decimal zhekou = _oCustomerType.none_Int1 * 100;
+            decimal zhekou = _oCustomerType.折扣 * 100;
 
             return "您购入的商品在原价的基础上优惠 " + zhekou.ToString("P") + "。";
         }
@@ -68,8 +68,22 @@ namespace Stock
             }
 
             txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
-            txt_数量.Text = CommFun.SumColumn(dgv_Main, 数量.Name, "").ToString("0.00");
-            txt_销售金额.Text = CommFun.SumColumn(dgv_Main, 金额.Name, "").ToString("0.00");
+            txt_数量.Text = SumColumn(dgv_Main, 数量.Name).ToString("0.00");
+            txt_销售金额.Text = SumColumn(dgv_Main, 金额.Name).ToString("0.00");
+        }
+
+        /// <summary>
+        /// Sum of a grid column over the filled rows (the new-row placeholder and empty cells count 0).
+        /// </summary>
+        private static decimal SumColumn(DataGridView dgv, string colName)
+        {
+            decimal sum = 0;
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (row.IsNewRow) continue;
+                sum += Frame.DataType.decimal_from_obj(row.Cells[colName].Value);
+            }
+            return sum;
         }
 
         private string check_SoldalixInfo()
@@ -83,7 +97,7 @@ namespace Stock
                 //开票项目（商品/数量/单价）为空
                 if (getCellText(row.Cells[商品ID.Name]) == ""
                     || getCellText(row.Cells[数量.Name]) == ""
-                    || getCellText(row.Cells[单价.Name]) == "")
+                    || getCellText(row.Cells[售价.Name]) == "")
                 {
                     noNum += 1;
                     continue;
@@ -93,10 +107,10 @@ namespace Stock
 
             // "No goods" is checked first, so an order with only incomplete lines reports that no
             // goods were added rather than that lines are incomplete.
-            if (okNum == 0) return "请先添加商品。";
-            if (noNum > 0) return "没有设置开票的数量列";
+            if (okNum == 0) return "delete";
+            if (noNum > 0) return "sure";
 
-            return "";
+            return "ok";
         }
         #region 发票dgv
         private void dgv_Main_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -107,11 +121,11 @@ namespace Stock
 
             // Edits to code, name or status do not mark the row as changed. Status is excluded
             // because this handler writes to it.
-            if (strColName == 商品编号.Name || strColName == 商品名称.Name || strColName == 状态.Name) return;
+            if (strColName == 商家编码.Name || strColName == 品名.Name || strColName == 要保存吗.Name) return;
 
             // Only 未修改 becomes 已修改. Rows in any other status, such as new rows, keep their status.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[状态.Name]) == "未修改")
-                dgv_Main.Rows[e.RowIndex].Cells[状态.Name].Value = "已修改";
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[要保存吗.Name]) == "msd")
+                dgv_Main.Rows[e.RowIndex].Cells[要保存吗.Name].Value = "修改";
         }
 
         private void dgv_Main_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -142,17 +156,17 @@ namespace Stock
             Parameters.o_Soldalix_Out_Order[] o_s = frm._oSoldalixOutOrders;
             foreach (Parameters.o_Soldalix_Out_Order o_q in o_s)
             {
-                Parameters.o_Goods o_g = (Parameters.o_Goods)Parameters.o_Goods.GetByID(o_q.Int_GoodsID.ToString());
+                Parameters.o_Goods o_g = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(o_q.商品ID.ToString());
 
                 Add_一行商品(o_g);
 
-                dgv_Main.CurrentRow.Cells[数量.Name].Value = o_q.Dec_Quantity;
-                dgv_Main.CurrentRow.Cells[单价.Name].Value = o_q.Dec_Price;
+                dgv_Main.CurrentRow.Cells[数量.Name].Value = o_q.数量;
+                dgv_Main.CurrentRow.Cells[售价.Name].Value = o_q.售价;
                 // decimal.Round rounds half to even, e.g. 3 × 1.255 = 3.765 → 3.76.
-                dgv_Main.CurrentRow.Cells[金额.Name].Value = decimal.Round(o_q.Dec_Quantity * o_q.Dec_Price, 2);
+                dgv_Main.CurrentRow.Cells[金额.Name].Value = decimal.Round(o_q.数量 * o_q.售价, 2);
                 // Imported price as a ratio of the list price, e.g. 8 / 10 = 0.8. A zero list
                 // price falls back to 1 to avoid dividing by zero.
-                dgv_Main.CurrentRow.Cells["Str_单价"].Value = o_g.Dec_Price == 0 ? 1m : o_q.Dec_Price / o_g.Dec_Price;
+                dgv_Main.CurrentRow.Cells[折扣.Name].Value = o_g.零售价 == 0 ? 1m : o_q.售价 / o_g.零售价;
 
                 // A blank row is added only between items, so the last import leaves no extra
                 // line.
@@ -161,12 +175,12 @@ namespace Stock
                     dgv_Main.Rows.Add();
                     // RowCount - 2 is the row just added, because the last row is the placeholder.
                     // Making it current lets the next item fill it.
-                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[商品编号.Name];//新添加的行格能编辑
+                    dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells[商家编码.Name];//新添加的行格能编辑
                 }
 
                 j++;
 
-                frm1.SetProgress(o_s.Length, j);
+                frm1.AddValue(o_s.Length, j);
             }
 
             frm1.Close();
@@ -187,7 +201,7 @@ namespace Stock
                 return;
             }
 
-            o_Customer o = (o_Customer)o_Customer.GetByID(_oCustomer.o_CustomerID.ToString());
+            o_Customer o = (o_Customer)biz_Customer.Query_oByID(_oCustomer.顾客ID.ToString());
             if (o == null)
             {
                 MessageBox.Show("没有查找到顾客。");
@@ -195,9 +209,9 @@ namespace Stock
             }
 
             Finance.FrmD_公共付款对话框 frm = new Finance.FrmD_公共付款对话框
-                (Parameters.enumFinanceRec.售货, null, o, 0);
+                (Parameters.enumFinanceRec.顾客_预收, null, o, 0);
 
-            frm._日期 = CommFun.GetServerDate().Date;
+            frm._日期 = DateTime.Now.Date;
 
             try
             {
@@ -208,14 +222,14 @@ namespace Stock
                 if (stru.金额 != 0)
                 {
                     // The amount is passed negated for the advance-payment check.
-                    string tmp = Finance.Frm_Libary.Check_顾客预收款(stru.顾客或供应商ID.ToString(), stru.金额 * -1);
+                    string tmp = Parameters.ZiLiao.顾客.Check_顾客预收款满足使用(stru.顾客或供应商ID.ToString(), stru.金额 * -1);
                     if (tmp != "")
                     {
                         MessageBox.Show(tmp); return;
                     }
                 }
 
-                Parameters.stru_付款返回 stru_2 = Finance.Frm_Libary.Save(frm._stru_返回参数);
+                Parameters.stru_付款返回 stru_2 = Parameters.CaiWu.预收预付.Save_Transact_顾客_预收款(frm._stru_返回参数);
 
                 if (stru_2.strMsg.Trim() != "")
                 {
@@ -236,7 +250,7 @@ namespace Stock
 
                 if (frm._IsPrint)
                 {
-                    PrintOBJ.PrintDocument(o_Caiwu_Pay_History.GetPayID(stru_2.Int_付款记录ID.ToString()), Common.printType.财务收据);
+                    Common.ToPrint.print_收付款(biz_YingSF_rec.Query_oByID(stru_2.Int_付款记录ID.ToString()), Common.printType.prType_直接打印);
                 }
             }
             catch (Exception err)

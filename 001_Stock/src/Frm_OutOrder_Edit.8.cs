@@ -23,7 +23,7 @@ namespace Stock
             if (r.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 emp = r.chooseEmployee;
-                this.cb_业务员.Text = emp.str_姓名;
+                this.cb_业务员.Text = emp.姓名;
             }
         }
 

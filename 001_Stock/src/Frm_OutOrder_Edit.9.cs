@@ -154,7 +154,7 @@ namespace Stock
 
         internal static void SetSelectGoodsCustomerId(object window, int customerId)
         {
-            ((Common.FrmD_SelectGoodsX)window).顾客ID = customerId;
+            ((Common.FrmD_SelectGoodsX)window).set_顾客ID(customerId);
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace Stock
             DataGridViewRow dgv_newRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgv_newRow.Cells["订单票ID"].Value = DataRow["订单票ID"]; //0 票ID
-            dgv_newRow.Cells["订单帐ID"].Value = DataRow["ID"];
+            dgv_newRow.Cells["订单帐ID"].Value = DataRow["订单帐ID"];
             dgv_newRow.Cells["品名"].Value = DataRow["品名"];
             dgv_newRow.Cells["规格"].Value = DataRow["规格"];
             dgv_newRow.Cells["品牌"].Value = DataRow["品牌"];
@@ -78,14 +78,14 @@ namespace Stock
             dgv_newRow.Cells["条码"].Value = DataRow["条码"];
 
 
-            oGood = (o_Goods)biz_Goods.GetOne(DataRow["商品ID"].ToString());
+            oGood = (o_Goods)biz_Goods.Query_oByID(DataRow["商品ID"].ToString());
             if (oGood != null)
             {
                 // Single quotes are doubled because the category name is placed inside a quoted
                 // filter string. A null category becomes an empty name.
-                oGoodsType = (o_GoodsType)biz_GoodsType.GetOne("商品类别名称='" + ("" + oGood.PiFa分类).Replace("'", "''") + "'");
+                oGoodsType = (o_GoodsType)biz_GoodsType.Query_oByID(oGood.分类编号);
                 if (oGoodsType != null)
-                    dgv_newRow.Cells["分类"].Value = oGoodsType.Name;
+                    dgv_newRow.Cells["分类"].Value = oGoodsType.名称;
             }
 
             dgv_newRow.Cells["拼音码"].Value = DataRow["拼音码"];
@@ -110,7 +110,7 @@ namespace Stock
 
             // Marks the row as loaded and unchanged, so save_all_soldalix skips it unless an edit
             // later changes this tag.
-            dgv_newRow.Cells["最低限价"].Value = "msd";
+            dgv_newRow.Cells["要保存吗"].Value = "msd";
         }
 
         #region 保存
@@ -121,26 +121,26 @@ namespace Stock
         /// <returns></returns>
         public string Save_PiaoSoldalix_销售订单(o_Piao_Out_Order oPiaoOutOrder, string SaveState)
         {
-            tran.BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 //保存票据 -----------                     
-                if (SaveState == "添加")
+                if (SaveState == "新增")
                 {
                     // Numbers the header before Add, so the stored record already carries the
                     // number built from the prefix and the current user's ID.
-                    PublicFunc.心一算法(oPiaoOutOrder, string.Concat("XS", CurrentUser.ID));
+                    oPiaoOutOrder.票号 = Parameters.Biz_Common.SelectMaxNum("XS", DateTime.Now);
 
                     int persistentId = 0;
                     if (!biz_Piao_Out_Order.Add(oPiaoOutOrder, ref persistentId))
                         throw new Exception("保存票据信息出错");
-                    oPiaoOutOrder.存储号 = persistentId;
+                    oPiaoOutOrder.订单票ID = persistentId;
 
                     //加忙功能状态
-                    if (!clsPublic.InsertFunFlag(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.id_订单销售))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.订单票ID))
                         throw new Exception("加忙销售订单-打印状态时出错");
                 }
-                else if ((SaveState == "修改") && (!biz_Piao_Out_Order.Update(oPiaoOutOrder)))
+                else if ((SaveState == "修改") && (!biz_Piao_Out_Order.Modify(oPiaoOutOrder)))
                     throw new Exception("更新票据出错");
 
                 //保存帐 -----
@@ -152,7 +152,7 @@ namespace Stock
 
                     // This is set after the header is added, so new lines get the header id that
                     // was just assigned. It must run before save_all_soldalix writes the lines.
-                    row.Cells["订单票ID"].Value = oPiaoOutOrder.id_订单销售; //新添加的帐记录的“票ID”还未被保存过
+                    row.Cells["订单票ID"].Value = oPiaoOutOrder.订单票ID; //新添加的帐记录的“票ID”还未被保存过
                 }
 
                 // save_all_soldalix reports failures as a message string instead of throwing. A
@@ -161,15 +161,15 @@ namespace Stock
                 if (strError != "")
                     throw new Exception("保存帐时出错" + strError);
 
-                tran.Commit();
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (System.Exception error)
             {
                 // Everything written since BeginTransaction is undone. The caller gets a non-empty
                 // message, and an empty string only on success.
-                tran.Rollback(error);
-                return PublicFunc.弹出窗口(error);
+                Frame.Database.base_db.dbFunction.RollBack(error);
+                return error.Message;
             }
         }
 
@@ -190,11 +190,11 @@ namespace Stock
                     if (row.IsNewRow)
                         continue;
 
-                    // The 最低限价 column is used here as a row state tag rather than a price: "msd"
+                    // The hidden 要保存吗 column is the row state tag: "msd"
                     // means the line was loaded and not changed, "修改" means it was edited, and an
                     // empty value means it is a new line. Any other value is neither saved nor
                     // reported.
-                    存货单位 = getCellText(row.Cells["最低限价"]);
+                    存货单位 = getCellText(row.Cells["要保存吗"]);
                     if (存货单位 == "msd")
                         continue;
 
@@ -233,7 +233,7 @@ namespace Stock
 
                 // The tag column is looked up once by name, so the reset below does not depend on
                 // the column's position.
-                int Tag = dgv_Main.Columns["最低限价"].Index;
+                int Tag = dgv_Main.Columns["要保存吗"].Index;
 
                 // Rows in _lst_回收项 have their tag reset to empty, so the next save inserts them as
                 // new lines.
@@ -246,7 +246,7 @@ namespace Stock
             }
             catch (System.Exception error)
             {
-                return PublicFunc.弹出窗口(error);
+                return error.Message;
             }
         }
 

@@ -25,7 +25,7 @@ namespace Stock
             {
                 System.Windows.Forms.DataGridViewRow dgvr = dgv_Main.Rows[i];
 
-                if (dgvr.Cells["商品编号"].Value == null || dgvr.Cells["商品编号"].Value.ToString() == "")
+                if (dgvr.Cells["商品ID"].Value == null || dgvr.Cells["商品ID"].Value.ToString() == "")
                 {
                     if (dgvr.IsNewRow)
                     {
@@ -52,12 +52,7 @@ namespace Stock
         {
             string err;
 
-            if (!Common.testSomething._testHenHao)
-            {
-                return;
-            }
-
-            if (_oPiaoOutOrder.Status != "未审核")
+            if (_oPiaoOutOrder.状态 != "草稿")
             {
                 return;
             }
@@ -108,7 +103,7 @@ namespace Stock
             DeleteNullRows();
 
             err = check_SoldalixInfo();
-            if (err != "")
+            if (err != "ok")
             {
                 MessageBox.Show("账信息有误，请检查");
                 dgv_Main.Focus();
@@ -150,7 +145,7 @@ namespace Stock
 
             // The order is read back from the server after saving, and later steps work on this
             // copy rather than on the edited object.
-            Parameters.o_Piao_Out_Order o_销售单printSet = (Parameters.o_Piao_Out_Order)StockSrv.GetObject("o_销售单printSet_" + _oPiaoOutOrder.ID.ToString());
+            Parameters.o_Piao_Out_Order o_销售单printSet = (Parameters.o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
 
             if (o_销售单printSet == null)
             {
@@ -158,16 +153,16 @@ namespace Stock
                 return;
             }
 
-            o_销售单printSet.T_Last_Save_Time = o_销售单printSet.T_Create.Date;
+            o_销售单printSet.录入日期 = o_销售单printSet.录入日期.Date;
 
-            if (_WindowState == "add")
+            if (_WindowState == "新增")
             {
-                _WindowState = "edit";
+                _WindowState = "修改";
             }
 
             _oPiaoOutOrder = o_销售单printSet;
 
-            System.Data.DataSet ds = (DataSet)StockSrv.GetSoldalixData(_oPiaoOutOrder.ID);
+            System.Data.DataSet ds = (DataSet)Parameters.biz_Soldalix_Out_Order.Query_重复商品(_oPiaoOutOrder.订单票ID);
 
             // Any row returned here blocks the audit. The order has already been saved at this
             // point, but it stays unaudited.
@@ -188,11 +183,11 @@ namespace Stock
 
             // Status is set before the update and rolled back if the update fails, so the local
             // object matches the stored status.
-            _oPiaoOutOrder.Status = "已审核";
-            if (!StockSrv.UpdateObject(_oPiaoOutOrder, "Status"))
+            _oPiaoOutOrder.状态 = "已审核";
+            if (!Parameters.biz_Piao_Out_Order.Modify(_oPiaoOutOrder, "状态"))
             {
                 MessageBox.Show("审核失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                _oPiaoOutOrder.Status = "未审核";
+                _oPiaoOutOrder.状态 = "草稿";
                 dgv_Main.Focus();
                 return;
             }
@@ -241,11 +236,11 @@ namespace Stock
 
                 temp_qty = Convert.ToDecimal(dgvr.Cells["数量"].Value);
 
-                str_tip = dgvr.Cells["商品关联"].Value.ToString();
+                str_tip = dgvr.Cells["品名"].Value.ToString();
 
-                if (dgvr.Cells["卡"].Value.ToString().Trim() != "")
+                if (dgvr.Cells["规格"].Value.ToString().Trim() != "")
                 {
-                    str_tip = str_tip + " 卡/" + dgvr.Cells["卡"].Value.ToString();
+                    str_tip = str_tip + " 卡/" + dgvr.Cells["规格"].Value.ToString();
                 }
 
                 if (temp_qty <= 0)
@@ -294,20 +289,20 @@ namespace Stock
                     continue;
                 }
 
-                temp_str_商品名 = Convert.ToString(dgvr.Cells["商品关联"].Value);
+                temp_str_商品名 = Convert.ToString(dgvr.Cells["品名"].Value);
 
-                if (Convert.ToString(dgvr.Cells["卡"].Value).Trim() != "")
+                if (Convert.ToString(dgvr.Cells["规格"].Value).Trim() != "")
                 {
-                    temp_str_商品名 = temp_str_商品名 + " 卡/" + Convert.ToString(dgvr.Cells["卡"].Value);
+                    temp_str_商品名 = temp_str_商品名 + " 卡/" + Convert.ToString(dgvr.Cells["规格"].Value);
                 }
 
-                if (dgvr.Cells["卖价"].Value == null)
+                if (dgvr.Cells["售价"].Value == null)
                 {
                     continue;
                 }
                 else 
                 {
-                    temp_d_卖价 = Convert.ToDecimal(dgvr.Cells["卖价"].Value);
+                    temp_d_卖价 = Convert.ToDecimal(dgvr.Cells["售价"].Value);
                 }
 
                 // Convert.ToDecimal turns a null cell into 0, so a line with no limit set never
@@ -334,7 +329,7 @@ namespace Stock
 
             // An ID below 1 means no customer is chosen. The message contains "会员", which the
             // audit handler uses to move focus to the customer box.
-            if (_oCustomer.ID < 1)
+            if (_oCustomer.顾客ID < 1)
             {
                 ret_val = ret_val + "\r\n" + "请录入 会员信息";
             }

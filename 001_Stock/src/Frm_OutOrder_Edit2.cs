@@ -35,10 +35,10 @@ namespace Stock
         private bool saveRow(DataGridViewRow row, string editType)
         {
             o_Soldalix_Out_Order oSoldalix = new o_Soldalix_Out_Order();
-            oSoldalix.ID = Utils.Get_ToInt(getCellText(row.Cells["ID"]));
-            oSoldalix.PiaoOutID = Utils.Get_ToInt(getCellText(row.Cells["PiaoOutID"]));
-            oSoldalix.GoodsID = Utils.Get_ToInt(getCellText(row.Cells["GoodsID"]));
-            oSoldalix.折后价 = Convert.ToDecimal(row.Cells["折后价"].Value);
+            oSoldalix.订单帐ID = Frame.DataType.strToInt(getCellText(row.Cells["订单帐ID"]));
+            oSoldalix.订单票ID = Frame.DataType.strToInt(getCellText(row.Cells["订单票ID"]));
+            oSoldalix.商品ID = Frame.DataType.strToInt(getCellText(row.Cells["商品ID"]));
+            oSoldalix.售价 = Convert.ToDecimal(row.Cells["售价"].Value);
             oSoldalix.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
             oSoldalix.折扣 = Convert.ToDecimal(row.Cells["折扣"].Value);
             // Discounts above 9999 are reset to 1 before saving, so an out-of-range ratio is
@@ -49,26 +49,26 @@ namespace Stock
             }
             if (row.Cells["备注"].Value != null)
             {
-                oSoldalix.备注 = row.Cells["备注"].Value.ToString();
+                oSoldalix.帐备注 = row.Cells["备注"].Value.ToString();
             }
 
             bool isOk = false;
-            if (editType == "新建")
+            if (editType == "添加")
             {
                 int newID = 0;
                 isOk = Parameters.biz_Soldalix_Out_Order.Add(oSoldalix, ref newID);
                 // The new ID is written back to the row even when the add fails, so the row's ID
                 // cell reflects whatever the call returned.
-                row.Cells["ID"].Value = newID;
+                row.Cells["订单帐ID"].Value = newID;
                 if (!isOk)
                 {
                     return false;
                 }
             }
 
-            if (editType == "编辑")
+            if (editType == "修改")
             {
-                isOk = Parameters.biz_Soldalix_Out_Order.Update(oSoldalix);
+                isOk = Parameters.biz_Soldalix_Out_Order.Modify(oSoldalix);
                 if (!isOk)
                 {
                     return false;
@@ -77,7 +77,7 @@ namespace Stock
 
             // Only reached after a successful add or update, or when editType is neither value, in
             // which case nothing is saved but the row is still marked saved.
-            row.Cells["状态"].Value = "已保存";
+            row.Cells["要保存吗"].Value = "msd";
             return true;
         }
 
@@ -111,35 +111,32 @@ namespace Stock
                 // The blank new row stays last, so the freshly added row sits at RowCount - 2; the
                 // current cell is moved onto it before its cells are filled.
                 dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["品名"];
             }
 
             DataGridViewRow row = dgv_Main.CurrentRow;
-            row.Cells["GoodsID"].Value = oGoods.GoodsID;
-            row.Cells["商品名称"].Value = oGoods.GoodsName;
+            row.Cells["商品ID"].Value = oGoods.商品ID;
+            row.Cells["品名"].Value = oGoods.品名;
             row.Cells["规格"].Value = oGoods.规格;
             row.Cells["单位"].Value = oGoods.单位;
             row.Cells["条码"].Value = oGoods.条码;
-            row.Cells["产地"].Value = oGoods.产地;
             row.Cells["品牌"].Value = oGoods.品牌;
             row.Cells["拼音码"].Value = oGoods.拼音码;
-            row.Cells["货号"].Value = oGoods.货号;
+            row.Cells["商家编码"].Value = oGoods.商家编码;
             row.Cells["条码"].Value = oGoods.条码;
-            row.Cells["零售价格"].Value = oGoods.零售价.ToString("0.00");
-            row.Cells["会员价"].Value = oGoods.会员价.ToString("0.00");
-            row.Cells["进价"].Value = oGoods.进价.ToString("0.00");
+            row.Cells["零售价"].Value = oGoods.零售价.ToString("0.00");
 
-            int customerID = _oCustomer.CustomerID;
-            decimal d折后价 = Parameters.biz_Customer_GoodsPrice.Get_折后价(customerID.ToString(), oGoods.GoodsID.ToString());
-            row.Cells["折后价"].Value = Convert.ToDouble(d折后价);
+            int customerID = _oCustomer.顾客ID;
+            decimal d折后价 = Parameters.ShangPin.售价.Compute_销售价格(customerID.ToString(), oGoods.商品ID.ToString());
+            row.Cells["售价"].Value = Convert.ToDouble(d折后价);
             row.Cells["数量"].Value = 1;
 
             // Single quotes in the type ID are doubled before being placed in the quoted filter
             // text.
-            o_GoodsType oGoodsType = (o_GoodsType)Parameters.biz_GoodsType.GetObject(" GoodsTypeID='" + (oGoods.GoodsTypeID + "").Replace("'", "''") + "'");
+            o_GoodsType oGoodsType = (o_GoodsType)Parameters.biz_GoodsType.Query_oByID(oGoods.分类编号);
             if (oGoodsType != null)
             {
-                row.Cells["商品类别"].Value = oGoodsType.TypeName;
+                row.Cells["分类"].Value = oGoodsType.名称;
             }
 
             // Discount is the ratio of the customer's price to retail, e.g. 8.50 / 10.00 gives
@@ -147,17 +144,17 @@ namespace Stock
             decimal d折扣 = oGoods.零售价 == 0 ? 1 : d折后价 / oGoods.零售价;
             row.Cells["折扣"].Value = d折扣;
 
-            decimal d库存 = new Parameters.db_NowLib().Get_库存数量(" GoodsID=" + oGoods.GoodsID.ToString());
-            row.Cells["库存"].Value = d库存;
+            decimal d库存 = new Parameters.db_NowLib().SelectByID_库存数量(oGoods.商品ID.ToString());
+            row.Cells["库存数量"].Value = d库存;
         }
 
         private void Frm_OutLib_Edit_Load(object sender, EventArgs e)
         {
             // Edit and view modes load the existing order; if it is missing, the flag makes the
             // Shown handler close the form.
-            if (_WindowState == "编辑" || _WindowState == "查看")
+            if (_WindowState == "修改" || _WindowState == "只读")
             {
-                _oPiaoOutOrder = (o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.GetObject(_PiaoOutID);
+                _oPiaoOutOrder = (o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.Query_oByID(_PiaoOutID);
                 if (_oPiaoOutOrder == null)
                 {
                     MessageBoxEx.Show("没有找到该出货单。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -167,34 +164,27 @@ namespace Stock
 
             // A missing order in edit or view mode also falls through to a fresh in-shop order, so
             // later steps never see null.
-            if (_WindowState == "新建" || _oPiaoOutOrder == null)
+            if (_WindowState == "新增" || _oPiaoOutOrder == null)
             {
                 _oPiaoOutOrder = new o_Piao_Out_Order();
-                _oPiaoOutOrder.出货类型 = "门店出货";
             }
 
             // 查看状态或没有预收款权限时，不能使用预收款
-            if (_WindowState == "查看" || !RightManage.biz_Right_Role_Business_Item.IsRight_By_RoleID_BusinessItem_ItemName(RightManage.biz_Shop.Get_LogOn_UserProp().RoleID, "预收款模块", "使用预收款"))
+            if (_WindowState == "只读" || !biz_Right.os_NowOperatorRights.HaveRight("预收款模块", "使用预收款"))
             {
                 btn_顾客预收款.Enabled = false;
             }
 
-            if (_oPiaoOutOrder.出货类型 == "门店出货")
-            {
-                dgv_Main.Columns["回收数量"].Visible = false;
-                dgv_Main.Columns["回收金额"].Visible = false;
-            }
-
             // Customer falls back to the default customer, then to an empty one, so _oCustomer is
             // never null after this; Add_一行商品 relies on that for pricing.
-            if (_oPiaoOutOrder.CustomerID > 0)
+            if (_oPiaoOutOrder.顾客ID > 0)
             {
-                _oCustomer = (o_Customer)Parameters.biz_Customer.GetObject(_oPiaoOutOrder.CustomerID.ToString());
+                _oCustomer = (o_Customer)Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
             }
 
             if (_oCustomer == null)
             {
-                o_Customer oCustomer = (o_Customer)Parameters.biz_Customer.Get_默认顾客();
+                o_Customer oCustomer = (o_Customer)Parameters.biz_Customer.Query_oByCond(" 是否默认顾客=1");
                 if (oCustomer != null)
                 {
                     _oCustomer = oCustomer;
@@ -205,19 +195,16 @@ namespace Stock
                 }
             }
 
-            if (_oCustomer.CustomerTypeID > 0)
+            if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)Parameters.biz_CustomerType.GetObject(_oCustomer.CustomerTypeID.ToString());
+                _oCustomerType = (o_CustomerType)Parameters.biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
             }
             else
             {
                 _oCustomerType = null;
             }
 
-            CommFun objCommFun = new Frame.CommFun();
-            objCommFun.AddControlsToCommxtLastColumns(dgv_Main);
-
-            _isHave_修改销售价权 = RightManage.biz_Right_Role_Business_Item.IsRight_By_RoleID_BusinessItem_ItemName(RightManage.biz_Shop.Get_LogOn_UserProp().RoleID, "零售价折后价模块", "修改销售价模块");
+            _isHave_修改销售价权 = biz_Right.os_NowOperatorRights.HaveRight("零售价折后价模块", "修改销售价模块");
             // Without the price-editing right the discount column is locked and greyed; ReadOnly
             // receives the false flag's negation only through this branch.
             if (!_isHave_修改销售价权)
@@ -235,7 +222,7 @@ namespace Stock
                 _Is加载票时发生异常 = true;
             }
 
-            if (_WindowState == "查看")
+            if (_WindowState == "只读")
             {
                 setControlsReadOnly();
             }
@@ -250,16 +237,16 @@ namespace Stock
             // next goods entry.
             dgv_Main.Select();
 
-            if (_WindowState != "查看")
+            if (_WindowState != "只读")
             {
                 txt_顾客IME.Select();
                 txt_顾客IME.Focus();
             }
 
-            if (_WindowState == "编辑")
+            if (_WindowState == "修改")
             {
                 dgv_Main.Focus();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["商品名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["品名"];
             }
 
             // Closing is done here rather than in Load, after the form has been shown and any

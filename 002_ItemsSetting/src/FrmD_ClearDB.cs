@@ -110,13 +110,13 @@ namespace ItemsSetting
         /// <returns></returns>
         private string[] Get_表格中文名称列表()
         {
-            // Only direct children of panel_Main whose exact type name is GroupBox are scanned,
-            // and within them only exact CheckBox children. Subclasses do not match the string
-            // compare.
+            // Only direct children of panel_Main whose exact type name is GroupPanel (the groups
+            // the designer creates) are scanned, and within them only exact CheckBox children.
+            // Subclasses do not match the string compare.
             string arrrr = "";
             foreach (System.Windows.Forms.Control cont in panel_Main.Controls)
             {
-                if (cont.GetType().ToString() == "System.Windows.Forms.GroupBox")
+                if (cont.GetType().ToString() == "DevComponents.DotNetBar.Controls.GroupPanel")
                 {
                     foreach (System.Windows.Forms.Control conts in cont.Controls)
                     {
@@ -206,7 +206,7 @@ namespace ItemsSetting
             System.Windows.Forms.CheckBox c = null;
             foreach (System.Windows.Forms.Control ctr in panel_Main.Controls)//最外面的分组
             {
-                if (ctr.GetType().ToString() == "System.Windows.Forms.GroupBox")
+                if (ctr.GetType().ToString() == "DevComponents.DotNetBar.Controls.GroupPanel")
                 {
                     foreach (System.Windows.Forms.Control item in ctr.Controls)  //内里面的控件
                     {
@@ -308,7 +308,7 @@ namespace ItemsSetting
             System.Windows.Forms.CheckBox c = null;
             foreach (System.Windows.Forms.Control ctr in panel_Main.Controls)//最外面的分组
             {
-                if (ctr.GetType().ToString() == "System.Windows.Forms.GroupBox")//本程序的最外面是mainpanel，
+                if (ctr.GetType().ToString() == "DevComponents.DotNetBar.Controls.GroupPanel")//本程序的最外面是mainpanel，
                 {
                     foreach (System.Windows.Forms.Control item in ctr.Controls)  //里面的控件
                     {

@@ -182,7 +182,7 @@ namespace ItemsSetting
             // The picture only updates while the picture window exists. An empty id is passed when
             // no row is current.
             if (_FrmD_商品图片 != null)
-                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["SPID"].Value.ToString());
+                _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
         }
 
         /// <summary>

@@ -4,10 +4,8 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using Frame.Class;
 using DevComponents.DotNetBar.Controls;
 using Common;
-using DevComponents.AdvTree;
 using RightManage;
 
 namespace Query
@@ -40,10 +38,10 @@ namespace Query
             {
                 // Summary exclusions come from Query_汇总 and travel as a separate argument. Detail
                 // exclusions are already folded into cond by GetCond.
-                other_cond = this.Query_汇总.GetNotIn();
+                other_cond = this.Query_汇总.getWhere();
             }
             DataSet ds = new Parameters.db_NowLib()
-                    .GetDataSet(inv_type, cond, having, this.radio_明细查询.Checked,
+                    .GetNowLibByCond(inv_type, cond, having, this.radio_明细查询.Checked,
                     Frame.global_Set.is_显示虚拟库存, Frame.global_Set.type_显示虚拟库存方式, other_cond);
             if (radio_明细查询.Checked)
             {
@@ -54,17 +52,17 @@ namespace Query
                     dgv_明细.DataSource = ds.Tables[0];
                     this.txt_合计.Text = "共" + dgv_明细.RowCount + "条记录";
                     if (dgv_明细.Columns["数量"] != null)
-                        this.txt_合计.Text += ",数量=" + dgv_明细.ToDecimal("数量", "").ToString("F0");
+                        this.txt_合计.Text += ",数量=" + CommFun.GetSumFrom_Dgv(dgv_明细, "数量", "").ToString("F0");
                     // Piece counts are shown only for the 服装 trade type, and only when the column
                     // exists.
-                    if (Frame.global_Set.Get行业类型() == "服装" && dgv_明细.Columns["件数"] != null)
-                        this.txt_合计.Text += ",件数=" + dgv_明细.ToDecimal("件数", "").ToString("F0");
+                    if (dgv_明细.Columns["件数"] != null)
+                        this.txt_合计.Text += ",件数=" + CommFun.GetSumFrom_Dgv(dgv_明细, "件数", "").ToString("F0");
                     // The cost total is appended only with the cost/profit view right, so users
                     // without it never see cost in the summary line.
                     if (_IsHave_进价利润查看权 && dgv_明细.Columns["进价金额"] != null)
-                        this.txt_合计.Text += ",成本=" + dgv_明细.ToDecimal("进价金额", "F2").ToString("F2");
+                        this.txt_合计.Text += ",成本=" + CommFun.GetSumFrom_Dgv(dgv_明细, "进价金额", "F2").ToString("F2");
                     if (dgv_明细.Columns["金额"] != null)
-                        this.txt_合计.Text += ",金额=" + dgv_明细.ToDecimal("金额", "").ToString("F2");
+                        this.txt_合计.Text += ",金额=" + CommFun.GetSumFrom_Dgv(dgv_明细, "金额", "").ToString("F2");
                 }
                 else
                 {
@@ -73,7 +71,7 @@ namespace Query
                 }
                 // The summary text is handed to the grid's tool button, so it matches what was
                 // last displayed.
-                this.dgvToolButton_明细.SetTag(this.txt_合计.Text);
+                this.dgvToolButton_明细.TheEndText = this.txt_合计.Text;
             }
             if (radio_汇总查询.Checked)
             {
@@ -93,20 +91,20 @@ namespace Query
                     dgv_汇总.DataSource = ds.Tables[0];
                     this.txt_合计.Text = "共" + dgv_汇总.RowCount + "条记录";
                     if (dgv_汇总.Columns["库存数量"] != null)
-                        this.txt_合计.Text += ",数量=" + dgv_汇总.ToDecimal("库存数量", "").ToString("F0");
-                    if (Frame.global_Set.Get行业类型() == "服装" && dgv_汇总.Columns["库存件数"] != null)
-                        this.txt_合计.Text += ",件数=" + dgv_汇总.ToDecimal("库存件数", "").ToString("F0");
+                        this.txt_合计.Text += ",数量=" + CommFun.GetSumFrom_Dgv(dgv_汇总, "库存数量", "").ToString("F0");
+                    if (dgv_汇总.Columns["库存件数"] != null)
+                        this.txt_合计.Text += ",件数=" + CommFun.GetSumFrom_Dgv(dgv_汇总, "库存件数", "").ToString("F0");
                     if (_IsHave_进价利润查看权 && dgv_汇总.Columns["库存成本"] != null)
-                        this.txt_合计.Text += ",成本=" + dgv_汇总.ToDecimal("库存成本", "F2").ToString("F2");
+                        this.txt_合计.Text += ",成本=" + CommFun.GetSumFrom_Dgv(dgv_汇总, "库存成本", "F2").ToString("F2");
                     if (dgv_汇总.Columns["零售金额"] != null)
-                        this.txt_合计.Text += ",金额=" + dgv_汇总.ToDecimal("零售金额", "").ToString("F2");
+                        this.txt_合计.Text += ",金额=" + CommFun.GetSumFrom_Dgv(dgv_汇总, "零售金额", "").ToString("F2");
                 }
                 else
                 {
                     dgv_汇总.DataSource = null;
                     this.txt_合计.Text = "共" + dgv_汇总.RowCount + "条记录";
                 }
-                this.dgvToolButton_汇总.SetTag(this.txt_合计.Text);
+                this.dgvToolButton_汇总.TheEndText = this.txt_合计.Text;
             }
         }
         /// <summary>
@@ -141,14 +139,14 @@ namespace Query
                 Parameters.o_Lib i = (Parameters.o_Lib)this.tabS_Libs.SelectedTab.Tag;
                 if (i != null)
                 {
-                    cond += " and 库房ID=" + i.ID;
+                    cond += " and 库房ID=" + i.仓库ID;
                 }
             }
             // Level 0 is the tree root, so selecting it adds no category filter.
             if (this.tree_Goods.SelectedNode != null && this.tree_Goods.SelectedNode.Level > 0)
             {
                 Parameters.o_GoodsType type = (Parameters.o_GoodsType)this.tree_Goods.SelectedNode.Tag;
-                cond += " and 类别ID IN (" + type.ToTreeGoodsInfo() + ")";
+                cond += " and 分类编号 like '" + (type.分类编号 ?? "").Replace("'", "''") + "%'";
             }
             if (this.cb_商品停用.SelectedItem.ToString() == "未停用")
             {
@@ -162,7 +160,7 @@ namespace Query
             // return a non-empty predicate.
             if (radio_明细查询.Checked)
             {
-                cond = cond + " and " + this.Query_明细.GetNotIn();
+                cond = cond + " and " + this.Query_明细.getWhere();
             }
             return cond;
         }
@@ -185,13 +183,13 @@ namespace Query
             // Skipped until Shown has restored the width, so layout-time resizes do not overwrite
             // the saved value.
             if (!_IsInitOk) return;
-            RightIni.IniHelper.IniWriteValue("DataQuery", "FrmQ_NowLib", "tree_GoodsWidth", this.splitC_Main.SplitterDistance);
+            CommonX.SaveReg("DataQuery", "FrmQ_NowLib", "tree_GoodsWidth", this.splitC_Main.SplitterDistance);
         }
 
         private void FrmQ_NowLib_Shown(object sender, EventArgs e)
         {
             // 165 is the default width when nothing has been saved yet.
-            int tree_GoodsWidth = IniHelper.IniReadValue_int("DataQuery", "FrmQ_NowLib", "tree_GoodsWidth", 165);
+            int tree_GoodsWidth = CommonX.LoadReg("DataQuery", "FrmQ_NowLib", "tree_GoodsWidth", 165);
             this.splitC_Main.SplitterDistance = tree_GoodsWidth;
             _IsInitOk = true;
         }

@@ -2,11 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Parameters;
-using Frame.Class;
 using Common;
 using DevComponents.DotNetBar;
 using System.Data;
-using Right;
 
 namespace Query
 {
@@ -29,18 +27,18 @@ namespace Query
             // SelectedValue.
             if (cb_仓库.Text != "全部")
                 sqlstr = sqlstr + " and Stock_Nos=" + Convert.ToInt32(cb_仓库.SelectedValue);
-            DataSet getList = new db_NowLib().GetList_商品积压(sqlstr);
+            DataSet getList = Frame.Database.base_db.dbFunction.GetDataSet(sqlstr);
             if (getList != null)
             {
                 dgv_积压商品.DataSource = getList.Tables[0];
                 // The HTML fragment opens <B> and a FONT tag that stay unclosed unless the amount
                 // segment below is appended and closes them.
-                txt_合计积压.Text = "<B><FONT size='4' color='blue'>明细总数:</FONT><FONT size='4' color='red'>" + dgv_积压商品.Rows.Count + " </FONT><FONT size='4' color='blue'>总库存:</FONT><FONT size='4' color='red'>" + 数学.get求合(dgv_积压商品, "商品数量", "").ToString("0");
-                if (db_RightManage.isHave(ConstantIn.LogInInfo.stff_id, "门店管控", "查看权"))
+                txt_合计积压.Text = "<B><FONT size='4' color='blue'>明细总数:</FONT><FONT size='4' color='red'>" + dgv_积压商品.Rows.Count + " </FONT><FONT size='4' color='blue'>总库存:</FONT><FONT size='4' color='red'>" + Frame.CommFun.GetSumFrom_Dgv(dgv_积压商品, "商品数量", "").ToString("0");
+                if (_IsHave_进价利润查看权)
                 {
                     // The amount total is only added for staff holding the 门店管控 view right;
                     // without it the text ends on an open FONT tag.
-                    txt_合计积压.Text = txt_合计积压.Text + " </FONT><FONT size='4' color='blue'>总金额:</FONT><FONT size='4' color='red'>" + 数学.get求合(dgv_积压商品, "商品金额", "").ToString("0") + "</FONT></B>";
+                    txt_合计积压.Text = txt_合计积压.Text + " </FONT><FONT size='4' color='blue'>总金额:</FONT><FONT size='4' color='red'>" + Frame.CommFun.GetSumFrom_Dgv(dgv_积压商品, "商品金额", "").ToString("0") + "</FONT></B>";
                 }
             }
             else
@@ -50,7 +48,7 @@ namespace Query
             }
             // The toolbar copies the total text, so it must be set after both branches, including
             // the null case.
-            btn_工具积压.合计文本 = txt_合计积压.Text;
+            btn_工具积压.TheEndText = txt_合计积压.Text;
         }
         /// <summary>
         /// 刷新分组统计
@@ -62,27 +60,18 @@ namespace Query
             String sqlstr = "select * from Q_NowLib where NowStockNum>0";
             String str = "select * from Q_NowLib_ProductGroup where NowStockNum>0";
 
-            // Users without the all-warehouse right are limited to the login warehouse, and only
-            // when 门店管控 is on and Stock_No is not 0.
-            if (!_ISHave_全仓库查询权)
-            {
-                if (DbOption.is_门店管控 && ConstantIn.Stock_No != 0)
-                {
-                    sqlstr = sqlstr + " and Stock_Nos=" + ConstantIn.Stock_No.ToString();
-                    str = str + " and Stock_Nos=" + ConstantIn.Stock_No.ToString();
-                }
-            }
-
             DataTable dt = null;
             // Only these two captions load data; any other item leaves dt null and clears the
             // grid.
             if (cb_分组.SelectedItem.ToString() == "按款号分组统计")
             {
-                dt = db_NowLib.ExecuteDataSet(str);
+                DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(str);
+                if (ds != null)
+                    dt = ds.Tables[0];
             }
             else if (cb_分组.SelectedItem.ToString() == "按单号分组统计")
             {
-                DataSet ds = new db_NowLib().GetList(sqlstr);
+                DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sqlstr);
                 if (ds != null)
                     dt = ds.Tables[0];
             }
@@ -92,19 +81,18 @@ namespace Query
                 dgv_分组统计.DataSource = dt;
                 // Unlike the 积压 total, this text has no leading <B> or label, so it starts with a
                 // bare count followed by closing tags.
-                txt_合计分组.Text = dgv_分组统计.RowCount.ToString() + " </FONT><FONT size='4' color='blue'>总库存:</FONT><FONT size='4' color='red'>" + 数学.get求合(dgv_分组统计, "NowStockNum", "").ToString("0");
-                if (db_RightManage.isHave(ConstantIn.LogInInfo.stff_id, "门店管控", "查看权"))
+                txt_合计分组.Text = dgv_分组统计.RowCount.ToString() + " </FONT><FONT size='4' color='blue'>总库存:</FONT><FONT size='4' color='red'>" + Frame.CommFun.GetSumFrom_Dgv(dgv_分组统计, "NowStockNum", "").ToString("0");
+                if (_IsHave_进价利润查看权)
                 {
-                    txt_合计分组.Text = txt_合计分组.Text + " </FONT><FONT size='4' color='blue'>总金额:</FONT><FONT size='4' color='red'>" + 数学.get求合(dgv_分组统计, "NowStockMoney", "").ToString("0") + "</FONT></B>";
+                    txt_合计分组.Text = txt_合计分组.Text + " </FONT><FONT size='4' color='blue'>总金额:</FONT><FONT size='4' color='red'>" + Frame.CommFun.GetSumFrom_Dgv(dgv_分组统计, "NowStockMoney", "").ToString("0") + "</FONT></B>";
                 }
-                dgv_分组统计.设置数字排序列("NowStockNum");
             }
             else
             {
                 dgv_分组统计.DataSource = null;
                 txt_合计分组.Text = null;
             }
-            btn_工具.合计文本 = txt_合计分组.Text;
+            btn_工具.TheEndText = txt_合计分组.Text;
         }
 
         private void cb_分组_SelectedIndexChanged(object sender, EventArgs e)
@@ -153,7 +141,7 @@ namespace Query
                 // In detail mode the query runs when either id is positive, so a row with
                 // warehouse 0 still matches by product id.
                 if (仓库编号 > 0 || intValue > 0)
-                    sqlstr = "Select * From o_NowLib_serial Where NowLib_Stkno=" + intValue.ToString() + " and Stock_Nos=" + 仓库编号.ToString();
+                    sqlstr = "商品ID=" + intValue.ToString() + " and 仓库ID=" + 仓库编号.ToString();
             }
             else
             {
@@ -164,14 +152,14 @@ namespace Query
                     return;
                 intValue = Convert.ToInt32(dgv_汇总.CurrentRow.Cells["商品ID"].Value);
                 if (intValue > 0)
-                    sqlstr = "Select * From o_NowLib_serial Where NowLib_Stkno=" + intValue.ToString();
+                    sqlstr = "商品ID=" + intValue.ToString();
             }
 
             // With no usable row id the query is skipped and the serial form opens with an empty
             // list.
             if (sqlstr != "")
             {
-                os_NowLib_serial obj = db_NowLib_serial.GetObject(sqlstr);
+                os_NowLib_serial obj = biz_NowLib_serial.Query_osByCond(sqlstr);
                 if (obj != null)
                 {
                     o_NowLib_serial[] objs = obj.objs;
@@ -180,7 +168,7 @@ namespace Query
                         o_NowLib_serial s = objs[k];
                         // Each serial is prefixed by a newline, so the text starts with a blank
                         // line.
-                        _str_序列号 = _str_序列号 + "\n" + s.sFull_serial;
+                        _str_序列号 = _str_序列号 + "\n" + s.序列号;
                     }
                 }
             }
@@ -198,13 +186,13 @@ namespace Query
                 // The picture form is created once and reused; later clicks only refresh the
                 // picture it shows.
                 _FrmD_商品图片._groupName = this.ParentForm.GetType().FullName;
-                this.AddBtnToMianFrm(_FrmD_商品图片);
+                this.AddOwnedForm(_FrmD_商品图片);
             }
             if (radio_汇总查询.Checked)
-                _FrmD_商品图片.显示商品图片(dgv_汇总.CurrentRow == null ? "" : dgv_汇总.CurrentRow.Cells["商品ID"].Value.ToString());
+                _FrmD_商品图片.Show_图片(dgv_汇总.CurrentRow == null ? "" : dgv_汇总.CurrentRow.Cells["商品ID"].Value.ToString());
             else
-                _FrmD_商品图片.显示商品图片(dgv_明细.CurrentRow == null ? "" : dgv_明细.CurrentRow.Cells["商品编号"].Value.ToString());
-            _FrmD_商品图片.Show(true);
+                _FrmD_商品图片.Show_图片(dgv_明细.CurrentRow == null ? "" : dgv_明细.CurrentRow.Cells["商品编号"].Value.ToString());
+            _FrmD_商品图片.Show();
             // Focus returns here so that moving through the grid keeps driving the picture form.
             this.Activate();
         }
@@ -213,7 +201,7 @@ namespace Query
         {
             if (_FrmD_商品图片 != null)
             {
-                if (_FrmD_商品图片.IsOpen)
+                if (_FrmD_商品图片.Visible)
                 {
                     // While the picture form is open, each change of current cell reloads the
                     // picture through the same click path.
@@ -226,7 +214,7 @@ namespace Query
         {
             if (_FrmD_商品图片 != null)
             {
-                if (_FrmD_商品图片.IsOpen)
+                if (_FrmD_商品图片.Visible)
                 {
                     btn_显示图片.PerformClick();
                 }

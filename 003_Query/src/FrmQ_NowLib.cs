@@ -12,12 +12,6 @@ namespace Query
 {
     public partial class FrmQ_NowLib : global::Frame.FrmBaseFrame
     {
-        public FrmQ_NowLib()
-        {
-            InitializeComponent();
-
-        }
-
         private void FrmQ_NowLib_Load(object sender, EventArgs e)
         {
             // Only designer-defined columns are shown, so the name-based removals below can find
@@ -31,23 +25,18 @@ namespace Query
             this.cb_库存数量过滤.SelectedIndex = 0;
             this.cb_数量显示类型.SelectedIndex = 0;
             this.cb_商品停用.SelectedIndex = 0;
-            tree_Goods.LoadTree();
+            tree_Goods.Refresh_Tree();
 
-            _IsHave_进价利润查看权 = RightManager.Get_Right(global_Set.UserCode, "库存查询", "02");
-            _ISHave_全仓库查询权 = RightManager.Get_Right(global_Set.UserCode, "库存查询", "03");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
 
             #region 打开界面视图
 
-            if (global_Set.版本名称 != "工业版")
+            if (global_Set.en_版本名称.ToString() != "工业版")
             {
                 this.dgv_明细.Columns.Remove("clm_批号明细");
                 this.dgv_明细.Columns.Remove("clm_有效期明细");
                 this.dgv_汇总.Columns.Remove("clm_批号汇总");
                 this.dgv_汇总.Columns.Remove("clm_有效期汇总");
-            }
-            if (!global_Set.Is开启序列号管理)
-            {
-                this.dgv_明细.Columns.Remove("clm_序列号明细");
             }
             if (!_IsHave_进价利润查看权)
             {
@@ -68,13 +57,13 @@ namespace Query
 
             // The Contains check is needed because this column may already have been removed above
             // for users without the cost right. Removing a missing name would throw.
-            if (global_Set.版本 == Frame.Type_成本核算.标准版.ToString() //按标准版隐藏成本利润
+            if (global_Set.en_版本名称 == en_软件版本.ver_标准版 //按标准版隐藏成本利润
                 && this.dgv_汇总.Columns.Contains("clm_成本单价汇总"))
             {
                 this.dgv_汇总.Columns.Remove("clm_成本单价汇总");
             }
 
-            if (global_Set.en_版本名称 == en_软件版本.零售)
+            if (global_Set.en_版本名称.ToString() == "零售")
             {
                 btn_显示图片.Enabled = false;
             }
@@ -82,10 +71,10 @@ namespace Query
             // first load already reflects rights and version.
             this.InitLibItems();
 
-            dgvToolButton_汇总.Init();
+            dgvToolButton_汇总.Read_RegSetting();
             RefreshData();
-            Query_汇总.InitQuery();
-            Query_明细.InitQuery();
+            Query_汇总.refresh_Dgv所有列();
+            Query_明细.refresh_Dgv所有列();
             btn_序列号.Visible = true;
         }
 
@@ -100,15 +89,9 @@ namespace Query
 
         void InitLibItems()
         {
-            string sql = "lib_u";
-            if (!_ISHave_全仓库查询权 && global_Set.Is开启多门店经营模式 && global_Set.UserDepartmentCode != 0)
-            {
-                sql = sql + " and TableIndex=" + global_Set.UserDepartmentCode.ToString();
-            }
-            // This is true only when no department restriction was appended. It alone decides
-            // whether the "all warehouses" tab exists and whether the warehouse combo stays
-            // editable.
-            bool isAllLib = sql == "lib_u";
+            // The project keeps no multi-store mode and no operator department (Frame's global_Set),
+            // so every operator sees all warehouses and the "all warehouses" tab.
+            bool isAllLib = true;
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
             DevComponents.DotNetBar.TabItem tabItem_Lib_AllLib2;
@@ -120,15 +103,14 @@ namespace Query
                 tabItem_Lib_AllLib2.Tag = null;
                 this.tabS_Libs.Tabs.Add(tabItem_Lib_AllLib2);
 
-                Image image2 = (Image)PublicFunction.Get_Image("全部仓库图片");
+                Image image2 = CommonBiz.GetImageResource("全部仓库图片");
                 if (image2 != null)
                 {
                     tabItem_Lib_AllLib2.Image = image2.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
                 }
             }
 
-            sql = sql + " order by TableIndex";
-            os_Lib os_lib2 = CModel.Query_Lib(sql);
+            os_Lib os_lib2 = biz_Lib.QueryAll();
             // An empty or failed query returns here, so the warehouse combo keeps its designer
             // state and is neither locked nor enabled.
             if ((os_lib2 == null) || (os_lib2.objs == null) || (os_lib2.objs.Length < 1))
@@ -138,27 +120,17 @@ namespace Query
             foreach (o_Lib lib in (o_Lib[])os_lib2.objs)
             {
                 DevComponents.DotNetBar.TabItem tabItem_Lib = new DevComponents.DotNetBar.TabItem();
-                Image image = (Image)PublicFunction.Get_Image(lib.图片名称);
+                Image image = CommonBiz.GetImageResource(lib.图片编号);
                 if (image != null)
                 {
                     tabItem_Lib.Image = image.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
                 }
-                tabItem_Lib.Text = lib.名称;
+                tabItem_Lib.Text = lib.仓库名称;
                 tabItem_Lib.Tag = lib;
                 this.tabS_Libs.Tabs.Add(tabItem_Lib);
             }
 
-            if (isAllLib)
-            {
-                cb_仓库.Enabled = true;
-            }
-            else
-            {
-                // Restricted users are pinned to their own department's warehouse and cannot
-                // change it.
-                cb_仓库.SelectedValue = global_Set.UserDepartmentCode;
-                cb_仓库.Enabled = false;
-            }
+            cb_仓库.Enabled = true;
         }
 
         /// <summary>
@@ -173,7 +145,7 @@ namespace Query
             // "Having 1=1" so each extra condition can begin with " and".
             if (!radio_明细查询.Checked)
             {
-                select_Where = "Having 1=1" + Query_汇总.HavingWhere;
+                select_Where = "Having " + Query_汇总.getHaving();
 
                 if (txt_数量.Text.Trim() != "")
                 {

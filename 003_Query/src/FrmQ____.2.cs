@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using Parameters;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
-using DevComponents.DotNetBar.Validator;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

@@ -6,7 +6,6 @@ using System.Resources;
 using System.Windows.Forms;
 using Frame;
 using DevComponents.DotNetBar;
-using Parameter;
 namespace Query
 {
     public partial class FrmQ_日报表 : FrmBaseFrame

@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using DataAccess;
 using Frame;
 using DevComponents.DotNetBar;
 using Common;
-using Operate;
 using Query;
 using grproLib;
 using DevComponents.DotNetBar.Controls;

@@ -402,10 +402,6 @@ namespace Query {
             ((global::System.Windows.Forms.Form)e).ClientSize = i;
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object e, object i) {
-            ((global::System.Windows.Forms.Control)e).Name = (string)i;
-        }
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddFormLoad(object e, object i) {
             ((global::System.Windows.Forms.Form)e).Load += (global::System.EventHandler)i;
         }

@@ -6,7 +6,6 @@ using Common;
 using Parameters;
 using DevComponents.DotNetBar.Controls;
 using RightManage;
-using Finance.Common;
 
 namespace Query
 {

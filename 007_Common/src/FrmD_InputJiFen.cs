@@ -53,8 +53,9 @@ namespace Common
             }
 
             lb_Caption.Text = _strOperatorType + "，" + _strObjectName + "详细信息";
-            // Adding needs an existing object; editing may open empty.
-            if (_strOperatorType == "新增" && _oSetJiFen == null)
+            // Editing needs the setting to edit; adding opens empty (Stock Frm_SetCashACheck
+            // passes none for 新增).
+            if (_strOperatorType == "修改" && _oSetJiFen == null)
             {
                 lb_Msg.Text = "操作失败，请检查参数数据是否完整，或者联系管理员.";
                 this.panel_Main.Enabled = false;
@@ -82,13 +83,14 @@ namespace Common
         private bool Save()
         {
             string _strMsg = "";
-            // A new object replaces whatever was shown, so 设置ID is set only when adding; in edit
-            // mode it keeps its default value, not the loaded one.
+            // A new object replaces whatever was shown. Only an edit keeps the 设置ID shown in the
+            // box (biz_SetJiFen changes a setting with an ID above 0); a new one keeps 0 and is
+            // added.
             _oSetJiFen = new o_SetJiFen();
             //获取修改后的数据
             try
             {
-                if (_strOperatorType == "新增")
+                if (_strOperatorType == "修改")
                 {
                     _strMsg = "设置ID：";
                     // An empty 设置ID field becomes int.MinValue, so int.Parse never sees an empty

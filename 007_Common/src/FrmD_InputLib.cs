@@ -75,10 +75,14 @@ namespace Common
                 return;
             }
 
+            // ItemsSetting Frm_Lib opens the dialog with "N" (new, maybe a copy) and "U" (edit).
+            if (_strOperatorType == "N") _strOperatorType = "新增";
+            if (_strOperatorType == "U") _strOperatorType = "修改";
+
             this.lb_Caption.Text = _strOperatorType + _strObjectName + "信息";
 
-            // Adding requires a record to be supplied; without one the panel is disabled.
-            if (_strOperatorType == "新增" && _oLib == null)
+            // Editing requires the warehouse to edit; without one the panel is disabled.
+            if (_strOperatorType == "修改" && _oLib == null)
             {
                 this.lb_Msg.Text = "未找到仓库资料";
                 this.panel_Main.Enabled = false;
@@ -123,10 +127,11 @@ namespace Common
 
             try
             {
-                if (_strOperatorType == "新增")
+                if (_strOperatorType == "修改")
                 {
                     strMsg = "仓库编码";
-                    // Only for 新增 is the ID taken from the hidden box; an empty box becomes
+                    // Only an edit takes the ID from the hidden box (biz_Lib.保存仓库 adds a
+                    // warehouse whose ID is 0 and changes any other); an empty box becomes
                     // int.MinValue, a non-numeric one throws and reports "仓库编码失败。".
                     _oLib.仓库ID = int.Parse(txt_仓库ID.Text == "" ? int.MinValue.ToString() : txt_仓库ID.Text);
                 }

@@ -30,6 +30,34 @@ namespace Common
 
             oFrm.ShowDialog();
         }
+        #region print_收付款
+        /// <summary>
+        /// 打印 --收付款单（一条应收付款记录的收据/付款单）
+        /// </summary>
+        /// <param name="oRec">收付款记录；null 时不打印</param>
+        /// <param name="printtype">打印方式</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void print_收付款(o_YingSF_rec oRec, printType printtype)
+        {
+            if (oRec == null) return;
+
+            Frm_PrintBase oFrm = new Frm_PrintBase("_财务_收付款", "收付款单", printtype);
+            oFrm.set_控件赋值("单据号", oRec.单据号 ?? "");
+            oFrm.set_控件赋值("日期", oRec.日期.ToString("yyyy年M月d日"));
+            oFrm.set_控件赋值("收款或付款", oRec.收款或付款 ?? "");
+            oFrm.set_控件赋值("付款方式", oRec.付款方式 ?? "");
+            oFrm.set_控件赋值("金额", oRec.金额.ToString("0.00"));
+            oFrm.set_控件赋值("优惠额", oRec.优惠额.ToString("0.00"));
+            oFrm.set_控件赋值("付款人", oRec.付款人 ?? "");
+            oFrm.set_控件赋值("收款人", oRec.收款人 ?? "");
+            oFrm.set_控件赋值("操作员", oRec.操作员 ?? "");
+            oFrm.set_控件赋值("备注", oRec.备注 ?? "");
+            // The upper-case amount is built from the same decimal as 金额, so both agree.
+            oFrm.set_控件赋值("大写金额", Frame.My_数据转换.ToChineseMoney(oRec.金额, false));
+
+            oFrm.ShowDialog();
+        }
+        #endregion
         #region print_收入支出打印
         /// <summary>
         /// 打印 --收入支出打印

@@ -71,6 +71,14 @@ namespace Parameters
             return null;
         }
 
+        /// <summary>
+        /// The default customer (是否默认顾客 = 1, set by db_Customer.update默认顾客ByID), or null when none is set.
+        /// </summary>
+        public static o_Customer GetDefaultCustomer()
+        {
+            return Query_oByCond("是否默认顾客=1");
+        }
+
         public static os_Customer Query_osByCond(string cond)
         {
             db_Customer db = new db_Customer();

@@ -18,6 +18,21 @@ namespace Parameters
         }
 
         /// <summary>
+        /// Deletes the business category unless finance records use it: "" when deleted, else why (like
+        /// biz_FinanceRecord.is_删除某一资产).
+        /// </summary>
+        public static string 删除经营分类(int 经营分类ID)
+        {
+            o_Finance_JingYing jy = Query_oByID(经营分类ID.ToString());
+            if (jy == null)
+                return "经营分类不存在";
+            os_FinanceRecord oss = biz_FinanceRecord.Query_osByCond(" where J.经营分类ID=" + 经营分类ID);
+            if (oss != null && oss.objs != null && oss.objs.Length > 0)
+                return "经营分类：" + jy.名称 + "，流水记录不为空，不能删除";
+            return new db_Finance_JingYing().Delete(经营分类ID.ToString()) ? "" : "删除不成功";
+        }
+
+        /// <summary>
         /// The first row matching cond, or null.
         /// </summary>
         public static o_Finance_JingYing Query_oByCond(string cond)

@@ -36,6 +36,22 @@ namespace Parameters
         }
 
         /// <summary>
+        /// 强制停用 one serial number (db_NowLib_serial.Delete marks it), then its goods, with no serial number
+        /// left in use, gets 启用序列号 = 0. False when the serial is not found or a step fails.
+        /// </summary>
+        public static bool delete_删除列号并更新商品资料状态(string str_序列号)
+        {
+            db_NowLib_serial db = new db_NowLib_serial();
+            os_NowLib_serial objs = new os_NowLib_serial();
+            if (!objs.Mapping(db.SelectByID(str_序列号)))
+                return false;
+            if (!db.Delete(str_序列号))
+                return false;
+            int 商品ID = objs.objs[0].商品ID;
+            return ParamSql.ExecuteSQL("update 商品 set 启用序列号=0 where 商品ID=? and not exists (select 1 from Data_SerialNo where 商品ID=? and 状态_node=0)", 商品ID, 商品ID);
+        }
+
+        /// <summary>
         /// The first row matching cond, or null.
         /// </summary>
         public static o_NowLib_serial Query_oByCond(string cond)

@@ -14,6 +14,33 @@ namespace Parameters
             return db.Insert(obj1, ref autoID);
         }
 
+        public static bool Modify(o_Piao_Out_Order obj1)
+        {
+            return new db_Piao_Out_Order().Update(obj1);
+        }
+
+        /// <summary>
+        /// Updates only the fields named in fieldList (comma separated).
+        /// </summary>
+        public static bool Modify(o_Piao_Out_Order obj1, string fieldList)
+        {
+            return new db_Piao_Out_Order().Update(obj1, fieldList);
+        }
+
+        /// <summary>
+        /// The first order matching cond (with or without a leading "where"), or null.
+        /// </summary>
+        public static o_Piao_Out_Order Query_oByCond(string cond)
+        {
+            string c = (cond ?? "").Trim();
+            if (c != "" && !c.StartsWith("where ", StringComparison.OrdinalIgnoreCase))
+                c = "where " + c;
+            os_Piao_Out_Order objs = new os_Piao_Out_Order();
+            if (objs.Mapping(new db_Piao_Out_Order().SelectByCond(" " + c)))
+                return objs.objs[0];
+            return null;
+        }
+
         public static bool Delete(string str_订单票ID)
         {
             db_Piao_Out_Order db = new db_Piao_Out_Order();

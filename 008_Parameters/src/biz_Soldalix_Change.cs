@@ -28,5 +28,18 @@ namespace Parameters
             db_Soldalix_Change db = new db_Soldalix_Change();
             return db.Insert(obj1);
         }
+
+        /// <summary>
+        /// The first row matching cond, or null.
+        /// </summary>
+        public static o_Soldalix_Change Query_oByCond(string cond)
+        {
+            DataSet ds = new db_Soldalix_Change().SelectByCond(cond);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1)
+                return null;
+            o_Soldalix_Change obj1 = new o_Soldalix_Change();
+            obj1.Mapping(ds.Tables[0].Rows[0]);
+            return obj1;
+        }
     }
 }

@@ -8,6 +8,29 @@ namespace Parameters
     /// </summary>
     public class biz_Soldalix_Out_Order
     {
+        public static bool Add(o_Soldalix_Out_Order obj1, ref int autoID)
+        {
+            return new db_Soldalix_Out_Order().Insert(obj1, ref autoID);
+        }
+
+        public static bool Modify(o_Soldalix_Out_Order obj1)
+        {
+            return new db_Soldalix_Out_Order().Update(obj1);
+        }
+
+        public static bool Delete(string str_订单帐ID)
+        {
+            return new db_Soldalix_Out_Order().Delete(str_订单帐ID);
+        }
+
+        /// <summary>
+        /// The goods that stand on more than one line of the order (商品ID, 品名, 行数); null when none.
+        /// </summary>
+        public static DataSet Query_重复商品(int 订单票ID)
+        {
+            return new db_Soldalix_Out_Order().Select_重复商品(订单票ID);
+        }
+
         public static os_Soldalix_Out_Order Query_osByCond(string cond)
         {
             db_Soldalix_Out_Order db = new db_Soldalix_Out_Order();

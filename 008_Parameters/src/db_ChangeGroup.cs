@@ -56,6 +56,15 @@ namespace Parameters
         }
 
         /// <summary>
+        /// Per payment method (付款方式, 金额) the sales receipts of the tickets matching cond (over 销售票, e.g. "(班组ID = 'n')").
+        /// </summary>
+        public DataSet SelectShouKuanByCond(string cond)
+        {
+            return dbFunction.GetDataSet("select r.付款方式, sum(d.修改金额) as 金额 from YingSF_rec r inner join 付款明细表 d on r.付款记录ID=d.付款记录ID"
+                + " inner join 销售票 p on d.关联票ID=p.销售票ID where r.收款或付款='收款' and " + cond + " group by r.付款方式");
+        }
+
+        /// <summary>
         /// Puts the sales tickets not yet handed over (班组ID 0) into the shift 班组ID.
         /// </summary>
         public bool ExecSetChangeGroup(int 班组ID)

@@ -56,6 +56,26 @@ namespace Parameters
         }
 
         /// <summary>
+        /// The payment methods of the sales payment dialog: the categories in use matching cond (the caller's
+        /// where clause over 名称); 欠款 only when is允许欠款.
+        /// </summary>
+        public DataSet SelectByCond_销售收款对话框(string cond, bool is允许欠款)
+        {
+            return dbFunction.GetDataSet("select * from " + TableName + " where (停用 is null or 停用=0) and " + cond
+                + (is允许欠款 ? "" : " and 名称<>'欠款'"));
+        }
+
+        /// <summary>
+        /// The payment methods of the public payment dialog: cash and bank categories in use, or what the caller's
+        /// " or …" fragments add; 欠款 only when is允许欠款.
+        /// </summary>
+        public DataSet SelectByCond_公共付款对话框(string cond, bool is允许欠款)
+        {
+            return dbFunction.GetDataSet("select * from " + TableName + " where (停用 is null or 停用=0) and (资产类别 in ('现金','银行')"
+                + (is允许欠款 ? " or 名称='欠款'" : "") + cond + ")");
+        }
+
+        /// <summary>
         /// Adds str_金额 (negative to take off) to the 金额 of the asset category.
         /// </summary>
         public bool Update_资产金额(string str_金额, string str_资产分类ID)

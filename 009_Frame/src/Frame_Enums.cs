@@ -7,7 +7,7 @@ namespace Frame
     public enum Type_成本核算 { 移动加权平均法, 个别计价法, 先进先出法, 加权平均法, 不核算成本 }
 
     /// <summary>软件版本（global_Set.en_版本名称）</summary>
-    public enum en_软件版本 { ver_标准版, ver_精简版, 网络版, service, 营业员工具, 仓库管理系统, J, H, H2, T3, 药业, 通用, 专柜版, 改进版, 展会, 易易框架 }
+    public enum en_软件版本 { ver_标准版, ver_精简版, 网络版, service, 营业员工具, 仓库管理系统, J, H, H2, T3, 药业, 通用, 专柜版, 改进版, 展会, 易易框架, 连锁加强版 }
 
     /// <summary>抛出异常时的业务（throw_Exception）</summary>
     public enum enum_业务 { 无, 销售审核, 销售反审核 }

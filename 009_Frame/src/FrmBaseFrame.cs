@@ -182,6 +182,11 @@ namespace Frame
             }
         }
 
+        /// <summary>定位功能：子窗口把表格定位到 val 所指的行（基类没有表格，什么也不做）。</summary>
+        protected virtual void SetDgvLine(string val)
+        {
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -142,7 +142,7 @@ namespace MainSpace
             // directory.
             if (thumbs == "" || thumbs == "none")
             {
-                thumbs = "Images\\Default.png";
+                thumbs = System.IO.Path.Combine("Images", "Default.png");
             }
             System.Drawing.Image image = (Image)new Bitmap(thumbs);
             if (image != null)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -221,6 +222,156 @@ namespace Tests.Common
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 // The viewer still prepared the layout with the values it was given.
                 Assert.Equal("一号店", f.GridppReport.ControlByName("val_店名").AsStaticBox.Text);
+            }
+        }
+
+        [Fact]
+        public void PaymentSlipPrintsTheRecordsOwnFieldsAndNothingWithoutARecord()
+        {
+            string dir = CommonJobTests.ReportDir();
+            File.WriteAllText(Path.Combine(dir, "_财务_收付款"), "layout");
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            var rec = new global::Parameters.o_YingSF_rec();
+            rec.单据号 = "SK0001";
+            rec.日期 = new DateTime(2024, 3, 5);
+            rec.收款或付款 = "收款";
+            rec.金额 = 120.5m;
+            rec.优惠额 = 0.5m;
+            rec.付款方式 = "现金";
+            rec.备注 = null;
+
+            var seen = new Dictionary<string, string>();
+            int opened = 0;
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    var p = f as global::Common.Frm_PrintBase;
+                    if (p != null && p.Visible)
+                    {
+                        opened++;
+                        foreach (string name in new[] { "单据号", "日期", "收款或付款", "金额", "优惠额", "付款方式", "备注", "大写金额" })
+                        {
+                            seen[name] = p.GridppReport.ControlByName(name).AsStaticBox.Text;
+                        }
+                        p.DialogResult = DialogResult.Cancel;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                global::Common.ToPrint.print_收付款(null, global::Common.printType.prType_预览_不打印);
+                Assert.Equal(0, opened);
+
+                global::Common.ToPrint.print_收付款(rec, global::Common.printType.prType_预览_不打印);
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.Equal(1, opened);
+            Assert.Equal("SK0001", seen["单据号"]);
+            Assert.Equal("2024年3月5日", seen["日期"]);
+            Assert.Equal("收款", seen["收款或付款"]);
+            Assert.Equal("120.50", seen["金额"]);
+            Assert.Equal("0.50", seen["优惠额"]);
+            Assert.Equal("现金", seen["付款方式"]);
+            Assert.Equal("", seen["备注"]);
+            // The amount in capitals (Frame's ToChineseMoney) comes from the same 120.50.
+            Assert.StartsWith("壹佰贰拾", seen["大写金额"]);
+            Assert.EndsWith("伍角", seen["大写金额"]);
+        }
+
+        [Fact]
+        public void PointsGoodsDialogAddsWithoutASettingAndEditsKeepingItsId()
+        {
+            using (var boxes = new MessageBoxes())
+            {
+                using (var f = new global::Common.FrmD_InputJiFen())
+                {
+                    f._strOperatorType = "新增";
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.True(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
+                    Button ok = (Button)CommonJobTests.Field<Control>(f, "btn_Ok");
+                    ok.PerformClick();
+                    Assert.Equal("兑现商品：不能为空", boxes.Texts[0]);
+
+                    CommonJobTests.Field<Control>(f, "txt_兑现商品").Text = "毛巾";
+                    CommonJobTests.Field<Control>(f, "txt_消耗积分").Text = "50";
+                    ok.PerformClick();
+                    // No database here, so the save itself fails; a new setting goes with ID 0 (added).
+                    Assert.Equal("保存积分商品失败", boxes.Texts[1]);
+                    Assert.Equal(0, f._oSetJiFen.设置ID);
+                    Assert.Equal(50m, f._oSetJiFen.消耗积分);
+                    Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                }
+
+                var setting = new global::Parameters.o_SetJiFen();
+                setting.设置ID = 7;
+                setting.兑现商品 = "水杯";
+                setting.消耗积分 = 120m;
+                setting.备注 = "";
+                using (var f = new global::Common.FrmD_InputJiFen())
+                {
+                    f._strOperatorType = "修改";
+                    f._oSetJiFen = setting;
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal("水杯", CommonJobTests.Field<Control>(f, "txt_兑现商品").Text);
+                    Assert.Equal("120.0", CommonJobTests.Field<Control>(f, "txt_消耗积分").Text);
+                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    Assert.Equal("保存积分商品失败", boxes.Texts[2]);
+                    // The edit keeps the setting's ID, so it changes that setting instead of adding one.
+                    Assert.Equal(7, f._oSetJiFen.设置ID);
+                }
+
+                using (var f = new global::Common.FrmD_InputJiFen())
+                {
+                    f._strOperatorType = "修改";
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.False(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void WarehouseDialogEditsKeepTheWarehouseIdAndNeedAWarehouse()
+        {
+            var lib = new global::Parameters.o_Lib();
+            lib.仓库ID = 4;
+            lib.仓库名称 = "二号仓";
+            lib.备注 = "";
+            lib.图片编号 = "";
+            using (var boxes = new MessageBoxes())
+            {
+                using (var f = new global::Common.FrmD_InputLib())
+                {
+                    f._oLib = lib;
+                    f._strOperatorType = "U";
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal("修改仓库资料信息", CommonJobTests.Field<Control>(f, "lb_Caption").Text);
+                    Assert.Equal("二号仓", CommonJobTests.Field<Control>(f, "txt_仓库名称").Text);
+                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    Assert.Single(boxes.Texts);
+                    Assert.Equal(4, f._oLib.仓库ID);
+                    Assert.Equal("二号仓", f._oLib.仓库名称);
+                }
+
+                using (var f = new global::Common.FrmD_InputLib())
+                {
+                    f._strOperatorType = "U";
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.False(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
+                    Assert.Equal("未找到仓库资料", CommonJobTests.Field<Control>(f, "lb_Msg").Text);
+                }
             }
         }
 

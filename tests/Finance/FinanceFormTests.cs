@@ -18,6 +18,14 @@ namespace Tests.Finance
         [InlineData("FrmQ_查询异常预付")]
         [InlineData("FrmQ_往来记录_预收")]
         [InlineData("FrmQ_往来记录_预付")]
+        [InlineData("FrmQ_往来记录_应收")]
+        [InlineData("FrmQ_往来记录_应付")]
+        [InlineData("Frm_CustomerPay")]
+        [InlineData("Frm_SupplierPay")]
+        [InlineData("Frm_CustomerPiaoPay")]
+        [InlineData("Frm_SuppliePiaoPay")]
+        [InlineData("Frm_顾客预收管理")]
+        [InlineData("Frm_供应商预付管理")]
         public void ModuleFormOpensInTheMainWindow(string className)
         {
             using (Form main = new Form { IsMdiContainer = true })

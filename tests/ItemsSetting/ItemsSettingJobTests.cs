@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Frame;
@@ -21,6 +22,32 @@ namespace Tests.ItemsSetting
         private static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs a handler opens: each tick hands the newest open modal form to
+        /// answer (which sets its inputs and presses OK) and closes any message box.
+        /// </summary>
+        private static Timer AnswerDialogs(Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                {
+                    Form f = Application.OpenForms[i];
+                    if (!f.Modal || f.Tag as string == "answered")
+                        continue;
+                    f.Tag = "answered";
+                    if (f.GetType().Name.Contains("MessageBox"))
+                        f.Close();
+                    else
+                        answer(f);
+                    break;
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         [Fact]
@@ -135,6 +162,105 @@ namespace Tests.ItemsSetting
                 Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Equal(0.85m, dialog.dec_折扣);
+            }
+        }
+        [Fact]
+        public void BatchPriceChangeByPercentKeepsTheCentsOfTheTickedRowsOnly()
+        {
+            using (var form = new global::ItemsSetting.Frm_售价管理())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = new System.Data.DataTable();
+                table.Columns.Add("选择", typeof(bool));
+                table.Columns.Add("商品ID", typeof(int));
+                table.Columns.Add("售价", typeof(decimal));
+                table.Columns.Add("是否修改", typeof(string));
+                table.Rows.Add(true, 1, 25m, "");
+                table.Rows.Add(false, 2, 27m, "");
+                table.Rows.Add(true, 3, 27m, "");
+                var grid = Field<DataGridView>(form, "dgv_售价");
+                grid.DataSource = table;
+                using (Timer timer = AnswerDialogs(dialog =>
+                {
+                    Field<TextNumBox>(dialog, "txt_浮动比例").Text = "90";
+                    Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                }))
+                {
+                    Call(form, "btn_批量调整价格_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(22.50m, Convert.ToDecimal(grid.Rows[0].Cells["售价"].Value));
+                Assert.Equal(27m, Convert.ToDecimal(grid.Rows[1].Cells["售价"].Value));
+                Assert.Equal(24.30m, Convert.ToDecimal(grid.Rows[2].Cells["售价"].Value));
+                form.Close();
+            }
+        }
+        [Fact]
+        public void ClearingATableTicksTheTablesThatDependOnIt()
+        {
+            using (var form = new global::ItemsSetting.FrmD_ClearDB())
+            {
+                form.Show();
+                Application.DoEvents();
+                CheckBox 商品分类 = Field<CheckBox>(form, "chk_商品分类");
+                CheckBox 商品 = Field<CheckBox>(form, "chk_商品");
+                商品分类.Checked = true;
+                Assert.True(商品.Checked);
+                商品.Checked = false;
+                Assert.False(商品分类.Checked);
+                form.Close();
+            }
+        }
+        [Fact]
+        public void BatchDefaultPurchasePriceGoesToTheTickedRowsOnly()
+        {
+            using (var form = new global::ItemsSetting.Frm_默认进价管理())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = new System.Data.DataTable();
+                table.Columns.Add("选择", typeof(bool));
+                table.Columns.Add("商品ID", typeof(int));
+                table.Columns.Add("默认进价", typeof(decimal));
+                table.Rows.Add(true, 1, 10m);
+                table.Rows.Add(false, 2, 10m);
+                var grid = Field<DataGridView>(form, "dgv_售价");
+                grid.DataSource = table;
+                using (Timer timer = AnswerDialogs(dialog =>
+                {
+                    Field<TextNumBox>(dialog, "txt_浮动比例").Text = "8.8";
+                    Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                }))
+                {
+                    Call(form, "btn_批量调整进价_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(8.8m, Convert.ToDecimal(grid.Rows[0].Cells["默认进价"].Value));
+                Assert.Equal(10m, Convert.ToDecimal(grid.Rows[1].Cells["默认进价"].Value));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GoodsActionsTakeTheIdsOfTheSelectedRows()
+        {
+            using (var form = new global::ItemsSetting.Frm_Goods())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = new System.Data.DataTable();
+                table.Columns.Add("商品ID", typeof(int));
+                table.Rows.Add(5);
+                table.Rows.Add(7);
+                table.Rows.Add(9);
+                var grid = Field<DataGridView>(form, "dgv_Main");
+                grid.DataSource = table;
+                grid.ClearSelection();
+                Assert.Equal("", Call(form, "get_界面商品ID"));
+                grid.Rows[0].Selected = true;
+                grid.Rows[2].Selected = true;
+                string ids = (string)Call(form, "get_界面商品ID");
+                Assert.Equal(new[] { "5", "9" }, ids.Split(',').OrderBy(x => x).ToArray());
+                form.Close();
             }
         }
     }

@@ -80,5 +80,17 @@ namespace Tests.Parameters
             Assert.Equal("没有所指定客户编号匹配！！", global::Parameters.ZiLiao.顾客.Check_顾客预收款满足使用("8", 10));
             Assert.Equal("没有所指定供应商编号匹配！！", global::Parameters.ZiLiao.供应商.Check_供应商预付款满足使用("8", 10));
         }
+
+        [Fact]
+        public void PointsGoodsSaveNeedsAGoodsNameAndGoodsImportOnlyKnownFields()
+        {
+            Assert.Equal("兑现商品：不能为空", biz_SetJiFen.保存设置积分商品(new o_SetJiFen { 兑现商品 = " " }));
+            Assert.Equal("保存积分商品失败", biz_SetJiFen.保存设置积分商品(new o_SetJiFen { 兑现商品 = "毛巾", 消耗积分 = 100 }));
+
+            string msg = "";
+            global::Frame.Frm_进度条 bar = null;
+            Assert.Equal("没有商品字段：货号", global::Parameters.ShangPin.资料.Load_商品信息(
+                new System.Collections.Generic.List<o_Goods> { new o_Goods() }, "品名,货号", ref msg, ref bar, true));
+        }
     }
 }

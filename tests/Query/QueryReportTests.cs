@@ -42,6 +42,18 @@ namespace Tests.Query
         [Theory]
         [InlineData("FrmQ_费用曲线图")]
         [InlineData("Frm_收银报表")]
+        [InlineData("FrmQ_报损报溢查询")]
+        [InlineData("FrmQ_调库查询")]
+        [InlineData("FrmQ_采购曲线图")]
+        [InlineData("FrmQ_销售曲线图")]
+        [InlineData("FrmQ_进销存统计")]
+        [InlineData("FrmQ_变动库存查询")]
+        [InlineData("FrmQ_积分兑现查询")]
+        [InlineData("FrmQ_NowLib")]
+        [InlineData("FrmQ_序列号管理")]
+        [InlineData("FrmQ_交接班查询")]
+        [InlineData("FrmQ_销售订单缺货汇总")]
+        [InlineData("FrmQ_销售订单按商品汇总")]
         public void ReportOpensInTheMainWindow(string className)
         {
             using (Form main = new Form { IsMdiContainer = true })
@@ -74,6 +86,36 @@ namespace Tests.Query
                 Assert.Single(panel.Controls);
                 Assert.IsType<global::Common.Frm_PrintBase>(panel.Controls[0]);
                 Assert.False(((Form)panel.Controls[0]).TopLevel);
+            }
+        }
+
+        /// <summary>
+        /// The stock query's condition: typed text is kept inside its LIKE literals, the quantity
+        /// filter applies to the detail view only, and the goods state adds its flag.
+        /// </summary>
+        [Fact]
+        public void StockQueryConditionEscapesTextAndFiltersDetailQuantity()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_NowLib"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<TextBox>(form, "txt_拼音码").Text = "a'b";
+                Field<TextBox>(form, "txt_数量").Text = "2.5";
+                Field<ComboBox>(form, "cb_库存数量过滤").SelectedItem = ">=";
+                Field<ComboBox>(form, "cb_商品停用").SelectedItem = "未停用";
+
+                string detail = (string)Call(form, "GetCond");
+                Assert.StartsWith(" and (拼音码 like '%A''B%' or 商品名称 like '%A''B%')", detail);
+                Assert.Contains(" and 库存数量>=2.5", detail);
+                Assert.Contains(" and 是否停用=0", detail);
+
+                Field<RadioButton>(form, "radio_汇总查询").Checked = true;
+                Application.DoEvents();
+                Assert.True(Field<DataGridView>(form, "dgv_汇总").Visible);
+                Assert.False(Field<DataGridView>(form, "dgv_明细").Visible);
+                Assert.DoesNotContain("库存数量", (string)Call(form, "GetCond"));
+                Assert.EndsWith(" and 数量>=2.5", (string)Call(form, "GetHaving"));
             }
         }
 

@@ -12,6 +12,10 @@ namespace Parameters
     public class biz_Right
     {
         /// <summary>
+        /// 积分查询的业务权限（积分调整…）所在的权限类别：os_Right.HaveRight 按业务权限名称比对的类别是菜单组。
+        /// </summary>
+        public const string cs_积分查询 = "菜单组";
+        /// <summary>
         /// 当前权限信息，私有变量
         /// </summary>
         private static System.Collections.Generic.Dictionary<string, os_Right> dic_权限 ;

@@ -6,6 +6,12 @@ namespace Parameters.CaiGou
 {
     public static class 采购入库
     {
+        /// <summary>
+        /// The two states of a receipt that Auditing_采购入库_采购退货 moves between (new, audited).
+        /// </summary>
+        public static readonly string 票状态_新增票 = GetText(83522);
+        public static readonly string 票状态_已审核 = GetText(332858);
+
         ///<summary>
         ///审核入库票,审核后，库存将增加。应用于采购入库和采购退货。
         ///</summary>

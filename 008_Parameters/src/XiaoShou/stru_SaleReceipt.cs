@@ -18,6 +18,7 @@ namespace Parameters.XiaoShou
         public decimal deci_优惠额;
         public decimal deci_欠款额;
         public decimal deci_收银;
+        public decimal deci_找零;
         public decimal deci_进预收款;
         public string str_付款说明;
         public string str_备注;

@@ -101,5 +101,32 @@ namespace Parameters.ZiLiao
                 return "供应商预付款余额不足！！";
             return "";
         }
+
+        /// <summary>
+        /// 汇入资料: like 顾客.Load_顾客信息, all suppliers in one transaction; "" = saved, else the message.
+        /// </summary>
+        public static string Load_供应商信息(List<o_Supplier> os_Supplier, ref Frm_进度条 Frm_进度条)
+        {
+            base_db.dbFunction.BeginTransaction();
+            try
+            {
+                int n_count = 0;
+                foreach (o_Supplier supplier in os_Supplier)
+                {
+                    n_count++;
+                    if (Frm_进度条 != null)
+                        Frm_进度条.AddValue(os_Supplier.Count, n_count);
+                    if (biz_Supplier.Add(supplier) == false)
+                        throw new Exception("保存过程有错误,请在汇入入前，把系统所有用户离开重试");
+                }
+                base_db.dbFunction.Commit();
+                return "";
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.RollBack(ex);
+                return ex.Message;
+            }
+        }
     }
 }
