@@ -100,21 +100,21 @@ namespace Stock
             // to one list but not the other is either saved without being checked for duplicates,
             // or checked without being saved.
             POSGlobalKey _defKey = new POSGlobalKey();
-            _defKey.SetKey("收款", this.txt_收款.Text);
-            _defKey.SetKey("顾客", this.txt_顾客.Text);
-            _defKey.SetKey("挂单", this.txt_挂单.Text);
-            _defKey.SetKey("钱箱", this.txt_钱箱.Text);
-            _defKey.SetKey("全清", this.txt_全清.Text);
-            _defKey.SetKey("改数量", this.txt_改数量.Text);
-            _defKey.SetKey("改单价", this.txt_改单价.Text);
-            _defKey.SetKey("删除", this.txt_删除.Text);
-            _defKey.SetKey("重打", this.txt_重打.Text);
-            _defKey.SetKey("调单", this.txt_调单.Text);
-            _defKey.SetKey("赠品", this.txt_赠品.Text);
-            _defKey.SetKey("反审核", this.txt_反审核.Text);
-            _defKey.SetKey("POS设置", this.txt_POS设置.Text);
-            _defKey.SetKey("切换退货状态", this.txt_切换退货状态.Text);
-            string key = _defKey.GetKeyString();
+            _defKey.addkey("收款", this.txt_收款.Text);
+            _defKey.addkey("顾客", this.txt_顾客.Text);
+            _defKey.addkey("挂单", this.txt_挂单.Text);
+            _defKey.addkey("钱箱", this.txt_钱箱.Text);
+            _defKey.addkey("全清", this.txt_全清.Text);
+            _defKey.addkey("改数量", this.txt_改数量.Text);
+            _defKey.addkey("改单价", this.txt_改单价.Text);
+            _defKey.addkey("删除", this.txt_删除.Text);
+            _defKey.addkey("重打", this.txt_重打.Text);
+            _defKey.addkey("调单", this.txt_调单.Text);
+            _defKey.addkey("赠品", this.txt_赠品.Text);
+            _defKey.addkey("反审核", this.txt_反审核.Text);
+            _defKey.addkey("POS设置", this.txt_POS设置.Text);
+            _defKey.addkey("切换退货状态", this.txt_切换退货状态.Text);
+            string key = _defKey.getSaveStr();
             Frame.global_Set.PosKey = key;
             // Save runs before the colour and hidden-column writes. If a later write fails, the
             // dialog stays open but the earlier settings are already saved.
@@ -204,7 +204,7 @@ namespace Stock
             try
             {
                 POSGlobalKey posKey = new POSGlobalKey();
-                text = posKey.GetKey(text);
+                text = posKey.keyConver(text);
             }
             catch (Exception ex)
             {

@@ -29,23 +29,23 @@ namespace Stock
             // 获取POS的按键
             POSGlobalKey PosKey = new POSGlobalKey();
             #region
-            PosKey.setPosKey(Frame.global_Set.PosKey);
+            PosKey.initDic(Frame.global_Set.PosKey);
             // Each number is the key id whose bound shortcut is shown in the matching box. The ids
             // must match the ones used when the keys are saved.
-            txt_反审核.Text = PosKey.getPosKey_asString(24670);
-            txt_改单价.Text = PosKey.getPosKey_asString(45232);
-            txt_改数量.Text = PosKey.getPosKey_asString(45222);
-            txt_顾客.Text = PosKey.getPosKey_asString(2118);
-            txt_挂单.Text = PosKey.getPosKey_asString(45198);
-            txt_钱箱.Text = PosKey.getPosKey_asString(45206);
-            txt_全清.Text = PosKey.getPosKey_asString(45214);
-            txt_收款.Text = PosKey.getPosKey_asString(45190);
-            txt_POS设置.Text = PosKey.getPosKey_asString(45250);
-            txt_赠品.Text = PosKey.getPosKey_asString(9082);
-            txt_调单.Text = PosKey.getPosKey_asString(12752);
-            txt_重打.Text = PosKey.getPosKey_asString(45242);
-            txt_删除.Text = PosKey.getPosKey_asString(3824);
-            txt_切换退货状态.Text = PosKey.getPosKey_asString(45264);
+            txt_反审核.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(24670));
+            txt_改单价.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45232));
+            txt_改数量.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45222));
+            txt_顾客.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2118));
+            txt_挂单.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45198));
+            txt_钱箱.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45206));
+            txt_全清.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45214));
+            txt_收款.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45190));
+            txt_POS设置.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45250));
+            txt_赠品.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(9082));
+            txt_调单.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(12752));
+            txt_重打.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45242));
+            txt_删除.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(3824));
+            txt_切换退货状态.Text = PosKey.getKey(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(45264));
             #endregion
 
             // 加载仓库

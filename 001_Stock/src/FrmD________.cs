@@ -242,7 +242,7 @@ namespace Stock
             // Lots are matched on product and warehouse. With cost accounting on, the purchase
             // price must also match, so lots bought at other prices are left out.
             Str_过滤语句 = "商品ID=" + o_NowLib_serial.商品ID + " and 仓库ID=" + o_NowLib_serial.仓库ID;
-            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.是.ToString())
+            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
             {
                 Str_过滤语句 += " and 进价=" + o_NowLib_serial.进价.ToString();
             }

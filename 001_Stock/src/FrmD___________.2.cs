@@ -184,7 +184,7 @@ namespace Stock
                 int 忙_票ID = 0;
                 // Another user holding this order for the same function blocks completion; the
                 // returned ID names who holds it.
-                if (Parameters.My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.转完成定位的采购订单, ows.订单票ID, ref 忙_票ID))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.转完成定位的采购订单, ows.订单票ID, ref 忙_票ID))
                 {
                     MessageBox.Show("此订单被业务员【" + 忙_票ID + "】锁定!");
                     return;

@@ -144,7 +144,7 @@ namespace Stock
 
         private void initKey()
         {
-            _postKey.Init(Frame.global_Set.PosKey);
+            _postKey.initDic(Frame.global_Set.PosKey);
 
             List<ButtonX> buttonXList = getButtonXList();
 
@@ -152,7 +152,7 @@ namespace Stock
             {
                 // Each button's Tag holds the action name, so every button in the list must carry
                 // a non-null Tag or this line throws.
-                String keyName = _postKey.GetKeyName(item.Tag.ToString());
+                String keyName = _postKey.getKey(item.Tag.ToString());
 
                 // Key names are cut to at most three characters to keep the captions short; names
                 // shorter than three are left whole.

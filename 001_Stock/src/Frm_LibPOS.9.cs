@@ -98,7 +98,7 @@ namespace Stock
         {
             List<DevComponents.DotNetBar.ButtonX> btnList = new List<DevComponents.DotNetBar.ButtonX>();
             bool IsUsedPublish = false;
-            string strKey = _postKey.getFollowKey(keyData.ToString());
+            string strKey = _postKey.get按钮名称(keyData.ToString());
             // An empty mapping means the key has no configured shortcut, so only the built-in keys
             // below apply.
             if (!string.Empty.Equals(strKey))

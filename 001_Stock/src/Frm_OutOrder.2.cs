@@ -41,9 +41,9 @@ namespace Stock
 
             // Both date ranges begin at midnight three days back and end now. For example, opened
             // at 14:30 on the 10th, they span 00:00 on the 7th to 14:30 on the 10th.
-            dtp_日期.Start = Convert.ToDateTime(DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_已审核.Start = Convert.ToDateTime(DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_已审核.End = dtp_日期.End = DateTime.Now;
+            dtp_日期._BeginDate = Convert.ToDateTime(DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_已审核._BeginDate = Convert.ToDateTime(DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_已审核._EndDate = dtp_日期._EndDate = DateTime.Now;
 
             panel_TopBtns.Height = 57;
 
@@ -56,7 +56,7 @@ namespace Stock
 
             // If no saved style exists, large icons is the default. Any stored value other than
             // large icons falls back to the detailed list.
-            str_窗体样式 = Program.存储Set.Get详情(store_set.enum_Store_Name.Name_采购.ToString(), this.GetType().FullName, "Global_窗体样式", enum_窗体样式_大图标或列表.大图标.ToString());
+            str_窗体样式 = Frame.IniSetting.LoadGlobalSet(this.GetType().FullName, "Global_窗体样式", enum_窗体样式_大图标或列表.大图标.ToString());
             if (str_窗体样式 == enum_窗体样式_大图标或列表.大图标.ToString())
             {
                 _Global_窗体样式 = enum_窗体样式_大图标或列表.大图标;
@@ -71,7 +71,7 @@ namespace Stock
 
             // One right, "手动移动票据", enables or disables the tool buttons on all five grids
             // together.
-            _isHave_表格工具使用权 = HandleRight.IsHaveRight(UserPublic.操作员ID, "o_Piao_Out_Order", "手动移动票据");
+            _isHave_表格工具使用权 = biz_Right.os_NowOperatorRights.HaveRight( "o_Piao_Out_Order", "手动移动票据");
 
             dgvToolButton_订单草稿.Enabled = _isHave_表格工具使用权;
             dgvToolButton_订单审核.Enabled = _isHave_表格工具使用权;
@@ -83,7 +83,7 @@ namespace Stock
 
             refresh_List草稿();
 
-            isHave_超级管理权 = HandleRight.IsHaveRight(UserPublic.操作员ID, "o_Piao_Out", "超级管理权");
+            isHave_超级管理权 = biz_Right.os_NowOperatorRights.HaveRight( "o_Piao_Out", "超级管理权");
             // Without super-admin rights, the right panel and the completed-order list are
             // disabled.
             if (isHave_超级管理权 == false)
@@ -91,7 +91,7 @@ namespace Stock
                 panel_right.Enabled = lstv_出库单_完成订单.Enabled = false;
             }
 
-            _isHave_单据反审核权 = HandleRight.IsHaveRight(UserPublic.操作员ID, "o_Piao_Out_Order", "审核_反审核");
+            _isHave_单据反审核权 = biz_Right.os_NowOperatorRights.HaveRight( "o_Piao_Out_Order", "审核_反审核");
 
             dgvToolButton_订单草稿.Text = "订单草稿";
             dgvToolButton_订单审核.Text = "订单审核";
@@ -128,26 +128,26 @@ namespace Stock
             #region 0 交货方式
             // An empty delivery method becomes three spaces, which keeps the first column
             // non-empty.
-            strs[0] = (dr["交货方式"].ToString() == "" ? "   " : dr["交货方式"].ToString());
+            strs[0] = (dr["单据号"].ToString() == "" ? "   " : dr["单据号"].ToString());
             #endregion
             #region 1 
             strs[1] = "草稿";
             #endregion
             #region 2 制单人
-            strs[2] = "制单人:  " + dr["操作员ID"].ToString();
+            strs[2] = "制单人:  " + dr["操作员"].ToString();
             #endregion
             #region 3 备注
             strs[3] = "备注:  " + dr["备注"].ToString();
             #endregion
             #region 4 票据类型与日期
-            strs[4] = "票据类型:" + dr["类型"].ToString() + "  " + "票日期:" + Convert.ToDateTime(dr["日期"].ToString()).ToString("yyyy-MM-dd");
+            strs[4] = "票号:" + dr["票号"].ToString() + "  " + "票日期:" + Convert.ToDateTime(dr["录入日期"].ToString()).ToString("yyyy-MM-dd");
             #endregion
 
             #endregion
 
             lvItem = new ListViewItem(strs);
             // The Tag holds the ticket ID that opening a draft reads back.
-            lvItem.Tag = dr["票号ID"];
+            lvItem.Tag = dr["订单票ID"];
             lvItem.ImageKey = "草稿票";
             lvItem.Group = lstv_草稿.Groups[0];
 
@@ -196,9 +196,9 @@ namespace Stock
                 }
                 _ClosePoint = dgv_订单草稿.PointToScreen(_UserMousePostion);
 
-                str_票号ID = dgv_订单草稿.SelectedRows[0].Cells["票号ID"].Value.ToString();
+                str_票号ID = dgv_订单草稿.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString();
             }
-            myObj = (o_Piao_Out_Order)Program.获取票账号.get_Piao_ByID(str_票号ID);
+            myObj = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(str_票号ID);
 
             // The order may have been deleted or moved since the lists were filled. Reloading all
             // three lists keeps the screen in step with the store.
@@ -213,9 +213,9 @@ namespace Stock
 
             // A loaded order whose 审核人 equals "草稿票" is not opened. The message shows that value,
             // and all three lists are reloaded.
-            if (myObj.审核人 == "草稿票")
+            if (myObj.状态 != "草稿")
             {
-                MessageBox.Show("订单票当前状态: " + myObj.审核人);
+                MessageBox.Show("订单票当前状态: " + myObj.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -228,7 +228,7 @@ namespace Stock
 
             // If another user or window already holds this order, TestBusy_票 returns true and
             // fills int_状态 with the current busy state. The order is then not opened.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单票, myObj.票号ID, ref int_状态))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, myObj.订单票ID, ref int_状态))
             {
                 MessageBox.Show("正在操作订单票！ 状态: " + int_状态 + " ，请稍后再试！");
                 return;

@@ -231,11 +231,11 @@ namespace Stock
             // Drafts are status '0'. Ordinary staff with a nonzero operator ID see only their own
             // orders, newest first.
             string Where = " 状态='0'";
-            if (My_System.Operator_ID != 0 && My_System.Is_一般人员)
-                Where = string.Concat(Where, " AND 业务员=", My_System.Operator_ID.ToString());
+            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("o_Piao_Out", "超级管理权"))
+                Where = string.Concat(Where, " AND 业务员=", Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString());
             Where = Where + " ORDER BY ID DESC";
 
-            DataSet ds = new db_Piao_Out_Order().Get_TBFormWhere(Where);
+            DataSet ds = new db_Piao_Out_Order().SelectByCond(" where" + Where);
 
             if (ds == null)
                 return;

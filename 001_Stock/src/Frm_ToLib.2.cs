@@ -19,12 +19,11 @@ namespace Stock
             this.lstv_已调库.Items.Clear();
 
             string where = "1=1";
-            string user_id = Parameters.Slaving.UserID.ToString();
-            // Restricted users only see slips where they are the maker, the reviewer or the
-            // operator. A UserID of 0 or less skips this filter even when the user is marked
-            // restricted.
-            if (Parameters.Slaving.UserID > 0 && Parameters.Slaving.Is_受限用户)
-                where = "1=1 and ([zdr_id]=" + user_id + " or [shr_id]=" + user_id + " or [czy_id]=" + Parameters.Slaving.UserID.ToString() + ")";
+            string user_id = global_Set.sNowOperatorID;
+            // An operator limited to one warehouse only sees slips where they are the maker, the
+            // reviewer or the operator.
+            if (global_Set._LimitLibID > 0)
+                where = "1=1 and ([zdr_id]=" + user_id + " or [shr_id]=" + user_id + " or [czy_id]=" + global_Set.sNowOperatorID + ")";
 
             // If no date option is checked, no date clause is added and slips from all days are
             // listed.
@@ -36,11 +35,11 @@ namespace Stock
                 where += " and [drq]='" + this.dtp_日期.Value.ToString("yyyy-MM-dd") + "'";
             where += " order by [drq] desc";
 
-            Parameters.os_Piao_To o = db_Stock.CGet_Piaos_Where_Type(where);
+            Parameters.os_Piao_To o = biz_Piao_To.Query_osByCond("where " + where);
             if (o == null)
                 return;
 
-            DataSet ds = new db_Lib().CFill_Cangkus_Piaos();
+            DataSet ds = new db_Lib().SelectAll();
 
             for (int i = 0; i < o.objs.Length; i++)
             {
@@ -55,24 +54,24 @@ namespace Stock
                     DataView dv = ds.Tables[0].DefaultView;
                     // The same DefaultView is reused for both stores, so the source name must be
                     // read before RowFilter is reassigned for the target store.
-                    dv.RowFilter = "[ID]=" + piao.dc_ck_id.ToString();
+                    dv.RowFilter = "[仓库ID]=" + piao.从仓库ID.ToString();
                     if (dv.Count > 0)
-                        ck_out = dv[0]["名称"].ToString();
+                        ck_out = dv[0]["仓库名称"].ToString();
 
                     dv = ds.Tables[0].DefaultView;
-                    dv.RowFilter = "[ID]=" + piao.dr_ck_id.ToString();
+                    dv.RowFilter = "[仓库ID]=" + piao.到仓库ID.ToString();
                     if (dv.Count > 0)
-                        ck_in = dv[0]["名称"].ToString();
+                        ck_in = dv[0]["仓库名称"].ToString();
                 }
 
-                string info = "数量:" + piao.sl.ToString();
+                string info = "数量:" + piao.品种数.ToString();
                 // The cost total is shown only to users with the cost and profit view right.
-                info += (this._IsHave_进价利润查看权 ? " 进价总额:" + piao.jjze.ToString("0.00") : "");
+                info += (this._IsHave_进价利润查看权 ? " 进价总额:" + piao.调库金额.ToString("0.00") : "");
 
                 String[] _strs = new String[5];
                 _strs[0] = ck_out + "→" + ck_in;
                 _strs[1] = "";
-                _strs[2] = "单号:" + piao.djh;
+                _strs[2] = "单号:" + piao.票号;
                 _strs[3] = "";
                 _strs[4] = info;
 
@@ -81,9 +80,9 @@ namespace Stock
                 lvi.ImageKey = "piao";
                 // creator carries the status text here. An item matching neither value gets no
                 // group.
-                if (string.Equals(piao.creator, "未提交"))
+                if (string.Equals(piao.票状态, "已出库"))
                     lvi.Group = this.lstv_已调库.Groups[0];
-                if (string.Equals(piao.creator, "已提交"))
+                if (string.Equals(piao.票状态, "已调入"))
                     lvi.Group = this.lstv_已调库.Groups[1];
 
                 lstv_已调库.Items.Add(lvi);
@@ -105,7 +104,7 @@ namespace Stock
                 return;
             }
 
-            if (Parameters.Slaving.UserID > 0 && Parameters.Slaving.Is_受限用户)
+            if (global_Set._LimitLibID > 0)
             {
                 foreach (ListViewItem q in this.lstv_草稿.CheckedItems)
                 {
@@ -131,11 +130,11 @@ namespace Stock
                     continue;
                 }
 
-                int root_id = ((Parameters.o_Piao_To)lvitem.Tag).root_id;
-                Parameters.o_Piao_To piao = Select_Piao(root_id.ToString());
+                int root_id = ((Parameters.o_Piao_To)lvitem.Tag).调库票ID;
+                Parameters.o_Piao_To piao = biz_Piao_To.Query_oByID(root_id.ToString());
                 // The slip is re-read by root_id, and it must still carry the draft marker.
                 // Otherwise it is skipped, because the list may be stale.
-                if (piao == null || piao.creator != "创建临时时间")
+                if (piao == null || piao.票状态 != "草稿")
                 {
                     MessageBox.Show("系统表示数据有误");
                     continue;
@@ -144,15 +143,15 @@ namespace Stock
                 //check忙
                 int _10busyTag = 0;
                 // The busy tag comes back through ref so the message can show what holds the slip.
-                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.打印填单_出_领, root_id, ref _10busyTag))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.调库, root_id, ref _10busyTag))
                 {
-                    MessageBox.Show("票据" + piao.djh + "正在忙(" + _10busyTag + "),暂不能删除");
+                    MessageBox.Show("票据" + piao.票号 + "正在忙(" + _10busyTag + "),暂不能删除");
                     continue;
                 }
 
                 // A non-empty message means a backup exists for this slip, and the slip is
                 // skipped.
-                string msg = db_Data.CGet_Piao_Where_Exist_BackUp(root_id.ToString());
+                string msg = biz_Piao_To.Delete(root_id.ToString()) ? "" : "删除票据" + piao.票号 + "失败";
                 if (msg != "")
                 {
                     MessageBox.Show(msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -176,7 +175,7 @@ namespace Stock
         private void btn_清空_Click(object sender, EventArgs e)
         {
             // The clear right is checked before anything else, even before an empty list returns.
-            if (!RightManage.RightCheck.HasRight(Parameters.Slaving.UserName, "调入库", "清空"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("菜单项", "清空"))
             {
                 MessageBox.Show("没有清空草稿的权限");
                 return;
@@ -209,9 +208,9 @@ namespace Stock
                     continue;
                 }
 
-                int root_id = ((Parameters.o_Piao_To)item.Tag).root_id;
-                Parameters.o_Piao_To piao = Select_Piao(root_id.ToString());
-                if (piao == null || piao.creator != "创建临时时间")
+                int root_id = ((Parameters.o_Piao_To)item.Tag).调库票ID;
+                Parameters.o_Piao_To piao = biz_Piao_To.Query_oByID(root_id.ToString());
+                if (piao == null || piao.票状态 != "草稿")
                 {
                     this.refresh_List草稿();
                     this.refresh_List已入库();
@@ -219,12 +218,12 @@ namespace Stock
                 }
 
                 //check忙
-                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.打印填单_出_领, root_id))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.调库, root_id))
                 {
                     continue;
                 }
 
-                string msg2 = db_Data.CGet_Piao_Where_Exist_BackUp(root_id.ToString());
+                string msg2 = biz_Piao_To.Delete(root_id.ToString()) ? "" : "删除票据" + piao.票号 + "失败";
                 if (msg2 != "")
                 {
                     MessageBox.Show(msg2, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -64,7 +64,7 @@ namespace Stock
         private void btn_指定日期减_Click(object sender, EventArgs e)
         {
             // An empty picker has no date to step from, so the click does nothing.
-            if (dtp_日期.IsEmpty())
+            if (dtp_日期.IsEmpty)
                 return;
 
             // Setting Value raises ValueChanged, which reloads the completed list.
@@ -73,7 +73,7 @@ namespace Stock
 
         private void btn_指定日期加_Click(object sender, EventArgs e)
         {
-            if (dtp_日期.IsEmpty())
+            if (dtp_日期.IsEmpty)
                 return;
 
             dtp_日期.Value = dtp_日期.Value.AddDays(1);
@@ -83,7 +83,7 @@ namespace Stock
             // The close point starts at the middle of the draft list, offset by 14 and 34; with a
             // list 400 by 300 that is (214, 184), unless a selected row gives a better spot.
             _ClosePoint = new Point(14 + lstv_草稿.Width / 2, 34 + lstv_草稿.Height / 2);   //在窗口中间
-            _ClosePoint = lstv_草稿.getSelectedItemPoint(_ClosePoint);
+            _ClosePoint = lstv_草稿.PointToScreen(_ClosePoint);
             _state_窗口票状态 = Type_票状态.新增票;
             Open_调库票(_state_窗口票状态);
             lstv_草稿.Focus();
@@ -97,15 +97,15 @@ namespace Stock
             if (lstv_草稿.SelectedItems.Count < 1)              //如果没有选择仓库
                 return;
 
-            _ClosePoint = lstv_草稿.getSelectedItemPoint(_UserMousePostion);
+            _ClosePoint = lstv_草稿.PointToScreen(_UserMousePostion);
             _oPiaoTo = (o_Piao_To)lstv_草稿.SelectedItems[0].Tag;
             // The slip is read again by ID, because the Tag holds the row as it was at list time;
             // a null result means it has gone, so both lists are reloaded.
-            _oPiaoTo = (o_Piao_To)库房_Piao_To.GetFirstModel(_oPiaoTo.ID.ToString());
+            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
 
             if (_oPiaoTo == null)
             {
-                MessageBox.Show(MessageInfo.No_select_library);
+                MessageBox.Show("该调库票已不存在");
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -114,14 +114,14 @@ namespace Stock
             // Edit rules split on the database kind and on BillDateIsEdit(): a draft sent into
             // this warehouse from another one is refused, and a completed slip going out is
             // refused; in any other case a completed slip is refused as lacking permission.
-            if (global_Set.isAccessDatabase == false && BillDateIsEdit())
+            if (global_Set.isAccessDatabase == false && global_Set.is_连锁模式)
             {
                 #region 从第三方库入当前仓库
-                if (_oPiaoTo.ToLibID == 库.ID)
+                if (_oPiaoTo.到仓库ID == global_Set._LimitLibID)
                 {
-                    if (_oPiaoTo.State == Piao_To_State.草稿)
+                    if (_oPiaoTo.票状态 == "草稿")
                     {
-                        MessageBox.Show(MessageInfo.No_MessageBox4);
+                        MessageBox.Show("该调库票当前状态不能在本店编辑");
                         refresh_List草稿();
                         refresh_List已入库();
                         return;
@@ -129,18 +129,18 @@ namespace Stock
                 }
                 #endregion
                 #region 往第三方调库时
-                else if (_oPiaoTo.State == Piao_To_State.正常)
+                else if (_oPiaoTo.票状态 == "已出库")
                 {
-                    MessageBox.Show(MessageInfo.No_MessageBox4);
+                    MessageBox.Show("该调库票当前状态不能在本店编辑");
                     refresh_List草稿();
                     refresh_List已入库();
                     return;
                 }
                 #endregion
             }
-            else if (_oPiaoTo.State == Piao_To_State.正常)
+            else if (_oPiaoTo.票状态 == "已出库")
             {
-                MessageBox.Show(MessageInfo.No_Permissions);
+                MessageBox.Show("已出库的调库票不能编辑");
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -149,9 +149,9 @@ namespace Stock
             int oID = 0;
             // The busy check runs before the edit window opens, so a slip another user holds is
             // reported with that user's ID in oID and is never locked a second time.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.库房调库票, _oPiaoTo.ID, ref oID) == true)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.调库, _oPiaoTo.调库票ID, ref oID) == true)
             {                                                           //如果票据被其它用户正在编辑中
-                MessageBox.Show(string.Format(MessageInfo.Form_Busy, oID));
+                MessageBox.Show(string.Format("该调库票正被【{0}】号机编辑", oID));
                 return;
             }
 
@@ -167,7 +167,7 @@ namespace Stock
             if (lstv_已调库.SelectedItems.Count < 1)              //如果没有选择仓库
                 return;
 
-            _ClosePoint = lstv_已调库.getSelectedItemPoint(_UserMousePostion);
+            _ClosePoint = lstv_已调库.PointToScreen(_UserMousePostion);
             _oPiaoTo = (o_Piao_To)lstv_已调库.SelectedItems[0].Tag;
             _state_窗口票状态 = Type_票状态.只读票;
             Open_调库票(_state_窗口票状态);
@@ -201,18 +201,18 @@ namespace Stock
             }
             else if (state_窗口票状态 == Type_票状态.修改票)
             {
-                buttonPreWords = _RALRINOR.增强文字.编辑;
+                buttonPreWords = "Edit";
                 // The slip is marked busy only when it is opened for editing; if SetBusy fails the
                 // embedded editor is never shown and the buttons stay enabled.
-                if (Parameters.My_System.忙状态控制.SetBusy(Parameters.My_System.BusyState_功能.库房调库票, _oPiaoTo.ID) == false)
+                if (Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.调库, _oPiaoTo.调库票ID) == false)
                 {
-                    MessageBox.Show(MessageInfo.OperateBeenBusy);
+                    MessageBox.Show("该调库票正在被使用");
                     return;
                 }
             }
             else if (state_窗口票状态 == Type_票状态.只读票) //如果是只读状态
             {
-                buttonPreWords = _RALRINOR.增强文字.只看;
+                buttonPreWords = "View";
             }
 
             // Docking is released before the old editor is cleared and set to Fill again only
@@ -225,7 +225,7 @@ namespace Stock
             #region 初始化调库票窗口
             _FrmToLibEdit._WindowState = buttonPreWords;
             // A new slip gets an empty ID, which the editor receives in place of a slip number.
-            _FrmToLibEdit._PiaoToID = _oPiaoTo != null ? _oPiaoTo.ID.ToString() : "";
+            _FrmToLibEdit._PiaoToID = _oPiaoTo != null ? _oPiaoTo.调库票ID.ToString() : "";
             _FrmToLibEdit.Show();//显示
             panel_编辑窗口容器.Controls.Add(_FrmToLibEdit);//添加容器
             // The list buttons and the top panel stay off while the embedded editor is open, so a
@@ -259,31 +259,31 @@ namespace Stock
             // With a warehouse set and bill dates editable, the header date is set only for drafts
             // coming into this warehouse or completed slips going out of it; otherwise it is set
             // for any completed slip that is not read-only.
-            if (库.ID > 0 && BillDateIsEdit())
+            if (global_Set._LimitLibID > 0 && global_Set.is_连锁模式)
             {
                 if (_state_窗口票状态 == Type_票状态.新增票
-                    && oPiaoTo.State == Piao_To_State.草稿
-                    && oPiaoTo.ToLibID == 库.ID)
+                    && oPiaoTo.票状态 == "草稿"
+                    && oPiaoTo.到仓库ID == global_Set._LimitLibID)
                 {
                     setDate(oPiaoTo);
                 }
 
                 if (_state_窗口票状态 == Type_票状态.修改票
-                    && oPiaoTo.State == Piao_To_State.草稿
-                    && oPiaoTo.ToLibID == 库.ID)
+                    && oPiaoTo.票状态 == "草稿"
+                    && oPiaoTo.到仓库ID == global_Set._LimitLibID)
                 {
                     setDate(oPiaoTo);
                 }
 
                 if (_state_窗口票状态 == Type_票状态.修改票
-                    && oPiaoTo.State == Piao_To_State.正常
-                    && oPiaoTo.FromLibID == 库.ID)
+                    && oPiaoTo.票状态 == "已出库"
+                    && oPiaoTo.从仓库ID == global_Set._LimitLibID)
                 {
                     setDate(oPiaoTo);
                 }
             }
             else if (_state_窗口票状态 != Type_票状态.只读票
-                && oPiaoTo.State == Piao_To_State.正常)
+                && oPiaoTo.票状态 == "已出库")
             {
                 setDate(oPiaoTo);
             }

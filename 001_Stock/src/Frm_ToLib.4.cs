@@ -35,13 +35,13 @@ namespace Stock
             }
 
             // 合作模式下进行的刷新
-            if (SMain.合作模式_所属连锁机构部门ID > 0 && SMain.是否合作模式)
+            if (Frame.global_Set._LimitLibID > 0 && Frame.global_Set.is_连锁模式)
             {
                 // In cooperative mode every path returns here, so the rules for ordinary mode
                 // below never apply.
                 if ((_state_窗口票状态 == Type_票状态.新增票 || _state_窗口票状态 == Type_票状态.修改票)
                     && oPiaoTo.票状态 == "已审核"
-                    && oPiaoTo.连锁机构部门ID == SMain.合作模式_所属连锁机构部门ID)
+                    && oPiaoTo.从仓库ID == Frame.global_Set._LimitLibID)
                 {
                     refresh_List草稿();
                     refresh_List已入库();
@@ -50,7 +50,7 @@ namespace Stock
 
                 if (_state_窗口票状态 == Type_票状态.修改票
                     && oPiaoTo.票状态 == "已入库"
-                    && oPiaoTo.调入连锁机构部门ID == SMain.合作模式_所属连锁机构部门ID)
+                    && oPiaoTo.到仓库ID == Frame.global_Set._LimitLibID)
                 {
                     refresh_List草稿();
                     refresh_List已入库();
@@ -88,11 +88,11 @@ namespace Stock
             }
 
             // 合作模式
-            if (SMain.合作模式_所属连锁机构部门ID > 0 && SMain.是否合作模式)
+            if (Frame.global_Set._LimitLibID > 0 && Frame.global_Set.is_连锁模式)
             {
                 if ((_state_窗口票状态 == Type_票状态.新增票 || _state_窗口票状态 == Type_票状态.修改票)
                     && oPiaoTo.票状态 == "已审核"
-                    && oPiaoTo.连锁机构部门ID == SMain.合作模式_所属连锁机构部门ID)
+                    && oPiaoTo.从仓库ID == Frame.global_Set._LimitLibID)
                 {
                     // The target is the list centre plus a fixed offset, converted to screen
                     // coordinates. For example, a 200×100 list gives the client point (114, 84).
@@ -104,7 +104,7 @@ namespace Stock
                 // 移动到指定票
                 if (_state_窗口票状态 == Type_票状态.修改票
                     && oPiaoTo.票状态 == "已入库"
-                    && oPiaoTo.调入连锁机构部门ID == SMain.合作模式_所属连锁机构部门ID
+                    && oPiaoTo.到仓库ID == Frame.global_Set._LimitLibID
                     && this.lstv_已调库.Groups[1].Items.Count > 0)
                 {
                     ListViewItem item = this.lstv_已调库.Groups[1].Items[0];
@@ -138,7 +138,7 @@ namespace Stock
         {
             // The busy state for this function is released first; if that fails, nothing is
             // refreshed or cleared, and the buttons stay disabled.
-            if (!Parameters.My_System.Release_Busy(Parameters.My_System.BusyState_功能.调库))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.调库))
             {
                 MessageBox.Show("调库票窗口状态异常");
                 return;
@@ -150,11 +150,11 @@ namespace Stock
             {
                 // The edited slip is read back from the edit form; if that form is gone, the
                 // previous slip value is kept.
-                _oPiaoTo = (o_Piao_To)_FrmToLibEdit.GetParameter();
+                _oPiaoTo = _FrmToLibEdit._oPiaoToA;
             }
 
             // 如果接收的票有非法数据 则不更新窗口票列表
-            if (_oPiaoTo == null || _oPiaoTo.票状态 == "" || _oPiaoTo.单号 == "")
+            if (_oPiaoTo == null || _oPiaoTo.票状态 == "" || _oPiaoTo.票号 == "")
             {
                 if (_state_窗口票状态 == Type_票状态.修改票)
                 {
@@ -167,7 +167,7 @@ namespace Stock
             setPiaoDate(_oPiaoTo);
             if (_state_窗口票状态 == Type_票状态.修改票)
             {
-                UpDate_指定的草稿票内容(_oPiaoTo.ID);
+                UpDate_指定的草稿票内容(_oPiaoTo.调库票ID);
             }
             Refresh_窗口票列表(_oPiaoTo);
             // The lists must be refreshed before the close position is worked out, so that the
@@ -176,7 +176,7 @@ namespace Stock
             ClearAll_出库票窗口打开操作所使用的变量();
             // The close animation runs after the shared variables are cleared; it still works
             // because _ClosePoint is not reset by ClearAll_出库票窗口打开操作所使用的变量.
-            SMain.Show_关闭动画(_ClosePoint);
+            Cursor.Position = _ClosePoint;
         }
 
         #endregion
@@ -248,7 +248,7 @@ namespace Stock
 
             // Permission is checked before the query form is created, so users without the right
             // never get the window.
-            if (RightManage.Right.Check(User1.当前用户, "调库管理", "调库查询"))
+            if (biz_Right.os_NowOperatorRights.HaveRight("菜单项", "调库查询"))
             {
                 frm = new Query.FrmQ_调库查询();
             }
@@ -257,7 +257,7 @@ namespace Stock
                 MessageBox.Show("没有对应的调库票查询权限");
                 return;
             }
-            frm.OpenForm();
+            frm.Show();
         }
 
         private void btn_连锁调库说明_Click(object sender, EventArgs e)
@@ -274,7 +274,7 @@ namespace Stock
             bool isFrmCreate = _FrmToLibEdit != null;
             if (panel_编辑窗口容器.Visible && isFrmCreate)
             {
-                _FrmToLibEdit.DelayClose();
+                _FrmToLibEdit.Close();
                 // DelayClose may hide the edit panel. If the panel is still visible, closing is
                 // cancelled so the edit is not lost.
                 if (panel_编辑窗口容器.Visible)

@@ -75,15 +75,15 @@ namespace Stock
         private void Frm_ToLib_Load(object sender, EventArgs e)
         {
             //判断有没有进价利润查看权
-            _IsHave_进价利润查看权 = CRightManage.IsHaveRight(Parameter.当前用户, "调库", "进价利润查看权");
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("菜单项", "进价利润查看权");
             // Two days before the server date. It is set before the ValueChanged handler is
             // attached, so this first assignment does not fire that handler.
-            dtp_日期.Value = Parameter.服务器当前日期.AddDays((double)(-2)).Date; //日调库时间锁定为前一天之前一天
+            dtp_日期.Value = DateTime.Now.AddDays((double)(-2)).Date; //日调库时间锁定为前一天之前一天
             InitImageList();
             refresh_List草稿();
             refresh_List已入库();
             //连锁门店
-            if (Parameter.连锁门店ID > 0 && Parameter.是否连锁门店)
+            if (global_Set._LimitLibID > 0 && global_Set.is_连锁模式)
             {
                 // Chain stores lose the clear button and get the chain transfer help button
                 // instead.
@@ -106,9 +106,9 @@ namespace Stock
         {
             Image oImage;
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-            oImage = (Image)Properties.Resources.ResourceManager.GetObject("red");
+            oImage = (Image)Properties.Resources.ResourceManager.GetObject("red") ?? new Bitmap(16, 16); // blank when the picture is missing
             imageListMain.Images.Add("red", oImage);
-            oImage = (Image)Properties.Resources.ResourceManager.GetObject("draft");
+            oImage = (Image)Properties.Resources.ResourceManager.GetObject("draft") ?? new Bitmap(16, 16);
             imageListMain.Images.Add("draft", oImage);
         }
         #endregion
@@ -129,10 +129,10 @@ namespace Stock
             lstv_草稿.Items.Clear();
             //变量赋初值
             strSql = "select * from Piao_To where 状态 = '草稿' and 居间关系 = '调库' and 制单日期 = '' and 制单人ID = ''";
-            iStoreID = Parameter.连锁门店ID;
+            iStoreID = global_Set._LimitLibID;
             strStoreID = iStoreID.ToString();
             //连锁门店只看与本店相关的票
-            if (Parameter.连锁门店ID > 0 && Parameter.是否连锁门店)
+            if (global_Set._LimitLibID > 0 && global_Set.is_连锁模式)
             {
                 // The pieces join into one condition. For store 7 it reads "(从区域ID = 7 or 到区域ID =
                 // 7)", so a slip shows whether the store sends or receives.
@@ -144,13 +144,15 @@ namespace Stock
                 lstSql[4] = ")";
                 strSql = string.Concat(lstSql);
             }
-            ooPiaoTo = os_Piao_To.GetObjects(strSql);
+            ooPiaoTo = new os_Piao_To();
+            if (!ooPiaoTo.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(strSql, "Piao_To", false)))
+                ooPiaoTo = null;
             // The list was already cleared above, so a null result leaves it empty.
             if (ooPiaoTo == null)
                 return;
             // The location table is read once and shared by every slip. If it is null, both names
             // stay empty but the row is still added.
-            ds = new db_Lib().GetDataSet();
+            ds = new db_Lib().SelectAll();
             i = 0;
             while (i < ooPiaoTo.objs.Length)
             {
@@ -162,14 +164,14 @@ namespace Stock
                     dv = ds.Tables[0].DefaultView;
                     // Setting RowFilter on the same DefaultView replaces the previous filter, so
                     // the source name must be read before filtering for the target.
-                    dv.RowFilter = "ID = " + ooPiaoTo.objs[i].从区域ID.ToString();
+                    dv.RowFilter = "仓库ID = " + ooPiaoTo.objs[i].从仓库ID.ToString();
                     if (dv.Count > 0)
-                        str_从仓库 = dv[0]["名称"].ToString();
+                        str_从仓库 = dv[0]["仓库名称"].ToString();
                     //到仓库名称
                     dv = ds.Tables[0].DefaultView;
-                    dv.RowFilter = "ID = " + ooPiaoTo.objs[i].到区域ID.ToString();
+                    dv.RowFilter = "仓库ID = " + ooPiaoTo.objs[i].到仓库ID.ToString();
                     if (dv.Count > 0)
-                        str_到仓库 = dv[0]["名称"].ToString();
+                        str_到仓库 = dv[0]["仓库名称"].ToString();
                 }
                 this.Add_草稿票(ooPiaoTo.objs[i], str_从仓库, str_到仓库);
 
@@ -186,9 +188,9 @@ namespace Stock
             string[] lv_sAdd;
 
             //件数
-            strtemp = "" + oPiaoTo.num.ToString();
+            strtemp = "" + oPiaoTo.品种数.ToString();
             //判断有没有进价利润查看权
-            strtemp = strtemp + (_IsHave_进价利润查看权 ? "\t\t" + oPiaoTo.summoney.ToString("N") : "");
+            strtemp = strtemp + (_IsHave_进价利润查看权 ? "\t\t" + oPiaoTo.调库金额.ToString("N") : "");
             //初始化list
             lv_sAdd = new string[5];
 
@@ -198,7 +200,7 @@ namespace Stock
             lv_sAdd[0] = str_从仓库 + "→" + str_到仓库;
             lv_sAdd[1] = "";
             //要调净重
-            lv_sAdd[2] = "" + oPiaoTo.ng_Calc;
+            lv_sAdd[2] = "" + oPiaoTo.票号;
             lv_sAdd[3] = "";
             // Columns 1 and 3 stay blank. The refresh method rewrites columns 0, 2 and 4 by the
             // same positions.
@@ -210,9 +212,9 @@ namespace Stock
             oLvi.Tag = oPiaoTo;
             oLvi.ImageKey = "red";
             //按票状态分组
-            if (oPiaoTo.state == "red")
+            if (oPiaoTo.票状态 == "草稿")
                 oLvi.Group = this.lstv_草稿.Groups[0];
-            if (oPiaoTo.state == "LockInventory")
+            if (oPiaoTo.票状态 != "草稿")
                 oLvi.Group = this.lstv_草稿.Groups[1];
             this.lstv_草稿.Items.Add(oLvi);
         }
@@ -233,24 +235,24 @@ namespace Stock
                 oPiaoTo = (o_Piao_To)oLvi.Tag;
                 if (oPiaoTo == null)
                     continue;
-                if (oPiaoTo.id != int_调库票ID)
+                if (oPiaoTo.调库票ID != int_调库票ID)
                     continue;
                 //重新读取该票
-                oPiaoTo = o_Piao_To.GetObject(int_调库票ID.ToString());
+                oPiaoTo = biz_Piao_To.Query_oByID(int_调库票ID.ToString());
                 // If the reload fails, the row keeps its old content.
                 if (oPiaoTo == null)
                     break;
-                i从区域ID = oPiaoTo.从区域ID;
-                o从仓库 = o_Lib.GetObject(i从区域ID.ToString());
-                i到区域ID = oPiaoTo.到区域ID;
-                o到仓库 = o_Lib.GetObject(i到区域ID.ToString());
+                i从区域ID = oPiaoTo.从仓库ID;
+                o从仓库 = biz_Lib.Query_oByID(i从区域ID.ToString());
+                i到区域ID = oPiaoTo.到仓库ID;
+                o到仓库 = biz_Lib.Query_oByID(i到区域ID.ToString());
                 //件数
-                strtemp = "" + oPiaoTo.num.ToString();
-                strtemp = strtemp + (_IsHave_进价利润查看权 ? "\t\t" + oPiaoTo.summoney.ToString("N") : "");
+                strtemp = "" + oPiaoTo.品种数.ToString();
+                strtemp = strtemp + (_IsHave_进价利润查看权 ? "\t\t" + oPiaoTo.调库金额.ToString("N") : "");
                 //从到区域
-                oLvi.SubItems[0].Text = (o从仓库 == null ? "" : o从仓库.name) + "→" + (o到仓库 == null ? "" : o到仓库.name);
+                oLvi.SubItems[0].Text = (o从仓库 == null ? "" : o从仓库.仓库名称) + "→" + (o到仓库 == null ? "" : o到仓库.仓库名称);
                 //要调净重
-                oLvi.SubItems[2].Text = "" + oPiaoTo.ng_Calc;
+                oLvi.SubItems[2].Text = "" + oPiaoTo.票号;
                 oLvi.SubItems[4].Text = strtemp;
                 // Only the first row with a matching id is updated.
                 return;

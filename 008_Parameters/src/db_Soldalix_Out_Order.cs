@@ -59,6 +59,22 @@ namespace Parameters
                 + " from " + TableName + " l left join 商品 g on g.商品ID=l.商品ID where l.订单票ID=?" + cond + ") as x order by x.订单帐ID", ParamSql.Key(订单票ID));
         }
 
+        /// <summary>
+        /// The open lines of the sales orders with their goods and customer (数量_订单, 金额, 出库数量, 未完成数量, 库存数量,
+        /// 缺货数量 = 库存数量 - 未完成数量); andCond is "" or " and …" over the order (alias _订单, its 状态 also as 单据状态).
+        /// </summary>
+        public DataSet Query_订单明细(string andCond)
+        {
+            return dbFunction.GetDataSet("select x.*, x.数量_订单-x.出库数量 as 未完成数量, x.库存数量-(x.数量_订单-x.出库数量) as 缺货数量 from"
+                + " (select l.商品ID, g.品名, g.规格, g.单位, g.商家编码, g.品牌, c.顾客名称, ct.类型名称 as 顾客类型, tr.名称 as 顾客分类,"
+                + " c.所属区域 as 顾客所属区域, c.顾客地址, l.数量 as 数量_订单, l.数量*l.售价 as 金额, " + 出库数量_子查询 + " as 出库数量,"
+                + " (select isnull(sum(k.数量),0) from t_StoreLib k where k.商品ID=l.商品ID) as 库存数量"
+                + " from " + TableName + " l inner join (select p.*, p.状态 as 单据状态 from o_Piao_Out_Order p) as _订单 on _订单.订单票ID=l.订单票ID"
+                + " left join 商品 g on g.商品ID=l.商品ID left join t_customer c on c.顾客ID=_订单.顾客ID"
+                + " left join CustomerType ct on ct.顾客类型ID=c.顾客类型ID left join CustomerTree tr on tr.分类编号=c.分类编号"
+                + " where 1=1 " + andCond + ") as x where x.数量_订单 > x.出库数量 order by x.商品ID");
+        }
+
         public DataSet Select_重复商品(int 订单票ID)
         {
             return ParamSql.GetDataSet("select l.商品ID, g.品名, count(*) as 行数 from " + TableName

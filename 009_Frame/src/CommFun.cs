@@ -13,6 +13,15 @@ namespace Frame
     public class CommFun
     {
         /// <summary>
+        /// 注册码/机器码的校验段。算法不在首次提交中，另写一个就等于造出注册机（密钥），所以这里始终拒绝：
+        /// 返回 null，没有哪个校验段等于它，Frm_UseReg 与 Safety.checkNumber 的注册校验因此总是不通过。
+        /// </summary>
+        public static string ChkHexCode(string code)
+        {
+            return null;
+        }
+
+        /// <summary>
         /// 计算出DataTable中某列的总和
         /// </summary>
         /// <param name="dt">数据表</param>

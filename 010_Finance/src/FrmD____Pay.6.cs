@@ -649,7 +649,7 @@ namespace Finance
             this.txt_优惠.Name = "txt_优惠";
             this.txt_优惠.Size = new System.Drawing.Size(124, 29);
             this.txt_优惠.TabIndex = 300;
-            this.txt_优惠.Text = "1";
+            this.txt_优惠.Text = "0";
             this.txt_优惠.Visible = false;
             // 
             // txt_找零

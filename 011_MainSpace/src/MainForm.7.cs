@@ -146,6 +146,28 @@ namespace MainSpace
         }
 
 
+        object IInterAction.GetWindows_SelectGoods()
+        {
+            // Created on first use and reused after that, so later calls reload or refresh the
+            // same instance.
+            if (_frmD_SelectGoodsX == null)
+                _frmD_SelectGoodsX = new FrmD_SelectGoodsX();
+
+            _frmD_SelectGoodsX._Do_恢复窗口参数初始值();
+
+            return _frmD_SelectGoodsX;
+        }
+
+        void IInterAction.RefreshTree_SelectGoods()
+        {
+            if (_frmD_SelectGoodsX == null)
+                _frmD_SelectGoodsX = new FrmD_SelectGoodsX();
+
+            _frmD_SelectGoodsX._Refresh_商品树();
+        }
+
+
+
         private void labelItem_公司_Click(object sender, EventArgs e)
         {
             try

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -225,6 +226,41 @@ namespace Tests.Common
             }
         }
 
+        /// <summary>
+        /// Runs a print that opens its print layout modally; reads the opened layout, then closes it.
+        /// Returns how many layouts were opened.
+        /// </summary>
+        private static int WhilePrinting(Action print, Action<global::Common.Frm_PrintBase> read)
+        {
+            int opened = 0;
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    var p = f as global::Common.Frm_PrintBase;
+                    if (p != null && p.Visible)
+                    {
+                        opened++;
+                        read(p);
+                        p.DialogResult = DialogResult.Cancel;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                print();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return opened;
+        }
+
         [Fact]
         public void PaymentSlipPrintsTheRecordsOwnFieldsAndNothingWithoutARecord()
         {
@@ -241,39 +277,16 @@ namespace Tests.Common
             rec.备注 = null;
 
             var seen = new Dictionary<string, string>();
-            int opened = 0;
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
+            Action<global::Common.Frm_PrintBase> read = p =>
             {
-                foreach (Form f in Application.OpenForms)
+                foreach (string name in new[] { "单据号", "日期", "收款或付款", "金额", "优惠额", "付款方式", "备注", "大写金额" })
                 {
-                    var p = f as global::Common.Frm_PrintBase;
-                    if (p != null && p.Visible)
-                    {
-                        opened++;
-                        foreach (string name in new[] { "单据号", "日期", "收款或付款", "金额", "优惠额", "付款方式", "备注", "大写金额" })
-                        {
-                            seen[name] = p.GridppReport.ControlByName(name).AsStaticBox.Text;
-                        }
-                        p.DialogResult = DialogResult.Cancel;
-                        break;
-                    }
+                    seen[name] = p.GridppReport.ControlByName(name).AsStaticBox.Text;
                 }
             };
-            timer.Start();
-            try
-            {
-                global::Common.ToPrint.print_收付款(null, global::Common.printType.prType_预览_不打印);
-                Assert.Equal(0, opened);
+            Assert.Equal(0, WhilePrinting(() => global::Common.ToPrint.print_收付款((global::Parameters.o_YingSF_rec)null, global::Common.printType.prType_预览_不打印), read));
+            Assert.Equal(1, WhilePrinting(() => global::Common.ToPrint.print_收付款(rec, global::Common.printType.prType_预览_不打印), read));
 
-                global::Common.ToPrint.print_收付款(rec, global::Common.printType.prType_预览_不打印);
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            Assert.Equal(1, opened);
             Assert.Equal("SK0001", seen["单据号"]);
             Assert.Equal("2024年3月5日", seen["日期"]);
             Assert.Equal("收款", seen["收款或付款"]);
@@ -284,6 +297,53 @@ namespace Tests.Common
             // The amount in capitals (Frame's ToChineseMoney) comes from the same 120.50.
             Assert.StartsWith("壹佰贰拾", seen["大写金额"]);
             Assert.EndsWith("伍角", seen["大写金额"]);
+        }
+
+        [Fact]
+        public void BillPrintPutsTheBillsFieldsInTheLayoutAndItsLinesInTheDetail()
+        {
+            string dir = CommonJobTests.ReportDir();
+            File.WriteAllText(Path.Combine(dir, "_销售_销售单"), "layout");
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            var bill = new global::Parameters.o_Piao_Out();
+            bill.销售票ID = 8;
+            bill.单据号 = "XS0008";
+            bill.日期 = new DateTime(2024, 5, 1);
+            bill.备注 = null;
+            var line1 = new global::Parameters.o_Soldalix_Out();
+            line1.商品ID = 3;
+            line1.数量 = 2m;
+            line1.卖价 = 4.5m;
+            var line2 = new global::Parameters.o_Soldalix_Out();
+            line2.商品ID = 4;
+            line2.数量 = 1m;
+
+            MethodInfo print = typeof(global::Common.ToPrint).GetMethod("print_单据", BindingFlags.Static | BindingFlags.NonPublic);
+            string number = null, date = null, remark = null, title = null;
+            DataTable lines = null;
+            int opened = WhilePrinting(
+                () => print.Invoke(null, new object[] { "_销售_销售单", "销售单", bill, new[] { line1, line2 }, global::Common.printType.prType_预览_不打印 }),
+                p =>
+                {
+                    number = p.GridppReport.ControlByName("单据号").AsStaticBox.Text;
+                    date = p.GridppReport.ControlByName("日期").AsStaticBox.Text;
+                    remark = p.GridppReport.ControlByName("备注").AsStaticBox.Text;
+                    title = p.Text;
+                    lines = CommonJobTests.Field<DataTable>(p, "_ReportDetailGridData");
+                });
+
+            Assert.Equal(1, opened);
+            Assert.Equal("销售单", title);
+            Assert.Equal("XS0008", number);
+            Assert.Equal("2024-05-01", date);
+            Assert.Equal("", remark);
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(typeof(decimal), lines.Columns["卖价"].DataType);
+            Assert.Equal(4.5m, lines.Rows[0]["卖价"]);
+            Assert.Equal(4, lines.Rows[1]["商品ID"]);
+
+            // No database here: a sales bill that cannot be read prints nothing.
+            Assert.Equal(0, WhilePrinting(() => global::Common.ToPrint.print_销售单(8, ""), p => { }));
         }
 
         [Fact]

@@ -202,5 +202,67 @@ namespace Tests.Finance
                 Assert.Equal(120.5m, f._payMoney);
             }
         }
+    
+
+        // Job: a receipt row of the receivables ledger opens the bills that receipt settled
+        // (FrmQ_往来记录_应收 sets _收款或付款 "收款" and _付款记录ID); no database answers, so the grid stays empty.
+        [Fact]
+        public void ReceiptDetailShowsTheSalesBillColumns()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_YingSF_PiaoDetail f = new FrmD_YingSF_PiaoDetail { _收款或付款 = "收款", _付款记录ID = "31" })
+            {
+                f.Show();
+                Application.DoEvents();
+
+                DataGridView dgv = Ctl<DataGridView>(f, "dgv_detail_One");
+                Assert.True(f.Visible);
+                Assert.True(dgv.Columns["收款额"].Visible);
+                Assert.True(dgv.Columns["本次收款"].Visible);
+                Assert.False(dgv.Columns["付款额"].Visible);
+                Assert.False(dgv.Columns["入库方式"].Visible);
+                Assert.Equal(0, dgv.Rows.Count);
+            }
+        }
+    
+
+        // Job: pay a supplier against the purchase bills chosen on Frm_SuppliePiaoPay (FrmD_SupplierPay
+        // with _oSupplier, _JinE_总应付金额, _strPiaoIDs; Load fills the grid from the bills, here by hand).
+        [Fact]
+        public void SupplierPaymentIsRecordedAgainstThePurchaseBills()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_SupplierPay f = new FrmD_SupplierPay())
+            {
+                f._oSupplier = new global::Parameters.o_Supplier { 供应商ID = 4, 名称 = "华源" };
+                f._JinE_总应付金额 = 80m;
+                f._strPiaoIDs = "9";
+                System.Data.DataTable methods = new System.Data.DataTable();
+                methods.Columns.Add("资产分类ID", typeof(int));
+                methods.Columns.Add("名称", typeof(string));
+                methods.Rows.Add(1, "现金");
+                ComboBox cb = Ctl<ComboBox>(f, "cb_付款方式");
+                cb.BindingContext = new BindingContext();
+                cb.DataSource = methods;
+                cb.DisplayMember = "名称";
+                cb.ValueMember = "资产分类ID";
+                Ctl<Control>(f, "txt_金额").Text = "80";
+                DataGridView dgv = Ctl<DataGridView>(f, "dgv_Main");
+                int i = dgv.Rows.Add();
+                dgv.Rows[i].Cells["入库票ID"].Value = "9";
+                dgv.Rows[i].Cells["票号"].Value = "CG9";
+                dgv.Rows[i].Cells["欠款额"].Value = "80";
+                dgv.Rows[i].Cells["付款额"].Value = "80";
+                dgv.Rows[i].Cells["优惠额"].Value = 0;
+                typeof(FrmD_SupplierPay).GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, System.EventArgs.Empty });
+
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(global::Parameters.enumFinanceRec.供应商_应付, f.stru_付款信息.财务记录类型);
+                Assert.Equal(4, f.stru_付款信息.顾客或供应商ID);
+                Assert.Equal(80m, f.stru_付款信息.金额);
+                Assert.Equal(9, Assert.Single(f.stru_付款信息.票付款明细).票ID);
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Frame;
+using Tests.MainExe;
 using Xunit;
 
 namespace Tests.Finance
@@ -28,6 +29,7 @@ namespace Tests.Finance
         [InlineData("Frm_供应商预付管理")]
         public void ModuleFormOpensInTheMainWindow(string className)
         {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
             using (Form main = new Form { IsMdiContainer = true })
             {
                 main.Show();

@@ -90,5 +90,25 @@ namespace Tests.StockPurchase
                 Assert.Equal("12.5", f._sReturnText);
             }
         }
+
+        // Job (stock check): Frm_CheckLib asks FrmD_盘点方式 for the method of a new count; OK hands
+        // back the chosen method and the batch/supplier flags as 1/0.
+        [Fact]
+        public void StockCheckMethod_Ok_ReturnsMethodAndFlags()
+        {
+            using (FrmD_盘点方式 f = new FrmD_盘点方式())
+            {
+                f.Show();
+                Application.DoEvents();
+                ComboBox methods = Field<ComboBox>(f, "cb_盘点方式");
+                Assert.Equal("简易标签形式", methods.Text);
+                Field<CheckBox>(f, "chk_盘点区分批号").Checked = true;
+                Call(f, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("简易标签形式", f._Type_盘点方式);
+                Assert.Equal(1, f._区分批号);
+                Assert.Equal(0, f._区分供应商);
+            }
+        }
     }
 }

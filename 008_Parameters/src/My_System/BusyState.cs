@@ -15,7 +15,8 @@ namespace Parameters.My_System
         盘点,
         商品采购,
         订单转销售单,
-        转完成定位的采购订单
+        转完成定位的采购订单,
+        调库
     }
 
     /// <summary>
