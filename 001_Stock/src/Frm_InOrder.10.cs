@@ -41,7 +41,7 @@ namespace Stock
                 o=(o_Piao_In_Order )(lstv_已完成.SelectedItems[0].Tag);
 
                 
-                o_id=o.int_订单ID.ToString();
+                o_id=o.订单票ID.ToString();
 
 
                 #endregion

@@ -305,7 +305,7 @@ namespace Stock
                 // throw.
                 _Global_o_Puo = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
 
-                int _Local_ID = _Global_o_Puo.ID;
+                int _Local_ID = _Global_o_Puo.订单票ID;
 
                 _Local_SqlWhere = _Local_ID.ToString();
 
@@ -318,7 +318,7 @@ namespace Stock
 
             // Supplier and virtual-area lookups may come back null; the assignments below fall
             // back to an empty string for those names.
-            o_Supplier _Local_o_Supplier = OfficeUtility.make_Vs_Sql.get_o_Supplier(_Global_o_Puo.SupplierID.ToString());
+            o_Supplier _Local_o_Supplier = OfficeUtility.make_Vs_Sql.get_o_Supplier(_Global_o_Puo.供应商ID.ToString());
 
             o_Lib _Local_VirtualArea_o_Lib = OfficeUtility.make_Vs_Sql.get_o_Lib(_Global_o_Puo.VirtualArea_Output_Lib.ToString());
 
@@ -343,25 +343,25 @@ namespace Stock
 
             _Local_o_票账信息.票账类型 = Common.enum_浮窗显示票账类型.订单;
 
-            _Local_o_票账信息.票据编号 = _Global_o_Puo.ID.ToString();
+            _Local_o_票账信息.票据编号 = _Global_o_Puo.订单票ID.ToString();
 
-            _Local_o_票账信息.票号 = _Global_o_Puo.PiaoNo;
+            _Local_o_票账信息.票号 = _Global_o_Puo.票号;
 
-            _Local_o_票账信息.票据日期 = _Global_o_Puo.TradeDate.ToString(GetString(4216));
+            _Local_o_票账信息.票据日期 = _Global_o_Puo.录入日期.ToString(GetString(4216));
 
-            _Local_o_票账信息.供应商 = _Local_o_Supplier == null ? "" : _Local_o_Supplier.Name;
+            _Local_o_票账信息.供应商 = _Local_o_Supplier == null ? "" : _Local_o_Supplier.名称;
 
-            _Local_o_票账信息.经办人 = _Global_o_Puo.Operator;
+            _Local_o_票账信息.经办人 = _Global_o_Puo.操作员;
 
-            _Local_o_票账信息.备注 = _Global_o_Puo.Memo;
+            _Local_o_票账信息.备注 = _Global_o_Puo.备注;
 
-            _Local_o_票账信息.到货日期 = _Global_o_Puo.GoodsDate.ToString(GetString(4216));
+            _Local_o_票账信息.到货日期 = _Global_o_Puo.交货日期.ToString(GetString(4216));
 
             _Local_o_票账信息.虚拟货位 = _Local_VirtualArea_o_Lib == null ? "" : _Local_VirtualArea_o_Lib.Name;
 
             _Local_o_票账信息.审核人 = _Global_o_Puo.Checker;
 
-            _Local_o_票账信息.明细数 = _Global_o_Puo.ItemCount.ToString();
+            _Local_o_票账信息.明细数 = _Global_o_Puo.品种数.ToString();
 
             // The amount column is converted to decimal before formatting, so a DBNull value there
             // throws instead of showing blank.

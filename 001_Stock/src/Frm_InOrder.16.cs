@@ -39,15 +39,15 @@ namespace Stock
             o_Piao._票账类型 = enum_浮窗显示票账类型.正常进库;
             o_Piao._票ID = 票号;
 
-            o_Piao._票号 = ((o_Piao_In_Order)dv[0]["o_Piao"])._票号;
-            o_Piao._日期 = ((o_Piao_In_Order)dv[0]["o_Piao"])._日期;
+            o_Piao._票号 = ((o_Piao_In_Order)dv[0]["o_Piao"]).票号;
+            o_Piao._日期 = ((o_Piao_In_Order)dv[0]["o_Piao"]).录入日期;
             db_证件往来单位表 db1 = new db_证件往来单位表();
             // A null lookup result passes the cast, then throws when 单位名称 is read.
-            os_CardDunWei os_card = (os_CardDunWei)db1.Select_oByID(((o_Piao_In_Order)dv[0]["o_Piao"])._客户ID);
+            os_CardDunWei os_card = (os_CardDunWei)db1.Select_oByID(((o_Piao_In_Order)dv[0]["o_Piao"]).供应商ID);
             o_Piao._客户或供应商 = os_card.单位名称;
-            o_Piao._单据号 = ((o_Piao_In_Order)dv[0]["o_Piao"])._No;
+            o_Piao._单据号 = ((o_Piao_In_Order)dv[0]["o_Piao"]).单据号;
             o_Piao._采购员或业务员 = ((o_Piao_In_Order)dv[0]["o_Piao"]).经办人;
-            o_Piao._交货日期 = ((o_Piao_In_Order)dv[0]["o_Piao"])._交货日期;
+            o_Piao._交货日期 = ((o_Piao_In_Order)dv[0]["o_Piao"]).交货日期;
             o_Piao._仓库信息 = ((o_Lib)dv[0]["o_Lib"]).仓库名称;
 
             o_Piao._备注信息 = ((o_Piao_In_Order)dv[0]["o_Piao"]).备注;

@@ -53,11 +53,11 @@ namespace Stock
                     }
                     // The Tag only supplies the ID; the order is read again from the database so
                     // its state is current, not what was cached when the list was filled.
-                    ID = ((Parameters.o_Piao_In_Order)it.Tag).o_订单系统编号;
-                    o_订单信息 = (Parameters.o_Piao_In_Order)客户订单管理.Get_Piao_In_Order_Information_By_ID(ID.ToString());
+                    ID = ((Parameters.o_Piao_In_Order)it.Tag).订单票ID;
+                    o_订单信息 = Parameters.biz_Piao_In_Order.Query_oByID(ID.ToString());
                     // A missing order or one no longer in draft state is skipped rather than
                     // deleted.
-                    if (o_订单信息 == null || o_订单信息.o_审核状态 != "草稿")
+                    if (o_订单信息 == null || o_订单信息.状态 != "草稿")
                     {
                         MessageBox.Show("请重启程序");
                         continue;
@@ -66,13 +66,13 @@ namespace Stock
                     _UsedNum = 0;
                     // A draft that another user has open for editing is never deleted; _UsedNum
                     // receives that user's number for the message.
-                    if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.编辑状态, ID, ref _UsedNum) == true)
+                    if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, ID, ref _UsedNum) == true)
                     {
-                        MessageBox.Show("编号为" + o_订单信息.o_订单编号 + " 的订单正在由用户" + _UsedNum + "操作，请稍等重试！");
+                        MessageBox.Show("编号为" + o_订单信息.票号 + " 的订单正在由用户" + _UsedNum + "操作，请稍等重试！");
                         continue;
                     }
 
-                    ErrorInfo = (string)客户订单管理.Delete_草稿_InOrder_By_ID(ID.ToString());
+                    ErrorInfo = Parameters.CaiGou.采购订单.Delete_采购订单(ID.ToString());
                     // An empty string means the delete succeeded; any other text is the error to
                     // show.
                     if (ErrorInfo != "")
@@ -91,8 +91,8 @@ namespace Stock
                 // Only the first selected grid row is deleted, unlike the icon view, which loops
                 // over every selected item.
                 ID = Convert.ToInt32(dgv_订单草稿.SelectedRows[0].Cells[((int)enum_订单_Num.订单系统编号).ToString()].Value.ToString());
-                o_订单信息 = (Parameters.o_Piao_In_Order)客户订单管理.Get_Piao_In_Order_Information_By_ID(ID.ToString());
-                if (o_订单信息 == null || o_订单信息.o_审核状态 != "草稿")
+                o_订单信息 = Parameters.biz_Piao_In_Order.Query_oByID(ID.ToString());
+                if (o_订单信息 == null || o_订单信息.状态 != "草稿")
                 {
                     MessageBox.Show("请重启程序");
                     return;
@@ -100,14 +100,14 @@ namespace Stock
 
                 //-------------------------------------检查状态   
                 _UsedNum = 0;
-                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.编辑状态, ID, ref _UsedNum) == true)
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, ID, ref _UsedNum) == true)
                 {
-                    MessageBox.Show("编号为" + o_订单信息.o_订单编号 + " 的订单正在由用户" + _UsedNum + "操作，请稍等重试！");
+                    MessageBox.Show("编号为" + o_订单信息.票号 + " 的订单正在由用户" + _UsedNum + "操作，请稍等重试！");
                     return;
                 }
 
                 //否则，删除订单
-                ErrorInfo = (string)客户订单管理.Delete_草稿_InOrder_By_ID(ID.ToString());
+                ErrorInfo = Parameters.CaiGou.采购订单.Delete_采购订单(ID.ToString());
                 if (ErrorInfo != "")
                 {
                     MessageBox.Show(ErrorInfo, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -141,14 +141,14 @@ namespace Stock
                     MessageBox.Show("订单" + it.Text + "的信息不完整", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     continue;
                 }
-                ID = ((Parameters.o_Piao_In_Order)it.Tag).o_订单系统编号;
+                ID = ((Parameters.o_Piao_In_Order)it.Tag).订单票ID;
                 //01、检查：订单不存在时，只刷新列表
                 //02、检查：订单是否还是草稿？不是草稿，只刷新列表；
-                o_订单信息 = (Parameters.o_Piao_In_Order)客户订单管理.Get_Piao_In_Order_Information_By_ID(ID.ToString());
+                o_订单信息 = Parameters.biz_Piao_In_Order.Query_oByID(ID.ToString());
                 // A draft that no longer exists or is no longer a draft is not deleted; all three
                 // lists are reloaded instead. It still counts toward _AllCount, so it is reported
                 // as not deleted.
-                if (o_订单信息 == null || o_订单信息.o_审核状态 != "草稿")
+                if (o_订单信息 == null || o_订单信息.状态 != "草稿")
                 {
                     refresh_List草稿();
                     refresh_List已审核();
@@ -157,14 +157,14 @@ namespace Stock
                 }
 
                 //03、检查：订单是否正在编辑，正在编辑，则跳过；
-                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.编辑状态, ID) == true)
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, ID) == true)
                 {
                     continue;
                 }
 
                 //04、删除数据
                 //05、没有完成删除操作，显示提示信息。
-                ErrorInfo = (string)客户订单管理.Delete_草稿_InOrder_By_ID(ID.ToString());
+                ErrorInfo = Parameters.CaiGou.采购订单.Delete_采购订单(ID.ToString());
                 if (ErrorInfo != "")
                 {
                     MessageBox.Show(ErrorInfo, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -213,14 +213,14 @@ namespace Stock
 
         private void lstv_草稿_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Open_Event(btn_打开草稿);
+            btn_打开草稿.PerformClick();
         }
 
         private void lstv_草稿_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                Open_Event(btn_打开草稿);
+                btn_打开草稿.PerformClick();
             }
         }
 
@@ -256,7 +256,7 @@ namespace Stock
             if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 o_订单信息 = (Parameters.o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                ID = o_订单信息.o_订单系统编号.ToString();
+                ID = o_订单信息.订单票ID.ToString();
             }
             else
             {
@@ -267,7 +267,7 @@ namespace Stock
 
             // The order is read again so a change of state since the list was loaded is caught
             // before opening.
-            o_订单信息 = (Parameters.o_Piao_In_Order)客户订单管理.Get_Piao_In_Order_Information_By_ID(ID);
+            o_订单信息 = Parameters.biz_Piao_In_Order.Query_oByID(ID);
 
             //空订单
             if (o_订单信息 == null)
@@ -278,9 +278,9 @@ namespace Stock
                 refresh_List已完成();
                 return;
             }
-            else if (o_订单信息.o_审核状态 != "已审核")
+            else if (o_订单信息.状态 != "已审核")
             {
-                MessageBox.Show("订单的状态为:" + o_订单信息.o_审核状态);
+                MessageBox.Show("订单的状态为:" + o_订单信息.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -289,7 +289,7 @@ namespace Stock
 
             _UsedNum = 0;
             // An audited order being edited by another user is not opened even read-only.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.编辑状态, o_订单信息.o_订单系统编号, ref _UsedNum) == true)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, o_订单信息.订单票ID, ref _UsedNum) == true)
             {
                 MessageBox.Show("订单正在由用户" + _UsedNum + "操作，请稍等重试！");
                 return;
@@ -301,13 +301,13 @@ namespace Stock
 
         private void lstv_已审核_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Open_Event(btn_查看已审核);
+            btn_查看已审核.PerformClick();
         }
 
         //键盘控制
         private void lstv_已审核_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter) Open_Event(btn_查看已审核);
+            if (e.KeyCode == Keys.Enter) btn_查看已审核.PerformClick();
         }
 
         //选中 已审核票 时动态显示票账信息

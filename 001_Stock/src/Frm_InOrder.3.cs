@@ -48,17 +48,17 @@ namespace Stock
             {
                 if (lstv_已审核.Items.Count < 1 || lstv_已审核.SelectedItems.Count < 1)
                 {
-                    Frame.My_System.TheSys.MsgBox_StopMention("请选择订单票！");
+                    MessageBox.Show("请选择订单票！");
                     return;
                 }
                 oIn = (Parameters.o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                sZDH = oIn.采购单号.ToString();
+                sZDH = oIn.票号.ToString();
             }
             else
             {
                 if (dgv_订单审核.RowCount < 1 || dgv_订单审核.SelectedRows.Count < 1)
                 {
-                    Frame.My_System.TheSys.MsgBox_StopMention("请选择订单票！");
+                    MessageBox.Show("请选择订单票！");
                     return;
                 }
                 sZDH = dgv_订单审核.SelectedRows[0].Cells[STable_采购订单_Print.采购单号].Value.ToString();
@@ -66,11 +66,11 @@ namespace Stock
 
             // The grid or list only supplies the order number. The order is re-read here, and a
             // null result means this order cannot have a receipt slip created from it.
-            oIn = (Parameters.o_Piao_In_Order)Mod_Common.Convert_string反审核票状态(sZDH);
+            oIn = Parameters.biz_Piao_In_Order.Query_oByID(sZDH);
 
             if (oIn == null)
             {
-                Frame.My_System.TheSys.MsgBox("订单票不能执行新建入库票！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("订单票不能执行新建入库票！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -113,7 +113,7 @@ namespace Stock
                     return;
                 oIn = (Parameters.o_Piao_In)lstv_入库单_审核订单.SelectedItems[0].Tag;
                 _ClosePoint = lstv_入库单_审核订单.PointToScreen(_UserMousePostion);
-                sZDH = oIn.入库单号.ToString();
+                sZDH = oIn.票号.ToString();
             }
             else
             {
@@ -127,11 +127,11 @@ namespace Stock
 
             // The receipt is looked up again by its number. If it is not found, the receipt list
             // is refreshed so a stale row does not stay on screen.
-            oIn = (Parameters.o_Piao_In)Mod_Common.Convert_string查询入库单状态(sZDH);
+            oIn = Parameters.biz_Piao_In.Query_oByID(sZDH);
 
             if (oIn == null)
             {
-                Frame.My_System.TheSys.MsgBox_StopMention("未找到该入库单！");
+                MessageBox.Show("未找到该入库单！");
                 ReFresh_list审核订单对应入库单();
                 return;
             }
@@ -139,15 +139,15 @@ namespace Stock
             int iUser = 0;
             // If another user holds this receipt for editing, iUser receives that user's number
             // and the receipt is not opened.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.入库_单票_修改, oIn.入库单号, ref iUser))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, oIn.票号, ref iUser))
             {
-                Frame.My_System.TheSys.MsgBox_StopMention("该票正在被用户：" + iUser + " 修改中，请稍后再试！");
+                MessageBox.Show("该票正在被用户：" + iUser + " 修改中，请稍后再试！");
                 return;
             }
 
             // Only a receipt whose status text equals the 修改 state opens editable; every other
             // status opens read-only. The list is refreshed only after an editable open.
-            if (oIn.入库单状态 == State_窗口票状态.修改.ToString())
+            if (oIn.票状态 == State_窗口票状态.修改.ToString())
             {
                 Open_入库单(State_窗口票状态.修改, oIn);
                 ReFresh_list审核订单对应入库单();
@@ -181,35 +181,35 @@ namespace Stock
             {
                 // This check uses whatever the receipt list currently shows, so that list must
                 // match the selected order.
-                Frame.My_System.TheSys.MsgBox_StopMention("该采购单有关联入库票存在，不能反审核该单！");
+                MessageBox.Show("该采购单有关联入库票存在，不能反审核该单！");
                 return;
             }
 
-            if (Frame.My_System.TheSys.MsgBox("确认反审核！", Frame.My_System.TheSys.PubMsgTitle_询问, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
+            if (MessageBox.Show("确认反审核！", Frame.My_System.TheSys.PubMsgTitle_询问, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
 
             ListViewItem h = (ListViewItem)lstv_已审核.SelectedItems[0];
             if (h.Tag == null)
             {
-                Frame.My_System.TheSys.MsgBox("采购票" + h.Text + "数据无效！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("采购票" + h.Text + "数据无效！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            int iZDH = ((Parameters.o_Piao_In_Order)h.Tag).采购单号;
+            int iZDH = ((Parameters.o_Piao_In_Order)h.Tag).票号;
             // The order is read again from its number instead of trusting the Tag. A missing order
             // or any status other than exactly "已审核" refreshes all three lists so the screen
             // catches up.
-            Parameters.o_Piao_In_Order oIn = (Parameters.o_Piao_In_Order)Mod_Common.Convert_string反审核票状态(iZDH.ToString());
+            Parameters.o_Piao_In_Order oIn = Parameters.biz_Piao_In_Order.Query_oByID(iZDH.ToString());
             if (oIn == null)
             {
-                Frame.My_System.TheSys.MsgBox_StopMention("不能反审核单据：该单不存在！");
+                MessageBox.Show("不能反审核单据：该单不存在！");
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
-            if (oIn.票状态 != "已审核")
+            if (oIn.状态 != "已审核")
             {
-                Frame.My_System.TheSys.MsgBox_StopMention("不能反审核单据：" + oIn.票状态);
+                MessageBox.Show("不能反审核单据：" + oIn.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -220,9 +220,9 @@ namespace Stock
             int i007 = 0;
             // Revoking is refused while another user is editing this purchase order, and i007
             // receives that user's number.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购_单票_修改, oIn.采购单号, ref i007))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, oIn.票号, ref i007))
             {
-                Frame.My_System.TheSys.MsgBox_StopMention("该票正在被用户：" + i007 + " 修改中，请稍后再试！");
+                MessageBox.Show("该票正在被用户：" + i007 + " 修改中，请稍后再试！");
                 return;
             }
 
@@ -230,7 +230,7 @@ namespace Stock
             string sError = (string)Mod_Common.UpdataSql_Down_Purchase(iZDH.ToString());
             if (sError != "")
             {
-                Frame.My_System.TheSys.MsgBox(sError, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(sError, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             refresh_List已审核();
@@ -247,7 +247,7 @@ namespace Stock
                     return;
                 }
                 txt_供应商.Tag = oFm.oSupplier;
-                txt_供应商.Text = oFm.oSupplier.关键绰号;
+                txt_供应商.Text = oFm.oSupplier.名称;
                 btn_供应商.Text = "清除供应商";
                 refresh_List已审核();
                 return;

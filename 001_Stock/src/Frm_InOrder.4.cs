@@ -63,7 +63,7 @@ namespace Stock
                     return;
                 }
                 _票 = (o_Piao_In)vListViewItem.Tag;
-                piaoid = _票.KeyId.ToString();
+                piaoid = _票.入库票ID.ToString();
             }
             else
             {
@@ -82,7 +82,7 @@ namespace Stock
 
             // The selection only supplies an id; the slip is reloaded so the status and existence
             // checks below use current data, not what the list showed when it was filled.
-            _票 = BLL_单票.Funs.Get入库单(piaoid);
+            _票 = Parameters.biz_Piao_In.Query_oByID(piaoid);
             if (_票 == null)
             {
                 MessageBox.Show(msgC0160_F + piaoid);
@@ -92,9 +92,9 @@ namespace Stock
 
             // Only draft receipts may be deleted; for any other state the list is refreshed so it
             // stops offering a slip that has moved on.
-            if (_票.状态 != "草稿")
+            if (_票.票状态 != "草稿")
             {
-                MessageBox.Show("入库单" + _票.票号 + _票.状态 + "，不能删除！");
+                MessageBox.Show("入库单" + _票.票号 + _票.票状态 + "，不能删除！");
                 ReFresh_list审核订单对应入库单();
                 return;
             }
@@ -104,7 +104,7 @@ namespace Stock
             // TestBusy_票 returns true when another user holds the slip and writes that user's
             // number into tI, which the message then shows; the delete proceeds only when it
             // returns false and the user confirms.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.市场端入库数据处理中, _票.KeyId, ref tI) == false)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.市场端入库数据处理中, _票.入库票ID, ref tI) == false)
             {
                 if (MessageBox.Show(msgC0046_F, msgC0056_T, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
@@ -119,7 +119,7 @@ namespace Stock
 
             // An empty string from Delete入库单 means success; any other text is the error to show,
             // and the list is left as it was.
-            mar = (string)BLL_单票.Funs.Delete入库单(_票.KeyId.ToString());
+            mar = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(_票.入库票ID.ToString());
             if (mar == "")
             {
                 ReFresh_list审核订单对应入库单();
@@ -151,7 +151,7 @@ namespace Stock
                 // window opens; the same is done in each layout.
                 _ClosePoint = lstv_已完成.PointToScreen(_UserMousePostion);
                 _票 = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
-                piaoid = _票.KeyId.ToString();
+                piaoid = _票.订单票ID.ToString();
             }
             else
             {
@@ -192,7 +192,7 @@ namespace Stock
             tI = 0;
             // Viewing a completed order is guarded under the order-viewing busy state, and the
             // window is always opened read-only.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.订单查看中, _票.KeyId, ref tI) == false)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, _票.订单票ID, ref tI) == false)
             {
                 Open_订单票(State_窗口票状态.只读, _票);
                 // Focus goes back to the completed list so Enter or a double-click can open the
@@ -277,7 +277,7 @@ namespace Stock
                 }
                 _ClosePoint = lstv_入库单_完成订单.PointToScreen(_UserMousePostion);
                 _票 = (o_Piao_In)lstv_入库单_完成订单.SelectedItems[0].Tag;
-                piaoid = _票.KeyId.ToString();
+                piaoid = _票.入库票ID.ToString();
             }
             else
             {
@@ -294,7 +294,7 @@ namespace Stock
                 piaoid = dgv_订单对应的入库单.SelectedRows[0].Cells["KeyId"].Value.ToString();
             }
 
-            _票 = BLL_单票.Funs.Get入库单(piaoid);
+            _票 = Parameters.biz_Piao_In.Query_oByID(piaoid);
             if (_票 == null)
             {
                 MessageBox.Show("入库单不存在！");
@@ -305,12 +305,12 @@ namespace Stock
             tI = 0;
             // Receipts are guarded under the same busy state as deletion, so a slip being deleted
             // elsewhere cannot be opened here.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.市场端入库数据处理中, _票.KeyId, ref tI) == false)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.市场端入库数据处理中, _票.入库票ID, ref tI) == false)
             {
                 // A receipt still in draft opens for editing and the list is refreshed afterwards,
                 // since the edit may change its status; any other state opens read-only and needs
                 // no refresh.
-                if (_票.状态 == "草稿")
+                if (_票.票状态 == "草稿")
                 {
                     Open_入库单(State_窗口票状态.修改, _票);
                     Refresh_list完成订单对应入库单();

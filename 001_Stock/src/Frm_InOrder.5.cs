@@ -23,7 +23,7 @@ namespace Stock
             int int_忙标识 = 0;
             if (tab_订单.SelectedTab != tab_草稿)
             {
-                MyMessageBox.ShowDialog("请选择草稿单据");
+                MessageBox.Show("请选择草稿单据");
                 return;
             }
             #region 检查
@@ -31,48 +31,48 @@ namespace Stock
             {
                 if (lstv_草稿.Items.Count < 1 || lstv_草稿.SelectedIndices.Count < 1)
                 {
-                    MyMessageBox.ShowDialog("没有草稿单据");
+                    MessageBox.Show("没有草稿单据");
                     return;
                 }
                 // Only one order can be approved per click.
                 if (lstv_草稿.SelectedIndices.Count > 1)
                 {
-                    MyMessageBox.ShowDialog("一次只能审核一单");
+                    MessageBox.Show("一次只能审核一单");
                     return;
                 }
                 o_订单 = (o_Piao_In_Order)lstv_草稿.SelectedItems[0].Tag;
-                str_订单ID = o_订单.int_ID.ToString();
+                str_订单ID = o_订单.订单票ID.ToString();
             }
             else
             {
                 if (dgv_订单草稿.Rows.Count < 1 || dgv_订单草稿.SelectedRows.Count < 1)
                 {
-                    MyMessageBox.ShowDialog("没有草稿单据");
+                    MessageBox.Show("没有草稿单据");
                     return;
                 }
                 if (dgv_订单草稿.SelectedRows.Count > 1)
                 {
-                    MyMessageBox.ShowDialog("一次只能审核一单");
+                    MessageBox.Show("一次只能审核一单");
                     return;
                 }
                 str_订单ID = dgv_订单草稿.SelectedRows[0].Cells["订单ID"].Value.ToString();
             }
             // The order is always reloaded by ID instead of trusting the list item's Tag, so the
             // status checks use the stored state.
-            o_订单 = (o_Piao_In_Order)Function_mySql.Desq_xuPiao(str_订单ID);
+            o_订单 = Parameters.biz_Piao_In_Order.Query_oByID(str_订单ID);
             // When the order is missing or no longer a draft, the lists are refreshed so the stale
             // entry disappears.
             if (o_订单 == null)
             {
-                MyMessageBox.ShowDialog("订单无效");
+                MessageBox.Show("订单无效");
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
-            if (o_订单.str_状态 != "草稿")
+            if (o_订单.状态 != "草稿")
             {
-                MyMessageBox.ShowDialog("订单状态为：" + o_订单.str_状态);
+                MessageBox.Show("订单状态为：" + o_订单.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -81,9 +81,9 @@ namespace Stock
 
             // A true result blocks the action while a purchase-order receipt is being processed
             // for this order; int_忙标识 is filled with the number of that receipt for the message.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.采购订单入库, o_订单.int_ID, ref int_忙标识))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, o_订单.订单票ID, ref int_忙标识))
             {
-                MyMessageBox.ShowDialog("入库单【" + int_忙标识 + "】正在审核，请稍等！");
+                MessageBox.Show("入库单【" + int_忙标识 + "】正在审核，请稍等！");
                 return;
             }
             #endregion
@@ -93,16 +93,16 @@ namespace Stock
             // stops.
             if (dt_开始.Date == DateTime.MinValue)
             {
-                MyMessageBox.ShowDialog("订单日期无效");
+                MessageBox.Show("订单日期无效");
                 return;
             }
             // A warehouse ID of zero or below stops approval and shows the permission message.
-            if (o_订单.int_仓库ID <= 0)
+            if (o_订单.仓库ID <= 0)
             {
-                MyMessageBox.ShowDialog("你没有处理该仓库该类票据的权限\r更多信息请查看仓库管理员");
+                MessageBox.Show("你没有处理该仓库该类票据的权限\r更多信息请查看仓库管理员");
                 return;
             }
-            dt_库存检查 = (DataTable)Function_mySql.Despite_SQL(o_订单.int_ID.ToString());
+            dt_库存检查 = Parameters.CaiGou.采购订单.Check_采购订单单品唯一性(o_订单.订单票ID.ToString());
             // Any row at all blocks approval. The dialog only lists the stocked items, because
             // _is_询问 is false, and the method then returns without approving.
             if (dt_库存检查 != null && dt_库存检查.Rows.Count > 0)
@@ -115,14 +115,14 @@ namespace Stock
                 return;
             }
 
-            if (DialogResult.Cancel == MyMessageBox.ShowDialog("是否进行审核", "", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == MessageBox.Show("是否进行审核", "", MessageBoxButtons.OKCancel))
             {
                 return;
             }
             // The status is changed before saving. If the update fails, this in-memory object
             // keeps "已审核", but the lists are not refreshed.
-            o_订单.str_状态 = "已审核";
-            if (Function_mySql.Update_xuPiao(o_订单, "更新"))
+            o_订单.状态 = "已审核";
+            if (Parameters.biz_Piao_In_Order.Modify(o_订单))
             {
                 refresh_List草稿();
                 refresh_List已审核();
@@ -130,7 +130,7 @@ namespace Stock
             }
             else
             {
-                MyMessageBox.ShowDialog("审核失败");
+                MessageBox.Show("审核失败");
             }
             #endregion
         }
@@ -153,7 +153,7 @@ namespace Stock
                 // dialog opens.
                 _ClosePoint = lstv_已审核.PointToClient(_UserMousePostion);
                 o_订单 = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                str_订单ID = o_订单.int_ID.ToString();
+                str_订单ID = o_订单.订单票ID.ToString();
             }
             else
             {
@@ -164,35 +164,35 @@ namespace Stock
                 _ClosePoint = dgv_订单审核.PointToClient(_UserMousePostion);
                 str_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单ID"].Value.ToString();
             }
-            o_订单 = (o_Piao_In_Order)Function_mySql.Desq_xuPiao(str_订单ID);
+            o_订单 = Parameters.biz_Piao_In_Order.Query_oByID(str_订单ID);
             if (o_订单 == null)
             {
-                MyMessageBox.ShowDialog("订单无效");
+                MessageBox.Show("订单无效");
                 return;
             }
-            str_反审核结果 = checkCode_反审核(o_订单.int_ID);
+            str_反审核结果 = checkCode_反审核(o_订单.订单票ID);
             if (str_反审核结果 != "")
             {
-                MyMessageBox.ShowDialog(str_反审核结果);
+                MessageBox.Show(str_反审核结果);
                 return;
             }
             #endregion
 
-            if (DialogResult.Cancel == MyMessageBox.ShowDialog("是否进行反审核？！", "", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == MessageBox.Show("是否进行反审核？！", "", MessageBoxButtons.OKCancel))
             {
                 return;
             }
             // Runs the same checks again after the confirmation dialog, because the order's state
             // or its receipts may have changed while the dialog was open.
-            str_反审核结果 = checkCode_反审核(o_订单.int_ID);
+            str_反审核结果 = checkCode_反审核(o_订单.订单票ID);
             if (str_反审核结果 != "")
             {
-                MyMessageBox.ShowDialog(str_反审核结果);
+                MessageBox.Show(str_反审核结果);
                 return;
             }
             // Reversal moves the order back to "草稿", so it can be approved again later.
-            o_订单.str_状态 = "草稿";
-            if (Function_mySql.Update_xuPiao(o_订单, "更新"))
+            o_订单.状态 = "草稿";
+            if (Parameters.biz_Piao_In_Order.Modify(o_订单))
             {
                 refresh_List草稿();
                 refresh_List已审核();
@@ -200,7 +200,7 @@ namespace Stock
             }
             else
             {
-                MyMessageBox.ShowDialog("反审核失败");
+                MessageBox.Show("反审核失败");
             }
         }
 
@@ -211,7 +211,7 @@ namespace Stock
         /// </summary>
         private string checkCode_反审核(int int_订单票ID)
         {
-            o_Piao_In_Order o_订单 = (o_Piao_In_Order)Function_mySql.Desq_xuPiao(int_订单票ID.ToString());
+            o_Piao_In_Order o_订单 = Parameters.biz_Piao_In_Order.Query_oByID(int_订单票ID.ToString());
             if (o_订单 == null)
             {
                 refresh_List草稿();
@@ -220,18 +220,18 @@ namespace Stock
                 refresh_List已完成();
                 return "该订单无效！";
             }
-            if (o_订单.str_状态 != "已审核")
+            if (o_订单.状态 != "已审核")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 ReFresh_list审核订单对应入库单();
                 refresh_List已完成();
-                return "订单状态为：" + o_订单.str_状态;
+                return "订单状态为：" + o_订单.状态;
             }
             int int_id = 0;
             // This is the same busy test as in approval and completion, so the three actions
             // refuse to run while a receipt for this order is being processed.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.采购订单入库, o_订单.int_ID, ref int_id))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, o_订单.订单票ID, ref int_id))
             {
                 return "入库单【" + int_id + "】正在审核，请稍等！";
             }
@@ -239,7 +239,7 @@ namespace Stock
             {
                 // Any row linked to this order through 入库订单ID blocks reversal; the order can
                 // return to draft only once its receipts have been deleted.
-                string str_sql = "SELECT * FROM JinChuCunTongJi WHERE 入库订单ID=" + o_订单.int_ID.ToString();
+                string str_sql = "SELECT * FROM JinChuCunTongJi WHERE 入库订单ID=" + o_订单.订单票ID.ToString();
                 os_Piao_In os_单据 = (os_Piao_In)Function_mySql.Decimal_SQL(str_sql);
                 if (os_单据 != null)
                 {
@@ -262,46 +262,46 @@ namespace Stock
             // repeated here, so in list view the first selected row is used.
             if (tab_订单.SelectedTab != tab_已审核)
             {
-                MyMessageBox.ShowDialog("请选择已审核单据");
+                MessageBox.Show("请选择已审核单据");
                 return;
             }
             if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (lstv_已审核.Items.Count < 1 || lstv_已审核.SelectedIndices.Count < 1)
                 {
-                    MyMessageBox.ShowDialog("没有选择单据");
+                    MessageBox.Show("没有选择单据");
                     return;
                 }
                 o_订单 = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-                str_订单ID = o_订单.int_ID.ToString();
+                str_订单ID = o_订单.订单票ID.ToString();
             }
             else
             {
                 if (dgv_订单审核.Rows.Count < 1 || dgv_订单审核.SelectedRows.Count < 1)
                 {
-                    MyMessageBox.ShowDialog("没有选择单据");
+                    MessageBox.Show("没有选择单据");
                     return;
                 }
                 str_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单ID"].Value.ToString();
             }
-            if (DialogResult.Cancel == MyMessageBox.ShowDialog("是否完成？", "", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == MessageBox.Show("是否完成？", "", MessageBoxButtons.OKCancel))
             {
                 return;
             }
             // The order is reloaded only after the user confirms, so the state check below sees
             // the order as it is at that moment, not as it was when the list was drawn.
-            o_订单 = (o_Piao_In_Order)Function_mySql.Desq_xuPiao(str_订单ID);
+            o_订单 = Parameters.biz_Piao_In_Order.Query_oByID(str_订单ID);
             if (o_订单 == null)
             {
-                MyMessageBox.ShowDialog("订单无效");
+                MessageBox.Show("订单无效");
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 return;
             }
-            if (o_订单.str_状态 != "已审核")
+            if (o_订单.状态 != "已审核")
             {
-                MyMessageBox.ShowDialog("订单状态为：" + o_订单.str_状态);
+                MessageBox.Show("订单状态为：" + o_订单.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -309,17 +309,17 @@ namespace Stock
             }
 
             int int_单据编号 = 0;
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.采购订单入库, o_订单.int_ID, ref int_单据编号))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, o_订单.订单票ID, ref int_单据编号))
             {
-                MyMessageBox.ShowDialog("入库单【"+int_单据编号+"】正在审核，请稍等！");
+                MessageBox.Show("入库单【"+int_单据编号+"】正在审核，请稍等！");
                 return;
             }
             #endregion
 
             // "已完成" is the end state here; the order leaves the approved list and appears in the
             // completed lists.
-            o_订单.str_状态 = "已完成";
-            if (Function_mySql.Update_xuPiao(o_订单, "更新"))
+            o_订单.状态 = "已完成";
+            if (Parameters.biz_Piao_In_Order.Modify(o_订单))
             {
                 refresh_List已审核();
                 ReFresh_list审核订单对应入库单();
@@ -328,7 +328,7 @@ namespace Stock
             }
             else
             {
-                MyMessageBox.ShowDialog("操作失败");
+                MessageBox.Show("操作失败");
             }
         }
         #endregion

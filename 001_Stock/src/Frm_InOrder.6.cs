@@ -49,7 +49,7 @@ namespace Stock
                     return;
                 }
                 piaoInOrder = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
-                _order = piaoInOrder.订单编号.ToString();
+                _order = piaoInOrder.订单票ID.ToString();
             }
 
             if (MessageBox.Show("确认" + "【加快速度】" + "?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) { return; }
@@ -78,7 +78,7 @@ namespace Stock
             int _count = 0;
             // The status is not changed while any busy entry for order editing on this order
             // exists. _count receives how many units are busy.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单编辑, piaoInOrder.订单编号, ref _count))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, piaoInOrder.订单票ID, ref _count))
             {
                 MessageBox.Show("以下[" + _count + "]个忙单位禁止操作");
                 return;
@@ -116,7 +116,7 @@ namespace Stock
                 if (oPiaoInOrder == null) { return; }
                 // The busy lock is taken before any panel state changes. If the ticket is already
                 // held, the method returns with the current view left as it was.
-                if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.订单编辑, oPiaoInOrder.订单编号))
+                if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购订单, oPiaoInOrder.订单票ID))
                 {
                     MessageBox.Show("单据正在被使用");
                     return;
@@ -141,7 +141,7 @@ namespace Stock
             _FrmInOrderEdit = new Frm_InOrder_Edit();
             _FrmInOrderEdit.TopLevel = false;
             _FrmInOrderEdit._WindowState = state_窗口票状态.ToString();
-            _FrmInOrderEdit._PiaoInOrderID = oPiaoInOrder == null ? "" : oPiaoInOrder.订单编号.ToString();
+            _FrmInOrderEdit._PiaoInOrderID = oPiaoInOrder == null ? "" : oPiaoInOrder.订单票ID.ToString();
             _FrmInOrderEdit.Show();
 
             panel_编辑窗口容器.Controls.Add(_FrmInOrderEdit);
@@ -157,7 +157,7 @@ namespace Stock
             // Releases the order-edit busy lock for this function. This runs even when the editor
             // was opened read-only and no lock was set. A failed release is reported, but closing
             // still carries on.
-            if (!Parameters.My_System.忙状态控制.ClearBusy_票(Parameters.My_System.BusyState_功能.订单编辑))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.采购订单))
             {
                 MessageBox.Show("释放忙状态失败");
             }
@@ -171,7 +171,7 @@ namespace Stock
             }
             // An empty bill number or status means no saved ticket came back. Only the draft list
             // is refreshed in that case.
-            if (_oPiaoInOrder == null || _oPiaoInOrder.FBillNo == "" || _oPiaoInOrder.状态 == "")
+            if (_oPiaoInOrder == null || _oPiaoInOrder.票号 == "" || _oPiaoInOrder.状态 == "")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
@@ -223,9 +223,9 @@ namespace Stock
             if (state_窗口票状态 == State_窗口票状态.修改 || state_窗口票状态 == State_窗口票状态.只读)
             {
                 if (_oPiaoIn == null) { return; }
-                if (_oPiaoIn.状态 == "草稿" && state_窗口票状态 == State_窗口票状态.修改)
+                if (_oPiaoIn.票状态 == "草稿" && state_窗口票状态 == State_窗口票状态.修改)
                 {
-                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.入库编辑, _oPiaoIn.FBillID2))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.采购入库, _oPiaoIn.入库票ID))
                     {
                         MessageBox.Show("单据正在被使用");
                         return;
@@ -244,7 +244,7 @@ namespace Stock
             _FrmInLibEdit.TopLevel = false;
             _FrmInLibEdit._PiaoType = My_Table._Name入库票表;
             _FrmInLibEdit._WindowState = state_窗口票状态.ToString();
-            _FrmInLibEdit._PiaoInID = _oPiaoIn == null ? "" : _oPiaoIn.FBillID2.ToString();
+            _FrmInLibEdit._PiaoInID = _oPiaoIn == null ? "" : _oPiaoIn.入库票ID.ToString();
             _FrmInLibEdit.Show();
 
             panel_编辑窗口容器.Controls.Add(_FrmInLibEdit);

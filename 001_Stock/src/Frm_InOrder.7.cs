@@ -33,7 +33,7 @@ namespace Stock
 
         private void Close_入库单()
         {
-            if (!My_System.IsBusy(My_System.BusyState_功能.入库单))
+            if (!My_System.IsBusy(Parameters.My_System.BusyState_功能.采购入库))
             {
                 Debug.WriteLine("");
             }
@@ -60,7 +60,7 @@ namespace Stock
                     lv = lstv_入库单_完成订单;
                     o = (o_Piao_In_Order)lstv_已完成.SelectedItems[0].Tag;
                 }
-                int djh = o.流水号;
+                int djh = o.订单票ID;
                 s = djh.ToString();
             }
             else
@@ -82,11 +82,11 @@ namespace Stock
 
             // Captured before the reset below clears the editors; the cursor is restored only when
             // the receipt has a number and an approver.
-            bool b恢复位置 = _oPiaoIn != null && _oPiaoIn.单据编号 != "" && _oPiaoIn.审核人 != "";
+            bool b恢复位置 = _oPiaoIn != null && _oPiaoIn.票号 != "" && _oPiaoIn.审核人 != "";
             panel_Top.Visible = true;
             // Reloads receipts only for the approved or finished tab. On any other tab lv stays
             // null.
-            refresh_List入库单(o.流水号, lv);
+            refresh_List入库单(o.订单票ID, lv);
             ClearAll_入库票窗口打开操作所使用的变量();
             if (b恢复位置)
             {
@@ -117,10 +117,10 @@ namespace Stock
         {
             // Draft buttons start disabled and are enabled again only after drafts load and one is
             // selected.
-            SetButton_Enable(btn_审核, false);
-            SetButton_Enable(btn_打开草稿, false);
-            SetButton_Enable(btn_删除草稿, false);
-            SetButton_Enable(btn_清空草稿, false);
+            btn_审核.Enabled = false;
+            btn_打开草稿.Enabled = false;
+            btn_删除草稿.Enabled = false;
+            btn_清空草稿.Enabled = false;
 
             // Hiding the list while clearing it avoids repainting item by item.
             lstv_草稿.Visible = false;
@@ -161,7 +161,7 @@ namespace Stock
             }
             do_订单草稿_选择(true);
 
-            SetButton_Enable(btn_清空草稿, true);
+            btn_清空草稿.Enabled = true;
 
             //大图标列表赋值
             for (int i = 0; i < oo.objs.Length; i++)
@@ -170,7 +170,7 @@ namespace Stock
                 if (ds != null)
                 {
                     DataView dv = new DataView(ds.Tables[0]);
-                    dv.RowFilter = "" + oo.objs[i].供应商编号.ToString();
+                    dv.RowFilter = "" + oo.objs[i].供应商ID.ToString();
                     DataTable dt = dv.ToTable();
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -183,15 +183,15 @@ namespace Stock
             // 设置草稿票按钮属性-----------------------------------------------------
             if (lstv_草稿.SelectedItems.Count >= 1)
             {
-                SetButton_Enable(btn_审核, true);
-                SetButton_Enable(btn_打开草稿, true);
-                SetButton_Enable(btn_删除草稿, true);
+                btn_审核.Enabled = true;
+                btn_打开草稿.Enabled = true;
+                btn_删除草稿.Enabled = true;
             }
             else
             {
-                SetButton_Enable(btn_审核, false);
-                SetButton_Enable(btn_打开草稿, false);
-                SetButton_Enable(btn_删除草稿, false);
+                btn_审核.Enabled = false;
+                btn_打开草稿.Enabled = false;
+                btn_删除草稿.Enabled = false;
             }
             // Called directly so the grid's selection state sets the buttons once loading ends.
             dgv_订单草稿_SelectionChanged(null, null);

@@ -76,22 +76,22 @@ namespace Stock
                 if (ds != null)
                 {
                     DataView dv = new DataView(ds.Tables[0]);
-                    dv.RowFilter = "" + item.SupplierNO;
+                    dv.RowFilter = "" + item.供应商ID;
                     if (dv.Count > 0)
                         name = dv[0][""].ToString();
                 }
 
                 string[] strs = new string[] { name,
                     "",
-                    "月票      " + item.月票编号,
-                    "采票日期： " + item.票据日期,
-                    "" + item.票数.ToString() + "" + item.开票金额.ToString("") };
+                    "月票      " + item.票号,
+                    "采票日期： " + item.录入日期,
+                    "" + item.品种数.ToString() + "" + item.订单金额.ToString("") };
 
                 ListViewItem _ListViewItem = new ListViewItem(strs);
                 _ListViewItem.Tag = item;
                 _ListViewItem.ImageKey = "";
 
-                DateTime date = item.采购日期.Date;
+                DateTime date = item.录入日期.Date;
                 int day = date.Day;
                 if (date_string != date.ToString("dd"))
                 {
@@ -136,7 +136,7 @@ namespace Stock
                 return;
             }
             o_Piao_In_Order selected = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-            refresh_List入库单(selected.订单票据编号, lstv_入库单_审核订单);
+            refresh_List入库单(selected.票号, lstv_入库单_审核订单);
             dgv_订单审核_SelectionChanged(null, null);
         }
     }

@@ -80,7 +80,7 @@ namespace Stock
                 if (dataSet_Suppliers != null)
                 {
                     DataView dv_供 = new DataView(dataSet_Suppliers.Tables[0]);
-                    dv_供.RowFilter = "int_供ID=" + os.int_供ID;
+                    dv_供.RowFilter = "int_供ID=" + os.供应商ID;
                     if (dv_供.Count > 0)
                     {
                         str_供名称 = dv_供[0]["NVC_客户名称"].ToString();
@@ -91,10 +91,10 @@ namespace Stock
                 str_items[0] = str_供名称;
                 str_items[1] = "新举报";
                 str_items[2] = "交易单位：" + os.NVC_交易单位;
-                str_items[3] = "制单时间：" + os.datetime_制单时间;
+                str_items[3] = "制单时间：" + os.录入日期;
                 // Unlike the receipt list, this line shows the amount whatever the user's
                 // cost-price right.
-                str_items[4] = "订单" + os.int_单号.ToString() + "订单金额" + os.num_金额.ToString("0.00");
+                str_items[4] = "订单" + os.int_单号.ToString() + "订单金额" + os.订单金额.ToString("0.00");
 
                 myList = new ListViewItem(str_items);
                 myList.Tag = os;
@@ -167,34 +167,34 @@ namespace Stock
 
             foreach (Parameters.o_Piao_In os_ in os.objs)
             {
-                Parameters.o_Supplier o_供 = new Parameters.o_Supplier(os_.int_供ID.ToString());
-                string str_供名称 = o_供 != null ? o_供.NVC_供名称 : "";
+                Parameters.o_Supplier o_供 = new Parameters.o_Supplier(os_.供应商ID.ToString());
+                string str_供名称 = o_供 != null ? o_供.名称 : "";
 
-                string str_内容 = "订单" + os_.int_入库票ID.ToString() + "订单金额" + os_.num_金额.ToString("0.00");
+                string str_内容 = "订单" + os_.入库票ID.ToString() + "订单金额" + os_.入库金额.ToString("0.00");
                 // Users without the cost/profit viewing right see only the receipt number, never
                 // the amount.
                 if (!_IsHave_进价利润查看权)
                 {
-                    str_内容 = "订单" + os_.int_入库票ID.ToString();
+                    str_内容 = "订单" + os_.入库票ID.ToString();
                 }
 
                 string[] items = new string[5];
                 items[0] = str_供名称;
                 items[1] = "新举报";
                 items[2] = "交易单位：" + os_.NVC_交易单位;
-                items[3] = "入库时间：" + os_.datetime_入库时间;
+                items[3] = "入库时间：" + os_.时间;
                 items[4] = str_内容;
                 ListViewItem myList = new ListViewItem(items);
                 myList.Tag = os_;
 
                 // Status '4' goes to group 0 and status '1' (draft) to group 1. Any other status
                 // gets no group or image key.
-                if (os_.str_状态SID == "4")
+                if (os_.票状态 == "4")
                 {
                     myList.ImageKey = "4";
                     myList.Group = lstv_入库单.Groups[0];
                 }
-                else if (os_.str_状态SID == "1")
+                else if (os_.票状态 == "1")
                 {
                     myList.ImageKey = "草稿";
                     myList.Group = lstv_入库单.Groups[1];
@@ -237,14 +237,14 @@ namespace Stock
                 }
                 int int_订单id;
 
-                int_订单id = int_订单.int_采购票ID;
+                int_订单id = int_订单.订单票ID;
                 str_where = int_订单id.ToString();
             }
 
             // The order is reloaded by its ID before its receipts are listed, in both display
             // styles.
             int_订单 = new Parameters.o_Piao_In_Order(str_where);
-            refresh_List入库单(int_订单.int_采购票ID, lstv_入库单_审核订单);
+            refresh_List入库单(int_订单.订单票ID, lstv_入库单_审核订单);
         }
         #endregion
     }

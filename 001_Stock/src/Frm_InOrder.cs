@@ -114,9 +114,9 @@ namespace Stock
             string[] temp_strs = new string[5];
             temp_strs[0] = str_名称; //数据项名称                                                           
             temp_strs[1] = "1";
-            temp_strs[2] = "日期:" + oPiaoInOrder.DateTime_生成日期;
-            temp_strs[3] = "订单号:" + oPiaoInOrder.Order_Sale_Id;
-            temp_strs[4] = " 数量:" + oPiaoInOrder.Int_票面数量.ToString() + "     金额:" + oPiaoInOrder.Decimal_金额.ToString("#0.00");
+            temp_strs[2] = "日期:" + oPiaoInOrder.录入日期;
+            temp_strs[3] = "订单号:" + oPiaoInOrder.票号;
+            temp_strs[4] = " 数量:" + oPiaoInOrder.品种数.ToString() + "     金额:" + oPiaoInOrder.订单金额.ToString("#0.00");
             ListViewItem temp_item = new ListViewItem(temp_strs);
             temp_item.Tag = oPiaoInOrder;
             temp_item.ImageKey = "大图标";
@@ -137,7 +137,7 @@ namespace Stock
                 if (lstv_草稿.Items.Count < 1) { return; }
                 if (lstv_草稿.SelectedItems.Count < 1) { return; }
                 oPiao_In_Order = (Parameters.o_Piao_In_Order)lstv_草稿.SelectedItems[0].Tag;
-                Guid = oPiao_In_Order.Int_Id.ToString();
+                Guid = oPiao_In_Order.订单票ID.ToString();
             }
             else
             {
@@ -170,9 +170,9 @@ namespace Stock
             // A draft may only be reopened while its state equals the same "大图标" string compared
             // here; any other state is shown to the user, and all three lists are refreshed so the
             // stale entry disappears.
-            if (oPiao_In_Order.Str_状态 != "大图标")
+            if (oPiao_In_Order.状态 != "大图标")
             {
-                MessageBox.Show("该草稿当前状态为：" + oPiao_In_Order.Str_状态);
+                MessageBox.Show("该草稿当前状态为：" + oPiao_In_Order.状态);
                 #region  刷新部份
                 refresh_List草稿();
                 refresh_List已审核();
@@ -186,7 +186,7 @@ namespace Stock
             // Refuse to open a draft another session already holds for this order; when this
             // returns true, Int_忙状态 receives the number of the user who holds it, and that number
             // is shown in the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.销售订单草稿, oPiao_In_Order.Int_Id, ref Int_忙状态))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.销售订单草稿, oPiao_In_Order.订单票ID, ref Int_忙状态))
             {
                 MessageBox.Show("该草稿已被编号为【" + Int_忙状态 + "】的用户打开！");
                 return;

@@ -26,17 +26,17 @@ namespace Stock
       string text = " select a.int_订单票ID, a.str_运输方式, a.str_物流单号,a.str_目的地,a.str_IssuePlace,a.datetime_订单时间, isnull(b.str_客商名称,'') as str_客户, x.str_交货期限,max(f.str_称呼) as str_联系人,a.str_经手人, sum(j.dec_数量) as dec_数量, sum(j.dec_金额) as dec_合计金额  from Piao_Out_Order as a left join Basic_CustomerSupplier as b on a.int_客商ID = b.int_客商ID   join Piao_Out_Order_ as j on j.int_订单票ID=a.int_订单票ID  left join Basic_Base_DeliveryTime as x on j.int_交货期限ID = x.int_交货期限ID  left join Basic_CustomerSupplier_Contacter as f on a.int_联系人ID=f.int_联系人ID  where a.int_销售状态ID in(1,2) ";
       // The date bounds go into the SQL as text from the picker values. Their format therefore has
       // to be one the database accepts as a date.
-      text = text + " and a.datetime_订单时间 >= '" + this.dtp_日期.Value_Start + "' and a.datetime_订单时间 <= '" + this.dtp_日期.Value_End + "'";
+      text = text + " and a.datetime_订单时间 >= '" + this.dtp_日期._BeginDate + "' and a.datetime_订单时间 <= '" + this.dtp_日期._EndDate + "'";
       // The owner filter applies only with a nonzero user ID and the "own documents only" flag
       // both set.
-      if (Global.int_用户ID != 0 && Global.bool_只看本人单据)
+      if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("o_Piao_Out", "超级管理权"))
       {
-        text = text + " and a.int_经手人ID=" + Global.int_用户ID.ToString();
+        text = text + " and a.int_经手人ID=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
       }
       // The GROUP BY must list every non-aggregated column in the select. Adding a column above
       // means adding it here too.
       text = text + "  group by a.int_订单票ID, a.str_运输方式, a.str_物流单号, a.str_目的地,a.str_IssuePlace,a.datetime_订单时间, isnull(b.str_客商名称,'') , x.str_交货期限,a.str_经手人";
-      DataSet dataSet = new db_Piao_Out_Order().GetDataSet(text);
+      DataSet dataSet = Frame.Database.base_db.dbFunction.GetDataSet(text);
       if (dataSet == null)
       {
         return;
@@ -90,7 +90,7 @@ namespace Stock
       lstv_出库单.Items.Clear();
       string text = " a.int_订单票ID=" + int_订单票ID.ToString();
       text = text + " order by a.int_出库单ID";
-      DataSet dataSet = new db_Piao_Out().GetList(text);
+      DataSet dataSet = new db_Piao_Out().SelectByCond(" where " + text);
       if (dataSet == null)
       {
         return;

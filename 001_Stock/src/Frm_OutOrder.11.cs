@@ -143,7 +143,7 @@ namespace Stock
                 }
                 // Only rows whose maker column holds "admin" may be deleted here; any other value
                 // leaves the delete button disabled.
-                if (dgv_订单生成销售单.SelectedCells[0].OwningRow.Cells[Parameters.os_Stock.pro_str_制单人.ToString()].Value.ToString() != "admin")
+                if (dgv_订单生成销售单.SelectedCells[0].OwningRow.Cells["订单生成销售单_操作员"].Value.ToString() != "admin")
                 {
                     btn_删除草稿销售单.Enabled = false;
                     return;
@@ -217,12 +217,12 @@ namespace Stock
             string str_条件 = "";
             // When this machine has a salesperson ID that exists, it is passed as the lookup
             // condition; otherwise an empty condition is used.
-            if (global_Set.str_本机业务员ID != "" && GetEmployee.Have(global_Set.str_本机业务员ID) == true)
+            if (global_Set.str_本机业务员ID != "" && biz_Employee.Query_oByID(global_Set.str_本机业务员ID) != null)
             {
                 str_条件 = str_条件 + "" + global_Set.str_本机业务员ID + "";
             }
 
-            Parameters.os_Employee o_Employee = GetEmployee.GetRows(str_条件);
+            Parameters.os_Employee o_Employee = biz_Employee.Query_osByCond(str_条件 == "" ? "" : " where 员工ID=" + str_条件);
 
             this.Menu_业务员.Items.Clear();
 
@@ -247,7 +247,7 @@ namespace Stock
                 {
                     tsmi = new ToolStripMenuItem();
 
-                    tsmi.Text = o_Employee.objs[i].str_ID;
+                    tsmi.Text = o_Employee.objs[i].姓名;
                     tsmi.Tag = o_Employee.objs[i];
 
                     tsmi.Click += new EventHandler(toolStripMenuItem_Click);
@@ -284,7 +284,7 @@ namespace Stock
             btn_业务员.Text = "清空选择";
 
             if (o_Employee != null)
-                btn_业务员.Text = o_Employee.str_ID;
+                btn_业务员.Text = o_Employee.姓名;
 
             // The approved list is filtered by the chosen salesperson, so it is reloaded after
             // every pick.

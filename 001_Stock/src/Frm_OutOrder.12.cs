@@ -52,11 +52,11 @@ namespace Stock
                 default:
                     if (dgv_订单审核.RowCount < 1) return;
                     if (dgv_订单审核.SelectedRows.Count < 1) return;
-                    orderId = int.Parse(dgv_订单审核.SelectedRows[0].Cells[ConstDefine.STRING_COL_END_PIAOID].Value.ToString());
+                    orderId = int.Parse(dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
                     break;
             }
 
-            oPiaoOutOrder = (o_Piao_Out_Order)FN_ChooseTableObjectFromID(orderId.ToString());
+            oPiaoOutOrder = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(orderId.ToString());
             // The order may have been deleted or changed by someone else since the lists were
             // filled. All three lists are reloaded so the stale entry goes away.
             if (oPiaoOutOrder == null)
@@ -133,7 +133,7 @@ namespace Stock
                 return;
             }
 
-            po = (o_Piao_Out_Order)FN_ChooseTableObjectFromID(frm._strPiaoID);
+            po = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(frm._strPiaoID);
             if (po == null)
             {
                 MessageBoxEx.Show("找不到要复制的订单", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -142,23 +142,20 @@ namespace Stock
 
             tempPO = new o_Piao_Out_Order();
 
-            tempPO._strPiaoState = "草稿";
-            tempPO._strCustomer = po._strCustomer;
+            tempPO.状态 = "草稿";
+            tempPO.顾客ID = po.顾客ID;
             // Date and number come from two separate DateTime.Now reads, so they can differ by a
             // tick. The number has second precision, for example "No:20240105093012". Two copies
             // made in the same second would get the same number.
-            tempPO._dtPiaoDate = DateTime.Now;
-            tempPO._strDepartment = po._strDepartment;
-            tempPO._strNumber = string.Format("No:{0:yyyyMMddHHmmss}", DateTime.Now);
-            tempPO._strSalesman = po._strSalesman;
-            tempPO._strMaker = MyPub.UserName;
-            tempPO._strWarehouse = po._strWarehouse;
-            tempPO._strContact = po._strContact;
-            tempPO._strAddress = po._strAddress;
-            tempPO._strRemark = po._strRemark;
+            tempPO.录入日期 = DateTime.Now;
+            tempPO.票号 = string.Format("No:{0:yyyyMMddHHmmss}", DateTime.Now);
+            tempPO.经办人 = po.经办人;
+            tempPO.操作员 = Frame.global_Set.sNowOperatorName;
+            tempPO.强制仓库ID = po.强制仓库ID;
+            tempPO.备注 = po.备注;
 
-            // CopyOrder returns "" on success. On any other text the draft is not opened.
-            tipMessage = clsPubOperation.CopyOrder(po, tempPO);
+            // Trans_复制销售订单 returns "" on success. On any other text the draft is not opened.
+            tipMessage = Parameters.XiaoShou.销售订单.Trans_复制销售订单(po, tempPO);
             if (tipMessage != "")
             {
                 MessageBoxEx.Show(tipMessage, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -195,10 +192,10 @@ namespace Stock
         /// </summary>
         private void do_切换大图标与详细信息列表(ToolStripMenuItem item)
         {
-            MyPub.SaveSetting("窗体样式", "销售订单", "显示样式", item.Name);
+            Frame.IniSetting.SaveGlobalSet(this.GetType().FullName, "Global_窗体样式", item.Name);
 
             //切换样式
-            _Global_窗体样式 = (item.Name == enum_窗体样式_大图标或列表.大图标.ToString() ? enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息列表);
+            _Global_窗体样式 = (item.Name == enum_窗体样式_大图标或列表.大图标.ToString() ? enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.列表);
 
             // Controls are shown or hidden before the refresh so the data loads into the
             // now-visible view.

@@ -167,8 +167,8 @@ namespace Stock
                 if (lstv_已审核.SelectedItems.Count < 1)
                     return;
                 _ClosePoint = lstv_草稿.PointToClient(_UserMousePostion);
-                // In icon view the item's Name holds the order serial.
-                result = Convert.ToInt32(lstv_已审核.SelectedItems[0].Name);
+                // In icon view the item's Tag holds the order ID.
+                result = Convert.ToInt32(lstv_已审核.SelectedItems[0].Tag);
             }
             else
             {
@@ -177,21 +177,21 @@ namespace Stock
                 if (dgv_订单审核.SelectedRows.Count < 1)
                     return;
                 _ClosePoint = dgv_订单审核.PointToClient(_UserMousePostion);
-                // The order serial comes from the colserial_number cell as text. Convert.ToInt32
+                // The order ID comes from the 订单审核_订单票ID cell as text. Convert.ToInt32
                 // throws if it is not a whole number.
-                result = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["colserial_number"].Value.ToString());
+                result = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
             }
             Parameters.o_Piao_Out_Order vo_Piao_Out_Order = null;
-            vo_Piao_Out_Order = (Parameters.o_Piao_Out_Order)Parameters.db_Soldalix_Out_Order.Get_RowsData(result.ToString());
+            vo_Piao_Out_Order = (Parameters.o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.Query_oByID(result.ToString());
             if (vo_Piao_Out_Order == null)
                 return;
             Parameters.o_Customer vo_Customer = null;
             // The customer is looked up only for a positive serial. Otherwise it stays null and
             // the address below becomes an empty string.
-            if (vo_Piao_Out_Order.客商_serial_number > 0)
-                vo_Customer = (Parameters.o_Customer)Parameters.db_Customer.Get_RowData(vo_Piao_Out_Order.客商_serial_number.ToString());
+            if (vo_Piao_Out_Order.顾客ID > 0)
+                vo_Customer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID(vo_Piao_Out_Order.顾客ID.ToString());
             System.Data.DataSet ds = null;
-            ds = (System.Data.DataSet)new Parameters.db_Soldalix_Out_Order().Get_PiaoList(result.ToString(), "");
+            ds = (System.Data.DataSet)new Parameters.db_Soldalix_Out_Order().GetList(result.ToString(), "");
             // With no item list, the panel is hidden rather than left showing another order's
             // lines.
             if (ds == null)
@@ -206,24 +206,24 @@ namespace Stock
                 return;
             }
             Common.o_票账信息 vo_票账信息 = new Common.o_票账信息();
-            vo_票账信息.单据类型 = Common.enum_浮窗显示票账类型.销售出库;
+            vo_票账信息._票账类型 = Common.enum_浮窗显示票账类型.销售订单;
 
             // Only the first table of the returned set is shown as the item lines.
-            vo_票账信息.NewTable = ds.Tables[0];
-            vo_票账信息.业务员姓名 = vo_Piao_Out_Order.业务员姓名;
-            vo_票账信息.客户姓名 = vo_Piao_Out_Order.客户名称;
-            vo_票账信息.总额 = vo_Piao_Out_Order.销售金额.ToString();
-            vo_票账信息.客户住址 = (vo_Customer == null ? "":vo_Customer.主要住址.ToString());
-            vo_票账信息.备注 = "";
-            vo_票账信息.序号 = vo_Piao_Out_Order.serial_number.ToString();
-            vo_票账信息.出库日期 = vo_Piao_Out_Order.审批日期.ToString("yyyy/MM/dd");
-            vo_票账信息.订单日期 = vo_Piao_Out_Order.订单日期.ToString("yyyy/MM/dd");
-            vo_票账信息.出库单号 = vo_Piao_Out_Order.订单编号;
+            vo_票账信息._账明细数据 = ds.Tables[0];
+            vo_票账信息._采购员或业务员 = vo_Piao_Out_Order.经办人;
+            vo_票账信息._客户或供应商 = (vo_Customer == null ? "" : vo_Customer.顾客名称);
+            vo_票账信息._合计金额 = vo_Piao_Out_Order.订单金额.ToString();
+            vo_票账信息._仓库信息 = (vo_Customer == null ? "":vo_Customer.顾客地址.ToString());
+            vo_票账信息._备注信息 = vo_Piao_Out_Order.备注;
+            vo_票账信息._票ID = vo_Piao_Out_Order.订单票ID.ToString();
+            vo_票账信息._交货日期 = vo_Piao_Out_Order.交货日期.ToString("yyyy/MM/dd");
+            vo_票账信息._日期 = vo_Piao_Out_Order.录入日期.ToString("yyyy/MM/dd");
+            vo_票账信息._票号 = vo_Piao_Out_Order.票号;
             // The panel is made visible before its contents are updated, so the first show also
             // gets filled.
             if (!_FrmD_浮窗显示票账信息.Visible)
                 _FrmD_浮窗显示票账信息.Visible = true;
-            _FrmD_浮窗显示票账信息.UpDate_票账信息(vo_票账信息);
+            _FrmD_浮窗显示票账信息.Show_票账信息(vo_票账信息);
         }
 
         private void btn_刷新_Click(object sender, EventArgs e)

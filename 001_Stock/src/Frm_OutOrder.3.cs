@@ -21,7 +21,7 @@ namespace Stock
         {
             int ZBiao货票参与者业务流水;
             o_Piao_Out_Order xx订单票 = null;
-            int intBusyTicket;
+            int intBusyTicket = 0;
             string strError;
             if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
@@ -48,11 +48,11 @@ namespace Stock
                         continue;
                     }
                     ZBiao货票参与者业务流水 = Convert.ToInt32(lstvSelectItem.Tag);
-                    xx订单票 = o_Piao_Out_Order.GetRECS(ZBiao货票参与者业务流水.ToString());
+                    xx订单票 = biz_Piao_Out_Order.Query_oByID(ZBiao货票参与者业务流水.ToString());
                     // The record is reloaded from the database because the list may be stale: a
                     // missing record or one whose status has left 草稿 is skipped instead of
                     // deleted.
-                    if (xx订单票 == null || xx订单票.yxx状态 != o_Piao_Out_Order.yxx状态_草稿)
+                    if (xx订单票 == null || xx订单票.状态 != "草稿")
                     {
                         MessageBox.Show("没有找到该草稿，该订单可能已被删除！");
                         continue;
@@ -60,14 +60,14 @@ namespace Stock
                     // Refuse to delete a draft that another screen holds under the 订单发货 busy
                     // state; intBusyTicket names the holding screen so the user knows which one to
                     // close.
-                    if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单发货, ZBiao货票参与者业务流水, out intBusyTicket))
+                    if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, ZBiao货票参与者业务流水, ref intBusyTicket))
                     {
-                        MessageBox.Show("订单 " + xx订单票.yxx订单编号 + " 正被 " + intBusyTicket.ToString() + " 号界面占用，不能删除草稿");
+                        MessageBox.Show("订单 " + xx订单票.票号 + " 正被 " + intBusyTicket.ToString() + " 号界面占用，不能删除草稿");
                         continue;
                     }
                     // An empty string means success; any other text is the error to show, and the
                     // loop carries on with the next selection.
-                    strError = o_Piao_Out_Order.Delete_Piao_All(ZBiao货票参与者业务流水.ToString());
+                    strError = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(ZBiao货票参与者业务流水.ToString());
                     if (strError == "")
                     {
                         intDeleted++;
@@ -101,19 +101,19 @@ namespace Stock
                 }
                 // In list mode only the first selected row is deleted, even when several rows are
                 // selected; a null 订单流水 cell throws here.
-                ZBiao货票参与者业务流水 = Convert.ToInt32(this.dgv_订单草稿.SelectedRows[0].Cells["订单流水"].Value.ToString());
-                xx订单票 = o_Piao_Out_Order.GetRECS(ZBiao货票参与者业务流水.ToString());
-                if (xx订单票 == null || xx订单票.yxx状态 != o_Piao_Out_Order.yxx状态_草稿)
+                ZBiao货票参与者业务流水 = Convert.ToInt32(this.dgv_订单草稿.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString());
+                xx订单票 = biz_Piao_Out_Order.Query_oByID(ZBiao货票参与者业务流水.ToString());
+                if (xx订单票 == null || xx订单票.状态 != "草稿")
                 {
                     MessageBox.Show("没有找到该草稿，该订单可能已被删除！");
                     return;
                 }
-                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单发货, ZBiao货票参与者业务流水, out intBusyTicket))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, ZBiao货票参与者业务流水, ref intBusyTicket))
                 {
-                    MessageBox.Show("订单 " + xx订单票.yxx订单编号 + " 正被 " + intBusyTicket.ToString() + " 号界面占用，不能删除草稿");
+                    MessageBox.Show("订单 " + xx订单票.票号 + " 正被 " + intBusyTicket.ToString() + " 号界面占用，不能删除草稿");
                     return;
                 }
-                strError = o_Piao_Out_Order.Delete_Piao_All(ZBiao货票参与者业务流水.ToString());
+                strError = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(ZBiao货票参与者业务流水.ToString());
                 if (strError != "")
                 {
                     MessageBox.Show(strError, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -149,11 +149,11 @@ namespace Stock
                     continue;
                 }
                 int ZBiao货票参与者业务流水 = Convert.ToInt32(lstvTAG.Tag);
-                o_Piao_Out_Order DBPiao = o_Piao_Out_Order.GetRECS(ZBiao货票参与者业务流水.ToString());
+                o_Piao_Out_Order DBPiao = biz_Piao_Out_Order.Query_oByID(ZBiao货票参与者业务流水.ToString());
                 // A record that is gone or no longer a draft means the lists are out of date, so
                 // all three lists are rebuilt before moving on; this runs once for every such
                 // item.
-                if (DBPiao == null || DBPiao.yxx状态 != o_Piao_Out_Order.yxx状态_草稿)
+                if (DBPiao == null || DBPiao.状态 != "草稿")
                 {
                     this.refresh_List草稿();
                     this.refresh_List已审核();
@@ -162,11 +162,11 @@ namespace Stock
                 }
                 // Locked drafts are skipped silently here; they still count in intTotal and show
                 // up in the shortfall message below.
-                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单发货, ZBiao货票参与者业务流水))
+                if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, ZBiao货票参与者业务流水))
                 {
                     continue;
                 }
-                string strError = o_Piao_Out_Order.Delete_Piao_All(ZBiao货票参与者业务流水.ToString());
+                string strError = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(ZBiao货票参与者业务流水.ToString());
                 if (strError == "")
                 {
                     intDeleted++;
@@ -249,11 +249,11 @@ namespace Stock
                 else
                 {
                     this._ClosePoint = this.dgv_订单审核.PointToScreen(_UserMousePostion);
-                    xxxiid = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["订单流水"].Value.ToString());
+                    xxxiid = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString());
                 }
             }
             //显示订单票
-            o_Piao_Out_Order RECS_Out_Order = o_Piao_Out_Order.GetRECS(xxxiid.ToString());
+            o_Piao_Out_Order RECS_Out_Order = biz_Piao_Out_Order.Query_oByID(xxxiid.ToString());
             if (RECS_Out_Order == null)
             {
                 MessageBox.Show("系统中没有找到该订单");
@@ -265,17 +265,17 @@ namespace Stock
             }
             // The order may have changed status since the list was filled; the user sees the new
             // status and every list is refreshed instead of the order being opened.
-            if (RECS_Out_Order.yxx状态 != o_Piao_Out_Order.yxx状态_已审核)
+            if (RECS_Out_Order.状态 != "已审核")
             {
-                MessageBox.Show("该订单的状态已变为 " + RECS_Out_Order.yxx状态);
+                MessageBox.Show("该订单的状态已变为 " + RECS_Out_Order.状态);
                 this.refresh_List草稿();
                 this.refresh_List已审核();
                 this.refresh_List已完成();
                 return;
             }
-            int intBusyTicket;
+            int intBusyTicket = 0;
             // Even a read-only view is refused while another screen holds the order under 订单发货.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.订单发货, xxxiid, out intBusyTicket))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, xxxiid, ref intBusyTicket))
             {
                 //发生忙状态冲突
                 MessageBox.Show("该订单正被 " + intBusyTicket.ToString() + " 号界面占用");

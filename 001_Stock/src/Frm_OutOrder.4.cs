@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Frame;
 using Parameters;
-using my = Parameters.My_Public;
 using Common;
 
 namespace Stock
@@ -45,7 +44,7 @@ namespace Stock
             // in the order-id column, so each layout reads it from its own place.
             switch (_Global_窗体样式)
             {
-                case enum_窗体样式_大图标或列表._调拨列表:
+                case enum_窗体样式_大图标或列表.大图标:
                     if (lstv_已审核.SelectedItems.Count < 1)
                     {
                         MessageBox.Show("没有审核订单可以删除");
@@ -59,14 +58,14 @@ namespace Stock
                         MessageBox.Show("没有审核订单可以删除");
                         return;
                     }
-                    o票状态 = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells[dgv_订单审核.Columns[(int)enum_其他销售订单.订单内码].Index].Value.ToString());
+                    o票状态 = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
                     break;
             }
             // 审核订单单号
             Parameters.o_Piao_Out_Order iPiaoIn_Order;
             // The order is looked up again by id, so an order removed since the list was filled
             // gives null here rather than a stale object.
-            iPiaoIn_Order = (o_Piao_Out_Order)my.DataBind.do_Find_DataBind(typeof(o_Piao_Out_Order), o票状态.ToString());
+            iPiaoIn_Order = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(o票状态.ToString());
             if (iPiaoIn_Order == null)
             {
                 MessageBox.Show("请先选择审核订单，再进行操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -86,16 +85,16 @@ namespace Stock
             }
             switch (_Global_窗体样式)
             {
-                case enum_窗体样式_大图标或列表._调拨列表:
+                case enum_窗体样式_大图标或列表.大图标:
                     // The close point is the centre of the linked-ticket control, shifted by 14
                     // and 34; for a 200 x 100 list this gives (114, 84) before conversion by
                     // GetControlCplace.
                     _ClosePoint = new Point(14 + (this.lstv_出库单_审核订单.Width / 2), 34 + (this.lstv_出库单_审核订单.Height / 2));
-                    _ClosePoint = GetControlCplace(lstv_出库单_审核订单, _ClosePoint);
+                    _ClosePoint = lstv_出库单_审核订单.PointToScreen(_ClosePoint);
                     break;
                 default:
                     _ClosePoint = new Point(14 + (this.dgv_订单生成销售单.Width / 2), 34 + (this.dgv_订单生成销售单.Height / 2));
-                    _ClosePoint = GetControlCplace(dgv_订单生成销售单, _ClosePoint);
+                    _ClosePoint = dgv_订单生成销售单.PointToScreen(_ClosePoint);
                     break;
             }
 
@@ -110,14 +109,14 @@ namespace Stock
             Parameters.o_Piao_Out p票号;
             switch (_Global_窗体样式)
             {
-                case enum_窗体样式_大图标或列表._调拨列表:
+                case enum_窗体样式_大图标或列表.大图标:
                     if (lstv_出库单_审核订单.Items.Count < 1 || lstv_出库单_审核订单.SelectedItems.Count < 1)
                     {
                         return;
                     }
                     // Here the close point follows the last mouse position over the list instead
                     // of the control centre.
-                    _ClosePoint = GetControlCplace(lstv_出库单_审核订单, _UserMousePostion);
+                    _ClosePoint = lstv_出库单_审核订单.PointToScreen(_UserMousePostion);
                     o = Convert.ToInt32(lstv_出库单_审核订单.SelectedItems[0].Tag);
                     break;
                 default:
@@ -125,12 +124,12 @@ namespace Stock
                     {
                         return;
                     }
-                    _ClosePoint = GetControlCplace(dgv_订单生成销售单, _UserMousePostion);
-                    o = Convert.ToInt32(dgv_订单生成销售单.SelectedRows[0].Cells[dgv_订单生成销售单.Columns[(int)enum_展开订单生成销售.票号].Index].Value.ToString());
+                    _ClosePoint = dgv_订单生成销售单.PointToScreen(_UserMousePostion);
+                    o = Convert.ToInt32(dgv_订单生成销售单.SelectedRows[0].Cells["订单生成销售单_销售票ID"].Value.ToString());
                     break;
             }
 
-            p票号 = (Parameters.o_Piao_Out)my.DataBind.do_Find_DataBind(typeof(Parameters.o_Piao_Out), o.ToString());
+            p票号 = (Parameters.o_Piao_Out)biz_Piao_Out.Query_oByID(o.ToString());
 
             // A missing ticket means the list is out of date, so it is reloaded before returning.
             if (p票号 == null)
@@ -144,14 +143,14 @@ namespace Stock
 
             // A busy ticket is not opened at all, not even read-only; the code returned by the
             // busy check is shown to the user.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库单, o, ref bool出库单忙) == true)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售出库, o, ref bool出库单忙) == true)
             {
                 MessageBox.Show("单据忙(" + bool出库单忙 + ")，请稍后再试!");
                 return;
             }
 
             // Only the user who owns the ticket may edit it; every other user gets it read-only.
-            if (p票号.sLogin_name == my.Operator)
+            if (p票号.操作员 == Frame.global_Set.sNowOperatorName)
             {
                 Open_出库单(State_窗口票状态.修改, p票号);
                 //如果正确打开出库单，则刷新列表
@@ -169,7 +168,7 @@ namespace Stock
 
         private void lstv_出库单_审核订单_KeyDown(object sender, KeyEventArgs e)
         {
-            if (FromControlData.KeyDown_Return(e) == Keys.Return) //如果按回车；
+            if (e.KeyCode == Keys.Return) //如果按回车；
             {
                 btn_打开入库单.PerformClick();
             }
@@ -196,7 +195,7 @@ namespace Stock
                 return;
             }
             int o票状态 = Convert.ToInt32(obj.Tag);
-            Parameters.o_Piao_Out_Order o = (Parameters.o_Piao_Out_Order)my.DataBind.do_Find_DataBind(typeof(Parameters.o_Piao_Out_Order), o票状态.ToString());
+            Parameters.o_Piao_Out_Order o = (Parameters.o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(o票状态.ToString());
 
             if (o == null)
             {
@@ -209,9 +208,9 @@ namespace Stock
                 return;
             }
             string s操作员姓名;
-            s操作员姓名 = o.sLogin_name;
+            s操作员姓名 = o.操作员;
             // Only the user who created the order may delete it.
-            if (s操作员姓名 != my.Operator)
+            if (s操作员姓名 != Frame.global_Set.sNowOperatorName)
             {
                 MessageBox.Show("非本操作员所开订单，不得删除。开单人：" + s操作员姓名);
                 refresh_List草稿();
@@ -220,7 +219,7 @@ namespace Stock
                 return;
             }
             int bool订单忙 = 0;
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库销售订单, o票状态, ref bool订单忙) == true)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, o票状态, ref bool订单忙) == true)
             {
                 MessageBox.Show("单据忙(" + bool订单忙 + ")，请稍后再试!");
                 return;
@@ -233,7 +232,7 @@ namespace Stock
                 return;
             }
             string sErr;
-            sErr = (string)Piao_out_order.fun_delete(o票状态.ToString());
+            sErr = (string)Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(o票状态.ToString());
             // An empty string from the delete call means success; any other text is shown as the
             // error and the list is left as it is.
             if (sErr != "")
@@ -258,7 +257,7 @@ namespace Stock
                     return;
                 }
                 txt_顾客.Tag = frm.oCustomer;
-                txt_顾客.Text = frm.oCustomer.客户编号;
+                txt_顾客.Text = frm.oCustomer.顾客名称;
                 btn_顾客.Text = "X";
                 refresh_List已审核();
             }

@@ -40,8 +40,8 @@ namespace Stock {
                         rec = rec + "\r\n列表项“" + i.Text + "”无效。";
                         break;
                     }
-                    ID = MyConvert.To_Int(i.Name);
-                    p = o_Piao_Out.GetItemByItemID(ID.ToString());
+                    ID = Frame.DataType.strToInt(i.Name);
+                    p = biz_Piao_Out.Query_oByID(ID.ToString());
 
                     if (p == null) 
                     {
@@ -49,18 +49,18 @@ namespace Stock {
                         break;
                     }
 
-                    if (p.State_单 != "草稿") 
+                    if (p.票状态 != "草稿") 
                     {
-                        rec = rec + "\r\n单据" + p.单号 + p.State_单 + "，不能删除。";
+                        rec = rec + "\r\n单据" + p.票号 + p.票状态 + "，不能删除。";
                         break;
                     }
 
                     busyID = 0;
                     // busyID receives the operator holding the document, so it is reset before
                     // each test.
-                    if (忙状态控制.TestBusy_票(BusyState_功能.出库_编辑, p.RecNo, ref busyID)) 
+                    if (忙状态控制.TestBusy_票(BusyState_功能.销售出库, p.销售票ID, ref busyID)) 
                     {
-                        MessageBox.Show(p.单号 + "正在被操作员" + busyID + "使用。");
+                        MessageBox.Show(p.票号 + "正在被操作员" + busyID + "使用。");
                         continue;
                     }
                     list.Add(p);
@@ -89,7 +89,7 @@ namespace Stock {
                 // deleted stay deleted.
                 foreach (o_Piao_Out p2 in list) 
                 {
-                    rec = o_Piao_Out.Del_草稿(p2.RecNo.ToString());
+                    rec = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(p2.销售票ID.ToString());
                     if (rec == "")
                         continue;
 
@@ -104,8 +104,8 @@ namespace Stock {
                     return;
 
                 // Reads the document ID from the "出库单ID" column of the first selected row.
-                ID = MyConvert.To_Int(this.dgv_订单生成销售单.SelectedRows[0].Cells["出库单ID"].Value.ToString());
-                p = o_Piao_Out.GetItemByItemID(ID.ToString());
+                ID = Frame.DataType.strToInt(this.dgv_订单生成销售单.SelectedRows[0].Cells["订单生成销售单_销售票ID"].Value.ToString());
+                p = biz_Piao_Out.Query_oByID(ID.ToString());
 
                 if (p == null) 
                 {
@@ -114,24 +114,24 @@ namespace Stock {
                     return;
                 }
 
-                if (p.State_单 != "草稿") 
+                if (p.票状态 != "草稿") 
                 {
-                    rec = rec + "\r\n单据" + p.单号 + p.State_单 + "，不能删除。";
+                    rec = rec + "\r\n单据" + p.票号 + p.票状态 + "，不能删除。";
                     MessageBox.Show(rec);
                     return;
                 }
 
                 busyID = 0;
-                if (忙状态控制.TestBusy_票(BusyState_功能.出库_编辑, p.RecNo, ref busyID)) 
+                if (忙状态控制.TestBusy_票(BusyState_功能.销售出库, p.销售票ID, ref busyID)) 
                 {
-                    MessageBox.Show(p.单号 + "正在被操作员" + busyID + "使用。");
+                    MessageBox.Show(p.票号 + "正在被操作员" + busyID + "使用。");
                     return;
                 }
 
                 if (MessageBox.Show(mess, "确认", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
                     return;
 
-                rec = o_Piao_Out.Del_草稿(p.RecNo.ToString());
+                rec = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(p.销售票ID.ToString());
                 if (rec != "")
                     MessageBox.Show(rec, "提示");
             }
@@ -172,21 +172,21 @@ namespace Stock {
 					return;
 				// The close point is taken from the selected item before the order is loaded, in
 				// whichever view is active.
-				this._ClosePoint = Frame.MyFunc.BizZeroPointForListView(this.lstv_已完成, this._UserMousePostion);
+				this._ClosePoint = this.lstv_已完成.PointToScreen(this._UserMousePostion);
 			} else {
 				if (this.dgv_订单完成.Rows.Count < 1)
 					return;
 				if (this.dgv_订单完成.SelectedRows.Count < 1)
 					return;
-				this._ClosePoint = Frame.MyFunc.BizZeroPointForListView(this.dgv_订单完成, this._UserMousePostion);
+				this._ClosePoint = this.dgv_订单完成.PointToScreen(this._UserMousePostion);
 			}
 
             o_Piao_Out_Order o;
             int ID;
             if (this._Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
-                o = o_Piao_Out_Order.GetItemByItemID(MyConvert.To_Int(this.lstv_已完成.SelectedItems[0].Name).ToString());
+                o = biz_Piao_Out_Order.Query_oByID(Frame.DataType.strToInt(this.lstv_已完成.SelectedItems[0].Name).ToString());
             else
-                o = o_Piao_Out_Order.GetItemByItemID(MyConvert.To_Int(this.dgv_订单完成.SelectedRows[0].Cells["ID"].Value.ToString()).ToString());
+                o = biz_Piao_Out_Order.Query_oByID(Frame.DataType.strToInt(this.dgv_订单完成.SelectedRows[0].Cells["订单完成_订单票ID"].Value.ToString()).ToString());
 
             // The order may have been deleted or changed since the lists were filled, so all three
             // lists are reloaded to drop stale entries.
@@ -198,8 +198,8 @@ namespace Stock {
                 return;
             }
 
-            if (o.State_单 != "已完成") {
-                MessageBox.Show("该订单的状态为：" + o.State_单);
+            if (o.状态 != "已完成") {
+                MessageBox.Show("该订单的状态为：" + o.状态);
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
@@ -209,7 +209,7 @@ namespace Stock {
             ID = 0;
             // The busy test uses the customer-order function here, unlike the outbound-edit
             // function used when deleting drafts. ID receives the operator who holds the order.
-            if (忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.顾客订单, o.RecNo, ref ID)) {
+            if (忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, o.订单票ID, ref ID)) {
                 MessageBox.Show("该单正在被操作员" + ID + "使用。");
                 return;
             }

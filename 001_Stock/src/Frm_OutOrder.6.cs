@@ -35,7 +35,7 @@ namespace Stock
 
             // The selection is read from the list view or the grid, depending on the current
             // display style. Both hold the ticket ID.
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.列表样式)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 // 如果列表里没有行
                 if (lstv_出库单_完成订单.Items.Count < 1) return;
@@ -54,14 +54,14 @@ namespace Stock
 
                 // 右键菜单的作用行
                 _ClosePoint = this.dgv_订单对应的销售单.PointToClient(_UserMousePostion);
-                i最新单ID = Convert.ToInt32(this.dgv_订单对应的销售单.SelectedRows[0].Cells[field票ID.Name].Value.ToString());
+                i最新单ID = Convert.ToInt32(this.dgv_订单对应的销售单.SelectedRows[0].Cells["订单对应的销售单_销售票ID"].Value.ToString());
             }
 
-            p出库票 = (Parameters.o_Piao_Out)(My_System.DataT._dbOper.find(i最新单ID.ToString()));
+            p出库票 = (Parameters.o_Piao_Out)(biz_Piao_Out.Query_oByID(i最新单ID.ToString()));
             // A missing ticket means the list is stale, so it is reloaded.
             if (p出库票 == null)
             {
-                myMessageBox("出库单不存在或已被删除。");
+                MessageBox.Show("出库单不存在或已被删除。");
                 // 刷新列表
                 Refresh_list完成订单对应出库单();
                 return;
@@ -70,9 +70,9 @@ namespace Stock
             int i忙 = 0;
             // An outbound ticket that is held by another operation is not opened, and i忙 is shown
             // to the user.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库票, p出库票.票ID, ref i忙))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售出库, p出库票.销售票ID, ref i忙))
             {
-                myMessageBox("单据正在被占用（" + i忙 + "），请稍后再试。");
+                MessageBox.Show("单据正在被占用（" + i忙 + "），请稍后再试。");
                 return;
             }
 
@@ -130,21 +130,21 @@ namespace Stock
             // lists.
             if (tab_订单.SelectedTab != tab_草稿)
             {
-                myMessageBox("请在草稿页中选择要审核的订单。");
+                MessageBox.Show("请在草稿页中选择要审核的订单。");
                 return;
             }
 
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.列表样式)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 if (lstv_草稿.Items.Count < 1 || lstv_草稿.SelectedItems.Count < 1)
                 {
-                    myMessageBox("请先选择一张订单。");
+                    MessageBox.Show("请先选择一张订单。");
                     return;
                 }
                 // Audit works on one order at a time, so more than one selected order is rejected.
                 if (lstv_草稿.SelectedItems.Count > 1)
                 {
-                    myMessageBox("每次只能选择一张订单。");
+                    MessageBox.Show("每次只能选择一张订单。");
                     return;
                 }
                 s订单票ID = lstv_草稿.SelectedItems[0].Tag.ToString();
@@ -153,51 +153,51 @@ namespace Stock
             {
                 if (dgv_订单草稿.Rows.Count < 1 || dgv_订单草稿.SelectedRows.Count < 1)
                 {
-                    myMessageBox("请先选择一张订单。");
+                    MessageBox.Show("请先选择一张订单。");
                     return;
                 }
                 if (dgv_订单草稿.SelectedRows.Count > 1)
                 {
-                    myMessageBox("每次只能选择一张订单。");
+                    MessageBox.Show("每次只能选择一张订单。");
                     return;
                 }
-                s订单票ID = dgv_订单草稿.SelectedRows[0].Cells["票ID"].Value.ToString();
+                s订单票ID = dgv_订单草稿.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString();
             }
 
-            p订单票 = (Parameters.o_Piao_Out_Order)(My_System.DataT._dbOper.find(s订单票ID));
+            p订单票 = (Parameters.o_Piao_Out_Order)(biz_Piao_Out_Order.Query_oByID(s订单票ID));
             if (p订单票 == null)
             {
-                myMessageBox("未找到订单：" + s订单票ID);
+                MessageBox.Show("未找到订单：" + s订单票ID);
                 return;
             }
 
-            s提示 = checkCode_审核(p订单票.票ID);
+            s提示 = checkCode_审核(p订单票.订单票ID);
             if (s提示 != "")
             {
-                myMessageBox(s提示);
+                MessageBox.Show(s提示);
                 return;
             }
 
-            if (DialogResult.Cancel == myMessageBox("确定要审核这张订单吗？", "", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == MessageBox.Show("确定要审核这张订单吗？", "", MessageBoxButtons.OKCancel))
             {
                 return;
             }
 
             // The order is read and checked again after the confirmation, because the dialog waits
             // on the user and the order's state, lock or data may change in the meantime.
-            s提示 = checkCode_审核(p订单票.票ID);
+            s提示 = checkCode_审核(p订单票.订单票ID);
             if (s提示 != "")
             {
-                myMessageBox(s提示);
+                MessageBox.Show(s提示);
                 return;
             }
 
-            p订单票.票状态 = "已审核";
+            p订单票.状态 = "已审核";
             // Only the 票状态 column is written. If this fails, the status has already been changed
             // on the in-memory object, but that object is dropped and the lists are not refreshed.
-            if (!My_System.DataT._dbOper.update(p订单票, "票状态"))
+            if (!biz_Piao_Out_Order.Modify(p订单票, "状态"))
             {
-                myMessageBox("审核失败，请刷新后重试。");
+                MessageBox.Show("审核失败，请刷新后重试。");
                 return;
             }
 
@@ -213,7 +213,7 @@ namespace Stock
         {
             // The order is read again by ID rather than taken from the caller, so the checks see
             // its current stored state and not the copy loaded before the dialog.
-            Parameters.o_Piao_Out_Order p订单票 = (Parameters.o_Piao_Out_Order)(My_System.DataT._dbOper.find(int_订单票ID.ToString()));
+            Parameters.o_Piao_Out_Order p订单票 = (Parameters.o_Piao_Out_Order)(biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString()));
             if (p订单票 == null)
             {
                 // If the order is gone, all three lists are reloaded so the stale row disappears
@@ -224,25 +224,25 @@ namespace Stock
                 return "订单不存在或已被删除。";
             }
 
-            if (p订单票.票状态 != "已完成")
+            if (p订单票.状态 != "草稿")
             {
                 // If the status does not match, the lists are reloaded so the order shows under
                 // the tab for its current state.
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
-                return "订单当前状态为：" + p订单票.票状态;
+                return "订单当前状态为：" + p订单票.状态;
             }
 
             int i忙 = 0;
             // This checks the busy lock for the order function, and i忙 receives a value that is
             // put into the message.
-            if (My_System.忙状态控制.TestBusy_票(My_System.BusyState_功能.出库单_订单票, p订单票.票ID, ref i忙))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, p订单票.订单票ID, ref i忙))
             {
                 return "单据正在被占用（" + i忙 + "），请稍后再试。";
             }
 
-            DateTime dt审核日期 = p订单票.iV单据日期;
+            DateTime dt审核日期 = p订单票.录入日期;
             // A date equal to DateTime.MinValue counts as never set, so the order cannot be
             // audited.
             if (dt审核日期.Date == System.DateTime.MinValue)
@@ -251,12 +251,12 @@ namespace Stock
             }
 
             // A customer ID of zero or below means no customer has been chosen.
-            if (p订单票.客户ID <= 0)
+            if (p订单票.顾客ID <= 0)
             {
                 return "未选择客户";
             }
 
-            string s检查结果 = 审核前检查订单(p订单票.票ID.ToString());
+            string s检查结果 = 审核前检查订单(p订单票.订单票ID.ToString());
             if (s检查结果 != "")
             {
                 // Any text from the pre-audit check blocks the audit, and the suffix says why.
@@ -284,17 +284,17 @@ namespace Stock
             // Completion only starts from the audited tab.
             if (tab_订单.SelectedTab != tab_已审核)
             {
-                myMessageBox("请在已审核页中选择要完成的订单。");
+                MessageBox.Show("请在已审核页中选择要完成的订单。");
                 return;
             }
 
             // ******************** 安全性检查 开始
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.列表样式)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 // 选中项未选择，退出
                 if (lstv_已审核.Items.Count < 1 || 0 == lstv_已审核.SelectedItems.Count)
                 {
-                    myMessageBox("请先选择一张订单。");
+                    MessageBox.Show("请先选择一张订单。");
                     return;
                 }
                 // Only the first selected item is used here. Extra selections are not rejected as
@@ -306,45 +306,45 @@ namespace Stock
                 // 选中项未选择，退出
                 if (dgv_订单审核.Rows.Count < 1 || 0 == dgv_订单审核.SelectedRows.Count)
                 {
-                    myMessageBox("请先选择一张订单。");
+                    MessageBox.Show("请先选择一张订单。");
                     return;
                 }
-                int_订单票ID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["票ID"].Value.ToString());
+                int_订单票ID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
             }
             // ******************** 安全性检查 结束
 
-            p出库订单票 = (Parameters.o_Piao_Out_Order)(My_System.DataT._dbOper.find(int_订单票ID.ToString()));
+            p出库订单票 = (Parameters.o_Piao_Out_Order)(biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString()));
             if (p出库订单票 == null)
             {
-                myMessageBox("未找到订单：" + int_订单票ID);
+                MessageBox.Show("未找到订单：" + int_订单票ID);
                 return;
             }
 
-            s提示 = chkeckCode_完成(p出库订单票.票ID);
+            s提示 = chkeckCode_完成(p出库订单票.订单票ID);
             if (s提示 != "")
             {
-                myMessageBox(s提示);
+                MessageBox.Show(s提示);
                 return;
             }
 
-            if (DialogResult.Cancel == myMessageBox("确定要终止这个操作吗？", "", MessageBoxButtons.OKCancel))
+            if (DialogResult.Cancel == MessageBox.Show("确定要终止这个操作吗？", "", MessageBoxButtons.OKCancel))
             {
                 return;
             }
 
             // The checks run again after confirmation, because the order may have changed or been
             // locked by someone else while the dialog was open.
-            s提示 = chkeckCode_完成(p出库订单票.票ID);
+            s提示 = chkeckCode_完成(p出库订单票.订单票ID);
             if (s提示 != "")
             {
-                myMessageBox(s提示);
+                MessageBox.Show(s提示);
                 return;
             }
 
-            p出库订单票.票状态 = "已完成";
-            if (!My_System.DataT._dbOper.update(p出库订单票, "票状态"))
+            p出库订单票.状态 = "已完成";
+            if (!biz_Piao_Out_Order.Modify(p出库订单票, "状态"))
             {
-                myMessageBox("完成失败，请刷新后重试。");
+                MessageBox.Show("完成失败，请刷新后重试。");
                 return;
             }
 

@@ -19,7 +19,7 @@ namespace Stock
         {
             // The order is fetched again by ID rather than taken from the caller, so the state
             // seen is the stored one and not a copy held on screen.
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = ConstPiao.GetOrder(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             int Code;
             if (oPiaoOutOrder == null)
             {
@@ -30,17 +30,17 @@ namespace Stock
             }
             // An order can only be completed from 审核; any other state means someone else changed
             // it, and the lists are refreshed so the stale entry goes away.
-            if (oPiaoOutOrder.State != "审核")
+            if (oPiaoOutOrder.状态 != "已审核")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
-                return "此票已被其他人修改过，票状态已改动，请重新打开此票据！！！" + oPiaoOutOrder.State;
+                return "此票已被其他人修改过，票状态已改动，请重新打开此票据！！！" + oPiaoOutOrder.状态;
             }
             Code = 0;
             // The lock code is only filled in when the order is busy, and then it is shown to the
             // user in the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库, oPiaoOutOrder.ID, ref Code))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.订单票ID, ref Code))
             {
                 return "此票已被锁定,锁定码：" + Code + " ,请确保没有其他用户正在操作此票，如果没有其他用户正在操作，请重启整个系统！！！";
             }
@@ -54,7 +54,7 @@ namespace Stock
             int int_订单票ID; //单号
             if (tab_订单.SelectedTab != tab_完成)
             {
-                MyMessageBox.ShowTips("请在已完成页中选择要反完成的票据！");
+                MessageBox.Show("请在已完成页中选择要反完成的票据！");
                 return;
             }
             int_订单票ID = -1;
@@ -64,7 +64,7 @@ namespace Stock
                 //取lstv_已完成中被选中的项
                 if (lstv_已完成.Items.Count < 1 || lstv_已完成.SelectedItems.Count < 1)
                 {
-                    MyMessageBox.ShowTips("请选择要反完成的票据！");
+                    MessageBox.Show("请选择要反完成的票据！");
                     return;
                 }
                 int_订单票ID = System.Convert.ToInt32(lstv_已完成.SelectedItems[0].Tag);
@@ -73,40 +73,40 @@ namespace Stock
             {
                 if (dgv_订单完成.Rows.Count < 1 || dgv_订单完成.SelectedRows.Count < 1)
                 {
-                    MyMessageBox.ShowTips("请选择要反完成的票据！");
+                    MessageBox.Show("请选择要反完成的票据！");
                     return;
                 }
-                int_订单票ID = System.Convert.ToInt32(((DataRowView)dgv_订单完成.SelectedRows[0].DataBoundItem)["ID"].ToString());
+                int_订单票ID = System.Convert.ToInt32(((DataRowView)dgv_订单完成.SelectedRows[0].DataBoundItem)["订单票ID"].ToString());
             }
             #endregion
             string string_单据错误 = "";
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = ConstPiao.GetOrder(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             if (oPiaoOutOrder == null)
             {
-                MyMessageBox.ShowTips("找不到此票，票号：" + int_订单票ID);
+                MessageBox.Show("找不到此票，票号：" + int_订单票ID);
                 return;
             }
             //检查是否可以反完成
-            string_单据错误 = checkCode_反完成(oPiaoOutOrder.ID);
+            string_单据错误 = checkCode_反完成(oPiaoOutOrder.订单票ID);
             if (string_单据错误 != "")
             {
-                MyMessageBox.ShowTips(string_单据错误);
+                MessageBox.Show(string_单据错误);
                 return;
             }
-            if (MyMessageBox.Show("确定要反完成吗?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
+            if (MessageBox.Show("确定要反完成吗?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
             //防止反完成中途改变
-            string_单据错误 = checkCode_反完成(oPiaoOutOrder.ID);
+            string_单据错误 = checkCode_反完成(oPiaoOutOrder.订单票ID);
             if (string_单据错误 != "")
             {
-                MyMessageBox.ShowTips(string_单据错误);
+                MessageBox.Show(string_单据错误);
                 return;
             }
 
             //开始写入数据库
-            oPiaoOutOrder.State = "审核";
+            oPiaoOutOrder.状态 = "已审核";
             // The state is set on the in-memory object first; if the write fails, the object keeps
             // 审核 and the lists are not refreshed.
-            if (ConstPiao.WritePiao(oPiaoOutOrder, "出库订单"))
+            if (biz_Piao_Out_Order.Modify(oPiaoOutOrder))
             {
                 refresh_List已审核();
                 ReFresh_list审核订单对应出库单();
@@ -115,14 +115,14 @@ namespace Stock
             }
             else
             {
-                MyMessageBox.ShowTips("反完成失败！！！");
+                MessageBox.Show("反完成失败！！！");
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string checkCode_反完成(int int_订单票ID)
         {
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = ConstPiao.GetOrder(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             int Code;
             if (oPiaoOutOrder == null)
             {
@@ -134,16 +134,16 @@ namespace Stock
             }
             // Reopening a completed order needs state 完成; anything else means the lists are out of
             // date, so they are refreshed before the error is returned.
-            if (oPiaoOutOrder.State != "完成")
+            if (oPiaoOutOrder.状态 != "已完成")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 refresh_List已完成();
                 Refresh_list完成订单对应出库单();
-                return "此票已被其他人修改过，票状态已改动，请重新打开此票据！！！" + oPiaoOutOrder.State;
+                return "此票已被其他人修改过，票状态已改动，请重新打开此票据！！！" + oPiaoOutOrder.状态;
             }
             Code = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库, oPiaoOutOrder.ID, ref Code))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.订单票ID, ref Code))
             {
                 return "此票已被锁定,锁定码：" + Code + " ,请确保没有其他用户正在操作此票，如果没有其他用户正在操作，请重启整个系统！！！";
             }
@@ -156,10 +156,10 @@ namespace Stock
 
             int int_订单票ID; //单号
             // Permission is checked before selection; 反完成 has no such check here.
-            bool bool_有权限 = Funs.IsPurview(Parameters.My_System.CurrentUser, "出库订单", "反审核");
+            bool bool_有权限 = biz_Right.os_NowOperatorRights.HaveRight("出库订单", "反审核");
             if (!bool_有权限)
             {
-                MyMessageBox.ShowTips("您没有反审核的权限！");
+                MessageBox.Show("您没有反审核的权限！");
                 return;
             }
             int_订单票ID = -1;
@@ -185,32 +185,32 @@ namespace Stock
             }
             #endregion
             string string_单据错误 = "";
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = ConstPiao.GetOrder(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             if (oPiaoOutOrder == null)
             {
-                MyMessageBox.ShowTips("找不到此票，票号：" + int_订单票ID);
+                MessageBox.Show("找不到此票，票号：" + int_订单票ID);
                 return;
             }
             //检查是否可以反审核
-            string_单据错误 = checkCode_反审核(oPiaoOutOrder.ID);
+            string_单据错误 = checkCode_反审核(oPiaoOutOrder.订单票ID);
             if (string_单据错误 != "")
             {
-                MyMessageBox.ShowTips(string_单据错误);
+                MessageBox.Show(string_单据错误);
                 return;
             }
-            if (MyMessageBox.Show("确定要反审核吗?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
+            if (MessageBox.Show("确定要反审核吗?", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
             //防止反审核中途改变
-            string_单据错误 = checkCode_反审核(oPiaoOutOrder.ID);
+            string_单据错误 = checkCode_反审核(oPiaoOutOrder.订单票ID);
             if (string_单据错误 != "")
             {
-                MyMessageBox.ShowTips(string_单据错误);
+                MessageBox.Show(string_单据错误);
                 return;
             }
 
             // Draft is only reached from 审核; the refresh covers the draft, approved and
             // linked-delivery lists, since the order leaves the approved list.
-            oPiaoOutOrder.State = "草稿";
-            if (ConstPiao.WritePiao(oPiaoOutOrder, "出库订单"))
+            oPiaoOutOrder.状态 = "草稿";
+            if (biz_Piao_Out_Order.Modify(oPiaoOutOrder))
             {
                 refresh_List草稿();
                 refresh_List已审核();
@@ -218,13 +218,13 @@ namespace Stock
             }
             else
             {
-                MyMessageBox.ShowTips("反审核失败！！！");
+                MessageBox.Show("反审核失败！！！");
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string checkCode_反审核(int int_订单票ID)
         {
-            Parameters.o_Piao_Out_Order oPiaoOutOrder = ConstPiao.GetOrder(int_订单票ID.ToString());
+            Parameters.o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             int Code;
             string string_来源票号;
             Parameters.os_Piao_Out c;
@@ -236,23 +236,23 @@ namespace Stock
                 refresh_List已完成();
                 return "此票已不存在，请刷新列表！！！";
             }
-            if (oPiaoOutOrder.State != "审核")
+            if (oPiaoOutOrder.状态 != "已审核")
             {
                 refresh_List草稿();
                 refresh_List已审核();
                 ReFresh_list审核订单对应出库单();
                 refresh_List已完成();
-                return "此票已被其他人修改过，票状态已改动，请重新打开此票据！！！" + oPiaoOutOrder.State;
+                return "此票已被其他人修改过，票状态已改动，请重新打开此票据！！！" + oPiaoOutOrder.状态;
             }
             Code = 0;
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.出库, oPiaoOutOrder.ID, ref Code))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.订单票ID, ref Code))
             {
                 return "此票已被锁定,锁定码：" + Code + " ,请确保没有其他用户正在操作此票，如果没有其他用户正在操作，请重启整个系统！！！";
             }
             // The source key is the text "出库订单" followed by the order ID, for example ID 57 gives
             // "出库订单57"; a delivery note found under this key blocks the step back to draft.
-            string_来源票号 = "出库订单" + oPiaoOutOrder.ID.ToString();
-            c = (Parameters.os_Piao_Out)InterfaceStock.GetPiaoOut_本次系统操作_根据来源票ID(string_来源票号);
+            string_来源票号 = "出库订单" + oPiaoOutOrder.订单票ID.ToString();
+            c = (Parameters.os_Piao_Out)biz_Piao_Out.Query_osByCond("where 订单票ID=" + oPiaoOutOrder.订单票ID.ToString());
             if (c != null)
             {
                 // Returned before any state change, so an order that already has a delivery note
@@ -268,9 +268,9 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Open_订单票(State_窗口票状态 state_窗口票状态, Parameters.o_Piao_Out_Order oPiaoOutOrder)
         {
-            if (state_窗口票状态 == State_窗口票状态.空)
+            if (state_窗口票状态 == State_窗口票状态.未设置)
             {
-                MyMessageBox.ShowTips("请选择要打开的票据！");
+                MessageBox.Show("请选择要打开的票据！");
                 return;
             }
             _state_窗口票状态 = state_窗口票状态;
@@ -282,9 +282,9 @@ namespace Stock
                 if (oPiaoOutOrder == null) { return; }
                 // The lock is taken only for 修改 and 只读; a new order has no ID to lock, and on
                 // failure the editor is never opened.
-                if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.出库, oPiaoOutOrder.ID))
+                if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售订单, oPiaoOutOrder.订单票ID))
                 {
-                    MyMessageBox.ShowTips("此票已被锁定中,请确保没有其他用户正在操作此票，如果没有其他用户正在操作，请重启整个系统！！！");
+                    MessageBox.Show("此票已被锁定中,请确保没有其他用户正在操作此票，如果没有其他用户正在操作，请重启整个系统！！！");
                     return;
                 }
             }
@@ -304,7 +304,7 @@ namespace Stock
             _FrmOutOrderEdit._WindowState = state_窗口票状态.ToString();
             // A new order gets an empty ID string, which is how the editor receives no order to
             // load.
-            _FrmOutOrderEdit._PiaoOutID = (oPiaoOutOrder != null ? oPiaoOutOrder.ID.ToString() : "");
+            _FrmOutOrderEdit._PiaoOutID = (oPiaoOutOrder != null ? oPiaoOutOrder.订单票ID.ToString() : "");
             _FrmOutOrderEdit.Show();
             panel_编辑窗口容器.Controls.Add(_FrmOutOrderEdit);
             _FrmOutOrderEdit.Dock = DockStyle.Fill;

@@ -11,7 +11,7 @@ namespace Stock
         private void Close_订单票()
         {
             //设置功能卷忙状态为 不忙。
-            if (!My_System.Reset_BusyState(My_System.BusyState_功能.订单出库))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售订单))
                 MessageBox.Show("恢复功能忙状态失败。");
 
             btn_新票.Enabled = true;
@@ -20,20 +20,20 @@ namespace Stock
             // Takes the order state from the editor before clearing, since ClearAll sets both the
             // editor and the order to null.
             if (_FrmOutOrderEdit != null)
-                _oPiaoOutOrder = _FrmOutOrderEdit.oPiaoOutOrder;
+                _oPiaoOutOrder = _FrmOutOrderEdit._oPiaoOutOrderA;
 
             // A missing order, order number or status means nothing was saved; only the draft list
             // can have changed.
-            if (_oPiaoOutOrder == null || _oPiaoOutOrder.订单号 == "" || _oPiaoOutOrder.状态 == "")
+            if (_oPiaoOutOrder == null || _oPiaoOutOrder.票号 == "" || _oPiaoOutOrder.状态 == "")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;
             }
 
-            // Status 5 refreshes only drafts and puts the cursor back at the point where the
+            // A draft (草稿) refreshes only drafts and puts the cursor back at the point where the
             // editor was closed.
-            if (_oPiaoOutOrder.状态 == "5")
+            if (_oPiaoOutOrder.状态 == "草稿")
             {
                 refresh_List草稿();
                 ClearAll_入库票窗口打开操作所使用的变量();
@@ -41,10 +41,10 @@ namespace Stock
                 return;
             }
 
-            // For status 7, a new order refreshes only the approved list. Any state other than
+            // For an approved order (已审核), a new order refreshes only the approved list. Any state other than
             // read-only also refreshes drafts, since a draft may have moved to approved. Read-only
             // falls through with no refresh.
-            if (_oPiaoOutOrder.状态 == "7")
+            if (_oPiaoOutOrder.状态 == "已审核")
             {
                 if (_state_窗口票状态 == State_窗口票状态.新增)
                 {
@@ -86,7 +86,7 @@ namespace Stock
 
                 //设置功能卷忙状态为 忙。
                 if (state_窗口票状态 == State_窗口票状态.修改
-                    && !My_System.Set_BusyState(My_System.BusyState_功能.出库单, _oPiaoOut.ID))
+                    && !Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售出库, _oPiaoOut.销售票ID))
                 {
                     MessageBox.Show("该出库单正在被使用。");
                     return;
@@ -108,7 +108,7 @@ namespace Stock
             // one bound to the ID, where true means read-only.
             _FrmOutLibEdit = new Frm_OutLib_Edit();
 
-            int zhushuID = _oPiaoOut != null ? _oPiaoOut.ID : 0;
+            int zhushuID = _oPiaoOut != null ? _oPiaoOut.销售票ID : 0;
             if (state_窗口票状态 == State_窗口票状态.修改)
                 _FrmOutLibEdit = new Frm_OutLib_Edit(zhushuID, false);
             if (state_窗口票状态 == State_窗口票状态.只读)
@@ -134,13 +134,13 @@ namespace Stock
         private void Close_出库单()
         {
             //设置功能卷忙状态为 不忙。
-            if (!My_System.Reset_BusyState(My_System.BusyState_功能.出库单))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售出库))
                 MessageBox.Show("恢复功能忙状态失败。");
 
             // Reloads the document from the database by the editor's ID, so the check below sees
             // the saved status, not the in-memory copy.
             if (_FrmOutLibEdit != null)
-                _oPiaoOut = db_Piao_Out.Get_o_Piao_Out(_FrmOutLibEdit._state_PiaoOut.ID.ToString());
+                _oPiaoOut = biz_Piao_Out.Query_oByID(_FrmOutLibEdit._state_PiaoOut.ID.ToString());
 
             ListView lstv_列表 = null;
             int zhushuID = 0;
@@ -163,9 +163,9 @@ namespace Stock
             else
             {
                 if (tab_订单.SelectedTab == tab_已审核)
-                    zhushuID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["1_4"].Value.ToString());
+                    zhushuID = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
                 else if (tab_订单.SelectedTab == tab_完成)
-                    zhushuID = Convert.ToInt32(dgv_订单完成.SelectedRows[0].Cells["ID"].Value.ToString());
+                    zhushuID = Convert.ToInt32(dgv_订单完成.SelectedRows[0].Cells["订单完成_订单票ID"].Value.ToString());
             }
 
             //主窗口显示
@@ -176,7 +176,7 @@ namespace Stock
 
             // Both branches clear the editing state; only a saved document also restores the
             // cursor.
-            if (_oPiaoOut == null || _oPiaoOut.票号 == "" || _oPiaoOut.状态 == "")
+            if (_oPiaoOut == null || _oPiaoOut.票号 == "" || _oPiaoOut.票状态 == "")
             {
                 ClearAll_入库票窗口打开操作所使用的变量();
                 return;

@@ -94,7 +94,6 @@ namespace ItemsSetting
                         this.DialogResult = DialogResult.Cancel;
                         return;
                     }
-                    o_Goods.Clear();
                     // On success, str_错误 carries the summary shown to the user before the form
                     // closes with OK.
                     MessageBox.Show(str_错误);

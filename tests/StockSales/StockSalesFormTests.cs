@@ -13,8 +13,11 @@ namespace Tests.StockSales
     {
         [Theory]
         [InlineData("Frm_SetCashACheck")]
+        [InlineData("Frm_JiFen")]
         public void ModuleFormOpensInTheMainWindow(string className)
         {
+            // The operator's rights as a login leaves them (none granted): the forms read them on load.
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
             using (Form main = new Form { IsMdiContainer = true })
             {
                 main.Show();

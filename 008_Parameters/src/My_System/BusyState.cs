@@ -16,7 +16,8 @@ namespace Parameters.My_System
         商品采购,
         订单转销售单,
         转完成定位的采购订单,
-        调库
+        调库,
+        采购订单
     }
 
     /// <summary>

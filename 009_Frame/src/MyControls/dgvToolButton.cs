@@ -531,10 +531,12 @@ namespace Frame.MyControls
         /// <summary> 保存对表格的设置 include 列可见性,列宽度,列顺序,排序 </summary>
         private bool SaveSetting(string functionName, DataGridView dgv_Using, string strTag)
         {
-            if (dgv_Using == null)
+            // Under Mono an MDI child's controls are detached by FormClosed, so there is no form to name the settings by.
+            Form frm = this.FindForm();
+            if (dgv_Using == null || frm == null)
                 return false;
 
-            string FunctionName = this.FindForm().GetType().FullName + "." + dgv_Using.Name + strTag;
+            string FunctionName = frm.GetType().FullName + "." + dgv_Using.Name + strTag;
 
             string[] str_itemName = new string[dgv_Using.Columns.Count];
 
