@@ -314,13 +314,13 @@ namespace Stock
 
             // ---------------------------------- 读取订单及额外用到的参数 
 
-            _Global_o_Puo = OfficeUtility.make_Vs_Sql.get_o_Piao_In_Order(_Local_SqlWhere);
+            _Global_o_Puo = Parameters.biz_Piao_In_Order.Query_oByCond(_Local_SqlWhere);
 
             // Supplier and virtual-area lookups may come back null; the assignments below fall
             // back to an empty string for those names.
-            o_Supplier _Local_o_Supplier = OfficeUtility.make_Vs_Sql.get_o_Supplier(_Global_o_Puo.供应商ID.ToString());
+            o_Supplier _Local_o_Supplier = Parameters.biz_Supplier.Query_oByID(_Global_o_Puo.供应商ID.ToString());
 
-            o_Lib _Local_VirtualArea_o_Lib = OfficeUtility.make_Vs_Sql.get_o_Lib(_Global_o_Puo.VirtualArea_Output_Lib.ToString());
+            o_Lib _Local_VirtualArea_o_Lib = Parameters.biz_Lib.Query_oByID(_Global_o_Puo.VirtualArea_Output_Lib.ToString());
 
             // The same order ID string is the key both for the order read and for its bill rows.
             DataSet _Local_DataSet = new db_Soldalix_In_Order().get_Soldalix(_Local_SqlWhere, "");

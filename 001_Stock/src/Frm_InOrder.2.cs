@@ -90,7 +90,7 @@ namespace Stock
             {
                 // Only the first selected grid row is deleted, unlike the icon view, which loops
                 // over every selected item.
-                ID = Convert.ToInt32(dgv_订单草稿.SelectedRows[0].Cells[((int)enum_订单_Num.订单系统编号).ToString()].Value.ToString());
+                ID = Convert.ToInt32(dgv_订单草稿.SelectedRows[0].Cells["订单票ID"].Value.ToString());
                 o_订单信息 = Parameters.biz_Piao_In_Order.Query_oByID(ID.ToString());
                 if (o_订单信息 == null || o_订单信息.状态 != "草稿")
                 {
@@ -195,7 +195,7 @@ namespace Stock
             // The close point starts near the centre of the draft list, offset by 14 and 34
             // pixels, before Draw_Rectangle adjusts it.
             _ClosePoint = new Point(14 + lstv_草稿.Size.Width / 2, 34 + lstv_草稿.Size.Height / 2);
-            _ClosePoint = Draw_Rectangle(lstv_草稿, _ClosePoint);
+            _ClosePoint = lstv_草稿.PointToScreen(_ClosePoint);
 
             Open_订单票(State_窗口票状态.新增, null);
 
@@ -203,11 +203,11 @@ namespace Stock
             // style shows.
             if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
-                Remove_ALL_ListView_Dgv_Selected_ALL(lstv_草稿);
+                lstv_草稿.SelectedItems.Clear();
             }
             else
             {
-                Remove_ALL_ListView_Dgv_Selected_ALL(dgv_订单草稿);
+                dgv_订单草稿.ClearSelection();
             }
         }
 
@@ -242,13 +242,13 @@ namespace Stock
                 if (lstv_已审核.SelectedItems.Count < 1) return;
                 // The rectangle is drawn from the draft list in icon view, while the grid view
                 // uses the audited grid.
-                _ClosePoint = Draw_Rectangle(lstv_草稿, _UserMousePostion);
+                _ClosePoint = lstv_草稿.PointToScreen(_UserMousePostion);
             }
             else
             {
                 if (dgv_订单审核.RowCount < 1) return;
                 if (dgv_订单审核.SelectedRows.Count < 1) return;
-                _ClosePoint = Draw_Rectangle(dgv_订单审核, _UserMousePostion);
+                _ClosePoint = dgv_订单审核.PointToScreen(_UserMousePostion);
             }
 
 
@@ -262,7 +262,7 @@ namespace Stock
             {
                 // The grid path reads the order-number column while the icon path uses the system
                 // ID. Both values are passed to the same by-ID lookup.
-                ID = dgv_订单审核.SelectedRows[0].Cells[((int)enum_订单_Num.订单编号).ToString()].Value.ToString();
+                ID = dgv_订单审核.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
 
             // The order is read again so a change of state since the list was loaded is caught
@@ -296,7 +296,7 @@ namespace Stock
             }
 
             Open_订单票(State_窗口票状态.只读, o_订单信息);
-            Remove_ALL_ListView_Dgv_Selected_ALL(lstv_已审核);
+            lstv_已审核.SelectedItems.Clear();
         }
 
         private void lstv_已审核_MouseDoubleClick(object sender, MouseEventArgs e)

@@ -61,7 +61,7 @@ namespace Stock
                     MessageBox.Show("请选择订单票！");
                     return;
                 }
-                sZDH = dgv_订单审核.SelectedRows[0].Cells[STable_采购订单_Print.采购单号].Value.ToString();
+                sZDH = dgv_订单审核.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
 
             // The grid or list only supplies the order number. The order is re-read here, and a
@@ -122,7 +122,7 @@ namespace Stock
                 if (dgv_订单生成入库单.SelectedRows.Count < 1)
                     return;
                 _ClosePoint = dgv_订单生成入库单.PointToScreen(_UserMousePostion);
-                sZDH = dgv_订单生成入库单.SelectedRows[0].Cells[STable_采购订单_Print.入库单号].Value.ToString();
+                sZDH = dgv_订单生成入库单.SelectedRows[0].Cells["入库票ID"].Value.ToString();
             }
 
             // The receipt is looked up again by its number. If it is not found, the receipt list

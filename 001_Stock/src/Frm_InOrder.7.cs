@@ -78,7 +78,7 @@ namespace Stock
             }
             // The order is reloaded by its number string in both modes, replacing the object taken
             // from the Tag.
-            o = (o_Piao_In_Order)Mixed.GetObject(s);
+            o = Parameters.biz_Piao_In_Order.Query_oByID(s);
 
             // Captured before the reset below clears the editors; the cursor is restored only when
             // the receipt has a number and an approver.

@@ -39,9 +39,9 @@ namespace ItemsSetting
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 DataRow row = ds.Tables[0].Rows[i];
-                string n = row["name"].ToString();
-                string id = row["序号"].ToString();
-                string t = row["type"].ToString();
+                string n = row["顾客名称"].ToString();
+                string id = row["顾客ID"].ToString();
+                string t = row["顾客类型ID"].ToString();
                 string imageKey;
                 // CustomerImageFilePath is read as a number here: 0 selects the default icon, and
                 // any other value uses the "CustomerImageFilePath" image key.
@@ -54,7 +54,7 @@ namespace ItemsSetting
                     imageKey = "CustomerImageFilePath";
                 }
                 System.Windows.Forms.ListViewItem lstv = new System.Windows.Forms.ListViewItem(n);
-                // The item's Name holds the customer's 序号 so the item can be tied back to its
+                // The item's Name holds the customer's 顾客ID so the item can be tied back to its
                 // database row.
                 lstv.Name = id;
                 lstv.ImageKey = imageKey;
@@ -100,7 +100,7 @@ namespace ItemsSetting
         }
         private void setCa()
         {
-            // An empty result means the grid has no customer with a 序号 of 1 or more, so the type
+            // An empty result means the grid has no customer with a 顾客ID of 1 or more, so the type
             // or category dialog is never opened.
             string customerIDs = GetCustomersIDs().Trim();
             if (customerIDs == "")
@@ -127,11 +127,11 @@ namespace ItemsSetting
         {
             // Builds a comma-separated list such as "3,7,12" from every row in the grid, whether
             // or not it is selected, so the bulk actions apply to all listed customers. Rows whose
-            // 序号 is below 1 are skipped.
+            // 顾客ID is below 1 are skipped.
             string ids = "";
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                int serialNumber = Convert.ToInt32(dgv_Main.Rows[i].Cells["序号"].Value);
+                int serialNumber = Convert.ToInt32(dgv_Main.Rows[i].Cells["顾客ID"].Value);
                 if (serialNumber >= 1)
                 {
                     ids = ids + "," + serialNumber;

@@ -2,6 +2,9 @@ namespace ItemsSetting
 {
     partial class Frm_Customer
     {
+        private System.Windows.Forms.DataGridViewTextBoxColumn 价格计算方式;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 固定折扣;
+
         #region Windows 窗体设计器生成的代码
 
         /// <summary>
@@ -70,6 +73,8 @@ namespace ItemsSetting
             this.Email = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.QQ = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.联系电话2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.价格计算方式 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.固定折扣 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
@@ -262,7 +267,9 @@ namespace ItemsSetting
             this.传真,
             this.Email,
             this.QQ,
-            this.联系电话2});
+            this.联系电话2,
+            this.价格计算方式,
+            this.固定折扣});
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv_Main.AllowUserToAddRows = false;
@@ -598,6 +605,18 @@ namespace ItemsSetting
             this.联系电话2.DataPropertyName = "联系电话2";
             this.联系电话2.HeaderText = "联系电话2";
             this.联系电话2.Name = "联系电话2";
+            // 
+            // 价格计算方式
+            // 
+            this.价格计算方式.DataPropertyName = "价格计算方式";
+            this.价格计算方式.HeaderText = "价格计算方式";
+            this.价格计算方式.Name = "价格计算方式";
+            // 
+            // 固定折扣
+            // 
+            this.固定折扣.DataPropertyName = "固定折扣";
+            this.固定折扣.HeaderText = "固定折扣";
+            this.固定折扣.Name = "固定折扣";
             // 
             // columnHeader1
             // 

@@ -336,7 +336,7 @@ namespace ItemsSetting
 
             // An empty string means success. On failure the tree is left unmoved, so the view
             // still matches the store.
-            string ErrorMessage = ShangPin.资料.ChangeTypeCode(xkdbgoodstype, t_goodstype);
+            string ErrorMessage = Parameters.ShangPin.资料.ChangeTypeCode(xkdbgoodstype, t_goodstype);
 
             if (ErrorMessage != "")
             {

@@ -21,12 +21,21 @@ namespace Common
         public string _ShouRuZhiChu;
 
         /// <summary>
-        /// Compared against the localized "Edit" string. An empty value disables the whole input
-        /// panel.
+        /// "NEW" or "EDIT" (see is_修改). An empty value disables the whole input panel.
         /// </summary>
         public string _strOperatorType;//新增、编辑
 
         public Parameters.o_Finance_JingYing _oJingYing;
+
+        /// <summary>
+        /// Edit mode: ItemsSetting Frm_JingYing opens the dialog with "EDIT" (and "NEW" to add);
+        /// 修改/编辑 mean the same. (The texts came from another program's language provider,
+        /// which the project does not hold; they are plain captions here.)
+        /// </summary>
+        private bool is_修改
+        {
+            get { return _strOperatorType == "EDIT" || _strOperatorType == "修改" || _strOperatorType == "编辑"; }
+        }
 
         string _strObjectName;
 
@@ -35,7 +44,7 @@ namespace Common
         public FrmD_InputJingYing()
         {
             InitializeComponent();
-            _strObjectName = Frame.frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("JingYing");
+            _strObjectName = "经营分类";
             _ShouRuZhiChu = "";
             _strOperatorType = "";
         }
@@ -65,18 +74,18 @@ namespace Common
 
             if (_strOperatorType.Trim() == "")
             {
-                this.lb_Msg.Text = Frame.frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("scanhintmessage");
+                this.lb_Msg.Text = "未指定操作类型！";
 
                 this.panel_Main.Enabled = false;
 
                 return;
             }
 
-            this.lb_Caption.Text = _strOperatorType + _strObjectName + Frame.frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("JingYingCaption");
+            this.lb_Caption.Text = (is_修改 ? "修改" : "新增") + _strObjectName + "信息";
 
-            if (_strOperatorType == Frame.frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("Edit") && this._oJingYing == null)
+            if (is_修改 && this._oJingYing == null)
             {
-                this.lb_Msg.Text = Frame.frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("edithintmessage");
+                this.lb_Msg.Text = "未指定要修改的" + _strObjectName + "！";
 
                 this.panel_Main.Enabled = false;
 
@@ -93,7 +102,7 @@ namespace Common
             }
             else
             {
-                lb_提示.Text = frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("keycanliu");
+                lb_提示.Text = "温馨提示";
             }
 
             if (this._oJingYing != null)
@@ -130,7 +139,7 @@ namespace Common
 
             try
             {
-                if (_strOperatorType == Frame.frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("Edit"))
+                if (is_修改)
                 {
                     strMsg = "收支分类ID：";
 
@@ -170,7 +179,7 @@ namespace Common
             }
             catch
             {
-                MessageBox.Show(strMsg + Frame.frmMain.Stc_FrmMain.Stc_LanguageProvider_jinru.GetString("SaveFailedReason"));
+                MessageBox.Show(strMsg + "失败，参数设置不正确，请重新检查.");
 
                 return false;
             }

@@ -18,6 +18,28 @@ namespace Parameters
         }
 
         /// <summary>
+        /// Adds the business category (经营分类ID not above 0) or changes it: "" when saved, else the message
+        /// (an empty 名称 or one another category of the same 收入或支出 already has).
+        /// </summary>
+        public static string 保存经营分类(o_Finance_JingYing obj1)
+        {
+            if (obj1 == null)
+                return "没有要保存的经营分类";
+            if ((obj1.名称 ?? "").Trim() == "")
+                return "名称不能为空";
+            DataSet ds = ParamSql.GetDataSet("select count(*) from 经营分类 where 名称=? and 收入或支出=? and 经营分类ID<>?",
+                obj1.名称.Trim(), obj1.收入或支出 ?? "", obj1.经营分类ID);
+            if (ds == null)
+                return "读取经营分类失败";
+            if (Frame.DataType.int_from_obj(ds.Tables[0].Rows[0][0]) > 0)
+                return "名称：" + obj1.名称 + " 已经存在";
+            db_Finance_JingYing db = new db_Finance_JingYing();
+            if (obj1.经营分类ID > 0 ? !db.Update(obj1) : !db.Insert(obj1))
+                return "保存经营分类失败";
+            return "";
+        }
+
+        /// <summary>
         /// Deletes the business category unless finance records use it: "" when deleted, else why (like
         /// biz_FinanceRecord.is_删除某一资产).
         /// </summary>

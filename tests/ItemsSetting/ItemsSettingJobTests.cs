@@ -263,5 +263,81 @@ namespace Tests.ItemsSetting
                 form.Close();
             }
         }
+        [Fact]
+        public void GoodsImportReadsASavedSheetWithTheFirstRowAsHeaders()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path,
+                "<商品资料表>" +
+                "<商品资料 Index=\"0\"><Table><Name>A</Name><Value>品名</Value></Table></商品资料>" +
+                "<商品资料 Index=\"0\"><Table><Name>B</Name><Value>规格</Value></Table></商品资料>" +
+                "<商品资料 Index=\"1\"><Table><Name>A</Name><Value>可乐</Value></Table></商品资料>" +
+                "<商品资料 Index=\"1\"><Table><Name>B</Name><Value>500ml</Value></Table></商品资料>" +
+                "</商品资料表>");
+            try
+            {
+                using (var form = new global::ItemsSetting.Frm_LoadExcel_商品资料())
+                {
+                    var table = (System.Data.DataTable)Call(form, "ReadXml_商品资料", path);
+                    Assert.Equal(new[] { "品名", "规格" }, table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName).ToArray());
+                    Assert.Single(table.Rows.Cast<System.Data.DataRow>());
+                    Assert.Equal("可乐", table.Rows[0]["品名"]);
+                    Assert.Equal("500ml", table.Rows[0]["规格"]);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void BulkCustomerActionsTakeEveryListedCustomerWithAnId()
+        {
+            using (var form = new global::ItemsSetting.Frm_Customer())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = new System.Data.DataTable();
+                table.Columns.Add("顾客ID", typeof(int));
+                table.Rows.Add(3);
+                table.Rows.Add(0);
+                table.Rows.Add(7);
+                Field<DataGridView>(form, "dgv_Main").DataSource = table;
+                Assert.Equal("3,7", Call(form, "GetCustomersIDs"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void BatchCommissionChangesOnlyTheEnteredRateOfSelectedGoods()
+        {
+            using (var form = new global::ItemsSetting.Frm_提成设置())
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(form, "dgv_Main");
+                grid.Rows.Add();
+                grid.Rows.Add();
+                grid.Rows[0].Cells["编码"].Value = 11;
+                grid.Rows[0].Cells["提成金额"].Value = 2m;
+                grid.Rows[1].Cells["提成金额"].Value = 2m;
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                grid.Rows[1].Selected = true;
+                using (Timer timer = AnswerDialogs(dialog =>
+                {
+                    Field<TextNumBox>(dialog, "txt_百分批提成").Text = "0.05";
+                    Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                }))
+                {
+                    Call(form, "btn_批量设置提成_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(0.05m, Convert.ToDecimal(grid.Rows[0].Cells["提成比例"].Value));
+                Assert.Equal(2m, Convert.ToDecimal(grid.Rows[0].Cells["提成金额"].Value));
+                Assert.Null(grid.Rows[1].Cells["提成比例"].Value);
+                form.Close();
+            }
+        }
     }
 }

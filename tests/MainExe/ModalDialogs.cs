@@ -22,13 +22,20 @@ namespace Tests.MainExe
             _timer.Interval = 200;
             _timer.Tick += (s, e) =>
             {
-                foreach (Form f in new List<Form>(EnumerateForms()))
+                // The last modal window opened is the one waiting for an answer (a message box
+                // over a dialog comes after the dialog).
+                List<Form> forms = new List<Form>(EnumerateForms());
+                for (int i = forms.Count - 1; i >= 0; i--)
                 {
+                    Form f = forms[i];
                     if (!f.Modal || !f.Visible)
                         continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Seen.Add(f.GetType().FullName + "|" + f.Text + "|" + (text == null ? "" : text.GetValue(f)));
-                    f.DialogResult = _answer(f);
+                    // Answered after this tick returns: closing may open another message box
+                    // (FormClosing), and the timer does not tick again while its handler runs.
+                    DialogResult answer = _answer(f);
+                    f.BeginInvoke((MethodInvoker)(() => f.DialogResult = answer));
                     return;
                 }
             };

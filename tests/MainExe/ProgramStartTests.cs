@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Frame;
+using Frame.Database;
 using Xunit;
 
 namespace Tests.MainExe
@@ -27,6 +29,17 @@ namespace Tests.MainExe
             {
                 throw e.InnerException;
             }
+        }
+
+        /// <summary>
+        /// SG_Manager's FormClosing ends the process when no database answers; the test runner has
+        /// to live on, so that handler is taken off before the tool is answered.
+        /// </summary>
+        private static DialogResult KeepTheProcessWhenSettingsToolCloses(Form f)
+        {
+            if (f is SG_Manager)
+                f.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), f, "SG_Manage_FormClosing");
+            return DialogResult.Cancel;
         }
 
         private static string NewFolder()
@@ -112,7 +125,7 @@ namespace Tests.MainExe
             {
                 global_Set.isAccessDatabase = false;
                 global_Set.sIniDataBase = "";
-                using (ModalDialogs dialogs = new ModalDialogs())
+                using (ModalDialogs dialogs = new ModalDialogs(KeepTheProcessWhenSettingsToolCloses))
                 {
                     Assert.False((bool)Run("ini_数据库连接"));
                     Assert.True(dialogs.SawType("Frame.Database.SG_Manager"));

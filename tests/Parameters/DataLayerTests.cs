@@ -82,8 +82,10 @@ namespace Tests.Parameters
         }
 
         [Fact]
-        public void PointsGoodsSaveNeedsAGoodsNameAndGoodsImportOnlyKnownFields()
+        public void MasterDataSavesCheckTheirInputBeforeTheDatabase()
         {
+            Assert.Equal("名称不能为空", biz_Finance_JingYing.保存经营分类(new o_Finance_JingYing { 名称 = "" }));
+            Assert.Equal("读取经营分类失败", biz_Finance_JingYing.保存经营分类(new o_Finance_JingYing { 名称 = "房租", 收入或支出 = "支出" }));
             Assert.Equal("兑现商品：不能为空", biz_SetJiFen.保存设置积分商品(new o_SetJiFen { 兑现商品 = " " }));
             Assert.Equal("保存积分商品失败", biz_SetJiFen.保存设置积分商品(new o_SetJiFen { 兑现商品 = "毛巾", 消耗积分 = 100 }));
 
