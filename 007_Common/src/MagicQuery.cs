@@ -223,7 +223,10 @@ namespace Common
             if (strSQL.EndsWith(" or "))
                 strSQL = strSQL.Substring(0, strSQL.Length - 4);
 
-            return " where " + strSQL + " ";
+            // Callers append the result as a predicate (after " and ", or "Having "), so it is the
+            // bare condition; the parentheses keep OR groups inside it. With no condition it is
+            // " (1=1) ".
+            return " (" + strSQL + ") ";
         }
 
         #region 对空的处理，以及Double,Float的处理

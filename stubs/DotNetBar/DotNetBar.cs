@@ -25,6 +25,8 @@ namespace DevComponents.DotNetBar
 
         public bool Checked { get => _checked; set { if (_checked == value) return; _checked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
         public event EventHandler CheckedChanged;
+        // Raises Click even while the button or its form is hidden (a plain Button's does nothing then).
+        public new void PerformClick() => OnClick(EventArgs.Empty);
         // The sub items drop down under the button when it is clicked.
         public ToolStripItemCollection SubItems => (_menu ??= new ContextMenuStrip()).Items;
         protected override void OnClick(EventArgs e) { base.OnClick(e); if (_menu != null && _menu.Items.Count > 0) _menu.Show(this, 0, Height); }
@@ -153,6 +155,7 @@ namespace DevComponents.DotNetBar
         public static Font DefaultFont { get; set; }
         public eBallonStyle Style { get; set; }
         public eAlertAnimation AlertAnimation { get; set; }
+        public int AlertAnimationDuration { get; set; }
         public bool AntiAlias { get; set; }
         public bool AutoClose { get; set; }
         public int AutoCloseTimeOut { get; set; }

@@ -79,6 +79,9 @@ namespace DevComponents.Editors.DateTimeAdv
 
     public partial class DateTimeInput : DateTimePicker, ISupportInitialize
     {
+        public DateTimeInput() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+        // No date is set while the picker's check box is shown and cleared.
+        public bool IsEmpty => ShowCheckBox && !Checked;
         public void BeginInit() { }
         public void EndInit() { }
         public bool AllowRemoveNull { get; set; }

@@ -190,12 +190,12 @@ namespace grproLib
         public IGRFields Fields => fields;
         public void Append()
         {
-            for (int i = 0; i < fields.Count; i++) fields[i].Value = null;
+            for (int i = 1; i <= fields.Count; i++) fields[i].Value = null;
         }
         public void Post()
         {
             var rec = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            for (int i = 0; i < fields.Count; i++) rec[fields[i].Name] = fields[i].Value;
+            for (int i = 1; i <= fields.Count; i++) rec[fields[i].Name] = fields[i].Value;
             records.Add(rec);
         }
         internal void Empty() { records.Clear(); }

@@ -133,6 +133,26 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void DateRangeDialogHandsBackThePickedRange()
+        {
+            using (var f = new global::Common.FrmD_ChooseDays())
+            {
+                f._dtFrom = new DateTime(2024, 3, 1);
+                f._dtTo = new DateTime(2024, 3, 5);
+                f.Show();
+                Application.DoEvents();
+                f.monthCalendarAdv_日期.SelectionStart = new DateTime(2024, 4, 2);
+                f.monthCalendarAdv_日期.SelectionEnd = new DateTime(2024, 4, 9);
+                // The dialog's OK button is hidden (a pick in the calendar presses it).
+                Field<DevComponents.DotNetBar.ButtonX>(f, "btn_Ok").PerformClick();
+
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(new DateTime(2024, 4, 2), f._dtFrom);
+                Assert.Equal(new DateTime(2024, 4, 9), f._dtTo);
+            }
+        }
+
+        [Fact]
         public void CustomReportDefinitionRefusesAnEmptyNameOrQuery()
         {
             using (var f = new global::Common.FrmD_自定义报表定义())

@@ -206,6 +206,27 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void DirectPrintPrintsWithoutShowingTheLayout()
+        {
+            string dir = CommonJobTests.ReportDir();
+            File.WriteAllText(Path.Combine(dir, "小票.grf"), "layout");
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            using (var f = new global::Common.Frm_PrintBase("小票.grf", "", global::Common.printType.prType_直接打印))
+            {
+                // Safety net only: a direct print must not wait for anyone.
+                var guard = new Timer { Interval = 3000 };
+                guard.Tick += delegate { guard.Stop(); f.DialogResult = DialogResult.Abort; };
+                guard.Start();
+                DialogResult result = f.ShowDialog();
+                guard.Stop();
+                guard.Dispose();
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.True(f._IsPrint);
+            }
+        }
+
+        [Fact]
         public void PreviewOnlyPrintLayoutClosesWithoutPrinting()
         {
             string dir = CommonJobTests.ReportDir();
@@ -397,6 +418,89 @@ namespace Tests.Common
                     Application.DoEvents();
                     Assert.False(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
                 }
+            }
+        }
+
+        [Fact]
+        public void BusinessCategoryDialogNeedsANameAndItsEditKeepsTheCategory()
+        {
+            using (var boxes = new MessageBoxes())
+            {
+                using (var f = new global::Common.FrmD_InputJingYing())
+                {
+                    f._ShouRuZhiChu = "支出";
+                    f._strOperatorType = "NEW";
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal("新增经营分类信息", f.lb_Caption.Text);
+                    // A new expense category counts as an expense by default.
+                    Assert.True(((CheckBox)CommonJobTests.Field<Control>(f, "chk_经营费用")).Checked);
+                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    Assert.Equal("名称不能为空", boxes.Texts[0]);
+                    Assert.Equal("支出", f._oJingYing.收入或支出);
+                }
+
+                var category = new global::Parameters.o_Finance_JingYing();
+                category.经营分类ID = 9;
+                category.名称 = "房租";
+                category.备注 = "";
+                category.是否统计为费用 = "否";
+                using (var f = new global::Common.FrmD_InputJingYing())
+                {
+                    f._ShouRuZhiChu = "支出";
+                    f._strOperatorType = "EDIT";
+                    f._oJingYing = category;
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal("修改经营分类信息", f.lb_Caption.Text);
+                    Assert.False(((CheckBox)CommonJobTests.Field<Control>(f, "chk_经营费用")).Checked);
+                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    // No database here: the name check cannot read the categories.
+                    Assert.Equal("读取经营分类失败", boxes.Texts[1]);
+                    Assert.Same(category, f._oJingYing);
+                    Assert.Equal(9, category.经营分类ID);
+                }
+
+                using (var f = new global::Common.FrmD_InputJingYing())
+                {
+                    f._strOperatorType = "EDIT";
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.False(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
+                    Assert.Equal("未指定要修改的经营分类！", CommonJobTests.Field<Control>(f, "lb_Msg").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void QueryConditionsArePredicateKeepingTheirOrGroupTogether()
+        {
+            using (var q = new global::Common.MagicQuery())
+            {
+                // No condition: a predicate that keeps every row.
+                Assert.Equal(" (1=1) ", q.getWhere());
+
+                Action<string, Type, string, string> add = (column, type, symbol, value) =>
+                {
+                    var c = new global::Common.MagicCond();
+                    c.columnMsg = new global::Common.columnMsg { data_Type = type, db_name = column, other_name = "", format = "" };
+                    c.cb_符号.Text = symbol;
+                    c.txt_条件值.Text = value;
+                    q.Panel_Conds.Controls.Add(c);
+                    c.BringToFront();
+                };
+                add("品名", typeof(string), "包含", "苹果");
+                var or = new global::Common.MagicCond();
+                or.is_OR = true;
+                q.Panel_Conds.Controls.Add(or);
+                or.BringToFront();
+                add("数量", typeof(decimal), ">", "5");
+                add("单价", typeof(decimal), ">", "abc");
+
+                // The callers write "<their condition> and " + getWhere(): the OR stays inside the
+                // parentheses, and a number column with a non-number is dropped (its box cleared).
+                Assert.Equal(" (1=1 and 品名 like '%苹果%' or 数量 > 5) ", q.getWhere());
+                Assert.Equal(" (1=1) ", q.getHaving());
             }
         }
 

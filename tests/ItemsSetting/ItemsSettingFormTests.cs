@@ -17,6 +17,7 @@ namespace Tests.ItemsSetting
         [InlineData("Frm_Choose清空项")]
         [InlineData("Frm_Customer")]
         [InlineData("Frm_Goods")]
+        [InlineData("Frm_JingYing")]
         [InlineData("Frm_Lib")]
         [InlineData("Frm_LoadExcel_供应商资料")]
         [InlineData("Frm_LoadExcel_商品资料")]
