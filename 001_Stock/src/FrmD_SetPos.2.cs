@@ -14,7 +14,7 @@ namespace Stock
         {
             if (is快捷键重复())
             {
-                new WarningForm("快捷键有重复！请删除或设置为不重复键！", 33).ShowDialog();
+                MessageBox.Show("快捷键有重复！请删除或设置为不重复键！");
                 // Setting DialogResult to None keeps the dialog open even if the OK button carries
                 // a DialogResult, so the user can correct the shortcut keys.
                 this.DialogResult = DialogResult.None;
@@ -23,41 +23,41 @@ namespace Stock
             if (this.cb_启用电子秤.Checked)
             {
                 // Scale positions are read as integers, so a start that is not less than its end
-                // is rejected. Blank or non-numeric text goes through GlobalMethod.GetInt, so two
+                // is rejected. Blank or non-numeric text reads as 0 (DataType.strToInt), so two
                 // empty boxes also fail here.
-                if (GlobalMethod.GetInt(txt_条码_开始.Text) >= GlobalMethod.GetInt(txt_条码_结束.Text))
+                if (Frame.DataType.strToInt(txt_条码_开始.Text) >= Frame.DataType.strToInt(txt_条码_结束.Text))
                 {
-                    new WarningForm("电子秤参数设置有误，请检查！", 33).ShowDialog();
+                    MessageBox.Show("电子秤参数设置有误，请检查！");
                     this.txt_条码_开始.Focus();
                     this.DialogResult = DialogResult.None;
                     return;
                 }
-                else if (GlobalMethod.GetInt(txt_金额_开始.Text) >= GlobalMethod.GetInt(txt_金额_结束.Text))
+                else if (Frame.DataType.strToInt(txt_金额_开始.Text) >= Frame.DataType.strToInt(txt_金额_结束.Text))
                 {
-                    new WarningForm("电子秤参数设置有误，请检查！", 33).ShowDialog();
+                    MessageBox.Show("电子秤参数设置有误，请检查！");
                     this.txt_金额_开始.Focus();
                     this.DialogResult = DialogResult.None;
                     return;
                 }
-                else if (GlobalMethod.GetInt(txt_金额_小数位.Text) > GlobalMethod.GetInt(txt_金额_结束.Text) - GlobalMethod.GetInt(txt_金额_开始.Text) + 1)
+                else if (Frame.DataType.strToInt(txt_金额_小数位.Text) > Frame.DataType.strToInt(txt_金额_结束.Text) - Frame.DataType.strToInt(txt_金额_开始.Text) + 1)
                 {
-                    new WarningForm("电子秤参数设置有误,请检查！", 33).ShowDialog();
+                    MessageBox.Show("电子秤参数设置有误,请检查！");
                     this.txt_金额_小数位.Focus();
                     this.DialogResult = DialogResult.None;
                     return;
                 }
                 else if (!this.txt_单价_开始.Text.Equals("") || !this.txt_单价_结束.Text.Equals(""))
                 {
-                    if (GlobalMethod.GetInt(this.txt_单价_开始.Text) >= GlobalMethod.GetInt(this.txt_单价_结束.Text))
+                    if (Frame.DataType.strToInt(this.txt_单价_开始.Text) >= Frame.DataType.strToInt(this.txt_单价_结束.Text))
                     {
-                        new WarningForm("电子秤参数设置有误，请检查！", 33).ShowDialog();
+                        MessageBox.Show("电子秤参数设置有误，请检查！");
                         this.txt_单价_开始.Focus();
                         this.DialogResult = DialogResult.None;
                         return;
                     }
-                    else if (GlobalMethod.GetInt(this.txt_单价_小数位.Text) > GlobalMethod.GetInt(this.txt_单价_结束.Text) - GlobalMethod.GetInt(this.txt_单价_开始.Text) + 1)
+                    else if (Frame.DataType.strToInt(this.txt_单价_小数位.Text) > Frame.DataType.strToInt(this.txt_单价_结束.Text) - Frame.DataType.strToInt(this.txt_单价_开始.Text) + 1)
                     {
-                        new WarningForm("电子秤参数设置有误,请检查！", 33).ShowDialog();
+                        MessageBox.Show("电子秤参数设置有误,请检查！");
                         this.txt_单价_小数位.Focus();
                         this.DialogResult = DialogResult.None;
                         return;
@@ -118,38 +118,38 @@ namespace Stock
             Frame.global_Set.PosKey = key;
             // Save runs before the colour and hidden-column writes. If a later write fails, the
             // dialog stays open but the earlier settings are already saved.
-            Frame.global_Set.Save();
+            Frame.global_Set.SaveAll_LocalSetting();
 
             // Color.Empty is stored as an empty string, so a colour that is not set can be told
             // apart from a real one.
-            var backColor = color_背景色.Color == Color.Empty ? "" : color_背景色.Color.ToString();
-            if (!global_Set.MethodSet(Core.POS全局变量Key.POS, Core.POS全局变量Key.POSWinName.val(), "背景色", backColor))
+            var backColor = color_背景色.SelectedColor == Color.Empty ? "" : color_背景色.SelectedColor.ToString();
+            if (!Frame.CommonX.SaveReg(POS全局变量Key.POS, POS全局变量Key.POSWinName, "背景色", backColor))
             {
-                new WarningForm("背景色保存失败！", 33).ShowDialog();
+                MessageBox.Show("背景色保存失败！");
                 return;
             }
-            var colorkey = color_字体颜色.Color == Color.Empty ? "" : color_字体颜色.Color.ToString();
-            if (!global_Set.MethodSet(Core.POS全局变量Key.POS, Core.POS全局变量Key.POSWinName.val(), "字体颜色", colorkey))
+            var colorkey = color_字体颜色.SelectedColor == Color.Empty ? "" : color_字体颜色.SelectedColor.ToString();
+            if (!Frame.CommonX.SaveReg(POS全局变量Key.POS, POS全局变量Key.POSWinName, "字体颜色", colorkey))
             {
-                new WarningForm("字体颜色保存失败！", 33).ShowDialog();
+                MessageBox.Show("字体颜色保存失败！");
                 return;
             }
 
             string hiddencol = "";
             for(int i = 0; i < dgv_隐藏列.Rows.Count; i++)
             {
-                // Only rows whose first cell holds the text of bool.TrueString count as hidden. A
-                // cell that is null or unchecked is skipped.
-                if (this.dgv_隐藏列.Rows[i].Cells[0].Value != null && this.dgv_隐藏列.Rows[i].Cells[0].Value.ToString().Equals(bool.TrueString))
+                // Only rows whose second (check) cell holds the text of bool.TrueString count as
+                // hidden; the first cell is the column name. A cell that is null or unchecked is skipped.
+                if (this.dgv_隐藏列.Rows[i].Cells[1].Value != null && this.dgv_隐藏列.Rows[i].Cells[1].Value.ToString().Equals(bool.TrueString))
                 {
-                    hiddencol += this.dgv_隐藏列.Rows[i].Cells[1].Value + ",";
+                    hiddencol += this.dgv_隐藏列.Rows[i].Cells[0].Value + ",";
                 }
             }
             // This removes the comma left after the last name, for example "A,B," becomes "A,B".
             // If no row is ticked, an empty string is stored.
             hiddencol = hiddencol.TrimEnd(',');
 
-            if (global_Set.MethodSet(Core.POS全局变量Key.POS, Core.POS全局变量Key.POSWinName.val(), "隐藏列", hiddencol))
+            if (Frame.CommonX.SaveReg(POS全局变量Key.POS, POS全局变量Key.POSWinName, "隐藏列", hiddencol))
             {
                 // The dialog closes with OK only when the last write succeeds.
                 this.DialogResult = DialogResult.OK;
@@ -157,7 +157,7 @@ namespace Stock
             }
             else
             {
-                new WarningForm("隐藏列保存失败！", 33).ShowDialog();
+                MessageBox.Show("隐藏列保存失败！");
             }
         }
 
@@ -184,19 +184,19 @@ namespace Stock
             string text = keyData.ToString();
             if (keyData == Keys.None)
             {
-                new WarningForm("不支持该按键作为快捷键！").ShowDialog();
+                MessageBox.Show("不支持该按键作为快捷键！");
                 return true;
             }
             // Any key name one character long, such as a plain letter, is refused.
             if (text.Length == 1)
             {
-                new WarningForm("不支持单个字母作为快捷键！").ShowDialog();
+                MessageBox.Show("不支持单个字母作为快捷键！");
                 return true;
             }
             string[] _k = text.Split(new char[] { ',' });
             if (_k.Length >= 2)
             {
-                new WarningForm("快捷键过长，仅支持单个快捷键！", 10).ShowDialog();
+                MessageBox.Show("快捷键过长，仅支持单个快捷键！");
                 return true;
             }
             // If GetKey throws, the message is shown and the unconverted key text is still written
@@ -208,7 +208,7 @@ namespace Stock
             }
             catch (Exception ex)
             {
-                new WarningForm(ex.Message).ShowDialog();
+                MessageBox.Show(ex.Message);
             }
             TextBox txt = this.getTextBox();
             // Spaces are removed so that two boxes holding the same key compare equal in is快捷键重复.

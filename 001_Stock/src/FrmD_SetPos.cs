@@ -57,18 +57,18 @@ namespace Stock
             #endregion
 
             // 背景色、字体颜色
-            color_背景色.Color = System.Drawing.Color.Empty;
+            color_背景色.SelectedColor = System.Drawing.Color.Empty;
             // Both colours start as Empty, so a missing "POSColor" value leaves them unset rather
             // than keeping a designer default.
-            color_字体颜色.Color = System.Drawing.Color.Empty;
+            color_字体颜色.SelectedColor = System.Drawing.Color.Empty;
 
-            string sColor = Frame.global_Set.get_Reg(Frame.global_Set.str_注册表名称, "POSColor");
+            string sColor = Frame.CommonX.LoadReg(POS全局变量Key.POS, POS全局变量Key.POSWinName, "POSColor", "");
             // Both colours come from the same "POSColor" registry value, with four numbered parts
             // per colour passed in order to ToColorFromArgb.
-            if (sColor != "") color_背景色.Color = Common.Common.ToColorFromArgb(getColorInt(sColor, "-BackColor_1"), getColorInt(sColor, "-BackColor_2"), getColorInt(sColor, "-BackColor_3"), getColorInt(sColor, "-BackColor_4"));
+            if (sColor != "") color_背景色.SelectedColor = System.Drawing.Color.FromArgb(getColorInt(sColor, "-BackColor_1"), getColorInt(sColor, "-BackColor_2"), getColorInt(sColor, "-BackColor_3"), getColorInt(sColor, "-BackColor_4"));
 
-            sColor = Frame.global_Set.get_Reg(Frame.global_Set.str_注册表名称, "POSColor");
-            if (sColor != "") color_字体颜色.Color = Common.Common.ToColorFromArgb(getColorInt(sColor, "-ForeColor_1"), getColorInt(sColor, "-ForeColor_2"), getColorInt(sColor, "-ForeColor_3"), getColorInt(sColor, "-ForeColor_4"));
+            sColor = Frame.CommonX.LoadReg(POS全局变量Key.POS, POS全局变量Key.POSWinName, "POSColor", "");
+            if (sColor != "") color_字体颜色.SelectedColor = System.Drawing.Color.FromArgb(getColorInt(sColor, "-ForeColor_1"), getColorInt(sColor, "-ForeColor_2"), getColorInt(sColor, "-ForeColor_3"), getColorInt(sColor, "-ForeColor_4"));
 
             // 获取可打印的串口
             string[] ports = SerialPort.GetPortNames();
@@ -142,7 +142,7 @@ namespace Stock
             }
 
             // 勾选已隐藏的列
-            string[] strHidden = Frame.global_Set.get_Reg(Frame.global_Set.str_注册表名称, "POSHideColumns").Split(',');
+            string[] strHidden = Frame.CommonX.LoadReg(POS全局变量Key.POS, POS全局变量Key.POSWinName, "隐藏列", "").Split(',');
             foreach (string hidden in strHidden)
             {
                 for (int i = 0; i < dgv_隐藏列.Rows.Count; i++)
@@ -151,7 +151,7 @@ namespace Stock
                     // ticked on every matching row.
                     if (dgv_隐藏列.Rows[i].Cells[0].Value.ToString() == hidden)
                     {
-                        dgv_隐藏列.Rows[i].Cells[1].Value = 1;
+                        dgv_隐藏列.Rows[i].Cells[1].Value = true;
                     }
                 }
             }

@@ -13,7 +13,6 @@ namespace Stock
         public FrmD_商品重复规则()
         {
             str_可填充商品 = "";
-            Frame.global_Clear.Clear_Global_IsClosed(this);
             InitializeComponent();
         }
         //载入时

@@ -14,10 +14,7 @@ namespace Stock
 {
     public partial class Frm_分批盘点 : FrmBaseSizeFrame
     {
-        public String _WindowState;
-        public String _oPanDianID;
         private o_Lib _oLib ;
-        private o_PanDian _oPanDian ;
         private o_PanDianPi _oPanDianPi;
         private Color _cColorOne;
         private Color _cColorTwo;
@@ -131,8 +128,6 @@ namespace Stock
         private System.Windows.Forms.DataGridViewTextBoxColumn 商品备注;
         private System.Windows.Forms.DataGridViewTextBoxColumn 副单位比率;
         private System.Windows.Forms.DataGridViewTextBoxColumn 修改标志;
-
-        public o_PanDian _oPanDianA => _oPanDian;
 
         public Frm_分批盘点()
         {

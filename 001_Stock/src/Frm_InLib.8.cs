@@ -529,7 +529,7 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void EnableDoubleBuffer(object form)
         {
-            ((FrmBaseFrame)form).SetAll_双缓存();
+            ((Frm_InLib)form).SetAll_双缓存();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

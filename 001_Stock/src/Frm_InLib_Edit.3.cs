@@ -184,11 +184,6 @@ namespace Stock
             }
         }
 
-        public o_Piao_In _oPiaoInA
-        {
-            get { return _oPiaoIn; }
-        }
-
         private void Frm_InLib_Edit_Load(object sender, EventArgs e)
         {
             new CommFun().InitDataGridView(dgv_Main);

@@ -42,6 +42,10 @@ namespace Stock
         private DevComponents.DotNetBar.ButtonX btn_选择商品;
         private System.Windows.Forms.DataGridView dgv_Main;
         private Parameters.o_Piao_In _oPiaoIn;
+        public Parameters.o_Piao_In _oPiaoInA
+        {
+            get { return _oPiaoIn; }
+        }
         private Parameters.o_Supplier _oSupplier;
         private bool _isDel = false;
         /// <summary>

@@ -211,5 +211,7 @@ namespace Stock
             }
         }
 
+        // The hidden-string store's wrapper this piece calls (the obfuscator stand-in, stubs/Obfuscator).
+        private static string mPDPOt1AnAlbYydYwb1o(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
     }//end class
 }//end namespace

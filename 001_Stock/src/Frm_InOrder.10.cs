@@ -24,7 +24,7 @@ namespace Stock
         {
             string o_id;
             o_Piao_In_Order o;
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.Frame_窗体显示样式_大图标_中文)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.大图标)
             {
                 #region 大_根据当前与订单有关的票
 
@@ -59,7 +59,7 @@ namespace Stock
                 }
                 // The grid path takes the ID from the order ID cell as text; the shared call below
                 // converts it back to an integer.
-                o_id = dgv_订单完成.SelectedRows[0].Cells[po_订单表.in_订单ID].Value.ToString();
+                o_id = dgv_订单完成.SelectedRows[0].Cells["订单票ID"].Value.ToString();
 
                 #endregion
             }
@@ -195,19 +195,19 @@ namespace Stock
 
 
             // Every grid is refreshed after any tab change, whichever tab was chosen.
-            dgv_订单完成_Refresh_Rows();
-            dgv_订单审核_Refresh_Rows();
-            dgv_订单生成入库单_Refresh_Rows();
+            dgv_订单完成.Refresh();
+            dgv_订单审核.Refresh();
+            dgv_订单生成入库单.Refresh();
 
 
 
-            dgv_订单对应的入库单_Refresh_Rows();
+            dgv_订单对应的入库单.Refresh();
 
 
 
 
 
-            dgv_订单草稿_Refresh_Rows();
+            dgv_订单草稿.Refresh();
 
         }
 
@@ -245,7 +245,7 @@ namespace Stock
                 // Delete starts disabled and is only re-enabled by the checks below.
                 btn_删除草稿入库单.Enabled = false;
 
-                if (_Global_窗体样式 != enum_窗体样式_大图标或列表.Frame_窗体显示样式_大图标_中文)
+                if (_Global_窗体样式 != enum_窗体样式_大图标或列表.大图标)
                 {
                     try
                     {
@@ -253,7 +253,7 @@ namespace Stock
                         {
                             // A receipt ID of "0" leaves delete disabled. Any exception while
                             // reading the selected row is swallowed and delete stays disabled.
-                            if (Convert.ToString(dgv_订单生成入库单.SelectedRows[0].Cells[po_进货单表.in_进货单ID].Value) != "0" && dgv_订单生成入库单.SelectedRows.Count > 0)
+                            if (Convert.ToString(dgv_订单生成入库单.SelectedRows[0].Cells["入库票ID"].Value) != "0" && dgv_订单生成入库单.SelectedRows.Count > 0)
                             {
                                 btn_删除草稿入库单.Enabled = true;
                             }

@@ -314,16 +314,16 @@ namespace Stock
 
             // ---------------------------------- 读取订单及额外用到的参数 
 
-            _Global_o_Puo = Parameters.biz_Piao_In_Order.Query_oByCond(_Local_SqlWhere);
+            _Global_o_Puo = Parameters.biz_Piao_In_Order.Query_oByID(_Local_SqlWhere);
 
             // Supplier and virtual-area lookups may come back null; the assignments below fall
             // back to an empty string for those names.
             o_Supplier _Local_o_Supplier = Parameters.biz_Supplier.Query_oByID(_Global_o_Puo.供应商ID.ToString());
 
-            o_Lib _Local_VirtualArea_o_Lib = Parameters.biz_Lib.Query_oByID(_Global_o_Puo.VirtualArea_Output_Lib.ToString());
+            o_Lib _Local_VirtualArea_o_Lib = Parameters.biz_Lib.Query_oByID(_Global_o_Puo.仓库ID.ToString());
 
             // The same order ID string is the key both for the order read and for its bill rows.
-            DataSet _Local_DataSet = new db_Soldalix_In_Order().get_Soldalix(_Local_SqlWhere, "");
+            DataSet _Local_DataSet = new db_Soldalix_In_Order().SelectBy_InPiaoID_浮窗显示(_Local_SqlWhere, "");
 
             // An empty or missing bill result hides the floating panel instead of leaving stale
             // details from an earlier order on screen.
@@ -334,43 +334,38 @@ namespace Stock
                 return;
             }
 
-            // Only the first bill row feeds the amount and the panel's data row.
+            // Only the first bill row feeds the amount; the panel shows all the rows.
             DataRow _Local_DataRow = _Local_DataSet.Tables[0].Rows[0];
 
             // ---------------------------------- 赋参数
 
             o_票账信息 _Local_o_票账信息 = new o_票账信息();
 
-            _Local_o_票账信息.票账类型 = Common.enum_浮窗显示票账类型.订单;
+            _Local_o_票账信息._票账类型 = Common.enum_浮窗显示票账类型.采购订单;
 
-            _Local_o_票账信息.票据编号 = _Global_o_Puo.订单票ID.ToString();
+            _Local_o_票账信息._票ID = _Global_o_Puo.订单票ID.ToString();
 
-            _Local_o_票账信息.票号 = _Global_o_Puo.票号;
+            _Local_o_票账信息._票号 = _Global_o_Puo.票号;
 
-            _Local_o_票账信息.票据日期 = _Global_o_Puo.录入日期.ToString(GetString(4216));
+            _Local_o_票账信息._日期 = _Global_o_Puo.录入日期.ToString(GetString(4216));
 
-            _Local_o_票账信息.供应商 = _Local_o_Supplier == null ? "" : _Local_o_Supplier.名称;
+            _Local_o_票账信息._客户或供应商 = _Local_o_Supplier == null ? "" : _Local_o_Supplier.名称;
 
-            _Local_o_票账信息.经办人 = _Global_o_Puo.操作员;
+            _Local_o_票账信息._采购员或业务员 = _Global_o_Puo.经办人;
 
-            _Local_o_票账信息.备注 = _Global_o_Puo.备注;
+            _Local_o_票账信息._备注信息 = _Global_o_Puo.备注;
 
-            _Local_o_票账信息.到货日期 = _Global_o_Puo.交货日期.ToString(GetString(4216));
+            _Local_o_票账信息._交货日期 = _Global_o_Puo.交货日期.ToString(GetString(4216));
 
-            _Local_o_票账信息.虚拟货位 = _Local_VirtualArea_o_Lib == null ? "" : _Local_VirtualArea_o_Lib.Name;
+            _Local_o_票账信息._仓库信息 = _Local_VirtualArea_o_Lib == null ? "" : _Local_VirtualArea_o_Lib.仓库名称;
 
-            _Local_o_票账信息.审核人 = _Global_o_Puo.Checker;
-
-            _Local_o_票账信息.明细数 = _Global_o_Puo.品种数.ToString();
+            _Local_o_票账信息._合计品种 = _Global_o_Puo.品种数.ToString();
 
             // The amount column is converted to decimal before formatting, so a DBNull value there
             // throws instead of showing blank.
-            _Local_o_票账信息.金额 = Convert.ToDecimal(_Local_DataRow[GetString(2968)]).ToString(GetString(4006));
+            _Local_o_票账信息._合计金额 = Convert.ToDecimal(_Local_DataRow[GetString(2968)]).ToString(GetString(4006));
 
-            // The check date uses a different format string from the trade and goods dates.
-            _Local_o_票账信息.审核日期 = _Global_o_Puo.CheckDate.ToString(GetString(29916));
-
-            _Local_o_票账信息.数据行 = _Local_DataRow;
+            _Local_o_票账信息._账明细数据 = _Local_DataSet.Tables[0];
 
             // The panel is shown before its contents are set, so each call refreshes an already
             // visible panel in place.
@@ -379,7 +374,7 @@ namespace Stock
                 _FrmD_浮窗显示票账信息.Visible = true;
             }
 
-            _FrmD_浮窗显示票账信息.do_显示票账信息(_Local_o_票账信息);
+            _FrmD_浮窗显示票账信息.Show_票账信息(_Local_o_票账信息);
         }
 
         #endregion

@@ -34,20 +34,19 @@ namespace Stock
         {
             db_Soldalix_In_Order db = new db_Soldalix_In_Order();
             // Only the first row is used; an empty view throws here.
-            DataView dv = (DataView)db.SelectBy_InPiaoID_浮窗显示( strTable_出入库类型 , 票号 );
+            DataView dv = db.SelectBy_InPiaoID_浮窗显示( strTable_出入库类型 , 票号 ).Tables[0].DefaultView;
             o_票账信息 o_Piao = new o_票账信息();
-            o_Piao._票账类型 = enum_浮窗显示票账类型.正常进库;
+            o_Piao._票账类型 = enum_浮窗显示票账类型.采购订单;
             o_Piao._票ID = 票号;
 
             o_Piao._票号 = ((o_Piao_In_Order)dv[0]["o_Piao"]).票号;
-            o_Piao._日期 = ((o_Piao_In_Order)dv[0]["o_Piao"]).录入日期;
-            db_证件往来单位表 db1 = new db_证件往来单位表();
+            o_Piao._日期 = ((o_Piao_In_Order)dv[0]["o_Piao"]).录入日期.ToString();
             // A null lookup result passes the cast, then throws when 单位名称 is read.
-            os_CardDunWei os_card = (os_CardDunWei)db1.Select_oByID(((o_Piao_In_Order)dv[0]["o_Piao"]).供应商ID);
-            o_Piao._客户或供应商 = os_card.单位名称;
+            o_Supplier os_card = biz_Supplier.Query_oByID(((o_Piao_In_Order)dv[0]["o_Piao"]).供应商ID.ToString());
+            o_Piao._客户或供应商 = os_card.名称;
             o_Piao._单据号 = ((o_Piao_In_Order)dv[0]["o_Piao"]).单据号;
             o_Piao._采购员或业务员 = ((o_Piao_In_Order)dv[0]["o_Piao"]).经办人;
-            o_Piao._交货日期 = ((o_Piao_In_Order)dv[0]["o_Piao"]).交货日期;
+            o_Piao._交货日期 = ((o_Piao_In_Order)dv[0]["o_Piao"]).交货日期.ToString();
             o_Piao._仓库信息 = ((o_Lib)dv[0]["o_Lib"]).仓库名称;
 
             o_Piao._备注信息 = ((o_Piao_In_Order)dv[0]["o_Piao"]).备注;
@@ -58,7 +57,7 @@ namespace Stock
             o_Piao._合计金额 = 汉.GetSumFromDataTable((DataTable)dv[0]["dt_SoldalixData"], "_实价值").ToString();
             o_Piao._账明细数据 = (DataTable)dv[0]["dt_SoldalixData"];
 
-            这是当前操作组件.Show_票账信息(o_Piao);
+            _FrmD_浮窗显示票账信息.Show_票账信息(o_Piao);
         }
 
       

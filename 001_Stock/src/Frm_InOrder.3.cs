@@ -76,7 +76,7 @@ namespace Stock
 
             Parameters.o_Piao_In oP = null;
             // A false result ends the click without opening anything.
-            if (!Mod.Mod_订单.do_从采购订单生成入库单(oIn, out oP))
+            if (!Mod_订单.do_从采购订单生成入库单(oIn, out oP))
             {
                 return;
             }
@@ -139,7 +139,7 @@ namespace Stock
             int iUser = 0;
             // If another user holds this receipt for editing, iUser receives that user's number
             // and the receipt is not opened.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, oIn.票号, ref iUser))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, oIn.入库票ID, ref iUser))
             {
                 MessageBox.Show("该票正在被用户：" + iUser + " 修改中，请稍后再试！");
                 return;
@@ -185,7 +185,7 @@ namespace Stock
                 return;
             }
 
-            if (MessageBox.Show("确认反审核！", Frame.My_System.TheSys.PubMsgTitle_询问, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
+            if (MessageBox.Show("确认反审核！", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
 
             ListViewItem h = (ListViewItem)lstv_已审核.SelectedItems[0];
             if (h.Tag == null)
@@ -194,7 +194,7 @@ namespace Stock
                 return;
             }
 
-            int iZDH = ((Parameters.o_Piao_In_Order)h.Tag).票号;
+            int iZDH = ((Parameters.o_Piao_In_Order)h.Tag).订单票ID;
             // The order is read again from its number instead of trusting the Tag. A missing order
             // or any status other than exactly "已审核" refreshes all three lists so the screen
             // catches up.
@@ -220,14 +220,14 @@ namespace Stock
             int i007 = 0;
             // Revoking is refused while another user is editing this purchase order, and i007
             // receives that user's number.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, oIn.票号, ref i007))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购订单, oIn.订单票ID, ref i007))
             {
                 MessageBox.Show("该票正在被用户：" + i007 + " 修改中，请稍后再试！");
                 return;
             }
 
             // An empty string means the revoke succeeded; any other text is the error to show.
-            string sError = (string)Mod_Common.UpdataSql_Down_Purchase(iZDH.ToString());
+            string sError = UpdataSql_Down_Purchase(iZDH.ToString());
             if (sError != "")
             {
                 MessageBox.Show(sError, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);

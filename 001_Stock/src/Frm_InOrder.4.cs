@@ -75,9 +75,9 @@ namespace Stock
                 {
                     return;
                 }
-                // In list layout the id comes from the "入库单ID" column, so the grid must keep a
+                // In list layout the id comes from the "入库票ID" column, so the grid must keep a
                 // column with that exact name.
-                piaoid = dgv_订单生成入库单.SelectedRows[0].Cells["入库单ID"].Value.ToString();
+                piaoid = dgv_订单生成入库单.SelectedRows[0].Cells["入库票ID"].Value.ToString();
             }
 
             // The selection only supplies an id; the slip is reloaded so the status and existence
@@ -104,7 +104,7 @@ namespace Stock
             // TestBusy_票 returns true when another user holds the slip and writes that user's
             // number into tI, which the message then shows; the delete proceeds only when it
             // returns false and the user confirms.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.市场端入库数据处理中, _票.入库票ID, ref tI) == false)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, _票.入库票ID, ref tI) == false)
             {
                 if (MessageBox.Show(msgC0046_F, msgC0056_T, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
@@ -164,13 +164,13 @@ namespace Stock
                     return;
                 }
                 _ClosePoint = dgv_订单完成.PointToScreen(_UserMousePostion);
-                // The grid must keep a column named "订单ID".
-                piaoid = dgv_订单完成.SelectedRows[0].Cells["订单ID"].Value.ToString();
+                // The grid must keep a column named "订单票ID".
+                piaoid = dgv_订单完成.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
 
             // The order is reloaded by id; if it is gone or no longer completed, all three tab
             // lists are refreshed because the order may now belong on another tab.
-            _票 = BLL_单票.Funs.Get订单(piaoid);
+            _票 = Parameters.biz_Piao_In_Order.Query_oByID(piaoid);
             if (_票 == null)
             {
                 MessageBox.Show("订单不存在！");
@@ -291,7 +291,7 @@ namespace Stock
                 }
                 _ClosePoint = dgv_订单对应的入库单.PointToScreen(_UserMousePostion);
                 // The grid must keep a column named "KeyId".
-                piaoid = dgv_订单对应的入库单.SelectedRows[0].Cells["KeyId"].Value.ToString();
+                piaoid = dgv_订单对应的入库单.SelectedRows[0].Cells["入库票ID"].Value.ToString();
             }
 
             _票 = Parameters.biz_Piao_In.Query_oByID(piaoid);
@@ -305,7 +305,7 @@ namespace Stock
             tI = 0;
             // Receipts are guarded under the same busy state as deletion, so a slip being deleted
             // elsewhere cannot be opened here.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.市场端入库数据处理中, _票.入库票ID, ref tI) == false)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.采购入库, _票.入库票ID, ref tI) == false)
             {
                 // A receipt still in draft opens for editing and the list is refreshed afterwards,
                 // since the edit may change its status; any other state opens read-only and needs

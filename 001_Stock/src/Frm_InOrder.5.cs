@@ -55,7 +55,7 @@ namespace Stock
                     MessageBox.Show("一次只能审核一单");
                     return;
                 }
-                str_订单ID = dgv_订单草稿.SelectedRows[0].Cells["订单ID"].Value.ToString();
+                str_订单ID = dgv_订单草稿.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
             // The order is always reloaded by ID instead of trusting the list item's Tag, so the
             // status checks use the stored state.
@@ -88,7 +88,7 @@ namespace Stock
             }
             #endregion
             #region 这里判断库存，并进行审核操作
-            DateTime dt_开始 = o_订单.dt_定金日期;
+            DateTime dt_开始 = o_订单.录入日期;
             // A deposit date equal to DateTime.MinValue is treated as never set, so approval
             // stops.
             if (dt_开始.Date == DateTime.MinValue)
@@ -162,7 +162,7 @@ namespace Stock
                     return;
                 }
                 _ClosePoint = dgv_订单审核.PointToClient(_UserMousePostion);
-                str_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单ID"].Value.ToString();
+                str_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
             o_订单 = Parameters.biz_Piao_In_Order.Query_oByID(str_订单ID);
             if (o_订单 == null)
@@ -240,7 +240,7 @@ namespace Stock
                 // Any row linked to this order through 入库订单ID blocks reversal; the order can
                 // return to draft only once its receipts have been deleted.
                 string str_sql = "SELECT * FROM JinChuCunTongJi WHERE 入库订单ID=" + o_订单.订单票ID.ToString();
-                os_Piao_In os_单据 = (os_Piao_In)Function_mySql.Decimal_SQL(str_sql);
+                os_Piao_In os_单据 = Parameters.biz_Piao_In.Query_osByCond("订单票ID=" + o_订单.订单票ID.ToString());
                 if (os_单据 != null)
                 {
                     return "该订单已制作入库单，请先删除入库单之后才可以反审核！";
@@ -282,7 +282,7 @@ namespace Stock
                     MessageBox.Show("没有选择单据");
                     return;
                 }
-                str_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单ID"].Value.ToString();
+                str_订单ID = dgv_订单审核.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
             if (DialogResult.Cancel == MessageBox.Show("是否完成？", "", MessageBoxButtons.OKCancel))
             {

@@ -32,14 +32,14 @@ namespace Stock
 
             string _order = "";
             o_Piao_In_Order piaoInOrder = null;
-            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.LIST)
+            if (_Global_窗体样式 == enum_窗体样式_大图标或列表.详细信息)
             {
                 if (dgv_订单完成.Rows.Count < 1 || dgv_订单完成.SelectedRows.Count < 1)
                 {
                     MessageBox.Show("请选择订单");
                     return;
                 }
-                _order = dgv_订单完成.SelectedRows[0].Cells["订单编号"].Value.ToString();
+                _order = dgv_订单完成.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
             else
             {
@@ -57,7 +57,7 @@ namespace Stock
             // The order is read again after confirmation rather than trusting the selected row. If
             // it is gone or no longer 完成, all three lists are refreshed so the stale view is
             // corrected.
-            piaoInOrder = (o_Piao_In_Order)Query_订单票.GetPiao(_order);
+            piaoInOrder = Parameters.biz_Piao_In_Order.Query_oByID(_order);
             if (piaoInOrder == null)
             {
                 MessageBox.Show("订单不存在");
@@ -66,7 +66,7 @@ namespace Stock
                 refresh_List已完成();
                 return;
             }
-            if (piaoInOrder.状态 != "完成")
+            if (piaoInOrder.状态 != "已完成")
             {
                 MessageBox.Show("订单状态为:" + piaoInOrder.状态);
                 refresh_List草稿();
@@ -84,9 +84,9 @@ namespace Stock
                 return;
             }
 
-            piaoInOrder.状态 = "审核";
+            piaoInOrder.状态 = "已审核";
             // Only the 状态 field is written.
-            if (!piaoInOrder.Update_字段("状态"))
+            if (!Parameters.biz_Piao_In_Order.Modify(piaoInOrder, "状态"))
             {
                 MessageBox.Show("操作失败");
                 return;
@@ -98,13 +98,13 @@ namespace Stock
             Refresh_list完成订单对应入库单();
         }
         /// <summary>
-        /// Opens an order ticket in the embedded panel, either read-only or for editing. A new
-        /// ticket (新增) is refused here, so there is always a ticket to work on. In 修改 mode the
-        /// ticket is locked as busy before the editor opens.
+        /// Opens an order ticket in the embedded panel: new (新增, no ticket), read-only or for
+        /// editing. An unset state is refused. In 修改 mode the ticket is locked as busy before the
+        /// editor opens.
         /// </summary>
         private void Open_订单票(State_窗口票状态 state_窗口票状态, o_Piao_In_Order oPiaoInOrder)
         {
-            if (state_窗口票状态 == State_窗口票状态.新增)
+            if (state_窗口票状态 == State_窗口票状态.未设置)
             {
                 MessageBox.Show("不能以该状态打开单据");
                 return;
@@ -167,7 +167,7 @@ namespace Stock
             {
                 // Takes the ticket the editor ended on. This can differ from the one passed to
                 // Open_订单票, and it can be null.
-                _oPiaoInOrder = (o_Piao_In_Order)_FrmInOrderEdit._SelectedPaio;
+                _oPiaoInOrder = _FrmInOrderEdit._oPiaoInOrderA;
             }
             // An empty bill number or status means no saved ticket came back. Only the draft list
             // is refreshed in that case.
@@ -182,10 +182,9 @@ namespace Stock
             {
                 refresh_List草稿();
             }
-            else if (_oPiaoInOrder.状态 == "审核")
+            else if (_oPiaoInOrder.状态 == "已审核")
             {
-                // _state_窗口票状态 still holds the mode the editor was opened in. Open_订单票 never
-                // stores 新增, so this branch is reached only if that field was set elsewhere.
+                // _state_窗口票状态 still holds the mode the editor was opened in (新增 for a new order).
                 if (_state_窗口票状态 == State_窗口票状态.新增)
                 {
                     refresh_List已审核();
@@ -242,7 +241,7 @@ namespace Stock
             _FrmInOrderEdit = null;
             _FrmInLibEdit = new Frm_InLib_Edit();
             _FrmInLibEdit.TopLevel = false;
-            _FrmInLibEdit._PiaoType = My_Table._Name入库票表;
+            _FrmInLibEdit._PiaoType = "采购入库";
             _FrmInLibEdit._WindowState = state_窗口票状态.ToString();
             _FrmInLibEdit._PiaoInID = _oPiaoIn == null ? "" : _oPiaoIn.入库票ID.ToString();
             _FrmInLibEdit.Show();

@@ -33,17 +33,17 @@ namespace Stock
 
         private void Close_入库单()
         {
-            if (!My_System.IsBusy(Parameters.My_System.BusyState_功能.采购入库))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.采购入库))
             {
                 Debug.WriteLine("");
             }
             if (_FrmInLibEdit != null)
             {
-                _oPiaoIn = (o_Piao_In)_FrmInLibEdit.oPiao;
+                _oPiaoIn = _FrmInLibEdit._oPiaoInA;
             }
 
             // In large-icon mode the order comes from the selected item's Tag, in list mode from
-            // the selected row's 推单号 cell. Either way an item or row must be selected, or indexing
+            // the selected row's 订单票ID cell. Either way an item or row must be selected, or indexing
             // [0] throws.
             ListView lv = null;
             o_Piao_In_Order o = null;
@@ -68,12 +68,12 @@ namespace Stock
                 if (tab_订单.SelectedTab == tab_已审核)
                 {
                     lv = lstv_入库单_审核订单;
-                    s = dgv_订单审核.SelectedRows[0].Cells["推单号"].Value.ToString();
+                    s = dgv_订单审核.SelectedRows[0].Cells["订单票ID"].Value.ToString();
                 }
                 else if (tab_订单.SelectedTab == tab_完成)
                 {
                     lv = lstv_入库单_完成订单;
-                    s = dgv_订单完成.SelectedRows[0].Cells["推单号"].Value.ToString();
+                    s = dgv_订单完成.SelectedRows[0].Cells["订单票ID"].Value.ToString();
                 }
             }
             // The order is reloaded by its number string in both modes, replacing the object taken
@@ -81,8 +81,8 @@ namespace Stock
             o = Parameters.biz_Piao_In_Order.Query_oByID(s);
 
             // Captured before the reset below clears the editors; the cursor is restored only when
-            // the receipt has a number and an approver.
-            bool b恢复位置 = _oPiaoIn != null && _oPiaoIn.票号 != "" && _oPiaoIn.审核人 != "";
+            // the receipt has a number and a state.
+            bool b恢复位置 = _oPiaoIn != null && _oPiaoIn.票号 != "" && _oPiaoIn.票状态 != "";
             panel_Top.Visible = true;
             // Reloads receipts only for the approved or finished tab. On any other tab lv stays
             // null.
@@ -129,12 +129,12 @@ namespace Stock
             dgv_订单草稿.DataSource = null;
 
             string sql = "";
-            if (My_System.操作员编号 != 0 && My_System.仅显示本人单据)
+            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("o_Piao_In", "超级管理权"))
             {
-                sql = sql + "" + My_System.操作员编号.ToString();
+                sql = sql + "" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
             }
             sql = sql + "";
-            os_Piao_In_Order oo = (os_Piao_In_Order)Mixed.GetObjects(sql);
+            os_Piao_In_Order oo = Parameters.biz_Piao_In_Order.Query_osByCond(sql);
 
             // Selection handling is switched off while the grid is rebound and the supplier names
             // are filled, then switched back on.
@@ -145,7 +145,7 @@ namespace Stock
                 return;
             }
 
-            DataSet ds = Mixed.GetDataSet(new Parameters.db_Supplier());
+            DataSet ds = new Parameters.db_Supplier().SelectAll();
             dgv_订单草稿.DataSource = oo.objs;
 
             //列表方式下显示供应商名称

@@ -29,21 +29,21 @@ namespace Stock
             dgv_订单审核.DataSource = null;
 
             string str = "";
-            str = str + "" + dtp_已审核.first_date_string + "" + dtp_已审核.Last_date_string + "";
+            str = str + "" + dtp_已审核._strBeginDate + "" + dtp_已审核._strEndDate + "";
             //条件
-            if (txt_供应商.LinkObject != null)
-                str += "" + ((o_Supplier)txt_供应商.LinkObject).SupplierNO;
+            if (txt_供应商.Tag != null)
+                str += "" + ((o_Supplier)txt_供应商.Tag).供应商ID;
             if (txt_票号.Text != "")
             {
                 string no = txt_票号.Text.Replace("'", "''");
                 str = str + "" + no + "" + no + "";
             }
-            if (CurrentStoreID() != 0 && ViewPrivateCeShi())
-                str += "" + CurrentStoreID().ToString();
+            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("o_Piao_In", "超级管理权"))
+                str += "" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
             str += "";
 
             os_Piao_In_Order ofs;
-            ofs = (os_Piao_In_Order)(str);
+            ofs = Parameters.biz_Piao_In_Order.Query_osByCond(str);
             if (ofs == null)
             {
                 lstv_入库单_审核订单.Items.Clear();
@@ -51,7 +51,7 @@ namespace Stock
                 return;
             }
 
-            DataSet ds = new db_Supplier().LoadData();
+            DataSet ds = new db_Supplier().SelectAll();
             string date_string = "";
             int part = 0;
             int group = -1;
@@ -136,7 +136,7 @@ namespace Stock
                 return;
             }
             o_Piao_In_Order selected = (o_Piao_In_Order)lstv_已审核.SelectedItems[0].Tag;
-            refresh_List入库单(selected.票号, lstv_入库单_审核订单);
+            refresh_List入库单(selected.订单票ID, lstv_入库单_审核订单);
             dgv_订单审核_SelectionChanged(null, null);
         }
     }

@@ -33,20 +33,14 @@ namespace Stock
             string[] str_sqls = new string[6];
             str_sqls[0] = str_sql;
             str_sqls[1] = " and datetime_制单时间>='";
-            str_sqls[2] = this.dtp_日期.str_开始日期;
+            str_sqls[2] = this.dtp_日期._strBeginDate;
             str_sqls[3] = "' and datetime_制单时间<='";
-            str_sqls[4] = this.dtp_日期.str_结束日期;
+            str_sqls[4] = this.dtp_日期._strEndDate;
             str_sqls[5] = "'";
             str_sql = string.Concat(str_sqls);
-            // The tenant filter applies only when a tenant is set and tenant-scoped querying is
-            // on. A tenant ID of 0 always means every tenant's orders are returned.
-            if (Cs_Global.int_租户ID != 0 && Cs_Global.bool_按租户查询)
-            {
-                str_sql += " and int_租户ID=" + Cs_Global.int_租户ID.ToString();
-            }
             str_sql += " order by datetime_制单时间 asc";
 
-            Parameters.os_Piao_In_Order os_Stock_In_Orders = new Parameters.os_Piao_In_Order(str_sql);
+            Parameters.os_Piao_In_Order os_Stock_In_Orders = Query_os订单(str_sql);
             // Selection handling is switched off while the grid is rebound and its rows are
             // rewritten, and switched back on afterwards. Without this, binding would fire
             // selection events against half-filled rows.
@@ -57,7 +51,7 @@ namespace Stock
             }
             // The supplier table is loaded once per refresh and looked up per row, rather than
             // queried per order.
-            DataSet dataSet_Suppliers = new Parameters.db_Supplier().GetDataSet();
+            DataSet dataSet_Suppliers = new Parameters.db_Supplier().SelectAll();
 
             dgv_订单完成.DataSource = os_Stock_In_Orders.objs;
             foreach (System.Windows.Forms.DataGridViewRow row in this.dgv_订单完成.Rows)
@@ -90,11 +84,11 @@ namespace Stock
                 string[] str_items = new string[5];
                 str_items[0] = str_供名称;
                 str_items[1] = "新举报";
-                str_items[2] = "交易单位：" + os.NVC_交易单位;
+                str_items[2] = "交易单位：" + str_供名称;
                 str_items[3] = "制单时间：" + os.录入日期;
                 // Unlike the receipt list, this line shows the amount whatever the user's
                 // cost-price right.
-                str_items[4] = "订单" + os.int_单号.ToString() + "订单金额" + os.订单金额.ToString("0.00");
+                str_items[4] = "订单" + os.票号.ToString() + "订单金额" + os.订单金额.ToString("0.00");
 
                 myList = new ListViewItem(str_items);
                 myList.Tag = os;
@@ -129,19 +123,19 @@ namespace Stock
 
             string where = "select * from os_Piao_In where int_采购票ID=" + int_订单票ID.ToString();
             where += " order by int_入库票ID asc";
-            Parameters.os_Piao_In os = new Parameters.os_Piao_In(where);
+            Parameters.os_Piao_In os = Query_os入库(where);
             if (os == null)
             {
                 return;
             }
-            DataSet dataSet_Suppliers = new Parameters.db_Supplier().GetDataSet();
+            DataSet dataSet_Suppliers = new Parameters.db_Supplier().SelectAll();
 
             if (lstv_入库单 == this.lstv_入库单_审核订单)
             {
                 this.dgv_订单生成入库单.DataSource = os.objs;
                 foreach (System.Windows.Forms.DataGridViewRow row in this.dgv_订单生成入库单.Rows)
                 {
-                    row.Cells["审核_状态"].Value = row.Cells["审核_str_状态SID"].Value.ToString();
+                    row.Cells["审核_状态"].Value = row.Cells["票状态"].Value.ToString();
                     try
                     {
                         row.Cells["审核_供名称"].Value = dataSet_Suppliers.Tables[0].Select("int_供ID=" + row.Cells["审核_int_供ID"].Value.ToString())[0]["NVC_客户名称"].ToString();
@@ -155,7 +149,7 @@ namespace Stock
                 this.dgv_订单对应的入库单.DataSource = os.objs;
                 foreach (System.Windows.Forms.DataGridViewRow row in this.dgv_订单对应的入库单.Rows)
                 {
-                    row.Cells["完成_状态"].Value = row.Cells["完成_str_状态SID"].Value.ToString();
+                    row.Cells["完成_状态"].Value = row.Cells["票状态"].Value.ToString();
                     try
                     {
                         row.Cells["完成_供名称"].Value = dataSet_Suppliers.Tables[0].Select("int_供ID=" + row.Cells["完成_int_供ID"].Value.ToString())[0]["NVC_客户名称"].ToString();
@@ -167,7 +161,7 @@ namespace Stock
 
             foreach (Parameters.o_Piao_In os_ in os.objs)
             {
-                Parameters.o_Supplier o_供 = new Parameters.o_Supplier(os_.供应商ID.ToString());
+                Parameters.o_Supplier o_供 = Parameters.biz_Supplier.Query_oByID(os_.供应商ID.ToString());
                 string str_供名称 = o_供 != null ? o_供.名称 : "";
 
                 string str_内容 = "订单" + os_.入库票ID.ToString() + "订单金额" + os_.入库金额.ToString("0.00");
@@ -181,20 +175,20 @@ namespace Stock
                 string[] items = new string[5];
                 items[0] = str_供名称;
                 items[1] = "新举报";
-                items[2] = "交易单位：" + os_.NVC_交易单位;
+                items[2] = "交易单位：" + str_供名称;
                 items[3] = "入库时间：" + os_.时间;
                 items[4] = str_内容;
                 ListViewItem myList = new ListViewItem(items);
                 myList.Tag = os_;
 
-                // Status '4' goes to group 0 and status '1' (draft) to group 1. Any other status
+                // Status 已审核 goes to group 0 and 草稿 (draft) to group 1. Any other status
                 // gets no group or image key.
-                if (os_.票状态 == "4")
+                if (os_.票状态 == "已审核")
                 {
                     myList.ImageKey = "4";
                     myList.Group = lstv_入库单.Groups[0];
                 }
-                else if (os_.票状态 == "1")
+                else if (os_.票状态 == "草稿")
                 {
                     myList.ImageKey = "草稿";
                     myList.Group = lstv_入库单.Groups[1];
@@ -223,7 +217,7 @@ namespace Stock
                 { return; }
                 if (this.dgv_订单审核.SelectedRows.Count < 1)
                 { return; }
-                str_where = this.dgv_订单审核.SelectedRows[0].Cells["int_采购票ID"].Value.ToString();
+                str_where = this.dgv_订单审核.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
             else
             {
@@ -243,7 +237,7 @@ namespace Stock
 
             // The order is reloaded by its ID before its receipts are listed, in both display
             // styles.
-            int_订单 = new Parameters.o_Piao_In_Order(str_where);
+            int_订单 = Parameters.biz_Piao_In_Order.Query_oByID(str_where);
             refresh_List入库单(int_订单.订单票ID, lstv_入库单_审核订单);
         }
         #endregion

@@ -17,11 +17,8 @@ namespace Stock
         public Frm_InOrder()
         {
             InitializeComponent();
-            Set_Frm_To_Green(this);
             Set_Frm_MinWidth(200);
             Set_Frm_MinHeight(50);
-            Set_Frm_Mode(1);
-            QianDai_YiBu_HuiZhi_Init(100);//此句代码必须在特定的位置上，与窗体加载过程中建立数据集和绑定有关系
             IniLog(" -初始化执行,在干的事情");
             _UserMousePostion = new Point();
         }
@@ -41,14 +38,14 @@ namespace Stock
 
             // Truncating through the yyyy-MM-dd string sets the start to midnight one month ago,
             // so the whole first day is included.
-            dtp_日期.开始日期 = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + "");
-            dtp_日期.结束日期 = DateTime.Now;
+            dtp_日期._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + "");
+            dtp_日期._EndDate = DateTime.Now;
             // The reviewed range starts three days back at midnight, because the date is cut to
             // yyyy-MM-dd before converting.
-            dtp_已审核.开始日期 = Convert.ToDateTime(DateTime.Now.AddDays(-3d).ToString("yyyy-MM-dd") + "");//如果不加这一句，当审核期线时，会产生错误。
-            dtp_已审核.结束日期 = dtp_日期.结束日期 = DateTime.Now;
+            dtp_已审核._BeginDate = Convert.ToDateTime(DateTime.Now.AddDays(-3d).ToString("yyyy-MM-dd") + "");//如果不加这一句，当审核期线时，会产生错误。
+            dtp_已审核._EndDate = dtp_日期._EndDate = DateTime.Now;
 
-            Set_panelTopBtns_Height(panel_TopBtns, 57);
+            panel_TopBtns.Height = 57;
 
             dgv_订单草稿.AutoGenerateColumns = false;
             dgv_订单审核.AutoGenerateColumns = false;
@@ -56,14 +53,14 @@ namespace Stock
             dgv_订单完成.AutoGenerateColumns = false;
             dgv_订单对应的入库单.AutoGenerateColumns = false;
 
-            string str_窗体样式 = (string)Cls_配置文件.Read_配置("窗体设置", "窗体样式", "Frm_InOrder", "大图标");
+            string str_窗体样式 = Frame.IniSetting.LoadGlobalSet(this.GetType().FullName, "Global_窗体样式", enum_窗体样式_大图标或列表.大图标.ToString());
             // Any stored value other than the exact large-icon name, including the default when no
             // setting exists, falls back to the detail grid.
             _Global_窗体样式 = str_窗体样式 == enum_窗体样式_大图标或列表.大图标.ToString() ? enum_窗体样式_大图标或列表.大图标 : enum_窗体样式_大图标或列表.详细信息;
             ToolStripMenuItem temp按钮 = _Global_窗体样式 == enum_窗体样式_大图标或列表.大图标 ? MenuItem_大图标 : MenuItem_详细信息; 
 
             ///是否有表格工具使用权;
-            _isHave_表格工具使用权 = System.Frame.DLL公共_Function.UserRight(Cls_bll_Person_Manage.DataSet_Person_Manage.Tables[0].TableName, "12", "Right_表格工具使用权");
+            _isHave_表格工具使用权 = biz_Right.os_NowOperatorRights.HaveRight("o_Piao_In_Order", "手动移动票据");
             dgvToolButton_订单草稿.Enabled = _isHave_表格工具使用权;
             dgvToolButton_订单审核.Enabled = _isHave_表格工具使用权;
             dgvToolButton_订单生成销售单.Enabled = _isHave_表格工具使用权;
@@ -72,7 +69,7 @@ namespace Stock
 
             do_切换大图标与详细信息列表(temp按钮);
 
-            bool isHave_成品库全部权限=System.Frame.DLL公共_Function.UserRight(Cls_bll_Person_Manage.DataSet_Person_Manage.Tables[0].TableName,"87","403");
+            bool isHave_成品库全部权限=biz_Right.os_NowOperatorRights.HaveRight("o_Piao_In", "超级管理权");
             if (!isHave_成品库全部权限)
             {
                 // Without full finished-goods rights, the right panel and the completed-order list
@@ -80,10 +77,10 @@ namespace Stock
                 panel_right.Enabled = lstv_入库单_完成订单.Enabled = false;
             }
 
-            _isHave_单据反审核权 = System.Frame.DLL公共_Function.UserRight(Cls_bll_Person_Manage.DataSet_Person_Manage.Tables[0].TableName,"12","49");
+            _isHave_单据反审核权 = biz_Right.os_NowOperatorRights.HaveRight("o_Piao_In_Order", "审核_反审核");
 
             //获取是否有进价利润查看权
-            _IsHave_进价利润查看权 = System.Frame.DLL公共_Function.UserRight(Cls_bll_Person_Manage.DataSet_Person_Manage.Tables[0].TableName, "12", "50");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("菜单项", "进价利润查看权");
         }
         void Frm_InOrder_Shown(object sender, EventArgs e)
         {
@@ -95,11 +92,11 @@ namespace Stock
             Image theImage = null;
             imageListMain.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
 
-            theImage = (Image)Frame.Properties.Resources.ResourceManager.GetObject("大图标");
+            theImage = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("大图标") ?? new Bitmap(16, 16); // blank when the picture is missing
             imageListMain.Images.Add("大图标", theImage);
-            theImage = (Image)Frame.Properties.Resources.ResourceManager.GetObject("详细信息");
+            theImage = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("详细信息") ?? new Bitmap(16, 16);
             imageListMain.Images.Add("详细信息", theImage);
-            theImage = (Image)Frame.Properties.Resources.ResourceManager.GetObject("大图标2");
+            theImage = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("大图标2") ?? new Bitmap(16, 16);
             imageListMain.Images.Add("大图标2", theImage);
         }
       
@@ -145,14 +142,14 @@ namespace Stock
                 if (dgv_订单草稿.SelectedRows.Count < 1) { return; }
                 // Grid mode reads the id from the Int_Id cell, so the grid must have a column with
                 // that name.
-                Guid = dgv_订单草稿.SelectedRows[0].Cells["Int_Id"].Value.ToString();
+                Guid = dgv_订单草稿.SelectedRows[0].Cells["订单票ID"].Value.ToString();
             }
 
             #region 查询 订单草稿================
             // Reload the draft by id instead of using the list item's Tag, so that deletion or
             // state changes made by other users since the list was filled are seen. In grid mode
             // this is the only place the object is obtained.
-            oPiao_In_Order = (Parameters.o_Piao_In_Order)Cls_bll_入库票_Order.GetModel(Guid);
+            oPiao_In_Order = Parameters.biz_Piao_In_Order.Query_oByID(Guid);
             #endregion
 
             // A null result means the draft was removed after the list was loaded; refresh every
@@ -167,10 +164,9 @@ namespace Stock
                 #endregion
                 return;
             }
-            // A draft may only be reopened while its state equals the same "大图标" string compared
-            // here; any other state is shown to the user, and all three lists are refreshed so the
+            // A draft may only be reopened while its state is "草稿"; any other state is shown to the user, and all three lists are refreshed so the
             // stale entry disappears.
-            if (oPiao_In_Order.状态 != "大图标")
+            if (oPiao_In_Order.状态 != "草稿")
             {
                 MessageBox.Show("该草稿当前状态为：" + oPiao_In_Order.状态);
                 #region  刷新部份
@@ -186,7 +182,7 @@ namespace Stock
             // Refuse to open a draft another session already holds for this order; when this
             // returns true, Int_忙状态 receives the number of the user who holds it, and that number
             // is shown in the message.
-            if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.销售订单草稿, oPiao_In_Order.订单票ID, ref Int_忙状态))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(BusyState_功能.采购订单, oPiao_In_Order.订单票ID, ref Int_忙状态))
             {
                 MessageBox.Show("该草稿已被编号为【" + Int_忙状态 + "】的用户打开！");
                 return;

@@ -237,6 +237,12 @@ namespace Stock
         {
             // The grid settings button is disposed here explicitly once the form has closed.
             this.dgvToolButton_表格设置.Dispose();
+
+            // Hides the hosting container along with the form, so the order list takes over again.
+            if (this.Parent != null)
+            {
+                this.Parent.Visible = false;
+            }
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Stock
         {
             SizeF resolution=new SizeF();
             resolution=new SizeF(bili,bili);
-            this.SetAutoScaleSize(resolution);
+            this.Scale(resolution);
             this.Font = new Font(this.Font.Name, this.Font.Size * bili);
             this.btn_切换退货状态.Font = new Font(this.btn_切换退货状态.Font.Name, this.btn_切换退货状态.Font.Size * bili);
             this.lb_总数量.Font = new Font(this.lb_总数量.Font.Name, this.lb_总数量.Font.Size * bili);
@@ -55,15 +55,15 @@ namespace Stock
             {
                 return;
             }
-            if (str == "是赠品")
+            if (str == "赠品标志")
             {
                 return;
             }
             // Any other edit fills an empty gift cell with false, so later reads of the column
             // always find a boolean.
-            if (this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["是赠品"]) == "")
+            if (this.getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["赠品标志"]) == "")
             {
-                this.dgv_Main.Rows[e.RowIndex].Cells["是赠品"].Value = false;
+                this.dgv_Main.Rows[e.RowIndex].Cells["赠品标志"].Value = false;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -76,7 +76,7 @@ namespace Stock
             string strError=null;
             if (!this._IsHave_反审核权)
             {
-                this.ShowMsgBox("您没有反审核权限！");
+                MessageBox.Show("您没有反审核权限！");
                 return;
             }
             frmChoose = new Common.FrmD_ChoosePiaoOut(true);
@@ -91,44 +91,44 @@ namespace Stock
             // The ticket is chosen before the confirmation prompt, and the receivable/payable rows
             // for it are removed here, before the user confirms; a true result is treated as
             // failure and stops the undo.
-            hasYingSF = new db_YingSF_rec().DeleteBy_OutPiaoID_ALL(Convert.ToInt32(frmChoose._strPiaoID));
+            hasYingSF = new db_YingSF_rec().is_移动支付销售票(Convert.ToInt32(frmChoose._strPiaoID));
             if (hasYingSF)
             {
-                this.ShowMsgBox("反审核失败！");
+                MessageBox.Show("反审核失败！");
                 return;
             }
             if (MessageBox.Show("是否反审核，不能撤消，且所有相应报表中也相应删除记录，请小心使用！", "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
             }
-            piao = Db_Piao_Out.SelectById(frmChoose._strPiaoID);
+            piao = biz_Piao_Out.Query_oByID(frmChoose._strPiaoID);
             if (piao == null)
             {
-                this.ShowMsgBox("此票已被删除，无法进行反审核！");
+                MessageBox.Show("此票已被删除，无法进行反审核！");
                 return;
             }
             // The ticket is re-read from the database rather than trusted from the picker, because
             // it may have been deleted or changed state since the list was shown; only tickets
             // still in the approved state may be undone.
-            if (piao.票状态 != "审核")
+            if (piao.票状态 != "已审核")
             {
-                this.ShowMsgBox("此票当前状态为：" + piao.票状态);
+                MessageBox.Show("此票当前状态为：" + piao.票状态);
                 return;
             }
             // Only business type 0 is undone from this screen; any other type must be undone from
             // the sales screen.
-            if (piao.业务类型 != 0)
+            if (piao.订单票ID != 0)
             {
-                this.ShowMsgBox("警告：请在销售业务中进行反审核！");
+                MessageBox.Show("警告：请在销售业务中进行反审核！");
                 return;
             }
             piaoID = piao.销售票ID;
             // The business layer returns an empty string on success and an error message
             // otherwise.
-            strError = biz_Piao_Out.反审核(piaoID.ToString());
+            strError = Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(piaoID.ToString());
             if (strError == "")
             {
-                this.ShowMsgBox("反审核成功！");
+                MessageBox.Show("反审核成功！");
                 return;
             }
             MessageBox.Show(strError, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -143,7 +143,7 @@ namespace Stock
             {
                 // The message points staff to the draft feature in the File menu as the way to
                 // change mode once goods are on the ticket.
-                this.ShowMsgBox("当前票据中已有商品行，无法切换状态，如要切换，请使用菜单---文件---完成编辑中的取出草稿！");
+                MessageBox.Show("当前票据中已有商品行，无法切换状态，如要切换，请使用菜单---文件---完成编辑中的取出草稿！");
                 return;
             }
             if (this.lb_状态.Text == "")
@@ -180,22 +180,22 @@ namespace Stock
             frmSelect._IniCode = strCode;
             if (this.lb_状态.Text == "退")
             {
-                frmSelect.set_选择类型(enum_选择商品类型.零售退货, false);
+                frmSelect.set_窗口功能类型(enum_选择商品类型.销售退货, false);
                 if (this._oCustomer != null)
                 {
-                    frmSelect.set_会员(this._oCustomer.会员ID);
+                    frmSelect.set_顾客ID(this._oCustomer.顾客ID);
                 }
             }
             else
             {
-                frmSelect.set_选择类型(enum_选择商品类型.零售, false);
+                frmSelect.set_窗口功能类型(enum_选择商品类型.销售出库, false);
                 // In selling mode the member ID is read without a null check, so a customer object
                 // must already be set; return mode checks for null first.
-                frmSelect.set_会员(this._oCustomer.会员ID);
+                frmSelect.set_顾客ID(this._oCustomer.顾客ID);
             }
             // A warehouse index of zero or less means none was chosen, and the goods picker is
             // then not limited to one warehouse.
-            libID = Convert.ToInt32(this.cb_仓库.GetSelectIndex());
+            libID = Convert.ToInt32(this.cb_仓库.SelectedValue);
             if (libID > 0)
             {
                 frmSelect.set_仓库ID(libID);
@@ -209,7 +209,7 @@ namespace Stock
             // for the new row.
             if (frmSelect._oNowLib != null)
             {
-                nowLibID = frmSelect._oNowLib.库ID;
+                nowLibID = frmSelect._oNowLib.库存ID;
             }
             else
             {

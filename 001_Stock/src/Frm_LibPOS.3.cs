@@ -38,36 +38,31 @@ namespace Stock
             _str_隐藏列 = Get(64060)/*"Can,Zhe,ZheKou,Kind"*/;
 
             InitializeComponent();
+
+            set_按钮动作名();
         }
 
 
         private void Frm_POS_Load(object sender, System.EventArgs e)
         {
-            _IsHave_修改销售价权 = RightManage.RightObject.HaveRight
-                (RightManage.RightObject.User,
-                Get(5938)/*"模块_销售POS"*/, Get(11138)/*"修改销售价"*/);
+            _IsHave_修改销售价权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight
+                (Get(5938)/*"模块_销售POS"*/, Get(11138)/*"修改销售价"*/);
 
-            _IsHave_低于进价销售权 = RightManage.RightObject.HaveRight
-                (RightManage.RightObject.User,
-                Get(5938)/*"模块_销售POS"*/,
+            _IsHave_低于进价销售权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight
+                (Get(5938)/*"模块_销售POS"*/,
                 Get(11154)/*"低于进价销售"*/);
 
-            _IsHave_低于普通限价销售权 = RightManage.RightObject.HaveRight
-                (RightManage.RightObject.User,
-                Get(5938)/*"模块_销售POS"*/,
+            _IsHave_低于普通限价销售权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight
+                (Get(5938)/*"模块_销售POS"*/,
                 Get(11200)/*"低于普通限价销售"*/);
 
-            _IsHave_赠品销售权 = RightManage.RightObject.HaveRight
-                (RightManage.RightObject.User,
-                Get(5938)/*"模块_销售POS"*/, Get(11172)/*"赠品销售权"*/);
+            _IsHave_赠品销售权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight
+                (Get(5938)/*"模块_销售POS"*/, Get(11172)/*"赠品销售权"*/);
 
-            _IsHave_反审核权 = RightManage.RightObject.HaveRight
-                (RightManage.RightObject.User,
-                Get(5938)/*"模块_销售POS"*/, Get(28084)/*"反审核" */);
+            _IsHave_反审核权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight
+                (Get(5938)/*"模块_销售POS"*/, Get(28084)/*"反审核" */);
 
-            _IsHave_重复打印 = RightManage.RightObject.HaveRight(
-                RightManage.RightObject.User,
-                Get(6674)/*"模块_POS收银员"*/,
+            _IsHave_重复打印 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(Get(6674)/*"模块_POS收银员"*/,
                 Get(64112)/*"可重打小票"*/);
 
             if (_IsHave_反审核权 != true)
@@ -81,7 +76,7 @@ namespace Stock
             }
 
             // A sale starts against the walk-in customer until another customer is chosen.
-            _oCustomer = (o_Customer)o_Customer.GetCustomer(Get(64124)/*"默认散客"*/);
+            _oCustomer = (o_Customer)biz_Customer.GetDefaultCustomer();
 
             Init初始化通用外观();
 
@@ -90,14 +85,14 @@ namespace Stock
             {
                 testSomething._tested = true;
 
-                if (!AppGlobal.IsRegistered())
+                if (!testSomething.dai_ma_right())
                 {
                     Parameters.db_Soldalix_In pzi
                         = new db_Soldalix_In();
 
                     DateTime now = DateTime.Now;
 
-                    if (pzi.CheckDate(now))
+                    if (pzi.isOverMonthSix(now))
                     {
                         testSomething._testHenHao = false;
                     }
@@ -127,6 +122,8 @@ namespace Stock
             }
         }
 
+
+        private static string Get(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
 
         /// <summary>
         /// Pulls one number out of a stored colour string, using the flag as the prefix to match,
@@ -168,7 +165,7 @@ namespace Stock
             Color foreColor = Color.Empty;
 
             // An empty result means no colour was saved, and the grid keeps the designer colours.
-            String rawstr = GetUserPara(Get(45280), Get(45294), Get(45306), "");
+            String rawstr = Frame.CommonX.LoadReg(Get(45280), Get(45294), Get(45306), "");
 
             if (rawstr != "")
             {
@@ -179,7 +176,7 @@ namespace Stock
                     getColorInt(rawstr, Get(45334)/*",B="*/));
             }
 
-            rawstr = GetUserPara(Get(45280), Get(45294), Get(45340), "");
+            rawstr = Frame.CommonX.LoadReg(Get(45280), Get(45294), Get(45340), "");
 
             if (rawstr != "")
             {
@@ -220,7 +217,7 @@ namespace Stock
                 }
             }
 
-            String[] keys1 = GetUserPara(Get(45280), Get(45294), Get(27648), "").Split(',');
+            String[] keys1 = Frame.CommonX.LoadReg(Get(45280), Get(45294), Get(27648), "").Split(',');
 
             foreach (String key in keys1)
             {
@@ -279,7 +276,7 @@ namespace Stock
             this.panel_GoodsList.Visible = false;
 
             int lishu = Convert.ToInt32(
-                    parameterList.GetValue(Get(14392)/*"系统参数"*/,
+                    Frame.CommonX.LoadReg(Get(14392)/*"系统参数"*/,
                     Get(64152), Get(45280),
                     1));
 
@@ -292,7 +289,7 @@ namespace Stock
             ShowCustomerInf(false);
 
             this.txt_单号.Text = Get(11776)/*"打印单号"*/
-                + pos_soldalix_mng.getNoPrintNumber();
+                + Parameters.Biz_Common.SelectMaxNum("XS", DateTime.Now);
 
             ShowLib();
 
@@ -304,7 +301,7 @@ namespace Stock
                     = Color.FromArgb(224, 224, 224);
             }
 
-            if (AppGlobal.Current_userName() == Get(11276))
+            if (Frame.global_Set.sNowOperatorName == Get(11276))
             {
                 this.txt_折扣.Visible = false;
 
@@ -338,10 +335,10 @@ namespace Stock
             }
             else
             {
-                if (AppGlobal.Current_branchID() != 0
-                    && AppGlobal.IsBranchLocked())
+                if (Frame.global_Set.LimitLibID != 0
+                    && Frame.global_Set.is_连锁模式)
                 {
-                    this.cb_仓库.SelectedValue = AppGlobal.Current_branchID();
+                    this.cb_仓库.SelectedValue = Frame.global_Set.LimitLibID;
 
                     Frame.global_Set.Pos_OutLib = this.cb_仓库.Text;
                     this.txt_仓库.Text = this.cb_仓库.Text;

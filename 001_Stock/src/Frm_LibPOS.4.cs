@@ -20,7 +20,7 @@ namespace Stock
 
             // The old ID is taken before any dialog so the code can tell whether the customer
             // really changed; 0 stands for no customer.
-            int intOldCustomerID = _oCustomer == null ? 0 : _oCustomer.Int_ID;
+            int intOldCustomerID = _oCustomer == null ? 0 : _oCustomer.顾客ID;
             // An existing customer is kept unless a re-choice is asked for.
             if (IsReChooseCustomer || _oCustomer == null)
             {
@@ -32,7 +32,7 @@ namespace Stock
                 _oCustomer = frm.oCustomer;
             }
 
-            int intNewCustomerID = _oCustomer.Int_ID;
+            int intNewCustomerID = _oCustomer.顾客ID;
             // Passing true on a real change lets ShowCustomerInf keep the current salesperson when
             // the new customer has no default one.
             ShowCustomerInf(intOldCustomerID != intNewCustomerID);
@@ -65,14 +65,14 @@ namespace Stock
         {
             if (_oCustomer != null)
             {
-                txt_顾客.Text = _oCustomer.Str_msg;
-                txt_积分.Text = _oCustomer.Dec_积分.ToString("f0");
-                int type = _oCustomer.Int_客户类型ID;
-                o_CustomerType val = (o_CustomerType)DAL_CustomerType.GetModel(type.ToString());
+                txt_顾客.Text = _oCustomer.顾客名称;
+                txt_积分.Text = _oCustomer.积分.ToString("f0");
+                int type = _oCustomer.顾客类型ID;
+                o_CustomerType val = (o_CustomerType)biz_CustomerType.Query_oByID(type.ToString());
                 if (val != null)
                 {
                     // The stored discount is a fraction, so 0.95 shows as "95折".
-                    txt_折扣.Text = (val.Dec_单据折扣 * 100).ToString("f0") + "折";
+                    txt_折扣.Text = (val.折扣 * 100).ToString("f0") + "折";
                 }
             }
             else
@@ -83,7 +83,7 @@ namespace Stock
                 cb_业务员.Text = "";
                 return false;
             }
-            if (is切换顾客 && _oCustomer.Int_默认业务员ID == 0)
+            if (is切换顾客 && _oCustomer.默认业务员ID == 0)
                 return true;
             Set_默认业务员(_oCustomer);
             return true;
@@ -97,9 +97,9 @@ namespace Stock
         {
             // The customer's own default salesperson wins over this machine's default; with
             // neither, the box is cleared.
-            if (customer != null && customer.Int_默认业务员ID > 0)
+            if (customer != null && customer.默认业务员ID > 0)
             {
-                cb_业务员.SelectedValue = customer.Int_默认业务员ID;
+                cb_业务员.SelectedValue = customer.默认业务员ID;
             }
             else if (Frame.global_Set.int_本机默认业务员ID != 0)
             {
@@ -112,7 +112,7 @@ namespace Stock
         private string return_非电子称条件()
         {
             string where = "";
-            where = where + PubMethod.return_SqlStr(txt_商品编码.Text.Trim());
+            where = where + return_SqlStr(txt_商品编码.Text.Trim());
             // With no warehouse chosen, the user is told and "" is returned, after the code
             // condition has already been built.
             if (cb_仓库.SelectedValue == null)
@@ -124,7 +124,7 @@ namespace Stock
             // In full-data network mode, or while the status label shows text, products are
             // filtered by bit_启用 with null counted as enabled; otherwise by int_状态ID with null
             // counted as disabled.
-            if (global_Set.IsNetMode_ProFullData || lb_状态.Text != "")
+            if (!global_Set.isAccessDatabase || lb_状态.Text != "")
                 what += " and IsNull(bit_启用,1) != 0";
             else
                 what += " and isnull(int_状态ID,0) != 0";
@@ -230,7 +230,7 @@ namespace Stock
                 a_str = txt_商品编码.Text.Substring(head2, body2 - head2 - digits2);
                 a_str = a_str + "." + txt_商品编码.Text.Substring(body2 - digits2, digits2);
             }
-            total1 = PubMethod.return_Dec(a_str);
+            total1 = Frame.DataType.strToDecimal(a_str);
             #endregion
 
             #region 单价
@@ -258,12 +258,12 @@ namespace Stock
                     b_str = txt_商品编码.Text.Substring(head1, body1 - head1 - digits1);
                     b_str = b_str + "." + txt_商品编码.Text.Substring(body1 - digits1, digits1);
                 }
-                total = PubMethod.return_Dec(b_str);
+                total = Frame.DataType.strToDecimal(b_str);
             }
             #endregion
 
             where = "";
-            where = where + " isnull(str_条形码,'') = '" + PubMethod.Replace_SqlStr(what.Trim()) + "'";
+            where = where + " isnull(str_条形码,'') = '" + Replace_SqlStr(what.Trim()) + "'";
             // The warehouse check comes after the barcode is parsed, so a missing warehouse is
             // reported only for input long enough to be a scale code.
             if (cb_仓库.SelectedValue == null)

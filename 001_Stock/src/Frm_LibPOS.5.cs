@@ -14,6 +14,8 @@ namespace Stock
 {
     public partial class Frm_LibPOS : FrmBaseFrame
     {
+        private static string ckGk3QHFlRKHdQ9NS4sr(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+
         /// <summary>
         /// 查找符合的商品
         /// </summary>
@@ -35,7 +37,7 @@ namespace Stock
                 return;
             }
             DataSet dsGoods = null;
-            dsGoods = new db_NowLib().SelectBySQL(str_非电子称条件);
+            dsGoods = new db_NowLib().SelectByCond(" and " + str_非电子称条件);
             // Ordinary code lookup runs first; the scale barcode is parsed only when nothing
             // ordinary matched.
             if (dsGoods == null || dsGoods.Tables == null || dsGoods.Tables[0].Rows.Count == 0)
@@ -51,7 +53,7 @@ namespace Stock
                 }
                 if (str_电子称条件 != "")
                 {
-                    dsGoods = new db_NowLib().SelectBySQL(str_电子称条件);
+                    dsGoods = new db_NowLib().SelectByCond(" and " + str_电子称条件);
                 }
             }
             if (dsGoods == null || dsGoods.Tables == null || dsGoods.Tables[0].Rows.Count <= 0)
@@ -87,7 +89,7 @@ namespace Stock
         {
             // A null customer falls back to an empty customer id, so the price is looked up
             // without a customer.
-            return this._oCustomer != null ? globalFunctions.GetGoodsSalePrice(_oCustomer.ID.ToString(), ID_商品.ToString()) : globalFunctions.GetGoodsSalePrice("", ID_商品.ToString());
+            return this._oCustomer != null ? Parameters.ShangPin.售价.Compute_销售价格(_oCustomer.顾客ID.ToString(), ID_商品.ToString()) : Parameters.ShangPin.售价.Compute_销售价格("", ID_商品.ToString());
         }
         /// <summary>
         /// 选中当前商品 并添加到行里
@@ -96,7 +98,7 @@ namespace Stock
         /// <param name="int_库存ID"></param>
         private void ChooseCurrentGood_AddNewRow(int int_商品ID, int int_库存ID)
         {
-            o_Goods oGoods = (o_Goods)globalFunctions.GetGoods(int_商品ID.ToString());
+            o_Goods oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {//如果商品不存在
                 MessageBox.Show(string.Format(ckGk3QHFlRKHdQ9NS4sr(64580), (object)int_商品ID));
@@ -107,20 +109,20 @@ namespace Stock
             string str_批号 = "";
             int int_仓库ID = 0;
             int int_单位 = 0;
-            // Only goodsType 0 carries stock, so batch, store, unit and cost stay at their
+            // Only goods with 不计算库存 0 carry stock, so batch, store, unit and cost stay at their
             // defaults for other types and the row match uses those defaults.
-            if (oGoods.goodsType == 0)
+            if (oGoods.不计算库存 == 0)
             {
-                oNowLib = (o_NowLib)globalFunctions.GetNowLib(int_库存ID.ToString());
+                oNowLib = (o_NowLib)Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
                 if (oNowLib == null)
                 {
                     MessageBox.Show(ckGk3QHFlRKHdQ9NS4sr(64612));
                     return;
                 }
-                deci_库存单价 = oNowLib.price;
-                str_批号 = oNowLib.batchNo;
-                int_仓库ID = oNowLib.storeID;
-                int_单位 = oNowLib.unit;
+                deci_库存单价 = oNowLib.进价;
+                str_批号 = oNowLib.批号;
+                int_仓库ID = oNowLib.仓库ID;
+                int_单位 = oNowLib.供应商ID;
             }
             // Stays 1 unless a scale product is being added, so an ordinary scan adds one unit.
             decimal deci_电子称总金额_当前行 = 1;
@@ -145,7 +147,7 @@ namespace Stock
                 // price, e.g. 12.50 total at 5.00 per unit gives 2.5.
                 deci_电子称总金额_当前行 = this._deci_电子称总金额_当前商品 / deci_电子行单价;
             }
-            int int_行号 = globalFunctions.FindSameGoodsRow(dgv_Main, oGoods.ID, int_单位, int_仓库ID, deci_库存单价, str_批号);
+            int int_行号 = FindSameGoodsRow(dgv_Main, oGoods.商品ID, int_单位, int_仓库ID, deci_库存单价, str_批号);
             // Merging is skipped when the add mode setting equals that value, so every scan then
             // gets its own row.
             if (int_行号 >= 0 && Frame.global_Set.addGoodsType != ckGk3QHFlRKHdQ9NS4sr(43332))
@@ -171,7 +173,7 @@ namespace Stock
             }
             string Check_不允许卖负库存商品 = "";
             // The stock warning is only shown; the row stays in the sale.
-            if (!Frame.global_Set.is_允许卖负库存商品)
+            if (!Frame.global_Set.Allow产生负库存)
             {//如果不允许卖负库存 则提示
                 Check_不允许卖负库存商品 = Check_指定行数量超过库存(int_行号);
                 if (Check_不允许卖负库存商品 != "")
@@ -239,7 +241,7 @@ namespace Stock
         /// <returns></returns>
         private string check_POS销售不允许使用序列号商品()
         {
-            // Returns the message for the first row whose product has serialType 1, or an empty
+            // Returns the message for the first row whose product has 启用序列号 1, or an empty
             // string when none do; a product that no longer exists also stops the check with its
             // own message.
             foreach (DataGridViewRow dgvr in dgv_Main.Rows)
@@ -249,21 +251,21 @@ namespace Stock
                     continue;
                 }
                 int int_商品id = Convert.ToInt32(dgvr.Cells[ckGk3QHFlRKHdQ9NS4sr(2874)].Value);
-                Parameters.o_Goods oGoods = (Parameters.o_Goods)globalFunctions.GetGoods(int_商品id.ToString());
+                Parameters.o_Goods oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品id.ToString());
                 if (oGoods == null)
                 {
                     return string.Format(ckGk3QHFlRKHdQ9NS4sr(64580), (object)int_商品id);
                 }
-                if (oGoods.serialType != 1)
+                if (oGoods.启用序列号 != 1)
                 {
                     continue;
                 }
                 string[] str_psc = new string[6];
-                str_psc[0] = oGoods.code;
+                str_psc[0] = oGoods.商家编码;
                 str_psc[1] = ckGk3QHFlRKHdQ9NS4sr(2208);
-                str_psc[2] = oGoods.name;
+                str_psc[2] = oGoods.品名;
                 str_psc[3] = ckGk3QHFlRKHdQ9NS4sr(2208);
-                str_psc[4] = oGoods.spec;
+                str_psc[4] = oGoods.规格;
                 str_psc[5] = ckGk3QHFlRKHdQ9NS4sr(64746);
                 return string.Concat(str_psc);
             }

@@ -22,33 +22,33 @@ namespace Stock
             {
                 if (dataGridViewRow.IsNewRow)
                     continue;
-                if (Convert.ToInt32(dataGridViewRow.Cells["colkhdm"].Value) < 1)
+                if (Convert.ToInt32(dataGridViewRow.Cells["商品ID"].Value) < 1)
                     continue;
-                decimal num1 = Convert.ToDecimal(dataGridViewRow.Cells["colPrice"].Value);
-                decimal num3 = Convert.ToDecimal(dataGridViewRow.Cells["colUnittaxprice"].Value);
-                string str = Convert.ToString(dataGridViewRow.Cells["colGoodsName"].Value);
+                decimal num1 = Convert.ToDecimal(dataGridViewRow.Cells["单价"].Value);
+                decimal num3 = Convert.ToDecimal(dataGridViewRow.Cells["进价"].Value);
+                string str = Convert.ToString(dataGridViewRow.Cells["品名"].Value);
                 // Appends the goods name again in 【】 brackets when it is not blank, so the message
                 // prefix carries the name twice; a null cell converts to an empty string and adds
                 // nothing.
-                str = str + (Convert.ToString(dataGridViewRow.Cells["colGoodsName"].Value).Trim() != "" ? "【" + Convert.ToString(dataGridViewRow.Cells["colGoodsName"].Value) + "】" : "");
+                str = str + (Convert.ToString(dataGridViewRow.Cells["品名"].Value).Trim() != "" ? "【" + Convert.ToString(dataGridViewRow.Cells["品名"].Value) + "】" : "");
                 if (!this._IsHave_修改销售价权)
                 {
                     if (num1 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
                     {
-                        ShowOption_Error(str + "销售价为0.00，没有修改销售价权限，不能销售");
+                        MessageBox.Show(str + "销售价为0.00，没有修改销售价权限，不能销售");
                         return false;
                     }
                 }
                 else if (num1 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
                 {
-                    this.dgv_Main.CurrentCell = dataGridViewRow.Cells["colGoodsName"];
+                    this.dgv_Main.CurrentCell = dataGridViewRow.Cells["品名"];
                     this.back_焦点返回编码输入框();
-                    ShowOption_Error(str + "销售价为0.00，不能销售");
+                    MessageBox.Show(str + "销售价为0.00，不能销售");
                     return false;
                 }
-                // A nonzero colModifyLevelPrice exempts the row from the below-cost check but not
+                // A goods on special price (是否特价商品) exempts the row from the below-cost check but not
                 // from the zero-price check above.
-                if (Convert.ToInt32(dataGridViewRow.Cells["colModifyLevelPrice"].Value) != 0)
+                if (get_是否特价商品(dataGridViewRow) != 0)
                     continue;
                 if (this._IsHave_低于进价销售权)
                     continue;
@@ -56,9 +56,9 @@ namespace Stock
                 // checks above; a zero price on an unflagged row passes.
                 if (num1 < num3 && num1 != 0M)
                 {
-                    this.dgv_Main.CurrentCell = dataGridViewRow.Cells["colGoodsName"];
+                    this.dgv_Main.CurrentCell = dataGridViewRow.Cells["品名"];
                     this.back_焦点返回编码输入框();
-                    ShowOption_Error(str + "销售价低于进货价,不允许操作");
+                    MessageBox.Show(str + "销售价低于进货价,不允许操作");
                     return false;
                 }
             }
@@ -78,10 +78,10 @@ namespace Stock
                 return;
             if (this.dgv_Main.SelectedRows.Count < 1)
                 return;
-            string str1 = this.dgv_Main.CurrentRow.Cells["colGoodsName"].Value.ToString();
-            string str2 = this.dgv_Main.CurrentRow.Cells["colSpecification"].Value.ToString();
-            string str3 = this.dgv_Main.CurrentRow.Cells["colUnit"].Value.ToString();
-            decimal num = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["colAmount"].Value.ToString());
+            string str1 = this.dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
+            string str2 = this.dgv_Main.CurrentRow.Cells["规格"].Value.ToString();
+            string str3 = this.dgv_Main.CurrentRow.Cells["单位"].Value.ToString();
+            decimal num = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value.ToString());
             string str4 = num.ToString("f2");
             FrmD_ModifyInf frmDmodifyInf = new FrmD_ModifyInf();
             frmDmodifyInf._IsInputDecimal = true;
@@ -97,27 +97,27 @@ namespace Stock
                 return;
             decimal mFinalDecimalPoint = Convert.ToDecimal(frmDmodifyInf._sReturnText);
             this.ModifyAmount(this.dgv_Main.CurrentRow.Index, mFinalDecimalPoint);
-            if (Frm_LibPOS.IsAllowNegativeStock())
+            if (Frame.global_Set.Allow产生负库存)
                 return;
             // The stock check runs after the row is already updated; a shortage only warns and the
             // new quantity stays.
             string c = this.Check_指定行数量超过库存(this.dgv_Main.CurrentRow.Index);
             if ("" != c)
-                ShowOption_Error(c);
+                MessageBox.Show(c);
         }
 
         private bool ModifyAmount(int iRowIndex, decimal dModifyAmount)
         {
             decimal num1 = dModifyAmount;
-            decimal num2 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["colPrice"].Value);
-            decimal num3 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["colUnittaxprice"].Value);
-            this.dgv_Main.Rows[iRowIndex].Cells["colAmount"].Value = (object) num1;
-            this.dgv_Main.Rows[iRowIndex].Cells["colActAmount"].Value = (object) Math.Round(num1 * num2, 2);
-            this.dgv_Main.Rows[iRowIndex].Cells["colCostMoney"].Value = (object) Math.Round(num1 * num3, 2);
+            decimal num2 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["单价"].Value);
+            decimal num3 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["进价"].Value);
+            this.dgv_Main.Rows[iRowIndex].Cells["数量"].Value = (object) num1;
+            this.dgv_Main.Rows[iRowIndex].Cells["金额"].Value = (object) Math.Round(num1 * num2, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value = (object) Math.Round(num1 * num3, 2);
             // Profit is rounded once from unrounded products, so it can differ by a cent from
-            // colActAmount minus colCostMoney. Example: quantity 1.5 at price 3.333 and cost 1.111
+            // 金额 minus 成本金额. Example: quantity 1.5 at price 3.333 and cost 1.111
             // gives 5.00, 1.67 and 3.33.
-            this.dgv_Main.Rows[iRowIndex].Cells["colProfit"].Value = (object) Math.Round(num1 * num2 - num1 * num3, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["利润"].Value = (object) Math.Round(num1 * num2 - num1 * num3, 2);
             return true;
         }
 

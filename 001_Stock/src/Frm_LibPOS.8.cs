@@ -18,15 +18,15 @@ namespace Stock
         private bool Modify_赠品(bool Is_赠品, int iRowIndex, decimal Price_卖价, decimal Price_零售价, decimal JinE_销售金额)
         {
             decimal da_差额 = 0;
-            dgv_Main.Rows[iRowIndex].Cells["Price_卖价"].Value = Price_卖价;
-            dgv_Main.Rows[iRowIndex].Cells["Price_零售价"].Value = Price_零售价;
-            dgv_Main.Rows[iRowIndex].Cells["JinE_销售金额"].Value = JinE_销售金额;
+            dgv_Main.Rows[iRowIndex].Cells["单价"].Value = Price_卖价;
+            dgv_Main.Rows[iRowIndex].Cells["零售价"].Value = Price_零售价;
+            dgv_Main.Rows[iRowIndex].Cells["金额"].Value = JinE_销售金额;
             // Reads the received amount before anything is derived from it; a null cell converts
             // to 0, so the whole sale amount becomes the share.
-            decimal da_实收 = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["JinE_实收金额"].Value);
+            decimal da_实收 = Convert.ToDecimal(dgv_Main.Rows[iRowIndex].Cells["金额"].Value);
             da_差额 = JinE_销售金额 - da_实收;
-            dgv_Main.Rows[iRowIndex].Cells[GlobalDataMan.字段_优惠均摊].Value = da_差额;
-            dgv_Main.Rows[iRowIndex].Cells["Is_赠品"].Value = Is_赠品 ? 1 : 0;
+            dgv_Main.Rows[iRowIndex].Cells["空白"].Value = da_差额;
+            dgv_Main.Rows[iRowIndex].Cells["赠品标志"].Value = Is_赠品 ? 1 : 0;
             return (true);
         }
 
@@ -59,13 +59,13 @@ namespace Stock
 
                 if (_oCustomer == null)
                 {
-                    MessageBox.Show("请先选择客户", GlobalString.相信, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("请先选择客户", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     break;
                 }
 
                 if ("" != (msg1 = check_POS销售不允许使用序列号商品()))
                 {
-                    global_Set.VarToMsgBox(msg1);
+                    MessageBox.Show(msg1);
                     break;
                 }
 
@@ -74,26 +74,26 @@ namespace Stock
                 if (!SavePiaoSoldalix()) break;
 
                 // An empty number means the save produced no document, so payment stops here.
-                if (_oPiaoOut.No_单号 == "") break;
+                if (_oPiaoOut.票号 == "") break;
 
                 // Reloads the sale from the database by ID, so the checks and the payment below
                 // use the saved values rather than the in-memory copy.
-                _oPiaoOut = (Parameters.o_Piao_Out)Db.GetObject("select * from Dt_销售 where ID = " + _oPiaoOut.ID.ToString());
+                _oPiaoOut = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
                 if (_oPiaoOut == null)
                 {
-                    MessageBox.Show("单据不存在", GlobalString.相信, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("单据不存在", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 }
 
                 #region *****收款当天更新单据日期*****
                 // The date moves to today only while nobody has approved or collected the sale, so
                 // a parked sale gets the day it is paid.
-                if (_oPiaoOut.Name_审核人 == "" && _oPiaoOut.Name_收款人 == "" && _oPiaoOut.Date_日期 != DateTime.Now.Date)
+                if (_oPiaoOut.付款说明 == "" && _oPiaoOut.付款方式 == "" && _oPiaoOut.日期 != DateTime.Now.Date)
                 {
-                    _oPiaoOut.Date_日期 = DateTime.Now.Date;
-                    if (!_oPiaoOut.Update("Date_日期"))
+                    _oPiaoOut.日期 = DateTime.Now.Date;
+                    if (!Parameters.biz_Piao_Out.Modify(_oPiaoOut, "日期"))
                     {
-                        global_Set.VarToMsgBox("更新单据日期失败");
+                        MessageBox.Show("更新单据日期失败");
                         break;
                     }
                 }
@@ -112,16 +112,16 @@ namespace Stock
                         if (row == null) continue;
                         // A row missing quantity, sale price or cost is skipped entirely,
                         // including the zero-quantity and stock checks.
-                        if (row.Cells["Num_数量"].Value == null) continue;
-                        if (row.Cells["Price_卖价"].Value == null) continue;
-                        if (row.Cells["Price_进价"].Value == null) continue;
+                        if (row.Cells["数量"].Value == null) continue;
+                        if (row.Cells["单价"].Value == null) continue;
+                        if (row.Cells["进价"].Value == null) continue;
 
-                        decimal da_卖价 = Convert.ToDecimal(row.Cells["Price_卖价"].Value.ToString());
-                        decimal da_进价 = Convert.ToDecimal(row.Cells["Price_进价"].Value.ToString());
-                        decimal da_数量 = Convert.ToDecimal(row.Cells["Num_数量"].Value.ToString());
-                        string str_商品 = row.Cells["Name_商品"].Value.ToString();
-                        if (Convert.ToString(row.Cells["Code_条码"].Value) != "")
-                            str_商品 = str_商品 + " " + Convert.ToString(row.Cells["Code_条码"].Value) + " ";
+                        decimal da_卖价 = Convert.ToDecimal(row.Cells["单价"].Value.ToString());
+                        decimal da_进价 = Convert.ToDecimal(row.Cells["进价"].Value.ToString());
+                        decimal da_数量 = Convert.ToDecimal(row.Cells["数量"].Value.ToString());
+                        string str_商品 = row.Cells["品名"].Value.ToString();
+                        if (Convert.ToString(row.Cells["条码"].Value) != "")
+                            str_商品 = str_商品 + " " + Convert.ToString(row.Cells["条码"].Value) + " ";
 
                         if (da_数量 == 0)
                             msg_Err = msg_Err + str_商品 + " 数量为0\r\n";
@@ -129,7 +129,7 @@ namespace Stock
                         // Special-price rows and a sale price of zero are exempt from the
                         // below-cost rule. Users with the below-cost right get a confirmation;
                         // others are blocked.
-                        if (Convert.ToInt32(row.Cells["Is_特价"].Value) == 0 && da_卖价 < da_进价 && da_卖价 != 0)
+                        if (get_是否特价商品(row) == 0 && da_卖价 < da_进价 && da_卖价 != 0)
                         {
                             if (_IsHave_低于进价销售权)
                                 msg_低于进价确认 = msg_低于进价确认 + str_商品 + " 售价低于进价，是否继续销售？\r\n";
@@ -139,7 +139,7 @@ namespace Stock
 
                         // When negative stock is allowed, over-stock is only a warning the user
                         // may accept. Otherwise it joins the blocking errors.
-                        if (Frame.global_Set.Get_允许负库存销售())
+                        if (Frame.global_Set.Allow产生负库存)
                         {
                             string str_库存警告 = Check_指定行数量超过库存(row.Index);
                             if (str_库存警告 != "")
@@ -159,40 +159,40 @@ namespace Stock
                 // to confirm a sale that will be refused anyway.
                 if (msg_Err != "")
                 {
-                    MessageBox.Show(msg_Err, GlobalString.相信, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(msg_Err, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     break;
                 }
 
                 if (msg_低于进价 != "")
                 {
-                    MessageBox.Show(msg_低于进价, GlobalString.相信, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(msg_低于进价, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     break;
                 }
 
-                msg_单据检查 = _oPiaoOut.Check_Data();
+                msg_单据检查 = new Parameters.db_Piao_Out().Check_票帐数据一致性(_oPiaoOut.销售票ID);
                 if (msg_单据检查 != "")
                 {
-                    global_Set.VarToMsgBox(msg_单据检查);
+                    MessageBox.Show(msg_单据检查);
                     break;
                 }
 
                 if (msg_库存警告 != "")
                 {
                     // The default button is No, so pressing Enter cancels the payment.
-                    if (MessageBox.Show(msg_库存警告, GlobalString.相信, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    if (MessageBox.Show(msg_库存警告, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                         break;
                 }
 
                 if (msg_低于进价确认 != "")
                 {
-                    if (MessageBox.Show(msg_低于进价确认, GlobalString.相信, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                    if (MessageBox.Show(msg_低于进价确认, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                         break;
                 }
 
                 #region *****整单提示*****
                 if (lb_状态.Text != "")
                 {
-                    DataTable dt_整单 = dmDataLocal.reTable(_oPiaoOut) as DataTable;
+                    DataTable dt_整单 = new Parameters.db_Soldalix_Out().SelectBy_OutPiaoID(_oPiaoOut.销售票ID.ToString())?.Tables[0] as DataTable;
                     if (dt_整单 != null && dt_整单.Rows.Count != 0)
                     {
                         Common.FrmD_整单提示 frm = new Common.FrmD_整单提示();
@@ -208,10 +208,10 @@ namespace Stock
                 // The status label decides whether this is a plain retail sale or payment of a
                 // parked sale.
                 f._PiaoType = lb_状态.Text == "" ? "零售" : "挂单收款";
-                f._YingShouFuJinE = _oPiaoOut.JinE_应收;
+                f._YingShouFuJinE = _oPiaoOut.销售金额;
                 f._oCustomer = _oCustomer;
-                f._日期 = _oPiaoOut.Date_日期.Date;
-                f._票ID = _oPiaoOut.ID;
+                f._日期 = _oPiaoOut.日期.Date;
+                f._票ID = _oPiaoOut.销售票ID;
                 f._IS_POS销售 = true;
                 // Only Cancel stops here; any other dialog result goes on to save the payment.
                 if (f.ShowDialog() == DialogResult.Cancel) break;
@@ -219,15 +219,15 @@ namespace Stock
                 msg_收款 = Finance.FrmD_销售_Pay.Save_收款(f.stru_销售收款);
                 if (msg_收款 != "")
                 {
-                    MessageBox.Show(msg_收款, GlobalString.相信, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(msg_收款, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 }
 
                 // The busy state is cleared only after the payment is saved; failing to clear it
                 // stops before printing and before the form reset.
-                if (!Parameters.My_System.Set_BusyState(Parameters.My_System.BusyState_功能.空闲))
+                if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售出库))
                 {
-                    global_Set.VarToMsgBox("设置操作状态失败");
+                    MessageBox.Show("设置操作状态失败");
                     break;
                 }
 
@@ -237,11 +237,11 @@ namespace Stock
                 try
                 {
                     if (Frame.global_Set.iPrintPiaoWithPay == 1)//启动打印小票功能并且支付成功后自动打印小票
-                        Print(_oPiaoOut.ID.ToString(), false);
+                        Print(_oPiaoOut.销售票ID.ToString(), false);
                 }
                 catch (Exception ex)
                 {
-                    global_Set.VarToMsgBox(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
                 #endregion
                 txt_总金额.Text = "";
@@ -266,9 +266,9 @@ namespace Stock
                 // The save result is not checked here, so the busy state is cleared and the form
                 // reset even if the save fails.
                 SavePiaoSoldalix();
-                if (!Parameters.My_System.Set_BusyState(Parameters.My_System.BusyState_功能.空闲))
+                if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售出库))
                 {
-                    global_Set.VarToMsgBox("设置操作状态失败");
+                    MessageBox.Show("设置操作状态失败");
                     break;
                 }
                 InitWindowShow();

@@ -40,16 +40,16 @@ namespace Stock
             if (frm_ChoosePiaoOut.ShowDialog() == DialogResult.Cancel)
                 return false;
 
-            intBusyState = Common.PublicFunction.getFlagOfPiaoOutByID(frm_ChoosePiaoOut._strPiaoID);
+            intBusyState = Frame.DataType.strToInt(frm_ChoosePiaoOut._strPiaoID);
             // A slip found busy is only logged. Loading still goes on.
-            if (!Common.PublicFunction.isBusyPiaoSoldalix(Parameters.My_System.BusyState_功能.零售出库草稿单, intBusyState))
-                Global_Gobal.WriteLog("单据占用状态:" + intBusyState.ToString(), true);
-            _oPiaoOut = (Parameters.o_Piao_Out)DataQuery.FindData.getO_Piao_OutOfPiaoID(frm_ChoosePiaoOut._strPiaoID);
+            if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售出库, intBusyState))
+                Frame.SaveLog.Write_App("单据占用状态:" + intBusyState.ToString(), true);
+            _oPiaoOut = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(frm_ChoosePiaoOut._strPiaoID);
 
             if (_oPiaoOut != null)
             {
                 // A checked slip cannot be reopened, so the current screen is left as it was.
-                if (_oPiaoOut._str状态 == POS.DP5800Printer.POSGobal_Statement.Checked.ToString())
+                if (_oPiaoOut.票状态 == POS.DP5800Printer.POSGobal_Statement.Checked.ToString())
                 {
                     MessageBox.Show("该单据已审核,不能调单!");
                     return false;
@@ -58,18 +58,18 @@ namespace Stock
                 {
                     // A member code of zero or below means the slip has no customer. The previous
                     // _oCustomer is then kept.
-                    if (_oPiaoOut.str_会员编码 > 0)
-                        _oCustomer = (Parameters.o_Customer)DataQuery.FindData.GetCusomerOfCustomerID(_oPiaoOut.str_会员编码.ToString());
+                    if (_oPiaoOut.顾客ID > 0)
+                        _oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID(_oPiaoOut.顾客ID.ToString());
                     ShowCustomerInf(false);
-                    txt_单号.Text = _oPiaoOut._str单据号;
-                    cb_业务员.Text = _oPiaoOut.str_业务员ID;
+                    txt_单号.Text = _oPiaoOut.票号;
+                    cb_业务员.Text = _oPiaoOut.业务员;
                     // Move back to the first entry before assigning SelectedValue whenever the
                     // current value is not 0.
                     if (Convert.ToInt32(cb_仓库.SelectedValue) != 0)
                         cb_仓库.SelectedIndex = 0;
-                    cb_仓库.SelectedValue = _oPiaoOut.str_仓库ID;
+                    cb_仓库.SelectedValue = _oPiaoOut.仓库ID;
                     txt_仓库.Text = cb_仓库.Text;
-                    txt_备注.Text = _oPiaoOut.str_摘要;
+                    txt_备注.Text = _oPiaoOut.备注;
                     showDgv(_oPiaoOut);
                     setRedColorRow_赠品();
                     // Mark the window as showing a reopened draft.
@@ -119,7 +119,7 @@ namespace Stock
                     // Button tags hold the shortcut names, and the first matching button wins.
                     if (btnx.Tag.ToString().Equals(strKey))
                     {
-                        Global_Gobal.ProcessSingleClick(btnx);//单击
+                        btnx.PerformClick();//单击
                         IsUsedPublish = true;
                         break;
                     }
@@ -224,15 +224,15 @@ namespace Stock
 
             if (frm_ChoosePiaoOut.ShowDialog() == DialogResult.Cancel)
                 return;
-            Parameters.o_Piao_Out _O_PiaoOut = (Parameters.o_Piao_Out)DataQuery.FindData.getO_Piao_OutOfPiaoID(frm_ChoosePiaoOut._strPiaoID);
+            Parameters.o_Piao_Out _O_PiaoOut = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(frm_ChoosePiaoOut._strPiaoID);
             // Reprints pass true, so the cash drawer is not opened again.
-            Print(_O_PiaoOut._str单据ID.ToString(), true);
+            Print(_O_PiaoOut.销售票ID.ToString(), true);
         }
 
         private void Print(string strPiaoID, bool IsRepeat)
         {
-            int intPiaoType = PublicFunction.getFlagOfPiaoOutByID(strPiaoID);
-            // A negative flag means the slip type could not be found, so nothing is printed.
+            int intPiaoType = Frame.DataType.strToInt(strPiaoID);
+            // An id that is not a number reads as 0: no slip is found and nothing is printed.
             if (intPiaoType < 0) return;
 
             // The drawer opens automatically only on a first print, never on a reprint.
@@ -240,7 +240,7 @@ namespace Stock
                 UnLockCash();
 
             if (Frame.global_Set.iPrintPiaoWithPay == 1)
-                PrintComm.PrintForPOS(intPiaoType, Frame.global_Set.sReportTitle1, Frame.global_Set.sReportTitle2, Frame.global_Set.sReportFootnote1, Frame.global_Set.sReportFootnote2, false, Frame.global_Set.is_Pos显示打印预览);
+                Common.ToPrint.print_销售单(intPiaoType, "");
         }
 
         #region POS设置
@@ -317,7 +317,7 @@ namespace Stock
             // Closing always saves the draft and releases the busy state. A failed release is only
             // reported and does not stop the close.
             SavePiaoSoldalix();
-            if (!PublicFunction.setFreePiaoSoldalix(Parameters.My_System.BusyState_功能.零售出库草稿单))
+            if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售出库))
                 MessageBox.Show("单据占用状态释放失败!");
         }
 
@@ -325,7 +325,7 @@ namespace Stock
         {
             panel_Buttons.Visible = chk_显示提示.Checked;
             // Store the checkbox as 1 or 0 so the button area keeps its visibility next time.
-            PublicFunction.SaveConfig("POS", "显示按钮区", "0", chk_显示提示.Checked ? 1 : 0);
+            Frame.CommonX.SaveReg("POS", "显示按钮区", "0", chk_显示提示.Checked ? 1 : 0);
         }
 
         private void dgv_Main_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

@@ -897,7 +897,7 @@ namespace Stock
             // 
             // cb_业务员
             // 
-            this.cb_业务员.ContentType = Common.EnumContentType.sys_employee;
+            this.cb_业务员.ContentType = Common.EnumContentType.EmployeeName;
             this.cb_业务员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_业务员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_业务员.FormattingEnabled = true;
@@ -1033,7 +1033,7 @@ namespace Stock
             // 
             // cb_仓库
             // 
-            this.cb_仓库.ContentType = Common.EnumContentType.sys_warehouse;
+            this.cb_仓库.ContentType = Common.EnumContentType.Libs;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库.FormattingEnabled = true;

@@ -126,7 +126,7 @@ namespace Stock
             System.Data.DataSet ds;
             int i;
             //....................................................................................
-            ds = new db_Soldalix_Out().DS_ByPiaoID((outPiaoID).ToString());
+            ds = new db_Soldalix_Out().SelectBy_OutPiaoID((outPiaoID).ToString());
             // A null DataSet or one with no tables returns quietly and leaves the grid unchanged;
             // no error reaches the caller.
             if ((ds == null))
@@ -194,6 +194,7 @@ namespace Stock
             Parameters.o_Piao_Out tClass票据;
             string re;
             //..................................................
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 // SaveState is matched exactly against "新增" and "修改". Any other value skips both
@@ -202,7 +203,8 @@ namespace Stock
                 {
                     //' 保存销售票据
                     tPublic3 = 0;
-                    oPiaoOut.PiaoTypeName = "零售销售单";
+                    oPiaoOut.票号 = Parameters.Biz_Common.SelectMaxNum("XS", DateTime.Now);
+                    oPiaoOut.销售方式 = "零售销售单";
                     // For a new ticket the type is set to "零售销售单" before Add, and Add hands back
                     // the new id through tPublic3, starting from 0.
                     if (!biz_Piao_Out.Add(oPiaoOut, ref tPublic3))
@@ -211,13 +213,13 @@ namespace Stock
                     }
 
                     // The new id must be written back before the grid loop below, because every
-                    // line is stamped with oPiaoOut.PiaoID.
-                    oPiaoOut.PiaoID = tPublic3;
+                    // line is stamped with oPiaoOut.销售票ID.
+                    oPiaoOut.销售票ID = tPublic3;
                     // The type was just set to "零售销售单", so this "NoPiao" branch can only run if
-                    // Add changes PiaoTypeName. The busy-state call uses the _oPiaoOut field, not
+                    // Add changes 销售方式. The busy-state call uses the _oPiaoOut field, not
                     // the oPiaoOut parameter.
-                    if (((oPiaoOut.PiaoTypeName == "NoPiao")
-                                && !My_System.PublicInfo.Add_BusyState_蒙上现在时(My_System.BusyState_功能.销售出库, _oPiaoOut.PiaoID)))
+                    if (((oPiaoOut.销售方式 == "NoPiao")
+                                && !Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售出库, _oPiaoOut.销售票ID)))
                     {
                         throw new System.Exception("蒙上时态失败");
                     }
@@ -229,7 +231,7 @@ namespace Stock
                 {
                     // Editing needs an id that already exists; an id of 0 or less is refused
                     // before any lookup.
-                    if ((oPiaoOut.PiaoID < 1))
+                    if ((oPiaoOut.销售票ID < 1))
                     {
                         throw new System.Exception("票据ID不应为空！");
                     }
@@ -237,7 +239,7 @@ namespace Stock
                     // The stored ticket is looked up by the _oPiaoOut field's id and not the
                     // parameter's, so the two must refer to the same ticket for this check to mean
                     // anything.
-                    tClass票据 = ((o_Piao_Out)(new db_Piao_Out().TModel_ByID((_oPiaoOut.PiaoID).ToString())));
+                    tClass票据 = ((o_Piao_Out)(biz_Piao_Out.Query_PiaoByID((_oPiaoOut.销售票ID).ToString())));
                     if ((tClass票据 == null))
                     {
                         throw new System.Exception("在保存销售出库票时，取票据数据不成功！");
@@ -245,12 +247,12 @@ namespace Stock
 
                     // A stored ticket of type "NoPiao" may not be edited; this is tested against
                     // the stored copy, before Modify writes anything.
-                    if ((tClass票据.PiaoTypeName == "NoPiao"))
+                    if ((tClass票据.销售方式 == "NoPiao"))
                     {
                         throw new System.Exception("不允许编辑非正常流程出库小票！");
                     }
 
-                    if (!oPiaoOut.Modify())
+                    if (!biz_Piao_Out.Modify(oPiaoOut))
                     {
                         throw new System.Exception("保存出库票失败！");
                     }
@@ -268,7 +270,7 @@ namespace Stock
                         continue;
                     }
 
-                    ((DataGridViewCell)(tPubRow.Cells["销售票ID"])).Value = oPiaoOut.PiaoID;
+                    ((DataGridViewCell)(tPubRow.Cells["销售票ID"])).Value = oPiaoOut.销售票ID;
                 }
 
                 // Lines are saved only after the ticket has been added or modified. A line failure
@@ -280,9 +282,9 @@ namespace Stock
                 }
                 else
                 {
-                    // On success del_in_adding is called on the ticket and "" is returned; an
+                    // On success the transaction is committed and "" is returned; an
                     // empty string is the only result that means success.
-                    oPiaoOut.del_in_adding();
+                    Frame.Database.base_db.dbFunction.Commit();
                     re = "";
                     return re;
                 }
@@ -290,10 +292,10 @@ namespace Stock
 
             catch (System.Exception e)
             {
-                // Every error in this method, including a failed line save, reaches
-                // undo_del_in_adding with the exception and returns its message as text. Nothing
+                // Every error in this method, including a failed line save, rolls the
+                // transaction back with the exception and returns its message as text. Nothing
                 // is rethrown to the caller.
-                oPiaoOut.undo_del_in_adding(e);
+                Frame.Database.base_db.dbFunction.RollBack(e);
                 re = e.Message;
             }
 
@@ -370,7 +372,7 @@ namespace Stock
                         tTemp1 = (string)deleted_帐[i];
                         // A failed delete only shows a message box and the loop goes on. The
                         // method can still return "" even though some deletions did not happen.
-                        if (!new mf_Stock_Out().Delete(tTemp1))
+                        if (!biz_Soldalix_Out.Delete(tTemp1))
                         {
                             MessageBox.Show("处理已删除的帐时出错！");
                         }

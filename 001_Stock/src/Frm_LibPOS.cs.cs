@@ -12,15 +12,13 @@ namespace Stock
       {
          _oPiaoOut = null;
 
-         _WindowState = cqs.cTianJia;
-         // The sales ticket always starts on the customer with ZID "1"; ReCompute prices every
+         _WindowState = "新增";
+         // The sales ticket always starts on the customer with 顾客ID 1; ReCompute prices every
          // line for this customer.
-         _oCustomer = (o_Customer)DALC.GetCustomerItem("1");
+         _oCustomer = (o_Customer)biz_Customer.Query_oByID("1");
          ShowCustomerInf(false);
 
-         // The next number is drawn from the "采购进货" sequence at server time, not from a sales
-         // sequence.
-         txt_单号.Text = Frame.UserData.BillNo.getNextBillNo("采购进货", Frame.CommFunc.ServerTime);
+         txt_单号.Text = Parameters.Biz_Common.SelectMaxNum("XS", DateTime.Now);
          txt_备注.Text = "";
 
          showDgv(null);
@@ -37,7 +35,7 @@ namespace Stock
 
          if (oPiaoOut != null)
          {
-            Read_Soldalix_To_Dgv(oPiaoOut.ZID);
+            Read_Soldalix_To_Dgv(oPiaoOut.销售票ID);
          }
 
          setRedColorRow_赠品();
@@ -47,8 +45,8 @@ namespace Stock
       {
          if (dgv_Main.Rows.Count > 0)
          {
-            txt_总数量.Text = dgv_Main.get_Sum("数量").ToString(cs.小数string金额);
-            txt_总金额.Text = dgv_Main.get_Sum("金额").ToString(cs.小数string金额);
+            txt_总数量.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量").ToString("0.00");
+            txt_总金额.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "金额").ToString("0.00");
          }
          else
          {
@@ -62,30 +60,30 @@ namespace Stock
          if (dgv_Main.Rows.Count < 1)
             return false;
          // Gift rows keep their own price and amount and count as a successful recompute.
-         if (dgv_Main.getInt(iRowIndex, "赠品") == 1)
+         if (Frame.DataType.int_from_obj(dgv_Main.Rows[iRowIndex].Cells["赠品标志"].Value) == 1)
             return true;
-         iGoodsId = dgv_Main.getInt(iRowIndex, "ZIDShangPin");
+         iGoodsId = Frame.DataType.int_from_obj(dgv_Main.Rows[iRowIndex].Cells["商品ID"].Value);
          if (iGoodsId < 1)
             return false;
 
-         o_Goods oGoods = (o_Goods)DALC.GetGoodsItem(iGoodsId.ToString());
+         o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(iGoodsId.ToString());
          decimal dPrice = new decimal(0);
-         decimal dNum = dgv_Main.getDecimal(iRowIndex, "数量");
-         decimal dChengBen = dgv_Main.getDecimal(iRowIndex, "成本");
+         decimal dNum = Frame.DataType.decimal_from_obj(dgv_Main.Rows[iRowIndex].Cells["数量"].Value);
+         decimal dChengBen = Frame.DataType.decimal_from_obj(dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value);
 
          // Without a customer the price is looked up with an empty customer ID.
          if (_oCustomer != null)
-            dPrice = Algorithm.getPrice(_oCustomer.ZID.ToString(), oGoods.ZID.ToString());
+            dPrice = Parameters.ShangPin.售价.Compute_销售价格(_oCustomer.顾客ID.ToString(), oGoods.商品ID.ToString());
          else
-            dPrice = Algorithm.getPrice("", oGoods.ZID.ToString());
+            dPrice = Parameters.ShangPin.售价.Compute_销售价格("", oGoods.商品ID.ToString());
 
-         // Amount and profit use the tax-free price: for price 11.30 without tax, quantity 3 and
+         // Amount and profit use the price rounded by the price rule: for price 11.30, quantity 3 and
          // cost 25, amount is 33.90 and profit 8.90.
-         decimal dPriceNoShui = RemoveTax(dPrice);
+         decimal dPriceNoShui = Frame.CommFun.Deal_售价按规则四舍五入(dPrice);
 
-         dgv_Main.setValue(iRowIndex, "进价", dPriceNoShui);
-         dgv_Main.setValue(iRowIndex, "金额", Math.Round(dPriceNoShui * dNum, 2));
-         dgv_Main.setValue(iRowIndex, "毛利", Math.Round(dPriceNoShui * dNum - dChengBen, 2));
+         dgv_Main.Rows[iRowIndex].Cells["单价"].Value = dPriceNoShui;
+         dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round(dPriceNoShui * dNum, 2);
+         dgv_Main.Rows[iRowIndex].Cells["利润"].Value = Math.Round(dPriceNoShui * dNum - dChengBen, 2);
          return true;
       }
 
@@ -93,10 +91,10 @@ namespace Stock
       {
          // An index past the last row yields no message, the same as a row that passes.
          if (dgv_Main.Rows.Count <= iCurrentRowIndex) return "";
-         if (dgv_Main.getInt(iCurrentRowIndex, "不计库存") == 1) return "";
+         if (Frame.DataType.int_from_obj(dgv_Main.Rows[iCurrentRowIndex].Cells["不计算库存"].Value) == 1) return "";
          // Both the original and the new quantity are passed, so an edited row is checked for the
          // change against stock.
-         return Algorithm.Check_商品数量是否满足库存(dgv_Main.getInt(iCurrentRowIndex, "ZIDShangPin").ToString(), cb_仓库.SelectedValue.ToString(), dgv_Main.getString(iCurrentRowIndex, "批次号"), dgv_Main.getInt(iCurrentRowIndex, "状态").ToString(), Convert.ToDecimal(dgv_Main.getString(iCurrentRowIndex, "原数量")), Convert.ToDecimal(dgv_Main.getString(iCurrentRowIndex, "数量")));
+         return Common.Common_库存唯一标识.Check_检查超库存数量ok(Frame.DataType.int_from_obj(dgv_Main.Rows[iCurrentRowIndex].Cells["商品ID"].Value).ToString(), cb_仓库.SelectedValue.ToString(), Frame.DataType.string_from_obj(dgv_Main.Rows[iCurrentRowIndex].Cells["批号"].Value), Frame.DataType.int_from_obj(dgv_Main.Rows[iCurrentRowIndex].Cells["帐供应商ID"].Value).ToString(), Frame.DataType.decimal_from_obj(dgv_Main.Rows[iCurrentRowIndex].Cells["进价"].Value), Frame.DataType.decimal_from_obj(dgv_Main.Rows[iCurrentRowIndex].Cells["数量"].Value));
       }
 
       #region 自定义
@@ -118,53 +116,53 @@ namespace Stock
             _oPiaoOut = new o_Piao_Out();
             // The entry date is set only when the ticket is first created and is kept on later
             // saves.
-            _oPiaoOut.划单时间 = Frame.CommFunc.ServerTime.Date;
+            _oPiaoOut.日期 = DateTime.Now.Date;
          }
 
          _oPiaoOut.业务员 = cb_业务员.Text;
-         _oPiaoOut.UserName = Frame.CurrentUser.UserName;
-         _oPiaoOut.客户 = (_oCustomer == null) ? 0 : _oCustomer.ZID;
-         _oPiaoOut.UserID = Frame.CurrentUser.UserID;
-         _oPiaoOut.行数 = iCount;
-         _oPiaoOut.金额 = sumOutJinE;
-         _oPiaoOut.成本 = sumInJinE;
-         _oPiaoOut.状态 = (lb_状态.Text == "") ? "正常" : "更正";
-         _oPiaoOut.毛利 = sumOutJinE - sumInJinE;
-         _oPiaoOut.类型 = "销售出库";
+         _oPiaoOut.操作员 = Frame.global_Set.sNowOperatorName;
+         _oPiaoOut.顾客ID = (_oCustomer == null) ? 0 : _oCustomer.顾客ID;
+         _oPiaoOut.收款员 = Frame.global_Set.sNowOperatorName;
+         _oPiaoOut.品种数 = iCount;
+         _oPiaoOut.销售金额 = sumOutJinE;
+         _oPiaoOut.成本金额 = sumInJinE;
+         _oPiaoOut.票状态 = (lb_状态.Text == "") ? "正常" : "更正";
+         _oPiaoOut.利润 = sumOutJinE - sumInJinE;
+         _oPiaoOut.销售方式 = "销售出库";
          _oPiaoOut.备注 = txt_备注.Text;
 
          // A user tied to one warehouse saves to that warehouse and the out-warehouse is left
          // unset.
-         if (Frame.CurrentUser.ZIDCangKu != 0 && Frame.CurrentUser.LimitCangKu)
+         if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
          {
-            _oPiaoOut.ZIDCangKu = Frame.CurrentUser.ZIDCangKu;
+            _oPiaoOut.仓库ID = Frame.global_Set.LimitLibID;
          }
          else
          {
-            _oPiaoOut.ZIDCangKu = Convert.ToInt32(cb_仓库.SelectedValue);
-            _oPiaoOut.ZIDCangKuChu = Convert.ToInt32(cb_仓库.SelectedValue);
+            _oPiaoOut.仓库ID = Convert.ToInt32(cb_仓库.SelectedValue);
+            _oPiaoOut.强制仓库ID = Convert.ToInt32(cb_仓库.SelectedValue);
          }
 
          string strMessage = Save_PiaoSoldalix_销售出库(_oPiaoOut, _WindowState);
 
          if (strMessage != "")
          {
-            Helper.MsgBox.ShowOK(strMessage);
+            MessageBox.Show(strMessage);
             return false;
          }
 
          // After a successful save the form switches to correction mode, so later saves update
          // this ticket.
-         this._WindowState = cqs.cGengZheng;
+         this._WindowState = "修改";
 
          // The ticket is reloaded to pick up the number the save assigned.
-         o_Piao_Out oPiaoOut_Saved = (o_Piao_Out)DALC.GetPiaoOutItem(_oPiaoOut.ZID.ToString());
+         o_Piao_Out oPiaoOut_Saved = (o_Piao_Out)biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
          if (oPiaoOut_Saved != null)
          {
             _oPiaoOut = oPiaoOut_Saved;
          }
 
-         txt_单号.Text = _oPiaoOut.单号;
+         txt_单号.Text = _oPiaoOut.票号;
          return true;
       }
 
@@ -177,19 +175,19 @@ namespace Stock
             if (r.IsNewRow)
                continue;
 
-            if (getCellText(r.Cells["ZIDShangPin"]) == "" || getCellText(r.Cells["品名"]) == "" || getCellText(r.Cells["数量"]) == "")
+            if (getCellText(r.Cells["商品ID"]) == "" || getCellText(r.Cells["品名"]) == "" || getCellText(r.Cells["数量"]) == "")
             {
                // Incomplete rows are reported by their 1-based position and left out of the
                // totals.
-               str += (r.Index + 1).ToString() + Helper.SysString.ShangPinMingCheng + '\n';
+               str += (r.Index + 1).ToString() + "行商品名称" + '\n';
                continue;
             }
 
             count++;
 
-            sumOutJinE += r.getDecimal("金额");
+            sumOutJinE += Frame.DataType.decimal_from_obj(r.Cells["金额"].Value);
 
-            sumInJinE += r.getDecimal("成本");
+            sumInJinE += Frame.DataType.decimal_from_obj(r.Cells["成本金额"].Value);
          }
          if (count == 0)
          {
@@ -199,7 +197,7 @@ namespace Stock
          }
          if (str != "")
          {
-            Helper.MsgBox.ShowOK("以下行有错误:\n" + str + "请修改后再保存.");
+            MessageBox.Show("以下行有错误:\n" + str + "请修改后再保存.");
          }
          return str;
       }

@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar;
 using Common;
 using Frame;
 
@@ -137,7 +138,7 @@ namespace Stock
         {
             ArrayList a = new ArrayList();
 
-            foreach (DataRow dr in CommFun.GetExcelSheetName(this.txt_Excel文件路径.Text).Rows)
+            foreach (DataRow dr in CommFun.GetExcelSheetNames(this.txt_Excel文件路径.Text).Rows)
             {
                 // Column index 2 of the schema table holds the sheet name that is offered in the
                 // combo box.
@@ -154,13 +155,13 @@ namespace Stock
         {
             Dictionary<string, Type> t = new Dictionary<string, Type>();
             #region
-            t.Add("数量", CommFun.Type_1);
-            t.Add("单价", CommFun.Type_1);
-            t.Add("金额", CommFun.Type_1);
+            t.Add("数量", typeof(decimal));
+            t.Add("单价", typeof(decimal));
+            t.Add("金额", typeof(decimal));
 
             #endregion
             // The sheet name picked in the combo box is wrapped as [name$] so the query reads the
-            // whole worksheet; quantity, unit price and amount are read with CommFun.Type_1
+            // whole worksheet; quantity, unit price and amount are read with typeof(decimal)
             // instead of the inferred type.
             return CommFun.GetExcelSheetContent("SELECT * FROM [" + this.cb_ExcelWorkSheet.Text + "$]",
                 this.txt_Excel文件路径.Text, t);
@@ -259,9 +260,9 @@ namespace Stock
                 return;
             }
 
-            // Each time the wizard advances, the match method box is reset from the login
-            // settings, overwriting any edit made earlier.
-            this.txt_匹配方式.Text = CommFun.LoginInfo.Find_匹配方式;
+            // Each time the wizard advances, the match method box is reset from the saved
+            // match method (FrmD_选择商品匹配方式), overwriting any edit made earlier.
+            this.txt_匹配方式.Text = CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "");
 
             Change_面板(true);
         }
@@ -376,21 +377,21 @@ namespace Stock
                     if (int_Gid < 1)
                         continue;
 
-                    Parameters.o_Goods gds = CommFun.Get_Goods_ByGid(int_Gid.ToString());
+                    Parameters.o_Goods gds = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_Gid.ToString());
                     if (gds == null)
                         continue;
 
                     Parameters.o_Soldalix_Out_Order o_oSoldalixOutOrder = new Parameters.o_Soldalix_Out_Order();
-                    // Name comes from the product record, while quantity and price come straight
+                    // The goods ID comes from the product record, while quantity and price come straight
                     // from the grid cells; Convert.ToDecimal turns a null cell into 0 and throws
                     // on text that is not a number.
-                    o_oSoldalixOutOrder.Soldalix_Objname = gds.Goods_Name;
-                    o_oSoldalixOutOrder.Soldalix_Num = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["数量"].Value);
-                    o_oSoldalixOutOrder.Soldalix_Mony = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["单价"].Value);
+                    o_oSoldalixOutOrder.商品ID = gds.商品ID;
+                    o_oSoldalixOutOrder.数量 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["数量"].Value);
+                    o_oSoldalixOutOrder.售价 = Convert.ToDecimal(this.dgv_Main.Rows[i].Cells["单价"].Value);
                     #endregion
 
                     if (_frm_进度条 != null)
-                        _frm_进度条.Change_Context(this.dgv_Main.Rows.Count, i);
+                        _frm_进度条.AddValue(this.dgv_Main.Rows.Count, i);
 
                     o_oSoldalixOutOrders.Add(o_oSoldalixOutOrder);
                 }

@@ -25,7 +25,7 @@ namespace Stock
                 contextMenuStrip_回收站.Items.Clear();
 
                 int idIndex = dgv_Main.Columns["商品ID"].Index;
-                int positionIndex = dgv_Main.Columns["灶台位置"].Index;
+                int positionIndex = dgv_Main.Columns["品名"].Index;
 
                 foreach (DataGridViewRow dr in mod_销售明细._lst_回收项)
                 {
@@ -53,7 +53,7 @@ namespace Stock
 
             DataGridViewRow dr = (DataGridViewRow)toolmenu.Tag;
 
-            mod_销售明细.Recover(dr);
+            mod_销售明细.do_从回收站恢复一行商品(dr);
 
             // Totals are recalculated because a restored row changes the document sums.
             do_刷新合计();
@@ -267,15 +267,15 @@ namespace Stock
                     // warehouse is 不存在.
                     if (cb_仓库.Text == "不存在")
                     {
-                        dgv_Main.Columns["系统价格"].Visible = true;
+                        dgv_Main.Columns["售价"].Visible = true;
                     }
-                    else dgv_Main.Columns["系统价格"].Visible = false;
+                    else dgv_Main.Columns["售价"].Visible = false;
                 }
 
                 int stockId = Convert.ToInt32(cb_仓库.SelectedValue);
                 // The chosen warehouse is stored as the user's default for outbound documents.
                 // This runs only after the guard above, so a rejected choice is never saved.
-                SetUserPara("出库单", "默认值", "仓库ID", stockId);
+                Frame.CommonX.SaveReg(@"Software\StockSystem\调整仓库ID", @"仓库ID", @"ID", stockId);
 
                 txt_仓库.Text = cb_仓库.Text;
             }
@@ -302,7 +302,7 @@ namespace Stock
 
             // In this contact mode the warehouse edit image is removed again, so the warehouse
             // looks locked even for unapproved documents.
-            if (GetLianXiRenMode() != 0 && isJinYongLianXiRen())
+            if (Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID > 0)
             {
                 SetBtnEditImage(cb_仓库, false);
             }
@@ -356,7 +356,7 @@ namespace Stock
 
             // Price selection is offered only for company customers who are allowed to pick a
             // price. Otherwise the menu still opens, with the price items hidden.
-            if (Get顾客分类() != "公司" || !CanSelectPrice())
+            if (_o数据层.oCustomerType.类型名称 != "公司" || !Frame.global_Set.isSelectSellPrice)
             {
                 RefreshMenu_选择价格菜单(Type_显示状态.不显示);
                 return;

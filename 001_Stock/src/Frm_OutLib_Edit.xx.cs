@@ -170,13 +170,6 @@ namespace Stock
         private System.Collections.ArrayList deleted_帐;
         private System.Collections.ArrayList list_用户操作;
 
-        public Frm_OutLib_Edit()
-        {
-            // Every control field above is null until this call creates it, so code that touches a
-            // control must run after it.
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Standard dispose pattern: disposing is false when called from a finalizer, and other
         /// managed objects must not be touched then, so the component container is released only on

@@ -25,12 +25,11 @@ namespace Stock
 
             //品种、数量
             txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
-            // Quantity and amount come from the grid's current cell in the named column, not from
-            // a sum over all rows.
-            txt_数量.Text = SData.toDecimal(Common.SData.getDataGridViewCurrentCellText(dgv_Main, "数量", "")).ToString("0");
+            // Quantity and amount are the sums of the named columns over all rows.
+            txt_数量.Text = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量", "").ToString("0");
 
             //零售金额
-            decimal dec_总金额 = SData.toDecimal(Common.SData.getDataGridViewCurrentCellText(dgv_Main, "总金额", ""));
+            decimal dec_总金额 = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, OutLib.Row_Data.Str_商品_销售额, "");
             txt_销售金额.Text = dec_总金额.ToString ("F2");
         }
 
@@ -47,8 +46,8 @@ namespace Stock
                 for (int K = 0; K < this.cb_仓库.Items.Count; K++)
                 {
                     Parameters.o_Lib lib = (Parameters.o_Lib)this.cb_仓库.Items[K];
-                    if (lib.ID == int_仓库ID)
-                        return lib.库房名称;
+                    if (lib.仓库ID == int_仓库ID)
+                        return lib.仓库名称;
                 }
             }
             catch
@@ -98,13 +97,13 @@ namespace Stock
                 frm._btnOk_text = str_挂单原因;
                 frm._str详细信息 = "";
                 if (frm.ShowDialog() != DialogResult.OK)
-                    return Def.Sys_UserCancelled_STR;
+                    return "你选择终止操作。";
 
                 // The stored ticket is deleted once the user confirms; a failure is only shown in
                 // the status bar and the close still goes ahead.
-                string str_删除结果 = OutLib.Mod_销售票.do_删除票(this._state.PiaoID.ToString());
+                string str_删除结果 = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(this._state.PiaoID.ToString());
                 if (str_删除结果 != "")
-                    Frame.CommonX.Show状态栏信息(str_删除结果, true);
+                    Frame.SaveLog.Write_App(str_删除结果, true);
 
                 this._state.is_保存过草稿单 = true; //标记已保存过草稿单
                 return "";
@@ -117,12 +116,12 @@ namespace Stock
                 frm2._btnOk_text = str_挂单原因;
                 frm2._str详细信息 = "";
                 if (frm2.ShowDialog() != DialogResult.OK)
-                    return Def.Sys_UserCancelled_STR;
+                    return "你选择终止操作。";
 
                 //检查是否是空行，如果是空行，则删除
                 for (int K = dgv_Main.Rows.Count - 1; K >= 0; K--)
                 {
-                    if (SData.toDecimal(dgv_Main.Rows[K].Cells["数量"].Value) > 0)
+                    if (Frame.DataType.decimal_from_obj(dgv_Main.Rows[K].Cells["数量"].Value) > 0)
                         continue;
 
                     if (dgv_Main.Rows[K].IsNewRow)
@@ -135,7 +134,7 @@ namespace Stock
 
             #region 将当前编辑除的数据保存下来
 
-            this.mod_销售票.do_票Grid变成通知模式(this);
+            this.mod_销售票.do_从界面读数据_对数据层的Piao赋值(this);
 
             string str = do_Save_触发所有模块的保存("");
             if (str != "")
@@ -158,14 +157,14 @@ namespace Stock
 
                 // Reads the id the save wrote back into the grid; a null cell value would throw
                 // here.
-                row2.oZhang信息.销售帐ID = SData.toInt  ( dgv_Main.Rows[K].Cells["销售帐ID"].Value .ToString ());  //好象有用
-                row2.oZhang信息.销售票ID = _o数据层.oPiao.ID;
+                row2.oZhang信息.销售帐ID = Frame.DataType.int_from_obj( dgv_Main.Rows[K].Cells["销售帐ID"].Value );  //好象有用
+                row2.oZhang信息.销售票ID = _o数据层.oPiao.销售票ID;
                 row2.o系统标记.要保存吗 = "要";
             }
 
             this._state.is_保存过草稿单 = true; //标记已保存过草稿单
             this._state.State = Enum_State.已保存;
-            this._state.PiaoID = _o数据层.oPiao.ID;
+            this._state.PiaoID = _o数据层.oPiao.销售票ID;
             #endregion
 
             return "";
@@ -179,15 +178,15 @@ namespace Stock
         {
             // The data layer is deep-copied first so that a failure in any subscribed save handler
             // can restore it unchanged.
-            Stock.OutLib.o_数据层 obj = (Stock.OutLib.o_数据层)CommonX.DeepCopy(this._o数据层);
+            Stock.OutLib.o_数据层 obj = this._o数据层.DeepCopy();
             try
             {
-                Frame.CommonX.dlgPleaseWaiting.Wait();
+                Cursor.Current = Cursors.WaitCursor;
                 // With no subscriber, nothing is saved yet an empty string (success) is still
                 // returned.
-                this.v?.Invoke(this, e);
+                this.ev_保存数据?.Invoke(this, e);
 
-                Frame.CommonX.dlgPleaseWaiting.Close();
+                Cursor.Current = Cursors.Default;
                 return "";
             }
             catch (System.Exception ex)
@@ -195,8 +194,8 @@ namespace Stock
                 // Restores the snapshot so a partly applied save does not leave the ticket half
                 // updated.
                 this._o数据层 = obj;
-                Frame.CommonX.dlgPleaseWaiting.Close(ex);
-                return Frame.SData.ExceptionAllMessage(ex);
+                Cursor.Current = Cursors.Default;
+                return ex.Message;
             }
 
         }
@@ -231,23 +230,23 @@ namespace Stock
                     // Commits a cell edit still in progress so its value is included in the save;
                     // focus then moves off the grid.
                     this.dgv_Main.EndEdit();
-                    ((FrmBaseFrame)this).btn_Close.Focus();
+                    this.btn_Close.Focus();
                 }
 
                 string str = do_save_data(true, "返回上一级");
                 if (str != "") //将当前票进行保存的处理。
                 {
-                    if (str != Def.Sys_UserCancelled_STR)
-                        Frame.CommonX.Show提示对话框(str);
+                    if (str != "你选择终止操作。")
+                        MessageBox.Show(str);
                     return false;
                 }
             }
 
             // While busy the status message is suppressed, but closing is still allowed.
-            if (this._myBusyState.is繁忙)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(this._myBusyState, this._state.PiaoID))
                 return true;
 
-            Frame.CommonX.Show状态栏信息("本票已结束", true);
+            Frame.SaveLog.Write_App("本票已结束", true);
             return true;
         }
 
@@ -258,10 +257,10 @@ namespace Stock
         /// <param name="e"></param>
         private void Frm_OutLib_EditX_FormClosed(object sender, FormClosedEventArgs e)
         {
-            this.dgvToolButton_用户自定义列宽.DataGridView用户自定义列宽存储();
+            this.dgvToolButton_用户自定义列宽.SaveSetting_用户自定义列宽度();
             FrmBaseFrame frm_Owner = this.Owner as FrmBaseFrame;
             if (frm_Owner != null)
-                frm_Owner.IsBlcok = false;
+                frm_Owner.Enabled = true;
         }
 
         private void btn_业务员_Click(object sender, EventArgs e)
@@ -280,7 +279,7 @@ namespace Stock
 
         private void txt_顾客_MouseEnter(object sender, EventArgs e)
         {
-            mod_顾客.f____刷新下拉列表_顾客();
+            mod_顾客.ShowBalloon_顾客信息_();
         }
 
         private void dgv_Main_CurrentCellChanged_1(object sender, EventArgs e)
@@ -305,8 +304,8 @@ namespace Stock
             string str = do_save_data(false, "本票结束" );
             if (str != "")
             {
-                if (str != Def.Sys_UserCancelled_STR)
-                    Frame.CommonX.Show提示对话框(str);
+                if (str != "你选择终止操作。")
+                    MessageBox.Show(str);
                 return;
             }
         }

@@ -43,12 +43,12 @@ namespace Stock
                 // a return; the clone keeps the chosen item's own parameters unchanged.
                 oPara.o常规.数量 = oPara.o常规.数量 * -1;
                 int l = 0;
-                k = mod_销售明细.Add_一行商品或修改商品(Stock.OutLib.enum_销售行编辑方式.新增到新行, o.oGoods, o.oLib, oPara, ref l);
+                k = mod_销售明细.Add_一行商品或修改商品(Stock.OutLib.enum_销售行编辑方式.新增到新行, o.oGoods, o.oNowlib, oPara, ref l);
                 // A non-empty result means the line was not added; the loop continues with the
                 // remaining items.
                 if (k != "")
                 {
-                    MessageBox.Show("商品【" + o.oGoods.ID + "】添加失败。");
+                    MessageBox.Show("商品【" + o.oGoods.商品ID + "】添加失败。");
                 }
             }
             dgv_Main.Invalidate(true);

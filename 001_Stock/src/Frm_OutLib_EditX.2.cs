@@ -24,18 +24,18 @@ namespace Stock
         private void Frm_OutLib_Edit_Load(object sender, System.EventArgs e)
         {
             //初始化系统设置
-            mod_系统.ini_系统(this);
+            mod_系统.do_注册事件(this);
 
             //初始化方法
-            mod_销售票.ini_初始化方法(this);
+            mod_销售票.do_注册事件(this);
 
             //初始化顾客
-            mod_顾客.ini_初始化方法(this);
+            mod_顾客.do_注册事件(this);
             //初始化表格行
-            mod_销售明细.ini_初始化方法(this);
+            mod_销售明细.do_注册事件(this);
 
             //初始化菜单1
-            mod_按钮菜单.ini_菜单(this);
+            mod_按钮菜单.do_注册事件(this);
 
             //初始化一次就够
             if (ev_初始化_一次就够 != null)
@@ -80,7 +80,7 @@ namespace Stock
             // number label shows "未知" and no data is read or displayed.
             if (state.PiaoID == 0 && state.State == Enum_State.未保存)
             {
-                txt_票号.lbl内容.Text = "未知";
+                txt_票号.Text = "未知";
                 return;
             }
             else
@@ -124,7 +124,7 @@ namespace Stock
 
             // The data layer is deep-copied before the read handlers run, so a failure part-way
             // through can restore the untouched copy instead of leaving half-loaded data.
-            副本数据层 = (Stock.OutLib.o_数据层)Frame.CommonX.DeepCopy(_o数据层);
+            副本数据层 = _o数据层.DeepCopy();
 
             try
             {
@@ -143,7 +143,7 @@ namespace Stock
 
                 // If a load task for this PiaoID is already on the busy indicator, no second
                 // notice is shown.
-                if (_myBusyState.IsHasTask(_state.PiaoID) == true)
+                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _state.PiaoID) == true)
                 {
                     //任务已经在进度指示器上了
                     return "";
@@ -165,7 +165,7 @@ namespace Stock
 
         private void btn_顾客_Click(object sender, EventArgs e)
         {
-            mod_顾客.ini_Click();
+            mod_顾客.do_选择新顾客();
         }
         #endregion
 
@@ -185,7 +185,7 @@ namespace Stock
         private string Add_一行商品_用序列号选择商品(Parameters.o_NowLib_serial oNowLib_serial, Parameters.o_NowLib oNowLib)
         {
             int I行 = 0;
-            mod_销售明细.do_新增一行商品_序列号选商品(oNowLib_serial.serial明细ID.ToString(), oNowLib_serial.serial, oNowLib, ref I行);
+            mod_销售明细.do_新增一行商品_序列号选商品(oNowLib_serial.商品ID.ToString(), oNowLib_serial.序列号, oNowLib, ref I行);
             return "";
         }
 
@@ -195,9 +195,9 @@ namespace Stock
             bool mye_bool;
 
             mye_str = "";
-            if (this.dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells[mod_销售明细.c_商品ID.Name].Value != null)
+            if (this.dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells[Row_Data.Str_商品_商品ID].Value != null)
             {
-                mye_str = (dgv_Main.CurrentRow.Cells[mod_销售明细.c_商品ID.Name].Value).ToString();
+                mye_str = (dgv_Main.CurrentRow.Cells[Row_Data.Str_商品_商品ID].Value).ToString();
             }
 
             // With no current row, or on the grid's new-row placeholder, the selection is flagged

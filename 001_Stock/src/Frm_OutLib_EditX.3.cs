@@ -11,9 +11,9 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SelectGoods(string strCode, bool is需要新增行)
         {
-            if (this._o数据层.oCustomer == null || Convert.ToInt32(this._o数据层.oCustomer._int_顾客ID) < 1)
+            if (this._o数据层.oCustomer == null || Convert.ToInt32(this._o数据层.oCustomer.顾客ID) < 1)
             {
-                TXTMsgBox.Show("请先选择顾客！");
+                MessageBox.Show("请先选择顾客！");
                 txt_顾客IME.Focus();
                 return;
             }
@@ -25,9 +25,9 @@ namespace Stock
             // a gap in the middle; the first row (index 0) has no row above it and skips this
             // check.
             int i上一行 = dgv_Main.CurrentRow.Index - 1;
-            if (i上一行 >= 0 && Convert.ToInt32(dgv_Main.Rows[i上一行].Cells["货品ID"].Value) < 1)
+            if (i上一行 >= 0 && Convert.ToInt32(dgv_Main.Rows[i上一行].Cells["商品ID"].Value) < 1)
             {
-                TXTMsgBox.Show("请先完成上一行商品的录入！");
+                MessageBox.Show("请先完成上一行商品的录入！");
                 return;
             }
             dgv_Main.ClearSelection();
@@ -45,17 +45,17 @@ namespace Stock
             // warehouse only when one is selected with an ID above 0.
             if (_type_销售方式 == "退货")
             {
-                selectGoods.do_选择商品类型(enum_选择商品类型.库存商品, false);
+                selectGoods.set_窗口功能类型(enum_选择商品类型.销售退货, false);
                 //选择本客户本期的销售货品
-                selectGoods.set_顾客ID(Convert.ToInt32(this._o数据层.oCustomer._int_顾客ID));
+                selectGoods.set_顾客ID(Convert.ToInt32(this._o数据层.oCustomer.顾客ID));
                 int 成品所在仓库 = Convert.ToInt32(cb_仓库.SelectedValue);
                 if (成品所在仓库 > 0)
                     selectGoods.set_仓库ID(成品所在仓库);
             }
             if (_type_销售方式 == "留样")
             {
-                selectGoods.do_选择商品类型(enum_选择商品类型.留样商品, false);
-                selectGoods.set_顾客ID(Convert.ToInt32(this._o数据层.oCustomer._int_顾客ID));
+                selectGoods.set_窗口功能类型(enum_选择商品类型.商品出库, false);
+                selectGoods.set_顾客ID(Convert.ToInt32(this._o数据层.oCustomer.顾客ID));
             }
 
             DataGridViewRow dvr = null;
@@ -71,7 +71,7 @@ namespace Stock
                 Parameters.o_Goods goods = selectGoods._oGoods;
                 Parameters.o_NowLib nowLib = selectGoods._oNowLib;
                 int i = 0;
-                string str说明 = goods._str_说明;
+                string str说明 = goods.商品备注;
                 string strE = "";
                 Row_Data rowData = (Row_Data)dgv_Main.CurrentRow.Tag;
                 // A row with no Tag has never held goods and is added; a tagged row is replaced in
@@ -79,10 +79,10 @@ namespace Stock
                 if (rowData == null)
                     strE = this.mod_销售明细.do_新增一行商品_商品选择窗口(goods, nowLib, str说明, is需要新增行, ref i);
                 else
-                    strE = this.mod_销售明细.do_修改一行商品_商品选择窗口(dgv_Main.CurrentRow.Index, goods, nowLib);
+                    strE = this.mod_销售明细.do_修改一行商品(dgv_Main.CurrentRow.Index, goods, nowLib);
                 if (strE != "")
                 {
-                    TXTMsgBox.Show(strE);
+                    MessageBox.Show(strE);
                 }
                 else
                 {
@@ -107,14 +107,14 @@ namespace Stock
                     int 循环 = 0;
                     // Each item in a multi-pick is added with an empty note, unlike a single pick,
                     // which keeps the goods' own note.
-                    one.oGoods._str_说明 = "";
+                    one.oGoods.商品备注 = "";
                     strE = this.mod_销售明细.do_新增一行商品_商品选择窗口(one.oGoods, one.oNowLib, "", true, ref 循环);
                     if (strE != "")
                         strE = strE + "\r\n" + strE;
                 }
                 if (strE != "")
                 {
-                    TXTMsgBox.Show(strE);
+                    MessageBox.Show(strE);
                 }
                 dvr = (DataGridViewRow)this.dgv_Main.CurrentRow;
                 // This uses the same step-back as the single-pick branch: after a batch add, the
@@ -136,7 +136,7 @@ namespace Stock
             // An approved slip cannot go to payment. The date must also pass the period check.
             if (this._state.State == Enum_State.已审核)
                 return false;
-            if (Clt_日期.check_日期是否可用(dtp_日期.Value) == false)
+            if (Frame.DateFun.continue_DateError(dtp_日期.Value) == false)
                 return false;
 
             string result = check_SoldalixInfo();
@@ -147,12 +147,12 @@ namespace Stock
             }
             try
             {
-                if (u != null)
-                    u(this, "");
+                if (ev_保存前检测界面错误 != null)
+                    ev_保存前检测界面错误(this, "");
             }
             catch (System.Exception ex)
             {
-                TXTMsgBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
                 return false;
             }
             //检查非法负数量行，退货单允许
@@ -163,7 +163,7 @@ namespace Stock
             {
                 Common.FrmD_整单提示 整单 = new Common.FrmD_整单提示();
                 整单._dt = dt_Tips;
-                整单._str_提示 = "单号为" + this._o数据层.oPiao._str_单号 + "的出库单存在数量不合法的商品行，请检查！";
+                整单._str_提示 = "单号为" + this._o数据层.oPiao.票号 + "的出库单存在数量不合法的商品行，请检查！";
                 整单._is_询问 = false;
                 整单.ShowDialog();
                 return false;
@@ -177,7 +177,7 @@ namespace Stock
             {
                 Common.FrmD_整单提示 制单 = new Common.FrmD_整单提示();
                 制单._dt = dt_Tips;
-                制单._str_提示 = "存在品号为" + this._o数据层.oPiao._str_单号 + "的出库单产品价格低于秤砣产品进价，请检查下数据，以免导致亏损！";
+                制单._str_提示 = "存在品号为" + this._o数据层.oPiao.票号 + "的出库单产品价格低于秤砣产品进价，请检查下数据，以免导致亏损！";
                 制单._is_询问 = true;
                 if (制单.ShowDialog() == DialogResult.Cancel)
                     return false;
@@ -194,12 +194,12 @@ namespace Stock
                 // The placeholder row is never counted. Each other row is either bad (counted in
                 // i) or valid (counted in ii), so one bad row fails the whole slip.
                 if (row.IsNewRow) continue;
-                if (getCellText(row.Cells["货品ID"]) == "")
+                if (getCellText(row.Cells["商品ID"]) == "")
                 {
                     i++;
                     continue;
                 }
-                if (getCellText(row.Cells["货品ID"]) == "0")
+                if (getCellText(row.Cells["商品ID"]) == "0")
                 {
                     i++;
                     continue;
@@ -209,7 +209,7 @@ namespace Stock
                     i++;
                     continue;
                 }
-                if (getCellText(row.Cells["添加时间"]) == "")
+                if (getCellText(row.Cells["卖价"]) == "")
                 {
                     i++;
                     continue;
@@ -219,8 +219,8 @@ namespace Stock
             }
             // An empty grid reports no goods rather than bad rows, because that case is tested
             // first.
-            if (ii == 0) return "列表中没有有效的商品行，请先添加商品！";
-            if (i > 0) return "请完善列表单据，存在不正常的行！";
+            if (ii == 0) return "空票";
+            if (i > 0) return "有空行";
             return "";
         }
         #endregion

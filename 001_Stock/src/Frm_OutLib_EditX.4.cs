@@ -33,29 +33,29 @@ namespace Stock
                 // the Tag is read.
                 if (row_Grid.IsNewRow) continue;
                 if (row_Grid == null) continue;
-                if (row_Grid.Cells[RightManage.Data_Row_OutLib.ColName_系统商品ID].Value == null) continue;
-                if (row_Grid.Cells[RightManage.Data_Row_OutLib.ColName_零售价].Value == null) continue;
+                if (row_Grid.Cells[OutLib.Row_Data.Str_商品_商品ID].Value == null) continue;
+                if (row_Grid.Cells[OutLib.Row_Data.Str_商品_卖价].Value == null) continue;
 
                 dr = (OutLib.Row_Data)row_Grid.Tag;
                 if (dr == null) continue;
                 // The price typed in the grid is compared, not the one stored on the row data.
-                _本次销售价 = Tools.Conversion.ToDecimal(row_Grid.Cells[RightManage.Data_Row_OutLib.ColName_零售价].Value);
+                _本次销售价 = Frame.DataType.decimal_from_obj(row_Grid.Cells[OutLib.Row_Data.Str_商品_卖价].Value);
                 _进价 = dr.oNowLib.进价;
-                Tools.Conversion.ToDecimal(row_Grid.Cells[RightManage.Data_Row_OutLib.ColName_系统商品ID].Value);
-                _基准价 = dr.oGoods.get_基准售价();
-                _零售价 = dr.oGoods.get_零售价();
+                Frame.DataType.decimal_from_obj(row_Grid.Cells[OutLib.Row_Data.Str_商品_商品ID].Value);
+                _基准价 = dr.oGoods.普通限价;
+                _零售价 = dr.oGoods.最低限价;
                 _是赠品 = dr.o系统标记.赠品标记 == 1;
-                _Pan = dr.oGoods.影响会员价 == 1;
-                _Name = row_Grid.Cells[RightManage.Data_Row_OutLib.ColName_商品名称].Value.ToString();
+                _Pan = dr.oGoods.不计算库存 == 1;
+                _Name = row_Grid.Cells[OutLib.Row_Data.Str_商品_品名].Value.ToString();
 
                 // A non-blank 规格型号 appends the limit-price text to the name used in the message; a
                 // blank one leaves the name unchanged.
-                _Name += row_Grid.Cells[RightManage.Data_Row_OutLib.ColName_规格型号].Value.ToString().Trim() != "" ? "商品限价版*" + row_Grid.Cells[RightManage.Data_Row_OutLib.ColName_规格型号].Value.ToString() + "*售价低于限价\n" : "";
+                _Name += row_Grid.Cells[OutLib.Row_Data.Str_商品_规格].Value.ToString().Trim() != "" ? "商品限价版*" + row_Grid.Cells[OutLib.Row_Data.Str_商品_规格].Value.ToString() + "*售价低于限价\n" : "";
 
                 // Only "对外销售" tickets are price-checked; for any other sale type the returned
                 // table is always empty.
                 if (this._type_销售方式 != "对外销售") continue;
-                _message = check_低于进价(_进价, _本次销售价, _基准价, _零售价, _是赠品, _Name, _Pan);
+                _message = Parameters.ShangPin.售价.check_商品低价销售检查_可选结论(_进价, _本次销售价, _基准价, _零售价, _是赠品, _Name, _Pan);
                 if (_message == "") continue;
 
                 _myrow = dt.NewRow();
@@ -81,7 +81,7 @@ namespace Stock
 
             // The lock on the current ticket is released before the form is reset to an unsaved
             // ticket with ID 0.
-            this._myBusyState.myBusyState_DisDo();
+            Parameters.My_System.忙状态控制.CancelBusy_票(this._myBusyState);
             this._state.PiaoID = 0;
             this._state.State = Enum_State.未保存;
 
@@ -110,11 +110,11 @@ namespace Stock
 
             if (_myFrmOut.ShowDialog() == DialogResult.Cancel) return;
 
-            _PiaoID = Tools.Conversion.ToInt32(_myFrmOut._strPiaoID);
+            _PiaoID = Frame.DataType.int_from_obj(_myFrmOut._strPiaoID);
             // A choice that does not convert to a positive ID is treated as no selection.
             if (_PiaoID < 1)
             {
-                GMessage.MessageBoxDevX.Show("未选择单据", true);
+                OutLib.MyMessageBox.ShowBox("未选择单据", true);
                 return;
             }
 
@@ -129,10 +129,10 @@ namespace Stock
 
             // This form's own lock is released before the new ticket is locked, so it never holds
             // two tickets at once.
-            this._myBusyState.myBusyState_DisDo();
+            Parameters.My_System.忙状态控制.CancelBusy_票(this._myBusyState);
             if (!Parameters.My_System.忙状态控制.SetBusy_票(this._myBusyState, _PiaoID))
             {
-                GMessage.MessageBoxDevX.Show("单据锁定失败，单据号：" + _PiaoID.ToString(), true);
+                OutLib.MyMessageBox.ShowBox("单据锁定失败，单据号：" + _PiaoID.ToString(), true);
                 MessageBoxEx.Show("调单失败");
                 return;
             }
@@ -158,9 +158,9 @@ namespace Stock
             // server delete is skipped.
             if (this._state.PiaoID != 0)
             {
-                this._myBusyState.myBusyState_DisDo();
+                Parameters.My_System.忙状态控制.CancelBusy_票(this._myBusyState);
 
-                _Return = myRight_调用API.Delete_OutPiaoX(this._state.PiaoID.ToString());
+                _Return = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(this._state.PiaoID.ToString());
                 if (_Return != "")
                 {
                     MessageBoxEx.Show(_Return, "删除出现异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -172,7 +172,7 @@ namespace Stock
             }
 
             this._o数据层.oPiao = null;
-            this.FindHide();
+            this.Close();
         }
         private void btn_打印销售单_Click(object sender, EventArgs e)
         {
@@ -182,7 +182,7 @@ namespace Stock
             // printout matches the grid.
             if (this._state.State != Enum_State.已审核)
             {
-                if (Frame.global_Set.get_禁止打印())
+                if (Frame.global_Set.isPrintMustCheck)
                 {
                     MessageBoxEx.Show("当前不能打印销售单");
                     return;
@@ -192,7 +192,7 @@ namespace Stock
                 // are no lines to print.
                 if (this.dgv_Main.RowCount <= 1)
                 {
-                    Message.Do_Show("商品没有明细，请核对后重试！", Tools.Conversion.get_String(this._o数据层.oPiao));
+                    MessageBox.Show("商品没有明细，请核对后重试！", this._o数据层.oPiao.票号);
                     this.dgv_Main.Focus();
                     return;
                 }
@@ -209,7 +209,7 @@ namespace Stock
             // Nothing is printed while the ticket still has no stored ID.
             if (this._state.PiaoID < 1) return;
 
-            wareBillPrint.Print_Piao_Handler(this._state.PiaoID, this._type_销售方式);
+            Common.ToPrint.print_销售单(this._state.PiaoID, this._type_销售方式);
         }
 
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
@@ -233,7 +233,7 @@ namespace Stock
                     // they keep their default handling.
                     if (this.dgv_Main.Focused == true || this.dgv_Main.ContainsFocus == true)
                     {
-                        TraverseFocusArea(this.dgv_Main, -1, false);
+                        Common.CommonFunction.SetDgvCell(this.dgv_Main, -1, false);
                         return true;
                     }
                     break;
@@ -241,7 +241,7 @@ namespace Stock
                 case Keys.Right:
                     if (this.dgv_Main.Focused == true || this.dgv_Main.ContainsFocus == true)
                     {
-                        TraverseFocusArea(this.dgv_Main, 1, false);
+                        Common.CommonFunction.SetDgvCell(this.dgv_Main, 1, false);
                         return true;
                     }
                     break;
@@ -257,16 +257,16 @@ namespace Stock
 
             // Enter in the barcode column opens goods selection for that row instead of moving to
             // the next cell.
-            if (this.dgv_Main.CurrentCell.OwningColumn.Name == RightManage.Data_Row_OutLib.ColName_条码)
+            if (this.dgv_Main.CurrentCell.OwningColumn.Name == OutLib.Row_Data.Str_商品_条码)
             {
-                Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.按行选择.ToString();
+                Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.按编码.ToString();
                 _isNewRow = false;
                 if (this.dgv_Main.CurrentRow.IsNewRow) _isNewRow = true;
                 SelectGoods(this.dgv_Main.CurrentCell.RowIndex.ToString(), _isNewRow);
                 return true;
             }
 
-            TraverseFocusArea(this.dgv_Main, 1, true);
+            Common.CommonFunction.SetDgvCell(this.dgv_Main, 1, true);
             return true;
         }
 
@@ -296,7 +296,7 @@ namespace Stock
             /*  下面的数据处理*/
             _strOld = dgv_Main.EditingControl.Text;
             if (dgv_Main.EditingControl.Text == "") return;
-            _value = Tools.Conversion.ToDecimal(_strOld);
+            _value = Frame.DataType.decimal_from_obj(_strOld);
 
             if (_value != 0) return;
             if (_strOld == "0") return;

@@ -25,19 +25,18 @@ namespace Stock
 
             string s_columnName = dgv_Main.Columns[e.ColumnIndex].Name  ;
 
-            if (s_columnName == "clm_厂商_" || s_columnName == "clm_厚度_")
+            if (s_columnName == "条码" || s_columnName == "clm_厚度_")
                 return;
 
-            if (s_columnName == "clm_单价_")
+            if (s_columnName == "卖价")
             {
                 decimal d_单价 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells[s_columnName].Value);
 
                 if (_type_销售方式 == "现场" && d_单价 > 0)
                 {
-                    // On-site sales convert the typed unit price with Utils.GetDecimalByInches,
-                    // and only when the price is above zero. Writing the result back raises this
-                    // event again for the same cell.
-                    d_单价 = Utils.GetDecimalByInches(d_单价);
+                    // On-site sales turn a typed unit price above zero negative. Writing the result
+                    // back raises this event again for the same cell.
+                    d_单价 = NegateDecimal(d_单价);
                     dgv_Main.Rows[e.RowIndex].Cells[s_columnName].Value = d_单价;
                 }
             }
@@ -48,15 +47,15 @@ namespace Stock
 
             switch (s_columnName)
             {
-                case "clm_单价_":
-                case "clm_数量_":
-                case "clm_订单号_":
+                case "卖价":
+                case "数量":
+                case "折扣":
                     if (dgv_Main.Rows[e.RowIndex].Cells[s_columnName].Value != null)
                     {
                         // The loading flag is raised around the model write so any grid refresh it
                         // causes is ignored by the early return at the top.
                         _is_正在读取数据 = true;
-                        mod_销售明细.设置值(e.RowIndex, s_columnName, dgv_Main.Rows[e.RowIndex].Cells[s_columnName].Value.ToString());
+                        mod_销售明细.Edit_一行商品(e.RowIndex, s_columnName, dgv_Main.Rows[e.RowIndex].Cells[s_columnName].Value.ToString());
                         _is_正在读取数据 = false;
                     }
                     // Totals are refreshed even when the cell is null, so clearing a cell still
@@ -64,9 +63,9 @@ namespace Stock
                     do_刷新合计();
                     break;
 
-                case "clm_仓库_Text":
+                case "备注":
                     _is_正在读取数据 = true;
-                    mod_销售明细.设置值(
+                    mod_销售明细.Edit_一行商品(
                         e.RowIndex
                         , s_columnName
                         , Convert.ToString(dgv_Main.Rows[e.RowIndex].Cells[s_columnName].Value)
@@ -107,10 +106,10 @@ namespace Stock
             if (_iCurrentEditRowIndex == -1)
                 return;
 
-            if (!dgv_Main.Rows[_iCurrentEditRowIndex].Cells["clm_厂商_"].Visible)
+            if (!dgv_Main.Rows[_iCurrentEditRowIndex].Cells["条码"].Visible)
                 return;
 
-            dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells["clm_厂商_"];
+            dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells["条码"];
         }
 
 
@@ -162,7 +161,7 @@ namespace Stock
 
             // Rows without a Row_Data tag accept typing only in the vendor column, where a product
             // is chosen.
-            if (row == null && s_columnName != "clm_厂商_")
+            if (row == null && s_columnName != "条码")
             {
                 e.Handled = true;
                 return;
@@ -170,16 +169,16 @@ namespace Stock
 
             switch (s_columnName)
             {
-                case "clm_单价_":
-                case "clm_数量_":
-                case "clm_订单号_":
+                case "卖价":
+                case "数量":
+                case "折扣":
                     // Numeric columns pass 4 to the shared key filter and the weight column passes
                     // 1.
-                    Utils.DealFastSelectKeyPress(dgv_Main, e, 4);
+                    Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
                     break;
 
                 case "clm_克重_":
-                    Utils.DealFastSelectKeyPress(dgv_Main, e, 1);
+                    Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 1);
                     break;
 
                 default:
@@ -229,7 +228,7 @@ namespace Stock
             }//if
 
             string s_columnName = dgv_Main.CurrentCell.OwningColumn.Name;
-            if (s_columnName != "clm_厂商_" && s_columnName != "clm_厂商_Text")
+            if (s_columnName != "条码" && s_columnName != "品名")
             {
                 btn_选择商品.Visible = false;
                 return;
@@ -295,14 +294,14 @@ namespace Stock
             if (dgv_Main.Rows[e.RowIndex].IsNewRow)
                 return;
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name != "删除")
+            if (dgv_Main.Columns[e.ColumnIndex].Name != "btn_删除行")
                 return;
 
             // Commits the pending edit and moves focus away before the row is removed, so the edit
             // is not applied to a deleted row.
             dgv_Main.EndEdit();
             btn_Close.Focus();
-            mod_销售明细.删除(e.RowIndex);
+            mod_销售明细.do_删除一行商品(e.RowIndex);
 
             do_刷新合计();
             ReSet_btn_选择商品_position();

@@ -30,14 +30,14 @@ namespace Stock
         {
             // Totals are recomputed right after the gift flag changes, since gift lines change the
             // sums.
-            mod_销售明细.set_是否赠品(this.dgv_Main.CurrentRow.Index, "1", "");
+            mod_销售明细.Edit_一行商品(this.dgv_Main.CurrentRow.Index, OutLib.Mod_销售明细.Str_设为赠品, "");
 
             do_刷新合计();
 
         }
         private void ToolStripMenuItem_非赠品_Click(object sender, EventArgs e)
         {
-            mod_销售明细.set_是否赠品(this.dgv_Main.CurrentRow.Index, "0", "");
+            mod_销售明细.Edit_一行商品(this.dgv_Main.CurrentRow.Index, OutLib.Mod_销售明细.Str_取消赠品, "");
 
             do_刷新合计();
         }
@@ -75,10 +75,10 @@ namespace Stock
 
             Stock.OutLib.Row_Data row;
             if (this.dgv_Main.CurrentRow == null) { return; }
-            row = (Stock.OutLib.Row_Data)this.dgv_Main.CurrentRow.DataBoundItem;
+            row = (Stock.OutLib.Row_Data)this.dgv_Main.CurrentRow.Tag;
             if (row == null) { return; }
             // Rows whose goods have 进账数据类型 1 take no serial numbers.
-            if (row.oGoods.进账数据类型 == 1) { return; }
+            if (row.oGoods.不计算库存 == 1) { return; }
 
             int int_id = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
             int intTempID = row.oNowLib.仓库ID;
@@ -88,15 +88,15 @@ namespace Stock
 
             if (int_id < 1) { return; }
 
-            Parameters.o_Goods o_Goods1 = BasicData1.GetGoods(int_id.ToString());
+            Parameters.o_Goods o_Goods1 = biz_Goods.Query_oByID(int_id.ToString());
             if (o_Goods1 == null)
             {
-                BasicMethod.ShowMessageBox("ID为“" + int_id + "”的商品未找到，或已被删除。");
+                MessageBox.Show("ID为“" + int_id + "”的商品未找到，或已被删除。");
                 return;
             }
-            if (o_Goods1.库存管理 == 0)
+            if (o_Goods1.启用序列号 == 0)
             {
-                BasicMethod.ShowMessageBox("服务类商品不能录入序列号。");
+                MessageBox.Show("服务类商品不能录入序列号。");
                 return;
             }
 
@@ -132,7 +132,7 @@ namespace Stock
                 frmD_SelectSerial._deci_商品数量 = decdouble; 
 
                 //成本核算方式
-                if (BasicData2.成本核算方式.ToString() == Frame.Type_成本核算.个别计价.ToString())
+                if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                 {
                     frmD_SelectSerial._deci_进价 = dec_成本;
                 }
@@ -168,11 +168,11 @@ namespace Stock
             // the row changes in between.
             if (this.dgv_Main.CurrentRow == null)
             {
-                _FrmD_商品图片.Do_显示图片("");
+                _FrmD_商品图片.Show_图片("");
             }
             else
             {
-                _FrmD_商品图片.Do_显示图片(this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
+                _FrmD_商品图片.Show_图片(this.dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
             }
 
             _FrmD_商品图片.Visible = true;

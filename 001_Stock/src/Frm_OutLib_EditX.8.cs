@@ -85,19 +85,19 @@ namespace Stock
                 return;
             }
             // Negative IDs are skipped here, but ID 0 still goes on to the goods lookup.
-            int num = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["品名ID"].Value);
+            int num = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
             if (num < 0)
             {
                 return;
             }
-            o_Goods goods = (o_Goods)this.Get_商品(num.ToString());
+            o_Goods goods = (o_Goods)biz_Goods.Query_oByID(num.ToString());
             if (goods == null)
             {
                 return;
             }
             // Goods that do not allow a special price keep that item disabled, even in the 显示可用
             // state.
-            if (goods.允许特价 == 0)
+            if (goods.是否特价商品 == 0)
             {
                 #region 不可设置
                 this.MenuItem_特价.Enabled = false;
@@ -123,7 +123,7 @@ namespace Stock
             this.MenuItem_最低限价.Text = "最低限价: " + goods.最低限价.ToString("0.00#");
 
             this.MenuItem_售价.ToolTipText = "售价";
-            this.MenuItem_售价.Text = "售价: " + goods.售价.ToString("0.00#");
+            this.MenuItem_售价.Text = "售价: " + goods.零售价.ToString("0.00#");
 
             this.MenuItem_特价.ToolTipText = "特价";
             this.MenuItem_特价.Text = "特价: " + goods.特价.ToString("0.00#");
@@ -137,7 +137,7 @@ namespace Stock
             this.MenuItem_参考价3.Tag = goods.参考价3;
             this.MenuItem_普通限价.Tag = goods.普通限价;
             this.MenuItem_最低限价.Tag = goods.最低限价;
-            this.MenuItem_售价.Tag = goods.售价;
+            this.MenuItem_售价.Tag = goods.零售价;
             this.MenuItem_特价.Tag = goods.特价;
             #endregion
         }
@@ -153,12 +153,12 @@ namespace Stock
                 return;
             }
             // Only rows whose product ID is 1 or more can take a price.
-            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["品名ID"].Value) < 1)
+            if (Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1)
             {
                 return;
             }
-            int num2 = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["品名ID"].Value);
-            o_Goods goods = (o_Goods)this.Get_商品(num2.ToString());
+            int num2 = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
+            o_Goods goods = (o_Goods)biz_Goods.Query_oByID(num2.ToString());
             if (goods == null)
             {
                 MessageBox.Show("没有找到该商品的资料");
@@ -169,7 +169,7 @@ namespace Stock
             decimal price = Convert.ToDecimal(((ToolStripMenuItem)sender).Tag);
             // The price is written through mod_销售明细 by row index as a string, not straight into
             // the grid cell.
-            this.mod_销售明细.set_销售明细(this.dgv_Main.CurrentRow.Index, "销售单价", price.ToString());
+            this.mod_销售明细.Edit_一行商品(this.dgv_Main.CurrentRow.Index, Row_Data.Str_商品_卖价, price.ToString());
         }
 
         #region "更多功能菜单 上移、下移"

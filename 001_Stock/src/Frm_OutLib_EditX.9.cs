@@ -23,7 +23,7 @@ namespace Stock
         {
             if (dgv_Main.CurrentRow == null) return;
             // The button does nothing unless the current row has an 订单_票id of at least 1.
-            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells["订单_票id"].Value) < 1) return;
+            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1) return;
 
             Common.FrmD_SetType __d = new Common.FrmD_SetType();
             if (__d.ShowDialog() != System.Windows.Forms.DialogResult.OK)
@@ -47,18 +47,18 @@ namespace Stock
 
                 // The 订单_票id cell value is also used as the goods ID for the lookup, so rows below
                 // 1 are skipped.
-                int __iMegID = Convert.ToInt32(dgv_Main.Rows[__iCount].Cells["订单_票id"].Value);
+                int __iMegID = Convert.ToInt32(dgv_Main.Rows[__iCount].Cells["商品ID"].Value);
                 if (__iMegID < 1)
                     continue;
 
-                Parameters.o_Goods __oGoodsBase = (Parameters.o_Goods)DataDo.dBase.GetForID(__iMegID.ToString());
+                Parameters.o_Goods __oGoodsBase = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(__iMegID.ToString());
                 if (__oGoodsBase == null)
                     continue;
 
-                decimal __dcPrice = __d.GetNextPriceType_销售价格(__ItemType, __oGoodsBase);
+                decimal __dcPrice = __d.Get_销售价格(__ItemType, __oGoodsBase);
                 // The price is written through the detail module by row index, so the row order
                 // here must match the module's row order.
-                mod_销售明细.Nu(__iCount, "con_价格", __dcPrice.ToString());
+                mod_销售明细.Edit_一行商品(__iCount, Row_Data.Str_商品_卖价, __dcPrice.ToString());
             }
         }
 
@@ -73,7 +73,7 @@ namespace Stock
 
             if (_o数据层.oPiao != null)
             {
-                __frmD._str_订单票ID = _o数据层.oPiao.Key.ToString();
+                __frmD._str_订单票ID = _o数据层.oPiao.订单票ID.ToString();
             }
             __frmD.ShowDialog();
         }
@@ -104,51 +104,51 @@ namespace Stock
             foreach(Parameters.o_Soldalix_Out __o出票 in _frm._oSoldalixOuts)
             {
                 __oItem = __o出票;
-                int __iMegId = __oItem.编码;
-                Parameters.o_Goods __oGoods = (Parameters.o_Goods)DataDo.dBase.GetForID(__iMegId.ToString());
+                int __iMegId = __oItem.商品ID;
+                Parameters.o_Goods __oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(__iMegId.ToString());
 
                 Parameters.o_NowLib __oLib = null;
                 // Only goods with 少量帐标记 0 are matched to a stock lot; other goods are added with a
                 // null lot.
-                if (__oGoods.少量帐标记 == 0)
+                if (__oGoods.不计算库存 == 0)
                 {
                     __oLib = new Parameters.o_NowLib();
-                    __oLib.主商品ID = __oItem.编码;
-                    __oLib.供应商ID = __oItem.供应商ID;
+                    __oLib.商品ID = __oItem.商品ID;
+                    __oLib.供应商ID = __oItem.帐供应商ID;
                     __oLib.批号 = __oItem.批号;
                     // Under the 尾数完成核算 cost method the lot also carries the goods record's own
                     // supplier as 实际供应商ID; this is set on an object that the query below replaces.
-                    if (Frame.My_Sys.Setting_System.Get_成本核算方式() == Frame.Type_成本核算.尾数完成核算.ToString())
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString())
                     {
-                        __oLib.实际供应商ID = __oGoods.供应商ID;
+                        __oLib.供应商ID = __oItem.帐供应商ID;
                     }
 
-                    string __str = "票ID >0 and 主商品id = " + __oLib.主商品ID.ToString() + " and 实际供应商id = " + __oLib.供应商ID.ToString();
+                    string __str = "票ID >0 and 主商品id = " + __oLib.商品ID.ToString() + " and 实际供应商id = " + __oLib.供应商ID.ToString();
                     if (__str_匹配方式 == "编码")
                         __str = __str + " and 批号 = '" + (__oLib.批号 ?? "").Replace("'", "''") + "'";
                     __str = __str + " and key1 > 0";
                     // The lot found by the query replaces the one built above, so the row gets an
                     // existing stock lot with 票ID and key1 above zero, or null when none matches.
-                    __oLib = (Parameters.o_NowLib)DataDo.dBase.GetObjectForSql(__str);
+                    __oLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByCond(__str);
                 }
 
                 Stock.OutLib.para_添加商品 __para = new para_添加商品();
-                __para.o常规.单价 = __oItem.价格;
+                __para.o常规.单价 = __oItem.卖价;
                 __para.o常规.数量 = __oItem.数量;
-                __para.o常规.帐备注 = (string)__oItem.摘要; 
+                __para.o常规.帐备注 = (string)__oItem.帐备注; 
                 
                 int __iRow_NewAdd = 0;
                 mod_销售明细.Add_一行商品或修改商品(enum_销售行编辑方式.新增到新行, __oGoods, __oLib, __para, ref __iRow_NewAdd);
 
                 if (_Frm != null)
-                    _Frm.SetProgressBar(_frm._oSoldalixOuts.Length, __iRow);
+                    _Frm.AddValue(_frm._oSoldalixOuts.Length, __iRow);
                 __iRow++;
             }
 
             _is_正在读取数据 = false;
             if (_Frm != null)
             {
-                _Frm.ShutProgressBar();
+                _Frm.Close();
                 _Frm = null;
             }
             this.do_刷新合计();
@@ -167,7 +167,7 @@ namespace Stock
 
             __ID = 0;
             if (_o数据层.oPiao != null)
-                __ID = _o数据层.oPiao.Key;
+                __ID = _o数据层.oPiao.订单票ID;
             if (__ID == 0) return;
 
             dgv_Main.EndEdit();
@@ -179,7 +179,7 @@ namespace Stock
                 if (__re != "")
                 {
                     if (__re != "取消")
-                        MessageBox.Show(__re, _o数据层.oPiao.单据名称);
+                        MessageBox.Show(__re, _o数据层.oPiao.票号);
                     dgv_Main.Focus();
                     return;
                 }
@@ -192,18 +192,18 @@ namespace Stock
                 __Row.DefaultCellStyle.BackColor = Color.White;
             }
 
-            __dsSet = (System.Data.DataSet)DataDo.dBase.GetForID(new db_Soldalix_Out_Order(), __ID.ToString(), "票ID"); 
+            __dsSet = (System.Data.DataSet)new db_Soldalix_Out_Order().GetList(__ID.ToString(), ""); 
             if (__dsSet != null)
             {
                 foreach(System.Data.DataRow __row in __dsSet.Tables[0].Rows)
                 {
-                    string __str_订单票ID = __row["订单_票id"].ToString();
+                    string __str_订单票ID = __row["商品ID"].ToString();
                     foreach (DataGridViewRow __Row in dgv_Main.Rows)
                     {
                         if (__Row.IsNewRow) continue;
                         // Rows are compared by the text of 订单_票id, so a row whose cell value is
                         // null would throw here.
-                        if (__Row.Cells["订单_票id"].Value.ToString() == __str_订单票ID)
+                        if (__Row.Cells["商品ID"].Value.ToString() == __str_订单票ID)
                         {
                             __Row.DefaultCellStyle.BackColor = Color.Yellow;
                         }
@@ -217,11 +217,11 @@ namespace Stock
         /// </summary>
         private void btnI_反审核当前单据_Click(object sender, EventArgs e)
         {
-            Frm_OutLib.result_反审核检查 __Result = (Frm_OutLib.result_反审核检查)Frm_OutLib.反审核检查(_state.PiaoID);
-            if (__Result.result == Frm_OutLib.result_反审核检查结果.取消)
+            OutLib.Frm_OutLib.result_反审核检查 __Result = (OutLib.Frm_OutLib.result_反审核检查)OutLib.Frm_OutLib.do_检查是否允许执行反审核(_state.PiaoID);
+            if (__Result.result == OutLib.Frm_OutLib.result_反审核检查结果.取消检查)
                 return;
 
-            if (__Result.result == Frm_OutLib.result_反审核检查结果.检查失败)
+            if (__Result.result == OutLib.Frm_OutLib.result_反审核检查结果.检查失败)
             {
                 if (__Result.err != "")
                 {
@@ -230,7 +230,7 @@ namespace Stock
                 return;
             }
 
-            string __re = (string)Frm_OutLib.Get_Able反审核(_state.PiaoID.ToString());
+            string __re = (string)Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(_state.PiaoID.ToString());
             if (__re != "")
             {
                 MessageBox.Show(__re, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -240,7 +240,7 @@ namespace Stock
             int __busyPiao_ID = 0;
             // Reversal stops if another document tied to this one is busy; the busy ID is shown to
             // the user.
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, _state.PiaoID, ref __busyPiao_ID) == true)
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _state.PiaoID, ref __busyPiao_ID) == true)
             {
                 MessageBox.Show("编码为:" + __busyPiao_ID + "的单据正在编辑修改，这时不能反审核本单！");
                 return;
@@ -248,10 +248,10 @@ namespace Stock
 
             // The form's old busy mark is cleared before this document is claimed, and a failed
             // claim is logged and reported.
-            My_System.忙状态控制.ClearBusy(_myBusyState);
-            if (My_System.忙状态控制.SetBusy_票(_myBusyState, _state.PiaoID) == false)
+            Parameters.My_System.忙状态控制.CancelBusy_票(_myBusyState);
+            if (Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _state.PiaoID) == false)
             {
-                Frame.My_Sys.WriteLog("设置单据忙状态失败,票ID:" + _state.PiaoID.ToString(), true);
+                Frame.SaveLog.Write_App("设置单据忙状态失败,票ID:" + _state.PiaoID.ToString(), true);
                 MessageBox.Show("单据正在被使用,不能反审核本单！");
                 return;
             }
@@ -291,7 +291,7 @@ namespace Stock
 
             this.dgv_Main.Select();
             // This needs at least one grid row, because the index Rows.Count - 1 is used directly.
-            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells["con_商品"];
+            this.dgv_Main.CurrentCell = this.dgv_Main.Rows[this.dgv_Main.Rows.Count - 1].Cells["条码"];
         }
     }
 }

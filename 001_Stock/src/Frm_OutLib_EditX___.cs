@@ -153,7 +153,7 @@ namespace Stock
                 if (bIsPritn)
                 {
                     o出库票 = (Parameters.o_Piao_Out)get出库票(_state.PiaoID.ToString());
-                    do_打印(o出库票, Common.printType.打印票_销售出库);
+                    do_打印(o出库票, Common.printType.prType_直接打印);
                 }
                 else
                 {

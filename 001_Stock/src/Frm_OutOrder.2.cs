@@ -110,11 +110,11 @@ namespace Stock
             Image image已完成;
             // Set before any image is added so that the icons keep their alpha channel.
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-            image草稿票 = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("草稿票");
+            image草稿票 = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("草稿票") ?? new Bitmap(16, 16); // blank when the picture is missing
             this.imageListMain.Images.Add("草稿票", image草稿票);
-            image已审核 = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("已审核");
+            image已审核 = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("已审核") ?? new Bitmap(16, 16); // blank when the picture is missing
             this.imageListMain.Images.Add("已审核", image已审核);
-            image已完成 = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("已完成");
+            image已完成 = (Image)global::Stock.Properties.Resources.ResourceManager.GetObject("已完成") ?? new Bitmap(16, 16); // blank when the picture is missing
             this.imageListMain.Images.Add("已完成", image已完成);
         }
 

@@ -149,9 +149,8 @@ namespace Stock
                     continue;
                 }
 
-                // A non-empty message means a backup exists for this slip, and the slip is
-                // skipped.
-                string msg = biz_Piao_To.Delete(root_id.ToString()) ? "" : "删除票据" + piao.票号 + "失败";
+                // A non-empty message is the delete's error, and the slip is skipped.
+                string msg = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(root_id.ToString());
                 if (msg != "")
                 {
                     MessageBox.Show(msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -223,7 +222,7 @@ namespace Stock
                     continue;
                 }
 
-                string msg2 = biz_Piao_To.Delete(root_id.ToString()) ? "" : "删除票据" + piao.票号 + "失败";
+                string msg2 = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(root_id.ToString());
                 if (msg2 != "")
                 {
                     MessageBox.Show(msg2, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -191,6 +191,7 @@ namespace Stock
             _FrmToLibEdit = new Frm_ToLib_Edit();
             if (state_窗口票状态 == Type_票状态.新增票)
             {
+                buttonPreWords = "New";
                 FrmD_ChooseLibTo FrmChooseLibTo = new FrmD_ChooseLibTo();
                 // Cancelling the warehouse choice leaves the container and the buttons as they
                 // were; the editor created above is simply not shown.

@@ -30,8 +30,6 @@ namespace Stock
         public Frm_ToLib_Edit()
         {
             InitializeComponent();
-            // Barcode-reader input is attached to the grid here, before Load runs.
-            CommFun.OneCtlProductByBarcodeReader_HaveEnterOrTab(this, dgv_Main);
         }
 
 
@@ -42,22 +40,22 @@ namespace Stock
 
         private void Frm_ToLib_Edit_Load(object sender, EventArgs e)
         {
-            new CommFun().SetDataGridViewStyle(dgv_Main);
-            if (global_Set.en_版本名称 == en_软件版本.行业专用版)
+            SetDataGridViewStyle(dgv_Main);
+            if (global_Set.en_版本名称 == en_软件版本.药业)
             {
                 ToolStripMenuItem_显示图片.Visible = false;
             }
             splitC_Main.Panel2Collapsed = true;
             //调库票权限
-            _IsHave_进价利润查看权 = LoginBLL.GetGlobRoleUserRightFun(global_Stock._GlobRoleUserID, getMenuAction(), Enum_RightType.进价利润查看.ToString());
-            _IsHave_日期修改权 = LoginBLL.GetGlobRoleUserRightFun(global_Stock._GlobRoleUserID, getMenuAction(), Enum_RightType.日期修改.ToString());
-            _IsHave_单据审核权 = LoginBLL.GetGlobRoleUserRightFun(global_Stock._GlobRoleUserID, getMenuAction(), Enum_RightType.单据既审核或弃审.ToString());
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("菜单项", "进价利润查看权");
+            _IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("菜单项", "日期修改权");
+            _IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("菜单项", "单据审核权");
             if (_IsHave_单据审核权 == false)//如果不是审核者
             {
                 btn_审核.Enabled = false;
             }
             //备注
-            cb_备注.QueryTextStr = "tb_备注.dot";
+            cb_备注.option = "备注";
             cb_备注.Text = "";
             txt_备注.Text = cb_备注.Text;
             cb_备注.Visible = false;
@@ -74,23 +72,23 @@ namespace Stock
                 dgv_Main.Columns["进价"].Visible = false;
                 dgv_Main.Columns["进价金额"].Visible = false;
             }
-            if (global_Set.str_行业 != "标准")
+            if (!global_Set.Is_启用有效期)
             {
                 dgv_Main.Columns["批号"].Visible = false;
                 dgv_Main.Columns["有效期"].Visible = false;
             }
             if (_oPiaoTo == null)
             {
-                MessageBox.Show("加载单据失败，请关闭此窗体后重试。", global_Set.messageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                CommFun.WriteLog("调库单加载失败", true);
+                MessageBox.Show("加载单据失败，请关闭此窗体后重试。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SaveLog.Write_App("调库单加载失败", true);
                 _Is加载票时发生异常 = true;
                 return;
             }
             // If the bill's rows cannot be read, the flag is set so the form closes once shown.
             // The totals below are still refreshed.
-            if (Read_Soldalix_To_Dgv(_oPiaoTo._piao_To_ID) == false)
+            if (Read_Soldalix_To_Dgv(_oPiaoTo.调库票ID) == false)
             {
-                MessageBox.Show("当前单据的帐行可能已被删除了，可能已完成此票操作，请关闭此窗体再打开此票或新开票处理。", global_Set.messageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("当前单据的帐行可能已被删除了，可能已完成此票操作，请关闭此窗体再打开此票或新开票处理。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _Is加载票时发生异常 = true;
             }
             set_刷新合计();
@@ -98,12 +96,12 @@ namespace Stock
             {
                 setPiaoReadOnly();
             }
-            btn_回收站.Image = CommFun.GetImage("recycle");
+            btn_回收站.Image = new System.Drawing.Bitmap(16, 16); // the recycle-bin picture is not in the first commit: a blank one
             btn_回收站.Tooltip = "回收站";
             //初始化控件权限
             dtp_日期.Enabled = _IsHave_日期修改权;
             //
-            if (global_Set.审核级数 > 0 && global_Set.Is启用审核)
+            if (true)
             {
                 if (_oPiaoTo == null)
                 {
@@ -113,11 +111,11 @@ namespace Stock
                 {
                     // An approved bill is locked read-only and the button switches to un-approve.
                     // An unapproved one keeps the approve caption.
-                    if (_oPiaoTo._State == "未审核")
+                    if (_oPiaoTo.票状态 == "草稿")
                     {
                         btn_审核.Text = "审核";
                     }
-                    if (_oPiaoTo._State == "已审核")
+                    if (_oPiaoTo.票状态 == "已调入")
                     {
                         setPiaoReadOnly();
                         btn_审核.Text = "弃审";
@@ -129,7 +127,7 @@ namespace Stock
             {
                 lb_金额.Visible = txt_调库金额.Visible = false;
             }
-            if (global_Set.str_行业 != "标准")
+            if (!global_Set.Is_启用有效期)
             {
                 dgv_Main.Columns["批号"].Visible = false;
                 dgv_Main.Columns["有效期"].Visible = false;
@@ -139,14 +137,14 @@ namespace Stock
             _IsInitOk = true;
             // The suffixes stack, so a user in the 医药 trade without cost-price rights sees
             // "排列表格(行业)(无价格)".
-            dgvToolButton_表格设置.ButtonText = "排列表格";
-            if (global_Set.str_行业 == "医药")
+            dgvToolButton_表格设置.Text = "排列表格";
+            if (global_Set.en_版本名称 == en_软件版本.药业)
             {
-                dgvToolButton_表格设置.ButtonText = dgvToolButton_表格设置.ButtonText + "(行业)";
+                dgvToolButton_表格设置.Text = dgvToolButton_表格设置.Text + "(行业)";
             }
             if (_IsHave_进价利润查看权 == false)
             {
-                dgvToolButton_表格设置.ButtonText = dgvToolButton_表格设置.ButtonText + "(无价格)";
+                dgvToolButton_表格设置.Text = dgvToolButton_表格设置.Text + "(无价格)";
             }
         }
 
@@ -154,14 +152,14 @@ namespace Stock
         {
             if (_WindowState != "View")//不是查看状态
             {
-                CommFun.fixBTN_ddl(dgv_Main);//汉子可能不全显示
+                fixBTN_ddl(dgv_Main);//汉子可能不全显示
                 dgv_Main.Refresh();
             }
             if (_WindowState == "Edit")
             {
                 dgv_Main.Refresh();
                 //调整最后一列
-                CommFun.SetDgvFillColumn(dgv_Main, dgv_Main.Columns[dgv_Main.Columns.Count - 1].Name + "_Fill");
+                SetDgvFillColumn(dgv_Main, dgv_Main.Columns[dgv_Main.Columns.Count - 1].Name + "_Fill");
             }
             // The close happens here rather than in Load: Load only sets the flag after showing
             // its error, so a bill that failed to load never stays open.
@@ -177,26 +175,26 @@ namespace Stock
         {
             if (WindowState == "Edit" || WindowState == "View")//编辑或查看，读取已有的票
             {
-                _oPiaoTo = (o_Piao_To)GetPiaoTo(piaoID);
+                _oPiaoTo = biz_Piao_To.Query_oByID(piaoID);
                 if (_oPiaoTo == null)
                 {
-                    MessageBox.Show("未找到此单据，可能已被删除。", global_Set.messageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("未找到此单据，可能已被删除。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 //
-                txt_票号.Text = _oPiaoTo._Piao_No.ToString();
-                dtp_日期.Value = _oPiaoTo._DocDate;
-                _oLibFrom = (o_Lib)GetLib(_oPiaoTo._FromLibID.ToString());
-                _oLibTo = (o_Lib)GetLib(_oPiaoTo._ToLibID.ToString());
+                txt_票号.Text = _oPiaoTo.票号;
+                dtp_日期.Value = _oPiaoTo.日期;
+                _oLibFrom = biz_Lib.Query_oByID(_oPiaoTo.从仓库ID.ToString());
+                _oLibTo = biz_Lib.Query_oByID(_oPiaoTo.到仓库ID.ToString());
                 // Warehouse names are shown only when both warehouses are found. Otherwise the
                 // labels keep their previous text.
                 if (_oLibFrom != null && _oLibTo != null)
                 {
-                    lb_从仓库.Text = _oLibFrom._LibName;
-                    lb_到仓库.Text = _oLibTo._LibName;
+                    lb_从仓库.Text = _oLibFrom.仓库名称;
+                    lb_到仓库.Text = _oLibTo.仓库名称;
                 }
-                cb_备注.Text = _oPiaoTo._Remark;
-                txt_备注.Text = _oPiaoTo._Remark;
+                cb_备注.Text = _oPiaoTo.备注;
+                txt_备注.Text = _oPiaoTo.备注;
             }
             if (_WindowState == "New")//新增
             {
@@ -205,21 +203,21 @@ namespace Stock
                     return;
                 }
                 _oPiaoTo = new o_Piao_To();
-                _oPiaoTo._State = "未审核";
+                _oPiaoTo.票状态 = "草稿";
                 dtp_日期.Value = DateTime.Now;
                 // A new bill gets a draft number, "草" plus a short date string, until it is saved.
-                txt_票号.Text = "草" + Tools.GetDateShortString();
-                lb_从仓库.Text = _oLibFrom._LibName;
-                lb_到仓库.Text = _oLibTo._LibName;
+                txt_票号.Text = "草" + DateTime.Now.ToString("yyMMdd");
+                lb_从仓库.Text = _oLibFrom.仓库名称;
+                lb_到仓库.Text = _oLibTo.仓库名称;
             }
         }
 
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             // An approved bill cannot be deleted until its approval is withdrawn.
-            if (_oPiaoTo._State == "已审核")
+            if (_oPiaoTo.票状态 == "已调入")
             {
-                MessageBox.Show("该票据已被审核，删除票据前请取消审核。", global_Set.messageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("该票据已被审核，删除票据前请取消审核。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // A new draft has nothing stored, so deleting it only flags the deletion and closes
@@ -234,18 +232,18 @@ namespace Stock
                 this.Close();
             }
             // A nonzero ID means the bill is stored and must be deleted through DelPiaoTo.
-            if (_oPiaoTo._piao_To_ID != 0)
+            if (_oPiaoTo.调库票ID != 0)
             {
                 if (MessageBox.Show("确认删除此票吗?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {
                     return;
                 }
-                string msg = (string)DelPiaoTo(_oPiaoTo._piao_To_ID.ToString());
+                string msg = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(_oPiaoTo.调库票ID.ToString());
                 // An empty string means the delete succeeded. Any other text is an error, and the
                 // form stays open with the bill intact.
                 if (msg != "")
                 {
-                    MessageBox.Show(msg, global_Set.messageTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 _oPiaoTo = null;

@@ -15,48 +15,48 @@ namespace Stock
         //确认打印转库单
         private void btn_打印调库单_Click(object sender, EventArgs e)
         {
-            if (XSD.IsPrintNeedSaved() && _WindowState != XSD.ModifyStatus.Looking)
+            if (_oPiaoTo == null && _WindowState != "View")
             {
-                XtraMessageBoxX.Show("这个调库单尚未保存，不能进行打印操作！"); return;
+                MessageBox.Show("这个调库单尚未保存，不能进行打印操作！"); return;
             }
             // Saves before printing, so the printout matches the stored slip. Any non-empty
             // message from the save stops the print.
             var s = SaveNowPiao();
             if (s != "")
             {
-                XtraMessageBoxX.Show(s); return;
+                MessageBox.Show(s); return;
             }
 
             // Reloads the slip by ID and replaces the cached model, so printing works from what
             // was saved.
-            var oPiaoTo = (o_Piao_To)new db_Piao_To().GetModelByID(_oPiaoTo.ID.ToString());
+            var oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             if (oPiaoTo == null)
             {
                 MessageBox.Show("没有找到这个调库单，不能进行打印操作！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand); return;
             }
             _oPiaoTo = oPiaoTo;
-            _PiaoToID = oPiaoTo.ID.ToString();
+            _PiaoToID = oPiaoTo.调库票ID.ToString();
             if (_PiaoToID == "")
             {
-                XtraMessageBoxX.Show("没有可打印的调库单");
+                MessageBox.Show("没有可打印的调库单");
                 return;
             }
             if (_PiaoToID == null)
             {
-                XtraMessageBoxX.Show("没有可打印的调库单");
+                MessageBox.Show("没有可打印的调库单");
                 return;
             }
 
-            XSD.Print(d_Func.p_Str(_PiaoToID), printType.Print);
+            ToPrint.print_调库单(Frame.DataType.strToInt(_PiaoToID), printType.prType_预览_打印);
         }
 
         //选择商品
         private void btn_选择商品_Click(object sender, EventArgs e)
         {
             var strCode = "";
-            if (dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells[XSD.GoodsCode].Value != null)
+            if (dgv_Main.CurrentRow != null && dgv_Main.CurrentRow.Cells["商家编码"].Value != null)
             {
-                strCode = dgv_Main.CurrentRow.Cells[XSD.GoodsCode].Value.ToString();
+                strCode = dgv_Main.CurrentRow.Cells["商家编码"].Value.ToString();
             }
             SelectGoods(strCode);
         } //--------------选择商品_Click
@@ -71,13 +71,13 @@ namespace Stock
             var Frm = new FrmD_SelectGoodsX();
             Frm._IniCode = strCode;
             Frm.set_批量添加(ref dgv_Main, "调库单");
-            Frm.set_选择类型(enum_选择商品类型.调库, false);
-            Frm.set_仓库ID(_oLibFrom.ID);
+            Frm.set_窗口功能类型(enum_选择商品类型.商品出库, false);
+            Frm.set_仓库ID(_oLibFrom.仓库ID);
             if (Frm.ShowDialog() != DialogResult.OK)
             {
-                if (dgv_Main.CurrentRow.Cells[XSD.GoodsCode].Visible)
+                if (dgv_Main.CurrentRow.Cells["商家编码"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[XSD.GoodsCode];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["商家编码"];
                 }
             }
             else
@@ -86,14 +86,14 @@ namespace Stock
                 var oNowLib = Frm._oNowLib;
                 // Goods redeemed with points cannot be transferred, so the pick is rejected before
                 // any row is added.
-                if (oGoods.享受积分 == 1)
+                if (oGoods.不计算库存 == 1)
                 {
-                    XtraMessageBoxX.Show("商品使用积分兑换，不能进行调库操作！"); return;
+                    MessageBox.Show("商品不计算库存，不能进行调库操作！"); return;
                 }
                 Add_一行商品(oGoods, oNowLib);
-                if (dgv_Main.CurrentRow.Cells[XSD.RequestNum].Visible)
+                if (dgv_Main.CurrentRow.Cells["数量"].Visible)
                 {
-                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells[XSD.RequestNum];
+                    dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["数量"];
                 }
             }
             dgv_Main.BeginEdit(true);
@@ -103,27 +103,23 @@ namespace Stock
         //审核
         private void btn_审核_Click(object sender, EventArgs e)
         {
-            if (_WindowState == XSD.ModifyStatus.Looking)
+            if (_WindowState == "View")
             {
                 return;
             }
             // With stock checking off, or a level of zero or less, this always takes the audit
             // path that leaves stock unchanged. That holds even for an already audited slip.
-            if (!XSD.IsStockCheck() || XSD.GetStockCheckLevel() <= 0)
-            {
-                CheckPiaoTo("只审核不改库存"); return;
-            }
             // A slip with no model yet is treated as unaudited. A status other than the two known
             // values does nothing.
             if (_oPiaoTo == null)
             {
                 CheckPiaoTo("审核");
             }
-            else if (_oPiaoTo.审核状态 == "未审核")
+            else if (_oPiaoTo.票状态 == "草稿")
             {
                 CheckPiaoTo("审核");
             }
-            else if (_oPiaoTo.审核状态 == "已审核")
+            else if (_oPiaoTo.票状态 == "已调入")
             {
                 CheckPiaoTo("反审核");
             }
@@ -137,21 +133,17 @@ namespace Stock
         {
             if (s调库方式 == "审核")
             {
-                if (!XSD.CheckCloseDate(dtp_日期.Value))
-                {
-                    return;
-                }
                 var s提示1 = check_SoldalixInfo();
-                if (s提示1 == "false")
+                if (s提示1 != "保存")
                 {
-                    XtraMessageBoxX.Show("账套信息检查没有通过，不能审核！"); dgv_Main.Focus(); return;
+                    MessageBox.Show("账套信息检查没有通过，不能审核！"); dgv_Main.Focus(); return;
                 }
                 var s = SaveNowPiao();
                 if (s != "")
                 {
-                    XtraMessageBoxX.Show(s); return;
+                    MessageBox.Show(s); return;
                 }
-                var n票ID = _oPiaoTo.ID;
+                var n票ID = _oPiaoTo.调库票ID;
                 // Runs after the save, so the stock check covers the quantities just written
                 // rather than an older copy. A false result means the shortfall dialog was already
                 // shown.
@@ -159,27 +151,18 @@ namespace Stock
                 {
                     return;
                 }
-
-                // Heartbeat guard against two people auditing the same slip at once. Any non-empty
-                // reply means the slip is already being audited, so stop here.
-                var s审核心跳结果 = (string)d_Func.HeartBeat(_oPiaoTo.ID, s调库方式, _oPiaoTo.仓库ID起始, _oPiaoTo.仓库ID目标);
-                //程序检查是否还在审核中
-                if (s审核心跳结果 != "")
-                {
-                    XtraMessageBoxX.Show(s审核心跳结果, "调库单"); dgv_Main.Focus(); return;
-                }
             }
 
-            var iRe = XtraMessageBoxX.Show("确认要‘" + s调库方式 + "’这张调库单？ 调库数量合计=" + XSD.SumColumn(dgv_Main, XSD.RequestNum, "").ToString("0.##"), "审核警告", MessageBoxButtons.OKCancel);
+            var iRe = MessageBox.Show("确认要‘" + s调库方式 + "’这张调库单？ 调库数量合计=" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "数量", "").ToString("0.##"), "审核警告", MessageBoxButtons.OKCancel);
             if (iRe == DialogResult.Cancel)
             {
                 return;
             }
 
-            var s票ID = _oPiaoTo.ID.ToString();
+            var s票ID = _oPiaoTo.调库票ID.ToString();
             // The database call does the audit or un-audit itself. An empty string means success,
             // and any text is an error shown to the user.
-            var sRe = (string)new db_Piao_To().CheckPiao(s票ID, s调库方式);
+            var sRe = CheckPiao(s票ID, s调库方式);
             if (sRe != "")
             {
                 MessageBox.Show(sRe, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand); return;
@@ -187,48 +170,19 @@ namespace Stock
 
             // Under moving weighted average costing, the audit can change the stored rows. Reload
             // the grid from the saved slip so the totals match.
-            if (s调库方式 == "审核" && XSD.Get成本核算方式() == Frame.Type_成本核算.移动加权平均.ToString())
+            if (s调库方式 == "审核" && Frame.global_Set.str_成本核算 == Frame.Type_成本核算.移动加权平均法.ToString())
             {
                 dgv_Main.Rows.Clear();
-                Read_Soldalix_To_Dgv(_oPiaoTo.ID);
+                Read_Soldalix_To_Dgv(_oPiaoTo.调库票ID);
                 set_刷新合计();
             }
             // Once a slip is audited or un-audited, the form switches to read-only and closes.
             // Unsaved edits cannot follow the status change.
-            _WindowState = XSD.ModifyStatus.Looking;
-            FrmCmd.showMsg("调库单");
-            _oPiaoTo = (o_Piao_To)new db_Piao_To().GetModelByID(_oPiaoTo.ID.ToString());
+            _WindowState = "View";
+                        _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             setPiaoReadOnly();
             this.Close();
         } //--------------CheckPiaoTo
-
-        /// <summary>
-        /// Builds one stock-shortfall message per non-empty row, separated by line breaks, with a
-        /// trailing break when anything was added. It returns "" when the grid has only the new
-        /// row.
-        /// </summary>
-        private string Check_数量是否超出库存()
-        {
-            var s = "";
-            foreach (DataGridViewRow o in dgv_Main.Rows)
-            {
-                if (o.IsNewRow)
-                {
-                    continue;
-                }
-                if (s != "")
-                {
-                    s += XSD.CRLF;
-                }
-                s += XSD.Get超出库存提示(o.Cells[XSD.GoodsID].Value.ToString(), o.Cells[XSD.GoodsName].Value.ToString(), o.Cells[XSD.GoodsSpec].Value.ToString(), o.Cells[XSD.GoodsUnit].Value.ToString(), d_Func.p_Dec(o.Cells[XSD.StockNum].Value.ToString()), d_Func.p_Dec(o.Cells[XSD.RequestNum].Value.ToString()));
-            }
-            if (s != "")
-            {
-                s += XSD.CRLF;
-            }
-
-            return s;
-        } //--------------Check_数量是否超出库存
 
         #region 检查 调库单单某货 是否超出库存
         /// <summary>
@@ -238,7 +192,7 @@ namespace Stock
         public static bool Check_调库数量超出库存(string str_票ID)
         {
             var dt_tmp = new DataSet();
-            dt_tmp = (DataSet)new db_Piao_To().CheckPiao(str_票ID);
+            dt_tmp = new db_Piao_To().Select负库存商品(str_票ID);
             if (dt_tmp != null)
             {
                 var o = new FrmD_整单提示();

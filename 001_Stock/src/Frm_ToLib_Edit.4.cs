@@ -30,15 +30,14 @@ namespace Stock
             {
                 // Unit, quantity and product cells accept only decimal input; the 4 is passed to
                 // KeyPressOnlyDecimal.
-                KeyPressOnlyDecimal(dgv_Main, e, 4);
+                Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
             }
         }
         #endregion
 
         /// <summary>
         /// Each guard below leaves the form without saving or prompting: a failed load, no receipt,
-        /// a receipt whose version token differs from the current one, the 查看 state, or an earlier
-        /// deletion.
+        /// the View state, or an earlier deletion.
         /// </summary>
         private void Frm_ToLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -52,13 +51,7 @@ namespace Stock
                 return;
             }
 
-            string str版本_token = _oPiaoTo.str版本_token;
-            if (str版本_token != Frm_Set._str查批条件_P_To._str版本号)
-            {
-                return;
-            }
-
-            if (_WindowState == "查看")
+            if (_WindowState == "View")
             {
                 return;
             }
@@ -121,7 +114,7 @@ namespace Stock
             if (info == "删除")
             {
                 // A receipt in the 新增 state closes without asking about deletion.
-                if (_WindowState == "新增")
+                if (_WindowState == "New")
                 {
                     return;
                 }
@@ -131,8 +124,8 @@ namespace Stock
                 frm1.ShowDialog();
                 if (frm1.DialogResult == DialogResult.OK)
                 {
-                    int num = _oPiaoTo.ID;
-                    string text = Del_Piao_To(num.ToString());
+                    int num = _oPiaoTo.调库票ID;
+                    string text = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(num.ToString());
                     if (text != "")
                     {
                         MessageBox.Show(text);
@@ -193,11 +186,11 @@ namespace Stock
 
         private void Frm_ToLib_Edit_FormClosed(object sender, FormClosedEventArgs e)
         {
-            dgvToolButton_表格设置.CloseUi();
+            dgvToolButton_表格设置.SaveSetting_用户自定义列宽度();
 
-            if (this.Owner != null)
+            if (this.Parent != null)
             {
-                this.Owner.Visible = false;
+                this.Parent.Visible = false;
             }
         }
         #region 日期
@@ -221,12 +214,11 @@ namespace Stock
         #region 备注
         private void lb_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState == "查看")
+            if (_WindowState == "View")
                 return;
 
-            // A receipt whose version token differs from the current one keeps the remark picker
-            // hidden, as the 查看 state does.
-            if (_oPiaoTo != null && _oPiaoTo.str版本_token != Frm_Set._str查批条件_P_To._str版本号)
+            // A bill that is no longer a draft keeps the remark picker hidden, as the View state does.
+            if (_oPiaoTo != null && _oPiaoTo.票状态 != "草稿")
                 return;
 
             this.cb_备注.Visible = true;
@@ -249,7 +241,7 @@ namespace Stock
         {
             // The picker stays visible while it is active, so the pointer can leave it during a
             // selection.
-            if (!this.cb_备注.IsActive)
+            if (!this.cb_备注.Focused)
             {
                 this.cb_备注.Visible = false;
             }
@@ -286,9 +278,9 @@ namespace Stock
             dgv_Main.EndEdit();
             btn_Close.Focus();
 
-            // Only rows with an empty 单位比例ID cell go to the recycle bin; every other row is
-            // removed for good.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells[_str_单位比例ID]) == "")
+            // Only rows with an empty 调库帐ID cell (never saved) go to the recycle bin; every other
+            // row is removed for good.
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["调库帐ID"]) == "")
             {
                 // The recycle bin button is restyled when its first item arrives.
                 if (lst_回收项.Count == 0)
@@ -299,13 +291,13 @@ namespace Stock
 
                 lst_回收项.Add(dgv_Main.Rows[e.RowIndex]);
 
-                ShowToolTip("已放入回收站", null, btn_回收站, Control.MousePosition.X - 120, Control.MousePosition.Y, 0d, 0d);
+                new ToolTip().Show("已放入回收站", btn_回收站, 0, -20, 1500);
             }
 
-            // Account numbers of removed rows are kept in deleted_帐.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["帐号"]) != "")
+            // Line IDs of removed rows are kept in deleted_帐.
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["调库帐ID"]) != "")
             {
-                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["帐号"]));
+                deleted_帐.Add(getCellText(dgv_Main.Rows[e.RowIndex].Cells["调库帐ID"]));
             }
 
             // After removing the row, the totals and the position of the product picker button are

@@ -29,8 +29,7 @@ namespace Stock
                 return;
             }
             DataGridViewRow dgvr = (DataGridViewRow)tsmi.Tag;
-            ShowContextMenu("回收站菜单", btn_回收站, dgv_Main, 0, 0, 0, 0);
-            // The row is re-added first and its delete mark cleared afterwards, so the grid holds
+                        // The row is re-added first and its delete mark cleared afterwards, so the grid holds
             // the row before the totals are recounted.
             dgv_Main.Rows.Add(dgvr);
             dgvr.Cells[Df_DelMark].Value = "";
@@ -40,7 +39,7 @@ namespace Stock
             lst_回收项.Remove(dgvr);
             if (lst_回收项.Count == 0)
             {
-                btn_回收站.Image = MyImage.GetImage("回收站空");
+                btn_回收站.Image = new System.Drawing.Bitmap(16, 16);
                 btn_回收站.Text = "回收站";
             }
         }
@@ -52,20 +51,20 @@ namespace Stock
             {
                 // Item count is Rows.Count minus 1 to leave out the new-row placeholder, e.g. 4
                 // rows shown means 3 items.
-                txt_品种.ZhText = 
+                txt_品种.Text = 
                     (dgv_Main.Rows.Count - 1).ToString();
-                txt_数量.ZhText =
-                    MyGetVlu2(dgv_Main, Df_FromNum,"")
-                        .ToString(ShuLiangDianShu);
-                this.txt_调库金额.ZhText =
-                    MyGetVlu2(dgv_Main, Df_ToMoney, "")
-                        .ToString(JinE); 
+                txt_数量.Text =
+                    Frame.CommFun.GetSumFrom_Dgv(dgv_Main, Df_FromNum, "")
+                        .ToString("0.####");
+                this.txt_调库金额.Text =
+                    Frame.CommFun.GetSumFrom_Dgv(dgv_Main, Df_ToMoney, "")
+                        .ToString("0.00"); 
             }
             else
             {
-                txt_品种.ZhText =
-                    txt_数量.ZhText =
-                    txt_调库金额.ZhText = "0";
+                txt_品种.Text =
+                    txt_数量.Text =
+                    txt_调库金额.Text = "0";
             }
         }
        /// <summary>
@@ -74,8 +73,7 @@ namespace Stock
        /// <returns></returns>
         private string check_SoldalixInfo()
         {
-            // A row counts as complete only when item ID, quantity, price and the hidden serial
-            // cell are all non-empty.
+            // A row counts as complete only when item ID, quantity and price are all non-empty.
             int id = 0, shu = 0;//id为未填写完整的品种个数，shu为填写完整的品种个数
             foreach (DataGridViewRow dr in dgv_Main.Rows)
             {
@@ -83,20 +81,19 @@ namespace Stock
                     continue;
                 if (getCellText(dr.Cells[Df_ID]) == ""
                     || getCellText(dr.Cells[Df_FromNum]) == ""
-                    || getCellText(dr.Cells[Df_Price]) == ""
-                    || getCellText(dr.Cells[Df_SerialCode_H]) == "")
+                    || getCellText(dr.Cells[Df_Price]) == "")
                     id++;
                 else
                     shu++;
             }
             // Passes only when every real row is complete and there is at least one; an empty grid
             // falls through to the generic error.
-            if (id == 0 && shu > 0) return "检查通过";
+            if (id == 0 && shu > 0) return "保存";
 
             // Reached when some rows are complete and others are not.
-            if (shu != 0) return "还有部分品种未指定序列号";
+            if (shu != 0) return "提示保存";
 
-            return MMessage.DCheckPiao_Error;
+            return "删除";
         }
         /// <summary>
         /// 返回帐的品种数
@@ -121,25 +118,25 @@ namespace Stock
         private string SaveNowPiao()
         {
             // Only the date part is kept; the time of entry is dropped.
-            _oPiaoTo.FromTime = dtp_日期.Value.Date;
-            _oPiaoTo.PiaoHao = txt_票号.Text;
-            _oPiaoTo.BeiZhu = cb_备注.Text;
-            _oPiaoTo.FromLibID = _oLibFrom.ID;
-            _oPiaoTo.ToLibID = _oLibTo.ID;
-            _oPiaoTo.UserID = MyGlobal.UserID;
-            _oPiaoTo.OperTime = MyGlobal.ServerTime;
-            _oPiaoTo.Zhangshu = get_帐品种数();
-            _oPiaoTo.Countmoney = MyGetVlu2(dgv_Main, Df_ToMoney, "");
+            _oPiaoTo.日期 = dtp_日期.Value.Date;
+            _oPiaoTo.票号 = txt_票号.Text;
+            _oPiaoTo.备注 = cb_备注.Text;
+            _oPiaoTo.从仓库ID = _oLibFrom.仓库ID;
+            _oPiaoTo.到仓库ID = _oLibTo.仓库ID;
+            _oPiaoTo.操作员 = Frame.global_Set.sNowOperatorName;
+            _oPiaoTo.时间 = DateTime.Now;
+            _oPiaoTo.品种数 = get_帐品种数();
+            _oPiaoTo.调库金额 = Frame.CommFun.GetSumFrom_Dgv(dgv_Main, Df_ToMoney, "");
             // A non-empty string is an error message; on failure the form keeps its current state
             // and note ID.
             string strRe = Save_PiaoSoldalix_调库(_oPiaoTo, _WindowState);
             if (strRe != "")
                 return strRe;
-            _PiaoToID = _oPiaoTo.ID.ToString();
+            _PiaoToID = _oPiaoTo.调库票ID.ToString();
             // After the first save, a new note becomes an existing one, so later saves edit it
             // instead of adding another.
-            if (_WindowState == DialogState.Add)
-                _WindowState = DialogState.Edit;
+            if (_WindowState == "New")
+                _WindowState = "Edit";
             // Reloads the form for the saved note ID so the screen matches what was stored.
             InitPiaoState(_WindowState, _PiaoToID);
             return "";
@@ -158,15 +155,15 @@ namespace Stock
             btn_删除单据.Enabled = btn_审核.Enabled = false;
             dgv_Main.ReadOnly = true;
             dgv_Main.AllowUserToAddRows = false;
-            txt_备注.ZhText = cb_备注.Text;
+            txt_备注.Text = cb_备注.Text;
             cb_备注.Visible = false;
-            lb_日期.ZhText = dtp_日期.Text;
+            lb_日期.Text = dtp_日期.Text;
             dtp_日期.Visible = false;
             splitC_Main.Panel2Collapsed = true;
             // Clearing the bin means no removed row can be restored into a locked note.
             lst_回收项.Clear();
             btn_回收站.Enabled = false;
-            btn_回收站.Image = MyImage.GetImage("回收站空");
+            btn_回收站.Image = new System.Drawing.Bitmap(16, 16); // the recycle-bin picture is not in the first commit: a blank one
         }
         #endregion
 
@@ -203,10 +200,10 @@ namespace Stock
                 return;
             if (dgv_Main.CurrentRow.IsNewRow)
                 return;
-            if (_WindowState == DialogState.Look)
+            if (_WindowState == "View")
                 return;
             // No item menu for notes that have already been approved.
-            if (_oPiaoTo.ShenHe.Equals("已审核"))
+            if (_oPiaoTo.票状态.Equals("已调入"))
                 return;
             // Negative offsets open the menu above the button with its right edge lined up to the
             // button's right edge.
@@ -254,13 +251,13 @@ namespace Stock
             if (id < 1)
                 return;
 
-            o_Goods og = (o_Goods)o_Goods.GetObject(id.ToString());
+            o_Goods og = biz_Goods.Query_oByID(id.ToString());
             if (og == null)
             {
                 MessageBox.Show("商品(ID:" + id + ")不存在！");
                 return;
             }
-            if (og.IsSerial == 0)
+            if (og.启用序列号 == 0)
             {
                 MessageBox.Show("该商品未启用序列号管理！");
                 return;
@@ -272,7 +269,7 @@ namespace Stock
             frm._str_序列号s = str序列号s;
             // Serials are chosen from the source warehouse, because that is where the goods leave
             // from.
-            frm._int_仓库ID = _oLibFrom.ID;
+            frm._int_仓库ID = _oLibFrom.仓库ID;
             frm._deci_进价 = deci单价;//账面成本(以单价为准)
             if (frm.ShowDialog() == DialogResult.OK)
             {

@@ -19,9 +19,9 @@ namespace Stock
         
         private void Show_图片()
         {
-            // A row whose fd_VNumber converts to 0 has no picture to show, so the picture panel is
+            // A row whose 商品ID converts to 0 has no picture to show, so the picture panel is
             // left as it is.
-            if (dgv_Main.CurrentRow != null && Convert.ToInt32(dgv_Main.CurrentRow.Cells["fd_VNumber"].Value) == 0)
+            if (dgv_Main.CurrentRow != null && Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value) == 0)
                 return;
 
             // The picture panel is created once and reused; later calls only change the picture.
@@ -29,14 +29,12 @@ namespace Stock
             {
                 _FrmD_商品图片 = new Common.FrmD_商品图片();
                 _FrmD_商品图片._groupName = this.GetType().FullName;
-                this.AddControlToTab(_FrmD_商品图片);
+                _FrmD_商品图片.Owner = this.FindForm();
             }
 
-            // With no current row, or a null fd_VNumber, the placeholder picture name is shown.
-            _FrmD_商品图片.SetPictureValue(dgv_Main.CurrentRow == null ? GlobalData.docNoPng : (dgv_Main.CurrentRow.Cells["fd_VNumber"].Value ?? GlobalData.docNoPng).ToString());
-            _FrmD_商品图片._edited = true;
-                        
-            this.DelayRun();
+            // With no current row, or a null 商品ID, an empty goods ID is shown (no picture).
+            _FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : (dgv_Main.CurrentRow.Cells["商品ID"].Value ?? "").ToString());
+            _FrmD_商品图片.Show();
         }
         
         private void dgv_Main_CurrentCellChanged(object sender, EventArgs e)
@@ -54,7 +52,7 @@ namespace Stock
         #endregion
         private void dgv_Main_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv_Main.Columns[e.ColumnIndex].Name.getDbStringValue() == "")
+            if (dgv_Main.Columns[e.ColumnIndex].Name == "")
                 return; 
             set_刷新合计();
         }
@@ -64,26 +62,22 @@ namespace Stock
             if (e.RowIndex < 0)
                 return;
             name= dgv_Main.Columns[e.ColumnIndex].Name;
-            // Changes to fd_LibType, fd_LinkNo and fd_VendorNumber do not mark the row changed;
-            // fd_VendorNumber is the state cell itself, so this also stops the assignment below
+            // Changes to 序号 and 要保存吗 do not mark the row changed;
+            // 要保存吗 is the state cell itself, so this also stops the assignment below
             // from re-entering.
-            if (name == "fd_LibType")
+            if (name == "序号")
             {
                 return;
             }
-            if (name == "fd_LinkNo")
-            {
-                return;
-            }
-            if (name == "fd_VendorNumber")
+            if (name == "要保存吗")
             {
                 return;
             }
             // Only a row loaded as saved is switched to "edit"; new rows keep their empty state so
             // they are still inserted rather than modified.
-            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["fd_VendorNumber"]) == "已保存")
+            if (getCellText(dgv_Main.Rows[e.RowIndex].Cells["要保存吗"]) == "已保存")
             {
-                dgv_Main.Rows[e.RowIndex].Cells["fd_VendorNumber"].Value = "edit";
+                dgv_Main.Rows[e.RowIndex].Cells["要保存吗"].Value = "edit";
             }
         }
 
@@ -95,7 +89,7 @@ namespace Stock
         /// <returns></returns>
         private bool Read_Soldalix_To_Dgv(int toPiaoID)
         {
-            DataSet ds = new Parameters.db_Soldalix_To().GetList("fd_PiaoID=" + toPiaoID);
+            DataSet ds = new Parameters.db_Soldalix_To().SelectBy_ToPiaoID(toPiaoID.ToString());
             if (ds == null)
                 return false;
             if (ds.Tables.Count < 1)
@@ -115,41 +109,34 @@ namespace Stock
         {
             DataGridViewRow oRow = dgv_Main.Rows[dgv_Main.Rows.Add()];
 
-            oRow.Cells["fd_Number"].Value = DataRow["fd_Number"];
-            oRow.Cells["fd_LinkNo"].Value = DataRow["fd_LinkNo"];
-            oRow.Cells["fd_VNumber"].Value = DataRow["fd_VNumber"];
-            oRow.Cells["fd_Count"].Value = DataRow["fd_Count"];
-            oRow.Cells["fd_Count0"].Value = DataRow["fd_Count0"];
-            oRow.Cells["fd_MjBefore"].Value = DataRow["fd_MjBefore"];
-            oRow.Cells["fd_Mj"].Value = DataRow["fd_Mj"];
-            oRow.Cells["fd_Sprice"].Value = DataRow["fd_Sprice"];
-            oRow.Cells["fd_Mny"].Value = DataRow["fd_Mny"];
-
-            oRow.Cells["fd_V_Date"].Value = DataRow["fd_V_Date"];
-            oRow.Cells["fd_Date"].Value = DataRow["fd_Date"];
-            oRow.Cells["fd_Zxmonth"].Value = DataRow["fd_Zxmonth"];
-            oRow.Cells["fd_PYM"].Value = DataRow["fd_PYM"];
-            oRow.Cells["fd_TaxType"].Value = DataRow["fdp_TaxType"];
-            oRow.Cells["fd_TaxName"].Value = DataRow["fddp_TaxName"];
-            oRow.Cells["fd_TaxValue"].Value = DataRow["fddp_TaxValue"];
-
-            oRow.Cells["fd_SortName"].Value = DataRow["fdp_SortName"];
-            oRow.Cells["fd_BarCode"].Value = DataRow["fdp_BarCode"];
-            oRow.Cells["fd_JhUnit"].Value = DataRow["fdp_JhUnit"];
-            oRow.Cells["fd_CKUnit"].Value = DataRow["fdp_CKUnit"];
-            oRow.Cells["fd_K3Code"].Value = DataRow["fdp_K3Code"];
-            oRow.Cells["fd_IsCable"].Value = DataRow["fdp_IsCable"];
-            oRow.Cells["fd_ClType"].Value = DataRow["fdp_ClTypeName"];
-            oRow.Cells["fd_GoodType"].Value = DataRow["fdp_GoodType"];
-            oRow.Cells["fd_Brand"].Value = DataRow["fdp_Brand"];
-            oRow.Cells["fd_StoreColour"].Value = DataRow["fdp_StoreColour"];
-            oRow.Cells["fd_Position2"].Value = DataRow["fdp_Position2"];
-            oRow.Cells["fd_AgentMemo"].Value = DataRow["fdp_AgentMemo"];
-            oRow.Cells["fd_SortPri"].Value = DataRow["fdp_SortPri"];
-            oRow.Cells["fd_LibType"].Value = DataRow["fdp_IsLibRack"];
+            oRow.Cells["调库帐ID"].Value = DataRow["调库帐ID"];
+            oRow.Cells["调库票ID"].Value = DataRow["调库票ID"];
+            oRow.Cells["商品ID"].Value = DataRow["商品ID"];
+            oRow.Cells["序号"].Value = DataRow["序号"];
+            oRow.Cells["时间"].Value = DataRow["时间"];
+            oRow.Cells["数量"].Value = DataRow["数量"];
+            oRow.Cells["进价"].Value = DataRow["进价"];
+            oRow.Cells["进价金额"].Value = DataRow["金额"];
+            oRow.Cells["批号"].Value = DataRow["批号"];
+            oRow.Cells["副数量"].Value = DataRow["副数量"];
+            oRow.Cells["序列号"].Value = DataRow["序列号"];
+            oRow.Cells["帐供应商ID"].Value = DataRow["帐供应商ID"];
+            Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(DataRow["商品ID"].ToString());
+            if (oGoods != null)
+            {
+                oRow.Cells["商家编码"].Value = oGoods.商家编码;
+                oRow.Cells["拼音码"].Value = oGoods.拼音码;
+                oRow.Cells["品名"].Value = oGoods.品名;
+                oRow.Cells["规格"].Value = oGoods.规格;
+                oRow.Cells["单位"].Value = oGoods.单位;
+                oRow.Cells["副单位"].Value = oGoods.副单位;
+                oRow.Cells["品牌"].Value = oGoods.品牌;
+                oRow.Cells["条码"].Value = oGoods.条码;
+                oRow.Cells["商品备注"].Value = oGoods.商品备注;
+            }
             // Rows read from the database start in the saved state so an unchanged row is not
             // written back.
-            oRow.Cells["fd_VendorNumber"].Value = "已保存";
+            oRow.Cells["要保存吗"].Value = "已保存";
         }
 
         /// <summary>
@@ -160,65 +147,57 @@ namespace Stock
         /// <returns></returns>
         public string Save_PiaoSoldalix_调库(Parameters.o_Piao_To oPiaoTo, string SaveState)
         {
-            FrmWait_Hide();
             try
             {
-                if (SaveState == "add")
+                if (SaveState == "New")
                 {
                     int outID = 0;
-                    oPiaoTo.fd_CreateDate = Common.Method_Date.getDateFormat(Common.Method_Date.GetDateTime().ToString("yyyy年MM月dd日"));
-                    if (!Parameters.biz_Piao_To.Add(oPiaoTo, out outID))
-                        throw new Exception("贴票存储时失败！");
-                    oPiaoTo._fd_PiaoID = outID;
-                    // The print flag is set only for a newly added receipt, and only after Add
-                    // succeeds; edits leave the flag as it was.
-                    if (!Parameters.My_System.UpdataWaitPrint(Parameters.My_System.BusyState_功能.帐贴票, oPiaoTo.fd_PiaoHao))
-                        throw new Exception("修改打印标志失败!");
+                    if (!new Parameters.db_Piao_To().Insert(oPiaoTo, ref outID))
+                        throw new Exception("调库票存储时失败！");
+                    oPiaoTo.调库票ID = outID;
                 }
 
-                if (SaveState == "edit")
+                if (SaveState == "Edit")
                 {
                     if (!Parameters.biz_Piao_To.Modify(oPiaoTo))
                     {
-                        throw new Exception("厂家贴票修改失败！");
+                        throw new Exception("调库票修改失败！");
                     }
                 }
                 int iLinkNo = 1;
-                // Every line takes the receipt number here, so for "add" the header must be stored
-                // first to give the lines the final fd_PiaoHao.
+                // Every line takes the bill's ID here, so for "New" the header must be stored
+                // first to give the lines the final 调库票ID.
                 foreach (DataGridViewRow oRow in dgv_Main.Rows)
                 {
                     if (oRow.IsNewRow) continue;
-                    oRow.Cells["fd_Number"].Value = oPiaoTo.fd_PiaoHao;
-                    // A row counts as moved when its stored link number differs from its new
-                    // 1-based position; rows are renumbered in grid order so saved link numbers
+                    oRow.Cells["调库票ID"].Value = oPiaoTo.调库票ID;
+                    // A row counts as moved when its stored line number differs from its new
+                    // 1-based position; rows are renumbered in grid order so saved line numbers
                     // stay contiguous after inserts or removals.
-                    bool bMoved = Convert.ToInt32(oRow.Cells["fd_LinkNo"].Value) != iLinkNo;
-                    oRow.Cells["fd_LinkNo"].Value = iLinkNo++;
+                    bool bMoved = Convert.ToInt32(oRow.Cells["序号"].Value) != iLinkNo;
+                    oRow.Cells["序号"].Value = iLinkNo++;
                     // Only rows marked "已保存" are promoted to "edit" when moved; rows already
                     // marked "edit" or blank are left for save_all_soldalix to handle as edit or add.
-                    if (getCellText(oRow.Cells["fd_VendorNumber"]) != "已保存")
+                    if (getCellText(oRow.Cells["要保存吗"]) != "已保存")
                         continue;
                     if (bMoved)
-                        oRow.Cells["fd_VendorNumber"].Value = "edit";
+                        oRow.Cells["要保存吗"].Value = "edit";
                 }
 
 
                 string strErr = save_all_soldalix();
                 if (strErr != "")
                 {
-                    throw new Exception("贴票保存完发生错误，请重试:" + strErr);
+                    throw new Exception("调库帐保存发生错误，请重试:" + strErr);
                 }
-
-                FrmWait_Close();
 
                 return "";
             }
             catch (Exception em)
             {
-                // Any failure is shown to the user and its message returned, so callers treat an
-                // empty string as success and any other text as the error.
-                Ucf.frmMessageBox(oPiaoTo.fd_PiaoHao.ToString(), em);
+                // Any failure is logged and its message returned for the caller to show; callers treat
+                // an empty string as success and any other text as the error.
+                Frame.SaveLog.Write_App(oPiaoTo.票号 + " " + em.Message);
 
                 string Msg = em.Message.ToString();
                 return Msg;
@@ -239,9 +218,9 @@ namespace Stock
                     rowZ = row;
                     if (rowZ.IsNewRow)
                         continue;
-                    // fd_VendorNumber holds the row save state: "已保存" means saved and unchanged,
+                    // 要保存吗 holds the row save state: "已保存" means saved and unchanged,
                     // "edit" means changed since loading, and empty means never saved.
-                    sRes = getCellText(rowZ.Cells["fd_VendorNumber"]);
+                    sRes = getCellText(rowZ.Cells["要保存吗"]);
                     if (sRes == "已保存")//如果已经保存，跳过
                         continue;
                     if (sRes == "edit")
@@ -264,14 +243,14 @@ namespace Stock
                         // A failed delete is reported but does not stop the loop; the whole list
                         // is still cleared afterwards, so a failed id is not retried on the next
                         // save.
-                        if (!Parameters.biz_Soldalix_To.Delete(stmId))
+                        if (!new Parameters.db_Soldalix_To().Delete(stmId))
                         {
-                            Ucf.frmMessageBox("帐贴票删除失败！");
+                            MessageBox.Show("调库帐删除失败！");
                         }
                     }
                     deleted_帐.Clear();
                 }
-                int iCol1 = dgv_Main.Columns["fd_VendorNumber"].Index;
+                int iCol1 = dgv_Main.Columns["要保存吗"].Index;
 
                 #region 回收
                 // Rows in lst_回收项 are reset to the unsaved state, so the next save inserts them as

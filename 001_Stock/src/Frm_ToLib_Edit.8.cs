@@ -314,7 +314,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDoubleBuffered(object e)
         {
-            ((Frame.FrmBaseFrame)e).SetAll_双缓存();
+            ((Frm_ToLib_Edit)e).SetAll_双缓存();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -641,7 +641,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object QueryTransferByCondition(object e)
         {
-            return Parameters.biz_Piao_To.Query_oByCond((string)e);
+            return Parameters.biz_Piao_To.Query_osByCond((string)e);
         }
 
         /// <summary>

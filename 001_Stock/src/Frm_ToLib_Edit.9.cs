@@ -118,7 +118,7 @@ namespace Stock
         /// </summary>
         internal static bool DeleteSoldalix(object where)
         {
-            return Parameters.biz_Soldalix_To.Delete((string)where);
+            return new Parameters.db_Soldalix_To().Delete((string)where);
         }
 
         internal static void SetSoldalixId(object soldalix, int id)
@@ -191,7 +191,7 @@ namespace Stock
 
         internal static bool ModifySoldalix(object soldalix)
         {
-            return Parameters.biz_Soldalix_To.Modify((Parameters.o_Soldalix_To)soldalix);
+            return new Parameters.db_Soldalix_To().Update((Parameters.o_Soldalix_To)soldalix);
         }
         #endregion
 

@@ -57,7 +57,7 @@ namespace Stock
                         {
                             // The selection mode is set before SelectGoods runs, so the picker
                             // opens in code mode.
-                            Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.编码选择.ToString();
+                            Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.按编码.ToString();
                             SelectGoods(this.dgv_Main.CurrentCell.EditedFormattedValue.ToString().Trim());
                             return true;
                         }
@@ -112,18 +112,18 @@ namespace Stock
             decimal temp_divisor = Convert.ToDecimal(temp_row.Cells[DecodeString(5260)].Value);
 
             #region 单位数量 根据换算率计算出基本单位数量
-            if (GetUnitConvertMode() == DecodeString(2756) && temp_column_name == DecodeString(2968))
+            if (Frame.global_Set.Is_启用副单位 == DecodeString(2756) && temp_column_name == DecodeString(2968))
             {
                 object temp_goods_code = temp_row.Cells[DecodeString(2874)].Value;
                 if (temp_goods_code != null && temp_goods_code.ToString().Trim() != "")
                 {
-                    Parameters.o_Goods temp_goods = (Parameters.o_Goods)GetGoodsByCode(temp_goods_code.ToString());
+                    Parameters.o_Goods temp_goods = Parameters.biz_Goods.query_商家编码(temp_goods_code.ToString());
                     // An unknown goods code or a zero rate leaves the other quantity unchanged.
-                    if (temp_goods != null && temp_goods.UnitRate != 0)
+                    if (temp_goods != null && temp_goods.副单位比率 != 0)
                     {
                         // Unit quantity times the goods' rate gives the base quantity; for
                         // example, 3 units at rate 12 give 36.
-                        temp_amout_of_base = temp_amout_of_unit * temp_goods.UnitRate;
+                        temp_amout_of_base = temp_amout_of_unit * temp_goods.副单位比率;
                         // Formatting to a string and parsing it back fixes the stored precision of
                         // the base quantity.
                         temp_amout_of_base = Convert.ToDecimal(temp_amout_of_base.ToString(DecodeString(13010)));
@@ -134,19 +134,19 @@ namespace Stock
             #endregion
 
             #region 基本单位数量 根据换算率计算出单位数量
-            if (GetUnitConvertMode() == DecodeString(2756) && temp_column_name == DecodeString(8642))
+            if (Frame.global_Set.Is_启用副单位 == DecodeString(2756) && temp_column_name == DecodeString(8642))
             {
                 object temp_goods_code = temp_row.Cells[DecodeString(2874)].Value;
                 // Unlike the unit-to-base direction, this one also requires unit conversion to be
                 // enabled.
-                if (temp_goods_code != null && temp_goods_code.ToString().Trim() != "" && IsUnitConvertEnabled())
+                if (temp_goods_code != null && temp_goods_code.ToString().Trim() != "" && Frame.global_Set.Is_自动计算主单位数量)
                 {
-                    Parameters.o_Goods temp_goods = (Parameters.o_Goods)GetGoodsByCode(temp_goods_code.ToString());
-                    if (temp_goods != null && temp_goods.UnitRate != 0)
+                    Parameters.o_Goods temp_goods = Parameters.biz_Goods.query_商家编码(temp_goods_code.ToString());
+                    if (temp_goods != null && temp_goods.副单位比率 != 0)
                     {
                         // The base quantity divided by the rate gives units; for example, 36 at
                         // rate 12 gives 3. The rate check above keeps this from dividing by zero.
-                        temp_amout_of_unit = temp_amout_of_base / temp_goods.UnitRate;
+                        temp_amout_of_unit = temp_amout_of_base / temp_goods.副单位比率;
                         temp_amout_of_unit = Convert.ToDecimal(temp_amout_of_unit.ToString(DecodeString(13010)));
                         temp_row.Cells[DecodeString(2968)].Value = temp_amout_of_unit;
                     }

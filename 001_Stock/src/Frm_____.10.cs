@@ -28,26 +28,26 @@ namespace Stock
 				return;
 			// Convert.ToInt32 treats a DBNull or empty ID cell as an error, not as zero, so rows
 			// without an ID are expected to carry a numeric value here.
-			int_新商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["colID"].Value);
+			int_新商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
 			if(int_新商品ID<1)
 				return;
 			// _商品ID is set before the quantity and goods checks, so it keeps the selected ID even
 			// when this handler returns early.
 			_商品ID = int_新商品ID;
-			dec_拆分份数 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["拆分份数"].Value);
+			dec_拆分份数 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["库存数量"].Value);
 
 			// A zero or negative quantity is only blocked when negative stock is not allowed; with
 			// negative stock allowed the dialog opens regardless of quantity.
-			if(!Parameters.o_Data.bool_允许负库存 && dec_拆分份数<=0)
+			if(!Frame.global_Set.Allow产生负库存 && dec_拆分份数<=0)
 			{
-				Msg.Warning("拆分合计数量不能为零！");
+				MessageBox.Show("拆分合计数量不能为零！");
 				return;
 			}
 
-			oGoods_当前商品 = Parameters.o_Goods.GetGoods(int_新商品ID.ToString());
+			oGoods_当前商品 = Parameters.biz_Goods.Query_oByID(int_新商品ID.ToString());
 			if(oGoods_当前商品==null)
 			{
-				Msg.Warning("请选择要拆分的【商品名称】！");
+				MessageBox.Show("请选择要拆分的【商品名称】！");
 				return;
 			}
 
@@ -74,22 +74,22 @@ namespace Stock
 				return;
 			if(this.dgv_Main.CurrentRow==null)
 				return;
-			int_新商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["colID"].Value);
+			int_新商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
 			if(int_新商品ID<1)
 				return;
 			_商品ID = int_新商品ID;
-			dec_拆分份数 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["拆分份数"].Value);
+			dec_拆分份数 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["库存数量"].Value);
 
-			if(!Parameters.o_Data.bool_允许负库存 && dec_拆分份数<=0)
+			if(!Frame.global_Set.Allow产生负库存 && dec_拆分份数<=0)
 			{
-				Msg.Warning("合并合计数量不能为零！");
+				MessageBox.Show("合并合计数量不能为零！");
 				return;
 			}
 
-			oGoods_当前商品 = Parameters.o_Goods.GetGoods(int_新商品ID.ToString());
+			oGoods_当前商品 = Parameters.biz_Goods.Query_oByID(int_新商品ID.ToString());
 			if(oGoods_当前商品==null)
 			{
-				Msg.Warning("请选择要拆分的【商品名称】！");
+				MessageBox.Show("请选择要拆分的【商品名称】！");
 				return;
 			}
 
@@ -126,9 +126,9 @@ namespace Stock
 			string[] strArr_Where = new string[5];
 
 			strArr_Where[0] = "[date_日期]>='";
-			strArr_Where[1] = this.dtp_日期.Dtp_一.ToString("yyyy-MM-dd");
+			strArr_Where[1] = this.dtp_日期._BeginDate.ToString("yyyy-MM-dd");
 			strArr_Where[2] = "' and [date_日期]<='";
-			strArr_Where[3] = this.dtp_日期.Dtp_二.ToString("yyyy-MM-dd");
+			strArr_Where[3] = this.dtp_日期._EndDate.ToString("yyyy-MM-dd");
 			strArr_Where[4] = "'";
 			str_Where = string.Concat(strArr_Where);
 
@@ -152,12 +152,12 @@ namespace Stock
 			// The order by clause is appended to the filter string itself, so the account queries
 			// below also receive it at the end of their conditions.
 			str_Where = str_Where + " order by [date_日期]";
-			ds_票 = new Parameters.db_Piao_Change().GetDataSet_Dic(str_Where, str_转换类型);
+			ds_票 = new Parameters.db_Piao_Change().SelectPiao_票信息(str_Where, str_转换类型);
 
 			if(ds_票 == null)
 			{
 				this.dgv_票明细.DataSource = null;
-				this.txt_拆分票合计.Value = "";
+				this.txt_拆分票合计.Text = "";
 				this.dgvToolButton2.Refresh();
 				return;
 			}
@@ -167,9 +167,9 @@ namespace Stock
 			// Bill type 50 rows fill the outgoing columns and every other type fills the incoming
 			// ones; the same date and name filter applies to both.
 			str_帐条件 = "[I_单据类型]='50' and " + str_Where;
-			ds_转出帐信息 = new Parameters.db_Piao_Change().GetDataSet_帐信息(str_帐条件, str_转换类型);
+			ds_转出帐信息 = new Parameters.db_Piao_Change().SelectSoldalix_明细信息(str_帐条件, str_转换类型);
 			str_帐条件 = "[I_单据类型]<>'50' and " + str_Where;
-			ds_转入帐信息 = new Parameters.db_Piao_Change().GetDataSet_帐信息(str_帐条件, str_转换类型);
+			ds_转入帐信息 = new Parameters.db_Piao_Change().SelectSoldalix_明细信息(str_帐条件, str_转换类型);
 
 			//帐信息
 			string str_转出规格 = "", str_转出单位 = "", str_转出进价 = "", str_转出批号 = "", str_转出数量 = "", str_转出供应商 = "";
@@ -179,26 +179,26 @@ namespace Stock
 			// written straight into the grid cells by row index.
 			for(int_Index = 0;int_Index<this.dgv_票明细.Rows.Count;int_Index++)
 			{
-				int_转换票ID = Convert.ToInt32(this.dgv_票明细.Rows[int_Index].Cells["转换ID"].Value);
+				int_转换票ID = Convert.ToInt32(this.dgv_票明细.Rows[int_Index].Cells["转换票ID"].Value);
 
 				get_帐信息(int_转换票ID,ds_转出帐信息,ref str_转出规格, ref str_转出单位,ref str_转出进价,ref str_转出批号,ref str_转出数量,ref str_转出供应商);
-				this.dgv_票明细.Rows[int_Index].Cells["转出规格"].Value = str_转出规格;
-				this.dgv_票明细.Rows[int_Index].Cells["转出单位"].Value = str_转出单位;
-				this.dgv_票明细.Rows[int_Index].Cells["转出批号"].Value = str_转出批号;
-				this.dgv_票明细.Rows[int_Index].Cells["转出进价"].Value = str_转出进价;
-				this.dgv_票明细.Rows[int_Index].Cells["转出数量"].Value = str_转出数量;
-				this.dgv_票明细.Rows[int_Index].Cells["转出供应商"].Value = str_转出供应商;
+				this.dgv_票明细.Rows[int_Index].Cells["前规格"].Value = str_转出规格;
+				this.dgv_票明细.Rows[int_Index].Cells["前单位"].Value = str_转出单位;
+				this.dgv_票明细.Rows[int_Index].Cells["前批号"].Value = str_转出批号;
+				this.dgv_票明细.Rows[int_Index].Cells["前进价"].Value = str_转出进价;
+				this.dgv_票明细.Rows[int_Index].Cells["前数量"].Value = str_转出数量;
+				this.dgv_票明细.Rows[int_Index].Cells["前供应商"].Value = str_转出供应商;
 
 				get_帐信息(int_转换票ID,ds_转入帐信息,ref str_转入规格, ref str_转入单位,ref str_转入进价,ref str_转入批号,ref str_转入数量,ref str_转入供应商);
-				this.dgv_票明细.Rows[int_Index].Cells["转入规格"].Value = str_转入规格;
-				this.dgv_票明细.Rows[int_Index].Cells["转入单位"].Value = str_转入单位;
-				this.dgv_票明细.Rows[int_Index].Cells["转入批号"].Value = str_转入批号;
-				this.dgv_票明细.Rows[int_Index].Cells["转入进价"].Value = str_转入进价;
-				this.dgv_票明细.Rows[int_Index].Cells["转入数量"].Value = str_转入数量;
-				this.dgv_票明细.Rows[int_Index].Cells["转入供应商"].Value = str_转入供应商;
+				this.dgv_票明细.Rows[int_Index].Cells["后规格"].Value = str_转入规格;
+				this.dgv_票明细.Rows[int_Index].Cells["后单位"].Value = str_转入单位;
+				this.dgv_票明细.Rows[int_Index].Cells["后批号"].Value = str_转入批号;
+				this.dgv_票明细.Rows[int_Index].Cells["后进价"].Value = str_转入进价;
+				this.dgv_票明细.Rows[int_Index].Cells["后数量"].Value = str_转入数量;
+				this.dgv_票明细.Rows[int_Index].Cells["后供应商"].Value = str_转入供应商;
 			}
 
-			this.txt_拆分票合计.Value = "共" + this.dgv_票明细.Rows.Count;
+			this.txt_拆分票合计.Text = "共" + this.dgv_票明细.Rows.Count;
 			this.dgvToolButton2.Refresh();
 		}
 		//得到帐信息

@@ -12,5 +12,9 @@ namespace Stock
 {
     public partial class Frm_分批盘点 : FrmBaseSizeFrame
     {
+        public string _WindowState;
+        public string _oPanDianID;
+        private o_PanDian _oPanDian ;
+        public o_PanDian _oPanDianA => _oPanDian;
     }
 }

@@ -17,11 +17,6 @@ namespace Stock
 {
     public partial class Frm_简易盘点 : FrmBaseFrame
     {
-        public o_PanDian _oPanDianA
-        {
-            get { return _oCurrentPanDian; }
-        }
-
         public Frm_简易盘点()
         {
             _oPanDianID = "";

@@ -97,31 +97,31 @@ namespace Stock
             dgv_票明细.AutoGenerateColumns = false;
             // The date range defaults to the first day of last month through today; for example,
             // on 15 March the range is 1 February to 15 March.
-            dtp_日期.BeginDate = Convert.ToDateTime(DateTime.Today.AddMonths(-1).ToString("yyyy-MM") + "-01");
-            dtp_日期.EndDate = DateTime.Today;
+            dtp_日期._BeginDate = Convert.ToDateTime(DateTime.Today.AddMonths(-1).ToString("yyyy-MM") + "-01");
+            dtp_日期._EndDate = DateTime.Today;
 
             #region 判断权限
             // Rights are read once when the form loads; a change to the operator's group takes
             // effect only when the form is reopened.
-            _IsHave_进价利润查看权 = RightManage.Operator_Group_R.IsHave_OperatorGroupPart(Program._SystemLogon.OperatorID, "进价利润查看权", "进价利润查看权");
-            _IsHave_商品资料 = RightManage.Operator_Group_R.IsHave_OperatorGroupPart(Program._SystemLogon.OperatorID, "商品资料", "查看");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("菜单项", "进价利润查看权");
+            _IsHave_商品资料 = biz_Right.os_NowOperatorRights.HaveRight("菜单项", "商品资料");
             #endregion
 
-            GoodsTypeTree.InitTreeData();
+            GoodsTypeTree.Refresh_Tree();
             RefreshData();
 
             // The purchase-price column groups are registered with the detail grid's column toggle
             // under the label "包含进价"; this happens before the visibility check so that the right
             // controls both the columns and the tool button.
-            HideColumn(dgv_票明细, 5, 6, "包含进价");
-            HideColumn(dgv_票明细, 11, 6, "包含进价");
+            dgv_票明细.ShowColumn(5, 6, "包含进价");
+            dgv_票明细.ShowColumn(11, 6, "包含进价");
             // Without the purchase-price right, both price columns stay hidden and the tool button
-            // shows a no-right message instead of revealing them.
+            // does not offer them.
             if (!_IsHave_进价利润查看权)
             {
                 dgv_票明细.Columns["前进价"].Visible = false;
                 dgv_票明细.Columns["后进价"].Visible = false;
-                dgvToolButton2.SetNoRightMessage("有权查看进价的用户才能使用本功能");
+                dgvToolButton2.NoShowColumns = "前进价,后进价";
             }
             // The edit button is shown only to operators who may view goods records; a
             // double-click or F5 still reaches splitting.
@@ -147,8 +147,8 @@ namespace Stock
             if (GoodsTypeTree.SelectedNode != null && GoodsTypeTree.SelectedNode.Level != 0 && GoodsTypeTree.SelectedNode.Tag != null)
             {
                 oGoodsType = (Parameters.o_GoodsType)GoodsTypeTree.SelectedNode.Tag;
-                if (oGoodsType.Layer > 0)                     //选中时间
-                    strsqlDataSource += " and 分类编号 like '" + oGoodsType.Number + "%'";
+                if (oGoodsType.分类ID > 0)                     //选中时间
+                    strsqlDataSource += " and 分类编号 like '" + oGoodsType.分类编号 + "%'";
             }
 
             if (txt_品名或编码.Text.Trim() != "")
@@ -164,7 +164,7 @@ namespace Stock
                 strsqlDataSource += " and [上级商品单位] is not null and [上级商品单位] != '' and [下级商品单位] is not null and [下级商品单位] != ''";
             strsqlDataSource += " order by 分类编号, 商品ID";
 
-            ds = new Parameters.db_Goods().GetDataSet(strsqlDataSource);
+            ds = Frame.Database.base_db.dbFunction.GetDataSet(strsqlDataSource);
             if (ds != null)
             {
                 dgv_Main.DataSource = ds.Tables[0];
@@ -189,10 +189,10 @@ namespace Stock
                     }
                 }
                 txt_合计.Text = "合计：" + ds.Tables[0].Rows.Count.ToString();
-                txt_合计.Text = txt_合计.Text + "  库存数量：" + Tools_Data.GetColumnSum(dgv_Main, "库存数量", "").ToString();
+                txt_合计.Text = txt_合计.Text + "  库存数量：" + Frame.CommFun.GetSumFrom_Dgv(dgv_Main, "库存数量", "").ToString();
                 // After a refresh, this reselects the goods item that was just edited, then clears
                 // _商品ID so a later plain refresh doesn't jump back to it.
-                Tools_Data.LocateRow(dgv_Main, "商品ID", _商品ID.ToString());
+                Frame.CommFun.SelectEditRow(dgv_Main, "商品ID", _商品ID.ToString());
                 _商品ID = 0;
             }
             else
@@ -202,7 +202,7 @@ namespace Stock
                 dgv_Main.DataSource = null;
                 txt_合计.Text = "";
             }
-            dgvToolButton1.Init();
+            dgvToolButton1.Read_RegSetting();
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace Stock
             // refresh.
             _商品ID = Convert.ToInt32(strGoodsID);
             if (dgv_Main.Rows.Count < 1) return;
-            Parameters.o_Goods _oGoods = (Parameters.o_Goods)Goods_R.GetModel(strGoodsID);
+            Parameters.o_Goods _oGoods = Parameters.biz_Goods.Query_oByID(strGoodsID);
             if (_oGoods == null)
             {
                 MessageBox.Show("该商品资料不存在！");

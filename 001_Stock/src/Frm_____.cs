@@ -134,6 +134,11 @@ namespace Stock
 
 		private o_PanDian _oCurrentPanDian;
 
+        public o_PanDian _oPanDianA
+        {
+            get { return _oCurrentPanDian; }
+        }
+
 		private o_PanDianPi _oCurrentPanDianPi;
 
 		private bool IsInitOk;

@@ -46,8 +46,8 @@ namespace Query
                 dgv_明细.DataSource = null;
                 return;
             }
-            // Assumes the selected row has a non-null rKey cell.
-            DataSet ds = new Parameters.db_Soldalix_In().SelectValue(dgv_票.CurrentRow.Cells["rKey"].Value.ToString());
+            // Assumes the selected row has a non-null 入库票ID cell.
+            DataSet ds = new Parameters.db_Soldalix_In().SelectSoldalixInfoByPiaoID(dgv_票.CurrentRow.Cells["入库票ID_采购单"].Value.ToString());
             if (ds == null)
             {
                 dgv_明细.DataSource = null;
@@ -64,7 +64,7 @@ namespace Query
         {
             DataSet ds = null;
             // A null DataSet clears both the grid and the summary text.
-            ds = new Parameters.db_Piao_In().SelectValue(getMingXiCond());
+            ds = new Parameters.db_Piao_In().selectPiaoSoldalixByCond_无票状态(getMingXiCond());
             if (ds != null)
             {
                 dgv_全部明细.DataSource = ds.Tables[0];
@@ -73,13 +73,13 @@ namespace Query
                 // A total is added only when the column exists and is visible, so hiding a column
                 // also drops its total. For example, 12.50 prints as "12.5" here, and the amount
                 // prints as "12.50".
-                if (dgv_全部明细.Columns.Contains(@"_Num") && dgv_全部明细.Columns[@"_Num"].Visible)
+                if (dgv_全部明细.Columns.Contains(@"数量") && dgv_全部明细.Columns[@"数量"].Visible)
                 {
-                    txt_明细合计.Text = txt_明细合计.Text + "  总数量: " + dgv_全部明细.GetSum(@"_Num", "").ToString(@"0.##");
+                    txt_明细合计.Text = txt_明细合计.Text + "  总数量: " + CommFun.GetSumFrom_Dgv(dgv_全部明细, @"数量", "").ToString(@"0.##");
                 }
-                if (dgv_全部明细.Columns.Contains(@"_Amt") && dgv_全部明细.Columns[@"_Amt"].Visible)
+                if (dgv_全部明细.Columns.Contains(@"金额") && dgv_全部明细.Columns[@"金额"].Visible)
                 {
-                    txt_明细合计.Text = txt_明细合计.Text + "  总金额: " + dgv_全部明细.GetSum(@"_Amt", "").ToString(@"0.00");
+                    txt_明细合计.Text = txt_明细合计.Text + "  总金额: " + CommFun.GetSumFrom_Dgv(dgv_全部明细, @"金额", "").ToString(@"0.00");
                 }
             }
             else
@@ -89,9 +89,9 @@ namespace Query
             }
             // Title and statement are set even when the query returned nothing, so the statement
             // is then empty.
-            string sTitle = "日期: " + dtp_日期_采购明细.StartTime.ToString(@"yyyy-MM-dd") + " 至 " + dtp_日期_采购明细.EndTime.ToString(@"yyyy-MM-dd");
-            dgvToolButton_采购明细._dgvTitle(sTitle);
-            dgvToolButton_采购明细._dgvStatement(txt_明细合计.Text);
+            string sTitle = "日期: " + dtp_日期_采购明细._BeginDate.ToString(@"yyyy-MM-dd") + " 至 " + dtp_日期_采购明细._EndDate.ToString(@"yyyy-MM-dd");
+            dgvToolButton_采购明细.TheHeaderText = sTitle;
+            dgvToolButton_采购明细.TheEndText = txt_明细合计.Text;
         }
 
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace Query
             if (frm.oSupplier == null)
                 return;
             _oSupplier_采购单 = frm.oSupplier;
-            this.txt_供应商.Text = _oSupplier_采购单._Name;
+            this.txt_供应商.Text = _oSupplier_采购单.名称;
         }
 
         private void dgv_票_SelectionChanged(object sender, EventArgs e)
@@ -119,7 +119,7 @@ namespace Query
             if (frm.oSupplier == null)
                 return;
             _oSupplier_采购明细 = frm.oSupplier;
-            this.txt_供应商_采购明细.Text = _oSupplier_采购明细._Name;
+            this.txt_供应商_采购明细.Text = _oSupplier_采购明细.名称;
         }
 
         private void cb_分组查询_SelectedIndexChanged(object sender, EventArgs e)
@@ -190,12 +190,12 @@ namespace Query
 
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
         {
-            this.txt_拼音码.Text = Frame.ChineseCode.GetChineseSpell(this.txt_拼音码.Text);
+            this.txt_拼音码.Text = this.txt_拼音码.Text.ToUpper();
         }
 
         private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)
         {
-            this.txt_拼音码明细.Text = Frame.ChineseCode.GetChineseSpell(this.txt_拼音码明细.Text);
+            this.txt_拼音码明细.Text = this.txt_拼音码明细.Text.ToUpper();
         }
 
         private void Query_采购明细_MagicQuery查询事件()
@@ -227,13 +227,13 @@ namespace Query
         /// <param name="e"></param>
         private void btn_序列号_Click(object sender, EventArgs e)
         {
-            // Needs a current detail row, and assumes its _Serial cell is non-null.
+            // Needs a current detail row, and assumes its 序列号 cell is non-null.
             if (dgv_全部明细.Rows.Count < 1)
                 return;
             if (dgv_全部明细.CurrentRow == null)
                 return;
             FrmD_QuerySerial frm = new FrmD_QuerySerial();
-            frm._str_序列号 = dgv_全部明细.CurrentRow.Cells["_Serial"].Value.ToString();
+            frm._str_序列号 = dgv_全部明细.CurrentRow.Cells["序列号_明细"].Value.ToString();
             frm.ShowDialog();
         }
 
@@ -247,16 +247,16 @@ namespace Query
                 return;
             if (dgv_票.CurrentRow == null)
                 return;
-            string tempStr = dgv_票.CurrentRow.Cells[@"rKey"].Value.ToString();
+            string tempStr = dgv_票.CurrentRow.Cells[@"入库票ID_采购单"].Value.ToString();
             // Checks that the document still exists before printing. The combo text is passed on
             // to the print call.
-            Parameters.o_Piao_In opi = (Parameters.o_Piao_In)Parameters.db_Piao_In.SelectAttri(@"rKey=" + tempStr);
+            Parameters.o_Piao_In opi = Parameters.biz_Piao_In.Query_oByID(tempStr);
             if (opi == null)
             {
                 MessageBox.Show("未找到该单据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            Frame.QQPrint.Create(tempStr).Print(cb_分组查询.Text);
+            ToPrint.print_入库单(opi.入库票ID, cb_分组查询.Text);
         }
 
         #endregion
@@ -269,15 +269,15 @@ namespace Query
                 return;
             if (dgv_票.Rows.Count < 1)
                 return;
-            Parameters.o_Piao_In opi = (Parameters.o_Piao_In)Parameters.db_Piao_In.SelectByKey(dgv_票.CurrentRow.Cells[@"rKey"].Value.ToString());
+            Parameters.o_Piao_In opi = Parameters.biz_Piao_In.Query_oByID(dgv_票.CurrentRow.Cells[@"入库票ID_采购单"].Value.ToString());
             if (opi == null)
             {
                 MessageBox.Show("未找到该单据");
                 return;
             }
-            Frame.Frm_InputDialog frm = new Frame.Frm_InputDialog();
+            Frame.FrmD_菜单项Input frm = new Frame.FrmD_菜单项Input();
             frm.CaptionText = "评价";
-            frm.returnText = opi._Remark;
+            frm.returnText = opi.评价;
             if (frm.ShowDialog() == DialogResult.Cancel)
                 return;
             string sRemark = frm.returnText;
@@ -285,9 +285,9 @@ namespace Query
             // as its first 40.
             if (sRemark.Length > 40)
                 sRemark = sRemark.Substring(0, 40);
-            opi._Remark = sRemark;
-            // Only _Remark is written.
-            if (!opi.UpdateField(@"_Remark"))
+            opi.评价 = sRemark;
+            // Only 评价 is written.
+            if (!Parameters.biz_Piao_In.Modify(opi, @"评价"))
                 MessageBox.Show("评价保存失败");
             // The list is reloaded whether or not the save succeeded.
             RefreshData_Piao();

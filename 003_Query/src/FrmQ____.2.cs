@@ -27,39 +27,38 @@ namespace Query
                 tableName = tableName + "_汇总";
             }
 
-            if (cb_前后台.Text == "显示：厂家送货批发")
+            if (cb_前后台.Text == "显示：前台收款")
             {
                 if (rb_按日收付款.Checked)
                 {
-                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
+                    myDataSet = oSvr.Query_前台收款统计_日(getSQLcond_收付款统计(), "");
                 }
                 else
                 {
-                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
+                    myDataSet = oSvr.Query_前台收款统计_月(getSQLcond_收付款统计(), "");
                 }
             }
-            else if (cb_前后台.Text == "显示：客户退货批发")
+            else if (cb_前后台.Text == "显示：后台收付款")
             {
                 if (rb_按日收付款.Checked)
                 {
-                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
+                    myDataSet = oSvr.Query_后台收付款统计_日(getSQLcond_收付款统计(), "");
                 }
                 else
                 {
-                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
+                    myDataSet = oSvr.Query_后台收付款统计_月(getSQLcond_收付款统计(), "");
                 }
             }
             else
             {
                 if (rb_按日收付款.Checked)
                 {
-                    // Any category other than the two wholesale ones uses the get_DataSet overload
-                    // that takes an extra false argument.
-                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), false, tableName);
+                    // Front and back together take the discount/credit switch of the check box.
+                    myDataSet = oSvr.Query_前后台收款统计_日(getSQLcond_收付款统计(), chk_显示优惠付款方式.Checked, "");
                 }
                 else
                 {
-                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), false, tableName);
+                    myDataSet = oSvr.Query_前后台收款统计_月(getSQLcond_收付款统计(), chk_显示优惠付款方式.Checked, "");
                 }
             }
 
@@ -69,49 +68,12 @@ namespace Query
             {
                 dgv_收付款统计.DataSource = myDataSet.Tables[0];
 
-                // The record count is taken before the store 999 rows are hidden, so it includes
-                // those rows.
                 txt_收付款统计.Text = " 共 " + dgv_收付款统计.Rows.Count.ToString() + " 条记录";
 
-                // Each category totals only the quantity columns it shows, each to two decimal
-                // places.
-                if (cb_前后台.Text == "显示：厂家送货批发")
-                {
-                    txt_收付款统计.Text = txt_收付款统计.Text
-                        + "  代铺数量合计：" + Common.Fun.get_ColumnSum(dgv_收付款统计, "代铺数量", "").ToString("F2")
-                        + " ";
-                }
-
-                if (cb_前后台.Text == "显示：客户退货批发")
-                {
-                    txt_收付款统计.Text = txt_收付款统计.Text
-                        + "  代铺数量合计：" + Common.Fun.get_ColumnSum(dgv_收付款统计, "代铺数量", "").ToString("F2")
-                        + "  结算数量合计：" + Common.Fun.get_ColumnSum(dgv_收付款统计, "结算数量", "").ToString("F2")
-                        + "  厂家销售数量合计：" + Common.Fun.get_ColumnSum(dgv_收付款统计, "厂家销售数量", "").ToString("F2")
-                        + "  厂家盘点数量合计：" + Common.Fun.get_ColumnSum(dgv_收付款统计, "厂家盘点数量", "").ToString("F2")
-                        + "  厂家落实数量合计：" + Common.Fun.get_ColumnSum(dgv_收付款统计, "厂家落实数量", "").ToString("F2")
-                        + " ";
-                }
-
-                if (cb_前后台.Text == "显示：厂家送货零售")
-                {
-                    txt_收付款统计.Text = txt_收付款统计.Text
-                        + "  门店销售数量合计：" + Common.Fun.get_ColumnSum(dgv_收付款统计, "门店销售数量", "").ToString("F2")
-                        + " ";
-                }
-
-                // Rows for store number 999 are hidden only in summary mode, when the discount
-                // payment methods are not shown.
-                if (!chk_显示优惠付款方式.Checked)
-                {
-                    for (int i = 0; i < dgv_收付款统计.Rows.Count; i++)
-                    {
-                        if (dgv_收付款统计.Rows[i].Cells["门店编号"].Value.ToString() == "999")
-                        {
-                            dgv_收付款统计.Rows[i].Visible = false;
-                        }
-                    }
-                }
+                // Every category totals its amount column to two decimal places.
+                txt_收付款统计.Text = txt_收付款统计.Text
+                    + "  金额合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "金额", "").ToString("F2")
+                    + " ";
             }
             else
             {
@@ -147,16 +109,16 @@ namespace Query
 
                 // Both bounds are inclusive and written as yyyy-MM-dd text, so only the date part
                 // takes part in the condition.
-                cond = " and 单据日期 >= '" + D_BeginDate.ToString("yyyy-MM-dd")
-                    + "' and 单据日期 <= '" + D_EndDate.ToString("yyyy-MM-dd")
+                cond = " 日期 >= '" + D_BeginDate.ToString("yyyy-MM-dd")
+                    + "' and 日期 <= '" + D_EndDate.ToString("yyyy-MM-dd")
                     + "'";
             }
             else
             {
                 // In daily mode the range comes straight from the date picker's begin and end
                 // values.
-                cond = " and 单据日期 >= '" + dtp_收付款统计.Begin_DateTime.ToString("yyyy-MM-dd")
-                    + "' and 单据日期 <= '" + dtp_收付款统计.End_DateTime.ToString("yyyy-MM-dd")
+                cond = " 日期 >= '" + dtp_收付款统计._BeginDate.ToString("yyyy-MM-dd")
+                    + "' and 日期 <= '" + dtp_收付款统计._EndDate.ToString("yyyy-MM-dd")
                     + "'";
             }
 
@@ -191,36 +153,7 @@ namespace Query
 
         private void cb_前后台_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Column visibility follows the same three categories that choose the totals in the
-            // status line, and the grid is reloaded afterwards.
-            if (cb_前后台.Text == "显示：厂家送货批发")
-            {
-                dgv_收付款统计.Columns["代铺数量"].Visible = true;
-                dgv_收付款统计.Columns["结算数量"].Visible = false;
-                dgv_收付款统计.Columns["厂家销售数量"].Visible = false;
-                dgv_收付款统计.Columns["门店销售数量"].Visible = false;
-                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
-                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
-
-            }
-            else if (cb_前后台.Text == "显示：客户退货批发")
-            {
-                dgv_收付款统计.Columns["代铺数量"].Visible = true;
-                dgv_收付款统计.Columns["结算数量"].Visible = true;
-                dgv_收付款统计.Columns["厂家销售数量"].Visible = true;
-                dgv_收付款统计.Columns["门店销售数量"].Visible = false;
-                dgv_收付款统计.Columns["厂家落实数量"].Visible = true;
-                dgv_收付款统计.Columns["厂家落实数量"].Visible = true;
-            }
-            else
-            {
-                dgv_收付款统计.Columns["代铺数量"].Visible = false;
-                dgv_收付款统计.Columns["结算数量"].Visible = false;
-                dgv_收付款统计.Columns["厂家销售数量"].Visible = false;
-                dgv_收付款统计.Columns["门店销售数量"].Visible = true;
-                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
-                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
-            }
+            // The grid is reloaded for the chosen category.
             Refresh_收付款统计();
         }
 
@@ -228,9 +161,9 @@ namespace Query
         {
             string cond = "";
 
-            // Report type "1" covers the whole chosen month. Any other type uses the single picked
-            // day as both bounds.
-            if (CurrentReportType == "1")
+            // The monthly report covers the whole chosen month. Any other type uses the single
+            // picked day as both bounds.
+            if (CurrentReportType == index_月报表)
             {
                 int intYear = Convert.ToInt32(cb_报表年.Text.Substring(0, cb_报表年.Text.Length - 1));
                 int intMonth = Convert.ToInt32(cb_报表月.Text.Substring(0, cb_报表月.Text.Length - 1));
@@ -238,16 +171,16 @@ namespace Query
                 DateTime D_Date = new DateTime(intYear, intMonth, 1);
 
                 // For example, 2021-02 gives 单据日期 from 2021-02-01 to 2021-02-28 inclusive.
-                cond = " and 单据日期 >= '" + D_Date.ToString("yyyy-MM-dd")
-                    + "' and 单据日期 <= '" + D_Date.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd")
+                cond = " 日期 >= '" + D_Date.ToString("yyyy-MM-dd")
+                    + "' and 日期 <= '" + D_Date.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd")
                     + "'";
             }
             else
             {
                 DateTime D_Date = dtp_报表日期.Value;
 
-                cond = " and 单据日期 >= '" + D_Date.ToString("yyyy-MM-dd")
-                    + "' and 单据日期 <= '" + D_Date.ToString("yyyy-MM-dd")
+                cond = " 日期 >= '" + D_Date.ToString("yyyy-MM-dd")
+                    + "' and 日期 <= '" + D_Date.ToString("yyyy-MM-dd")
                     + "'";
             }
 

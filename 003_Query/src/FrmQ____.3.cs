@@ -86,12 +86,12 @@ namespace Query
             // the report type.
             if (tab_Main.SelectedTab.ToString().Equals("日报表"))
             {
-                CurrentReportType = "日报表";
+                CurrentReportType = index_日报表;
                 Refresh_报表分页();
             }
-            else if (tab_Main.SelectedTab.ToString().Equals("日报表图形"))
+            else if (tab_Main.SelectedTab.ToString().Equals("月报表"))
             {
-                CurrentReportType = "日报表图形";
+                CurrentReportType = index_月报表;
                 Refresh_报表分页();
             }
         }

@@ -575,7 +575,7 @@ namespace Query
         /// </summary>
         internal static void DisposeFrame(object obj1, bool value)
         {
-            ((FrmBaseFrame)obj1).Dispose(value);
+            ((FrmQ_日报表)obj1).Dispose(value);
         }
 
         /// <summary>

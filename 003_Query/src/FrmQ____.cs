@@ -157,29 +157,29 @@ namespace Query
             {
                 if (this.rb_按日进销存.Checked)
                 {
-                    ds = SQL.进销存日汇总库(getSQLcond_汇总统计());
+                    ds = SQL.Select_分库详细统计_日(getSQLcond_汇总统计());
                 }
                 else
                 {
-                    ds = SQL.进销存月汇总库(getSQLcond_汇总统计());
+                    ds = SQL.Select_分库详细统计_月(getSQLcond_汇总统计());
                 }
             }
             else if (this.rb_按日进销存.Checked)
             {
-                ds = SQL.进销存日汇总(getSQLcond_汇总统计());
+                ds = SQL.Select_汇总统计_日(getSQLcond_汇总统计());
             }
             else
             {
-                ds = SQL.进销存月汇总(getSQLcond_汇总统计());
+                ds = SQL.Select_汇总统计_月(getSQLcond_汇总统计());
             }
             // With no data set the grid and the summary line are both cleared, so stale totals
             // never stay beside an empty grid.
             if (ds != null)
             {
                 this.dgv_汇总统计.DataSource = ds.Tables[0];
-                // The count is the number of grid rows, and the totals come from 选定合计 on each
+                // The count is the number of grid rows, and the totals come from GetSumFrom_Dgv on each
                 // named column, so these column names must stay the same as the grid columns.
-                txt_汇总统计.Text = "选择条件：" + this.dgv_汇总统计.Rows.Count + " 笔，采购金额：" + this.dgv_汇总统计.选定合计("采购金额").ToString("0.00") + "，采购退货：" + this.dgv_汇总统计.选定合计("采购退货").ToString("0.00") + "，报溢报损：" + this.dgv_汇总统计.选定合计("报损报溢").ToString("0.00");
+                txt_汇总统计.Text = "选择条件：" + this.dgv_汇总统计.Rows.Count + " 笔，采购金额：" + CommFun.GetSumFrom_Dgv(this.dgv_汇总统计, "采购金额").ToString("0.00") + "，采购退货：" + CommFun.GetSumFrom_Dgv(this.dgv_汇总统计, "采购退货").ToString("0.00") + "，报溢报损：" + CommFun.GetSumFrom_Dgv(this.dgv_汇总统计, "报损报溢").ToString("0.00");
             }
             else
             {
@@ -204,10 +204,10 @@ namespace Query
                 // Dates are written straight into the condition text as yyyy-MM-dd and compared as
                 // text or dates by the query, so the inclusive >= and <= bounds rely on that fixed
                 // format. In day mode both ends are whole days taken from the interval control.
-                cond[0] = " where 日期>='";
-                cond[1] = dtp_进销存统计.Start.ToString("yyyy-MM-dd");
+                cond[0] = " 日期>='";
+                cond[1] = dtp_进销存统计._BeginDate.ToString("yyyy-MM-dd");
                 cond[2] = "' and 日期<='";
-                cond[3] = dtp_进销存统计.End.ToString("yyyy-MM-dd");
+                cond[3] = dtp_进销存统计._EndDate.ToString("yyyy-MM-dd");
                 cond[4] = "'";
                 Cond = string.Concat(cond);
             }
@@ -220,7 +220,7 @@ namespace Query
                 DateTime start = new System.DateTime(int.Parse(cb_进销存起始年.Text.Substring(0, cb_进销存起始年.Text.Length - 1)), int.Parse(cb_进销存起始月.Text.Substring(0, cb_进销存起始月.Text.Length - 1)), 1);
                 DateTime end = new System.DateTime(int.Parse(cb_进销存结束年.Text.Substring(0, cb_进销存结束年.Text.Length - 1)), int.Parse(cb_进销存结束月.Text.Substring(0, cb_进销存结束月.Text.Length - 1)), 1);
                 string[] cond = new string[5];
-                cond[0] = " where 日期>='";
+                cond[0] = " 日期>='";
                 cond[1] = start.ToString("yyyy-MM-dd");
                 cond[2] = "' and 日期<='";
                 // The end month is widened to its last day: for an end choice of 2 in a leap year,
@@ -281,7 +281,7 @@ namespace Query
                 // In the overall view, cost amount is shown again only when the cost method is not
                 // the moving average method. Under moving average it keeps whatever visibility it
                 // had before.
-                if (Frame.Parameter.成本计算方法 != Frame.Type_成本核算.移动平均法.ToString())
+                if (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.移动加权平均法.ToString())
                 {
                     dgv_汇总统计.Columns["成本金额"].Visible = true;
                 }

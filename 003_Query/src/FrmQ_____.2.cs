@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 namespace Query
 {
@@ -25,21 +24,21 @@ namespace Query
         {
             this.cb_票状态.SelectedIndex = 0;
             this.cb_明细票状态.SelectedIndex = 0;
-            if (!Common.UserGlobal.IsMultiStore)
+            if (!global_Set.is_连锁模式)
             {
-                dgv_明细.Columns.Remove("store_name");
-                dgv_全部明细.Columns.Remove("store");
+                dgv_明细.Columns.Remove("仓库名称_采购单明细");
+                dgv_全部明细.Columns.Remove("仓库");
             }
 
-            _IsHave_进价利润查看权 = RightManage.RightInfo.JudgeRight(UserGlobal.User_Company, Parameters.SqlName.SensitiveData, Parameters.AttributeName.进价利润查看权);
-            _ISHave_全仓库查询权 = RightManage.RightInfo.JudgeRight(UserGlobal.User_Company, Parameters.SqlName.SensitiveData, Parameters.AttributeName.全仓库查询权);
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
+            _ISHave_全仓库查询权 = global_Set.LimitLibID == 0;
             if (!_IsHave_进价利润查看权)
             {
-                dgv_明细.Columns.Remove("in_price");
-                dgv_明细.Columns.Remove("in_money");
-                dgv_全部明细.Columns.Remove("net_price");
-                dgv_全部明细.Columns.Remove("profit");
-                dgv_票.Columns.Remove("money1");
+                dgv_明细.Columns.Remove("进价_采购单明细");
+                dgv_明细.Columns.Remove("金额_采购单明细");
+                dgv_全部明细.Columns.Remove("进价");
+                dgv_全部明细.Columns.Remove("金额");
+                dgv_票.Columns.Remove("入库金额_采购单");
 
             }
             dgvToolButton_采购明细.Hide();
@@ -55,10 +54,10 @@ namespace Query
             cb_仓库.Text = cb_仓库_明细.Text = "全门店";
             if (!_ISHave_全仓库查询权)
             {
-                if (Common.UserGlobal.IsStoreUser && Common.UserGlobal.User_Instance != 0)
+                if (global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
                 {
                     cb_仓库.Enabled = cb_仓库_明细.Enabled = false;
-                    cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = Common.UserGlobal.User_Instance;
+                    cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = global_Set.LimitLibID;
                 }
 
             }
@@ -68,52 +67,48 @@ namespace Query
             string flowTypeName = FunctionName.Trim();
             if (flowTypeName != "")
             {
-                _flowType = Parameters.AttributeName.StringToAttribute(flowTypeName);
+                _flowType = int.Parse(flowTypeName);
             }
             this.Show_分组查询(_flowType);
             #endregion
-            MaskGridView(dgv_票, false);
-            MaskGridView(dgv_明细, false);
+            dgv_票.AutoGenerateColumns = false;
+            dgv_明细.AutoGenerateColumns = false;
 
-            MaskGridView(dgv_全部明细, false);
-            dtp_日期_采购明细.开始日期 = dtp_日期_采购单.开始日期 = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期_采购明细.结束日期 = dtp_日期_采购单.结束日期 = DateTime.Now;
+            dgv_全部明细.AutoGenerateColumns = false;
+            dtp_日期_采购明细._BeginDate = dtp_日期_采购单._BeginDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期_采购明细._EndDate = dtp_日期_采购单._EndDate = DateTime.Now;
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
-            Query_采购单.InitQuery();
-            Query_采购明细.InitQuery();
+            Query_采购单.refresh_Dgv所有列();
+            Query_采购明细.refresh_Dgv所有列();
         }
 
         ///刷新票信息(票界面)
         void RefreshData_Piao()
         {
             Parameters.db_Piao_In db = new Parameters.db_Piao_In();
-            System.Data.DataSet ds = db.getDs(getPiaoCond());
+            System.Data.DataSet ds = db.SelectPiaoInfoByCond_无票状态(getPiaoCond());
             if (ds != null)
             {
                 dgv_票.DataSource = ds.Tables[0];
                 txt_票合计.Text = "合计: " + dgv_票.RowCount.ToString() + " ";
 
-                if (dgv_票.Columns.Contains("money") && dgv_票.Columns["money"].Visible)
+                if (dgv_票.Columns.Contains("入库金额_采购单") && dgv_票.Columns["入库金额_采购单"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + " 开票 " + DataGridFormater.SumColumn(dgv_票, "money", "").ToString();
+                    txt_票合计.Text = txt_票合计.Text + " 入库金额 " + CommFun.GetSumFrom_Dgv(dgv_票, "入库金额_采购单", "").ToString("N2") + "  ";
                 }
-                if (dgv_票.Columns.Contains("money1") && dgv_票.Columns["money1"].Visible)
+                if (dgv_票.Columns.Contains("付款额_采购单") && dgv_票.Columns["付款额_采购单"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + " 未开票 " + DataGridFormater.SumColumn(dgv_票, "money1", "").ToString("N2") + "  ";
+                    txt_票合计.Text = txt_票合计.Text + " 付款额 " + CommFun.GetSumFrom_Dgv(dgv_票, "付款额_采购单", "").ToString("N2") + "  ";
                 }
-                if (dgv_票.Columns.Contains("money2") && dgv_票.Columns["money2"].Visible)
+                if (dgv_票.Columns.Contains("优惠额_采购单") && dgv_票.Columns["优惠额_采购单"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + " 普通开票 " + DataGridFormater.SumColumn(dgv_票, "money2", "").ToString("N2") + "  ";
+                    txt_票合计.Text = txt_票合计.Text + " 优惠额 " + CommFun.GetSumFrom_Dgv(dgv_票, "优惠额_采购单", "").ToString("N2") + " ";
                 }
-                if (dgv_票.Columns.Contains("money3") && dgv_票.Columns["money3"].Visible)
+                if (dgv_票.Columns.Contains("欠款额_采购单") && dgv_票.Columns["欠款额_采购单"].Visible)
                 {
-                    txt_票合计.Text = txt_票合计.Text + " 其他开票 " + DataGridFormater.SumColumn(dgv_票, "money3", "").ToString("N2") + " ";
-                }
-                if (dgv_票.Columns.Contains("money4") && dgv_票.Columns["money4"].Visible)
-                {
-                    txt_票合计.Text = txt_票合计.Text + " 退货 " + DataGridFormater.SumColumn(dgv_票, "money4", "").ToString("N2") + "  ";
+                    txt_票合计.Text = txt_票合计.Text + " 欠款额 " + CommFun.GetSumFrom_Dgv(dgv_票, "欠款额_采购单", "").ToString("N2") + "  ";
                 }
             }
             else
@@ -123,8 +118,8 @@ namespace Query
                 txt_票合计.Text = "";
             }
 
-            dgvToolButton_采购查询.SubTitle = "日期: " + dtp_日期_采购单.开始日期.ToString("yyyy-MM-dd") + " 至 " + dtp_日期_采购单.结束日期.ToString("yyyy-MM-dd");
-            dgvToolButton_采购查询.FootText = txt_票合计.Text;
+            dgvToolButton_采购查询.TheHeaderText = "日期: " + dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd") + " 至 " + dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton_采购查询.TheEndText = txt_票合计.Text;
         }
         /// <summary>
         /// 刷新票信息的条件
@@ -135,10 +130,10 @@ namespace Query
             string cond = "";
 
             string[] conds = new string[5];
-            conds[0] = "j.f_billdate  >= '";
-            conds[1] = dtp_日期_采购单.开始日期.ToString("yyyy-MM-dd");
-            conds[2] = "' and j.f_billdate  <= '";
-            conds[3] = dtp_日期_采购单.结束日期.ToString("yyyy-MM-dd");
+            conds[0] = "日期  >= '";
+            conds[1] = dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd");
+            conds[2] = "' and 日期  <= '";
+            conds[3] = dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
             conds[4] = "'";
             cond = string.Concat(conds);
 
@@ -146,29 +141,29 @@ namespace Query
             {
                 if (txt_供应商.Text.Trim() != "")
                 {
-                    cond += " and j.supplier = " + _oSupplier_采购单.ID.ToString();
+                    cond += " and 供应商ID = " + _oSupplier_采购单.供应商ID.ToString();
                 }
             }
 
             if (txt_拼音码.Text.Trim() !="" )
             {
-                cond += " and (concat(cm.f_code,f_name,f_alias,f_charcode,f_international,f_spec) like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%')";
+                cond += " and (单据号 like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%')";
             }
 
             if (cb_仓库.Text.Trim() != "全门店")
             {
-                cond += " and  j.store_id = " + Convert.ToInt32(cb_仓库.SelectedValue);
+                cond += " and  仓库ID = " + Convert.ToInt32(cb_仓库.SelectedValue);
             }
 
             cond += AddCond();
 
-            cond += " and " + Query_采购单.GetCondition();
+            cond += " and " + Query_采购单.getWhere();
 
             if (this.cb_票状态.SelectedItem != null)
             {
                 if (cb_票状态.SelectedItem.ToString() != "全部")
                 {
-                    cond += " and j.f_status='" + cb_票状态.SelectedItem.ToString() + "'";
+                    cond += " and 票状态='" + cb_票状态.SelectedItem.ToString() + "'";
                 }
             }
 
@@ -184,10 +179,10 @@ namespace Query
             string cond = "";
 
             string[] conds = new string[5];
-            conds[0] = "j.f_billdate  >= '";
-            conds[1] = dtp_日期_采购明细.开始日期.ToString("yyyy-MM-dd");
-            conds[2] = "' and j.f_billdate  <= '";
-            conds[3] = dtp_日期_采购明细.结束日期.ToString("yyyy-MM-dd");
+            conds[0] = "日期  >= '";
+            conds[1] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
+            conds[2] = "' and 日期  <= '";
+            conds[3] = dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
             conds[4] = "'";
             cond = string.Concat(conds);
 
@@ -195,29 +190,29 @@ namespace Query
             {
                 if (txt_供应商_采购明细.Text.Trim() != "")
                 {
-                    cond += " and j.supplier = " + _oSupplier_采购明细.ID.ToString();
+                    cond += " and 供应商ID = " + _oSupplier_采购明细.供应商ID.ToString();
                 }
             }
 
             if (txt_拼音码明细.Text.Trim() != "")
             {
-                cond += " and cm.f_name like '%" + txt_拼音码明细.Text.Trim().Replace("'", "''") + "%'";
+                cond += " and 品名 like '%" + txt_拼音码明细.Text.Trim().Replace("'", "''") + "%'";
             }
 
             if (cb_仓库_明细.Text.Trim() != "全门店")
             {
-                cond += " and  j.store_id = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                cond += " and  仓库ID = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
 
             cond += AddCond();
 
-            cond += " and " + Query_采购明细.GetCondition();
+            cond += " and " + Query_采购明细.getWhere();
 
             if (this.cb_明细票状态.SelectedItem != null)
             {
                 if (cb_明细票状态.SelectedItem.ToString() != "全部")
                 {
-                    cond += " and j.f_status='" + cb_明细票状态.SelectedItem.ToString() + "'";
+                    cond += " and 票状态='" + cb_明细票状态.SelectedItem.ToString() + "'";
                 }
             }
 

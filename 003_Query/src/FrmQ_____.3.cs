@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Frame;
 using Common;
-using DBUtility;
-using System.Data.SqlClient;
 using Frame.MyControls;
 namespace Query
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Common;
-using Frame.Download;
 using System.Drawing;
 using Frame.MyControls;
 

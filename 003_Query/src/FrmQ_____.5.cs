@@ -24,26 +24,12 @@ namespace Query
             cb_票状态.SelectedIndex = 0;
             cb_票明细状态.SelectedIndex = 0;
 
-            if (LoginInfoLXH.UserName != "")
-            {
-                dgv_明细.Columns.Remove("");
-                dgv_明细.Columns.Remove("");
-                dgv_全部明细.Columns.Remove("");
-                dgv_全部明细.Columns.Remove("");
-            }
-
-            if (!LoginInfoLXH.IsSuperUser)
-            {
-                dgv_明细.Columns.Remove("");
-                dgv_全部明细.Columns.Remove("");
-            }
-
             // The rights are read in Load because myInit runs from Shown, which fires later and
             // needs both flags to be set.
-            _IsHave_进价利润查看权 = CheckPopedom(LoginInfoLXH.PersonID, "", "G22");
-            _ISHave_全仓库查询权 = CheckPopedom(LoginInfoLXH.PersonID, "", "");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
+            _ISHave_全仓库查询权 = global_Set.LimitLibID == 0;
 
-            if (ParaValue.IsMultiStore)
+            if (global_Set.is_连锁模式)
             {
                 cb_仓库_票.Visible = true;
                 lb_仓库_票.Visible = true;
@@ -52,7 +38,7 @@ namespace Query
 
         private void FrmQ_销售查询_Shown(object sender, EventArgs e)
         {
-            dgvToolButton_销售明细.InitDgvToolBtn();
+            dgvToolButton_销售明细.Read_RegSetting();
             // This runs after the tool buttons are set up and after Load has read the rights and
             // removed the columns.
             myInit();
@@ -68,21 +54,19 @@ namespace Query
 
             // A user without the all-warehouse right in a multi-store setup is locked to their own
             // group's warehouse. A group ID of 0 leaves the combo free.
-            if (!_ISHave_全仓库查询权 && ParaValue.IsMultiStore && 0 != LoginInfoLXH.UserGroupID)
+            if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && 0 != global_Set.LimitLibID)
             {
                 cb_仓库_明细.Enabled = false;
-                cb_仓库_明细.SelectedValue = LoginInfoLXH.UserGroupID;
+                cb_仓库_明细.SelectedValue = global_Set.LimitLibID;
             }
             #endregion
 
             if (!_IsHave_进价利润查看权)
             {
-                dgv_票.Columns.Remove("");
-                dgv_票.Columns.Remove("");
-                dgv_票.Columns.Remove("");
-                dgv_全部明细.Columns.Remove("");
-                dgv_全部明细.Columns.Remove("");
-                dgv_全部明细.Columns.Remove("");
+                dgv_票.Columns.Remove("成本额");
+                dgv_票.Columns.Remove("扣率额");
+                dgv_全部明细.Columns.Remove("成本额");
+                dgv_全部明细.Columns.Remove("扣率额");
             }
 
             // FunctionName selects the workflow stage. Convert.ToInt32 throws a FormatException on
@@ -103,17 +87,17 @@ namespace Query
             // The start is midnight today and the end is the current moment. For example, at 15:20
             // the range runs from 00:00 to 15:20 of the same day.
             DateTime dtStart = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd") + "");
-            dtp_日期_采购明细.StartDate = dtStart;
-            dtp_日期1.StartDate = dtStart;
+            dtp_日期_采购明细._BeginDate = dtStart;
+            dtp_日期1._BeginDate = dtStart;
             DateTime dtEnd = DateTime.Now;
-            dtp_日期_采购明细.EndDate = dtEnd;
-            dtp_日期1.EndDate = dtEnd;
+            dtp_日期_采购明细._EndDate = dtEnd;
+            dtp_日期1._EndDate = dtEnd;
 
             // Both grids are loaded before the two query controls are initialised.
             RefreshData_Piao();
             RefreshData_AllMingXi();
-            Query_销售单.Init();
-            Query_销售明细.Init();
+            Query_销售单.refresh_Dgv所有列();
+            Query_销售明细.refresh_Dgv所有列();
         }
 
         /// <summary>
@@ -125,10 +109,10 @@ namespace Query
             string retStr;
             string[] strArray = new string[5];
             strArray[0] =
-                "(select 业务日期 from 购销主表 where Bill_ID=销售单.销售单ID) between '";
-            strArray[1] = dtp_日期1.StartDate.ToString("yyyy-MM-dd");
+                " and 票据日期 between '";
+            strArray[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             strArray[2] = "' and '";
-            strArray[3] = dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            strArray[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             strArray[4] =
                 "'";
             retStr = string.Concat(strArray);
@@ -139,29 +123,29 @@ namespace Query
                 // _oCustomer, not from the text itself.
                 if ("" != txt_顾客.Text.Trim())
                 {
-                    retStr += " and par.往来单位ID = " +
-                               _oCustomer.CustomerID.ToString();
+                    retStr += " and 顾客ID = " +
+                               _oCustomer.顾客ID.ToString();
                 }
             }
 
             if ("" != txt_拼音码.Text.Trim())
             {
                 // Single quotes are doubled so the typed code stays inside the SQL string literal.
-                retStr += " and par.拼音码='" + txt_拼音码.Text.Replace("'", "''") + "'";
+                retStr += " and 拼音码='" + txt_拼音码.Text.Replace("'", "''") + "'";
             }
 
-            if (ParaValue.IsMultiStore && 0 != LoginInfoLXH.UserGroupID)
+            if (global_Set.is_连锁模式 && 0 != global_Set.LimitLibID)
             {
                 // Without the all-warehouse right, the user's group warehouse always applies,
                 // whatever the combo shows.
                 if (_ISHave_全仓库查询权 == false)
                 {
-                    retStr += @" and par.仓库ID=" +
-                              LoginInfoLXH.UserGroupID.ToString();
+                    retStr += @" and 库房ID=" +
+                              global_Set.LimitLibID.ToString();
                 }
                 else if ("全部" != cb_仓库_票.Text)
                 {
-                    retStr += @" and par.仓库ID=" +
+                    retStr += @" and 库房ID=" +
                               cb_仓库_票.SelectedValue.ToString();
                 }
             }
@@ -185,12 +169,12 @@ namespace Query
 
             // The hm clause from the query control is always appended, so GetCondition must return
             // a valid SQL operand.
-            retStr = retStr + " and xsMX.hm=" + Query_销售单.GetCondition();
+            retStr = retStr + " and " + Query_销售单.getWhere();
 
             // A blank status item adds no status filter.
             if (null != cb_票状态.SelectedItem && !"".Equals(cb_票状态.SelectedItem.ToString()))
             {
-                retStr += " and PiTypeInfo = '" + cb_票状态.SelectedItem.ToString() + "' ";
+                retStr += " and 票状态 = '" + cb_票状态.SelectedItem.ToString() + "' ";
             }
             return retStr;
         }
@@ -201,10 +185,10 @@ namespace Query
             string[] strArray = new string[5];
             strArray[0] =
                 "";
-            strArray[1] = dtp_日期1.StartDate.ToString("yyyy-MM-dd");
+            strArray[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             strArray[2] =
                 "搜索时间无效。 查询日期格式应为\"年-月-日\"(如2003-10-29)。";
-            strArray[3] = dtp_日期1.EndDate.ToString("yyyy-MM-dd");
+            strArray[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             strArray[4] =
                 "'";
             retStr = string.Concat(strArray);
@@ -221,11 +205,11 @@ namespace Query
             string[] strArray = new string[5];
 
             strArray[0] =
-                "(select 业务日期 from 购销主表 where Bill_ID=销售单.销售单ID) between '";
-            strArray[1] = dtp_日期_采购明细.StartDate.ToString("yyyy-MM-dd");
+                " where 票据日期 between '";
+            strArray[1] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
             strArray[2] =
                 "' and '";
-            strArray[3] = dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
+            strArray[3] = dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
             strArray[4] =
                 "'";
             sqlCond = string.Concat(strArray);
@@ -234,14 +218,14 @@ namespace Query
             {
                 if ("" != txt_顾客_采购明细.Text.Trim())
                 {
-                    sqlCond += " and par.往来单位ID = " +
-                               _oCustomer.CustomerID.ToString();
+                    sqlCond += " and 顾客ID = " +
+                               _oCustomer.顾客ID.ToString();
                 }
             }
 
             if (txt_拼音码_销售明细.Text.Trim() != "")
             {
-                sqlCond += " and xsMX.拼音码='" +
+                sqlCond += " and 拼音码='" +
                            txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "'";
             }
 
@@ -250,7 +234,7 @@ namespace Query
             if (cb_仓库_明细.Text.Trim() != "全部")
             {
                 // A null SelectedValue converts to 0.
-                sqlCond += " and Store_ID=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                sqlCond += " and 库房ID=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
 
             switch (_flowType)
@@ -281,12 +265,12 @@ namespace Query
                     break;
             }
 
-            sqlCond = sqlCond + " and xsMX.hm=" + Query_销售明细.GetCondition();
+            sqlCond = sqlCond + " and " + Query_销售明细.getWhere();
 
             // A blank detail status item adds no status filter.
             if (null != cb_票明细状态.SelectedItem && !"".Equals(cb_票明细状态.SelectedItem.ToString()))
             {
-                sqlCond += " and PiTypeInfo = '" + cb_票明细状态.SelectedItem.ToString() + "' ";
+                sqlCond += " and 票状态 = '" + cb_票明细状态.SelectedItem.ToString() + "' ";
             }
 
             return sqlCond;

@@ -21,7 +21,7 @@ namespace Query
         private void RefreshData_Piao()
         {
             db_Piao_Out search = new db_Piao_Out();
-            System.Data.DataSet ds = search.getAll_Data(this.getPiaoCond());
+            System.Data.DataSet ds = search.SelectPiaoInfoByCond(this.getPiaoCond());
             // A null result clears the lines grid too, so it never shows lines of a slip that is
             // no longer listed.
             if (ds == null)
@@ -37,34 +37,24 @@ namespace Query
                 // column is visible. A hidden column adds nothing to the text.
                 this.txt_票合计.Text = "" + dgv_票.RowCount.ToString() + "";
                 if (dgv_票.Columns["件数"].Visible)
-                    this.txt_票合计.Text = txt_票合计.Text + "件数：" + dgv_票.sum_Value("件数", "").ToString();
+                    this.txt_票合计.Text = txt_票合计.Text + "件数：" + CommFun.GetSumFrom_Dgv(dgv_票, "件数", "").ToString();
                 if (dgv_票.Columns["金额"].Visible)
-                    this.txt_票合计.Text = txt_票合计.Text + " 金额：" + dgv_票.sum_Value("金额", "").ToString("") + "";
-                if (dgv_票.Columns[""].Visible)
-                    this.txt_票合计.Text = txt_票合计.Text + "" + dgv_票.sum_Value("", "").ToString("") + "";
-                if (dgv_票.Columns[""].Visible)
-                    this.txt_票合计.Text = txt_票合计.Text + "" + dgv_票.sum_Value("", "").ToString("") + "";
-                if (dgv_票.Columns[""].Visible)
-                    this.txt_票合计.Text = txt_票合计.Text + "" + dgv_票.sum_Value("", "").ToString("") + "";
+                    this.txt_票合计.Text = txt_票合计.Text + " 金额：" + CommFun.GetSumFrom_Dgv(dgv_票, "金额", "").ToString("") + "";
                 // Cost, profit and rounding totals are only added for users with the cost and
                 // profit permission, even if those columns are visible.
                 if (_IsHave_进价利润查看权)
                 {
                     if (dgv_票.Columns["成本额"].Visible)
-                        this.txt_票合计.Text = txt_票合计.Text + " 成本金额：" + dgv_票.sum_Value("成本额", "").ToString("") + "";
+                        this.txt_票合计.Text = txt_票合计.Text + " 成本金额：" + CommFun.GetSumFrom_Dgv(dgv_票, "成本额", "").ToString("") + "";
                     if (dgv_票.Columns["扣率额"].Visible)
-                        this.txt_票合计.Text = txt_票合计.Text + " 利润：" + dgv_票.sum_Value("扣率额", "").ToString("") + "";
+                        this.txt_票合计.Text = txt_票合计.Text + " 利润：" + CommFun.GetSumFrom_Dgv(dgv_票, "扣率额", "").ToString("") + "";
                     if (dgv_票.Columns["抹零"].Visible)
-                        this.txt_票合计.Text = txt_票合计.Text + " 抹零：" + dgv_票.sum_Value("抹零", "").ToString("") + "";
+                        this.txt_票合计.Text = txt_票合计.Text + " 抹零：" + CommFun.GetSumFrom_Dgv(dgv_票, "抹零", "").ToString("") + "";
                 }
             }
-            // The link parameter is built from the slip tab's date range, so it follows the dates
-            // and not the rows that are listed.
-            string paramGetLink = "" + dtp_日期1.StartDate.ToString("") + "" + dtp_日期1.EndDate.ToString("");
-            dgvToolButton_销售单.custLink(paramGetLink);
             // The toolbar button repeats the totals text, so it has to be set after all the
             // appends above.
-            dgvToolButton_销售单.Text = txt_票合计.Text;
+            dgvToolButton_销售单.TheEndText = txt_票合计.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -79,7 +69,7 @@ namespace Query
                 dgv_明细.DataSource = null;
             else
             {
-                ds = search.getAll_Data(dgv_票.CurrentRow.Cells["单据编号"].Value.ToString());
+                ds = search.SelectSoldalixInfoByPiaoID(dgv_票.CurrentRow.Cells["销售票ID"].Value.ToString());
                 if (ds == null)
                 {
                     dgv_明细.DataSource = null;
@@ -96,7 +86,7 @@ namespace Query
         {
             db_Piao_Out search = new db_Piao_Out();
             System.Data.DataSet ds;
-            ds = search.getAllMingXi_Data(getMingXiCond());
+            ds = search.selectPiaoSoldalixByCond(getMingXiCond());
             if (ds == null)
             {
                 dgv_全部明细.DataSource = null;
@@ -110,27 +100,15 @@ namespace Query
                 // appended after them.
                 txt_明细合计.Text = "数量：" + dgv_全部明细.RowCount + " 金额：0 应付款：0";
                 if (dgv_全部明细.Columns["数量"].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + "数量：" + dgv_全部明细.sum_Value("数量", "").ToString("");
-                if (dgv_全部明细.Columns[""].Visible)
-                    txt_明细合计.Text = txt_明细合计.Text + "" + dgv_全部明细.sum_Value("", "").ToString("");
-                if (Application.ProductName == "")
-                {
-                    if (dgv_全部明细.Columns[""].Visible)
-                        txt_明细合计.Text = txt_明细合计.Text + "" + dgv_全部明细.sum_Value("", "").ToString("");
-                }
+                    txt_明细合计.Text = txt_明细合计.Text + "数量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "数量", "").ToString("");
                 //这里也得做一个权限控制，
                 if (_IsHave_进价利润查看权)
                 {
                     if (dgv_全部明细.Columns["金额"].Visible)
-                        txt_明细合计.Text = txt_明细合计.Text + "金额：" + dgv_全部明细.sum_Value("金额", "").ToString("") + "";
-                    if (dgv_全部明细.Columns[""].Visible)
-                        txt_明细合计.Text = txt_明细合计.Text + "" + dgv_全部明细.sum_Value("", "").ToString("") + "";
+                        txt_明细合计.Text = txt_明细合计.Text + "金额：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "金额", "").ToString("") + "";
                 }
             }
-            // Uses the line tab's date range, which is separate from the slip tab's range.
-            string paramGetLink = "" + dtp_日期_采购明细.StartDate.ToString("") + "" + dtp_日期_采购明细.EndDate.ToString("");
-            dgvToolButton_销售明细.custLink(paramGetLink);
-            dgvToolButton_销售明细.Text = txt_明细合计.Text;
+            dgvToolButton_销售明细.TheEndText = txt_明细合计.Text;
 
         }
 
@@ -148,7 +126,7 @@ namespace Query
             if (null != f.oCustomer)
             {
                 _oCustomer = f.oCustomer;
-                txt_顾客.Text = _oCustomer.ToString();
+                txt_顾客.Text = _oCustomer.顾客名称;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -172,7 +150,7 @@ namespace Query
             if (null != f.oCustomer)
             {
                 _oCustomer = f.oCustomer;
-                txt_顾客_采购明细.Text = _oCustomer.ToString();
+                txt_顾客_采购明细.Text = _oCustomer.顾客名称;
             }
         }
 

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Frame;
-using Frame.LinQs;
-using Frame.Class;
 using Common;
 using Parameters;
-using Query.Service;
-using Models;
 
 // ReSharper disable once CheckNamespace
 namespace Query
@@ -60,19 +56,19 @@ namespace Query
             }
 
             string 票号 = dgv_票.CurrentCell.OwningRow.Cells[0].Value.ToString();
-            Parameters.o_Piao_Out 查询客户 = (Parameters.o_Piao_Out)o_Piao_OutDal.GetModel(票号);
+            Parameters.o_Piao_Out 查询客户 = biz_Piao_Out.Query_oByID(票号);
             if (查询客户 == null)
             {
                 MessageBox.Show("部门编号", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Sales-type documents are not printed while _App.Model_ok is true.
-            if (查询客户.方式 == "销售" && _App.Model_ok == true)
+            // A draft slip is not printed while printing requires an audited slip.
+            if (查询客户.票状态 == "草稿" && global_Set.isPrintMustCheck == true)
             {
                 MessageBox.Show("");
                 return;
             }
-            Common_Client.Helper.PrintPiao(票号.Trim(), cb_分组查询.Text);
+            ToPrint.print_销售单(查询客户.销售票ID, cb_分组查询.Text);
         }
 
         /// <summary>
@@ -90,15 +86,15 @@ namespace Query
                 return;
             }
 
-            Parameters.o_Piao_Out 查询客户 = (Parameters.o_Piao_Out)o_Piao_OutDal.GetModel(dgv_票.CurrentCell.OwningRow.Cells[0].Value.ToString());
+            Parameters.o_Piao_Out 查询客户 = biz_Piao_Out.Query_oByID(dgv_票.CurrentCell.OwningRow.Cells[0].Value.ToString());
             if (查询客户 == null)
             {
                 MessageBox.Show("请检查此单据是否存在");
                 return;
             }
-            Frame.Frm_InputDialog inputDialog = new Frame.Frm_InputDialog();
+            Frame.FrmD_菜单项Input inputDialog = new Frame.FrmD_菜单项Input();
             inputDialog.CaptionText = "请输入客户评价信息，40字以内";
-            inputDialog.returnText = 查询客户.评价内容;
+            inputDialog.returnText = 查询客户.评价;
             if (inputDialog.ShowDialog() == DialogResult.Cancel) return;
             string tempStr = inputDialog.returnText;
             // Input longer than 40 characters is cut to its first 40, e.g. 55 typed characters
@@ -107,8 +103,8 @@ namespace Query
             {
                 tempStr = tempStr.Substring(0, 40);
             }
-            查询客户.评价内容 = tempStr;
-            if (!o_Piao_OutDal.UpdateData(查询客户, "WHERE 单据ID="))
+            查询客户.评价 = tempStr;
+            if (!biz_Piao_Out.Modify(查询客户, "评价"))
             {
                 MessageBox.Show("");
             }
@@ -119,8 +115,8 @@ namespace Query
         private void dgv_全部明细_CurrentCellChanged(object sender, EventArgs e)
         {
             // The picture window follows the selected line only after it has been created and
-            // while isV is true; otherwise moving through the grid does nothing.
-            if (_FrmD_商品图片 == null || !_FrmD_商品图片.isV)
+            // while it is visible; otherwise moving through the grid does nothing.
+            if (_FrmD_商品图片 == null || !_FrmD_商品图片.Visible)
             {
                 return;
             }
@@ -138,7 +134,7 @@ namespace Query
             }
             // With no current cell the picture window gets a null code; the product column is
             // found by name, not position.
-            _FrmD_商品图片._SP_Code = dgv_全部明细.CurrentCell == null ? null : dgv_全部明细.CurrentCell.OwningRow.Cells["SP_MingCheng"].Value.ToString();
+            _FrmD_商品图片.Show_图片(dgv_全部明细.CurrentCell == null ? null : dgv_全部明细.CurrentCell.OwningRow.Cells["商品ID"].Value.ToString());
             _FrmD_商品图片.Visible = true;
             // Focus is taken back from the picture window just shown.
             Activate();

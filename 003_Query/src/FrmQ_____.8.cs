@@ -24,15 +24,15 @@ namespace Query
         private DataTable getDataTable_分库详细统计()
         {
             DataSet ds;
-            if (CurrentReportType == FrontBackState.index_查询)
-                ds = new db_NowLib().query_报表统计_分库详细统计_12个字段(getSQLCond_报表_日期());
-            else if (CurrentReportType == FrontBackState.index_查询_历史)
-                ds = new db_NowLib().query_报表统计_分库详细统计_20个字段(getSQLCond_报表_日期());
+            if (CurrentReportType == index_月报表)
+                ds = new db_NowLib().Select_分库详细统计_月(getSQLCond_报表_日期());
+            else if (CurrentReportType == index_日报表)
+                ds = new db_NowLib().Select_分库详细统计_日(getSQLCond_报表_日期());
             else
                 return null;
             if (ds == null)
                 return null;
-            return (DataTable)f.setTable_固定行数(f.ds2Table(ds), 0);
+            return ds.Tables[0];
         }
         /// <summary>
         /// 汇总统计 各种查询
@@ -40,15 +40,15 @@ namespace Query
         private DataTable getDataTable_汇总统计()
         {
             DataSet ds;
-            if (CurrentReportType == FrontBackState.index_查询)
-                ds = new db_NowLib().query_报表统计_汇总统计_12个字段(getSQLCond_报表_日期());
-            else if (CurrentReportType == FrontBackState.index_查询_历史)
-                ds = new db_NowLib().query_报表统计_包装机位_汇总统计_32个字段(getSQLCond_报表_日期());
+            if (CurrentReportType == index_月报表)
+                ds = new db_NowLib().Select_汇总统计_月(getSQLCond_报表_日期());
+            else if (CurrentReportType == index_日报表)
+                ds = new db_NowLib().Select_汇总统计_日(getSQLCond_报表_日期());
             else
                 return null;
             if (ds == null)
                 return null;
-            return (DataTable)f.setTable_固定行数(f.ds2Table(ds), 0);
+            return ds.Tables[0];
         }
 
 
@@ -58,15 +58,15 @@ namespace Query
         private DataTable getDataTable_前后台收付款统计()
         {
             DataSet ds;
-            if (CurrentReportType == FrontBackState.index_查询)
-                ds = new db_NowLib().query_报表统计_前后台收付款统计(getSQLCond_报表_日期(), true, "前台统计");
-            else if (CurrentReportType == FrontBackState.index_查询_历史)
-                ds = new db_NowLib().query_报表统计_前后台收付款统计_历史表(getSQLCond_报表_日期(), true, "前台统计");
+            if (CurrentReportType == index_月报表)
+                ds = new db_NowLib().Query_前后台收款统计_月(getSQLCond_报表_日期(), true, "");
+            else if (CurrentReportType == index_日报表)
+                ds = new db_NowLib().Query_前后台收款统计_日(getSQLCond_报表_日期(), true, "");
             else
                 return null;
             if (ds == null)
                 return null;
-            return (DataTable)f.setTable_固定行数(f.ds2Table(ds), 0);
+            return ds.Tables[0];
         }
           
         /// <summary>
@@ -78,7 +78,7 @@ namespace Query
             this.panel_月报表.Controls.Clear();
 
             //日报表 包括主数据 和 副数据
-            Frm_PrintBase Frm_汇总统计 = new Frm_PrintBase("Report_后台_包装机位_汇总统计_32个字段.grf", "", printType.打印预览);
+            Frm_PrintBase Frm_汇总统计 = new Frm_PrintBase("Report_后台_包装机位_汇总统计_32个字段.grf", "", printType.prType_预览_打印);
             Frm_汇总统计.FormBorderStyle = FormBorderStyle.None;//去掉关闭按钮之类的
             Frm_汇总统计.Dock = DockStyle.Fill;
             // A form has to stop being top level before it can be added to a panel's Controls.
@@ -89,56 +89,56 @@ namespace Query
             string 标题;
             // The history type is labelled as a daily report from the date picker, and every other
             // type as a monthly report from the year and month combos.
-            if (CurrentReportType == FrontBackState.index_查询_历史)
+            if (CurrentReportType == index_日报表)
                 标题 = dtp_报表日期.Value.ToString("yyyy/MM/dd") + "日报表";
             else
                 标题 = cb_报表年.Text + cb_报表月.Text + "月报表";
-            Frm_汇总统计.setParameter("标题", 标题);
+            Frm_汇总统计.set_控件赋值("标题", 标题);
 
             // The summary values are only set when the summary query returns at least one row, and
             // only the first row is read.
             if (dt_汇总统计 != null && dt_汇总统计.Rows.Count > 0)
             {
-                Frm_汇总统计.setParameter("统计值1", dt_汇总统计.Rows[0]["值1"].ToString());
-                Frm_汇总统计.setParameter("统计值2", dt_汇总统计.Rows[0]["值2"].ToString());
-                Frm_汇总统计.setParameter("统计值3", dt_汇总统计.Rows[0]["值3"].ToString());
-                Frm_汇总统计.setParameter("统计值4", dt_汇总统计.Rows[0]["值4"].ToString());
-                Frm_汇总统计.setParameter("统计值5", dt_汇总统计.Rows[0]["值5"].ToString());
-                Frm_汇总统计.setParameter("说明", "-");
+                Frm_汇总统计.set_控件赋值("统计值1", dt_汇总统计.Rows[0]["值1"].ToString());
+                Frm_汇总统计.set_控件赋值("统计值2", dt_汇总统计.Rows[0]["值2"].ToString());
+                Frm_汇总统计.set_控件赋值("统计值3", dt_汇总统计.Rows[0]["值3"].ToString());
+                Frm_汇总统计.set_控件赋值("统计值4", dt_汇总统计.Rows[0]["值4"].ToString());
+                Frm_汇总统计.set_控件赋值("统计值5", dt_汇总统计.Rows[0]["值5"].ToString());
+                Frm_汇总统计.set_控件赋值("说明", "-");
             }
-            Frm_汇总统计.setDataSource(getDataTable_分库详细统计());
+            Frm_汇总统计.fill_From_DataTable(getDataTable_分库详细统计());
 
             //前后台收付款统计
-            Frm_PrintBase Frm_前后台收付款统计 = new Frm_PrintBase("Report_前后台收付款统计.grf", "", printType.打印预览);
-            Frm_前后台收付款统计.setParameter("标题", "前后台收付款统计");
+            Frm_PrintBase Frm_前后台收付款统计 = new Frm_PrintBase("Report_前后台收付款统计.grf", "", printType.prType_预览_打印);
+            Frm_前后台收付款统计.set_控件赋值("标题", "前后台收付款统计");
             DataTable dt_前后台收付款统计 = getDataTable_前后台收付款统计();
-            Frm_前后台收付款统计.setDataSource(dt_前后台收付款统计);
+            Frm_前后台收付款统计.fill_From_DataTable(dt_前后台收付款统计);
             // If attaching a sub-report fails, the method returns before showReport, so the panels
             // cleared above stay empty and ReportObject keeps the previous report.
-            if (!Frm_汇总统计.addSubReport(Frm_前后台收付款统计, "前后台收付款统计"))
+            if (!Frm_汇总统计.set_子报表(Frm_前后台收付款统计, "前后台收付款统计"))
             {
                 MessageBox.Show("加载子报表失败");
                 return;
             }
 
             //扣率统计
-            Frm_PrintBase Frm_扣率统计 = new Frm_PrintBase("ReportRight_公司_扣率统计.grf", "", printType.打印预览);
-            Frm_扣率统计.setParameter("标题", "利润");
-            DataSet ds扣率统计 = new db_NowLib().query_报表统计_扣率统计(getSQLCond_报表_日期(), CurrentReportType == FrontBackState.index_查询 ? FrontBackState.index_查询 : FrontBackState.index_查询_历史);
+            Frm_PrintBase Frm_扣率统计 = new Frm_PrintBase("ReportRight_公司_扣率统计.grf", "", printType.prType_预览_打印);
+            Frm_扣率统计.set_控件赋值("标题", "利润");
+            DataSet ds扣率统计 = new db_NowLib().Query_净利润(getSQLCond_报表_日期(), CurrentReportType == index_月报表 ? index_月报表 : index_日报表);
             // When the 扣率统计 query returns null, no data source is set and the sub-report is still
             // attached.
             if (ds扣率统计 != null)
-                Frm_扣率统计.setDataSource((DataTable)f.setTable_固定行数(f.ds2Table(ds扣率统计), 0));
-            if (!Frm_汇总统计.addSubReport(Frm_扣率统计, "扣率统计"))
+                Frm_扣率统计.fill_From_DataTable(ds扣率统计.Tables[0]);
+            if (!Frm_汇总统计.set_子报表(Frm_扣率统计, "扣率统计"))
             {
                 MessageBox.Show("加载子报表失败");
                 return;
             }
 
-            Frm_汇总统计.showReport();
+            Frm_汇总统计.Show();
             // The print buttons print whatever report was built last, so ReportObject is null
             // until a preview has been run.
-            ReportObject = Frm_汇总统计.rpt;
+            ReportObject = Frm_汇总统计.GridppReport;
 
             // The report is hosted in the panel of the tab that is currently selected, and both
             // panels were cleared at the start.
@@ -200,33 +200,33 @@ namespace Query
                 txt_净利润合计.Text = "";
                 return;
             }
-            dgv_净利润.DataSource = f.setTable_固定行数(f.ds2Table(ds), 0);
+            dgv_净利润.DataSource = ds.Tables[0];
             // The "#.##" format drops leading and trailing zeros, so a zero sum shows as an empty
             // string after "￥".
-            txt_净利润合计.Text = "总机位:" + dgv_净利润.Rows.Count + " 支出:￥" + f.getSum(dgv_净利润, "机位支出", "").ToString("#.##") + "\n收入:￥" + f.getSum(dgv_净利润, "收款额总和", "").ToString("#.##") + " 其他支出:￥" + f.getSum(dgv_净利润, "其他支出", "").ToString("#.##") + " 税费:￥" + f.getSum(dgv_净利润, "税费", "").ToString("#.##") + " 利润:￥" + f.getSum(dgv_净利润, "利润", "").ToString("#.##") + "\n";
+            txt_净利润合计.Text = "总机位:" + dgv_净利润.Rows.Count + " 支出:￥" + CommFun.GetSumFrom_Dgv(dgv_净利润, "机位支出", "").ToString("#.##") + "\n收入:￥" + CommFun.GetSumFrom_Dgv(dgv_净利润, "收款额总和", "").ToString("#.##") + " 其他支出:￥" + CommFun.GetSumFrom_Dgv(dgv_净利润, "其他支出", "").ToString("#.##") + " 税费:￥" + CommFun.GetSumFrom_Dgv(dgv_净利润, "税费", "").ToString("#.##") + " 利润:￥" + CommFun.GetSumFrom_Dgv(dgv_净利润, "利润", "").ToString("#.##") + "\n";
         }
         DataSet get_净利润()
         {
 
-            // Each combo text has its last character cut off before CInt, so a text like "2023年"
+            // Each combo text has its last character cut off before strToInt, so a text like "2023年"
             // or "3月" becomes 2023 or 3. A start later than the end yields an empty range, not an
             // error.
-            int 截至年 = f.Mid(cb_净利润截止年.Text, 0, cb_净利润截止年.Text.Length - 1).CInt();
+            int 截至年 = DataType.strToInt(cb_净利润截止年.Text.Substring(0, cb_净利润截止年.Text.Length - 1));
             int 截至月;
-            int 起始年 = f.Mid(cb_净利润起始年.Text, 0, cb_净利润起始年.Text.Length - 1).CInt();
-            int 起始月 = f.Mid(cb_净利润起始月.Text, 0, cb_净利润起始月.Text.Length - 1).CInt();
-            截至月 = f.Mid(cb_净利润结束月.Text, 0, cb_净利润结束月.Text.Length - 1).CInt();
+            int 起始年 = DataType.strToInt(cb_净利润起始年.Text.Substring(0, cb_净利润起始年.Text.Length - 1));
+            int 起始月 = DataType.strToInt(cb_净利润起始月.Text.Substring(0, cb_净利润起始月.Text.Length - 1));
+            截至月 = DataType.strToInt(cb_净利润结束月.Text.Substring(0, cb_净利润结束月.Text.Length - 1));
             // The month must be 1 to 12, otherwise the DateTime constructor throws.
             DateTime t1 = new DateTime(截至年, 截至月, 1);
             DateTime t2 = new DateTime(起始年, 起始月, 1);
 
             // Start bound is inclusive and the end is the first day of the month after the end
             // month, exclusive, so the whole end month is covered. Example: 2023年1月 to 2023年3月
-            // gives time0>='2023/01/01' and time0<'2023/04/01'.
-            string SQL = " and time0>='" + t2.ToString("yyyy/MM/dd") + "' and time0<'" + t1.AddMonths(1).ToString("yyyy/MM/dd") + "'";
-            // The range is always queried with FrontBackState.index_查询, whatever report type is
+            // gives 制单日期>='2023/01/01' and 制单日期<'2023/04/01'.
+            string SQL = " and 采购入库_收款明细.制单日期>='" + t2.ToString("yyyy/MM/dd") + "' and 采购入库_收款明细.制单日期<'" + t1.AddMonths(1).ToString("yyyy/MM/dd") + "'";
+            // The range is always queried with index_月报表, whatever report type is
             // selected on the daily or monthly tabs.
-            DataSet ds = new db_NowLib().query_报表统计_扣率统计(SQL, FrontBackState.index_查询);
+            DataSet ds = new db_NowLib().Query_净利润(SQL, index_月报表);
             return ds;
         }
 

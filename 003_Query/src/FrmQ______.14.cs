@@ -94,23 +94,21 @@ namespace Query
         }
         private void FrmQ_单品流通表_Load(object sender, EventArgs e)
         {
-            _IsHave_进价利润查看权 = Tag_权限.IsHave("进价利润查看", "商品资料");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
 
             dgv_单品库存变化.AutoGenerateColumns = dgv_库存差异.AutoGenerateColumns = false;
             lb_提示.Text = "";
-            cb_仓库.Text = Enum_tag.仓库;
+            cb_仓库.Text = "全部仓库";
 
             // Without the view-cost permission the cost price and cost amount columns are hidden.
             if (_IsHave_进价利润查看权 == false)
             {
                 dgv_单品库存变化.Columns[成本价.Name].Visible = false;
                 dgv_单品库存变化.Columns[成本金额.Name].Visible = false;
-                dgvToolButton2.Update_Tag(Enum_ColumnDisplayTag.批号);
             }
 
-            // Under the 普通法 costing method the stock value columns of the difference grid are
-            // hidden.
-            if (Public.Type_成本核算 == Type_成本核算.普通法.ToString())
+            // Without cost accounting the stock value columns of the difference grid are hidden.
+            if (global_Set.str_成本核算 == Type_成本核算.不核算成本.ToString())
             {
                 dgv_库存差异.Columns[库存金额.Name].Visible = false;
                 dgv_库存差异.Columns[统计库存金额.Name].Visible = false;
@@ -118,7 +116,7 @@ namespace Query
         }
         private void btn_商品_Click(object sender, EventArgs e)
         {
-            FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX(enum_选择商品类型.全部, false);
+            FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX();
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -154,30 +152,30 @@ namespace Query
                 return;
             }
 
-            // Filter string for Get_NowLibSum; the product ID is numeric, so it is concatenated
+            // Filter string for SelectByCond_库存数量; the product ID is numeric, so it is concatenated
             // without quotes.
-            str_Sql = "and 流水.商品ID = " + _oGoods.商品ID;
+            str_Sql = " and 商品ID = " + _oGoods.商品ID;
 
             if (chk_批号.Checked == true)
             {
                 // Single quotes in the batch text are doubled so the value stays inside the SQL
                 // string literal.
-                str_Sql += " and 流水.批号 ='" + txt_批号.Text.Trim().Replace("'", "''") + "'";
+                str_Sql += " and 批号 ='" + txt_批号.Text.Trim().Replace("'", "''") + "'";
             }
 
             int int_仓库 = 0;
-            // The combo showing the Enum_tag.仓库 placeholder text means no warehouse filter, and
+            // The combo showing the 全部仓库 placeholder text means no warehouse filter, and
             // int_仓库 stays 0 for the movement query.
-            if (cb_仓库.Text.Trim() != Enum_tag.仓库)
+            if (cb_仓库.Text.Trim() != "全部仓库")
             {
-                int_仓库 = cb_仓库.SelectedValue.ToString().Toint();
+                int_仓库 = Convert.ToInt32(cb_仓库.SelectedValue);
 
-                str_Sql += " and 流水.仓库ID = " + int_仓库;
+                str_Sql += " and 仓库ID = " + int_仓库;
             }
 
             // Stock total under the same product, batch and warehouse filters as the movement
             // list, so the two can be compared in refresh_合计.
-            _count_库存数量 = new db_NowLib().Get_NowLibSum(str_Sql);  //按当前查询条件的所有数量
+            _count_库存数量 = new db_NowLib().SelectByCond_库存数量(str_Sql);  //按当前查询条件的所有数量
 
             txt_库存量.Text = _count_库存数量.ToString("0.####");
 
@@ -190,20 +188,20 @@ namespace Query
                 str_批号 = txt_批号.Text.Trim();
             }
 
-            DataSet ds_库存数量_门店 = new db_Piao_Change().ds_Query流通报表_门店(o商品ID, str_批号, int_仓库);
+            DataSet ds_库存数量_门店 = new db_Piao_Change().Select_单品流通报表(o商品ID, str_批号, int_仓库);
 
             // With no result the grid is cleared but _dt keeps its previous table, so printing
             // still uses the last successful query.
             if (ds_库存数量_门店 == null)
             {
-                MyDataGridView.Bind_ToDVG(dgv_单品库存变化, null);
+                dgv_单品库存变化.DataSource = null;
                 txt_合计.Text = "";
                 return;
             }
 
             _dt = ds_库存数量_门店.Tables[0];
 
-            MyDataGridView.Bind_ToDVG(dgv_单品库存变化, _dt);
+            dgv_单品库存变化.DataSource = _dt;
         }
         private void refresh_合计()
         {
@@ -216,7 +214,7 @@ namespace Query
 
             // A null result is taken to mean the product record no longer exists; the totals and
             // comparison are then skipped.
-            Parameters.o_Goods parms_规格 = db_Goods.Get_On_UpDown_UsedDT(o商品ID.ToString());
+            Parameters.o_Goods parms_规格 = biz_Goods.Query_oByID(o商品ID.ToString());
 
             if (parms_规格 == null)
             {
@@ -227,10 +225,10 @@ namespace Query
             decimal 流通库存量合计;
             decimal 实际库存量合计;
 
-            流通库存量合计 = dgv_单品库存变化.Get_RowsSum(商品数量.Name, "");
+            流通库存量合计 = CommFun.GetSumFrom_Dgv(dgv_单品库存变化, 商品数量.Name, "");
             // These two sums are computed but their results are not used.
-            dgv_单品库存变化.Get_RowsSum(成本金额.Name, "");
-            dgv_单品库存变化.Get_RowsSum(销售金额.Name, "");
+            CommFun.GetSumFrom_Dgv(dgv_单品库存变化, 成本金额.Name, "");
+            CommFun.GetSumFrom_Dgv(dgv_单品库存变化, 销售金额.Name, "");
 
             实际库存量合计 = _count_库存数量;
 
@@ -242,42 +240,23 @@ namespace Query
                 + "  实际库存数量:" + " " 
                 + 实际库存量合计.ToString("0.####");
             
-            // Equal totals clear the warning colour; unequal totals paint lb_提示 red.
+            // Equal totals clear the warning colour and the message; unequal totals paint lb_提示 red.
             if (流通库存量合计 == 实际库存量合计)
             {
                 lb_提示.BackColor = Color.Transparent;
-
-                // 步骤 equal to 1 selects Public.IsTrueText; any other value clears the message and
-                // returns before the red foreground is set.
-                if (1 != parms_规格.步骤)
-                {
-                    lb_提示信息.Text = "";
-                    return;
-                }
-
-                lb_提示信息.Text = Public.IsTrueText;
+                lb_提示信息.Text = "";
+                return;
             }
             else
             {
                 lb_提示.BackColor = Color.Red;
-
-                // When totals differ, 步骤 of 1 shows Public.IsFalseText; otherwise the
-                // unconfirmed-change message appears only when review (Public.Is启用审核) is enabled.
-                if (1 == parms_规格.步骤)
-                {
-                    lb_提示信息.Text = Public.IsFalseText;
-                }
-                else if (Public.Is启用审核)
-                {
-                    lb_提示信息.Text = "此商品被修改未确认!";
-                }
             }
 
             lb_提示信息.ForeColor = Color.Red;
         }
         private void refresh_dgv库存数量()
         {
-            decimal count = dgv_单品库存变化.Get_RowsSum(商品数量.Name, "");
+            decimal count = CommFun.GetSumFrom_Dgv(dgv_单品库存变化, 商品数量.Name, "");
 
             // Walks rows from last to first, starting from the grand total of 商品数量, so each row's
             // 结余库存 is the balance after that movement. Example: quantities +10, -3, +5 give total
@@ -295,7 +274,7 @@ namespace Query
 
                 // Subtracting this row's quantity leaves the balance as it stood before this
                 // movement, which is what the row above receives.
-                count = count - dgv_单品库存变化.Rows[Int_当前行 - 1].Cells[商品数量.Name].Value.ToString().ToDecimal();
+                count = count - DataType.decimal_from_obj(dgv_单品库存变化.Rows[Int_当前行 - 1].Cells[商品数量.Name].Value);
             }
         }
         private void btn_查询_Click(object sender, EventArgs e)
@@ -318,21 +297,21 @@ namespace Query
                 return;
             }
 
-            Frm_PrintBase frm = new Frm_PrintBase("单品流通表", "", printType.打印);
+            Frm_PrintBase frm = new Frm_PrintBase("单品流通表", "", printType.prType_预览_打印);
 
-            frm.dataGridView_绑定数据(_dt);
+            frm.fill_From_DataTable(_dt);
 
             if (_oGoods != null)
             {
-                frm.Add_ReportParameters("商品名称", _oGoods.品名);
-                frm.Add_ReportParameters("规格", _oGoods.规格);
-                frm.Add_ReportParameters("单位", _oGoods.单位);
-                frm.Add_ReportParameters("品牌", _oGoods.品牌);
-                frm.Add_ReportParameters("条码", _oGoods.条码);
-                frm.Add_ReportParameters("总库存", _count_库存数量.ToString("0.####"));
+                frm.set_控件赋值("商品名称", _oGoods.品名);
+                frm.set_控件赋值("规格", _oGoods.规格);
+                frm.set_控件赋值("单位", _oGoods.单位);
+                frm.set_控件赋值("品牌", _oGoods.品牌);
+                frm.set_控件赋值("条码", _oGoods.条码);
+                frm.set_控件赋值("总库存", _count_库存数量.ToString("0.####"));
                 // Spaces are stripped from the summary text before it is passed as a report
                 // parameter.
-                frm.Add_ReportParameters("合计条件", txt_合计.Text.Replace(" ", ""));
+                frm.set_控件赋值("合计条件", txt_合计.Text.Replace(" ", ""));
             }
 
             frm.Is_显示工具条 = true;

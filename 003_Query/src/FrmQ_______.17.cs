@@ -24,7 +24,7 @@ namespace Query
             string dateBetween = "";
 
             //获取订单明细
-            dsMingXi = dbOut.getMingXi(this.getMingXiCond());
+            dsMingXi = dbOut.selectPiaoSoldalixByCond(this.getMingXiCond());
             if (dsMingXi == null)
             {
                 dgv_全部明细.DataSource = null;
@@ -36,22 +36,18 @@ namespace Query
                 // Totals are summed from the bound grid rows, so they follow the dataset just set;
                 // "0.######" keeps up to six decimals without trailing zeros, e.g. 2.50 shows as
                 // "2.5".
-                this.txt_明细合计.Text = "共 " + dgv_全部明细.Rows.Count + " 行，" + this.Get_DgvColumnCellValueSum(dgv_全部明细, "数量", "").ToString("0.######") + " 数量，" + this.Get_DgvColumnCellValueSum(dgv_全部明细, "应收金", "").ToString("0.00") + " 金额";
-                if (GlobalParameters.CurrentVersion == "专业版")
-                {
-                    this.txt_明细合计.Text = this.txt_明细合计.Text + "，进价 " + this.Get_DgvColumnCellValueSum(dgv_全部明细, "进价金", "").ToString("0.00") + " 金额";
-                }
+                this.txt_明细合计.Text = "共 " + dgv_全部明细.Rows.Count + " 行，" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "数量", "").ToString("0.######") + " 数量，" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "销售金额", "").ToString("0.00") + " 金额";
                 // Profit and profit rate are appended only for users holding the cost/profit view
                 // right.
                 if (_IsHave_进价利润查看权)
                 {
-                    this.txt_明细合计.Text = this.txt_明细合计.Text + "，利润 " + this.Get_DgvColumnCellValueSum(dgv_全部明细, "利润", "").ToString("0.00") + "(";
-                    this.txt_明细合计.Text = this.txt_明细合计.Text + "利润率 " + this.Get_DgvColumnCellValueSum(dgv_全部明细, "利润率", "").ToString("0.00") + ")";
+                    this.txt_明细合计.Text = this.txt_明细合计.Text + "，利润 " + CommFun.GetSumFrom_Dgv(dgv_全部明细, "利润", "").ToString("0.00") + "(";
+                    this.txt_明细合计.Text = this.txt_明细合计.Text + "成本 " + CommFun.GetSumFrom_Dgv(dgv_全部明细, "成本金额_明细", "").ToString("0.00") + ")";
                 }
             }
 
             // The header shows the chosen date range even when the query returns no dataset.
-            dateBetween = "增加日期 " + this.dtp_日期_采购明细.BeginDate.ToString("yyyy-MM-dd") + " 至 " + this.dtp_日期_采购明细.EndDate.ToString("yyyy-MM-dd");
+            dateBetween = "增加日期 " + this.dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd") + " 至 " + this.dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
 
             this.dgvToolButton_销售明细.TheHeaderText = dateBetween;
             // The footer copies the summary text, so it must be set after the text is fully built;
@@ -112,7 +108,7 @@ namespace Query
                 return;
             }
             FrmD_QuerySerial frmD_QuerySerial = new FrmD_QuerySerial();
-            frmD_QuerySerial._str_序列号 = dgv_全部明细.CurrentRow.Cells["序列号"].Value.ToString();
+            frmD_QuerySerial._str_序列号 = dgv_全部明细.CurrentRow.Cells["序列号_明细"].Value.ToString();
             frmD_QuerySerial.Show();
         }
 

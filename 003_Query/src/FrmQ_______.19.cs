@@ -21,35 +21,35 @@ namespace Query
 
         private void FrmQ_销售查询_Load(object sender, EventArgs e)
         {
-            _IsHave_进价利润查看权 = RightLimit.CheckGroupMemberHaveRight(FormHelper.User.BelongGroup, "最高权限", "允许采购明细中查看进价");
-            _ISHave_全仓库查询权 = RightLimit.CheckGroupMemberHaveRight(FormHelper.User.BelongGroup, "最高权限", "允许_全仓库采购明细查询");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
+            _ISHave_全仓库查询权 = global_Set.LimitLibID == 0;
             cb_票状态.SelectedIndex = 0;
             cb_票状态明细.SelectedIndex = 0;
             
-            dgvToolButton_销售明细.Init();
+            dgvToolButton_销售明细.Read_RegSetting();
             myInit();
         }
         private void myInit()
         {
             cb_仓库_明细.Text = "全部仓库";
-            if (!_ISHave_全仓库查询权 && LoginInfo.IsLimitFactory && LoginInfo.Factory.OID != 0)
+            if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
             {
                 cb_仓库_明细.Enabled = false;
-                cb_仓库_明细.SelectedOID = LoginInfo.Factory.OID;
+                cb_仓库_明细.SelectedValue = global_Set.LimitLibID;
             }
 
             dgv_票.AutoGenerateColumns = false;
             dgv_明细.AutoGenerateColumns = false;
             dgv_全部明细.AutoGenerateColumns = false;
 
-            dtp_日期1.Begin_Date = dtp_日期_采购明细.Begin_Date = Convert.ToDateTime(System.DateTime.Now.AddMonths(-1).ToString("d") + " 00:00:00");
-            dtp_日期1.End_Date = dtp_日期_采购明细.End_Date = System.DateTime.Now;
+            dtp_日期1._BeginDate = dtp_日期_采购明细._BeginDate = Convert.ToDateTime(System.DateTime.Now.AddMonths(-1).ToString("d") + " 00:00:00");
+            dtp_日期1._EndDate = dtp_日期_采购明细._EndDate = System.DateTime.Now;
 
             RefreshData_Piao();
             RefreshData_AllMingXi();
 
-            Query_销售单.ResetNoValueMeaning();
-            Query_销售明细.ResetNoValueMeaning();
+            Query_销售单.refresh_Dgv所有列();
+            Query_销售明细.refresh_Dgv所有列();
         }
 
 
@@ -62,35 +62,35 @@ namespace Query
             string cond = "";
             string[] condition = new string[5];
 
-            condition[0] = "and (售出单.开单日期 >= '";
-            condition[1] = dtp_日期1.Begin_Date.ToString("d");
-            condition[2] = "')  and (售出单.开单日期 <= '";
-            condition[3] = dtp_日期1.End_Date.ToString("d");
+            condition[0] = " where (更改时间1 >= '";
+            condition[1] = dtp_日期1._BeginDate.ToString("d");
+            condition[2] = "')  and (更改时间1 <= '";
+            condition[3] = dtp_日期1._EndDate.ToString("d");
             condition[4] = "')";
 
             cond = string.Join("",condition);
 
             if (cb_票状态.SelectedItem.ToString() != "已完成")
             {
-                cond += "and ([售出单].[票状态] = '" + cb_票状态.SelectedItem.ToString() + "')";
+                cond += " and (状态 = '" + cb_票状态.SelectedItem.ToString() + "')";
             }
 
             if (chk_顾客.Checked && txt_顾客.Text.Trim() != "")
             {
-                cond += "and ISNULL(售出单.顾客ID,-1) = " + _oCustomer.OID.ToString();
+                cond += " and 顾客ID = " + _oCustomer.顾客ID.ToString();
             }
 
             if (txt_拼音码.Text.Trim() != "")
             {
-                cond += CommonFunction.GetLikeCondition(txt_拼音码.Text, "[售出单].[客户姓名Code]");
+                cond += " and 拼音码 like '%" + CommonBiz.To_过滤特殊字符(txt_拼音码.Text.Trim()) + "%'";
             }
 
-            if (!_ISHave_全仓库查询权 && LoginInfo.IsLimitFactory && LoginInfo.Factory.OID != 0)
+            if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
             {
-                cond += "and 售出单.组织ID = " + LoginInfo.Factory.OID.ToString();
+                cond += " and 库房ID = " + global_Set.LimitLibID.ToString();
             }
 
-            cond += " " + Query_销售单.Text;
+            cond += " and " + Query_销售单.getWhere();
             return cond;
         }
 
@@ -103,29 +103,29 @@ namespace Query
             string cond = "";
             string[] condition = new string[6];
 
-            condition[0] = (cb_票状态明细.SelectedItem.ToString() != "已完成") ? " [售出单].[票状态] = '" + cb_票状态明细.SelectedItem.ToString() + "' and " : "";
-            condition[1] = "(售出单.开单日期 >= '";
-            condition[2] = dtp_日期_采购明细.Begin_Date.ToString("d");
-            condition[3] = "')  and (售出单.开单日期 <= '";
-            condition[4] = dtp_日期_采购明细.End_Date.ToString("d");
+            condition[0] = (cb_票状态明细.SelectedItem.ToString() != "已完成") ? " where 状态 = '" + cb_票状态明细.SelectedItem.ToString() + "' and " : " where ";
+            condition[1] = "(更改时间1 >= '";
+            condition[2] = dtp_日期_采购明细._BeginDate.ToString("d");
+            condition[3] = "')  and (更改时间1 <= '";
+            condition[4] = dtp_日期_采购明细._EndDate.ToString("d");
             condition[5] = "')";
 
             cond = string.Join("", condition);
 
             if (chk_顾客_采购明细.Checked && txt_顾客_采购明细.Text.Trim() != "")
             {
-                cond += "and ISNULL(售出单.顾客ID,-1) = " + _oCustomer.OID.ToString();
+                cond += " and 顾客ID = " + _oCustomer.顾客ID.ToString();
             }
             if (txt_拼音码_销售明细.Text.Trim() != "")
             {
-                cond += "and (([顾客明细].[客户姓名Code] like '%" + txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "%' ))";
+                cond += " and ((拼音码 like '%" + txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "%' ))";
             }
             if (cb_仓库_明细.Text.Trim() != "全部仓库")
             {
-                cond += "and 销售明细.仓库ID = " + Convert2.ToLong(cb_仓库_明细.SelectedOID);
+                cond += " and 仓库ID = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
 
-            cond += " " + Query_销售明细.Text;
+            cond += " and " + Query_销售明细.getWhere();
             return cond;
         }
 
@@ -135,7 +135,7 @@ namespace Query
         private void RefreshData_Piao()
         {           
             db_Piao_Out_Order db = new db_Piao_Out_Order();
-            DataSet xdt = db.SelectDataSet(getPiaoCond());
+            DataSet xdt = db.SelectPiaoInfoByCond(getPiaoCond());
 
             string s;
 
@@ -143,7 +143,7 @@ namespace Query
             {
                 dgv_票.DataSource = xdt.Tables[0];
 
-                txt_票合计.Text = "售出单合计：" + dgv_票.RowCount.ToString() + "\t 总件数：" + Summary.Horizontal(dgv_票, "件数", "").ToString() + "\t 总应收款：" + Summary.Horizontal(dgv_票, "应收款", "").ToString("N2") + "\t";
+                txt_票合计.Text = "售出单合计：" + dgv_票.RowCount.ToString() + "\t 总份数：" + CommFun.GetSumFrom_Dgv(dgv_票, "份数", "").ToString() + "\t 总实收：" + CommFun.GetSumFrom_Dgv(dgv_票, "实收", "").ToString("N2") + "\t";
             }
             else
             {
@@ -152,9 +152,9 @@ namespace Query
                 txt_票合计.Text = "";
             }
 
-            s = "日期：" + dtp_日期1.Begin_Date.ToString("d") + " 至 " + dtp_日期1.End_Date.ToString("d");
-            dgvToolButton_销售单.ReportTitle = s;
-            dgvToolButton_销售单.ReportFooter = txt_票合计.Text;
+            s = "日期：" + dtp_日期1._BeginDate.ToString("d") + " 至 " + dtp_日期1._EndDate.ToString("d");
+            dgvToolButton_销售单.TheHeaderText = s;
+            dgvToolButton_销售单.TheEndText = txt_票合计.Text;
         }
         /// <summary>
         /// 刷新明细
@@ -167,7 +167,7 @@ namespace Query
                 try
                 {
                     db_Soldalix_Out_Order db = new db_Soldalix_Out_Order();
-                    DataSet dt = db.GetRelate_MingXiDataSet(dgv_票.CurrentRow.Cells["OID"].Value.ToString());
+                    DataSet dt = db.GetList(dgv_票.CurrentRow.Cells["订单票ID"].Value.ToString(), "");
 
                     if (dt != null)
                     {
@@ -181,7 +181,7 @@ namespace Query
                 }
                 catch (System.Exception e)
                 {
-                    CommonUI.ShowMessageBoxError(e.Message);
+                    MessageBox.Show(e.Message);
                 }
             } 
             else
@@ -196,7 +196,7 @@ namespace Query
         private void RefreshData_AllMingXi()
         {         
             db_Piao_Out_Order db = new db_Piao_Out_Order();
-            DataSet dt = db.SelectDataSet_All_MingXi(getMingXiCond(),0);
+            DataSet dt = db.selectPiaoSoldalixByCond(getMingXiCond(),0);
 
             string s;
 
@@ -204,7 +204,7 @@ namespace Query
             {
                 dgv_全部明细.DataSource = dt.Tables[0];
 
-                txt_明细合计.Text = "明细合计：" + dgv_全部明细.RowCount + "\t 总金额：" + Summary.Horizontal(dgv_全部明细, "明细金额", "").ToString("N2") + "\t 总实收金额：" + Summary.Horizontal(dgv_全部明细, "实收金额", "").ToString("N2");
+                txt_明细合计.Text = "明细合计：" + dgv_全部明细.RowCount + "\t 总订单数量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "总订单数量", "").ToString("N2") + "\t 总出库数量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "订单出库数量", "").ToString("N2");
             }
             else
             {
@@ -212,9 +212,9 @@ namespace Query
                 txt_明细合计.Text = "";
             }
 
-            s = "日期：" + dtp_日期_采购明细.Begin_Date.ToString("d") + " 至 " + dtp_日期_采购明细.End_Date.ToString("d");
-            dgvToolButton_销售明细.ReportTitle = s;
-            dgvToolButton_销售明细.ReportFooter = txt_明细合计.Text;
+            s = "日期：" + dtp_日期_采购明细._BeginDate.ToString("d") + " 至 " + dtp_日期_采购明细._EndDate.ToString("d");
+            dgvToolButton_销售明细.TheHeaderText = s;
+            dgvToolButton_销售明细.TheEndText = txt_明细合计.Text;
         }      
 
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -226,7 +226,7 @@ namespace Query
             if ((object)frm.oCustomer != null)
             {
                 _oCustomer = frm.oCustomer;
-                txt_顾客.Text = _oCustomer.ShowText;
+                txt_顾客.Text = _oCustomer.顾客名称;
             }
         }
         
@@ -246,7 +246,7 @@ namespace Query
             if ((object)frm.oCustomer != null)
             {
                 _oCustomer = frm.oCustomer;
-                txt_顾客_采购明细.Text = _oCustomer.ShowText;
+                txt_顾客_采购明细.Text = _oCustomer.顾客名称;
             }
         }
 

@@ -14,11 +14,9 @@ namespace Query
 {
     public partial class FrmQ_采购订单查询 : FrmBaseFrame
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgv_票;
-
         private void RefreshData_AllMingXi()
         {
-            DataSet ds = new db_Piao_In_Order().GetMingXiById(getMingXiCond());
+            DataSet ds = new db_Piao_In_Order().selectPiaoSoldalixByCond(getMingXiCond());
             // With no result set, the grid and the summary text are cleared rather than left
             // showing the previous query.
             if (ds == null)
@@ -37,17 +35,17 @@ namespace Query
                 // and 金额:17.00. decimal.Parse throws if a cell is empty or not numeric.
                 for (int i = 0; i < dgv_全部明细.RowCount; i++)
                 {
-                    明细数量 = decimal.Parse(dgv_全部明细.Rows[i].Cells["数量_明细"].Value.ToString());
-                    金额 = 金额 + decimal.Parse(dgv_全部明细.Rows[i].Cells["实际价_明细"].Value.ToString()) * 明细数量;
+                    明细数量 = decimal.Parse(dgv_全部明细.Rows[i].Cells["数量"].Value.ToString());
+                    金额 = 金额 + decimal.Parse(dgv_全部明细.Rows[i].Cells["进价"].Value.ToString()) * 明细数量;
 
                     合计数量 = 合计数量 + 明细数量;
                 }
                 txt_明细合计.Text = "商品:" + dgv_全部明细.RowCount + "      合计:" + 合计数量.ToString("0.00") + "      金额:" + 金额.ToString("0.00");
             }
             // The grid title shows the query's date range, e.g. 时间:2024-01-01~2024-01-31.
-            String time = "时间:" + dtp_日期_采购明细.startTime.ToString("yyyy-MM-dd") + "~" + dtp_日期_采购明细.endTime.ToString("yyyy-MM-dd");
-            dgvToolButton_采购明细.SetTitle(time);
-            dgvToolButton_采购明细.SetSumText(txt_票合计.Text);
+            String time = "时间:" + dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd") + "~" + dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton_采购明细.TheHeaderText = time;
+            dgvToolButton_采购明细.TheEndText = txt_明细合计.Text;
         }
         #region 界面操作
         private void btn_供应商_Click(object sender, EventArgs e)
@@ -60,7 +58,7 @@ namespace Query
             if (frm.oSupplier != null)
             {
                 _oSupplier_采购单 = frm.oSupplier;
-                txt_供应商.Text = GetStrFormSupplierEntity(_oSupplier_采购单);
+                txt_供应商.Text = _oSupplier_采购单.名称;
             }
         }
 
@@ -79,21 +77,21 @@ namespace Query
             if (frm.oSupplier != null)
             {
                 _oSupplier_采购明细 = frm.oSupplier;
-                txt_供应商_采购明细.Text = GetStrFormSupplierEntity(_oSupplier_采购明细);
+                txt_供应商_采购明细.Text = _oSupplier_采购明细.名称;
             }
         }
 
 
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
         {
-            txt_拼音码.Text = ForSql(txt_拼音码.Text);
+            txt_拼音码.Text = CommonBiz.To_过滤特殊字符(txt_拼音码.Text);
         }
 
 
 
         private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)
         {
-              txt_拼音码明细.Text = ForSql(txt_拼音码明细.Text);
+              txt_拼音码明细.Text = CommonBiz.To_过滤特殊字符(txt_拼音码明细.Text);
         }
 
         /// <summary>
@@ -135,20 +133,20 @@ namespace Query
             }
             // The first column carries the order ID. A value below 1 means no order row is
             // selected, so nothing is printed.
-            int iRow = Convert.ToInt32(dgv_票.CurrentRow.Cells[FirestColumnName].Value);
+            int iRow = Convert.ToInt32(dgv_票.CurrentRow.Cells["订单票ID_采购订单"].Value);
             if (iRow < 1)
             {
                 return;
             }
            // The order is loaded again by ID so that printing only goes ahead for an order that
            // can still be found.
-           o_Piao_In_Order  o = (o_Piao_In_Order)db_Piao_In_Order.GetEntityByWhere("ID = " + iRow);
+           o_Piao_In_Order  o = biz_Piao_In_Order.Query_oByID(iRow.ToString());
            if (o == null)
            {
                MessageBox.Show("请先选择订单再打印！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                return;
            }
-           PrintData(iRow);
+           ToPrint.print_采购订单打印(iRow);
            
         }
     }

@@ -7,14 +7,13 @@ namespace Query
     {
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
         {
-            // Assigning Text here raises TextChanged again whenever the value differs, so
-            // strAddAsterisk must return its own output unchanged or this handler keeps
-            // re-entering.
-            txt_拼音码.Text = Frame.ClassPublic.strAddAsterisk(txt_拼音码.Text);
+            // Assigning Text here raises TextChanged again whenever the value differs; the second
+            // pass finds the text already upper-case and stops.
+            txt_拼音码.Text = txt_拼音码.Text.ToUpper();
         }
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
-            txt_拼音码_销售明细.Text = Frame.ClassPublic.strAddAsterisk(txt_拼音码_销售明细.Text);
+            txt_拼音码_销售明细.Text = txt_拼音码_销售明细.Text.ToUpper();
         }
         private void Query_销售单_MagicQuery查询事件()
         {
@@ -31,18 +30,18 @@ namespace Query
             if (dgv_票.CurrentRow == null) return;
 
             // A null cell converts to 0, which the next check rejects.
-            int id_piao = Convert.ToInt32(dgv_票.CurrentRow.Cells["流水号"].Value);
+            int id_piao = Convert.ToInt32(dgv_票.CurrentRow.Cells["订单票ID"].Value);
             if (id_piao < 1) return;
 
             // The order record must exist before previewing, so a missing one warns and stops.
-            Parameters.o_Piao_Out_Order thispiao = (Parameters.o_Piao_Out_Order)Parameters.o_Piao_Out_Order.GetModel(string.Format("流水号={0}", id_piao));
+            Parameters.o_Piao_Out_Order thispiao = Parameters.biz_Piao_Out_Order.Query_oByCond(string.Format("订单票ID={0}", id_piao));
             if (thispiao == null)
             {
                 MessageBox.Show("未找到单据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            PrintPreview_Piao(id_piao);
+            Common.ToPrint.print_销售订单打印(id_piao);
         }
     }
 }

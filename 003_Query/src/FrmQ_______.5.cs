@@ -2,8 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using grproLib;
 using Common;
-using RightManage.BLLs;
-using RightManage.Models;
 using DevComponents.DotNetBar.Controls;
 using Frame;
 namespace Query
@@ -18,15 +16,6 @@ namespace Query
         internal static void PerformControlLayout(object control)
         {
             ((Control)control).PerformLayout();
-        }
-
-        /// <summary>
-        /// Passing true lays the control out at once; passing false only ends the suspension.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object control, bool performLayout)
-        {
-            ((Control)control).ResumeLayout(performLayout);
         }
     }
 }

@@ -122,8 +122,8 @@ namespace Query
         }
         private void FrmQ_采购查询_Load(object sender, EventArgs e)
         {
-            _IsHave_进价利润查看权 = GalteVexInitData.GetDtRight(UserInfo.get_Instance().UserID, PubConst.AppID_采购入库券, BasicFun.PubCodes.GetCode3003(Bas_RightTypeCode.进货价及进货利润查看权));
-            _ISHave_全仓库查询权 = GalteVexInitData.GetDtRight(UserInfo.get_Instance().UserID, PubConst.AppID_采购入库券, BasicFun.PubCodes.GetCode3003(Bas_RightTypeCode.全仓库查询权));
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
+            _ISHave_全仓库查询权 = global_Set.LimitLibID == 0;
 
             // Without the cost-price right, the cost column is hidden in the full line list, added
             // to the export hide list, and fully removed from the order-line grid. RefreshColumns
@@ -131,14 +131,14 @@ namespace Query
             if (!_IsHave_进价利润查看权)
             {
                 dgv_全部明细.Columns["进价"].Visible = false;
-                dgvToolButton_采购明细.HideColumns = dgvToolButton_采购明细.HideColumns + ",进价";
+                dgvToolButton_采购明细.NoShowColumns = dgvToolButton_采购明细.NoShowColumns + ",进价";
                 dgv_明细.Columns.Remove("进价_采购单明细");
             }
             // Index 0 must be a valid status item, because getPiaoCond and getMingXiCond call
-            // SelectedValue.ToString() with no null check.
+            // SelectedItem.ToString() with no null check.
             cb_票状态.SelectedIndex = 0;
             cb_票状态明细.SelectedIndex = 0;
-            dgvToolButton_采购明细.RefreshColumns();
+            dgvToolButton_采购明细.Read_RegSetting();
 
             // myInit runs after the rights are read, because it uses _ISHave_全仓库查询权 to decide
             // whether to lock the warehouse combos.
@@ -149,27 +149,27 @@ namespace Query
         {
             #region 仓库...
             cb_仓库.Text = cb_仓库_明细.Text = "全部仓库";
-            // Only a warehouse user without the all-warehouse right and with a nonzero WarehouseID
+            // Only a chain-mode operator without the all-warehouse right and with a nonzero LimitLibID
             // is locked to their own warehouse. Everyone else starts on "全部仓库".
-            if (!_ISHave_全仓库查询权 && UserInfo.get_Instance().IsWarehouseUser && UserInfo.get_Instance().WarehouseID != 0)
+            if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
             {
                 cb_仓库.Enabled = cb_仓库_明细.Enabled = false;
-                cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = UserInfo.get_Instance().WarehouseID;
+                cb_仓库.SelectedValue = cb_仓库_明细.SelectedValue = global_Set.LimitLibID;
             }
             #endregion
-            UIGridStyle UiManga = new UIGridStyle(dgv_票, false);
-            UiManga = new UIGridStyle(dgv_明细, false);
-            UiManga = new UIGridStyle(dgv_全部明细, false);
+            dgv_票.AutoGenerateColumns = false;
+            dgv_明细.AutoGenerateColumns = false;
+            dgv_全部明细.AutoGenerateColumns = false;
             // The default range is from midnight one month back to now. Example: a load on Mar 15
             // at 10:30 AM gives Feb 15 00:00:00 to Mar 15 10:30 AM.
-            dtp_日期_采购单.Date_Begin = dtp_日期_采购明细.Date_Begin = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            dtp_日期_采购单.Date_End = dtp_日期_采购明细.Date_End = DateTime.Now;
-            // Both grids are loaded before the DbComboBoxData objects are built, so the first
-            // query runs with whatever Condition the MagicQuery controls hold at that point.
+            dtp_日期_采购单._BeginDate = dtp_日期_采购明细._BeginDate = DateTime.Parse(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期_采购单._EndDate = dtp_日期_采购明细._EndDate = DateTime.Now;
+            // Both grids are loaded before the MagicQuery columns are refreshed, so the first
+            // query runs with whatever condition the MagicQuery controls hold at that point.
             this.RefreshData_Piao();
             this.RefreshData_AllMingXi();
-            DbComboBoxData data = new DbComboBoxData(Query_采购单);
-            DbComboBoxData data2 = new DbComboBoxData(Query_采购明细);
+            Query_采购单.refresh_Dgv所有列();
+            Query_采购明细.refresh_Dgv所有列();
         }
 
         private void RefreshData_MingXi()
@@ -184,7 +184,7 @@ namespace Query
             System.Data.DataSet ds = null;
             // The lines are loaded by the hidden 订单票ID_采购订单 cell of the current header row. A null
             // cell value would throw here.
-            ds = (System.Data.DataSet)new db_Soldalix_In_Order().findBy(dgv_票.CurrentRow.Cells["订单票ID_采购订单"].Value.ToString());
+            ds = new db_Soldalix_In_Order().SelectSoldalixInfoByPiaoID(dgv_票.CurrentRow.Cells["订单票ID_采购订单"].Value.ToString());
             if (ds != null)
             {
                 dgv_明细.DataSource = ds.Tables[0];
@@ -198,13 +198,13 @@ namespace Query
             db_Piao_In_Order fc = new db_Piao_In_Order();
             System.Data.DataSet ds;
 
-            ds = (System.Data.DataSet)fc.findBy(("" + this.getPiaoCond()));
+            ds = fc.SelectPiaoInfoByCond(("" + this.getPiaoCond()));
             if (ds != null)
             {
                 dgv_票.DataSource = ds.Tables[0];
                 // The total line counts grid rows, so it matches what is shown. "#" formats a zero
                 // variety count as an empty string.
-                txt_票合计.Text = "票数" + dgv_票.Rows.Count + "    订单金额" + GroupFunctions.Sum(dgv_票, "订单金额", "") + "    品种数" + GroupFunctions.Sum(dgv_票, "品种数", "").ToString("#");
+                txt_票合计.Text = "票数" + dgv_票.Rows.Count + "    订单金额" + CommFun.GetSumFrom_Dgv(dgv_票, "订单金额_采购订单", "") + "    品种数" + CommFun.GetSumFrom_Dgv(dgv_票, "品种数_采购订单", "").ToString("#");
             }
             else
             {
@@ -216,9 +216,9 @@ namespace Query
             }
             // The export file name and total are refreshed on every query, so exports carry the
             // current date range and sums.
-            string fileName = "采购订单查询" + dtp_日期_采购单.Date_Begin.ToString("yyyy-MM-dd") + "至" + dtp_日期_采购单.Date_End.ToString("yyyy-MM-dd");
-            dgvToolButton_采购查询.Refresh_ExportFileName = fileName;
-            dgvToolButton_采购查询.Refresh_ExportTotal = txt_票合计.Text;
+            string fileName = "采购订单查询" + dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd") + "至" + dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
+            dgvToolButton_采购查询.ExcelCaption = fileName;
+            dgvToolButton_采购查询.TheEndText = txt_票合计.Text;
         }
 
         private string getPiaoCond()
@@ -228,23 +228,23 @@ namespace Query
 
             // Any status other than "全部" also keeps orders flagged 作废中, 已驳回 and 已反审中, so those
             // in-between states show under every specific status filter.
-            if (!"全部".Equals(cb_票状态.SelectedValue.ToString()))
+            if (!"全部".Equals(cb_票状态.SelectedItem.ToString()))
             {
-                cond = "and (标记 ='" + cb_票状态.SelectedValue.ToString() + "' or 标记='作废中' or 标记='已驳回' or 标记='已反审中')";
+                cond = "and (状态 ='" + cb_票状态.SelectedItem.ToString() + "' or 状态='作废中' or 状态='已驳回' or 状态='已反审中')";
             }
 
             #region 能组合的添加条件
             conds = new string[6];
-            conds[0] = cond;
+            conds[0] = " where 1=1 " + cond;
             conds[1] = "and  录入日期>='";
-            conds[2] = this.dtp_日期_采购单.Date_Begin.ToString("yyyy-MM-dd");
-            // Each fragment starts with "and" and the caller's findBy gets the string as is, so
+            conds[2] = this.dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd");
+            // Each fragment starts with "and" and SelectPiaoInfoByCond gets the string as is, so
             // the pieces must keep their leading "and" and a quote-space boundary to stay valid
             // SQL.
             conds[3] = "'and  录入日期<='";
-            conds[4] = dtp_日期_采购单.Date_End.ToString("yyyy-MM-dd");
+            conds[4] = dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
             // The end bound is the end date's calendar day at 23:59:59, so the time part of
-            // Date_End is dropped and the whole last day is included. Example: an end of 2:15 PM
+            // _EndDate is dropped and the whole last day is included. Example: an end of 2:15 PM
             // still matches entries made at 11:00 PM that day.
             conds[5] = " 23:59:59'";
             #endregion
@@ -254,7 +254,7 @@ namespace Query
             {
                 // Reads _oSupplier_采购单 whenever the box is ticked and the text is non-empty, so
                 // the supplier object must have been set before that text appears.
-                cond += "and  供应商=" + _oSupplier_采购单.ID.ToString();
+                cond += "and  供应商ID=" + _oSupplier_采购单.供应商ID.ToString();
             }
             if (txt_拼音码.Text.Trim() != "")
             {
@@ -266,11 +266,10 @@ namespace Query
             {
                 // "全部仓库" in the combo text means no warehouse filter. Any other text must have a
                 // SelectedValue that converts to an int.
-                cond += "and  仓库=" + Convert.ToInt32(cb_仓库.SelectedValue);
+                cond += "and  仓库ID=" + Convert.ToInt32(cb_仓库.SelectedValue);
             }
-            // The MagicQuery condition is appended last and must itself start with "and" or be
-            // empty.
-            cond += " " + Query_采购单.Condition;
+            // The MagicQuery condition is appended last, after its own " and ".
+            cond += " and " + Query_采购单.getWhere();
             return cond;
         }
         private string getMingXiCond()
@@ -278,20 +277,20 @@ namespace Query
             string cond = "";
             string[] conds;
 
-            if (!"全部".Equals(cb_票状态明细.SelectedValue.ToString()))
+            if (!"全部".Equals(cb_票状态明细.SelectedItem.ToString()))
             {
                 // Same status rule as the header filter: a chosen status also lets 作废中, 已驳回 and
                 // 已反审中 rows through.
-                cond = "and (标记 ='" + cb_票状态明细.SelectedValue.ToString() + "' or 标记='作废中' or 标记='已驳回' or 标记='已反审中')";
+                cond = "and (状态 ='" + cb_票状态明细.SelectedItem.ToString() + "' or 状态='作废中' or 状态='已驳回' or 状态='已反审中')";
             }
 
             #region 能组合的添加条件
             conds = new string[6];
-            conds[0] = cond;
+            conds[0] = " where 1=1 " + cond;
             conds[1] = "and  录入日期>='";
-            conds[2] = this.dtp_日期_采购明细.Date_Begin.ToString("yyyy-MM-dd");
+            conds[2] = this.dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
             conds[3] = "'and  录入日期<='";
-            conds[4] = this.dtp_日期_采购明细.Date_End.ToString("yyyy-MM-dd");
+            conds[4] = this.dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
             conds[5] = " 23:59:59'";
             #endregion
             cond = string.Concat(conds);
@@ -302,7 +301,7 @@ namespace Query
                 {
                     // Same precondition as the header filter: _oSupplier_采购明细 must be set whenever
                     // the detail supplier text is non-empty.
-                    cond += "and  供应商=" + _oSupplier_采购明细.ID.ToString();
+                    cond += "and  供应商ID=" + _oSupplier_采购明细.供应商ID.ToString();
                 }
             }
             if (txt_拼音码明细.Text.Trim() != "")
@@ -313,9 +312,9 @@ namespace Query
             }
             if (cb_仓库_明细.Text.Trim() != "全部仓库")
             {
-                cond += "and  仓库=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                cond += "and  仓库ID=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
-            cond += " " + Query_采购明细.Condition;
+            cond += " and " + Query_采购明细.getWhere();
             return cond;
         }
         #endregion

@@ -104,7 +104,7 @@ namespace Query
 
         internal static object GetPiaoIDsByCond(object condition, object extra)
         {
-            return biz_Soldalix_Out.GetPiaoIDsByCond((string)condition, (string)extra);
+            return new db_Soldalix_Out().GetPiaoIDs((string)condition, (string)extra);
         }
 
         internal static bool TextContains(object text, object part)

@@ -28,6 +28,12 @@ namespace Common
     /// </summary>
     public static class CommonBiz
     {
+        /// <summary>Sale modes, right names and the price scheme the sales-bill editor (Stock Frm_OutLib_EditX) compares with.</summary>
+        public const string str_销售方式_百货超市 = "百货超市";
+        public const string str_销售方式_其他复杂零售 = "其他复杂零售";
+        public const string str_权限表通用字段_内容_销售收款权限 = "销售收款";
+        public const string str_权限表通用字段_级别_严格控制 = "严格控制";
+        public const string str_is_售价方案_采购价浮动 = "采购价浮动";
         #region 设备
 
         #region "汉字过滤处理"

@@ -93,5 +93,16 @@ namespace Parameters
                 return objs.objs[0];
             return null;
         }
+
+        /// <summary>
+        /// Whether a receipt or payment besides the bill's own (the one its audit writes, Query_销售审核收款记录)
+        /// holds the bill str_票ID: more than one receipt links it through 付款明细表. False when none does or the
+        /// count cannot be read.
+        /// </summary>
+        public static bool Check_票已经在应收应付收收款(string str_票ID)
+        {
+            DataSet ds = ParamSql.GetDataSet("select count(distinct 付款记录ID) from 付款明细表 where 关联票ID=?", ParamSql.Key(str_票ID));
+            return ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && Frame.DataType.int_from_obj(ds.Tables[0].Rows[0][0]) > 1;
+        }
     }
 }

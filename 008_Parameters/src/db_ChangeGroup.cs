@@ -71,5 +71,38 @@ namespace Parameters
         {
             return ParamSql.ExecuteSQL("update 销售票 set 班组ID=? where 班组ID=0", 班组ID);
         }
+
+        /// <summary>
+        /// The shifts sql reads (Frm_EndWord's handover history); null when none or the query fails.
+        /// </summary>
+        public os_ChangeGroup GetDgvSource(string sql)
+        {
+            os_ChangeGroup os = new os_ChangeGroup();
+            return os.Mapping(dbFunction.GetDataSet(sql)) ? os : null;
+        }
+
+        /// <summary>
+        /// Per payment method (付款方式, 金额) the receipts of the sales tickets not yet handed over (班组ID 0).
+        /// </summary>
+        public DataSet GetstatemenPayMethod()
+        {
+            return SelectShouKuanByCond("p.班组ID=0");
+        }
+
+        /// <summary>
+        /// The sales tickets not yet handed over (班组ID 0).
+        /// </summary>
+        public DataSet Getstatement票()
+        {
+            return dbFunction.GetDataSet("select * from 销售票 where 班组ID=0");
+        }
+
+        /// <summary>
+        /// The summed 优惠额 of the sales tickets not yet handed over (班组ID 0).
+        /// </summary>
+        public decimal GetDiscountAmount()
+        {
+            return dbFunction.GetDecimalValue("select sum(优惠额) from 销售票 where 班组ID=0");
+        }
     }
 }

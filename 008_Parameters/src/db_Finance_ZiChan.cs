@@ -85,5 +85,28 @@ namespace Parameters
                 return false;
             return ParamSql.ExecuteSQL("update " + TableName + " set 金额=金额+? where " + KeyName + "=?", 金额, ParamSql.Key(str_资产分类ID));
         }
+
+        /// <summary>
+        /// The summed 金额 of the categories of one 资产类别 (Frm_FinanceRecord's statistics); null when the query fails.
+        /// </summary>
+        public static o_Finance_ZiChan Get_FinaneceTotalByKind(EnumValue.EnumFinance kind)
+        {
+            DataSet ds = ParamSql.GetDataSet("select sum(金额) as 金额 from " + TableName + " where 资产类别=?", kind.ToString());
+            if (ds == null)
+                return null;
+            o_Finance_ZiChan total = new o_Finance_ZiChan();
+            total.资产类别 = kind.ToString();
+            object value = ds.Tables[0].Rows[0]["金额"];
+            total.金额 = value == DBNull.Value ? 0 : Convert.ToDecimal(value);
+            return total;
+        }
+
+        /// <summary>
+        /// The summed 金额 of the categories matching where (the caller's where clause); 0 when none or the query fails.
+        /// </summary>
+        public decimal GetTotalByWhere(string where)
+        {
+            return dbFunction.GetDecimalValue("select sum(金额) from " + TableName + " where " + where);
+        }
     }
 }

@@ -79,5 +79,16 @@ namespace Parameters
                 return "编号已用完";
             return 上级编号 + (max + 1).ToString("000");
         }
+
+        /// <summary>
+        /// The name (名称) of the category of goods 商品ID; "" when the goods have none.
+        /// </summary>
+        public string return_商品的分类名称(int 商品ID)
+        {
+            DataSet ds = ParamSql.GetDataSet("select t.名称 from " + TableName + " t inner join 商品 g on g.分类编号=t.分类编号 where g.商品ID=?", 商品ID);
+            if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+                return "";
+            return ds.Tables[0].Rows[0][0].ToString();
+        }
     }
 }

@@ -15,6 +15,14 @@ namespace Parameters
 
         }
 
+        /// <summary>
+        /// The value of all stock (数量 * 进价 over t_StoreLib); 0 when none or the query fails.
+        /// </summary>
+        public decimal GetStoreTotal()
+        {
+            return dbFunction.GetDecimalValue("select sum(数量 * 进价) from t_StoreLib");
+        }
+
 
 
         #endregion

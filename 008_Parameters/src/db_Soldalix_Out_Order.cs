@@ -150,5 +150,14 @@ namespace Parameters
         {
             return dbFunction.ExecuteSQL("delete from " + TableName + " " + cond);
         }
+
+        /// <summary>
+        /// The lines of sales order 订单票ID whose goods have no stock (库存数量 not above 0), as GetList
+        /// gives them; cond is "" or an extra " and …" over the line (l).
+        /// </summary>
+        public DataSet Select_销售订单无库存商品(string 订单票ID, string cond)
+        {
+            return GetList(订单票ID, " and (select isnull(sum(k.数量),0) from t_StoreLib k where k.商品ID=l.商品ID) <= 0" + cond);
+        }
     }
 }

@@ -101,6 +101,14 @@ namespace Parameters
             return dbFunction.GetDataSet(strSql);
         }
 
+        /// <summary>
+        /// The suppliers' summed 应付额 (应付额合计) and 预付款 (预付款合计); cond is "" or the caller's " where …".
+        /// </summary>
+        public DataSet Get_SupplierInfo_AllShows(string cond)
+        {
+            return dbFunction.GetDataSet("select sum(应付额) as 应付额合计, sum(预付款) as 预付款合计 from 供应商" + cond);
+        }
+
 
         //构造方法
         public db_Supplier()

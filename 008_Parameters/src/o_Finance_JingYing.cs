@@ -66,6 +66,14 @@ namespace Parameters
 			get{return _序号;}
 		}
 		/// <summary>
+		/// 经营分类的名称（收支菜单以它为项目文字）
+		/// </summary>
+        public override string ToString()
+        {
+            return 名称;
+        }
+
+		/// <summary>
 		/// 经营分类 
 		/// </summary>
         public o_Finance_JingYing()

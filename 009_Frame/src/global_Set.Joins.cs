@@ -105,6 +105,16 @@ namespace Frame
         internal static bool PayMentFlag02(object c) => F4LV6xqVjtTnIRpjNhh(c);
         #endregion
 
+        /// <summary>
+        /// 修改成本核算方式或供应商区分库存之前的检查（FrmSystemSet 调用，第一次提交没有这个成员）：有票据正被某台机器打开
+        /// （BusyState 中有打开票ID）时返回给用户看的信息，否则返回空串。
+        /// </summary>
+        public static object check_票忙状态()
+        {
+            int n = Database.base_db.dbFunction.GetIntValue("select count(*) from BusyState where 打开票ID > 0");
+            return n > 0 ? "有" + n + "张票据正在被打开" : "";
+        }
+
         #region 本地配置文件
         /// <summary>
         /// 本机设置（数据库连接、本机操作员、POS 与电子秤、云备份等）写入 xmlFileName，元素名与值都经 Add_Pass 加密

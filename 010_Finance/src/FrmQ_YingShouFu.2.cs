@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Frame;
-using DBbase;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 using DevComponents.DotNetBar;
@@ -22,13 +21,13 @@ namespace Finance
                     case YingSF.应付:
                         if (_oSupplier != null)
                         {
-                            selectCond = selectCond + " and 1<src1_" + SqlEscape(_oSupplier.col_name) + "'";
+                            selectCond = selectCond + " and 1<src1_" + SqlEscape(_oSupplier.名称) + "'";
                         }
                         break;
                     case YingSF.应收:
                         if (_oCustomer != null)
                         {
-                            selectCond = selectCond + " and 3<src3_" + SqlEscape(_oCustomer.col_name) + "'";
+                            selectCond = selectCond + " and 3<src3_" + SqlEscape(_oCustomer.顾客名称) + "'";
                         }
                         break;
                 }
@@ -37,9 +36,9 @@ namespace Finance
             {
                 selectCond = selectCond + " and ( ifnull(充正记录,0)<=0) ";
             }
-            if (Query_万能查询.SqlWhere.ToString() != "")
+            if (Query_万能查询.getWhere().ToString() != "")
             {
-                selectCond = selectCond + " and uuu4." + Query_万能查询.SqlWhere.ToString();
+                selectCond = selectCond + " and uuu4." + Query_万能查询.getWhere().ToString();
             }
             return selectCond;
         }
@@ -54,17 +53,17 @@ namespace Finance
             switch (_yingSF)
             {
                 case YingSF.应付:
-                    ds_显示 = o_db.GetDataSetByCond(getSelectCond_All(), "");
+                    ds_显示 = o_db.SelectYingSFByCond(getSelectCond_All(), "");
                     break;
                 case YingSF.应收:
-                    ds_显示 = o_db.GetDataSetByCond(getSelectCond_All(), "");
+                    ds_显示 = o_db.SelectYingSFByCond(getSelectCond_All(), "");
                     break;
             }
             if (ds_显示 != null)
             {
                 this.dgv_Main_All.DataSource = ds_显示.Tables[0];
-                this.txt_付款_All.AddContent = "10款：" + MyPub.Sum(this.dgv_Main_All, "累积付款_10", "充正记录", "").ToString("f2") + ".\t" +
-                "20款：" + MyPub.Sum(this.dgv_Main_All, "累积付款_20", "充正记录", "").ToString("f2") + "." +
+                this.txt_付款_All.Text = "10款：" + CommFun.GetSumFrom_Dgv(this.dgv_Main_All, "累积付款_10", "充正记录", "").ToString("f2") + ".\t" +
+                "20款：" + CommFun.GetSumFrom_Dgv(this.dgv_Main_All, "累积付款_20", "充正记录", "").ToString("f2") + "." +
                  "\t (“付”金额括号内为充红贷方的负数金额，贷方和借方金额会互相抵消)"
                  ;
             }
@@ -72,7 +71,7 @@ namespace Finance
             {
                 this.dgv_Main_All.DataSource = null;
                 this.dgv_detail_All.DataSource = null;
-                this.txt_付款_All.AddContent = "";
+                this.txt_付款_All.Text = "";
             }
             this.SetInvalidateRecordColor(this.dgv_Main_All, "充正记录");
         }
@@ -98,14 +97,14 @@ namespace Finance
             if (this.dgv_Main_All.CurrentRow == null)
             {
                 this.dgv_detail_All.DataSource = null;
-                this.txt_明细.AddContent = "";
+                this.txt_明细.Text = "";
                 return;
             }
             string id = this.dgv_Main_All.CurrentRow.Cells["id"].Value.ToString();
             string co_name = this.dgv_Main_All.CurrentRow.Cells["公司ID"].Value.ToString();
 
             db_YingSF_rec_detail o_db = new db_YingSF_rec_detail();
-            DataSet ds = o_db.GetDataSetByCond(id,co_name);
+            DataSet ds = o_db.SelectYingSF_detailByCond(Convert.ToInt32(id),co_name);
             if (ds != null)
             {
                 this.dgv_detail_All.DataSource = ds.Tables[0];
@@ -113,11 +112,11 @@ namespace Finance
             else
             {
                 this.dgv_detail_All.DataSource = null;
-                this.txt_明细.AddContent = "";
+                this.txt_明细.Text = "";
                 return;
             }
 
-            this.txt_明细.AddContent = this.dgv_detail_All.Rows.Count.ToString() + ".    (所有款次的充红金额都计算在正表记录中)";
+            this.txt_明细.Text = this.dgv_detail_All.Rows.Count.ToString() + ".    (所有款次的充红金额都计算在正表记录中)";
         }
         private void dgv_Main_All_SelectionChanged(object sender, EventArgs e)
         {
@@ -135,7 +134,7 @@ namespace Finance
                 if (frmChoose.oSupplier != null)
                 {
                     _oSupplier = frmChoose.oSupplier;
-                    this.txt_单位.AddContent = _oSupplier.col_name;
+                    this.txt_单位.Text = _oSupplier.名称;
                 }
             }
             else if (_yingSF == YingSF.应收)
@@ -146,7 +145,7 @@ namespace Finance
                 if (frmChoose.oCustomer != null)
                 {
                     _oCustomer = frmChoose.oCustomer;
-                    this.txt_单位.AddContent = _oCustomer.col_name;
+                    this.txt_单位.Text = _oCustomer.顾客名称;
                 }
             }
             Refresh_Dgv_Main_All();
@@ -203,19 +202,19 @@ namespace Finance
             }
             if (str_票号 == "")
             {
-                WL("frmYingShou: 应收表关键失败点");
+                SaveLog.Write_App("frmYingShou: 应收表关键失败点");
                 return;
             }
             FrmD_PiaoDetail frmD = new FrmD_PiaoDetail();
             if (_yingSF == YingSF.应收)
             {
                 frmD._票类型 = FrmD_PiaoDetail.PiaoType.销售票;
-                frmD._票ID = dbOper.ExecuteScalar("select id from 30_部门销售票 where html1='" + SqlEscape(str_票号) + "'").ToString();
+                frmD._票ID = Frame.Database.base_db.dbFunction.GetStringValue("select id from 30_部门销售票 where html1='" + SqlEscape(str_票号) + "'").ToString();
             }
             if (_yingSF == YingSF.应付)
             {
                 frmD._票类型 = FrmD_PiaoDetail.PiaoType.采购票;
-                frmD._票ID = dbOper.ExecuteScalar("select id from 20_采购票 where html1='" + SqlEscape(str_票号) + "'").ToString();
+                frmD._票ID = Frame.Database.base_db.dbFunction.GetStringValue("select id from 20_采购票 where html1='" + SqlEscape(str_票号) + "'").ToString();
             }
             frmD.ShowDialog();
         }

@@ -152,7 +152,7 @@ namespace Finance
             // lookup and the removed columns from _yingSF.
             myInit();
             // Runs after myInit so that the query control sees the final set of grid columns.
-            Query_万能查询.方法();
+            Query_万能查询.refresh_Dgv所有列();
         }
         private void FrmQ_YingShouFu_Shown(object sender, EventArgs e)
         {
@@ -168,8 +168,8 @@ namespace Finance
             // The start is one month before now, cut to midnight by formatting only the date and
             // re-parsing it, so a form opened at 14:30 on 15 March starts at 00:00 on 15 February.
             // The end keeps the current time of day.
-            date_日期1.Value1 = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            date_日期1.Value2 = DateTime.Now;
+            date_日期1._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            date_日期1._EndDate = DateTime.Now;
             if (_yingSF == YingSF.应付)
             {
                 lb_单位.Text = "供应商:";
@@ -177,10 +177,10 @@ namespace Finance
                 tab_全部单位.Text = "应付单位";
                 // The unit is looked up by its ID as text. The same ID is used for the customer
                 // lookup in the receivable branch.
-                _oSupplier = o_Supplier.GetByID(_UnitID.ToString());
+                _oSupplier = biz_Supplier.Query_oByID(_UnitID.ToString());
                 if (_oSupplier != null)//显示单位信息
                 {
-                    txt_单位.Text = _oSupplier.Name;
+                    txt_单位.Text = _oSupplier.名称;
                 }
                 // These columns are removed, not hidden, in payable mode, so any later code that
                 // looks them up by name in this mode must expect them to be absent.
@@ -195,10 +195,10 @@ namespace Finance
                 lb_单位.Text = "顾客:";
                 tab_单位.Text = "顾客:";
                 tab_全部单位.Text = "应收单位";
-                _oCustomer = o_Customer.GetByID(_UnitID.ToString());
+                _oCustomer = biz_Customer.Query_oByID(_UnitID.ToString());
                 if (_oCustomer != null)
                 {
-                    txt_单位.Text = _oCustomer.Name;
+                    txt_单位.Text = _oCustomer.顾客名称;
                 }
                 // In receivable mode the grid keeps its collection columns and drops the payment
                 // and supplier columns. The unit column header is renamed to read as customer.
@@ -219,9 +219,9 @@ namespace Finance
             values[0] = " and 日期 between '";
             // Only the date part of each bound goes into the condition, so the time held in Value2
             // has no effect on the filter.
-            values[1] = date_日期1.Value1.ToString("yyyy-MM-dd");
+            values[1] = date_日期1._BeginDate.ToString("yyyy-MM-dd");
             values[2] = "' and '";
-            values[3] = date_日期1.Value2.ToString("yyyy-MM-dd");
+            values[3] = date_日期1._EndDate.ToString("yyyy-MM-dd");
             values[4] = "'";
             find = string.Concat(values);
             // Besides extending the condition, each case sets the caption and column visibility,

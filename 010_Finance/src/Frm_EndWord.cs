@@ -78,8 +78,8 @@ namespace Finance
             dgv_Stat.AllowUserToAddRows = false;
 
             // By default the history covers the past month up to today.
-            dtp_日期.Value = MyFunction.GetTime_ToDay().AddMonths(-1);
-            dtp_日期.ValueEnd = MyFunction.GetTime_ToDay();
+            dtp_日期._BeginDate = Biz_Common.CurrentDate().AddMonths(-1);
+            dtp_日期._EndDate = Biz_Common.CurrentDate();
 
             // Order matters: ShowText reads the pay-method grid filled by RefreshStat.
             RefreshStat();
@@ -90,25 +90,25 @@ namespace Finance
 
             ShowText();
 
-            MyFunction.SetFocused(txt_交班金额);
+            txt_交班金额.SelectAll();
 
             txt_交班金额.Focus();
         }
 
         private void ShowText()
         {
-            txt_交班操作员.Text = GF.LoginUser.Name;
+            txt_交班操作员.Text = global_Set.sNowOperatorName;
             txt_交班时间.Text = DateTime.Now.ToString();
 
             db_ChangeGroup change = new db_ChangeGroup();
             // The takings total is the sum of the 收款金额 column of the pay-method grid, so
             // RefreshStat must run before this. With no rows the grid source is null, and the text
             // depends on what GetDgvSummary returns for an empty grid.
-            txt_收款金额.Text = MyFunction.GetDgvSummary(dgv_Stat, "收款金额", "").ToString("0.00");
+            txt_收款金额.Text = CommFun.GetSumFrom_Dgv(dgv_Stat, "收款金额", "").ToString("0.00");
             txt_优惠额.Text = "优惠额：" + change.GetDiscountAmount().ToString("0.00") + "元";
 
             Parameters.os_Operator para;
-            para = (Parameters.os_Operator)GF.DbMain.GetParameterNames(typeof(Parameters.os_Operator));
+            para = (Parameters.os_Operator)Parameters.biz_Operator.QueryAll();
 
             // With no operators to choose from, the list is left unbound and the handover can only
             // go to a name typed by hand.
@@ -119,7 +119,7 @@ namespace Finance
             }
 
             cb_接班操作员.DataSource = para.objs;
-            cb_接班操作员.DisplayMember = "操作员名";
+            cb_接班操作员.DisplayMember = "姓名";
             cb_接班操作员.ValueMember = "操作员ID";
 
             // The text is cleared after binding so that no operator is preselected, which forces
@@ -161,9 +161,9 @@ namespace Finance
             // The ticket count is the grid row count, which equals the data row count only because
             // adding rows is turned off on load.
             txt_票合计.Text = "合计：" + "    共“" + dgv_票.RowCount.ToString() + "”张，" +
-                                            "品种数“" + MyFunction.GetDgvSummary(dgv_票, "品种数", "").ToString() + "”，" +
-                                            "金额“" + MyFunction.GetDgvSummary(dgv_票, "销售金额", "").ToString("0.00") + "”元," +
-                                               "零售金额“" + MyFunction.GetDgvSummary(dgv_票, "前台收款", "").ToString("0.00") + "”元";
+                                            "品种数“" + CommFun.GetSumFrom_Dgv(dgv_票, "品种数", "").ToString() + "”，" +
+                                            "金额“" + CommFun.GetSumFrom_Dgv(dgv_票, "销售金额", "").ToString("0.00") + "”元," +
+                                               "零售金额“" + CommFun.GetSumFrom_Dgv(dgv_票, "前台收款", "").ToString("0.00") + "”元";
         }
         void RefreshHisRec()
         {
@@ -173,9 +173,9 @@ namespace Finance
             string[] s = new string[5];
 
             s[0] = "select * from 班组账 where 交班日期>=";
-            s[1] = dtp_日期.DateBegin;
+            s[1] = dtp_日期._strBeginDate;
             s[2] = " and 交班日期<";
-            s[3] = dtp_日期.DateEnd;
+            s[3] = dtp_日期._strEndDate;
             s[4] = " order by 交班日期 desc";
 
             // The period bounds are spliced into the SQL text as given by the date control. The
@@ -211,7 +211,7 @@ namespace Finance
             // operator is rejected even when it is not picked from the list.
             if (txt_交班操作员.Text == cb_接班操作员.Text)
             {
-                MyFunction.Msg("接班操作员不能等于交接操作员", "", MessageBoxButtons.OK);
+                MessageBox.Show("接班操作员不能等于交接操作员", "", MessageBoxButtons.OK);
                 cb_接班操作员.Focus();
                 return;
             }
@@ -219,12 +219,12 @@ namespace Finance
 
             if (cb_接班操作员.Text.Trim() == "")
             {
-                MyFunction.Msg("接班操作员不能为空！", "", MessageBoxButtons.OK);
+                MessageBox.Show("接班操作员不能为空！", "", MessageBoxButtons.OK);
                 cb_接班操作员.Focus();
                 return;
             }
 
-            if (MyFunction.Msg("是否确定交班？", "", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show("是否确定交班？", "", MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }
@@ -235,13 +235,13 @@ namespace Finance
             // Convert.ToDecimal throws on empty or non-numeric text, so both the handed-over
             // amount and the takings total must hold a number here. The takings come from the
             // display string set in ShowText, formatted to two decimals.
-            str = change.UpdateStock(cb_接班操作员.Text, Convert.ToDecimal(txt_交班金额.Text), txt_备注.Text, Convert.ToDecimal(txt_收款金额.Text));
+            str = biz_ChangeGroup.EndWork(cb_接班操作员.Text, Convert.ToDecimal(txt_交班金额.Text), txt_备注.Text, Convert.ToDecimal(txt_收款金额.Text));
 
             // UpdateStock reports failure by returning a non-empty message. An empty or blank
             // string means the handover was recorded and the dialog closes with OK.
             if (str.Trim() != "")
             {
-                MyFunction.Msg("交接班失败！Error0317138" + "\r\n" + str);
+                MessageBox.Show("交接班失败！Error0317138" + "\r\n" + str);
                 return;
             }
             else

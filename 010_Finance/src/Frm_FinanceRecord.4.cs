@@ -18,34 +18,34 @@ namespace Finance
             decimal _现金 = new decimal(0), _固定资产 = 0, _银行 = 0, _应收款 = 0, _应付款 = 0, _预收款 = 0, _预付款 = 0, _总库存 = 0, _总资产 = 0;
             _Finance_ZiChan = Parameters.db_Finance_ZiChan.Get_FinaneceTotalByKind(Parameters.EnumValue.EnumFinance.现金);
             if (_Finance_ZiChan != null)
-                _现金 = _Finance_ZiChan.Finance_ZiChan_cMoney;
+                _现金 = _Finance_ZiChan.金额;
             lb_现金.Text = Resources.Frm_FinanceRecord_现金1 + _现金.ToString() + Resources.Frm_FinanceRecord_现金2;
 
             // Bank is summed over every kind starting with the bank prefix, so each separate bank
             // account adds to this one total.
-            _银行 = new Parameters.db_Finance_ZiChan().GetTotalByWhere(" Finance_ZiChan_Kind like '银行%'");
+            _银行 = new Parameters.db_Finance_ZiChan().GetTotalByWhere(" 资产类别 like '银行%'");
             lb_银行.Text = Resources.Frm_FinanceRecord_银行1 + _银行.ToString() + Resources.Frm_FinanceRecord_银行2;
 
             _Finance_ZiChan = Parameters.db_Finance_ZiChan.Get_FinaneceTotalByKind(Parameters.EnumValue.EnumFinance.固定资产);
             if (_Finance_ZiChan != null)
-                _固定资产 = _Finance_ZiChan.Finance_ZiChan_cMoney;
+                _固定资产 = _Finance_ZiChan.金额;
             lb_固定资产.Text = Resources.Frm_FinanceRecord_固定资产1 + _固定资产.ToString() + Resources.Frm_FinanceRecord_固定资产2;
 
-            DataSet _Customer = new Parameters.db_Customer().Get_CustomerInfo_AllShows("");
+            DataSet _Customer = new Parameters.db_Customer().SelectSum_顾客金额("");
             DataSet _Supplier = new Parameters.db_Supplier().Get_SupplierInfo_AllShows("");
             // Only the first row of each result is read, so the query is expected to return one
             // totals row. An empty table throws here, since only a null DataSet is guarded.
             if (_Customer != null)
-                _应收款 = Convert.ToDecimal(_Customer.Tables[0].Rows[0]["Customer_cMoney"]);
+                _应收款 = Convert.ToDecimal(_Customer.Tables[0].Rows[0]["应收额合计"]);
             if (_Supplier != null)
-                _应付款 = Convert.ToDecimal(_Supplier.Tables[0].Rows[0]["Supplier_cMoney"]);
+                _应付款 = Convert.ToDecimal(_Supplier.Tables[0].Rows[0]["应付额合计"]);
             if (_Customer != null)
             {
-                _预收款 = Convert.ToDecimal(_Customer.Tables[0].Rows[0]["Customer_cPreMoney"]);
+                _预收款 = Convert.ToDecimal(_Customer.Tables[0].Rows[0]["预收款合计"]);
             }
             if (_Supplier != null) 
             {
-                _预付款 = Convert.ToDecimal(_Supplier.Tables[0].Rows[0]["Supplier_cPreMoney"]);
+                _预付款 = Convert.ToDecimal(_Supplier.Tables[0].Rows[0]["预付款合计"]);
             }
             lb_预收款.Text = _预收款.ToString("");
             lb_预付款.Text = _预付款.ToString("");
@@ -170,7 +170,7 @@ namespace Finance
 
         private void btn_编辑银行_Click(object sender, EventArgs e)
         {
-            if (!RightManage.RightCheck.CheckRight(Common.PublicValue.CurrentUser, Resources.Frm_FinanceRecord_btn_编辑银行_Click_模块, Resources.Frm_FinanceRecord_btn_编辑银行_Click_权限))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight(Resources.Frm_FinanceRecord_btn_编辑银行_Click_模块, Resources.Frm_FinanceRecord_btn_编辑银行_Click_权限))
             {
                 MessageBox.Show(Resources.Frm_FinanceRecord_btn_编辑银行_Click_NoRight);
                 return;
@@ -207,7 +207,7 @@ namespace Finance
             }
             else if (dgv.CurrentRow.Cells[s经营或资产 + "_PrintID"].Value != null)
             {
-                Common.PrintHelper.Print(dgv.CurrentRow.Cells[s经营或资产 + "_PrintID"].Value.ToString());
+                Common.ToPrint.print_收入支出打印(dgv.CurrentRow.Cells[s经营或资产 + "_PrintID"].Value.ToString());
                 return true;
             }
             else

@@ -30,31 +30,31 @@ namespace Finance
             }
             // Entries whose number contains "DG" are not voidable here, and neither are those
             // whose account ID does. A null cell value would throw before any message is shown.
-            if (dgv.CurrentRow.Cells[s经营或资产 + "单号"].Value.ToString().Contains("DG"))
+            if (dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString().Contains("DG"))
             {
                 MessageBox.Show("该收支来自订购单,您无权作废！");
                 return false;
             }
-            o账号ID = dgv.CurrentRow.Cells[s经营或资产 + "账号ID"].Value;
+            o账号ID = dgv.CurrentRow.Cells[s经营或资产 + "资产分类ID"].Value;
             if (o账号ID.ToString().Contains("DG"))
             {
                 MessageBox.Show("该收支来自订购通道,您无权作废！");
                 return false;
             }
-            if (dgv.CurrentRow.Cells[s经营或资产 + "类别"].Value == null)
+            if (dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value == null)
             {
                 MessageBox.Show("内部数据错误：没有类别部属！");
                 return false;
             }
             // The object looked up from the category cell carries the entry's state; Level 1 means
             // it is already voided, so it is rejected before the user is asked to confirm.
-            os0 = (o_FinanceRecord)GetObj(dgv.CurrentRow.Cells[s经营或资产 + "类别"].Value.ToString());
+            os0 = (o_FinanceRecord)biz_FinanceRecord.Query_oByID(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString());
             if (os0 == null)
             {
                 MessageBox.Show("内部数据错误：没有状态值！");
                 return false;
             }
-            if (os0.Level == 1)
+            if (os0.已作废 == 1)
             {
                 MessageBox.Show("该收支已经作废,请在「查询」中，指定「作废状态」查询！");
                 return false;
@@ -65,7 +65,7 @@ namespace Finance
             }
             // The object is fetched again after confirmation rather than reusing os0, so a null
             // here is reported separately from the earlier state check.
-            os1 = (o_FinanceRecord)GetObj(dgv.CurrentRow.Cells[s经营或资产 + "类别"].Value.ToString());
+            os1 = (o_FinanceRecord)biz_FinanceRecord.Query_oByID(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString());
             if (os1 == null)
             {
                 MessageBox.Show("您没有损耗记帐的权限，请先『修复』后再作废这条记帐！");
@@ -73,7 +73,7 @@ namespace Finance
             }
             // Kill returns an empty string on success; any other text is shown as the failure
             // reason and nothing is refreshed.
-            s错误原因 = (string)os1.Kill();
+            s错误原因 = (string)Biz_Finance.Kill_FinanceRecord(os1);
             if (s错误原因 != "")
             {
                 MessageBox.Show("作废记账操作失败！错误原因为：" + s错误原因);
@@ -90,7 +90,7 @@ namespace Finance
         {
             TreeNode tn = null;
 
-            if (!Rights.HasRight(LoginUser.Current, "财务管理", "作废记帐"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("财务管理", "作废记帐"))
             {
                 MessageBox.Show("您没有作废记帐的权限！");
                 return;
@@ -108,7 +108,7 @@ namespace Finance
 
         private void btn_作废选项经营_Click(object sender, EventArgs e)
         {
-            if (!Rights.HasRight(LoginUser.Current, "财务管理", "作废记帐"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("财务管理", "作废记帐"))
             {
                 MessageBox.Show("您没有作废记帐的权限！");
                 return;
@@ -177,7 +177,7 @@ namespace Finance
         {
             Frm_JingYing frm = null;
 
-            if (!Rights.HasRight(LoginUser.Current, "项目设置", "编辑"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("项目设置", "编辑"))
             {
                 MessageBox.Show("您没有编辑项目名称的权限！");
                 return;
@@ -245,7 +245,7 @@ namespace Finance
         {
             Frm_JingYing frm = null;
 
-            if (!Rights.HasRight(LoginUser.Current, "项目设置", "编辑"))
+            if (!biz_Right.os_NowOperatorRights.HaveRight("项目设置", "编辑"))
             {
                 MessageBox.Show("您没有编辑项目名称的权限！");
                 return;

@@ -164,11 +164,11 @@ namespace Finance
             this.img_银行.Image = (Image)FrmResources.Finance.GetObject("money_efinance_1_32");
             this.img_固定资产.Image = (Image)FrmResources.Finance.GetObject("money_efinance_1_32");
 
-            // Both record views default to the last month, counted back from getTime(). For
-            // example, if getTime() gives the 15th of March, the start is the 15th of February and
+            // Both record views default to the last month, counted back from now. For
+            // example, if now is the 15th of March, the start is the 15th of February and
             // the end is the 15th of March. The start and end dates are the same in both views.
-            this.date_日期经营.StartTime = date_日期资产.StartTime = this.getTime().AddMonths(-1);
-            this.date_日期资产.EndTime = this.date_日期经营.EndTime = this.getTime();
+            this.date_日期经营._BeginDate = date_日期资产._BeginDate = DateTime.Now.AddMonths(-1);
+            this.date_日期资产._EndDate = this.date_日期经营._EndDate = DateTime.Now;
 
             // dgvToolButton2 is hidden when the form loads.
             this.dgvToolButton2.Hide();

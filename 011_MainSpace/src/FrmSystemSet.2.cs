@@ -15,7 +15,7 @@ namespace MainSpace{
 		/// the dictionary throws KeyNotFoundException.
 		/// </summary>
 		private void init_商品条码(){
-			Dictionary<string,string> DICT=Biz_Goods条码规则.商品规则;
+			Dictionary<string,string> DICT=Biz_Goods条码规则.get_商品规则();
 			DateTime 当前日期=DateTime.Now;
 			// January 1 of the current year, so the date choices show only this year's text, e.g.
 			// 2024, 202401, 2401.
@@ -26,7 +26,7 @@ namespace MainSpace{
 			DictionaryEntry ET;
 			for(int i=0; i<cb_日期.Items.Count; i++){
 				ET=(DictionaryEntry)cb_日期.Items[i];
-				if(ET.Value.ToString()==DICT["日期"]){
+				if(ET.Value.ToString()==DICT["日期文字"]){
 					cb_日期.SelectedItem=ET;
 				}
 			}
@@ -39,15 +39,15 @@ namespace MainSpace{
 			}
 			for(int i=0; i<cb_数字位数.Items.Count; i++){
 				ET=(DictionaryEntry)cb_数字位数.Items[i];
-				if(ET.Value.ToString()==DICT["数字位"]){
+				if(ET.Value.ToString()==DICT["长度"]){
 					cb_数字位数.SelectedItem=ET;
 				}
 			}
 			// Single quotes are stripped from the stored fixed text before it is shown.
 			txt_固定文字.Text=DICT["固定文字"].Replace("'","");
-			chk_日期文字.Checked=DICT["日期文字"].toBool();
-			chk_固定数字或字母.Checked=DICT["固定数字"].toBool();
-			cb_商品自动生成条码.Checked=DICT["自动生成"].toBool();
+			chk_日期文字.Checked=bool.Parse(DICT["日期文字选中"]);
+			chk_固定数字或字母.Checked=bool.Parse(DICT["固定文字选中"]);
+			cb_商品自动生成条码.Checked=global_Set.is_商品条码生成;
 			// With automatic generation off, the detail fields are disabled but still keep their
 			// loaded values.
 			if((cb_商品自动生成条码.Checked)==false){

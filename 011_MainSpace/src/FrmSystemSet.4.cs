@@ -21,10 +21,10 @@ namespace MainSpace {
             string[] temStrArr;
             int j;
 
-            gs = (os_Goods)SelectData(Type_Check.os_Goods);
+            gs = (os_Goods)biz_Goods.QueryAll();
             if (gs != null) {
                 for (i=0;i<gs.objs.Length;i++) {
-                    temStr = (string)mem_Set("商品条码",gs.objs[i]);
+                    temStr = (string)gs.objs[i].条码;
                     if (temStr != null) {
                         if (!temStr.Equals("") && temStr.Contains(","))
                         {
@@ -39,8 +39,8 @@ namespace MainSpace {
                                     break;
                                 }
                             }
-                            mem_Set("convert", gs.objs[i], temStr);
-                            SaveData(gs.objs[i], "商品条码");
+                            gs.objs[i].条码 = temStr;
+                            biz_Goods.Modify(gs.objs[i], "条码");
                         }
                     }
                 }
@@ -53,7 +53,7 @@ namespace MainSpace {
         private string check_切换为非连锁模式() {
             Parameters.os_Piao_To pt;
             string re="";
-            pt = (os_Piao_To)NewData("os_Piao_To");
+            pt = (os_Piao_To)biz_Piao_To.Query_osByCond("");
             if (pt != null) {
                 re = "存在[商品库存变更单]，继续操作可能导致库存混乱！";
             }
@@ -75,7 +75,7 @@ namespace MainSpace {
             }
             // The stock-change-document check runs only when the database is not Access,
             // chain-store mode is currently on and the box has been unchecked.
-            if (!global_Set.isAccessDatabase && global_Set.USE_STORE)
+            if (!global_Set.isAccessDatabase && global_Set.is_连锁模式)
             {
                 if (!chk_连锁模式.Checked)
                 {
@@ -94,7 +94,7 @@ namespace MainSpace {
             }
             // Busy documents block the save only when the cost method or the supplier-stock
             // setting differs from its current value. Unchanged settings skip this check.
-            if (!cb_成本核算方式.Text.Equals(global_Set.是否启用成本核算) || !(chk_启用供应商区分库存.Checked == _isEnable_每年一运))
+            if (!cb_成本核算方式.Text.Equals(global_Set.str_成本核算) || !(chk_启用供应商区分库存.Checked == global_Set.Is_启用库存区分供应商))
             {
                 msg = (string)global_Set.check_票忙状态();
                 if (!msg.Equals(""))
@@ -118,9 +118,9 @@ namespace MainSpace {
             }
             // The duplicate check against existing goods runs only when the selection has changed.
             // A non-empty result is the message shown.
-            if (!global_Set.重复检测.Equals(cb_重复检测.Text))
+            if (!global_Set.str_商品重复检测.Equals(cb_重复检测.Text))
             {
-                re = (string)new Parameters.db_Goods().check_重复检测(cb_重复检测.Text);
+                re = (string)new Parameters.db_Goods().check_切换商品重复规则的下拉框(cb_重复检测.Text);
                 if (!re.Equals(""))
                 {
                     MessageBox.Show(re);
@@ -230,11 +230,11 @@ namespace MainSpace {
             // Only the move from no cost accounting to FIFO shows the negative-price and
             // remaining-stock list. Cancelling that dialog puts the method back to no cost
             // accounting.
-            if (global_Set.是否启用成本核算.Equals(Type_成本核算.不核算成本.ToString()))
+            if (global_Set.str_成本核算.Equals(Type_成本核算.不核算成本.ToString()))
             {
                 if (cb_成本核算方式.Text.Equals(Type_成本核算.先进先出法.ToString()))
                 {
-                    ds_dt = (DataSet)new Parameters.db_Goods().q_负进价及余库存金额();
+                    ds_dt = (DataSet)new Parameters.db_Goods().Select_负进价及无数量存金额();
                     if (ds_dt != null)
                     {
                         Common.FrmQ_负进价及余库存金额 fal = new Common.FrmQ_负进价及余库存金额();

@@ -158,7 +158,7 @@ namespace MainSpace
                 Common.DBUtility.SqlForDatabase._DeBugTable(this);
             }
             InitializeComponent();
-            this.InitBaseFrame();
+            this.SetAll_双缓存();
         }
 
 
@@ -183,28 +183,28 @@ namespace MainSpace
 
             #region  销售页
 
-            this.int_几天后清空0库存.Value = global_Set.i_几天后清空0库存;
+            this.int_几天后清空0库存.Value = global_Set.i几天后清空0库存;
             // The price-plan combos must be filled from the sell-price and kind-price columns
             // before their selection is used, so this call comes before the other sales-tab
             // values.
-            Init_售价相关方案(Frame.g.SellPriceCol, Frame.g.KindPriceCol);
-            this.chk_允许销售选择价格.Checked = global_Set.is允许销售选价;
-            this.chk_允许销售产生负库存.Checked = global_Set.is允许销售产生负库存;
-            this.chk_特价商品也计算会员积分.Checked = Frame.global_Set.is_特价商品也计算积分;
+            Init_售价相关方案(Frame.global_Set.is_售价方案, Frame.global_Set.str_折扣规则);
+            this.chk_允许销售选择价格.Checked = global_Set.isSelectSellPrice;
+            this.chk_允许销售产生负库存.Checked = global_Set.Allow产生负库存;
+            this.chk_特价商品也计算会员积分.Checked = Frame.global_Set.Allow特价商品积分;
             this.chk_销售默认价格为历史价.Checked = Frame.global_Set.isDefaultPrice_History;
-            this.cb_成本核算方式.Text = global_Set.type_成本核算方式;
-            this.txt_允许退货天数.Value = global_Set.i_允许退货出售天数;
-            this.txt_商品近效期.Value = global_Set.i_商品近效期;
-            this.chk_有效期.Checked = global_Set.is_Use保质期;
+            this.cb_成本核算方式.Text = global_Set.str_成本核算;
+            this.txt_允许退货天数.Value = global_Set.i销售几天后不能退货;
+            this.txt_商品近效期.Value = global_Set.i商品近效期天数;
+            this.chk_有效期.Checked = global_Set.Is_启用有效期;
             // The near-expiry days box is editable only when shelf-life tracking is on, matching
             // the state of chk_有效期 at load.
-            this.txt_商品近效期.Enabled = global_Set.is_Use保质期;
-            this.cb_重复检测.Text = global_Set.type_是否检测重复的销售单;
-            this.chk_启用顾客积分自定义.Checked = global_Set.is启用积分消费顾客指定;
-            this.cb_四舍五入规则.Text = global_Set.type_四舍五入;
-            // The combo is matched by text, so the stored decimal count must equal one of its item
-            // texts, such as "2". Otherwise nothing is selected.
-            this.cb_四舍五入到.Text = global_Set.i_四舍五入保留小数位数.ToString();
+            this.txt_商品近效期.Enabled = global_Set.Is_启用有效期;
+            this.cb_重复检测.Text = global_Set.str_商品重复检测;
+            this.chk_启用顾客积分自定义.Checked = global_Set.is_启用顾客积分自定义;
+            this.cb_四舍五入规则.Text = global_Set.str_售价进位规则;
+            // The combo is matched by text, so the stored rounding unit must equal one of its item
+            // texts, such as "角". Otherwise nothing is selected.
+            this.cb_四舍五入到.Text = global_Set.str_售价取整单位.ToString();
             this.chk_找零自动变成预收款.Checked = Frame.global_Set.is_找零自动变成预收款;
             this.chk_检测数值过大的错误.Checked = global_Set.is_检测数值过大的错误;
 
@@ -214,28 +214,28 @@ namespace MainSpace
             this.chk_显示虚拟库存.Checked = global_Set.is_显示虚拟库存;
             // Each stored mode maps to one combo item. A value matching none of the three leaves
             // the designer's selection unchanged.
-            if (global_Set.type_显示虚拟库存方式 == hander.显示虚拟库存方式.减去订单)
+            if (global_Set.type_显示虚拟库存方式 == "减去订单")
             {
                 this.cb_显示虚拟库存方式.SelectedItem = this.ci_减去订单;
             }
-            else if (global_Set.type_显示虚拟库存方式 == hander.显示虚拟库存方式.减去草稿单)
+            else if (global_Set.type_显示虚拟库存方式 == "减去草稿单")
             {
                 this.cb_显示虚拟库存方式.SelectedItem = this.ci_减去草稿单;
             }
-            else if (global_Set.type_显示虚拟库存方式 == hander.显示虚拟库存方式.减去订单和草稿单)
+            else if (global_Set.type_显示虚拟库存方式 == "减去订单和草稿单")
             {
                 this.cb_显示虚拟库存方式.SelectedItem = this.ci_减去订单和草稿单;
             }
-            this.chk_启用供应商区分库存.Checked = global_Set.is区分供应商;
+            this.chk_启用供应商区分库存.Checked = global_Set.Is_启用库存区分供应商;
             // Warehouse and chain mode are only loaded for a non-Access database. With Access they
             // keep their designer defaults, and pl_网络版 has already been hidden above.
             if (!Frame.global_Set.isAccessDatabase)
             {
-                this.cb_仓库.SelectedValue = global_Set.type_仓库;
-                this.chk_连锁模式.Checked = g.is_连锁模式;
+                this.cb_仓库.SelectedValue = global_Set.LimitLibID;
+                this.chk_连锁模式.Checked = global_Set.is_连锁模式;
             }
-            this.cb_入库价格输入方式.Text = global_Set.type_入库价格输入方式;
-            this.chk_入库窗口禁止修改成本价.Checked = global_Set.is入库窗口禁止修改成本价;
+            this.cb_入库价格输入方式.Text = global_Set.type_入库价格输入;
+            this.chk_入库窗口禁止修改成本价.Checked = global_Set.Is_入库窗口禁止修改成本价;
             this.chk_is_显示期初建账页.Checked = global_Set.is_显示期初建账页;
             #endregion
             #region  打印页
@@ -244,22 +244,22 @@ namespace MainSpace
             this.cb_POS销售表格格式.Text = global_Set.sReportStyle;
             this.txt_标题2.Text = global_Set.sReportTitle2;
             this.txt_报表脚注1.Text = global_Set.sReportFootnote1;
-            this.chk_必须审核后才能打印.Checked = global_Set.is_必须审核后才能打印销售单;
+            this.chk_必须审核后才能打印.Checked = global_Set.isPrintMustCheck;
             this.chk_动画线.Checked = Frame.global_Set.is启用动画线;
 
             #endregion
             #region  条码商品页
 
-            this.chk_启用多条码功能.Checked = global_Set.isollect_2011多条码;
-            this.chk_启用双单位.Checked = global_Set.is启用多单位商品;
+            this.chk_启用多条码功能.Checked = global_Set.UseMultiCode == 1;
+            this.chk_启用双单位.Checked = global_Set.Is_启用副单位 == "1";
             // The auto-calculate option only applies to dual-unit goods, so its Enabled state
             // follows the dual-unit box. The stored value is still loaded even when the box is
             // disabled.
             this.chk_自动计算主单位数量.Enabled = this.chk_启用双单位.Checked;
-            this.chk_自动计算主单位数量.Checked = global_Set.is_自动计算主单位数量;
-            this.chk_启用条码包含功能.Checked = global_Set.is启用条码包含操作;
-            this.chk_使用商品属性.Checked = global_Set.is启用商品属性功能;
-            this.chk_强制刷卡选顾客.Checked = global_Set.is_强制刷卡选顾客;
+            this.chk_自动计算主单位数量.Checked = global_Set.Is_自动计算主单位数量;
+            this.chk_启用条码包含功能.Checked = global_Set.is_启用条码包含功能;
+            this.chk_使用商品属性.Checked = global_Set.Is_使用商品属性;
+            this.chk_强制刷卡选顾客.Checked = global_Set.Is_强制刷卡选顾客;
             this.chk_启用条码识别部分匹配.Checked = global_Set.is启用条码部分匹配;
             this.txt_条码识别_开始位.Value = global_Set.i_条码开始位;
             this.txt_条码识别_字符长度.Value = global_Set.i_条码长度;
@@ -269,27 +269,24 @@ namespace MainSpace
             #endregion
             #region  网络版页
 
-            // This is set through Text, not Value, so a fractional amount is passed as text to an
-            // integer input.
-            this.int_积分金额.Text = global_Set.dc_积分兑换金额.ToString();
-            // Convert.ToInt32 rounds the decimal to the nearest even integer, so 2.5 becomes 2 and
-            // 3.5 becomes 4. A value outside the Int32 range throws OverflowException.
-            this.int_积分折现.Value = Convert.ToInt32(Frame.global_Set.dc_积分折现);
+            // This is set through Text, not Value (global_Set keeps the amount as an integer).
+            this.int_积分金额.Text = global_Set.JiFen_JinE.ToString();
+            this.int_积分折现.Value = Convert.ToInt32(Frame.global_Set.JiFen_ZheXian);
             // The stored decimal count is used directly as the item index, so it must lie between
             // 0 and the item count minus one. A value outside that range makes SelectedIndex
             // throw.
-            this.cb_积分小数位数.SelectedIndex = global_Set.i_积分小数位数;
+            this.cb_积分小数位数.SelectedIndex = global_Set.JiFen_XiaoShu;
 
             this.chk_启用网店功能.Checked = Frame.global_Set.is_启用网店功能;
             // GetDirectoryName drops the last path segment, so a stored value of C:\Data\pos.bak
             // shows as C:\Data. It can return null for a root path, and Text then becomes empty.
-            this.txt_备份路径.Text = System.IO.Path.GetDirectoryName(Frame.global_Set.s上传数据库目录);
+            this.txt_备份路径.Text = System.IO.Path.GetDirectoryName(Frame.global_Set.DB_备份路径);
             // The box is checked only when the directory part differs from the stored value. If
             // the stored value is already a bare directory with no file name, GetDirectoryName
             // returns its parent, so the two differ and the box shows checked.
-            this.chk_数据库备份路径.Checked = this.txt_备份路径.Text == Frame.global_Set.s上传数据库目录 ? false : true;
-            this.txt_CompanyName.Text = param.PhotoShopCompany.GetCompanyName();
-            this.txt_每日一报手机号.Text = global_Set.s每日一报手机号;
+            this.chk_数据库备份路径.Checked = this.txt_备份路径.Text == Frame.global_Set.DB_备份路径 ? false : true;
+            this.txt_CompanyName.Text = global_Set.printCompanyName;
+            this.txt_每日一报手机号.Text = global_Set.str_每日一报手机号;
 
             #endregion
         }

@@ -219,3 +219,19 @@ namespace DevComponents.DotNetBar
         }
     }
 }
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>A button that holds a chosen colour; a click picks it in the colour dialog.</summary>
+    public class ColorPickerButton : ButtonX
+    {
+        public Color SelectedColor { get; set; } = Color.Empty;
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            using (ColorDialog dlg = new ColorDialog { Color = SelectedColor })
+                if (dlg.ShowDialog(FindForm()) == DialogResult.OK) SelectedColor = dlg.Color;
+        }
+    }
+}

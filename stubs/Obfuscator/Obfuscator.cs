@@ -36,3 +36,12 @@ namespace JIeEb4un8IMKPGyRAi
         public static RuntimeTypeHandle JjkYGHA7xunHn(int token) => Assembly.GetCallingAssembly().ManifestModule.ResolveType(token).TypeHandle;
     }
 }
+
+/// <summary>The runtime's start call under a readable name (Stock Frm_InOrder.14.cs); it does nothing here.</summary>
+public static class RuntimeLoader
+{
+    public static class Guard
+    {
+        public static void Initialize() { }
+    }
+}

@@ -13,7 +13,7 @@ namespace Tests.Query
     /// ICommand.Execute into the MDI main window), and the rules their queries and totals rest on.
     /// No database answers, so their queries take their own failure path.
     /// </summary>
-    public class QueryReportTests
+    public partial class QueryReportTests
     {
         private static readonly Assembly QueryDll = Assembly.Load("Query");
 
@@ -54,6 +54,13 @@ namespace Tests.Query
         [InlineData("FrmQ_交接班查询")]
         [InlineData("FrmQ_销售订单缺货汇总")]
         [InlineData("FrmQ_销售订单按商品汇总")]
+        [InlineData("FrmQ_销售查询")]
+        [InlineData("FrmQ_采购查询")]
+        [InlineData("FrmQ_销售订单查询")]
+        [InlineData("FrmQ_采购订单查询")]
+        [InlineData("FrmQ_网店销售查询")]
+        [InlineData("FrmQ_单品流通表")]
+        [InlineData("FrmQ_日报表")]
         public void ReportOpensInTheMainWindow(string className)
         {
             using (Form main = new Form { IsMdiContainer = true })

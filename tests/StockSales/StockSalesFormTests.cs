@@ -14,6 +14,8 @@ namespace Tests.StockSales
         [Theory]
         [InlineData("Frm_SetCashACheck")]
         [InlineData("Frm_JiFen")]
+        [InlineData("OutLib.Frm_OutLib")]
+        [InlineData("Frm_OutLib_EditX")]
         public void ModuleFormOpensInTheMainWindow(string className)
         {
             // The operator's rights as a login leaves them (none granted): the forms read them on load.

@@ -46,9 +46,9 @@ namespace Stock.OutLib
             }
 
             // Only slips whose 状态 equals the numeric OK value are listed here.
-            strSql += " AND [状态]='" + (int)ZhiXing_State_Table.OK + "'";
+            strSql += " AND [状态]='" + "已审核" + "'";
 
-            DataSet ds = DataQuery.db.getDataSet_OtherSql(new db_Piao_Out(), strSql);
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(strSql);
             if (ds == null)
             {
                 return;
@@ -71,27 +71,27 @@ namespace Stock.OutLib
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 string[] strValues = new string[5];
-                strValues[0] = (row[c_Piao_Out.序号].ToString() == "") ? "--" : row[c_Piao_Out.序号].ToString();
-                strValues[1] = ObjectTo_string(row[c_Piao_Out.日期]);
+                strValues[0] = (row[o_Piao_Out.ColumnName.单据号].ToString() == "") ? "--" : row[o_Piao_Out.ColumnName.单据号].ToString();
+                strValues[1] = Frame.DataType.string_from_obj(row[o_Piao_Out.ColumnName.日期]);
 
-                strValues[2] = "员工 " + row[c_Piao_Out.操作员] + " 开单";
+                strValues[2] = "员工 " + row[o_Piao_Out.ColumnName.操作员] + " 开单";
 
-                strValues[3] = "票号 KP" + row[c_Piao_Out.票号];
+                strValues[3] = "票号 KP" + row[o_Piao_Out.ColumnName.票号];
 
-                strValues[4] = row[c_Piao_Out.总额_出].ToString();
+                strValues[4] = row[o_Piao_Out.ColumnName.销售金额].ToString();
 
 
 
                 ListViewItem item = new ListViewItem(strValues);
                 // Rows whose 审核状态 is anything other than "1", including empty, are highlighted
                 // blue.
-                if (row[c_Piao_Out.审核状态].ToString() != "1")
+                if (row[o_Piao_Out.ColumnName.票状态].ToString() != "1")
                 {
                     item.BackColor = Color.Blue;
                 }
 
                 // Tag holds the slip ID that btn_查看 reads back to load the slip.
-                item.Tag = row[c_Piao_Out.ID];
+                item.Tag = row[o_Piao_Out.ColumnName.销售票ID];
 
                 // Index 1 is the second image added in InitImageList.
                 item.ImageIndex = 1;//第一列前面的图片
@@ -112,13 +112,13 @@ namespace Stock.OutLib
         /// </summary>
         void InitImageList()
         {
-            Image image = DataQuery.Form_Icon.样式8;
+            Image image = (Image)Stock.Properties.Resources.ResourceManager.GetObject("样式8") ?? new Bitmap(16, 16); // blank when the picture is missing
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
             // Both images share the key "GOOD", so they can only be told apart by index: 0 is 样式8,
             // 1 is 样式1.
             imageListMain.Images.Add("GOOD", image);
 
-            image = DataQuery.Form_Icon.样式1;
+            image = (Image)Stock.Properties.Resources.ResourceManager.GetObject("样式1") ?? new Bitmap(16, 16);
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
             imageListMain.Images.Add("GOOD", image);
 
@@ -135,7 +135,7 @@ namespace Stock.OutLib
 
 
 
-            if (!state.Load_新建())
+            if (!state.Set_初始化为_未保存())
             {
                 return;
             }
@@ -165,11 +165,11 @@ namespace Stock.OutLib
 
             if (str_样式 == 详细信息ToolStripMenuItem.Text)
             {
-                if (dgv_草稿.SelectedRow == null)
+                if (dgv_草稿.CurrentRow == null)
                 {
                     return;
                 }
-                o = DataQuery.db.get_Piao_Out(dgv_草稿.SelectedRow.Cells[c_Piao_Out.ID].Value.ToString());
+                o = biz_Piao_Out.Query_oByID(dgv_草稿.CurrentRow.Cells["销售票ID_销售单"].Value.ToString());
             }
             else
             {
@@ -183,7 +183,7 @@ namespace Stock.OutLib
                     return;
                 }
 
-                o = DataQuery.db.get_Piao_Out(lstv_草稿.SelectedItems[0].Tag.ToString());
+                o = biz_Piao_Out.Query_oByID(lstv_草稿.SelectedItems[0].Tag.ToString());
             }
 
             // The slip may have vanished since the list was filled; the draft list is reloaded so
@@ -197,9 +197,9 @@ namespace Stock.OutLib
 
             // Approved slips cannot be edited; both lists are reloaded because the slip has moved
             // between them.
-            if (o.状态 == "已审核")
+            if (o.票状态 == "已审核")
             {
-                MyMessageBox.ShowError("票据状态不允许此操作：" + o.状态);
+                MyMessageBox.ShowError("票据状态不允许此操作：" + o.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -208,14 +208,14 @@ namespace Stock.OutLib
             int_位置 = 0;
             // Refuses a slip that another user currently has open; int_位置 receives the position
             // reported for the busy entry and is shown in the message.
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, o.ID, ref int_位置))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, o.销售票ID, ref int_位置))
             {
                 MyMessageBox.ShowError("销售 票库存 忙 第" + int_位置 + "条");
                 return;
             }
 
             m_state = new State_PiaoOut();
-            if (!m_state.Load_编辑(o.ID))
+            if (!m_state.Set_初始化为_已保存(o.销售票ID))
             {
                 return;
             }
@@ -235,11 +235,11 @@ namespace Stock.OutLib
 
             if (str_样式 == 详细信息ToolStripMenuItem.Text)
             {
-                if (dgv_审核.SelectedRow == null)
+                if (dgv_审核.CurrentRow == null)
                 {
                     return;
                 }
-                o = DataQuery.db.get_Piao_Out(dgv_审核.SelectedRow.Cells[c_Piao_Out.ID].Value.ToString());
+                o = biz_Piao_Out.Query_oByID(dgv_审核.CurrentRow.Cells["销售票ID_审核"].Value.ToString());
             }
             else
             {
@@ -253,7 +253,7 @@ namespace Stock.OutLib
                     return;
                 }
 
-                o = DataQuery.db.get_Piao_Out(lstv_已收款.SelectedItems[0].Tag.ToString());
+                o = biz_Piao_Out.Query_oByID(lstv_已收款.SelectedItems[0].Tag.ToString());
             }
 
             if (o == null)
@@ -264,23 +264,23 @@ namespace Stock.OutLib
             }
 
             // Drafts are refused here and must be opened with btn_打开.
-            if (o.状态 == "草稿")
+            if (o.票状态 == "草稿")
             {
-                MyMessageBox.ShowError("票据状态不允许此操作：" + o.状态);
+                MyMessageBox.ShowError("票据状态不允许此操作：" + o.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
             }
 
             int_位置 = 0;
-            if (My_System.忙状态控制.TestBusy_票(_myBusyState, o.ID, ref int_位置))
+            if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, o.销售票ID, ref int_位置))
             {
                 MyMessageBox.ShowError("销售 票库存 忙 第" + int_位置 + "条");
                 return;
             }
 
             m_state = new State_PiaoOut();
-            if (!m_state.Load_查看(o.ID))
+            if (!m_state.Set_初始化为_已审核(o.销售票ID))
             {
                 return;
             }

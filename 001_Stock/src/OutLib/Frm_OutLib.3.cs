@@ -54,7 +54,7 @@ namespace Stock.OutLib
                 {
                     // Ticket IDs are read from the row's ID cell. In the list view they come from
                     // the item text, and both must parse as integers.
-                    lst选中票ID.Add(Convert.ToInt32(p.Cells["Col草_层ID"].Value.ToString()));
+                    lst选中票ID.Add(Convert.ToInt32(p.Cells["销售票ID_销售单"].Value.ToString()));
                 }
             }
             else
@@ -73,7 +73,7 @@ namespace Stock.OutLib
             // message and the rest still go ahead.
             foreach (int str in lst选中票ID)
             {
-                p_被成车票 = My_Lib.o_Piao_OutOpt.Get_Piao_Out(str.ToString());
+                p_被成车票 = biz_Piao_Out.Query_oByID(str.ToString());
                 if (p_被成车票 == null)
                 {
                     System.Windows.Forms.MessageBox.Show("未找到选中的单据。");
@@ -86,10 +86,10 @@ namespace Stock.OutLib
                 // deleted.
                 if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, str, ref i_被成车票数))
                 {
-                    System.Windows.Forms.MessageBox.Show("单据 " + p_被成车票.BillID + " 正在使用中（" + i_被成车票数 + "），不能删除。");
+                    System.Windows.Forms.MessageBox.Show("单据 " + p_被成车票.票号 + " 正在使用中（" + i_被成车票数 + "），不能删除。");
                     continue;
                 }
-                strI = My_Lib.o_Piao_OutOpt.Delete_Piao_Out(str.ToString());
+                strI = Parameters.XiaoShou.销售出库.Delete_PiaoSoldalix_销售出库(str.ToString());
                 // An empty string from the delete call means success. Any other text is the error
                 // that gets shown.
                 if (strI == "")
@@ -138,7 +138,7 @@ namespace Stock.OutLib
                 return;
             }
 
-            p = My_Lib.o_Piao_OutOpt.Get_Piao_Out(f._strPiaoID);
+            p = biz_Piao_Out.Query_oByID(f._strPiaoID);
 
             if (p == null)
             {
@@ -150,24 +150,24 @@ namespace Stock.OutLib
 
             // The copy keeps the warehouse, customer, product and amounts. It takes a new bill
             // number, the current date, the current executor and department, and an empty memo.
-            pNew.warehouseID = p.warehouseID;
-            pNew.ExecID = My_Mc.UI用积木的选择();
-            pNew.OptionID = p.OptionID;
-            pNew.BillID = My_Lib.o_Piao_OutOpt.Get_NewBillID("RS", DateTime.Now);
-            pNew.CustomerID = p.CustomerID;
-            pNew.DeptID = My_Mc.Get_部门代码();
-            pNew.PiaoType = "卖票";
-            pNew.Quantity = p.Quantity;
-            pNew.Weight = p.Weight;
-            pNew.Money = p.Money;
-            pNew.TicketDate = DateTime.Now;
-            pNew.ProductID = p.ProductID;
-            pNew.xmlMemo = "";
+            pNew.仓库ID = p.仓库ID;
+            pNew.操作员 = Frame.global_Set.sNowOperatorName;
+            pNew.强制仓库ID = p.强制仓库ID;
+            pNew.票号 = Parameters.Biz_Common.SelectMaxNum("RS", DateTime.Now);
+            pNew.顾客ID = p.顾客ID;
+            pNew.班组ID = p.班组ID;
+            pNew.销售方式 = "卖票";
+            pNew.品种数 = p.品种数;
+            pNew.成本金额 = p.成本金额;
+            pNew.销售金额 = p.销售金额;
+            pNew.日期 = DateTime.Now;
+            pNew.订单票ID = p.订单票ID;
+            pNew.备注 = "";
             // The edition key is carried over from the source ticket. The return path does not
             // carry it over.
-            pNew.byteEditionKey = p.byteEditionKey;
+            pNew.付款方式 = p.付款方式;
 
-            string strErr = My_Lib.o_Piao_OutOpt.Copy_Piao_Out(p, pNew);
+            string strErr = Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售出库(p, pNew);
 
             if (strErr != "")
             {
@@ -178,7 +178,7 @@ namespace Stock.OutLib
             State_PiaoOut state = new State_PiaoOut();
             // The new ticket is opened only if it can be loaded by the ID it has after the copy
             // call. If loading fails, the copy stays saved and nothing opens.
-            if (!state.Load_票(pNew.TicketID))
+            if (!state.Set_初始化为_已保存(pNew.销售票ID))
             {
                 return;
             }
@@ -210,7 +210,7 @@ namespace Stock.OutLib
                 return;
             }
 
-            p = My_Lib.o_Piao_OutOpt.Get_Piao_Out(f._strPiaoID);
+            p = biz_Piao_Out.Query_oByID(f._strPiaoID);
 
             if (p == null)
             {
@@ -220,24 +220,24 @@ namespace Stock.OutLib
 
             o_Piao_Out pNew = new o_Piao_Out();
 
-            pNew.warehouseID = p.warehouseID;
-            pNew.ExecID = My_Mc.UI用积木的选择();
-            pNew.OptionID = p.OptionID;
-            pNew.BillID = My_Lib.o_Piao_OutOpt.Get_NewBillID("RS", DateTime.Now);
-            pNew.CustomerID = p.CustomerID;
-            pNew.DeptID = My_Mc.Get_部门代码();
-            pNew.TicketDate = DateTime.Now;
-            pNew.PiaoType = "买票";
+            pNew.仓库ID = p.仓库ID;
+            pNew.操作员 = Frame.global_Set.sNowOperatorName;
+            pNew.强制仓库ID = p.强制仓库ID;
+            pNew.票号 = Parameters.Biz_Common.SelectMaxNum("RS", DateTime.Now);
+            pNew.顾客ID = p.顾客ID;
+            pNew.班组ID = p.班组ID;
+            pNew.日期 = DateTime.Now;
+            pNew.销售方式 = "买票";
             // Quantity, weight and money are negated so the return reverses the source, e.g. 10
             // units worth 250 become -10 and -250.
-            pNew.Quantity = -p.Quantity;
-            pNew.Weight = -p.Weight;
-            pNew.Money = -p.Money;
-            pNew.TicketDate = DateTime.Now;
-            pNew.ProductID = p.ProductID;
-            pNew.xmlMemo = "";
+            pNew.品种数 = -p.品种数;
+            pNew.成本金额 = -p.成本金额;
+            pNew.销售金额 = -p.销售金额;
+            pNew.日期 = DateTime.Now;
+            pNew.订单票ID = p.订单票ID;
+            pNew.备注 = "";
 
-            string strErr = My_Lib.o_Piao_OutOpt.Return_Piao_Out(p, pNew);
+            string strErr = Parameters.XiaoShou.销售出库.CreateAllPiaoOut_销售退货(p, pNew);
 
             if (strErr != "")
             {
@@ -246,7 +246,7 @@ namespace Stock.OutLib
             }
 
             State_PiaoOut state = new State_PiaoOut();
-            if (!state.Load_票(pNew.TicketID))
+            if (!state.Set_初始化为_已保存(pNew.销售票ID))
             {
                 return;
             }
@@ -265,7 +265,7 @@ namespace Stock.OutLib
                 {
                     return;
                 }
-                ID = Convert.ToInt32(this.dgv_审核.CurrentRow.Cells["Col已_层ID"].Value);
+                ID = Convert.ToInt32(this.dgv_审核.CurrentRow.Cells["销售票ID_审核"].Value);
             }
             else
             {
@@ -281,13 +281,13 @@ namespace Stock.OutLib
             }
             // Both lists are refreshed whenever the check asks for it, even if it then reports a
             // failure.
-            结果 = 开始反审核(ID);
+            结果 = do_检查是否允许执行反审核(ID);
             if (结果.is_需刷新票列表)
             {
                 this.refresh_List已入库();
                 this.refresh_List草稿();
             }
-            if (结果.result == result_反审核检查结果.反审核成功)
+            if (结果.result == result_反审核检查结果.取消检查)
             {
                 return;
             }
@@ -303,7 +303,7 @@ namespace Stock.OutLib
             }
             // Any result other than success or a failed check goes on to close the approval state
             // and the ticket itself, then refreshes both lists.
-            str = 关闭审核状态和票(ID.ToString());
+            str = Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(ID.ToString());
             if (str != "")
             {
                 MessageBox.Show(str, "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -24,7 +24,7 @@ namespace Stock.OutLib
 
             // The ticket is reloaded by ID. If it is missing, is_需刷新票列表 is set so the caller can
             // drop the stale row from the list.
-            Parameters.o_Piao_Out _oPiao_Out = (Parameters.o_Piao_Out)new Finance.Factory().getPrimeObject(new Parameters.o_Piao_Out(), int_销售票ID.ToString());
+            Parameters.o_Piao_Out _oPiao_Out = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
             if (_oPiao_Out == null)
             {
                 _result_反审核检查 = new result_反审核检查();
@@ -32,26 +32,24 @@ namespace Stock.OutLib
                 _result_反审核检查.is_需刷新票列表 = true;
                 return _result_反审核检查;
             }
-            // Only the ticket's maker may un-approve it. int.Parse throws if the client string is
-            // not an integer.
-            if (_oPiao_Out.int_制单人 != int.Parse(publicFrame.str客户端))
+            // Only the ticket's maker may un-approve it.
+            if (_oPiao_Out.操作员 != Frame.global_Set.sNowOperatorName)
             {
                 result_反审核检查 _result_反审核检查2 = new result_反审核检查();
                 _result_反审核检查2.err = "错误，你不是该票的制单人！";
                 return _result_反审核检查2;
             }
-            // A ticket whose voucher mark is blank or whitespace is refused before any change is
-            // made.
-            if (_oPiao_Out.FundsAccount.getVoucherMark().Trim() == "")
+            // A ticket paid by mobile payment is refused before any change is made.
+            if (new Parameters.db_YingSF_rec().is_移动支付销售票(_oPiao_Out.销售票ID))
             {
                 result_反审核检查 _result_反审核检查3 = new result_反审核检查();
                 _result_反审核检查3.err = "错误，该销售票缺少凭证字号，请与财务人员联系。";
                 return _result_反审核检查3;
             }
-            Parameters.o_JiFen_DuiXian _oJiFen_DuiXian = (Parameters.o_JiFen_DuiXian)new Factory().getPrimeObject(new Parameters.o_JiFen_DuiXian(), "where int_销售票id=" + _oPiao_Out.int_ID);
+            Parameters.o_JiFen_DuiXian _oJiFen_DuiXian = (Parameters.o_JiFen_DuiXian)Parameters.biz_JiFen_DuiXian.Query_oByCond("where int_销售票id=" + _oPiao_Out.销售票ID);
             // An unpaid ticket is blocked only when it has a points-exchange record. A paid ticket
             // instead needs the user's confirmation.
-            if (_oPiao_Out.int_付款状态 == 0)
+            if (_oPiao_Out.收款额 == 0)
             {
                 if (_oJiFen_DuiXian != null)
                 {
@@ -60,7 +58,7 @@ namespace Stock.OutLib
                     return _result_反审核检查4;
                 }
             }
-            else if (publicFrame.MessageBoxShow("该票的关联收款票将被反审核，且该票将被转流到出库单中。", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+            else if (MessageBox.Show("该票的关联收款票将被反审核，且该票将被转流到出库单中。", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 // If the user cancels, the result carries 取消检查 and no err, so the caller can tell
                 // a cancellation from a failure.
@@ -71,7 +69,7 @@ namespace Stock.OutLib
 
 
             string sTitle = "";
-            if (Basic.StringBase.Equals(_oPiao_Out.int_变动类型, new Enum_GoodsStockVariedType().销售退货, StringComparison.Ordinal)) sTitle = "冲单_";
+            if (_oPiao_Out.销售方式 == "销售退货") sTitle = "冲单_";
 
             // This step has side effects. For a paid ticket it revokes the linked receipt, so it
             // must stay after all the refusing checks above.
@@ -89,24 +87,21 @@ namespace Stock.OutLib
 
         }
 
-        private static string 反审核_创建假单(Parameters.o_Piao _oPiao_要反审核, string sTitle)
+        private static string 反审核_创建假单(Parameters.o_Piao_Out _oPiao_要反审核, string sTitle)
         {
             Parameters.o_Piao_Out _oPiao_Out = (Parameters.o_Piao_Out)_oPiao_要反审核;
-            // Only paid tickets (int_付款状态 > 0) have a linked receipt to revoke. For the others
-            // this returns "".
-            if (_oPiao_Out.int_付款状态 > 0)
+            // Only paid tickets (收款额 not 0) have a linked receipt. For the others this returns "".
+            if (_oPiao_Out.收款额 != 0)
             {//如果有关联收款票
                 Parameters.db_YingSF_rec _deYSF = new Parameters.db_YingSF_rec();
-                // Reads the stored operator info of the receipt record tied to this ticket and
-                // passes it to do_Revoke as a string.
-                object o = new Factory().getOneValue(_deYSF.TableName, "last_opeator_info", "where int_必要票ID=" + _oPiao_要反审核.int_ID +
-                    " and int_票类型=" + Enum_YingSFType.FinanceReceipt);
+                // The receipt of the ticket is revoked by the un-approve itself (销售出库.Auditing_Trans_销售反审核);
+                // it cannot be once a receivables receipt also holds the ticket.
+                object o = _oPiao_要反审核.销售票ID.ToString();
 
-                PayAfterLogic _oFiLogic = new PayAfterLogic(_oPiao_Out, new ErrAlert(publicFrame.myErr), false, true);
+                bool is_已在应收应付收款 = Parameters.biz_YingSF_rec.Check_票已经在应收应付收收款((String)o);
 
-                String sErr = _oFiLogic.do_Revoke((String)o);
-                // Any non-empty message from do_Revoke aborts the un-approve and is prefixed for
-                // the user.
+                String sErr = is_已在应收应付收款 ? "该单已在应收应付收款中" : "";
+                // Any non-empty message aborts the un-approve and is prefixed for the user.
                 if (!sErr.Equals(""))
                 {
                     return "错误,该单所关联的收款单无法反审核由于：" + sErr;
@@ -138,7 +133,7 @@ namespace Stock.OutLib
             panel_编辑窗口容器.Controls.Clear();
             panel_编辑窗口容器.Visible = true;
 
-            _FrmOutLibEdit = new Frm_OutLib_EditX(myState, this);
+            _FrmOutLibEdit = new Frm_OutLib_EditX(myState.PiaoID, myState.State);
             // A Form must have TopLevel set to false before it can be added to a panel's Controls.
             // Adding a top-level form throws.
             _FrmOutLibEdit.TopLevel = false;
@@ -165,11 +160,11 @@ namespace Stock.OutLib
         private void Close_销售票(State_Piao myState)
         {
 
-            Parameters.o_Piao_Out oPiao = (Parameters.o_Piao_Out)new Factory().getPrimeObject(new Parameters.o_Piao_Out(), myState.PiaoID.ToString());
+            Parameters.o_Piao_Out oPiao = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(myState.PiaoID.ToString());
 
             if (myState.is_审核过单据)
             {
-                setPiaoDate(oPiao._date票日期);
+                setPiaoDate(oPiao.日期);
             }
             else if (myState.is_保存过草稿单)
             {
@@ -192,7 +187,7 @@ namespace Stock.OutLib
 
 
             panel_编辑窗口容器.Dock = DockStyle.None;
-            setCurrentControl(panel_Fom_Bottom);
+            this.ActiveControl = panel_Main;
             panel_编辑窗口容器.Dock = DockStyle.Fill;
 
             this.setButtonsEnabled(true);
@@ -227,16 +222,16 @@ namespace Stock.OutLib
                     _item.Focused = true;
                     // The target is the item's location plus half the list size, then converted by
                     // GetPoint against the draft list.
-                    _ClosePoint = new Point(Stock.Control.Common.GetLocation(_item).X + Stock.Control.Common.GetSize(lstv_草稿).Width / 2, Stock.Control.Common.GetLocation(_item).Y + Stock.Control.Common.GetSize(lstv_草稿).Height / 2);
-                    _ClosePoint = Stock.Control.Common.GetPoint(this.lstv_草稿, _ClosePoint);
+                    _ClosePoint = new Point(_item.Position.X + lstv_草稿.TileSize.Width / 2, _item.Position.Y + lstv_草稿.TileSize.Height / 2);
+                    _ClosePoint = this.lstv_草稿.PointToScreen(_ClosePoint);
                 }
             }
             else if (myState.State == Enum_State.已审核)//审核，
             {
                 // This fallback point near the list's top-left is used when the approved item is
                 // not found in the list.
-                _ClosePoint = new Point(14 + Stock.Control.Common.GetSize(lstv_已收款).Width / 2, 34 + Stock.Control.Common.GetSize(lstv_已收款).Height / 2);
-                _ClosePoint = Stock.Control.Common.GetPoint(this.lstv_已收款, _ClosePoint);
+                _ClosePoint = new Point(14 + lstv_已收款.TileSize.Width / 2, 34 + lstv_已收款.TileSize.Height / 2);
+                _ClosePoint = this.lstv_已收款.PointToScreen(_ClosePoint);
 
                 _item = return_已审核项(myState.PiaoID);
                 if (_item != null)
@@ -244,12 +239,12 @@ namespace Stock.OutLib
                     _item.EnsureVisible();
                     _item.Selected = true;
                     _item.Focused = true;
-                    _ClosePoint = new Point(Stock.Control.Common.GetLocation(_item).X + Stock.Control.Common.GetSize(lstv_已收款).Width / 2, Stock.Control.Common.GetLocation(_item).Y + Stock.Control.Common.GetSize(lstv_已收款).Height / 2);
-                    _ClosePoint = Stock.Control.Common.GetPoint(this.lstv_已收款, _ClosePoint);
+                    _ClosePoint = new Point(_item.Position.X + lstv_已收款.TileSize.Width / 2, _item.Position.Y + lstv_已收款.TileSize.Height / 2);
+                    _ClosePoint = this.lstv_已收款.PointToScreen(_ClosePoint);
                 }
             }
 
-            Stock.Control.Common.moviePlay(_ClosePoint);
+            Common.CommonFunction.Animation_ChangeSmallTo(_ClosePoint);
 
         }
 
@@ -263,7 +258,7 @@ namespace Stock.OutLib
         {
             if (panel_编辑窗口容器.Visible && _FrmOutLibEdit != null)
             {
-                _FrmOutLibEdit.do_tip退出编辑();
+                _FrmOutLibEdit.Close();
 
                 if (panel_编辑窗口容器.Visible)
                 {
@@ -285,19 +280,19 @@ namespace Stock.OutLib
 
         void lstv_草稿_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            ClickAsButtonClick(btn_打开);
+            btn_打开.PerformClick();
         }
 
         void lstv_已收款_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            ClickAsButtonClick(btn_查看);
+            btn_查看.PerformClick();
         }
 
         void lstv_草稿_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                ClickAsButtonClick(btn_打开);
+                btn_打开.PerformClick();
             }
         }
 
@@ -352,11 +347,11 @@ namespace Stock.OutLib
             // Flow type 8 is for sales tickets and 7 for sales-return tickets. It stays -1 for any
             // other function name.
             int int_方式 = -1;
-            if (this.FunctionName == new Enum_V_Piao().出库票首单)
+            if (this.FunctionName == "出库票首单")
             {
                 int_方式 = 8;
             }
-            else if (this.FunctionName == new Enum_V_Piao().出库退货票首单)
+            else if (this.FunctionName == "出库退货票首单")
             {
                 int_方式 = 7;
             }

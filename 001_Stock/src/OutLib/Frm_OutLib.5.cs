@@ -144,7 +144,7 @@ namespace Stock.OutLib
         {
             // The chosen style is saved before applying it, so the screen reopens in the same
             // style.
-            Frame.XMLFileSet.SetXMLValue("stkOutLib", "Sys_Style", "显示样式", ((ToolStripMenuItem)sender).Tag);
+            Frame.CommonX.SaveReg("stkOutLib", "Sys_Style", "显示样式", (string)((ToolStripMenuItem)sender).Tag);
 
             str_样式 = (string)((ToolStripMenuItem)sender).Tag;
 
@@ -242,9 +242,9 @@ namespace Stock.OutLib
             }
             else
             {
-                if (_oPiaoOut.状态 != "<string 5964>")
+                if (_oPiaoOut.票状态 != "<string 5964>")
                 {
-                    MessageBox.Show(string.Concat("<string 1798>", _oPiaoOut.状态));
+                    MessageBox.Show(string.Concat("<string 1798>", _oPiaoOut.票状态));
 
                     refresh_List草稿();
 
@@ -260,7 +260,7 @@ namespace Stock.OutLib
 
             // The slip is opened and the lists refreshed only when the create call succeeds;
             // otherwise nothing on screen changes.
-            if (SellPiaoOpe.Order_OutStore_Create(_State_PiaoOut, _oPiaoOut.ID))
+            if (_State_PiaoOut.Set_初始化为_已保存(_oPiaoOut.销售票ID))
             {
                 Open_销售票(_State_PiaoOut);
 

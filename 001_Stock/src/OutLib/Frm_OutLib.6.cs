@@ -16,8 +16,8 @@ namespace Stock.OutLib
         private void btn_采购生产销售_Click(object sender, EventArgs e)
         {
             FrmD_ChoosePiaoIn myd = new FrmD_ChoosePiaoIn();
-            myd._sPiaoType = EPiaoType_票类型.采购票;
-            myd._sPiaoState = EPiaoState_票状态.已审核;
+            myd._sPiaoType = "进货入库";
+            myd._sPiaoState = "已审核";
             if (myd.ShowDialog() == DialogResult.Cancel)
             {
                 return;
@@ -46,9 +46,9 @@ namespace Stock.OutLib
             }
 
             //只有草稿状态的出库单才继续审核
-            if (oPiaoOutNew._s票状态 != EPiaoState_票状态.草稿)
+            if (oPiaoOutNew.票状态 != "草稿")
             {
-                MessageBox.Show("出库单状态：" + oPiaoOutNew._s票状态);
+                MessageBox.Show("出库单状态：" + oPiaoOutNew.票状态);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -58,12 +58,12 @@ namespace Stock.OutLib
             int iRet = 0;
             // Approval runs only when no other user holds this document; iRet receives that user's
             // ID for the message.
-            bool b忙状态 = My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoOutNew._s票据号, ref iRet);
+            bool b忙状态 = Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoOutNew.销售票ID, ref iRet);
             if (!b忙状态) 
             {
                 State_PiaoOut state = new State_PiaoOut();
                 // Approval failure returns silently, leaving the saved draft in place.
-                if (state.do_审核采购出库(oPiaoOutNew._s票据号) == false)
+                if (state.Set_初始化为_已保存(oPiaoOutNew.销售票ID) == false)
                 {
                     return;
                 }
@@ -88,46 +88,46 @@ namespace Stock.OutLib
         {
             //初始化新票
             oPiaoOutNew = new o_Piao_Out();
-            oPiaoOutNew._S操作员 = My_System.当前用户._Ss用户名;
+            oPiaoOutNew.操作员 = Frame.global_Set.sNowOperatorName;
             // The number is built from the current second, so two documents made within the same
             // second get the same number and the reload by number may not find the right one.
-            oPiaoOutNew._Ss票号 = string.Format("XS{0:yyyyMMddHHmmss}", System.DateTime.Now);
-            oPiaoOutNew._Ss来源 = "采购票" + oPiaoIn._Ss票号 + "生成";
-            oPiaoOutNew._s票状态 = EPiaoState_票状态.草稿;
-            oPiaoOutNew._Si打印次数 = 0;
-            oPiaoOutNew._Di日期 = System.DateTime.Now.Date ;
-            oPiaoOutNew._s票类型 = EPiaoType_票类型.销售票;
-            oPiaoOutNew._f运费 = 0;
-            oPiaoOutNew._f票面金额 = 0;
-            oPiaoOutNew._f已付金额 = 0;
-            oPiaoOutNew._Dc添加时间 = System.DateTime.Now;
-            oPiaoOutNew._Si仓库ID = oPiaoIn._Si仓库ID;
+            oPiaoOutNew.票号 = string.Format("XS{0:yyyyMMddHHmmss}", System.DateTime.Now);
+            oPiaoOutNew.备注 = "采购票" + oPiaoIn.票号 + "生成";
+            oPiaoOutNew.票状态 = "草稿";
+            oPiaoOutNew.打印次数 = 0;
+            oPiaoOutNew.日期 = System.DateTime.Now.Date ;
+            oPiaoOutNew.销售方式 = "销售出库";
+            oPiaoOutNew.优惠额 = 0;
+            oPiaoOutNew.销售金额 = 0;
+            oPiaoOutNew.收款额 = 0;
+            oPiaoOutNew.时间 = System.DateTime.Now;
+            oPiaoOutNew.仓库ID = oPiaoIn.仓库ID;
 
             o_Customer o借方 = null;
-            if (oPiaoIn._S往来ID != 0)
+            if (oPiaoIn.供应商ID != 0)
             {
-                o借方 = ODbComFunc.Get_o_Client(oPiaoIn._S往来ID);
+                o借方 = biz_Customer.GetDefaultCustomer();
             }
-            oPiaoOutNew._Si往来ID = o借方 == null ? 0 : o借方._Si客户ID;
+            oPiaoOutNew.顾客ID = o借方 == null ? 0 : o借方.顾客ID;
 
             //使用默认的出库仓库
-            if (My_System.当前用户._b启用默认仓库 && My_System.当前用户._Si默认仓库ID != 0)
+            if (Frame.global_Set.is_连锁模式 && Frame.global_Set._LimitLibID != 0)
             {
-                oPiaoOutNew._Si出库仓库ID = My_System.当前用户._Si默认仓库ID;
-                oPiaoOutNew._Si仓库ID = My_System.当前用户._Si默认仓库ID;
+                oPiaoOutNew.强制仓库ID = Frame.global_Set._LimitLibID;
+                oPiaoOutNew.仓库ID = Frame.global_Set._LimitLibID;
             }
 
             List<o_Soldalix_Out> zangout = new List<o_Soldalix_Out>();
 
             ///获得出库的数据
-            DataSet ds = new db_Soldalix_In().Get(oPiaoIn._s票据号.ToString());
+            DataSet ds = new db_Soldalix_In().SelectBy_InPiaoID(oPiaoIn.入库票ID.ToString());
             if (ds == null || ds.Tables[0] == null)
             {
                 return "未找到采购票的明细";
             }
 
             #region 显示预出库信息
-            os_NowLib os = ODbComFunc.Get_os_NowLib(" where piao_id=" + oPiaoIn._s票据号 + " and libno=" + oPiaoIn._Si仓库ID);
+            os_NowLib os = biz_NowLib.Query_osByCond(" where piao_id=" + oPiaoIn.入库票ID + " and libno=" + oPiaoIn.仓库ID);
             if (os == null)
             {
                 return "未找到可出库的库存";
@@ -144,9 +144,9 @@ namespace Stock.OutLib
                 // decimal.
                 List<o_NowLib> oNowLibSub = lsNowlib.FindAll(delegate(o_NowLib a)
                    {
-                       if (dr[db_Soldalix_In.fn_code].ToString() == a._Ss条形码
+                       if (dr["商品ID"].ToString() == a.商品ID.ToString()
                         
-                        && (decimal) dr[db_Soldalix_In.fn_spec] == a._S规格
+                        && (decimal) dr["进价"] == a.进价
                         )
                        {
                            return true;
@@ -158,15 +158,15 @@ namespace Stock.OutLib
 
                    });
                 //采购数量
-                decimal dec采购数量 = Convert.ToDecimal(dr[db_Soldalix_In.fn_amounts]);
+                decimal dec采购数量 = Convert.ToDecimal(dr["数量"]);
                 //零售价
-                decimal dec零售价 = Convert.ToDecimal(dr[db_Soldalix_In.fn_retail]);
+                decimal dec零售价 = Convert.ToDecimal(dr["进价"]);
 
                 decimal dec将要卖出的数量 = dec采购数量;
                 if (oNowLibSub == null || oNowLibSub.Count == 0)
                 {
                     // One row without stock aborts the whole build before anything is saved.
-                    return dr[db_Soldalix_In.fn_part_name].ToString() + "不存在库存";
+                    return dr["商品ID"].ToString() + "不存在库存";
                 }
 
                 // The last matching lot always takes whatever quantity is still unassigned, even
@@ -180,21 +180,21 @@ namespace Stock.OutLib
                     if (iNowIndex == iCount)
                     {
                         //最后一条库存承担剩余的数量
-                        oNowlib._Sdec库存数量 -= dec将要卖出的数量;
+                        oNowlib.数量 -= dec将要卖出的数量;
                         zangout.Add(Get_out(dec将要卖出的数量, oNowlib, o借方, dec零售价));
                         dec将要卖出的数量 = 0;
                     }
-                    else if (oNowlib._Sdec库存数量 >= dec将要卖出的数量)
+                    else if (oNowlib.数量 >= dec将要卖出的数量)
                     {
-                        oNowlib._Sdec库存数量 -= dec将要卖出的数量;
+                        oNowlib.数量 -= dec将要卖出的数量;
                         zangout.Add(Get_out(dec将要卖出的数量, oNowlib, o借方, dec零售价));
                         dec将要卖出的数量 = 0;
                     }
-                    else if (oNowlib._Sdec库存数量 > 0)
+                    else if (oNowlib.数量 > 0)
                     {
-                        zangout.Add(Get_out(oNowlib._Sdec库存数量, oNowlib, o借方, dec零售价));
-                        dec将要卖出的数量 -= oNowlib._Sdec库存数量;
-                        oNowlib._Sdec库存数量 = 0;
+                        zangout.Add(Get_out(oNowlib.数量, oNowlib, o借方, dec零售价));
+                        dec将要卖出的数量 -= oNowlib.数量;
+                        oNowlib.数量 = 0;
                     }
                     iNowIndex++;
 
@@ -207,14 +207,14 @@ namespace Stock.OutLib
 
             #endregion
 
-            string sRet = oPiaoOutNew.do_Save(zangout.ToArray());
+            string sRet = Parameters.XiaoShou.销售订单.Create销售出库单(oPiaoOutNew, zangout.ToArray());
             if (sRet != "")
             {
                 return sRet;
             }
 
             //重新读取保存后的出库票
-            oPiaoOutNew = ODbComFunc.Get_o_Piao_Out(" where piao_no='" + oPiaoOutNew._Ss票号 + "'");
+            oPiaoOutNew = biz_Piao_Out.Query_oByCond(" where piao_no='" + oPiaoOutNew.票号 + "'");
 
             return "";
         }
@@ -230,21 +230,21 @@ namespace Stock.OutLib
         private o_Soldalix_Out Get_out(decimal dec数量, o_NowLib oNowlib,o_Customer  oCustomer,decimal dec零售价  )
         {
             o_Soldalix_Out gap = new o_Soldalix_Out();
-            gap._Si流水号 = oNowlib._Si流水号;
-            gap._Is8数量 =dec数量;
-            gap._S3商品名 = oNowlib._Ss商品名;
-            gap._s5单位 = oNowlib._Ss单位;
-            gap._Sid商品ID = oNowlib._Si商品ID;
+            gap.序列号 = oNowlib.序列号;
+            gap.数量 =dec数量;
+            gap.批号 = oNowlib.批号;
+            gap.仓库ID = oNowlib.仓库ID;
+            gap.商品ID = oNowlib.商品ID;
 
             #region 得到客户的单价
             string sCustomID = "";
             if (oCustomer != null)
             {
-                sCustomID = oCustomer._Si客户ID.ToString();
+                sCustomID = oCustomer.顾客ID.ToString();
             }
             // An empty customer ID is passed when the receipt has no matching customer; the result
             // must convert to decimal or this throws.
-            decimal dec单价 = Convert.ToDecimal(Common.ODbComFunc.Get_客户单价(sCustomID, gap._Sid商品ID.ToString()));
+            decimal dec单价 = Convert.ToDecimal(Parameters.ShangPin.售价.Compute_销售价格(sCustomID, gap.商品ID.ToString()));
             #endregion
 
             decimal dec折扣 = 0;
@@ -265,16 +265,16 @@ namespace Stock.OutLib
 
             // The line's retail price is set to the customer price, not the receipt retail price,
             // so retail amount equals amount and the discount amount is always 0.
-            gap._I9零售价 = gap._I结算价 = dec单价;
-            gap._I11金额 = gap._Is8数量 * gap._I结算价;
-            gap._I零售金额 = gap._Is8数量 * gap._I9零售价;
-            gap._I优惠金额 = gap._I零售金额 - gap._I11金额;
-            gap._s2条形码 = oNowlib._Ss条形码;
-            gap._Ss4规格 = oNowlib._S规格;
-            gap._Is10折扣 = dec折扣;
-            gap._Ss6备注 = "";
-            gap._Sc添加时间 = System.DateTime.Now;
-            gap._Si往来ID = 0;
+            gap.折前售价 = gap.卖价 = dec单价;
+            gap.销售金额 = gap.数量 * gap.卖价;
+            gap.成本金额 = gap.数量 * oNowlib.进价;
+            gap.利润 = gap.销售金额 - gap.成本金额;
+            gap.进价 = oNowlib.进价;
+            gap.帐供应商ID = oNowlib.供应商ID;
+            gap.折扣 = dec折扣;
+            gap.帐备注 = "";
+            gap.时间 = System.DateTime.Now;
+            gap.赠品标志 = 0;
             return gap;
         }
 

@@ -487,7 +487,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_库存数量(object nowLib, decimal value)
         {
-            (((o_NowLib)nowLib).数量=value);
+            ((o_NowLib)nowLib).数量=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool GreaterOrEqual(decimal left, decimal right)
@@ -543,12 +543,12 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐仓库ID(object soldalix, int value)
         {
-            (((o_Soldalix_Out)soldalix).仓库ID=value);
+            ((o_Soldalix_Out)soldalix).仓库ID=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐数量(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).数量=value);
+            ((o_Soldalix_Out)soldalix).数量=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int Get_库存商品ID(object nowLib)
@@ -558,7 +558,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐商品ID(object soldalix, int value)
         {
-            (((o_Soldalix_Out)soldalix).商品ID=value);
+            ((o_Soldalix_Out)soldalix).商品ID=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Get_库存进价(object nowLib)
@@ -568,7 +568,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐进价(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).进价=value);
+            ((o_Soldalix_Out)soldalix).进价=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object Get_库存批号(object nowLib)
@@ -578,7 +578,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐批号(object soldalix, object value)
         {
-            (((o_Soldalix_Out)soldalix).批号=(string)value);
+            ((o_Soldalix_Out)soldalix).批号=(string)value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int Get_出库帐商品ID(object soldalix)
@@ -611,12 +611,12 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐卖价(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).卖价=value);
+            ((o_Soldalix_Out)soldalix).卖价=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐折前售价(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).折前售价=value);
+            ((o_Soldalix_Out)soldalix).折前售价=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Get_出库帐数量(object soldalix)
@@ -641,7 +641,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐成本金额(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).成本金额=value);
+            ((o_Soldalix_Out)soldalix).成本金额=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Get_出库帐卖价(object soldalix)
@@ -651,7 +651,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐销售金额(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).销售金额=value);
+            ((o_Soldalix_Out)soldalix).销售金额=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Get_出库帐销售金额(object soldalix)
@@ -666,7 +666,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐利润(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).利润=value);
+            ((o_Soldalix_Out)soldalix).利润=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int Get_库存供应商ID(object nowLib)
@@ -680,7 +680,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐供应商ID(object soldalix, int value)
         {
-            (((o_Soldalix_Out)soldalix).帐供应商ID=value);
+            ((o_Soldalix_Out)soldalix).帐供应商ID=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.DateTime Get_库存有效期(object nowLib)
@@ -690,12 +690,12 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐有效期(object soldalix, System.DateTime value)
         {
-            (((o_Soldalix_Out)soldalix).有效期=value);
+            ((o_Soldalix_Out)soldalix).有效期=value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐折扣(object soldalix, decimal value)
         {
-            (((o_Soldalix_Out)soldalix).折扣=value);
+            ((o_Soldalix_Out)soldalix).折扣=value;
         }
         /// <summary>
         /// The value lands in 帐备注.
@@ -703,12 +703,12 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐备注(object soldalix, object value)
         {
-            (((o_Soldalix_Out)soldalix).帐备注=(string)value);
+            ((o_Soldalix_Out)soldalix).帐备注=(string)value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐时间(object soldalix, System.DateTime value)
         {
-            (((o_Soldalix_Out)soldalix).时间=value);
+            ((o_Soldalix_Out)soldalix).时间=value;
         }
         /// <summary>
         /// 赠品标志 is an int flag, not a bool.
@@ -716,7 +716,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐赠品标志(object soldalix, int value)
         {
-            (((o_Soldalix_Out)soldalix).赠品标志=value);
+            ((o_Soldalix_Out)soldalix).赠品标志=value;
         }
 	}
 }

@@ -553,15 +553,15 @@ namespace Stock.OutLib
             // 
             this.dgvToolButton_草稿单.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_草稿单.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_草稿单.dgv = this.dgv_草稿;
-            this.dgvToolButton_草稿单.MenuStrip = null;
-            this.dgvToolButton_草稿单.CanExportToExcel = true;
+            this.dgvToolButton_草稿单.dgv_Using = this.dgv_草稿;
+            this.dgvToolButton_草稿单.ContextMenuStrip = null;
+            this.dgvToolButton_草稿单.isToExcelAndPrint = true;
             this.dgvToolButton_草稿单.Location = new System.Drawing.Point(369, 171);
             this.dgvToolButton_草稿单.Name = "dgvToolButton_草稿单";
             this.dgvToolButton_草稿单.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_草稿单.TabIndex = 48;
             this.dgvToolButton_草稿单.Text = resources.GetString("dgvToolButton_草稿单.Text");
-            this.dgvToolButton_草稿单.ToolButtonText = "";
+            this.dgvToolButton_草稿单.Text = "";
             // 
             // panel_right
             // 
@@ -1031,15 +1031,15 @@ namespace Stock.OutLib
             // 
             this.dgvToolButton_审核.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_审核.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_审核.dgv = this.dgv_审核;
-            this.dgvToolButton_审核.MenuStrip = null;
-            this.dgvToolButton_审核.CanExportToExcel = true;
+            this.dgvToolButton_审核.dgv_Using = this.dgv_审核;
+            this.dgvToolButton_审核.ContextMenuStrip = null;
+            this.dgvToolButton_审核.isToExcelAndPrint = true;
             this.dgvToolButton_审核.Location = new System.Drawing.Point(203, 209);
             this.dgvToolButton_审核.Name = "dgvToolButton_审核";
             this.dgvToolButton_审核.Size = new System.Drawing.Size(10, 10);
             this.dgvToolButton_审核.TabIndex = 49;
             this.dgvToolButton_审核.Text = resources.GetString("dgvToolButton_审核.Text");
-            this.dgvToolButton_审核.ToolButtonText = "";
+            this.dgvToolButton_审核.Text = "";
             // 
             // panel_编辑窗口容器
             // 

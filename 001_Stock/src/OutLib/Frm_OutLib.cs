@@ -86,20 +86,20 @@ namespace Stock.OutLib
         {
             if (FunctionName == "红石出库销售_整单退货")
             {
-                _myBusyState = My_System.BusyState_功能.忙;
+                _myBusyState = My_System.BusyState_功能.销售退货;
             }
             if (FunctionName == "红石出库销售_整单退货")
             {
-                _myBusyState = My_System.BusyState_功能.空闲;
+                _myBusyState = My_System.BusyState_功能.销售出库;
             }
             dgv_草稿.AllowUserToAddRows = dgv_审核.AllowUserToAddRows = false;
             InitImageList();
             dtp_日期.Value = DateTime.Now.AddDays(-2);
             lb_Caption.Text = FunctionName.Trim() == "红石出库销售_整单退货" ? "出库销售" : "出库销售";
-            // The saved display style is read from the ini file, with the current default as
-            // fallback. It must be read before the draft list is filled, because that fill
+            // The saved display style is read from the settings the 样式 menu saves it to, with the
+            // current default as fallback. It must be read before the draft list is filled, because that fill
             // branches on it.
-            str_样式 = GetValueFromIniFile("社会", "Row", "详细信息", str_样式);
+            str_样式 = Frame.CommonX.LoadReg("stkOutLib", "Sys_Style", "显示样式", str_样式);
             显示隐藏控件_样式();
             refresh_List草稿();
             refresh_List已入库();
@@ -109,11 +109,11 @@ namespace Stock.OutLib
             if (!Common.testSomething._tested)
             {
                 Common.testSomething._tested = true;
-                if (!rb_查询模式())
+                if (!Common.testSomething.dai_ma_right())
                 {
                     db_Soldalix_In bin = new db_Soldalix_In();
-                    DateTime dt = Frame.MyMethods.飞翔大哥();
-                    if (bin.Get_入账时间(dt))
+                    DateTime dt = DateTime.Now;
+                    if (bin.isOverMonthSix(dt))
                     {
                         Common.testSomething._testHenHao = false;
                     }
@@ -141,7 +141,7 @@ namespace Stock.OutLib
 
             // This only ever enables the button. Without the right, it keeps whatever state the
             // designer gave it.
-            if (RightManage.RightCheck.GetInstance().HasRight("出库销售", "反审核"))
+            if (biz_Right.os_NowOperatorRights.HaveRight("出库销售", "反审核"))
             {
                 btn_反审核.Enabled = true;
             }
@@ -177,17 +177,17 @@ namespace Stock.OutLib
             lstv_草稿.Visible = true;
             dgv_草稿.DataSource = null;
 
-            // The filter is plain text passed to Get草稿单. Values are joined in directly, and
+            // The filter is plain text passed to SelectByCond. Values are joined in directly, and
             // FunctionName is trimmed so trailing spaces don't make the match fail.
             String add = "功能名称='" + FunctionName.Trim() + "'";
             // A user ID of 0 skips the own-bills restriction, even when only-own-bills is set.
-            if (LoginState.Get用户ID() != 0 && LoginState.Is只看本人单据())
+            if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("o_Piao_Out", "超级管理权"))
             {
-                add = add + " and 业务员ID=" + LoginState.Get用户ID().ToString();
+                add = add + " and 业务员ID=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
             }
             add = add + " and 状态='草稿'";
 
-            DataSet ds = (DataSet)new db_Piao_Out().Get草稿单(add);
+            DataSet ds = (DataSet)new db_Piao_Out().SelectByCond(" where " + add);
             // On null or no rows, the method returns with both views empty. Only Tables[0] is
             // read.
             if (ds == null ||ds.Tables[0].Rows.Count ==0) { return; }

@@ -5,6 +5,9 @@ namespace Stock.OutLib {
     
     
     public static class my_常量 {
+        /// <summary>Marks of a sales line (o_系统标记.要保存吗): a line read from the bill, left alone on save; a line changed since.</summary>
+        public const string 要删除商品 = "要删除商品";
+        public const string 要修改商品 = "要修改商品";
         public static System.Drawing.Color 只读的灰色;
         public static System.Drawing.Color 可编辑的白色;
         public static System.Drawing.Color 文字颜色;
@@ -32,8 +35,56 @@ namespace Stock.OutLib {
             oCustomer = new Parameters.o_Customer();
             oCustomerType = new Parameters.o_CustomerType();
         }
+        /// <summary>The copy the editor keeps to restore when a read or a save fails part-way: the bill,
+        /// customer and customer type each copied field by field (their fields are values and strings).</summary>
+        public o_数据层 DeepCopy() {
+            System.Reflection.MethodInfo clone = typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            o_数据层 o = (o_数据层)MemberwiseClone();
+            o.oPiao = oPiao == null ? null : (Parameters.o_Piao_Out)clone.Invoke(oPiao, null);
+            o.oCustomer = oCustomer == null ? null : (Parameters.o_Customer)clone.Invoke(oCustomer, null);
+            o.oCustomerType = oCustomerType == null ? null : (Parameters.o_CustomerType)clone.Invoke(oCustomerType, null);
+            return o;
+        }
     }
     public class Row_Data {
+        /// <summary>The names of a sales line's columns: in the line rows DB_Soldalix_Out returns and in the editor's grid.</summary>
+        public const string Str_商品_序号 = "序号";
+        public const string Str_销售帐_ID = "销售帐ID";
+        public const string Str_销售票_ID = "销售票ID";
+        public const string Str_销售帐_供应商ID = "帐供应商ID";
+        public const string Str_商品_仓库ID = "仓库ID";
+        public const string Str_商品_仓库 = "仓库";
+        public const string Str_商品_进价 = "进价";
+        public const string Str_商品_批号 = "批号";
+        public const string Str_商品_有效期 = "有效期";
+        public const string Str_商品_商品分类 = "商品分类";
+        public const string Str_商品_序列号 = "序列号";
+        public const string Str_商品_卖价 = "卖价";
+        public const string Str_商品_数量 = "数量";
+        public const string Str_商品_备注 = "备注";
+        public const string Str_商品_折扣 = "折扣";
+        public const string Str_商品_商品ID = "商品ID";
+        public const string Str_商品_品名 = "品名";
+        public const string Str_商品_规格 = "规格";
+        public const string Str_商品_商品备注 = "商品备注";
+        public const string Str_商品_品牌 = "品牌";
+        public const string Str_商品_商家编码 = "商家编码";
+        public const string Str_商品_单位 = "单位";
+        public const string Str_商品_普通限价 = "普通限价";
+        public const string Str_商品_最低限价 = "最低限价";
+        public const string Str_商品_参考价1 = "参考售价";
+        public const string Str_商品_参考价2 = "参考价2";
+        public const string Str_商品_参考价3 = "参考价3";
+        public const string Str_商品_商品折扣 = "商品折扣";
+        public const string Str_商品_条码 = "条码";
+        public const string Str_商品_零售价 = "售价";
+        public const string Str_商品_不计算库存 = "不计算库存";
+        public const string Str_商品_销售额 = "销售金额";
+        public const string Str_销售额 = "销售金额";
+        public const string Str_商品_成本金额 = "成本金额";
+        public const string Str_商品_利润_和成本金额的差 = "利润";
+        public const string Str_商品_拼音码 = "拼音码";
+        public const string Str_错误提示 = "错误提示";
         public Parameters.o_Goods oGoods;
         public o_Now_Lib oNowLib;
         public o_计算结果 o计算结果;

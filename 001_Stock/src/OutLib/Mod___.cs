@@ -36,10 +36,10 @@ namespace Stock.OutLib
             switch ( frm._type_销售方式 )
             {
                 case "11102":
-                    frm._myBusyState = Parameters.My_System.BusyState_功能.无需处理;
+                    frm._myBusyState = Parameters.My_System.BusyState_功能.销售出库;
                     break ;
                 case "11114":
-                    frm._myBusyState = Parameters.My_System.BusyState_功能.业务处理中;
+                    frm._myBusyState = Parameters.My_System.BusyState_功能.销售退货;
                     break ;
             }
         }

@@ -91,12 +91,12 @@ namespace Stock.OutLib
             if (frm._type_销售方式 == "代销")
             {
                 if (frm.cb_仓库.Text == "总仓")
-                    frm.dgv_Main.Columns["Column价格"].Visible = true;
+                    frm.dgv_Main.Columns["售价"].Visible = true;
                 else
-                    frm.dgv_Main.Columns["Column价格"].Visible = false;
+                    frm.dgv_Main.Columns["售价"].Visible = false;
             }
 
-            frm.dgv_Main.Columns["列单价"].Visible = true;
+            frm.dgv_Main.Columns["卖价"].Visible = true;
             frm.dtp_日期.Visible = true;
 
             frm.btn_业务员.Enabled = true;
@@ -271,7 +271,7 @@ namespace Stock.OutLib
                 {
                     // For an audited ticket the screen works on a copy, so edits on the screen do
                     // not reach the object that was queried.
-                    frm._o数据层.oPiao = Frame.CommonX.ObjectCopy<o_Piao_Out>(o_cpoy);
+                    frm._o数据层.oPiao = Frame.MyCollect.Copy<o_Piao_Out>(o_cpoy);
                 }
             }
         }

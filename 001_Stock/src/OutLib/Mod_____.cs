@@ -27,12 +27,12 @@ namespace Stock.OutLib
         /// <summary>
         /// 编辑命令：设为赠品
         /// </summary>
-        const string Str_设为赠品 = "设为赠品";
+        public const string Str_设为赠品 = "设为赠品";
 
         /// <summary>
         /// 编辑命令：取消赠品
         /// </summary>
-        const string Str_取消赠品 = "取消赠品";
+        public const string Str_取消赠品 = "取消赠品";
 
         /// <summary>
         /// 只读状态下隐藏的列
@@ -435,7 +435,7 @@ namespace Stock.OutLib
                     {
                         // The ID is reset before each Add, because Add returns it through ref.
                         int_多商品票ID = 0;
-                        if (Parameters.biz_Soldalix_Out.Add(o, ref int_多商品票ID))
+                        if (new Parameters.db_Soldalix_Out().Insert(o, ref int_多商品票ID))
                         {
                             //新增后，赋值row的ID
                             row.Cells[Row_Data.Str_商品_品名].Tag = int_多商品票ID;

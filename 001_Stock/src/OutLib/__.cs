@@ -285,10 +285,10 @@ namespace Stock.OutLib
                 if( frm.dgv_Main.Rows[int_姓].IsNewRow == true )
                     continue;
 
-                if( frm.dgv_Main.Rows[int_姓].Cells["编号"].Value == null )
+                if( frm.dgv_Main.Rows[int_姓].Cells["商品ID"].Value == null )
                     continue;
 
-                if( Frame.DataType.strToInt( frm.dgv_Main.Rows[int_姓].Cells["编号"].Value.ToString() ) < 1 )   //不管
+                if( Frame.DataType.strToInt( frm.dgv_Main.Rows[int_姓].Cells["商品ID"].Value.ToString() ) < 1 )   //不管
                     continue;
 
                 o = (Row_Data)frm.dgv_Main.Rows[int_姓].Tag;

@@ -205,9 +205,9 @@ namespace Parameters.KuCun
                 {
                     throw new Exception("无法获取数据"+oPiaoToID+"的对象");         
                 }
-                // Only slips still in saved state can be deleted; audited slips have already
-                // changed stock.
-                if (pt.票状态 != "已保存")
+                // Only draft slips (票状态 草稿, as the transfer editor saves them and the transfer list
+                // shows them) can be deleted; audited slips have already changed stock.
+                if (pt.票状态 != "草稿")
                 {
                     throw new Exception("要删除的调库票（ID：" + pt.票号 + "）已经被修改，无法删除");
                 }

@@ -1,0 +1,82 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.StockSales
+{
+    /// <summary>
+    /// The POS cashier (Frm_LibPOS) and its settings dialog (FrmD_SetPos), built as the cashier builds
+    /// them. The cashier's load reads rights and a price column named by hidden strings, so these
+    /// tests drive its line rules on the built form without showing it; no database answers.
+    /// </summary>
+    public class PosTests
+    {
+        static object Call(object o, string name, params object[] args)
+        {
+            foreach (MethodInfo mi in o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+                if (mi.Name == name && mi.GetParameters().Length == args.Length)
+                    return mi.Invoke(o, args);
+            throw new MissingMethodException(name);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        [Fact]
+        public void WeighedGoods_AddsLineAtScalePrice_MarkedNew_AndTotalsFollow()
+        {
+            using (Form f = new global::Stock.Frm_LibPOS())
+            {
+                global::Parameters.o_Goods goods = new global::Parameters.o_Goods { 商品ID = 7, 品名 = "苹果", 单位 = "斤", 零售价 = 4m, 不计算库存 = 1 };
+                Call(f, "Add_一行商品", goods, null, 2.5m, 3.2m);
+                Call(f, "set_刷新合计");
+
+                DataGridViewRow row = Field<DataGridView>(f, "dgv_Main").Rows[0];
+                Assert.Equal(3.2m, Convert.ToDecimal(row.Cells["单价"].Value));
+                Assert.Equal(8.00m, Convert.ToDecimal(row.Cells["金额"].Value));
+                // Goods kept out of stock carry no cost: the whole amount is profit.
+                Assert.Equal(8.00m, Convert.ToDecimal(row.Cells["利润"].Value));
+                // The line is saved as a new one when the slip is saved.
+                Assert.Equal("新增", row.Cells["要保存吗"].Value);
+                Assert.Equal("8.00", Field<Control>(f, "txt_总金额").Text);
+                Assert.Equal("2.50", Field<Control>(f, "txt_总数量").Text);
+            }
+        }
+
+        [Fact]
+        public void ChangedQuantity_RecomputesAmountCostAndProfit()
+        {
+            using (Form f = new global::Stock.Frm_LibPOS())
+            {
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                int r = dgv.Rows.Add();
+                dgv.Rows[r].Cells["单价"].Value = 5m;
+                dgv.Rows[r].Cells["进价"].Value = "3.25";
+                Call(f, "ModifyAmount", r, 4m);
+
+                Assert.Equal(4m, Convert.ToDecimal(dgv.Rows[r].Cells["数量"].Value));
+                Assert.Equal(20m, Convert.ToDecimal(dgv.Rows[r].Cells["金额"].Value));
+                Assert.Equal(13m, Convert.ToDecimal(dgv.Rows[r].Cells["成本金额"].Value));
+                Assert.Equal(7m, Convert.ToDecimal(dgv.Rows[r].Cells["利润"].Value));
+            }
+        }
+
+        [Fact]
+        public void SetPos_PressedKeyFillsFirstEmptyBox_AndDuplicateKeysAreFound()
+        {
+            using (global::Stock.FrmD_SetPos f = new global::Stock.FrmD_SetPos())
+            {
+                Assert.True(f.setKey(Keys.F5));
+                Assert.Equal("五", Field<Control>(f, "txt_收款").Text);
+                Assert.False((bool)Call(f, "is快捷键重复"));
+
+                Assert.True(f.setKey(Keys.F5));
+                Assert.Equal("五", Field<Control>(f, "txt_顾客").Text);
+                Assert.True((bool)Call(f, "is快捷键重复"));
+            }
+        }
+    }
+}
