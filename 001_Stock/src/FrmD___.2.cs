@@ -14,32 +14,32 @@ namespace Stock
             // 防错。
             if (dgv_原料.Rows.Count < 1)
             {
-                Frame.FrmMsgbox.ShowMsgbox("你没有记录消耗的原料。");
+                DevComponents.DotNetBar.MessageBoxEx.Show("你没有记录消耗的原料。");
                 return false;
             }
 
             if (dgv_产品.Rows.Count < 1)
             {
-                Frame.FrmMsgbox.ShowMsgbox("你没有记录加工得到的产品。");
+                DevComponents.DotNetBar.MessageBoxEx.Show("你没有记录加工得到的产品。");
                 return false;
             }
 
             for (int i = 0; i < dgv_产品.Rows.Count; i++)
             {
-                decimal decimal_dgv_数量 = Common.Help.ToDecimal(dgv_产品.Rows[i].Cells["decimal_数量"].Value);
+                decimal decimal_dgv_数量 = Frame.DataType.decimal_from_obj(dgv_产品.Rows[i].Cells["数量_产品"].Value);
                 if (decimal_dgv_数量 <= 0)
                 {
                     // Choosing OK leaves the loop, so product rows after this one are not checked.
                     if (MessageBox.Show("产品的数量不正确。\r\n\r\n你确定要继续加工吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                         break;
                     dgv_产品.Focus();
-                    dgv_产品.CurrentCell = dgv_产品.Rows[i].Cells["decimal_数量"];
+                    dgv_产品.CurrentCell = dgv_产品.Rows[i].Cells["数量_产品"];
                     return false;
                 }
             }
 
-            decimal decimal_txt_原料金额 = Common.Help.ToDecimal(txt_原料金额.Text);
-            decimal decimal_txt_产品金额 = Common.Help.ToDecimal(txt_产品金额.Text);
+            decimal decimal_txt_原料金额 = Frame.DataType.decimal_from_obj(txt_原料金额.Text);
+            decimal decimal_txt_产品金额 = Frame.DataType.decimal_from_obj(txt_产品金额.Text);
             // The product total is compared with the absolute material total, so a negative
             // material sum still counts as matching.
             if (decimal_txt_产品金额 == Math.Abs(decimal_txt_原料金额))
@@ -65,16 +65,16 @@ namespace Stock
             if (!check_加工条件())
                 return;
 
-            int int_加工后仓库ID = Common.Help.ToInt32(cb_加工后仓库.SelectedValue);
+            int int_加工后仓库ID = Frame.DataType.int_from_obj(cb_加工后仓库.SelectedValue);
             if (int_加工后仓库ID < 1)
             {
-                Frame.FrmMsgbox.ShowMsgbox("请选择仓库。");
+                DevComponents.DotNetBar.MessageBoxEx.Show("请选择仓库。");
                 return;
             }
             // DateTime.MinValue is treated as no date entered.
             if (dtp_日期.Value == DateTime.MinValue)
             {
-                Frame.FrmMsgbox.ShowMsgbox("请输入日期。");
+                DevComponents.DotNetBar.MessageBoxEx.Show("请输入日期。");
                 return;
             }
 
@@ -83,7 +83,7 @@ namespace Stock
             // show.
             if (str_调拨id_加工出组装结果 != "")
             {
-                Frame.FrmMsgbox.ShowMsgbox(str_调拨id_加工出组装结果);
+                DevComponents.DotNetBar.MessageBoxEx.Show(str_调拨id_加工出组装结果);
                 return;
             }
             MessageBox.Show("加工完成。");
@@ -98,11 +98,11 @@ namespace Stock
         {
             // 获取数据。
             Parameters.o_Piao_Change oPiao_Change = new Parameters.o_Piao_Change();
-            oPiao_Change.str_摘要 = _oGongyi.str_名称 + "-->" + txt_备注.Text;
-            oPiao_Change.str_制单人 = Common.UserInfo.str_UserName;
-            oPiao_Change.str_类型 = "加工";
+            oPiao_Change.备注 = _oGongyi.工艺名称 + "-->" + txt_备注.Text;
+            oPiao_Change.操作员 = Frame.global_Set.sNowOperatorName;
+            oPiao_Change.拆分或合并 = "加工";
             // Only the date part is stored; the time of day is dropped.
-            oPiao_Change.dt_日期 = dtp_日期.Value.Date;
+            oPiao_Change.日期 = dtp_日期.Value.Date;
 
             // One list per process-template material slot; the slot index grows each time the
             // product ID changes between consecutive rows, so rows of the same product must be
@@ -117,22 +117,22 @@ namespace Stock
 
             foreach (DataGridViewRow dg in dgv_原料.Rows)
             {
-                int int_流水 = Common.Help.ToInt32(dg.Cells["int_DAO_Piao_库存_流水"].Value);
-                int int_当前商品ID = Common.Help.ToInt32(dg.Cells["int_商品ID"].Value);
+                int int_流水 = Frame.DataType.int_from_obj(dg.Cells["库存ID_原料"].Value);
+                int int_当前商品ID = Frame.DataType.int_from_obj(dg.Cells["商品ID_原料"].Value);
                 if (int_当前商品ID != int_商品ID)
                 {
                     int_子件行号++;
-                    int_商品ID = Common.Help.ToInt32(dg.Cells["int_商品ID"].Value);
+                    int_商品ID = Frame.DataType.int_from_obj(dg.Cells["商品ID_原料"].Value);
                 }
 
-                oNowLib = (Parameters.o_NowLib)dg.Cells["int_DAO_Piao_库存_流水"].Tag;
+                oNowLib = (Parameters.o_NowLib)dg.Cells["库存ID_原料"].Tag;
                 // Rows with no stock serial number take quantity and cost price from the grid into
                 // the Tag object; rows with a serial number keep the values already held in the
                 // Tag.
                 if (int_流水 < 1)
                 {
-                    oNowLib.decimal_数量 = Common.Help.ToDecimal(dg.Cells["decimal_数量"].Value);
-                    oNowLib.decimal_成本单价 = Common.Help.ToDecimal(dg.Cells["decimal_成本单价"].Value);
+                    oNowLib.数量 = Frame.DataType.decimal_from_obj(dg.Cells["数量_原料"].Value);
+                    oNowLib.进价 = Frame.DataType.decimal_from_obj(dg.Cells["进价_原料"].Value);
                 }
 
                 if (list_农历_按商品[int_子件行号] == null)
@@ -146,7 +146,7 @@ namespace Stock
             if (str_result != "")
                 return str_result;
 
-            str_result = DAO.Data_Stock.Stock_Change_Add(oPiao_Change, list_农历_按商品, (DataTable)dgv_产品.DataSource, int_加工后仓库ID);
+            str_result = Parameters.KuCun.拆分合并加工.Do_加工(oPiao_Change, list_农历_按商品, (DataTable)dgv_产品.DataSource, int_加工后仓库ID);
             if (str_result != "")
                 return str_result;
 
@@ -177,10 +177,10 @@ namespace Stock
                 decimal decimal_总数量 = 0;
                 foreach (DataGridViewRow dgv in dgv_产品.Rows)
                 {
-                    // The product amount is quantity times the value in the str_金额 column, e.g. 2
+                    // The product amount is quantity times the value in the 进价 (unit price) column, e.g. 2
                     // × 3.5 adds 7.
-                    decimal_总数量 += Common.Help.ToDecimal(dgv.Cells["decimal_数量"].Value)
-                         * Common.Help.ToDecimal(dgv.Cells["str_金额"].Value);
+                    decimal_总数量 += Frame.DataType.decimal_from_obj(dgv.Cells["数量_产品"].Value)
+                         * Frame.DataType.decimal_from_obj(dgv.Cells["进价"].Value);
                 }
                 // The third format section shows zero as an empty box; 1234.5 shows as "1,234.5"
                 // and -8 as "-8".
@@ -211,8 +211,8 @@ namespace Stock
                 decimal decimal_总数量 = 0;
                 foreach (DataGridViewRow dgv in dgv_原料.Rows)
                 {
-                    decimal_总数量 += Common.Help.ToDecimal(dgv.Cells["decimal_数量"].Value)
-                         * Common.Help.ToDecimal(dgv.Cells["decimal_成本单价"].Value);
+                    decimal_总数量 += Frame.DataType.decimal_from_obj(dgv.Cells["数量_原料"].Value)
+                         * Frame.DataType.decimal_from_obj(dgv.Cells["进价_原料"].Value);
                 }
                 // The same format as the product total, so a zero material total also shows as
                 // empty.
@@ -282,7 +282,7 @@ namespace Stock
                 if (dgv_原料.EditingControl != null)
                 {
                     decimal decimal_dgv成本单价 = Convert.ToDecimal(dgv_原料.EditingControl.Text);
-                    if (dgv_原料.Columns[e.ColumnIndex].Name == "decimal_成本单价")
+                    if (dgv_原料.Columns[e.ColumnIndex].Name == "进价_原料")
                     {
                         // Negative prices are stored as their absolute value, e.g. -12.5 becomes
                         // 12.5.
@@ -298,7 +298,7 @@ namespace Stock
                 {
                     dgv_原料.EditingControl.Text = "格式不正确";
                 }
-                Frame.FrmMsgbox.ShowMsgbox("请输入你要更新的正确价格数值.");
+                DevComponents.DotNetBar.MessageBoxEx.Show("请输入你要更新的正确价格数值.");
             }
         }
     }

@@ -26,7 +26,7 @@ namespace Stock
             {
                 return;
             }
-            if (column.DataPropertyName.Trim() == "col_单价")
+            if (column.DataPropertyName.Trim() == "进价")
             {
                 if (e.FormattedValue.ToString() != "")
                 {
@@ -35,7 +35,7 @@ namespace Stock
                         string str = e.FormattedValue.ToString();
                         // Only parsing is checked here, and the parsed value is discarded. A parse
                         // failure cancels the edit so the cell keeps focus.
-                        TypeConverter.StrToDecimal(str);
+                        Convert.ToDecimal(str);
                     }
                     catch (Exception ex)
                     {
@@ -109,32 +109,18 @@ namespace Stock
             {
                 // Only the first entry of each material list is used to find the goods ID, so each
                 // list must hold at least one item.
-                int int_商品ID = list_原料[i][0].GoodsID;
-                o_Goods model_商品 = (o_Goods)BLL.CaChe.DicCache[int_商品ID.ToString()];
-                // Goods missing from the cache are reported by ID and skipped. That message has no
+                int int_商品ID = list_原料[i][0].商品ID;
+                o_Goods model_商品 = biz_Goods.Query_oByID(int_商品ID.ToString());
+                // Goods that are not found are reported by ID and skipped. That message has no
                 // trailing newline, so it runs into the next entry.
                 if (model_商品 == null)
                 {
                     strErr = string.Concat(strErr, "商品已被删除，商品ID：", int_商品ID.ToString());
                     continue;
                 }
-                if (model_商品.SerialNoMgr == 1)
+                if (model_商品.启用序列号 == 1)
                 {
-                    string str_列 = model_商品.BatchNoMgr;
-                    // The "deleted" wording is added whenever either a row or a name is present,
-                    // for serial-managed goods that are still cached.
-                    if (model_商品.InRow != "" || model_商品.GoodsName != "")
-                    {
-                        string[] str1 = new string[6];
-                        str1[0] = str_列;
-
-                        str1[1] = "第";
-                        str1[2] = model_商品.InRow;
-                        str1[3] = "行，";
-                        str1[4] = model_商品.GoodsName;
-                        str1[5] = "，已经被删除请修改。\n";
-                        str_列 = string.Concat(str1);
-                    }
+                    string str_列 = model_商品.品名;
                     str_列 = string.Concat(str_列, "，启用了序列号管理，不能作为原料。");
 
                     strErr = string.Concat(strErr, str_列, "\n");
@@ -146,31 +132,19 @@ namespace Stock
             {
                 //检查是否启用 序列号
                 int intGoods = Convert.ToInt32(dr["商品ID"]);
-                o_Goods model_商品 = (o_Goods)BLL.CaChe.DicCache[intGoods.ToString()];
+                o_Goods model_商品 = biz_Goods.Query_oByID(intGoods.ToString());
                 if (model_商品 == null)
                 {
                     strErr = string.Concat(strErr, "商品已被删除，商品ID：", intGoods.ToString());
                     continue;
                 }
-                // Only goods with SerialNoMgr equal to 1 are reported. Any other value passes as a
+                // Only goods with 启用序列号 equal to 1 are reported. Any other value passes as a
                 // valid product.
-                if (model_商品.SerialNoMgr != 1)
+                if (model_商品.启用序列号 != 1)
                 {
                     continue;
                 }
-                string str_列 = model_商品.BatchNoMgr;
-                if (model_商品.InRow != "" || model_商品.GoodsName != "")
-                {
-                    string[] str1 = new string[6];
-                    str1[0] = str_列;
-
-                    str1[1] = "第";
-                    str1[2] = model_商品.InRow;
-                    str1[3] = "行，";
-                    str1[4] = model_商品.GoodsName;
-                    str1[5] = "，已经被删除请修改。\n";
-                    str_列 = string.Concat(str1);
-                }
+                string str_列 = model_商品.品名;
                 str_列 = string.Concat(str_列, "，启用了序列号管理，不能作为产品。");
                 strErr = string.Concat(strErr, str_列, "\n");
             }
@@ -185,7 +159,7 @@ namespace Stock
         {
             // The total is recomputed only when the unit price column changes, so a later quantity
             // edit leaves txt_产品金额 unchanged until the price is edited again.
-            if (dgv_产品.Columns[e.ColumnIndex].Name != "col_单价")
+            if (dgv_产品.Columns[e.ColumnIndex].Name != "进价")
             {
                 return;
             }
@@ -195,8 +169,8 @@ namespace Stock
                 // An empty or null cell becomes an empty string, and Convert.ToDecimal throws on
                 // an empty string, so every row needs a quantity and a price before the total can
                 // be summed.
-                decimal decNum = Convert.ToDecimal(Convert.ToString(dgv_产品.Rows[i].Cells["col_数量"].Value));//数量
-                decimal decPrice = Convert.ToDecimal(Convert.ToString(dgv_产品.Rows[i].Cells["col_单价"].Value));//单价
+                decimal decNum = Convert.ToDecimal(Convert.ToString(dgv_产品.Rows[i].Cells["数量_产品"].Value));//数量
+                decimal decPrice = Convert.ToDecimal(Convert.ToString(dgv_产品.Rows[i].Cells["进价"].Value));//单价
 
                 decTotal += decNum * decPrice;
             }
@@ -232,7 +206,7 @@ namespace Stock
                 return;
             }
             string str_列名 = dgv_产品.Columns[dgv_产品.CurrentCell.ColumnIndex].Name;
-            if (str_列名 == "col_包装量" || str_列名 == "col_金额" || str_列名 == "col_单价")
+            if (str_列名 == "col_包装量" || str_列名 == "col_金额" || str_列名 == "进价")
             {
                 // Keys in package quantity, amount and unit price are limited to 4 decimal places,
                 // matching the rounding of the derived cost.
@@ -256,7 +230,7 @@ namespace Stock
             // The raw-material amount is negated, so a negative amount in txt_原料金额 yields a
             // positive cost. The text must parse as a decimal or Convert throws.
             decimal decGy = -1 * Convert.ToDecimal(txt_原料金额.Text);
-            decimal decNum = Convert.ToDecimal(Convert.ToString(dgv_产品.Rows[0].Cells["col_数量"].Value));
+            decimal decNum = Convert.ToDecimal(Convert.ToString(dgv_产品.Rows[0].Cells["数量_产品"].Value));
             // A zero quantity returns before the division, so no DivideByZeroException is raised.
             if (decNum == 0)
             {
@@ -266,7 +240,7 @@ namespace Stock
             // the rounded cost. Example: raw-material amount -100 and quantity 3 give a cost of
             // 33.3333 and a product amount of 100.00 (99.9999 rounded to 2 places).
             decimal decCost = Math.Round(decGy / decNum, 4);
-            dgv_产品.Rows[0].Cells["col_单价"].Value = decCost;
+            dgv_产品.Rows[0].Cells["进价"].Value = decCost;
             txt_产品金额.Text = Math.Round(decCost * decNum, 2).ToString("N");
         }
 

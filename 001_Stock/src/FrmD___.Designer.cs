@@ -90,40 +90,9 @@ namespace Stock
             ((System.ComponentModel.ISupportInitialize)(this.dtp_日期)).BeginInit();
             this.SuspendLayout();
             // 
-            // splitter_left
-            // 
-            this.splitter_left.Location = new System.Drawing.Point(0, 38);
-            this.splitter_left.Size = new System.Drawing.Size(4, 629);
-            // 
-            // panel_Caption
-            // 
-            this.panel_Caption.Size = new System.Drawing.Size(1209, 38);
-            this.panel_Caption.Visible = false;
-            // 
             // lb_Caption
             // 
             this.lb_Caption.Size = new System.Drawing.Size(1209, 38);
-            // 
-            // panel_top
-            // 
-            this.panel_top.Location = new System.Drawing.Point(0, 38);
-            // 
-            // panel2
-            // 
-            this.panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(219)))), ((int)(((byte)(241)))), ((int)(((byte)(186)))));
-            this.panel2.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(168)))), ((int)(((byte)(201)))), ((int)(((byte)(108)))));
-            this.panel2.Size = new System.Drawing.Size(1209, 110);
-            // 
-            // splitter_right
-            // 
-            this.splitter_right.Location = new System.Drawing.Point(1205, 148);
-            this.splitter_right.Size = new System.Drawing.Size(4, 519);
-            // 
-            // panel_bottom
-            // 
-            this.panel_bottom.Location = new System.Drawing.Point(0, 667);
-            this.panel_bottom.Size = new System.Drawing.Size(1209, 0);
-            this.panel_bottom.Visible = false;
             // 
             // tableLayoutPanel2
             // 
@@ -144,7 +113,6 @@ namespace Stock
             // btn_小资料
             // 
             this.btn_小资料.ForeColor = System.Drawing.Color.Black;
-            this.btn_小资料.ImageAlpha = 90;
             this.btn_小资料.Location = new System.Drawing.Point(356, 48);
             this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Size = new System.Drawing.Size(28, 20);
@@ -199,7 +167,6 @@ namespace Stock
             this.dgv_原料.RowTemplate.Height = 23;
             this.dgv_原料.Size = new System.Drawing.Size(605, 450);
             this.dgv_原料.TabIndex = 34;
-            this.dgv_原料.VirtualMode = true;
             // 
             // panel6
             // 
@@ -232,21 +199,14 @@ namespace Stock
             // txt_原料金额
             // 
             this.txt_原料金额.BackColor = System.Drawing.Color.Transparent;
-            this.txt_原料金额.BTN_仓库图标显示 = false;
             this.txt_原料金额.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.txt_原料金额.List = "问诊医生#110;接诊";
             this.txt_原料金额.Location = new System.Drawing.Point(100, 3);
-            this.txt_原料金额.Lock = false;
             this.txt_原料金额.Name = "txt_原料金额";
-            this.txt_原料金额.ReadOnly = true;
-            this.txt_原料金额.S_Color_Shadow = System.Drawing.SystemColors.ActiveBorder;
-            this.txt_原料金额.S_Color_底线色 = System.Drawing.Color.Chocolate;
+            this.txt_原料金额.LineColor = System.Drawing.Color.Chocolate;
             this.txt_原料金额.Size = new System.Drawing.Size(139, 22);
             this.txt_原料金额.TabIndex = 40;
             this.txt_原料金额.Text = "0.00";
-            this.txt_原料金额.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txt_原料金额.TextColor_内容 = System.Drawing.Color.Red;
-            this.txt_原料金额.TextColor_字段 = System.Drawing.Color.YellowGreen;
+            this.txt_原料金额.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // labelX5
             // 
@@ -371,11 +331,8 @@ namespace Stock
             // 
             // cb_加工后仓库
             // 
-            this.cb_加工后仓库.BackColor = System.Drawing.Color.Transparent;
-            this.cb_加工后仓库.Elective = false;
             this.cb_加工后仓库.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Bold);
             this.cb_加工后仓库.FormattingEnabled = true;
-            this.cb_加工后仓库.Index = 0;
             this.cb_加工后仓库.Items.AddRange(new object[] {
             "费用1",
             "费用2",
@@ -384,8 +341,9 @@ namespace Stock
             "费用5"});
             this.cb_加工后仓库.Location = new System.Drawing.Point(100, 45);
             this.cb_加工后仓库.Name = "cb_加工后仓库";
-            this.cb_加工后仓库.Properties.DisplayMember = "仓库名称";
-            this.cb_加工后仓库.Properties.ValueMember = "仓库ID";
+            this.cb_加工后仓库.ContentType = Common.EnumContentType.Libs;
+            this.cb_加工后仓库.DisplayMember = "仓库名称";
+            this.cb_加工后仓库.ValueMember = "仓库ID";
             this.cb_加工后仓库.Size = new System.Drawing.Size(130, 24);
             this.cb_加工后仓库.TabIndex = 29;
             this.cb_加工后仓库.Tag = "目标仓库";
@@ -409,58 +367,42 @@ namespace Stock
             // 
             // cb_备注
             // 
-            this.cb_备注.BackColor = System.Drawing.Color.Transparent;
-            this.cb_备注.Elective = false;
             this.cb_备注.Font = new System.Drawing.Font("微软雅黑", 9.75F, System.Drawing.FontStyle.Bold);
             this.cb_备注.FormattingEnabled = true;
-            this.cb_备注.Index = 0;
             this.cb_备注.Items.AddRange(new object[] {
             "批号混淆",
             "产品变质",
             "批号变质"});
             this.cb_备注.Location = new System.Drawing.Point(222, 48);
             this.cb_备注.Name = "cb_备注";
-            this.cb_备注.Properties.AccessibleName = "(无)";
-            this.cb_备注.Properties.DisplayMember = "名称";
-            this.cb_备注.Properties.ValueMember = "名称";
+            this.cb_备注.AccessibleName = "(无)";
+            this.cb_备注.DisplayMember = "名称";
+            this.cb_备注.ValueMember = "名称";
             this.cb_备注.Size = new System.Drawing.Size(131, 24);
             this.cb_备注.TabIndex = 30;
             // 
             // txt_备注
             // 
             this.txt_备注.BackColor = System.Drawing.Color.Transparent;
-            this.txt_备注.BTN_仓库图标显示 = false;
             this.txt_备注.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.txt_备注.List = "问诊医生#110;接诊";
             this.txt_备注.Location = new System.Drawing.Point(220, 46);
-            this.txt_备注.Lock = false;
             this.txt_备注.Name = "txt_备注";
-            this.txt_备注.S_Color_Shadow = System.Drawing.SystemColors.ActiveBorder;
-            this.txt_备注.S_Color_底线色 = System.Drawing.SystemColors.Control;
+            this.txt_备注.LineColor = System.Drawing.SystemColors.Control;
             this.txt_备注.Size = new System.Drawing.Size(135, 27);
             this.txt_备注.TabIndex = 29;
-            this.txt_备注.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.txt_备注.TextColor_内容 = System.Drawing.Color.Red;
-            this.txt_备注.TextColor_字段 = System.Drawing.Color.YellowGreen;
+            this.txt_备注.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txt_产品金额
             // 
             this.txt_产品金额.BackColor = System.Drawing.Color.Transparent;
-            this.txt_产品金额.BTN_仓库图标显示 = false;
             this.txt_产品金额.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.txt_产品金额.List = "问诊医生#110;接诊";
             this.txt_产品金额.Location = new System.Drawing.Point(100, 12);
-            this.txt_产品金额.Lock = false;
             this.txt_产品金额.Name = "txt_产品金额";
-            this.txt_产品金额.ReadOnly = true;
-            this.txt_产品金额.S_Color_Shadow = System.Drawing.SystemColors.ActiveBorder;
-            this.txt_产品金额.S_Color_底线色 = System.Drawing.Color.Chocolate;
+            this.txt_产品金额.LineColor = System.Drawing.Color.Chocolate;
             this.txt_产品金额.Size = new System.Drawing.Size(139, 22);
             this.txt_产品金额.TabIndex = 39;
             this.txt_产品金额.Text = "0.00";
-            this.txt_产品金额.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txt_产品金额.TextColor_内容 = System.Drawing.Color.Red;
-            this.txt_产品金额.TextColor_字段 = System.Drawing.Color.YellowGreen;
+            this.txt_产品金额.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // labelX7
             // 
@@ -513,20 +455,16 @@ namespace Stock
             // txt_加工数量
             // 
             this.txt_加工数量.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
-            this.txt_加工数量.BackGroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.txt_加工数量.ErrorMessage = "";
+            this.txt_加工数量.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.txt_加工数量.Font = new System.Drawing.Font("微软雅黑", 9.75F);
-            this.txt_加工数量.LabelBackColor = System.Drawing.Color.Transparent;
-            this.txt_加工数量.LabelText = "";
             this.txt_加工数量.Location = new System.Drawing.Point(145, 115);
             this.txt_加工数量.Name = "txt_加工数量";
-            this.txt_加工数量.SelectedAllWhenFocused = true;
             this.txt_加工数量.Size = new System.Drawing.Size(133, 24);
             this.txt_加工数量.TabIndex = 23;
             this.txt_加工数量.Text = "0.00";
             this.txt_加工数量.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txt_加工数量.TextLength = 80;
-            this.txt_加工数量.TextType = Frame.EnumType.EnumTextType.小数;
+            this.txt_加工数量.MaxLength = 80;
+            this.txt_加工数量.InputType = Frame.TextNumBox.enumInputType.小数;
             // 
             // btn_计算
             // 
@@ -801,6 +739,16 @@ namespace Stock
             this.Controls.Add(this.labelX2);
             this.Controls.Add(this.labelX1);
             this.Name = "FrmD_加工";
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            this.Load += new System.EventHandler(this.FrmD_加工_Load);
+            this.dgv_原料.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_原料_CellEndEdit);
+            this.dgv_原料.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgv_原料_CellValidating);
+            this.dgv_产品.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_产品_CellEndEdit);
+            this.txt_备注.MouseEnter += new System.EventHandler(this.txt_备注_MouseEnter);
+            this.cb_备注.Leave += new System.EventHandler(this.cb_备注_Leave);
+            this.cb_备注.MouseLeave += new System.EventHandler(this.cb_备注_MouseLeave);
+            this.cb_备注.TextChanged += new System.EventHandler(this.cb_备注_TextChanged);
             this.ShowIcon = false;
             this.Tag = "59";
             this.Text = "FrmD_加工";
@@ -812,12 +760,6 @@ namespace Stock
             this.Controls.SetChildIndex(this.labelX3, 0);
             this.Controls.SetChildIndex(this.panel3, 0);
             this.Controls.SetChildIndex(this.panel_right, 0);
-            this.Controls.SetChildIndex(this.panel_Caption, 0);
-            this.Controls.SetChildIndex(this.lb_Caption, 0);
-            this.Controls.SetChildIndex(this.panel_bottom, 0);
-            this.Controls.SetChildIndex(this.splitter_left, 0);
-            this.Controls.SetChildIndex(this.panel_top, 0);
-            this.Controls.SetChildIndex(this.splitter_right, 0);
             this.tableLayoutPanel2.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_原料)).EndInit();

@@ -29,27 +29,27 @@ namespace Stock
         private void FrmD_加工_Load(object sender, EventArgs e)
         {
             dgv_产品.ReadOnly = false;
-            _oGongyi = (Parameters.o_Gongyi)DataQuery.QueryHelper.Get_工艺(_int_工艺ID.ToString());
+            _oGongyi = (Parameters.o_Gongyi)Parameters.biz_Gongyi.Query_oByID(_int_工艺ID.ToString());
             //只有绑定了工艺模板才能加工
             if (_oGongyi == null)
             {
-                mess.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57380));
+                DevComponents.DotNetBar.MessageBoxEx.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57380));
                 return;
             }
 
             lb_Caption.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57412) + _oGongyi.工艺名称;
 
-            bool _b进价权限 = Frame.CommFun.Check_权限(Frame.CommFun.Get_当前用户(), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5938), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5946));
+            bool _b进价权限 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5938), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5946));
             //通过在权限设置日期修改的权限
-            _IsHave_日期修改权 = Frame.CommFun.Check_权限(Frame.CommFun.Get_当前用户(), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5938), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11186));
+            _IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5938), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11186));
             // Only users holding the date right may change the processing date.
             dtp_日期.Enabled = _IsHave_日期修改权;
 
             // The default date comes from the server clock, not the local machine.
-            dtp_日期.ValueObject = Frame.CommFun.Get_服务器时间();
+            dtp_日期.ValueObject = Parameters.Biz_Common.CurrentDate();
 
             // Product quantities become editable only when processing products are not locked.
-            if (!Frame.CommFun.Is_加工产品锁定())
+            if (!Is_加工产品锁定())
             {
                 dgv_产品.Columns[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57422)].ReadOnly = false;
             }
@@ -68,9 +68,9 @@ namespace Stock
             {
                 // A zero processing count is rejected, because every derived quantity would be
                 // zero.
-                if (Frame.DataType.objToDecimal(txt_加工数量.Text) == 0)
+                if (Frame.DataType.decimal_from_obj(txt_加工数量.Text) == 0)
                 {
-                    mess.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57472));
+                    DevComponents.DotNetBar.MessageBoxEx.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57472));
                     txt_加工数量.Focus();
                     return;
                 }
@@ -83,7 +83,7 @@ namespace Stock
             }
             else
             {
-                mess.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57452));
+                DevComponents.DotNetBar.MessageBoxEx.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57452));
             }
         }
 
@@ -107,7 +107,7 @@ namespace Stock
             // A template without material rows cannot be processed, so nothing is filled.
             if (_Ds == null || _Ds.Tables[0].Rows.Count < 1)
             {
-                mess.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57528));
+                DevComponents.DotNetBar.MessageBoxEx.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57528));
                 return;
             }
 
@@ -117,7 +117,7 @@ namespace Stock
             // No product rows means no output, so the product grid is unbound.
             if (_Ds产品 == null || _Ds产品.Tables[0].Rows.Count < 1)
             {
-                mess.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57594));
+                DevComponents.DotNetBar.MessageBoxEx.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57594));
                 dgv_产品.DataSource = null;
                 return;
             }
@@ -125,30 +125,30 @@ namespace Stock
             foreach (DataRow _dr原料 in _Ds.Tables[0].Rows)
             {
                 _int_工艺模板的原料个数++;
-                _d单位用量 = Frame.DataType.objToDecimal(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2968)]);
+                _d单位用量 = Frame.DataType.decimal_from_obj(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2968)]);
                 _d加工数量 = Frame.DataType.strToDecimal(txt_加工数量.Text);
                 // Required material is unit usage times processing count, rounded to 4 places.
                 // Example: 0.25 per unit and 12 units give 3.0000.
                 _d数量 = Frame.CommFun.To_四舍五入(_d单位用量 * _d加工数量, 4);
-                _i库存ID = Frame.DataType.objToInt(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2976)]);
-                _i商品ID = Frame.DataType.objToInt(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57626)]);
+                _i库存ID = Frame.DataType.int_from_obj(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2976)]);
+                _i商品ID = Frame.DataType.int_from_obj(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57626)]);
                 //通过商品ID获取商品
-                _oGoods = (o_Goods)DataQuery.QueryHelper.Get_商品(_i商品ID.ToString());
+                _oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(_i商品ID.ToString());
                 // An unknown goods ID clears everything gathered so far for this fetch.
                 if (_oGoods == null)
                 {
-                    mess.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(14980) + _i商品ID.ToString());
+                    DevComponents.DotNetBar.MessageBoxEx.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(14980) + _i商品ID.ToString());
                     Clear_当前数据();
                     return;
                 }
 
                 _listNowLib = null;
-                if (_oGoods.BTN_是否计算库存 == 1)
+                if (_oGoods.不计算库存 == 1)
                 {
                     _listNowLib = new List<o_NowLib>();
                     _oNowLib = new o_NowLib();
                     _oNowLib.商品ID = _i商品ID;
-                    _oNowLib.进价 = _oGoods.最新进价;
+                    _oNowLib.进价 = _oGoods.默认进价;
                     // Goods that skip stock counting are not drawn from batches. They take the
                     // latest purchase price, and the quantity is the absolute unit usage times the
                     // processing count, unrounded. Example: usage 2.5 and count 4 give 10.
@@ -161,12 +161,12 @@ namespace Stock
                     strMessage = 库存管理.Get_循环取库存批次(_i库存ID, _i商品ID, _d数量, ref _listNowLib);
                     if (strMessage != "")
                     {
-                        mess.Show(strMessage + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57638));
+                        DevComponents.DotNetBar.MessageBoxEx.Show(strMessage + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57638));
                         dgv_原料.Rows.Clear();
                         return;
                     }
                 }
-                AddRow_Dgv_原料(_listNowLib, _dr原料, _oGoods.BTN_是否计算库存 == 1);
+                AddRow_Dgv_原料(_listNowLib, _dr原料, _oGoods.不计算库存 == 1);
             }
 
             //加工好的产品
@@ -183,7 +183,7 @@ namespace Stock
             {
                 // Product quantities scale the same way. Template usage 0.5 with a count of 20
                 // gives 10.
-                dr[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2968)] = Frame.CommFun.To_四舍五入(Frame.DataType.objToDecimal(dr[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2968)]) * _d产品加工数量, 4);
+                dr[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2968)] = Frame.CommFun.To_四舍五入(Frame.DataType.decimal_from_obj(dr[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2968)]) * _d产品加工数量, 4);
             }
             // Products are bound only after every material row has been resolved.
             dgv_产品.DataSource = Dat_加工后的产品;

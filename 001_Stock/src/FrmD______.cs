@@ -487,7 +487,7 @@ namespace Stock
         {
 
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.InitialDirectory = configClass.str_path;
+            dlg.InitialDirectory = Application.StartupPath;
             dlg.Filter = "盘点机数据文件(*.txt)|*.txt";
             dlg.FilterIndex = 1;
             dlg.RestoreDirectory = false;
@@ -579,7 +579,7 @@ namespace Stock
             string str_一行;
             string[] str_arrar;
             decimal decimal_temp = new decimal();
-            StreamReader sr = new StreamReader(txt_文件路径.Text, System.Text.Encoding.GetEncoding("Default"));
+            StreamReader sr = new StreamReader(txt_文件路径.Text, System.Text.Encoding.Default);
             while ((str_一行 = sr.ReadLine()) != null)
             {
                 if (str_一行 == "")

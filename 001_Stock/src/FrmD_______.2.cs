@@ -27,8 +27,8 @@ namespace Stock
                     if (_o_Lib != null)
                     {
                         // ID and name are written together so the two cells stay matched.
-                        dgv_原料.CurrentRow.Cells["仓库ID"].Value = _o_Lib.ID;
-                        dgv_原料.CurrentRow.Cells["仓库"].Value = _o_Lib.Name;
+                        dgv_原料.CurrentRow.Cells["仓库ID"].Value = _o_Lib.仓库ID;
+                        dgv_原料.CurrentRow.Cells["仓库"].Value = _o_Lib.仓库名称;
                     }
                 }
             }
@@ -42,7 +42,7 @@ namespace Stock
             {
                 return;
             }
-            if (dgv_产品.Columns[e.ColumnIndex].Name == "删除")
+            if (dgv_产品.Columns[e.ColumnIndex].Name == "删除_产品")
             {
                 dgv_产品.Rows.RemoveAt(e.RowIndex);
             }

@@ -292,8 +292,8 @@ namespace Stock
             this.lb_开户地点.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 
             this.txt_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.txt_备注.字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_备注.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_备注.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_备注.Location = new System.Drawing.Point(99, 453);
             this.txt_备注.MaxLength = 100;
             this.txt_备注.Size = new System.Drawing.Size(574, 23);
@@ -307,8 +307,8 @@ namespace Stock
             this.chk_停用.UseVisualStyleBackColor = true;
 
             this.txt_工艺名称.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.txt_工艺名称.字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_工艺名称.InputType = Frame.TextNumBox.enumInputType.文本;
+            this.txt_工艺名称.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不限制;
+            this.txt_工艺名称.InputType = Frame.TextNumBox.enumInputType.不限制;
             this.txt_工艺名称.Location = new System.Drawing.Point(99, 427);
             this.txt_工艺名称.MaxLength = 50;
             this.txt_工艺名称.Size = new System.Drawing.Size(574, 23);

@@ -20,6 +20,7 @@ namespace Stock
 
         public FrmD_工艺模板编辑()
         {
+            InitializeComponent();
         }
 
         /// <summary>

@@ -98,23 +98,23 @@ namespace Stock
 
             foreach (DataGridViewRow dgvr in dgv.Rows)
             {
-                dec_用量零下差额 = Convert.ToDecimal(dgvr.Cells["用量" + str_原料或产品].Value);
+                dec_用量零下差额 = Convert.ToDecimal(dgvr.Cells["数量_" + str_原料或产品].Value);
                 if (dec_用量零下差额 <= 0)
                 {
-                    this.ShowMsg(str_原料或产品 + "”" + dgvr.Cells["名称" + str_原料或产品].Value + "“用量不能小于或等于0！");
+                    this.ShowMsg(str_原料或产品 + "”" + dgvr.Cells["品名_" + str_原料或产品].Value + "“用量不能小于或等于0！");
                     dgv.ClearSelection();
                     dgv.Focus();
-                    dgvr.Cells["用量" + str_原料或产品].Selected = true;
+                    dgvr.Cells["数量_" + str_原料或产品].Selected = true;
                     return false;
                 }
 
-                // Only material rows carry a processing-method column, so the method check is
+                // Only material rows carry a warehouse column, so the warehouse check is
                 // skipped for products.
                 if (str_原料或产品 == "原料")
                 {
-                    if (dgvr.Cells["加工工艺"].Value == null || dgvr.Cells["加工工艺"].Value.ToString() == "")
+                    if (dgvr.Cells["仓库"].Value == null || dgvr.Cells["仓库"].Value.ToString() == "")
                     {
-                        this.ShowMsg(str_原料或产品 + "”" + dgvr.Cells["名称" + str_原料或产品].Value + "“加工工艺不能为空！");
+                        this.ShowMsg(str_原料或产品 + "”" + dgvr.Cells["品名_" + str_原料或产品].Value + "“加工工艺不能为空！");
                         return false;
                     }
                 }
@@ -133,37 +133,37 @@ namespace Stock
             {
                 _oGongyi = new Parameters.o_Gongyi();
             }
-            _oGongyi.str_工艺名称 = txt_工艺名称.Text;
+            _oGongyi.工艺名称 = txt_工艺名称.Text;
             string str_错误 = "";
-            DbHelper.Instance.BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 if (chk_停用.Checked)
                 {
-                    _oGongyi.str_是否停用 = "是";
+                    _oGongyi.是否停用 = "是";
                 }
                 else
                 {
-                    _oGongyi.str_是否停用 = "否";
+                    _oGongyi.是否停用 = "否";
                 }
                 
-                _oGongyi.str_备注 = txt_备注.Text;
+                _oGongyi.备注 = txt_备注.Text;
 
                 // A new record is inserted only while its ID is still 0; once Add succeeds the ID
                 // is stored, and in edit mode Edit is always called.
-                if (_str_新增或修改 == "新增" && _oGongyi.int_ID == 0)
+                if (_str_新增或修改 == "新增" && _oGongyi.工艺ID == 0)
                 {
                     int int_工艺ID = 0;
                     if (Parameters.biz_Gongyi.Add(_oGongyi, ref int_工艺ID))
                     {
-                        _oGongyi.int_ID = int_工艺ID;
+                        _oGongyi.工艺ID = int_工艺ID;
                     }
                     else
                     {
                         throw new Exception(_str_新增或修改 + "加工工艺失败");
                     }
                 }
-                else if (!Parameters.biz_Gongyi.Edit(_oGongyi))
+                else if (!Parameters.biz_Gongyi.Modify(_oGongyi))
                 {
                     // A false Edit result is reported as a duplicate template name.
                     throw new Exception("工艺名称不能和保存的工艺名称一样！请返回修改工艺名称。");
@@ -171,21 +171,21 @@ namespace Stock
 
                 // Both grids are written under the ID assigned or kept above, so this must come
                 // after the header save.
-                str_错误 = Save_明细(dgv_原料, "原料", _oGongyi.int_ID);
+                str_错误 = Save_明细(dgv_原料, "原料", _oGongyi.工艺ID);
                 if (str_错误 != "")
                 {
                     throw new Exception(str_错误);
                 }
-                str_错误 = Save_明细(dgv_产品, "产品", _oGongyi.int_ID);
+                str_错误 = Save_明细(dgv_产品, "产品", _oGongyi.工艺ID);
                 if (str_错误 != "")
                 {
                     throw new Exception(str_错误);
                 }
-                DbHelper.Instance.Commit();
+                Frame.Database.base_db.dbFunction.Commit();
             }
             catch (Exception ex)
             {
-                DbHelper.Instance.Rollback(ex);
+                Frame.Database.base_db.dbFunction.RollBack(ex);
                 str_错误 = ex.Message;
             }
             return str_错误;
@@ -198,7 +198,7 @@ namespace Stock
         /// </summary>
         private string Save_明细(DataGridViewX dgv, string str_原料或产品, int int_工艺ID)
         {
-            if (!new Parameters.db_GongYi_Detail().Delete(int_工艺ID.ToString(), str_原料或产品))
+            if (!new Parameters.db_GongYi_Detail().Delete_原料或产品By工艺ID(int_工艺ID.ToString(), str_原料或产品))
             {
                 return "清除原有明细失败";
             }
@@ -208,19 +208,19 @@ namespace Stock
                 foreach (DataGridViewRow dgvr in dgv.Rows)
                 {
                     o_GongYi_Detail = new Parameters.o_GongYi_Detail();
-                    o_GongYi_Detail.decimal_用量 = Convert.ToDecimal(dgvr.Cells["用量" + str_原料或产品].Value);
-                    o_GongYi_Detail.str_分类 = str_原料或产品;
-                    o_GongYi_Detail.int_物品ID = Convert.ToInt32(dgvr.Cells["ID" + str_原料或产品].Value);
+                    o_GongYi_Detail.数量 = Convert.ToDecimal(dgvr.Cells["数量_" + str_原料或产品].Value);
+                    o_GongYi_Detail.原料或产品 = str_原料或产品;
+                    o_GongYi_Detail.商品ID = Convert.ToInt32(dgvr.Cells["商品ID_" + str_原料或产品].Value);
                     if (str_原料或产品 == "原料")
                     {
-                        // Only material lines store a processing-method ID.
-                        o_GongYi_Detail.int_加工工艺ID = Convert.ToInt32(dgvr.Cells["加工工艺ID"].Value);
+                        // Only material lines store a warehouse ID (the 仓库 the material is taken from).
+                        o_GongYi_Detail.仓库ID = Convert.ToInt32(dgvr.Cells["仓库ID"].Value);
                     }
 
-                    o_GongYi_Detail.int_工艺ID = int_工艺ID;
+                    o_GongYi_Detail.工艺ID = int_工艺ID;
                     if (!Parameters.biz_GongYi_Detail.Add(o_GongYi_Detail))
                     {
-                        return "新增" + str_原料或产品 + dgvr.Cells["名称" + str_原料或产品].Value + "保存明细失败";
+                        return "新增" + str_原料或产品 + dgvr.Cells["品名_" + str_原料或产品].Value + "保存明细失败";
                     }
                 }
 

@@ -377,8 +377,8 @@ namespace Stock
                 // uses the dialog's choices.
                 _Frm简易盘点._区分供应商 = _oPanDian != null ? _oPanDian.区分供应商 : 区分供应商;
                 _Frm简易盘点._区分批号 = _oPanDian != null ? _oPanDian.区分批号 : 区分批号;
-                _Frm简易盘点.Show();
                 panel_编辑窗口容器.Controls.Add(_Frm简易盘点);
+                _Frm简易盘点.Show();
                 _Frm简易盘点.Dock = DockStyle.Fill;
             }
             else
@@ -387,8 +387,8 @@ namespace Stock
                 _FrmCheckLibEdit.TopLevel = false;
                 _FrmCheckLibEdit._WindowState = windowState;
                 _FrmCheckLibEdit._oPanDianID = _oPanDian != null ? _oPanDian.盘点ID.ToString() : "";
-                _FrmCheckLibEdit.Show();
                 panel_编辑窗口容器.Controls.Add(_FrmCheckLibEdit);
+                _FrmCheckLibEdit.Show();
                 _FrmCheckLibEdit.Dock = DockStyle.Fill;
             }
 

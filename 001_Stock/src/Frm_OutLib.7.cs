@@ -488,7 +488,7 @@ internal static void kbJ5fW1crb194Q4IhnGP(object e, bool o)
         [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void LKZh8Z1ccituMtasIVEE(object e, bool o)
         {
-            ((Frame.FrmBaseFrame)e).Dispose(o);
+            ((Frm_OutLib)e).Dispose(o);
         }
         
         

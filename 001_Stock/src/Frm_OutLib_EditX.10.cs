@@ -258,9 +258,9 @@ namespace Stock
         private void Frm_OutLib_EditX_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.dgvToolButton_用户自定义列宽.SaveSetting_用户自定义列宽度();
-            FrmBaseFrame frm_Owner = this.Owner as FrmBaseFrame;
+            Control frm_Owner = this.Parent;
             if (frm_Owner != null)
-                frm_Owner.Enabled = true;
+                frm_Owner.Visible = false;
         }
 
         private void btn_业务员_Click(object sender, EventArgs e)

@@ -173,7 +173,7 @@ namespace Stock
         {
           return;
         }
-        int_订单票ID = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["int_订单票ID"].Value.ToString());
+        int_订单票ID = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
       }
       this.refresh_List出库单(int_订单票ID, this.lstv_出库单_审核订单);
     }
@@ -203,7 +203,7 @@ namespace Stock
           this.btn_查看入库单.Enabled = false;
           return;
         }
-        int_订单票ID = Convert.ToInt32(this.dgv_订单完成.SelectedRows[0].Cells["int_订单票ID"].Value.ToString());
+        int_订单票ID = Convert.ToInt32(this.dgv_订单完成.SelectedRows[0].Cells["订单完成_订单票ID"].Value.ToString());
       }
       this.refresh_List出库单(int_订单票ID, this.lstv_出库单_完成订单);
     }

@@ -249,7 +249,7 @@ namespace Stock
                 else
                 {
                     this._ClosePoint = this.dgv_订单审核.PointToScreen(_UserMousePostion);
-                    xxxiid = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString());
+                    xxxiid = Convert.ToInt32(this.dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
                 }
             }
             //显示订单票

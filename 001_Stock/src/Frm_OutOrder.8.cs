@@ -105,18 +105,18 @@ namespace Stock
 
             _FrmOutOrderEdit = null;
             // Stays a parameterless editor for new documents. Edit and read-only replace it with
-            // one bound to the ID, where true means read-only.
-            _FrmOutLibEdit = new Frm_OutLib_Edit();
+            // one bound to the ID, where the audited state (已审核) means read-only.
+            _FrmOutLibEdit = new Frm_OutLib_EditX();
 
             int zhushuID = _oPiaoOut != null ? _oPiaoOut.销售票ID : 0;
             if (state_窗口票状态 == State_窗口票状态.修改)
-                _FrmOutLibEdit = new Frm_OutLib_Edit(zhushuID, false);
+                _FrmOutLibEdit = new Frm_OutLib_EditX(zhushuID, Enum_State.已保存);
             if (state_窗口票状态 == State_窗口票状态.只读)
-                _FrmOutLibEdit = new Frm_OutLib_Edit(zhushuID, true);
+                _FrmOutLibEdit = new Frm_OutLib_EditX(zhushuID, Enum_State.已审核);
 
             // A form must be non-top-level before it can be added to a panel's Controls.
             _FrmOutLibEdit.TopLevel = false;
-            _FrmOutLibEdit._strOutLibType = "订单出库";
+            _FrmOutLibEdit._type_销售方式 = "订单出库";
             _FrmOutLibEdit.Show();
             //放入编辑窗口容器里
             panel_编辑窗口容器.Controls.Add(_FrmOutLibEdit);
@@ -140,7 +140,7 @@ namespace Stock
             // Reloads the document from the database by the editor's ID, so the check below sees
             // the saved status, not the in-memory copy.
             if (_FrmOutLibEdit != null)
-                _oPiaoOut = biz_Piao_Out.Query_oByID(_FrmOutLibEdit._state_PiaoOut.ID.ToString());
+                _oPiaoOut = biz_Piao_Out.Query_oByID(_FrmOutLibEdit._state.PiaoID.ToString());
 
             ListView lstv_列表 = null;
             int zhushuID = 0;
@@ -156,9 +156,9 @@ namespace Stock
                 // Assumes a row is selected in the active tab. With no selection, SelectedItems[0]
                 // or SelectedRows[0] throws.
                 if (tab_订单.SelectedTab == tab_已审核)
-                    zhushuID = Convert.ToInt32(lstv_已审核.SelectedItems[0].Text);
+                    zhushuID = Convert.ToInt32(lstv_已审核.SelectedItems[0].Tag);
                 else if (tab_订单.SelectedTab == tab_完成)
-                    zhushuID = Convert.ToInt32(lstv_已完成.SelectedItems[0].Text);
+                    zhushuID = Convert.ToInt32(lstv_已完成.SelectedItems[0].Tag);
             }
             else
             {

@@ -328,7 +328,7 @@ public partial class Frm_OutOrder : FrmBaseFrame
     /// Both editor windows are null until created; any use before then must handle that.
     /// </summary>
     private Stock.Frm_OutOrder_Edit _FrmOutOrderEdit;
-    private Stock.Frm_OutLib_Edit _FrmOutLibEdit;
+    private Stock.Frm_OutLib_EditX _FrmOutLibEdit;
     private State_窗口票状态 _state_窗口票状态;
 
     private Parameters.o_Piao_Out_Order _oPiaoOutOrder;

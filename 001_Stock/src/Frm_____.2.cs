@@ -29,10 +29,10 @@ namespace Stock
         #region Frm_简易盘点_Load(object sender, EventArgs e)
         private void Frm_简易盘点_Load(object sender, EventArgs e)
         {
-            new CommFun().DataTableToXml(dgv_Main);
-            _IsHave_单据审核权 = CommFun.IsNav(ConstSpace.PanDian_NAV, "IsComfim");
+            new CommFun().dgv_添加行号(dgv_Main);
+            _IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("菜单项", "单据审核权");
             this.cb_商品停用.SelectedIndex = 0;
-            tree_Goods.Init();
+            tree_Goods.Refresh_Tree();
 
             _oCurrentPanDian = set_当前盘点();
             if (_oCurrentPanDian == null)
@@ -47,12 +47,12 @@ namespace Stock
             {
                 this.Enabled = false;
                 panel_Top.Visible = true;
-                MessageForm.Show("当前库房下你没有权限管理任何子库！");
+                MessageBox.Show("当前库房下你没有权限管理任何子库！");
                 return;
             }
 
-            _oCurrentLib = (o_Lib)Parameters.biz_Lib.GetByID(ConstSpace.Lib_TableName + tab_Libs.SelectedTab.Tag.ToString());
-            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.ID_仓库);
+            _oCurrentLib = (o_Lib)Parameters.biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
             if (_区分供应商 == 1 || _区分批号 == 1)
                 btn_盘点机导入.Visible = false;
 
@@ -74,13 +74,13 @@ namespace Stock
 
             // The loss columns are removed outright, not hidden, when loss display is off. Code
             // must not look them up by name afterwards.
-            if (CommFun.方式_亏盘显示 != "显示")
+            if (方式_亏盘显示 != "显示")
             {
                 dgv_Main.Columns.Remove("亏盘数量1");
                 dgv_Main.Columns.Remove("亏盘数量2");
                 dgv_Main.Columns.Remove("亏盘数量3");
             }
-            dgv_Main.Columns["批号"].Visible = CommFun.方式_中药模式;
+            dgv_Main.Columns["批号"].Visible = global_Set.Is_启用有效期;
 
             //数据初始化
             Refresh_盘点商品列表();
@@ -96,11 +96,11 @@ namespace Stock
 
             if (_oCurrentPanDian == null) { return; }
 
-            if (_oCurrentPanDian.IsFor中药 == 0)
+            if (_oCurrentPanDian.区分批号 == 0)
             {
                 dgv_Main.Columns["批号"].Visible = false;
             }
-            if (_oCurrentPanDian._IsForFirmSplit == 0)
+            if (_oCurrentPanDian.区分供应商 == 0)
             {
                 dgv_Main.Columns["供应商"].Visible = false;
             }
@@ -118,30 +118,30 @@ namespace Stock
                 case WindowState_新增:
                     {
                         oPanDian = new o_PanDian();
-                        oPanDian.Date_创建 = DateTime.Now;
-                        oPanDian._IsIng = 0;
-                        oPanDian.盘点方式 = "简易盘点";
-                        oPanDian._IsForFirmSplit = _区分供应商;
-                        oPanDian.IsFor中药 = _区分批号;
+                        oPanDian.开始日期 = DateTime.Now;
+                        oPanDian.盘点结束 = 0;
+                        oPanDian.备注 = "简易全盘";
+                        oPanDian.区分供应商 = _区分供应商;
+                        oPanDian.区分批号 = _区分批号;
                         int ID_盘点 = 0;
                         if (!biz_PanDian.Add(oPanDian, ref ID_盘点))
                         {
                             MessageBox.Show("新建盘点失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return null;
                         }
-                        oPanDian.ID_盘点 = ID_盘点;
+                        oPanDian.盘点ID = ID_盘点;
                         // The new count is already saved at this point. A failed busy check only
                         // stops this form from opening it.
-                        if (!IfBusy(My_System.BusyState_功能.单据处理中, oPanDian.ID_盘点))
+                        if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.盘点, oPanDian.盘点ID))
                         {
-                            MessageForm.Show("当前盘点正在处理中！");
+                            MessageBox.Show("当前盘点正在处理中！");
                             return null;
                         }
                         break;
                     }
                 case WindowState_修改:
                     {
-                        oPanDian = (o_PanDian)biz_PanDian.GetByID(_oPanDianID);
+                        oPanDian = (o_PanDian)biz_PanDian.Query_oByID(_oPanDianID);
                         if (oPanDian == null)
                         {
                             MessageBox.Show("当前盘点不存在！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -165,23 +165,23 @@ namespace Stock
             o_PanDianPi oPanDianPi = null;
             // A count has at most one batch per warehouse. An existing one is reused, so opening
             // the form again never duplicates batches.
-            string strSql = "SELECT * FROM " + ConstSpace.PanDianPi_TableName + " WHERE ID_盘点 = " + ID_盘点.ToString() + " AND ID_仓库 = " + ID_仓库.ToString() + " ORDER BY ID_盘点批";
-            oPanDianPi = (o_PanDianPi)biz_PanDianPi.GetByMatStateByIngstate(strSql);
+            string strSql = "盘点ID = " + ID_盘点.ToString() + " AND 仓库ID = " + ID_仓库.ToString() + " ORDER BY 盘点批ID";
+            oPanDianPi = (o_PanDianPi)biz_PanDianPi.Query_oByCond(strSql);
             if (oPanDianPi != null)
             {
                 return oPanDianPi;
             }
             oPanDianPi = new o_PanDianPi();
-            oPanDianPi.ID_仓库 = ID_仓库;
-            oPanDianPi.ID_盘点 = ID_盘点;
-            oPanDianPi.盘点方式 = "简易盘点";
-            oPanDianPi.Date_创建 = DateTime.Now;
-            string strSQL = biz_PanDianPi.GetByAttribute(oPanDianPi, _区分供应商, _区分批号, true);
-            // GetByAttribute returns an error text, and an empty string means the batch was
+            oPanDianPi.仓库ID = ID_仓库;
+            oPanDianPi.盘点ID = ID_盘点;
+            oPanDianPi.批名称 = "简易盘点";
+            oPanDianPi.开始时间 = DateTime.Now;
+            string strSQL = Parameters.KuCun.盘点.CreatePanDian_Pi(oPanDianPi, _区分供应商, _区分批号, true);
+            // CreatePanDian_Pi returns an error text, and an empty string means the batch was
             // created.
             if (strSQL != "")
             {
-                MessageForm.Show("创建盘点批失败：" + strSQL);
+                MessageBox.Show("创建盘点批失败：" + strSQL);
                 return null;
             }
             _oCurrentPanDianPi = oPanDianPi;
@@ -195,13 +195,13 @@ namespace Stock
         {
             tab_Libs.Tabs.Clear();
             dgv_Main.AutoGenerateColumns = false;
-            string strSQL = "SELECT * FROM " + ConstSpace.Lib_TableName + " WHERE 1 = 1";
-            if (My_System.Is限定仓库)
+            string strSQL = " 1 = 1";
+            if (_Is限定仓库)
             {
-                strSQL = strSQL + " AND ID_仓库 = " + My_System.ID_当前仓库.ToString();
+                strSQL = strSQL + " AND 仓库ID = " + _ID_当前仓库.ToString();
             }
-            strSQL = strSQL + " ORDER BY ID_仓库";
-            os_Lib oLib = (os_Lib)Parameters.biz_Lib.GetList(strSQL);
+            strSQL = strSQL + " ORDER BY 仓库ID";
+            os_Lib oLib = (os_Lib)Parameters.biz_Lib.Query_osByCond(strSQL);
             System.Drawing.Image.GetThumbnailImageAbort myCallback = ThumbnailCallback;
             if (oLib == null) { return; }
             if (oLib.objs != null)
@@ -212,11 +212,11 @@ namespace Stock
                     for (int i = 0; i < 0 + o_LibS.Length; i += 1)
                     {
                         DevComponents.DotNetBar.TabItem add = new DevComponents.DotNetBar.TabItem();
-                        add.Name = "tab_" + o_LibS[i].Name_仓库;
-                        add.Text = o_LibS[i].Name_仓库;
-                        add.Tag = o_LibS[i].ID_仓库;
+                        add.Name = "tab_" + o_LibS[i].仓库名称;
+                        add.Text = o_LibS[i].仓库名称;
+                        add.Tag = o_LibS[i].仓库ID;
 
-                        Image img_old = CommFun.ByteArrayToImage((Byte[])o_LibS[i].Icon);
+                        Image img_old = (Image)CommonBiz.GetImageResource(o_LibS[i].图片编号);
                         if (img_old != null)
                         {
                             // Icons are shrunk to 30x30 for the tab strip. ThumbnailCallback
@@ -230,7 +230,7 @@ namespace Stock
                         {
                             // A batch is made for every warehouse tab when the count is set up, so
                             // switching tabs always finds an existing one.
-                            set_当前盘点批(_oCurrentPanDian.ID_盘点, o_LibS[i].ID_仓库);
+                            set_当前盘点批(_oCurrentPanDian.盘点ID, o_LibS[i].仓库ID);
                         }
                     }
                 }
@@ -241,19 +241,19 @@ namespace Stock
         public void set_简易盘点批状态()
         {
             //如果盘点批状态是已经完成
-            if (_oCurrentPanDianPi.FK_CheckStyle == 4)
+            if (_oCurrentPanDianPi.盘点进度 == 4)
             {
                 //dgv颜色
-                dgv_Main.Columns["盈盘数量1"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
-                dgv_Main.Columns["盈盘数量1"].ReadOnly = true;
+                dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns["盘点数量"].ReadOnly = true;
                 chk_只显示差异行.Checked = true;
                 btn_修正库存.Visible = false;
             }
             else
             {
                 //dgv颜色
-                dgv_Main.Columns["盈盘数量1"].DefaultCellStyle.BackColor = Color.White;
-                dgv_Main.Columns["盈盘数量1"].ReadOnly = false;
+                dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = Color.White;
+                dgv_Main.Columns["盘点数量"].ReadOnly = false;
                 chk_只显示差异行.Checked = false;
 
                 //是否有修改权限
@@ -274,8 +274,8 @@ namespace Stock
             // Saving has to come before _oCurrentPanDianPi is replaced. Otherwise the edits made
             // on the old tab would be written against the new tab's batch.
             Save_盘点商品列表(null);
-            _oCurrentLib = (o_Lib)Parameters.biz_Lib.GetByID(ConstSpace.Lib_TableName + tab_Libs.SelectedTab.Tag.ToString());
-            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.ID_盘点, _oCurrentLib.ID_仓库);
+            _oCurrentLib = (o_Lib)Parameters.biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
             Refresh_盘点商品列表();
             set_简易盘点批状态();
         }

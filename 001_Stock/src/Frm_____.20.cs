@@ -125,7 +125,7 @@ namespace Stock
             bool b = dgv_main.TryFindCell(new EventHandler(TryToFind_工艺ID), val);
             // The result is logged on both hit and miss, with the searched value, so failed jumps
             // can be traced afterwards.
-            UIHelper.WriteOperateLog("找到工艺ID", b + " " + val);
+            SaveLog.Write_App("找到工艺ID " + b + " " + val);
             // Tab 0 holds dgv_main, so a hit must show that tab or the found row stays hidden; the
             // index check skips setting a tab that is already selected.
             if (b && tabControl1.SelectedTabIndex != 0)
@@ -133,7 +133,7 @@ namespace Stock
 
             // On a miss the current tab is left as it is and the user is only told by message.
             if (!b)
-                UIHelper.ShowMessage("没有找到货号！");
+                MessageBoxEx.Show("没有找到货号！");
         }
         /// <summary>
         /// Callback given to TryFindCell; it hands the sender straight to FindDataGridCell, which

@@ -24,7 +24,7 @@ namespace Stock
                 else
                     _工艺ID = dgv_双窗口.CurrentRow.Cells[0].Value.ToString();
                 // With no current row the ID stays "", and the query still runs.
-                _ds = DataQuery.Query.Query_NoConnEx(new db_Gongyi(), _工艺ID, "refreshDgv_加工明细_加工前");
+                _ds = new db_GongYi_Detail().Select_明细(_工艺ID, "原料");
                 dgv_加工后明细.DataSource = null;
                 dgv_加工前明细.DataSource = _ds == null ? null : _ds.Tables[0];
             }
@@ -34,7 +34,7 @@ namespace Stock
                     _工艺ID = dgv_main.CurrentRow.Cells[0].Value.ToString();
                 else
                     _工艺ID = null;
-                _ds = DataQuery.Query.Query_NoConnEx(new db_Gongyi(), _工艺ID, "refreshDgv_加工明细");
+                _ds = new db_GongYi_Detail().Select_明细(_工艺ID, "产品");
                 dgv_加工后明细.DataSource = _ds == null ? null : _ds.Tables[0];
             }
         }
@@ -49,7 +49,7 @@ namespace Stock
                 _add = true;
 
             FrmD_工艺模板编辑 _frm = new FrmD_工艺模板编辑();
-            _frm._str_新增或修改 = "add";
+            _frm._str_新增或修改 = "新增";
             if (_frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;
             if (_add)
@@ -69,19 +69,19 @@ namespace Stock
             {
                 if (dgv_main.CurrentRow == null)
                     return;
-                _工艺ID = dgv_main.CurrentRow.Cells["_int_工艺ID"].Value.ToString();
+                _工艺ID = dgv_main.CurrentRow.Cells["工艺ID"].Value.ToString();
             }
             else
             {
                 if(dgv_双窗口.CurrentRow == null)
                     return;
-                _工艺ID = dgv_双窗口.CurrentRow.Cells["_int_工艺ID"].Value.ToString();
+                _工艺ID = dgv_双窗口.CurrentRow.Cells["工艺ID_双窗口"].Value.ToString();
             }
              
             FrmD_工艺模板编辑 _frm = new FrmD_工艺模板编辑();
             // int.Parse throws if the cell is empty or not numeric.
             _frm._Int_工艺ID = int.Parse(_工艺ID);
-            _frm._str_新增或修改 = "edit";
+            _frm._str_新增或修改 = "修改";
             // A cancelled edit still reloads the list with no preselection. The dialog may have
             // saved or deleted something before it was closed.
             if (_frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
@@ -127,36 +127,36 @@ namespace Stock
             {
                 for (int _int = 0; _int < dgv_main.Rows.Count; _int++)
                 {
-                    if (Convert.ToBoolean(dgv_main.Rows[_int].Cells["_il_选择"].Value))
+                    if (dgv_main.Rows[_int].Selected)
                     {
-                        _工艺ID = dgv_main.Rows[_int].Cells["_int_工艺ID"].Value.ToString();
+                        _工艺ID = dgv_main.Rows[_int].Cells["工艺ID"].Value.ToString();
                         break;
                     }
                 }
             }
             else
             {
-                _工艺ID = dgv_双窗口.CurrentRow == null?null: dgv_双窗口.CurrentRow.Cells["_int_工艺ID"].Value.ToString();
+                _工艺ID = dgv_双窗口.CurrentRow == null?null: dgv_双窗口.CurrentRow.Cells["工艺ID_双窗口"].Value.ToString();
             }
 
-            // An empty or null ID means nothing was ticked (mode A) or there is no current row
+            // An empty or null ID means no row was selected (mode A) or there is no current row
             // (mode B). In either case the delete stops before asking the user.
             if (_工艺ID == null || _工艺ID == "")
                 return;
 
-            if (F9V_MessageBox.Show("删除本条数据", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
+            if (DevComponents.DotNetBar.MessageBoxEx.Show("删除本条数据", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
                 return;
 
-            // In bulk mode the first checked ID found above is added again by this loop, giving a
+            // In bulk mode the first selected ID found above is added again by this loop, giving a
             // list such as "7,7,9,". Only mode B (panel_down visible) skips the scan, so its list
             // starts from its current row.
             if (chk_批量删除.Checked)
             {
                 for (int _int = 0; _int < dgv_main.Rows.Count; _int++)
                 {
-                    if (!Convert.ToBoolean(dgv_main.Rows[_int].Cells["_il_选择"].Value))
+                    if (!dgv_main.Rows[_int].Selected)
                         continue;
-                    _工艺ID += ","+dgv_main.Rows[_int].Cells["_int_工艺ID"].Value.ToString();
+                    _工艺ID += ","+dgv_main.Rows[_int].Cells["工艺ID"].Value.ToString();
                 }
 
                  _工艺ID += ","; 
@@ -172,7 +172,7 @@ namespace Stock
             }
             else
             {
-                F9V_MessageBox.Show(_str);
+                DevComponents.DotNetBar.MessageBoxEx.Show(_str);
             }
                 
         }
@@ -182,7 +182,7 @@ namespace Stock
             // Details are deleted before the template inside one transaction. If either delete
             // fails, the exception rolls both back, and its message comes back as the result. An
             // empty string means success.
-            ProjectGlobal.CsDb.BeginTransaction();
+            Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
                 db_GongYi_Detail _gd = new db_GongYi_Detail();
@@ -190,12 +190,12 @@ namespace Stock
                     throw new Exception("删除工艺详细表发生异常！");
                 if (!(new db_Gongyi().DeleteByKey(_工艺ID)))
                     throw new Exception("删除工艺模板发生异常！");
-                ProjectGlobal.CsDb.CommitTransaction();
+                Frame.Database.base_db.dbFunction.Commit();
                 return "";
             }
             catch (Exception e)
             {
-                ProjectGlobal.CsDb.RollbackTransaction(e);
+                Frame.Database.base_db.dbFunction.RollBack(e);
                 return e.Message;
             }
         }
@@ -212,14 +212,14 @@ namespace Stock
                 }
                 else
                 {
-                    // Status "2" blocks a processing run, so the run dialog never opens for such a
-                    // row.
-                    if (dgv_main.CurrentRow.Cells["_int_状态"].Value.ToString() == "2")
+                    // A stopped template ("是否停用" = "是") blocks a processing run, so the run dialog
+                    // never opens for such a row.
+                    if (dgv_main.CurrentRow.Cells["是否停用"].Value.ToString() == "是")
                     {
-                        F9V_MessageBox.Show("请选择一条信息");
+                        DevComponents.DotNetBar.MessageBoxEx.Show("请选择一条信息");
                         return;
                     }
-                    _frm._int_工艺ID = int.Parse(dgv_main.CurrentRow.Cells["_int_工艺ID"].Value.ToString());
+                    _frm._int_工艺ID = int.Parse(dgv_main.CurrentRow.Cells["工艺ID"].Value.ToString());
                     _frm.ShowDialog();
                     return;
                 }
@@ -232,15 +232,15 @@ namespace Stock
                 }
                 else
                 {
-                    if (dgv_双窗口.CurrentRow.Cells["_int_状态"].Value.ToString() == "2")
+                    if (dgv_双窗口.CurrentRow.Cells["停用_双窗口"].Value.ToString() == "是")
                     {
-                        F9V_MessageBox.Show("请选择一条信息");
+                        DevComponents.DotNetBar.MessageBoxEx.Show("请选择一条信息");
                         return;
                     }
                     // Reloading the single-grid list does not touch dgv_双窗口, so its current row is
                     // still read after the refresh. The dialog then opens on that template.
                     refreshDgv_工艺模板("");
-                    _frm._int_工艺ID = int.Parse(dgv_双窗口.CurrentRow.Cells["_int_工艺ID"].Value.ToString());
+                    _frm._int_工艺ID = int.Parse(dgv_双窗口.CurrentRow.Cells["工艺ID_双窗口"].Value.ToString());
                     _frm.ShowDialog();
                 }
             }

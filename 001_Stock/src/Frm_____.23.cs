@@ -62,8 +62,8 @@ namespace Stock
             dt.Rows.Add(dr);
 
             // ShowDialog is modal, so the handler returns only after the preview closes.
-            frm = new Frm_PrintBase("工艺信息", "", printType.双窗口打印);
-            frm.BindColumnCaption(dt);
+            frm = new Frm_PrintBase("工艺信息", "", printType.prType_预览_打印);
+            frm.fill_From_DataTable(dt);
             frm.Is_显示工具条 = true;
             frm.ShowDialog();
         }

@@ -76,7 +76,7 @@ namespace Stock
 
         private void dgv_main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            Common.lib_Button.btn_Click(btn_修改模板);
+            btn_修改模板.PerformClick();
         }
         #endregion
 
@@ -86,7 +86,7 @@ namespace Stock
             // Searches automatically only the first time the record tab is shown with an empty
             // grid.
             if (tabControl1.SelectedTab == tab_记录 && dgv_加工记录.Rows.Count < 1)
-                Common.lib_Button.btn_Click(btn_查找);
+                btn_查找.PerformClick();
         }
         #endregion
 

@@ -14,19 +14,19 @@ namespace Stock
             bool b_主窗口 = true;
             string aa = "";
             // With the lower panel shown, the copy source is the secondary grid, whose key column
-            // is "工艺ID" rather than "ID".
+            // is "工艺ID_双窗口" rather than "工艺ID".
             if (panel_down.Visible)
             {
                 b_主窗口 = false;
                 if (dgv_双窗口.Rows.Count < 1) return;
                 if (dgv_双窗口.CurrentRow == null) return;
-                aa = dgv_双窗口.GetCellValue("工艺ID").ToString();
+                aa = dgv_双窗口.CurrentRow.Cells["工艺ID_双窗口"].Value.ToString();
             }
             else
             {
                 if (dgv_main.Rows.Count < 1) return;
                 if (dgv_main.CurrentRow == null) return;
-                aa = dgv_main.GetCellValue("ID").ToString();
+                aa = dgv_main.CurrentRow.Cells["工艺ID"].Value.ToString();
             }
             if (aa.Trim() == "") return;
 

@@ -16,7 +16,7 @@ namespace Stock
             if (_oCurrentPanDianPi == null)
                 return;
 
-            if (MessageBox.Show(string.Concat("确认把盘【", _oCurrentLib._Kun_Name, "】仓的库存校正为盘点数吗?"), "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+            if (MessageBox.Show(string.Concat("确认把盘【", _oCurrentLib.仓库名称, "】仓的库存校正为盘点数吗?"), "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
             }
@@ -30,7 +30,7 @@ namespace Stock
             // Otherwise the differences would be worked out from stale counts.
             Save_盘点商品列表(frm进度);
 
-            string sRet = PanDian_查询当前库存(_oCurrentPanDianPi._ID);
+            string sRet = PanDian_查询当前库存(_oCurrentPanDianPi.盘点批ID);
             if (sRet != "")
             {
                 frm进度.Close();
@@ -41,12 +41,12 @@ namespace Stock
 
             // The first tree node is selected before the batch summary is queried.
             tree_Goods.SelectedNode = tree_Goods.Nodes[0];
-            os_PanDianDetail objs = Parameters.KuCun.盘点.PanDian_QueryPageSum(" PanDianPi_ID=" + _oCurrentPanDianPi._ID.ToString());
+            os_PanDianDetail objs = Parameters.biz_PanDianDetail.Query_osByCond(" 盘点批ID=" + _oCurrentPanDianPi.盘点批ID.ToString());
             if (objs == null || objs.objs.Length == 0)
             {
                 if (frm进度 != null)
                     frm进度.Dispose();
-                MessageBox.Show(string.Concat("所选仓位为:", _oCurrentLib._Kun_Name, "当前库存没有数据"));
+                MessageBox.Show(string.Concat("所选仓位为:", _oCurrentLib.仓库名称, "当前库存没有数据"));
                 return;
             }
 
@@ -54,27 +54,27 @@ namespace Stock
             o_Piao_In o_Piao_入 = new o_Piao_In();
             // Both slips get the same number, stamped to the second. Two corrections within one
             // second share a number.
-            o_Piao_入._PiaoHao = string.Format("PD{0:yyyyMMddHHmmss}", DateTime.Now);
-            o_Piao_入._T_State = "审核";
-            o_Piao_入._MingXiShu = dgv_Main.RowCount;
-            o_Piao_入._Kun_ID = _oCurrentLib._Kun_ID;
-            o_Piao_入._KaiDanRen_ID = Frame.PublicFormLib.NowUserID;
-            o_Piao_入._Date_制单日期 = DateTime.Now.Date;
-            o_Piao_入._PiaoJuLeiXing = "盘点修正入库";
-            o_Piao_入._str_备注 = "库存修正！";
-            o_Piao_入._DateTime_制单时间 = DateTime.Now;
+            o_Piao_入.票号 = string.Format("PD{0:yyyyMMddHHmmss}", DateTime.Now);
+            o_Piao_入.票状态 = "审核";
+            o_Piao_入.品种数 = dgv_Main.RowCount;
+            o_Piao_入.仓库ID = _oCurrentLib.仓库ID;
+            o_Piao_入.操作员 = Frame.global_Set.sNowOperatorName;
+            o_Piao_入.日期 = DateTime.Now.Date;
+            o_Piao_入.入库方式 = "盘点修正入库";
+            o_Piao_入.备注 = "库存修正！";
+            o_Piao_入.时间 = DateTime.Now;
 
             //出库单
             o_Piao_In o_Piao_出 = new o_Piao_In();
-            o_Piao_出._PiaoHao = string.Format("PD{0:yyyyMMddHHmmss}", DateTime.Now);
-            o_Piao_出._T_State = "审核";
-            o_Piao_出._MingXiShu = dgv_Main.RowCount;
-            o_Piao_出._Kun_ID = _oCurrentLib._Kun_ID;
-            o_Piao_出._KaiDanRen_ID = Frame.PublicFormLib.NowUserID;
-            o_Piao_出._Date_制单日期 = DateTime.Now.Date;
-            o_Piao_出._PiaoJuLeiXing = "盘点修正出库";
-            o_Piao_出._str_备注 = "库存修正！";
-            o_Piao_出._DateTime_制单时间 = DateTime.Now;
+            o_Piao_出.票号 = string.Format("PD{0:yyyyMMddHHmmss}", DateTime.Now);
+            o_Piao_出.票状态 = "审核";
+            o_Piao_出.品种数 = dgv_Main.RowCount;
+            o_Piao_出.仓库ID = _oCurrentLib.仓库ID;
+            o_Piao_出.操作员 = Frame.global_Set.sNowOperatorName;
+            o_Piao_出.日期 = DateTime.Now.Date;
+            o_Piao_出.入库方式 = "盘点修正出库";
+            o_Piao_出.备注 = "库存修正！";
+            o_Piao_出.时间 = DateTime.Now;
 
             frm进度.Show();
             frm进度._str_标题 = "正在计算库存差异，请稍等....";
@@ -86,39 +86,39 @@ namespace Stock
             {
                 i序号++;
                 if (frm进度 != null)
-                    frm进度.设置(objs.objs.Length, i序号);
+                    frm进度.AddValue(objs.objs.Length, i序号);
 
                 // Rows without a difference make no slip line. Line 118 repeats the same check on
                 // the same value.
-                if (o_Detail._decChaYiSku == 0)//没有差异
+                if (o_Detail.差异数量 == 0)//没有差异
                     continue;
 
-                o_Goods oGoods = Frame.PublicFormLib.Get_Goods(o_Detail._Goo_ID.ToString());
+                o_Goods oGoods = Parameters.biz_Goods.Query_oByID(o_Detail.商品ID.ToString());
                 if (oGoods == null)
                 {
                     if (frm进度 != null)
                         frm进度.Dispose();
-                    MessageBox.Show(string.Concat("商品ID:", o_Detail._Goo_ID.ToString(), "不存在!"));
+                    MessageBox.Show(string.Concat("商品ID:", o_Detail.商品ID.ToString(), "不存在!"));
                     return;
                 }
 
                 //商品在当前仓库下的库存
-                string sWhere = string.Concat(" Goo_ID=", o_Detail._Goo_ID.ToString(), " and Kun_ID=", _oCurrentLib._Kun_ID, " {供应商}{批号}");
-                sWhere = sWhere.Replace("{供应商}", _区分供应商 == 1 ? string.Concat(" and Sup_ID=", o_Detail._Sup_ID) : "");
+                string sWhere = string.Concat(" and 商品ID=", o_Detail.商品ID.ToString(), " and 仓库ID=", _oCurrentLib.仓库ID, " {供应商}{批号}");
+                sWhere = sWhere.Replace("{供应商}", _区分供应商 == 1 ? string.Concat(" and 供应商ID=", o_Detail.供应商ID) : "");
                 // Single quotes are doubled because the lot number is placed straight into the
                 // query text.
-                sWhere = sWhere.Replace("{批号}", _区分批号 == 1 ? string.Concat(" and LotNo='", (o_Detail._str_LotNo ?? "").Replace("'", "''"), "'") : "");
-                os_NowLib os_Lib = Parameters.KuCun.盘点.NowLib_Query(sWhere);
+                sWhere = sWhere.Replace("{批号}", _区分批号 == 1 ? string.Concat(" and 批号='", (o_Detail.批号 ?? "").Replace("'", "''"), "'") : "");
+                os_NowLib os_Lib = Parameters.biz_NowLib.Query_osByCond(sWhere);
                 if (os_Lib == null || os_Lib.objs == null || os_Lib.objs.Length < 1)
                 {
                     if (frm进度 != null)
                         frm进度.Dispose();
-                    MessageBox.Show(string.Concat("商品编码:", oGoods._str_编码, ",名称:", oGoods._str_名称, ",规格:", oGoods._str_规格, " 在当前仓库没有库存记录，无法修正库存!"), "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(string.Concat("商品编码:", oGoods.商家编码, ",名称:", oGoods.品名, ",规格:", oGoods.规格, " 在当前仓库没有库存记录，无法修正库存!"), "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
-                decimal decChaYi = o_Detail._decChaYiSku;//库存差异值
-                decimal dec进价 = oGoods._dec进价;
+                decimal decChaYi = o_Detail.差异数量;//库存差异值
+                decimal dec进价 = oGoods.默认进价;
                 if (decChaYi == 0)
                     continue;
 
@@ -129,44 +129,42 @@ namespace Stock
                         // A lot smaller than the remaining shortage is emptied completely, and the
                         // shortage shrinks by its quantity. Example: shortage -10 with lots of 4
                         // and 9 gives -4 from the first lot, then -6 from the second.
-                        if (o_Lib._decSku < -decChaYi)//该批次库存不够扣减
+                        if (o_Lib.数量 < -decChaYi)//该批次库存不够扣减
                         {
                             // An empty lot adds nothing, so no zero-quantity line is written for
                             // it.
-                            if (o_Lib._decSku == 0)
+                            if (o_Lib.数量 == 0)
                                 continue;
 
                             o_Soldalix_In o_Soldalix = new o_Soldalix_In();
-                            o_Soldalix._Goo_ID = o_Detail._Goo_ID;
-                            o_Soldalix._DateTime_制单时间 = DateTime.Now;
-                            o_Soldalix._decSku = -o_Lib._decSku;//扣完该批次库存
+                            o_Soldalix.商品ID = o_Detail.商品ID;
+                            o_Soldalix.时间 = DateTime.Now;
+                            o_Soldalix.数量 = -o_Lib.数量;//扣完该批次库存
                             // Cost is filled only under the purchase-price costing mode with a
                             // non-zero price. Otherwise it keeps its default.
-                            if (Frame.PublicFormLib.str_成本计算方式 == "按进价" && dec进价 != 0)
-                                o_Soldalix._dec成本金额 = o_Soldalix._decSku * dec进价;
-                            o_Soldalix._str_LotNo = o_Lib._str_LotNo;
-                            o_Soldalix._Sup_ID = o_Lib._Sup_ID;
-                            // The unit price is never set on this line, so the amount is whatever
-                            // that default gives.
-                            o_Soldalix._dec金额 = o_Soldalix._dec单价 * o_Soldalix._decSku;
-                            o_Soldalix._Pi_ID = o_Lib._Pi_ID;
+                            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString() && dec进价 != 0)
+                                o_Soldalix.金额 = o_Soldalix.数量 * dec进价;
+                            o_Soldalix.批号 = o_Lib.批号;
+                            o_Soldalix.帐供应商ID = o_Lib.供应商ID;
+                            o_Soldalix.金额 = o_Lib.进价 * o_Soldalix.数量;
+                            o_Soldalix.进价 = o_Lib.进价;
                             lstSoldalix.Add(o_Soldalix);
-                            decChaYi += o_Lib._decSku;
+                            decChaYi += o_Lib.数量;
                         }
                         else//该批次库存足够,扣减剩余差异
                         {
                             // This lot covers the rest of the shortage, so the loop stops here. If
                             // the lots run out first, the remainder is never posted.
                             o_Soldalix_In o_Soldalix = new o_Soldalix_In();
-                            o_Soldalix._Goo_ID = o_Detail._Goo_ID;
-                            o_Soldalix._DateTime_制单时间 = DateTime.Now;
-                            o_Soldalix._decSku = decChaYi;
-                            if (Frame.PublicFormLib.str_成本计算方式 == "按进价" && dec进价 != 0)
-                                o_Soldalix._dec成本金额 = o_Soldalix._decSku * dec进价;
-                            o_Soldalix._str_LotNo = o_Lib._str_LotNo;
-                            o_Soldalix._Sup_ID = o_Lib._Sup_ID;
-                            o_Soldalix._dec金额 = o_Soldalix._dec单价 * o_Soldalix._decSku;
-                            o_Soldalix._Pi_ID = o_Lib._Pi_ID;
+                            o_Soldalix.商品ID = o_Detail.商品ID;
+                            o_Soldalix.时间 = DateTime.Now;
+                            o_Soldalix.数量 = decChaYi;
+                            if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString() && dec进价 != 0)
+                                o_Soldalix.金额 = o_Soldalix.数量 * dec进价;
+                            o_Soldalix.批号 = o_Lib.批号;
+                            o_Soldalix.帐供应商ID = o_Lib.供应商ID;
+                            o_Soldalix.金额 = o_Lib.进价 * o_Soldalix.数量;
+                            o_Soldalix.进价 = o_Lib.进价;
                             lstSoldalix.Add(o_Soldalix);
                             break;
                         }
@@ -178,15 +176,15 @@ namespace Stock
                     // supplier.
                     o_NowLib o_Lib = os_Lib.objs[0];
                     o_Soldalix_In o_Soldalix = new o_Soldalix_In();
-                    o_Soldalix._Goo_ID = o_Detail._Goo_ID;
-                    o_Soldalix._DateTime_制单时间 = DateTime.Now;
-                    o_Soldalix._decSku = decChaYi;
-                    if (Frame.PublicFormLib.str_成本计算方式 == "按进价" && dec进价 != 0)
-                        o_Soldalix._dec成本金额 = o_Soldalix._decSku * dec进价;
-                    o_Soldalix._str_LotNo = o_Lib._str_LotNo;
-                    o_Soldalix._Sup_ID = o_Lib._Sup_ID;
-                    o_Soldalix._dec金额 = o_Soldalix._dec单价 * o_Soldalix._decSku;
-                    o_Soldalix._Pi_ID = o_Lib._Pi_ID;
+                    o_Soldalix.商品ID = o_Detail.商品ID;
+                    o_Soldalix.时间 = DateTime.Now;
+                    o_Soldalix.数量 = decChaYi;
+                    if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.个别计价法.ToString() && dec进价 != 0)
+                        o_Soldalix.金额 = o_Soldalix.数量 * dec进价;
+                    o_Soldalix.批号 = o_Lib.批号;
+                    o_Soldalix.帐供应商ID = o_Lib.供应商ID;
+                    o_Soldalix.金额 = o_Lib.进价 * o_Soldalix.数量;
+                    o_Soldalix.进价 = o_Lib.进价;
                     lstSoldalix.Add(o_Soldalix);
                 }
             }
@@ -200,23 +198,23 @@ namespace Stock
             {
                 // The sign of the quantity decides the slip: negative lines go on the out slip and
                 // the rest go on the in slip.
-                if (o_Soldalix._decSku < 0)
+                if (o_Soldalix.数量 < 0)
                 {
                     lstSoldalix_出.Add(o_Soldalix);
-                    dec出库金额 += o_Soldalix._dec金额;
+                    dec出库金额 += o_Soldalix.金额;
                 }
                 else
                 {
                     lstSoldalix_入.Add(o_Soldalix);
-                    dec入库金额 += o_Soldalix._dec金额;
+                    dec入库金额 += o_Soldalix.金额;
                 }
             }
-            o_Piao_出._dec总金额 = dec出库金额;
-            o_Piao_入._dec总金额 = dec入库金额;
+            o_Piao_出.入库金额 = dec出库金额;
+            o_Piao_入.入库金额 = dec入库金额;
             // The line counts are taken from the split lists, replacing the grid row counts set
             // earlier.
-            o_Piao_出._MingXiShu = lstSoldalix_出.Count;
-            o_Piao_入._MingXiShu = lstSoldalix_入.Count;
+            o_Piao_出.品种数 = lstSoldalix_出.Count;
+            o_Piao_入.品种数 = lstSoldalix_入.Count;
 
             frm进度._str_标题 = "正在保存盘点修正单，请稍等....";
             frm进度.Refresh();
@@ -239,7 +237,7 @@ namespace Stock
             }
 
             // The batch is marked corrected only after its slips are saved.
-            _oCurrentPanDianPi._State = 4;//库存已修正
+            _oCurrentPanDianPi.盘点进度 = 4;//库存已修正
             if (!Parameters.KuCun.盘点.PanDianPi_Update(_oCurrentPanDianPi))
             {
                 sInfo = "更新盘点批状态失败!";
@@ -248,10 +246,10 @@ namespace Stock
             }
 
             // The whole count is closed only when every batch under it has been corrected.
-            if (Parameters.KuCun.盘点.PanDian_全部已修正(_oCurrentPanDianPi._PanDian_ID))//全部盘点批已修正,结束盘点
+            if (Parameters.KuCun.盘点.PanDian_全部已修正(_oCurrentPanDianPi.盘点ID))//全部盘点批已修正,结束盘点
             {
-                _oCurrentPanDian._DateTime_结束时间 = DateTime.Now;
-                _oCurrentPanDian._State = 1;
+                _oCurrentPanDian.完成日期 = DateTime.Now;
+                _oCurrentPanDian.盘点结束 = 1;
                 if (!Parameters.KuCun.盘点.PanDian_Update(_oCurrentPanDian))
                 {
                     sInfo = "更新盘点状态失败!";
@@ -263,7 +261,7 @@ namespace Stock
             // reported and the list refreshed.
             if (sInfo == "")
             {
-                sInfo = string.Concat("【", _oCurrentLib._Kun_Name, "】仓库存修正成功!");
+                sInfo = string.Concat("【", _oCurrentLib.仓库名称, "】仓库存修正成功!");
                 MessageBox.Show(sInfo, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Refresh_盘点商品列表();
                 set_简易盘点批状态();

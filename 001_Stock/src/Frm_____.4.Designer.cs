@@ -350,24 +350,22 @@ namespace Stock
             // 
             this.dgvToolButton2.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton2.TargetDataGridView = this.dgv_加工记录;
+            this.dgvToolButton2.dgv_Using = this.dgv_加工记录;
             this.dgvToolButton2.ContextMenuStrip = null;
-            this.dgvToolButton2.ColumnsVisible = true;
             this.dgvToolButton2.Location = new System.Drawing.Point(949, 481);
-            this.dgvToolButton2.DropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton2.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton2.Name = "dgvToolButton2";
-            this.dgvToolButton2.PrintTitle = "";
+            this.dgvToolButton2.ExcelCaption = "";
             this.dgvToolButton2.Size = new System.Drawing.Size(75, 24);
             this.dgvToolButton2.TabIndex = 85;
-            this.dgvToolButton2.Title = "";
+            this.dgvToolButton2.TheHeaderText = "";
             this.dgvToolButton2.Tooltip = "";
             // 
             // dtp_日期
             // 
-            this.dtp_日期.Value = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
-            this.dtp_日期.DateEnd = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
-            this.dtp_日期.DateBegin = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
-            this.dtp_日期.ShowCheckBox = true;
+            this.dtp_日期._CurrentDate = new System.DateTime(2010, 5, 1, 0, 0, 0, 0);
+            this.dtp_日期._EndDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 419);
+            this.dtp_日期._BeginDate = new System.DateTime(2010, 5, 1, 9, 0, 5, 403);
             this.dtp_日期.BackColor = System.Drawing.Color.Transparent;
             this.dtp_日期.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dtp_日期.Location = new System.Drawing.Point(47, 18);
@@ -679,32 +677,30 @@ namespace Stock
             // 
             this.dgvToolButton_单窗口.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_单窗口.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_单窗口.TargetDataGridView = this.dgv_main;
+            this.dgvToolButton_单窗口.dgv_Using = this.dgv_main;
             this.dgvToolButton_单窗口.ContextMenuStrip = null;
-            this.dgvToolButton_单窗口.ColumnsVisible = true;
             this.dgvToolButton_单窗口.Location = new System.Drawing.Point(789, 6);
-            this.dgvToolButton_单窗口.DropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_单窗口.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_单窗口.Name = "dgvToolButton_单窗口";
-            this.dgvToolButton_单窗口.PrintTitle = "";
+            this.dgvToolButton_单窗口.ExcelCaption = "";
             this.dgvToolButton_单窗口.Size = new System.Drawing.Size(75, 23);
             this.dgvToolButton_单窗口.TabIndex = 46;
-            this.dgvToolButton_单窗口.Title = "";
+            this.dgvToolButton_单窗口.TheHeaderText = "";
             this.dgvToolButton_单窗口.Tooltip = "";
             // 
             // dgvToolButton_双窗口
             // 
             this.dgvToolButton_双窗口.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_双窗口.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvToolButton_双窗口.TargetDataGridView = this.dgv_双窗口;
+            this.dgvToolButton_双窗口.dgv_Using = this.dgv_双窗口;
             this.dgvToolButton_双窗口.ContextMenuStrip = null;
-            this.dgvToolButton_双窗口.ColumnsVisible = true;
             this.dgvToolButton_双窗口.Location = new System.Drawing.Point(789, 6);
-            this.dgvToolButton_双窗口.DropDownDirection = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_双窗口.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_双窗口.Name = "dgvToolButton_双窗口";
-            this.dgvToolButton_双窗口.PrintTitle = "";
+            this.dgvToolButton_双窗口.ExcelCaption = "";
             this.dgvToolButton_双窗口.Size = new System.Drawing.Size(75, 23);
             this.dgvToolButton_双窗口.TabIndex = 55;
-            this.dgvToolButton_双窗口.Title = "";
+            this.dgvToolButton_双窗口.TheHeaderText = "";
             this.dgvToolButton_双窗口.Tooltip = "";
             // 
             // label1
@@ -772,17 +768,11 @@ namespace Stock
             // 
             // txt_品名
             // 
-            this.txt_品名.AllowDecimal = true;
             this.txt_品名.AllowNegative = true;
-            this.txt_品名.AllowSpace = true;
-            this.txt_品名.AutoSelectAll = true;
             // 
             // 
             // 
             this.txt_品名.Border.Class = "TextBoxBorder";
-            this.txt_品名.SelectionAlignment = 0;
-            this.txt_品名.SelectionIndex = ((Frame.TextNumBox.enum_字符输入控制)(Frame.TextNumBox.enum_字符输入控制.数字限制));
-            this.txt_品名.TextBoxInputType = Frame.TextNumBox.enumInputType.整数;
             this.txt_品名.Location = new System.Drawing.Point(75, 3);
             this.txt_品名.Name = "txt_品名";
             this.txt_品名.Size = new System.Drawing.Size(121, 23);

@@ -28,7 +28,7 @@ namespace Stock
             // Printing is skipped when the query finds no counted rows for this batch and type.
             if (IsAllowToPrint(_oCurrentPanDianPi.盘点批ID, sPanDianType))
             {
-                db_PanDian.PrintPanDian(_oCurrentPanDianPi.盘点批ID, _oCurrentPanDianPi.Pi, sPanDianType, getCond_报表打印());
+                ToPrint.print_盘点单(_oCurrentPanDianPi.盘点批ID, _oCurrentPanDianPi.仓库ID, sPanDianType, getCond_报表打印());
             }
         }
         #endregion
@@ -42,7 +42,7 @@ namespace Stock
         bool IsAllowToPrint(int PanDianPiID, string PanDianType)
         {
             db_PanDianDetail bll = new db_PanDianDetail();
-            DataSet ds = bll.SelectPanDianInf本次盘点(PanDianPiID, PanDianType);
+            DataSet ds = bll.SelectByCond("盘点批ID=" + PanDianPiID.ToString() + " and 盘点数量 is not null");
             if (ds == null)
             {
                 return false;
@@ -60,19 +60,19 @@ namespace Stock
         /// </summary>
         private void ModifyPanDianInf()
         {
-            DataSet ds = new db_PanDianDetail().SelectPanDian(_oCurrentPanDian.盘点批ID);
+            DataSet ds = Parameters.KuCun.盘点.Select_差异合计(_oCurrentPanDian.盘点ID);
             if (ds == null)
             {
                 return;
             }
 
-            // The count and modify times are reloaded from the database so the in-memory record
-            // matches what the save wrote.
-            _oCurrentPanDian.盘点时间 = DataType.DateTime_from_obj(ds.Tables[0].Rows[0]["盘点时间"].ToString());
-            _oCurrentPanDian.修改时间 = DataType.DateTime_from_obj(ds.Tables[0].Rows[0]["修改时间"].ToString());
-            if (!_oCurrentPanDian.IsNull())
+            // The check's difference totals are reloaded from the saved lines and stored on the
+            // check, so the list shows what the save wrote.
+            _oCurrentPanDian.差异数量 = DataType.decimal_from_obj(ds.Tables[0].Rows[0]["差异数量"].ToString());
+            _oCurrentPanDian.差异金额 = DataType.decimal_from_obj(ds.Tables[0].Rows[0]["差异金额"].ToString());
+            if (!Parameters.KuCun.盘点.PanDian_Update(_oCurrentPanDian))
             {
-                frmMessageBox.Show("保存盘点信息时出错");
+                MessageBox.Show("保存盘点信息时出错");
             }
         }
         #region 公用方法
@@ -113,7 +113,7 @@ namespace Stock
             if (result != "")
             {
                 lb_保存提示.Visible = false;
-                frmMessageBox.Show(result, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(result, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -175,16 +175,16 @@ namespace Stock
         {
             if (_oCurrentPanDianPi == null) return null;
             if (dgv_Main.Rows.Count < 1) return null;
-            // Batches that have reached the 已生成证明 stage return null, so no rows are sent for
+            // Batches whose stock has been corrected (盘点进度 4) return null, so no rows are sent for
             // saving.
-            if (_oCurrentPanDianPi.盘点进度 == (int)e_盘点进度.已生成证明) return null;
+            if (_oCurrentPanDianPi.盘点进度 == 4) return null;
 
             List<o_PanDianDetail> _Olist = new List<o_PanDianDetail>();
             foreach (DataGridViewRow dgr in dgv_Main.Rows)
             {
-                // Only rows whose 状态 cell equals the same literal passed to SavePanDian_Pi are
+                // Only rows whose 修改标志 cell is 修改 (set when their count changes) are
                 // collected.
-                if (DataType.string_from_obj(dgr.Cells["状态"].Value) == "库存查询窗口商品高价格查询方法，临时给出")
+                if (DataType.string_from_obj(dgr.Cells["修改标志"].Value) == "修改")
                 {
                     o_PanDianDetail _o = new o_PanDianDetail();
                     if (dgr.Cells["盘点明细ID"].Value != null)

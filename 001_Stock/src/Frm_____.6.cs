@@ -24,7 +24,7 @@ namespace Stock
                         continue;
                     // A row counts as done once its difference cell holds any non-empty text,
                     // including "0".
-                    if (r.Cells[Parameters.o_PanDian.s差异数量].Value != null&&!string.IsNullOrEmpty(r.Cells[Parameters.o_PanDian.s差异数量].Value.ToString()))
+                    if (r.Cells["差异数量"].Value != null&&!string.IsNullOrEmpty(r.Cells["差异数量"].Value.ToString()))
                     {
                         countSummary++;
                     }
@@ -50,9 +50,9 @@ namespace Stock
             o_GoodsType objGoodsType;
 
             // The batch ID always applies; every other filter is appended with " and ".
-            strResult3 = "商品盘点档案标识=" + _oCurrentPanDianPi.ID.ToString();
+            strResult3 = "盘点批ID=" + _oCurrentPanDianPi.盘点批ID.ToString();
             strResult3 += chk_只显示差异行.Checked ? " and (差异数量 <> 0)" : "";
-            strResult3 += chk_只显示库存不为0的.Checked ? Z.CvtSql.SqlAnd(o_货位商品对照表.s库存数量, ">0") : "";
+            strResult3 += chk_只显示库存不为0的.Checked ? " and (库存数量>0)" : "";
 
             objGoodsType = null;
             if (this.tree_Goods.SelectedNode != null && this.tree_Goods.SelectedNode.Tag != null)
@@ -60,17 +60,17 @@ namespace Stock
                 objGoodsType = (o_GoodsType)this.tree_Goods.SelectedNode.Tag;
                 // Single quotes in the category text are doubled before it goes into the SQL
                 // literal; the pattern matches every type whose text starts with the selected one.
-                strResult3 += string.Format(" and ({0} like '@{1}%')", o_货位商品对照表.s属性, objGoodsType.ToString().Replace("'", "''"));
+                strResult3 += string.Format(" and ({0} like '{1}%'))", "商品ID in (select 商品ID from 商品 where 分类编号", objGoodsType.分类编号.Replace("'", "''"));
             }
             // Any other combo text adds no status filter, so both enabled and disabled goods are
             // shown.
             if (cb_商品停用.Text == "启用") //是否包含已停用的产品及业务
             {
-                strResult3 += " and (Y_商品档案表.商品状态=1)";
+                strResult3 += " and (商品ID in (select 商品ID from 商品 where 已停用=0))";
             }
             if (cb_商品停用.Text == "停用") //是否包含已停用的产品及业务
             {
-                strResult3 += " and (Y_商品档案表.商品状态=0)";
+                strResult3 += " and (商品ID in (select 商品ID from 商品 where 已停用=1))";
             }
             return strResult3;
         }
@@ -85,7 +85,7 @@ namespace Stock
              {
                  return;
              }
-             if (object.Equals(dgv_Main.Columns[e.ColumnIndex].Name, o_盘点商品.s盘点数量))
+             if (object.Equals(dgv_Main.Columns[e.ColumnIndex].Name, "盘点数量"))
              {
                  update_差异数量(e.RowIndex);
              }
@@ -149,9 +149,9 @@ namespace Stock
              strColumnName = dgv_Main.CurrentCell.OwningColumn.Name;
              // Key filtering applies only while the current cell is in the stock quantity column;
              // other columns accept any key.
-             if (object.Equals(strColumnName, o_货位商品对照表.s库存数量))//只能输入数字
+             if (object.Equals(strColumnName, "盘点数量"))//只能输入数字
              {
-                 CSKernal.clsKernalPublic.Ctrls_KeyPressValidtor(dgv_Main, e, 4);
+                 Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
              }
          }
 
@@ -163,8 +163,8 @@ namespace Stock
          private void btn_盘点机导入_Click(object sender, EventArgs e)
          {
              FrmD_盘点机导入 frmSample = new FrmD_盘点机导入();
-             frmSample._盘点单ID = this._oPanDianA.ID;
-             frmSample._libID = this._oCurrentLib.ID.ToString();
+             frmSample._盘点单ID = this._oPanDianA.盘点ID;
+             frmSample._libID = this._oCurrentLib.仓库ID.ToString();
              frmSample._FrmD盘点 = this;
              frmSample._oCurrentPanDianPi = this._oCurrentPanDianPi;
 
@@ -194,7 +194,7 @@ namespace Stock
          {
              // Assigning Text raises TextChanged again; the second pass leaves the text unchanged,
              // so the recursion stops there.
-             txt_查找条件.Text = Z.Value.Trim(txt_查找条件.Text);
+             txt_查找条件.Text = txt_查找条件.Text.Trim();
          }
          /// <summary>
          /// 排序
@@ -207,10 +207,10 @@ namespace Stock
              decimal v2;
              // Differences compare as numbers here; other columns keep the grid's default
              // comparison.
-             if (e.Column.Name.Equals(o_盘点商品.s差异数量))
+             if (e.Column.Name.Equals("差异数量"))
              {
-                 v1 = Z.Value.GetDouble(e.CellValue1);
-                 v2 = Z.Value.GetDouble(e.CellValue2);
+                 v1 = Frame.DataType.decimal_from_obj(e.CellValue1);
+                 v2 = Frame.DataType.decimal_from_obj(e.CellValue2);
                  e.SortResult = v1.CompareTo(v2);
                  e.Handled = true;
              }
@@ -225,19 +225,19 @@ namespace Stock
              {
                  this._FrmD_商品图片 = new FrmD_商品图片();
                  this._FrmD_商品图片._groupName = this.GetType().FullName;
-                 this.AddForm(this._FrmD_商品图片);
+                 this.AddOwnedForm(this._FrmD_商品图片);
              }
              // With no current row the picture ID is empty; a row whose cell is null throws on
              // ToString.
-             this._FrmD_商品图片.o_CurrnetT商品图片ID = dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["JJJJJJJJJJJJJJJJJJJJJJJJJJJJJJJJ"].Value.ToString();
-             this._FrmD_商品图片.mb_一直显示 = true;
+             this._FrmD_商品图片.Show_图片(dgv_Main.CurrentRow == null ? "" : dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
+             this._FrmD_商品图片.Visible = true;
          }
 
          private void dgv_Main_CurrentCellChanged(object sender, EventArgs e)
          {
              // While the picture window is set to stay visible, moving between cells refreshes it
              // for the new row.
-             if (this._FrmD_商品图片 != null&&this._FrmD_商品图片.mb_一直显示)
+             if (this._FrmD_商品图片 != null&&this._FrmD_商品图片.Visible)
              {
                  this.btn_显示图片.PerformClick();
              }

@@ -167,8 +167,7 @@ namespace Query
                     break;
             }
 
-            // The hm clause from the query control is always appended, so GetCondition must return
-            // a valid SQL operand.
+            // The query control's condition is always appended; with no condition it is (1=1).
             retStr = retStr + " and " + Query_销售单.getWhere();
 
             // A blank status item adds no status filter.

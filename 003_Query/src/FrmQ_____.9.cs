@@ -148,7 +148,7 @@ namespace Query
             sql += Var.CurrentLanguage[57270, None.ML];
 
             //(3).设置筛选条件
-            sql = sql.Replace(Var.CurrentLanguage[40106, None.ML], Parameters.Biz_Common.采购入库过滤条件);
+            sql = sql.Replace(Var.CurrentLanguage[40106, None.ML], Parameters.Biz_Common.get_采购入库过滤条件());
             ds = db_Piao_In.Select_重复打印(sql);
 
             //(4)刷新            
@@ -363,7 +363,7 @@ namespace Query
                     // are sent as one batch after the loop.
                     if (this.cb_报表类型.Text == Var.CurrentLanguage[57152, None.ML])
                     {
-                        Common.ToPrint.print_调库单(id, printType.预览);
+                        Common.ToPrint.print_调库单(id, printType.prType_预览_不打印);
                     }
 
                     // Payment rows keep their receipt-or-payment flag, which print_收付款 needs to
@@ -500,7 +500,7 @@ namespace Query
             }
 
             // Opens in print mode, while transfers above open in preview mode.
-            Frm_PrintBase frm = new Frm_PrintBase("收款和付款", "", printType.打印);
+            Frm_PrintBase frm = new Frm_PrintBase("收款和付款", "", printType.prType_预览_打印);
             frm.fill_From_DataTable(dt0);
             frm.ShowDialog();
         }

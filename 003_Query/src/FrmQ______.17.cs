@@ -20,17 +20,17 @@ namespace Query
         private string get_顾客排行_票条件(bool is推算)
         {
             string strCondition = "";
-            string[] strCons = { " Where j.日期 Between #", this.dtp_顾客排行.dateTimePicker左.Value.ToString("yyyy-MM-dd"),
-                                 "# And #", this.dtp_顾客排行.dateTimePicker右.Value.ToString("yyyy-MM-dd"),
+            string[] strCons = { " Where j.日期 Between #", this.dtp_顾客排行._BeginDate.ToString("yyyy-MM-dd"),
+                                 "# And #", this.dtp_顾客排行._EndDate.ToString("yyyy-MM-dd"),
                                  "#" };
             strCondition = string.Concat(strCons);
             if (is推算)
             {
-                DateTime dt08_03 = this.dtp_顾客排行.dateTimePicker左.Value.AddDays(-1);
+                DateTime dt08_03 = this.dtp_顾客排行._BeginDate.AddDays(-1);
                 // Only the Days part of the span is used, so any time of day on the pickers is
                 // ignored. Example: 2024-03-01 to 2024-03-31 gives 30 days, so the previous period
                 // ends 2024-02-29 and starts 30 days earlier, 2024-01-30.
-                TimeSpan ts = (this.dtp_顾客排行.dateTimePicker右.Value) - (this.dtp_顾客排行.dateTimePicker左.Value);
+                TimeSpan ts = (this.dtp_顾客排行._EndDate) - (this.dtp_顾客排行._BeginDate);
                 DateTime dt08_02 = dt08_03.AddDays(-ts.Days);
                 string[] strCons推算 = { " Where j.日期 Between #", dt08_02.ToString("yyyy-MM-dd"),
                                        "# And #", dt08_03.ToString("yyyy-MM-dd"),
@@ -71,9 +71,9 @@ namespace Query
                 && (custTree.SelectedNode.Tag != null))
             {
                 o_CustomerTree curTreeNode = (o_CustomerTree)custTree.SelectedNode.Tag;
-                if (curTreeNode.TreeNodeGrade > 0)
+                if (curTreeNode.分类ID > 0)
                 {
-                    strCondition = strCondition + " and (" + curTreeNode.SubItemsCondition_FeiKong + ")";
+                    strCondition = strCondition + " and (j.分类编号 like '" + curTreeNode.分类编号 + "%')";
                 }
             }
             // This reads SelectedItem directly, so a selection must exist before refreshing.
@@ -82,7 +82,7 @@ namespace Query
                 is金额 = true;
             }
 
-            DataSet ds = new Parameters.db_Customer().Get_DataSet_库存分布(get_顾客排行_票条件(false), strCondition, is金额);
+            DataSet ds = new Parameters.db_Customer().Select_销售排行(get_顾客排行_票条件(false), strCondition, is金额);
             if (ds == null)
             {
                 this.dgv_顾客排行.DataSource = null;
@@ -98,7 +98,7 @@ namespace Query
             ds.Tables[0].Columns.Add("滚动天数", typeof(decimal));
             if (chk_计算前期.Checked)
             {
-                DataSet ds2 = new Parameters.db_Customer().Get_DataSet_库存分布(get_顾客排行_票条件(true), strCondition, is金额);
+                DataSet ds2 = new Parameters.db_Customer().Select_销售排行(get_顾客排行_票条件(true), strCondition, is金额);
                 Frm_进度条 frm = null;
                 // The progress window is shown only for more than 100 rows, so short lists refresh
                 // without it.
@@ -136,7 +136,7 @@ namespace Query
                     r["滚动天数"] = num2;
                     if (frm != null)
                     {
-                        frm.setProgress(ds.Tables[0].Rows.Count, i);
+                        frm.AddValue(ds.Tables[0].Rows.Count, i);
                     }
                 }
                 if (frm != null)
@@ -147,13 +147,13 @@ namespace Query
             }
 
             this.dgv_顾客排行.DataSource = ds.Tables[0];
-            txt_顾客排行.Text = "合计:共" + dgv_顾客排行.Rows.Count + "笔票据；￥" + dgv_顾客排行.calcDgvColumnTotal("销售额", "").ToString("#,##0.00")
-                                + "；优惠￥" + dgv_顾客排行.calcDgvColumnTotal("优惠额", "").ToString("#,##0.00") + "元";
+            txt_顾客排行.Text = "合计:共" + dgv_顾客排行.Rows.Count + "笔票据；￥" + CommFun.GetSumFrom_Dgv(dgv_顾客排行, "销售额_顾客排行", "").ToString("#,##0.00")
+                                + "；优惠￥" + CommFun.GetSumFrom_Dgv(dgv_顾客排行, "优惠额", "").ToString("#,##0.00") + "元";
             // The profit total is appended only for users who have the profit-viewing right on
             // this report.
-            if (RightManage.Right.HasRight(RightManage.Right.CurrentUser(), "销售排行榜", "查看毛利"))
+            if (biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权"))
             {
-                txt_顾客排行.Text = txt_顾客排行.Text + "；毛利￥" + dgv_顾客排行.calcDgvColumnTotal("毛利", "").ToString("0.00") + "元";
+                txt_顾客排行.Text = txt_顾客排行.Text + "；毛利￥" + CommFun.GetSumFrom_Dgv(dgv_顾客排行, "利润_顾客排行", "").ToString("0.00") + "元";
             }
             setDGV商品排行背景色_顾客排行();
         }
@@ -193,23 +193,23 @@ namespace Query
             if (dgv_顾客排行.CurrentRow == null)
                 return;
 
-            string[] strCons = { " Where p.日期 >= #", this.dtp_顾客排行_票.dateTimePicker左.Value.ToString("yyyy-MM-dd"),
-                                 "# And p.日期 <= #", this.dtp_顾客排行_票.dateTimePicker右.Value.ToString("yyyy-MM-dd"),
+            string[] strCons = { " Where p.日期 >= #", this.dtp_顾客排行_票._BeginDate.ToString("yyyy-MM-dd"),
+                                 "# And p.日期 <= #", this.dtp_顾客排行_票._EndDate.ToString("yyyy-MM-dd"),
                                  "#" };
             string strCondition = string.Concat(strCons);
             // The detail list uses its own date pickers, not the ranking range, and is limited to
             // the customer in the current row.
-            strCondition = strCondition + " and p.客户主索引 = " + dgv_顾客排行.CurrentRow.Cells["客户主索引"].Value.ToString();
+            strCondition = strCondition + " and p.客户主索引 = " + dgv_顾客排行.CurrentRow.Cells["顾客ID"].Value.ToString();
             strCondition = strCondition + " Order By p.日期";
 
-            DataSet ds_票明细 = new Parameters.db_YingSF_rec().Get_DataSet_票明细(strCondition);
+            DataSet ds_票明细 = new Parameters.db_Piao_Out().Select_销售明细(strCondition);
 
             //合计票数
             if (ds_票明细 != null)
             {
                 this.dgv_明细.DataSource = ds_票明细.Tables[0];
-                this.txt_合计票.Text = "合计:共" + dgv_明细.Rows.Count + "笔票据；￥" + dgv_明细.calcDgvColumnTotal("字符金额", "").ToString("#,##0.00")
-                                      + " - 优惠￥" + dgv_明细.calcDgvColumnTotal("字符优惠额", "").ToString("#,##0.00") + "元。";
+                this.txt_合计票.Text = "合计:共" + dgv_明细.Rows.Count + "笔票据；￥" + CommFun.GetSumFrom_Dgv(dgv_明细, "金额_明细", "").ToString("#,##0.00")
+                                      + " - 优惠￥" + CommFun.GetSumFrom_Dgv(dgv_明细, "优惠后利润", "").ToString("#,##0.00") + "元。";
             }
             else
             {

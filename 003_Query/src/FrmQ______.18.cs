@@ -20,22 +20,22 @@ namespace Query
             string[] parm;
 
             // Tickets belong to the active customer row; without one there is nothing to query.
-            if (dgv_顾客排行.ActiveRow == null)
+            if (dgv_顾客排行.CurrentRow == null)
                 return;
 
             parm = new string[5];
 
             #region 传入参数
-            parm[0] = GlobalVariable.gcInfo.UnitID;
-            parm[1] = dtp_顾客排行_票.startTime.ToString("yyyy-MM-dd");
+            parm[0] = dgv_顾客排行.CurrentRow.Cells["顾客ID"].Value.ToString();
+            parm[1] = dtp_顾客排行_票._BeginDate.ToString("yyyy-MM-dd");
             parm[2] = "销售";
-            parm[3] = dtp_顾客排行_票.endTime.ToString("yyyy-MM-dd");
+            parm[3] = dtp_顾客排行_票._EndDate.ToString("yyyy-MM-dd");
             #endregion
 
             // The call is sent as one string of the form name(a,b,c,d), e.g.
             // "...(U01,2024-01-01,销售,2024-01-31)", so no argument may contain a comma or
             // parenthesis.
-            fun = new Parameters.db_Piao_Out().Query_TongJi.ToString();
+            fun = nameof(Parameters.db_Piao_Out.Select_票_利润是否包括优惠额);
             fun += "(";
             for (int i = 0; i < parm.Length; i++)
             {
@@ -46,7 +46,7 @@ namespace Query
             fun = fun.Trim(',');
             fun += ")";
 
-            DataSet ds = (DataSet)Helper.NetService(new db_Piao_Out(), fun, true);
+            DataSet ds = new db_Piao_Out().Select_票_利润是否包括优惠额(" where 顾客ID = " + parm[0] + " and 日期 >= '" + parm[1] + "' and 日期 <= '" + parm[3] + "'", cb_是否考虑优惠额.SelectedIndex == 1);
             // A null result clears the grid and totals so figures from the previous customer are
             // not left showing.
             if (ds == null)
@@ -58,12 +58,12 @@ namespace Query
             {
                 dgv_票.DataSource = ds.Tables[0];
                 txt_合计票.Text = "您选定批次一共有 " + dgv_票.RowCount + " 票," +
-                    "销售额是: " + dgv_票.SumColumn("销售额", "").ToString("C2") + "," +
-                    " 成本价: " + dgv_票.SumColumn("成本价", "").ToString("C2") + "," +
-                    " 售价税: " + dgv_票.SumColumn("售价税", "").ToString("C2") + ".";
+                    "销售额是: " + CommFun.GetSumFrom_Dgv(dgv_票, "销售金额_销售单", "").ToString("C2") + "," +
+                    " 成本价: " + CommFun.GetSumFrom_Dgv(dgv_票, "成本价", "").ToString("C2") + "," +
+                    " 售价税: " + CommFun.GetSumFrom_Dgv(dgv_票, "售价税", "").ToString("C2") + ".";
                 // Profit here is revenue minus cost only; tax is reported but not subtracted, e.g.
                 // 1000 - 600 = 400 whatever the tax.
-                txt_合计票.Text += "销售毛利=销售额-成本价，具体为 " + (dgv_票.SumColumn("销售额", "") - dgv_票.SumColumn("成本价", "")).ToString("C2") + ".";
+                txt_合计票.Text += "销售毛利=销售额-成本价，具体为 " + (CommFun.GetSumFrom_Dgv(dgv_票, "销售金额_销售单", "") - CommFun.GetSumFrom_Dgv(dgv_票, "成本价", "")).ToString("C2") + ".";
             }
         }
         #endregion
@@ -74,8 +74,8 @@ namespace Query
         {
             // The ticket query reads its own picker, so the ranking range is copied first;
             // otherwise tickets would be listed for a stale range.
-            dtp_顾客排行_票.startTime = dtp_顾客排行.startTime;
-            dtp_顾客排行_票.endTime = dtp_顾客排行.endTime;
+            dtp_顾客排行_票._BeginDate = dtp_顾客排行._BeginDate;
+            dtp_顾客排行_票._EndDate = dtp_顾客排行._EndDate;
             RefreshDgv_顾客排行();
         }
 
@@ -84,7 +84,7 @@ namespace Query
         #region dgv_顾客排行_SelectionChanged
         void dgv_顾客排行_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgv_顾客排行.ActiveRow == null)
+            if (dgv_顾客排行.CurrentRow == null)
                 return;
             if (rb_列票.Checked)
             {
@@ -118,7 +118,7 @@ namespace Query
             string ID;
             FrmD_PiaoDetail f;
 
-            ID = dgv_票.SelectedRows[0].Cells["ID"].Value.ToString();
+            ID = dgv_票.SelectedRows[0].Cells["销售票ID_销售单"].Value.ToString();
 
             f = new FrmD_PiaoDetail();
             f._票类型 = FrmD_PiaoDetail.PiaoType.出票;
@@ -139,7 +139,7 @@ namespace Query
                 return;
             // A mouse-up opens the detail only on the 合计票数 column, so ordinary cell clicks still
             // just select.
-            if (dgv_票.Columns[e.ColumnIndex].Name != "合计票数")
+            if (dgv_票.Columns[e.ColumnIndex].Name != "btn_明细")
                 return;
 
             set_显示票明细();
@@ -194,7 +194,7 @@ namespace Query
 
         void ShowReport()
         {
-                  grid_view.HideViewer();
+                  grid_view.Refresh();
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Query
             SDate = dt_起始日期.Value.ToString("yyyy-MM-dd");
             EDate = dt_结束日期.Value.ToString("yyyy-MM-dd");
             skiptype = cb_项目.SelectedItem.ToString();
-            ds = new db_Soldalix_Out().SearchAnalyseSaleTOP(cb_数据.SelectedItem.ToString(), skiptype, SDate, EDate);
+            ds = new db_Soldalix_Out().Select_经营利润(cb_数据.SelectedItem.ToString(), skiptype, SDate, EDate);
             _data = ds.Tables[0];
             grid_view.Visible = true;
 
@@ -167,7 +167,7 @@ namespace Query
         #region 顾客销售排行
         private void cb_是否考虑优惠额_SelectedIndexChanged(object sender, EventArgs e)
         {
-            App.ini.write_Sys("天天乐会员排行", "是否考虑优惠额", cb_是否考虑优惠额.SelectedIndex);
+            CommonX.SaveReg("Sys", "天天乐会员排行", "是否考虑优惠额", cb_是否考虑优惠额.SelectedIndex);
             RefreshDgv_顾客排行();
         }
 
@@ -190,28 +190,28 @@ namespace Query
             DataSet ds = null;
             string likeText;
 
-            theDate = "'" + dtp_滞销品.Value.ToString("yyyy-MM-dd") + "' and '" + dtp_滞销品.Value.ToString("yyyy-MM-dd") + "'";
+            theDate = "'" + dtp_滞销品._BeginDate.ToString("yyyy-MM-dd") + "' and '" + dtp_滞销品._EndDate.ToString("yyyy-MM-dd") + "'";
 
             SQLStr = "1=1";
             if (txt_滞销品品名.Text != "")
             {
                 likeText = txt_滞销品品名.Text.Replace("'", "''");
-                SQLStr = SQLStr + " and (FPTypeName like '%" + likeText + "%' or BarCode like '%" + likeText + "%')";
+                SQLStr = SQLStr + " and (品名 like '%" + likeText + "%' or 条码 like '%" + likeText + "%')";
             }
-            SQLStr = SQLStr + " " + Query_滞销商品.QueryCondition;
+            SQLStr = SQLStr + " and " + Query_滞销商品.getWhere();
 
             if (Tree_goods_滞销商品.SelectedNode != null && Tree_goods_滞销商品.SelectedNode.Level != 0 && Tree_goods_滞销商品.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType node = (Parameters.o_GoodsType)Tree_goods_滞销商品.SelectedNode.Tag;
-                SQLStr = SQLStr + " and FPTypeID like '" + node.FGoodsID + "%'";
+                SQLStr = SQLStr + " and 分类编号 like '" + node.分类编号 + "%'";
             }
 
-            ds = new db_NowLib().SearchIntegratedInformationSellLowTime(SQLStr, theDate);
+            ds = new db_NowLib().Query_滞销品(SQLStr, theDate);
 
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 dgv_滞销品.DataSource = ds.Tables[0];
-                txt_滞销品.Text = "滞销品：" + dgv_滞销品.Rows.Count.ToString() + " 笔      库存金额：" + dgv_滞销品.SumColumn("stockamount", "").ToString("0");
+                txt_滞销品.Text = "滞销品：" + dgv_滞销品.Rows.Count.ToString() + " 笔      库存金额：" + CommFun.GetSumFrom_Dgv(dgv_滞销品, "库存数量", "").ToString("0");
             }
             else
             {
@@ -257,13 +257,13 @@ namespace Query
         {
             if (chk_计算前期.Checked == true)
             {
-                dgv_顾客排行.Columns["差额"].Visible = true;
-                dgv_顾客排行.Columns["差量"].Visible = true;
+                dgv_顾客排行.Columns["期末金额"].Visible = true;
+                dgv_顾客排行.Columns["滚动天数"].Visible = true;
             }
             else
             {
-                dgv_顾客排行.Columns["差额"].Visible = false;
-                dgv_顾客排行.Columns["差量"].Visible = false;
+                dgv_顾客排行.Columns["期末金额"].Visible = false;
+                dgv_顾客排行.Columns["滚动天数"].Visible = false;
             }
         }
 

@@ -23,17 +23,17 @@ namespace Query
             string[] condjoin = new string[9];
             // Both the invoice date and the payment date must fall within the chosen range, so an
             // invoice paid after the range end is left out.
-            condjoin[0] = @"w.日期>='";
-            condjoin[1] = dtp_日期1.Value1.ToString("yyyy-MM-dd");
-            condjoin[2] = @"' and w.日期<='";
-            condjoin[3] = dtp_日期1.Value2.ToString("yyyy-MM-dd");
-            condjoin[4] = @"' and s.收款日期>='";
-            condjoin[5] = dtp_日期1.Value1.ToString("yyyy-MM-dd");
-            condjoin[6] = @"' and s.收款日期<='";
-            condjoin[7] = dtp_日期1.Value2.ToString("yyyy-MM-dd");
+            condjoin[0] = @" where 日期>='";
+            condjoin[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            condjoin[2] = @"' and 日期<='";
+            condjoin[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            condjoin[4] = @"' and 收款日期>='";
+            condjoin[5] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            condjoin[6] = @"' and 收款日期<='";
+            condjoin[7] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             condjoin[8] = @"'";
             cond1 = String.Concat(condjoin);
-            ds = (DataSet)new db_Piao_Out().Select(cond1);
+            ds = (DataSet)new db_Piao_Out().Select_按收款后单据的利润(cond1);
 
             // On a failed query the grid and totals are cleared, and the compute still runs over
             // the now empty grid.
@@ -115,7 +115,7 @@ namespace Query
 
             db_Piao_Out _db = new db_Piao_Out();
 
-            DataSet ds = (DataSet)_db.Select(getCond_销售票());
+            DataSet ds = (DataSet)_db.Select_业务员销售(getCond_销售票());
             if (ds == null)
             {
                 dgv_销售票.DataSource = null;
@@ -125,17 +125,17 @@ namespace Query
 
             dgv_销售票.DataSource = ds.Tables[0];
             txt_销售票.Text = "共[" + dgv_销售票.RowCount + "]单," +
-                "数量：" + dgv_销售票.Sum("数量", "").ToString("0.00") +
-                            " 单据金额：" + dgv_销售票.Sum("单据金额", "").ToString("0.00") +
-                            " 毛利：" + dgv_销售票.Sum("毛利", "").ToString("0.00") +
-                            " 成本：" + dgv_销售票.Sum("成本", "").ToString("0.00") + " ";
+                "数量：" + CommFun.GetSumFrom_Dgv(dgv_销售票, "数量", "").ToString("0.00") +
+                            " 单据金额：" + CommFun.GetSumFrom_Dgv(dgv_销售票, "单据金额", "").ToString("0.00") +
+                            " 毛利：" + CommFun.GetSumFrom_Dgv(dgv_销售票, "毛利", "").ToString("0.00") +
+                            " 成本：" + CommFun.GetSumFrom_Dgv(dgv_销售票, "成本", "").ToString("0.00") + " ";
 
             // Under total-amount commission the per-invoice commission sum is not shown, because
             // commission there does not come from the invoice column.
             if (cb_提成计算方式.SelectedItem == ci_按总金额)
                 return;
 
-            txt_销售票.Text = txt_销售票.Text + " 提成金额：" + dgv_销售票.Sum("提成金额", "").ToString("0.00") + " ";
+            txt_销售票.Text = txt_销售票.Text + " 提成金额：" + CommFun.GetSumFrom_Dgv(dgv_销售票, "提成金额", "").ToString("0.00") + " ";
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string getCond_销售票()
@@ -144,11 +144,11 @@ namespace Query
 
             string[] condjoin = new string[7];
 
-            condjoin[0] = @"w.日期>='";
-            condjoin[1] = dtp_日期1.Value1.ToString("yyyy-MM-dd");
-            condjoin[2] = @"' and w.日期<='";
-            condjoin[3] = dtp_日期1.Value2.ToString("yyyy-MM-dd");
-            condjoin[4] = @"' and w.开单人='";
+            condjoin[0] = @" where 日期>='";
+            condjoin[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            condjoin[2] = @"' and 日期<='";
+            condjoin[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            condjoin[4] = @"' and 业务员='";
             // Single quotes are doubled so a salesperson name containing an apostrophe stays
             // inside the SQL string literal.
             condjoin[5] = dgv_销售提成.CurrentRow.Cells["业务员"].Value.ToString().Replace("'", "''");
@@ -168,16 +168,16 @@ namespace Query
             }
 
             string[] condjoin = new string[5];
-            condjoin[0] = @"w.日期>='";
-            condjoin[1] = dtp_日期1.Value1.ToString("yyyy-MM-dd");
-            condjoin[2] = @"' and w.日期<='";
-            condjoin[3] = dtp_日期1.Value2.ToString("yyyy-MM-dd");
+            condjoin[0] = @"日期>='";
+            condjoin[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            condjoin[2] = @"' and 日期<='";
+            condjoin[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             condjoin[4] = @"'";
             string cond = String.Concat(condjoin);
             // The barcode is quoted the same way; ordering by date lists the detail rows
             // chronologically.
-            cond = cond + @" and p.条码='" + dgv_单品提成.CurrentRow.Cells["条码"].Value.ToString().Replace("'", "''") + @"'";
-            cond = cond + @" order by w.日期";
+            cond = cond + @" and 条码='" + dgv_单品提成.CurrentRow.Cells["条码"].Value.ToString().Replace("'", "''") + @"'";
+            cond = cond + @" order by 日期";
 
             DataSet ds = (DataSet)new db_TiCheng_Setting().Select(cond);
             if (ds == null)
@@ -189,8 +189,8 @@ namespace Query
 
             dgv_单品提成明细.DataSource = ds.Tables[0];
             txt_单品合计.Text = "共[" + ds.Tables[0].Rows.Count.ToString() + "]单,数量：" +
-                dgv_单品提成明细.Sum("销量", "").ToString("0.00") +
-                " 提成：" + dgv_单品提成明细.Sum("提成", "").ToString("0.00");
+                CommFun.GetSumFrom_Dgv(dgv_单品提成明细, "销量", "").ToString("0.00") +
+                " 提成：" + CommFun.GetSumFrom_Dgv(dgv_单品提成明细, "提成", "").ToString("0.00");
         }
     }
 }

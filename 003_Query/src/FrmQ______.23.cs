@@ -29,24 +29,15 @@ namespace Query
 
         private void InitWindow()
         {
-            // Retail users do not see sale price or sale amount in the detailed ledger, so those
-            // columns are dropped before any data is bound.
-            if (l_frame.str_行业 == "零售")
-            {
-                this.dgv_全部明细.Columns.Remove("i_PRICE_SALE");
-                this.dgv_全部明细.Columns.Remove("i_MONEY_SALE");
-            }
-
             // Users without the right to view purchase prices lose the purchase price column
             // entirely, not just its values.
-            if (!RightManage.ClassRight.CheckRight(l_frame.str_用户, "采购", "查看进价"))
+            if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权"))
             {
-                this.dgv_全部明细.Columns.Remove("i_PRICE_IN");
+                this.dgv_全部明细.Columns.Remove("进价_帐");
             }
 
-            this.Tree_Goods_商品排行.InitTree();
-            this.TreeGoods_分类排行.InitTree();
-            this.TreeGoods_分类排行.ChangeData(true);
+            this.Tree_Goods_商品排行.Refresh_Tree();
+            this.TreeGoods_分类排行.Refresh_Tree();
 
             this.dgv_商品排行.AutoGenerateColumns = false;
             this.dgv_分类排行.AutoGenerateColumns = false;
@@ -57,16 +48,16 @@ namespace Query
 
             // Each range starts at midnight one calendar month back and ends now. For example,
             // opened on 15 March at 10:30, the range is 15 February 00:00 to 15 March 10:30.
-            this.dtp_商品排行.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_商品排行.EndDate = DateTime.Now;
-            this.dtp_分类排行.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_分类排行.EndDate = DateTime.Now;
-            this.dtp_供应商排行.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_供应商排行.EndDate = DateTime.Now;
-            this.dtp_分类排行_帐.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_分类排行_帐.EndDate = DateTime.Now;
-            this.dtp_供应商排行_票.StartDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
-            this.dtp_供应商排行_票.EndDate = DateTime.Now;
+            this.dtp_商品排行._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_商品排行._EndDate = DateTime.Now;
+            this.dtp_分类排行._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_分类排行._EndDate = DateTime.Now;
+            this.dtp_供应商排行._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_供应商排行._EndDate = DateTime.Now;
+            this.dtp_分类排行_帐._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_分类排行_帐._EndDate = DateTime.Now;
+            this.dtp_供应商排行_票._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            this.dtp_供应商排行_票._EndDate = DateTime.Now;
 
             Refresh_商品排行();
         }
@@ -80,10 +71,10 @@ namespace Query
             string str_sql_cond = "";
 
             string[] s = new string[5];
-            s[0] = " and date_in>='";
-            s[1] = this.dtp_商品排行.StartDate.ToString("yyyy-MM-dd");
-            s[2] = "' and date_in<='";
-            s[3] = this.dtp_商品排行.EndDate.ToString("yyyy-MM-dd");
+            s[0] = " p.日期>='";
+            s[1] = this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd");
+            s[2] = "' and p.日期<='";
+            s[3] = this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd");
             s[4] = "'";
 
             str_sql_cond = String.Concat(s);
@@ -95,7 +86,7 @@ namespace Query
                 Parameters.o_GoodsType node_type = (Parameters.o_GoodsType)this.Tree_Goods_商品排行.SelectedNode.Tag;
                 // Single quotes are doubled so a category name stays inside the SQL string
                 // literal. A null name becomes an empty string.
-                str_sql_cond += " and 类别 = '" + (node_type.TypeName ?? "").Replace("'", "''") + "'";
+                str_sql_cond += " and s.大分类ID = " + node_type.分类ID;
             }
 
             return str_sql_cond;
@@ -105,7 +96,7 @@ namespace Query
         {
             Parameters.db_Piao_In db_tree = new db_Piao_In();
 
-            DataSet ds = db_tree.Query_商品排行(getCond_商品排行());
+            DataSet ds = db_tree.SelectBuyRankingListByCond(getCond_商品排行());
 
             // When there is no result, the grid and its summary are cleared together so they never
             // show stale data.
@@ -119,9 +110,9 @@ namespace Query
             this.dgv_商品排行.DataSource = ds.Tables[0];
 
             // The summary reads, for example, "排行商品_3条记录，其中数量：1,250.00，金额:8,400.50。", summing the
-            // bound i_QTY and i_MONEY columns.
-            string str_hint = "排行商品_" + this.dgv_商品排行.RowCount.ToString() + "条记录，其中数量：" + this.dgv_商品排行.SumColumn("i_QTY", "").ToString("#,##0.00") +
-                "，金额:" + this.dgv_商品排行.SumColumn("i_MONEY", "").ToString("#,##0.00") + "。";
+            // bound 数量 and 金额 columns.
+            string str_hint = "排行商品_" + this.dgv_商品排行.RowCount.ToString() + "条记录，其中数量：" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_商品排行, "数量_商品排行", "").ToString("#,##0.00") +
+                "，金额:" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_商品排行, "金额_商品排行", "").ToString("#,##0.00") + "。";
             this.txt_商品排行.Text = str_hint;
 
         }
@@ -141,8 +132,8 @@ namespace Query
         {
             // The ledger range is copied from the ranking range, so rows picked in the ranking
             // grid are looked up over the same dates.
-            this.dtp_分类排行_帐.StartDate = this.dtp_分类排行.StartDate;
-            this.dtp_分类排行_帐.EndDate = this.dtp_分类排行.EndDate;
+            this.dtp_分类排行_帐._BeginDate = this.dtp_分类排行._BeginDate;
+            this.dtp_分类排行_帐._EndDate = this.dtp_分类排行._EndDate;
             Refresh_分类排行();
         }
 
@@ -151,13 +142,13 @@ namespace Query
             string cond_sql_分类 = "";
             bool b_供应商汇总 = false;
 
-            string str_cond = " and date_in>='";
-            str_cond += this.dtp_分类排行.StartDate.ToString("yyyy-MM-dd") + "' and date_in<='" + this.dtp_分类排行.EndDate.ToString("yyyy-MM-dd") + "'";
+            string str_cond = " and 日期>='";
+            str_cond += this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd") + "' and 日期<='" + this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd") + "'";
 
             if (this.TreeGoods_分类排行.SelectedNode != null && this.TreeGoods_分类排行.SelectedNode.Level != 0 && this.TreeGoods_分类排行.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType node_type = (Parameters.o_GoodsType)this.TreeGoods_分类排行.SelectedNode.Tag;
-                str_cond += " and 单位 = '" + (node_type.TypeName ?? "").Replace("'", "''") + "'";
+                str_cond += " and 单位 = '" + (node_type.名称 ?? "").Replace("'", "''") + "'";
             }
 
             if (str_cond.Contains(" and 单位 = '"))
@@ -175,7 +166,7 @@ namespace Query
                 b_供应商汇总 = true;
             }
 
-            DataSet ds = (DataSet)new Parameters.db_Piao_In().Query_分类排行(str_cond, cond_sql_分类, b_供应商汇总);
+            DataSet ds = (DataSet)new Parameters.db_Piao_In().Select_分类排行(str_cond, cond_sql_分类, b_供应商汇总);
 
             if (ds == null)
             {
@@ -186,8 +177,8 @@ namespace Query
 
             this.dgv_分类排行.DataSource = ds.Tables[0];
 
-            string str_hint = "排行商品_" + this.dgv_分类排行.RowCount.ToString() + "条记录，其中数量：" + this.dgv_分类排行.SumColumn("i_QTY", "").ToString("#,##0.00") +
-                "，金额:" + this.dgv_分类排行.SumColumn("i_MONEY", "").ToString("#,##0.00") + "。";
+            string str_hint = "排行商品_" + this.dgv_分类排行.RowCount.ToString() + "条记录，其中数量：" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_分类排行, "数量_分类排行", "").ToString("#,##0.00") +
+                "，金额:" + Frame.CommFun.GetSumFrom_Dgv(this.dgv_分类排行, "金额_分类排行", "").ToString("#,##0.00") + "。";
             this.txt_分类排行.Text = str_hint;
         }
         private void TreeGoods_分类排行_AfterSelect(object sender, TreeViewEventArgs e)
@@ -206,21 +197,21 @@ namespace Query
             if (this.dgv_分类排行.CurrentRow != null)
             {
                 string[] s = new string[5];
-                s[0] = " and date_in>='";
-                s[1] = this.dtp_分类排行_帐.StartDate.ToString("yyyy-MM-dd");
-                s[2] = "' and date_in<='";
-                s[3] = this.dtp_分类排行_帐.EndDate.ToString("yyyy-MM-dd");
+                s[0] = " and 日期>='";
+                s[1] = this.dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd");
+                s[2] = "' and 日期<='";
+                s[3] = this.dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd");
                 s[4] = "'";
                 str_cond = String.Concat(s);
 
                 str_cond += " and 单位 = '" + this.dgv_分类排行.CurrentRow.Cells["单位"].Value.ToString().Replace("'", "''") + "'";
                 // The ordering clause is appended last because the whole string is appended after
                 // the query's WHERE clause.
-                str_cond += " order by date_in";
+                str_cond += " order by 日期";
 
                 db_Piao_In db_详细流水 = new db_Piao_In();
 
-                DataSet ds = (DataSet)db_详细流水.Query_分类排行_帐(str_cond);
+                DataSet ds = (DataSet)db_详细流水.SelectInfoByCond(str_cond);
 
                 if (ds == null)
                 {
@@ -241,10 +232,10 @@ namespace Query
         {
             string str_sql_cond = "";
             string[] s = new string[5];
-            s[0] = " and date_in>='";
-            s[1] = this.dtp_供应商排行.StartDate.ToString("yyyy-MM-dd");
-            s[2] = "' and date_in<='";
-            s[3] = this.dtp_供应商排行.EndDate.ToString("yyyy-MM-dd");
+            s[0] = " 日期>='";
+            s[1] = this.dtp_供应商排行._BeginDate.ToString("yyyy-MM-dd");
+            s[2] = "' and 日期<='";
+            s[3] = this.dtp_供应商排行._EndDate.ToString("yyyy-MM-dd");
             s[4] = "'";
 
             str_sql_cond = String.Concat(s);

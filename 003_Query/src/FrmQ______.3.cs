@@ -14,26 +14,25 @@ namespace Query
         private void Refresh销售票_按收款后单据的利润()
         {
             if (dgv_销售提成.CurrentRow == null) return;
-            if (dgv_销售提成.CurrentRow.Cells[DbColumn.业务员].Value == null) return;
+            if (dgv_销售提成.CurrentRow.Cells["业务员"].Value == null) return;
             db_Piao_Out db = new db_Piao_Out();
             string[] pp = new string[11];
-            pp[0] = "";
-            // The parts are joined in this fixed order, end date before start date, with the empty
-            // slots left as they are; string.Concat treats them as nothing, so the order of the
-            // non-empty parts alone forms the condition.
-            pp[1] = dtp_日期1.EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[2] = "";
-            pp[3] = dtp_日期1.StartDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[4] = "";
-            pp[5] = dtp_日期1.EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[6] = "";
-            pp[7] = dtp_日期1.StartDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[8] = "";
+            pp[0] = " where 日期 <= '";
+            // The parts are joined in this fixed order, end date before start date: the slip
+            // dates, the receipt dates, then the salesperson.
+            pp[1] = dtp_日期1._EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
+            pp[2] = "' and 日期 >= '";
+            pp[3] = dtp_日期1._BeginDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
+            pp[4] = "' and 收款日期 <= '";
+            pp[5] = dtp_日期1._EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
+            pp[6] = "' and 收款日期 >= '";
+            pp[7] = dtp_日期1._BeginDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
+            pp[8] = "' and (业务员 = '";
             // Single quotes are doubled so the salesperson name can sit inside a quoted SQL text
             // literal; the whole condition is assembled as plain text.
-            pp[9] = dgv_销售提成.CurrentRow.Cells[DbColumn.业务员].Value.ToString().Replace("'", "''");
-            pp[10] = " > 0 ) ";
-            DataSet ds = db.SelectDataSet(string.Concat(pp));
+            pp[9] = dgv_销售提成.CurrentRow.Cells["业务员"].Value.ToString().Replace("'", "''");
+            pp[10] = "') ";
+            DataSet ds = db.Select_按收款后单据的利润(string.Concat(pp));
             // A null result clears both the grid and the summary text, so figures from the
             // previously selected salesperson do not stay on screen.
             if (ds == null)
@@ -45,15 +44,15 @@ namespace Query
             dgv_销售票.DataSource = ds.Tables[0];
 
             txt_销售票.Text = "销售票" + "   <" + dgv_销售票.Rows.Count.ToString() + "张票>" + "   小计="
-                    + FloatHelper.Format(FloatHelper.ToFloat(dgv_销售票, DbColumn.数量, "") , "TextControl") + "  "
-                    + FloatHelper.Format(FloatHelper.ToFloat(dgv_销售票, DbColumn.金额, "") , "TextControl") + "  "
-                    + FloatHelper.Format(FloatHelper.ToFloat(dgv_销售票, DbColumn.应付金额, "") , "TextControl")
-                    + ",  付款=" + FloatHelper.Format(FloatHelper.ToFloat(dgv_销售票, DbColumn.已付金额, "") , "TextControl") + "";
+                    + CommFun.GetSumFrom_Dgv(dgv_销售票, "数量", "").ToString("0.00") + "  "
+                    + CommFun.GetSumFrom_Dgv(dgv_销售票, "金额", "").ToString("0.00") + "  "
+                    + CommFun.GetSumFrom_Dgv(dgv_销售票, "应付金额", "").ToString("0.00")
+                    + ",  付款=" + CommFun.GetSumFrom_Dgv(dgv_销售票, "已付金额", "").ToString("0.00") + "";
             // The write-off total (summed from the 退票种类 column) is appended only when the
             // commission method is not 按总金额.
             if (cb_提成计算方式.SelectedItem != ci_按总金额)
             {
-                txt_销售票 .Text += "  核销=" + FloatHelper.Format(FloatHelper .ToFloat (dgv_销售票 ,DbColumn .退票种类 ,"") ,"TextControl") + "";
+                txt_销售票 .Text += "  核销=" + CommFun.GetSumFrom_Dgv(dgv_销售票, "退票种类", "").ToString("0.00") + "";
             }
         }
 
@@ -66,53 +65,51 @@ namespace Query
         private void Refresh_销售明细()
         {
             if (dgv_销售提成.CurrentRow == null) return;
-            if (dgv_销售提成.CurrentRow.Cells[DbColumn.业务员].Value == null) return;
-            DataSet ds = new db_YingSF_rec().SelectDataSet2(getCond_销售明细(), false);
+            if (dgv_销售提成.CurrentRow.Cells["业务员"].Value == null) return;
+            DataSet ds = new db_Piao_Out().Select_销售明细(getCond_销售明细());
             if (ds == null) { dgv_销售明细.DataSource = null; txt_销售明细.Text = ""; return; }
             dgv_销售明细.DataSource = ds.Tables[0];
 
             txt_销售明细.Text = "销售明细"
                 + " <" + dgv_销售明细.Rows.Count.ToString()
                 + " 张票>" + " 数额="
-                + FloatHelper.Format(FloatHelper.ToFloat(dgv_销售明细, DbColumn.数量, "")
-                , "TextControl") + " 金额="
-                + FloatHelper.Format(FloatHelper.ToFloat(dgv_销售明细, DbColumn.金额, "")
-                , "TextControl");
+                + CommFun.GetSumFrom_Dgv(dgv_销售明细, "数量", "").ToString("0.00") + " 金额="
+                + CommFun.GetSumFrom_Dgv(dgv_销售明细, "金额", "").ToString("0.00");
         }
 
         private string getCond_收款明细()
         {
-            string[] pp = new string[ 7]; pp[0] = "";
-            pp[1] = dtp_日期1.EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString); 
-            pp[2] = " between @p_" + DbColumn.审核日期;
-            pp[3] = dtp_日期1.StartDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[4] = @" and ( ";
+            string[] pp = new string[ 7]; pp[0] = " where 收款日期 <= '";
+            pp[1] = dtp_日期1._EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString); 
+            pp[2] = "' and 收款日期 >= '";
+            pp[3] = dtp_日期1._BeginDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
+            pp[4] = @"' and (收款人 = '";
             // This reads the current row without a null check; it is only called from
             // Refresh_收款明细, which checks the row and the 收款人 cell first.
-            pp[5] = dgv_收款提成.CurrentRow.Cells[DbColumn.收款人].Value.ToString().Replace("'", "''");
-            pp[6] = " > 0 ) ";  
+            pp[5] = dgv_收款提成.CurrentRow.Cells["收款人"].Value.ToString().Replace("'", "''");
+            pp[6] = "') ";  
             return string.Concat(pp);
         }
         private void Refresh_收款明细()
         {
             if (dgv_收款提成.CurrentRow == null) return;
-            if (dgv_收款提成.CurrentRow.Cells[DbColumn.收款人].Value == null) return;
-            DataSet ds = new db_Piao_Out().SelectDataSet2(getCond_收款明细());
+            if (dgv_收款提成.CurrentRow.Cells["收款人"].Value == null) return;
+            DataSet ds = new db_Piao_Out().Select_收款明细_业务员(getCond_收款明细());
             if (ds == null) { dgv_收款明细.DataSource = null; txt_收款明细.Text = ""; return; }
             dgv_收款明细.DataSource = ds.Tables[0];
 
             txt_收款明细.Text = "收款票" + "   <" + dgv_收款明细.Rows.Count.ToString() + "张票>" + "   小计="
-                    + FloatHelper.Format(FloatHelper.ToFloat(dgv_收款明细, DbColumn.数量, ""), "TextControl") + "  "
-                    + FloatHelper.Format(FloatHelper.ToFloat(dgv_收款明细, DbColumn.金额, ""), "TextControl");
+                    + CommFun.GetSumFrom_Dgv(dgv_收款明细, "数量", "").ToString("0.00") + "  "
+                    + CommFun.GetSumFrom_Dgv(dgv_收款明细, "金额", "").ToString("0.00");
         }
 
         private void btn_收款明细_Click(object sender, EventArgs e)
         {
             if (dgv_收款明细.CurrentRow == null) return;
-            if (dgv_收款明细.CurrentRow.Cells[DbColumn.付款记录IDs].Value == null) return;
+            if (dgv_收款明细.CurrentRow.Cells["付款记录IDs"].Value == null) return;
             // The ID checked here is read from the first selected row, while the detail form below
             // is filled from the current row.
-            string str_付款记录ID = dgv_收款明细.SelectedRows[0].Cells[DbColumn.付款记录ID].Value.ToString();
+            string str_付款记录ID = dgv_收款明细.SelectedRows[0].Cells["付款记录ID"].Value.ToString();
             if (str_付款记录ID.Trim() == "")
             {
                 // A blank ID is shown as-is in the message box and no detail form is opened.
@@ -120,15 +117,15 @@ namespace Query
                 return;
             }
             Finance.FrmD_YingSF_PiaoDetail f = new Finance.FrmD_YingSF_PiaoDetail();
-            f._收款或付款 = dgv_收款明细.CurrentRow.Cells[DbColumn.收款或付款].Value.ToString();
-            f._付款记录ID = dgv_收款明细.CurrentRow.Cells[DbColumn.付款记录IDs].Value.ToString();
+            f._收款或付款 = dgv_收款明细.CurrentRow.Cells["收款或付款"].Value.ToString();
+            f._付款记录ID = dgv_收款明细.CurrentRow.Cells["付款记录IDs"].Value.ToString();
             f.Show();
         }
         private void btn_销售票_Click(object sender, EventArgs e)
         {
             if (dgv_销售票.CurrentRow == null) return;
-            if (dgv_销售票.CurrentRow.Cells[db_Piao_OutLast.DbColumn.票ID].Value == null) return;
-            string str_票ID = dgv_销售票.CurrentRow.Cells[db_Piao_OutLast.DbColumn.票ID].Value.ToString();
+            if (dgv_销售票.CurrentRow.Cells["销售票ID"].Value == null) return;
+            string str_票ID = dgv_销售票.CurrentRow.Cells["销售票ID"].Value.ToString();
             if (str_票ID.Trim() == "") return;
             Finance.FrmD_PiaoDetail f = new Finance.FrmD_PiaoDetail();
             f._票类型 = Finance.FrmD_PiaoDetail.PiaoType.销售票带出;
@@ -194,7 +191,7 @@ namespace Query
                 // Substring(0) returns the whole text, so this compares the full cell text with "共
                 // ". The first loop gives regular font only to the first cell that does not match,
                 // then stops.
-                if (!FormatHelper.ToString_FrmInfoCenter(dgv_Main.Rows[i].Cells[str_列名].Value).Substring (0 ) .Equals ("共 "))
+                if (!Convert.ToString(dgv_Main.Rows[i].Cells[str_列名].Value).Substring (0 ) .Equals ("共 "))
                 {
                     continue;
                 }
@@ -206,7 +203,7 @@ namespace Query
             // created for each such cell.
             for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
-                if (FormatHelper.ToString_FrmInfoCenter(dgv_Main.Rows[i].Cells[str_列名].Value).Substring(0) .Equals ("共 "))
+                if (Convert.ToString(dgv_Main.Rows[i].Cells[str_列名].Value).Substring(0) .Equals ("共 "))
                 {
                     Font f = new Font(dgv_Main.Font, FontStyle.Bold);
                     dgv_Main.Rows[i].Cells[str_列名].Style.Font = f;

@@ -27,11 +27,11 @@ namespace Query
             dgv_收款提成.AutoGenerateColumns = false;
             // Start of range is midnight one month before the system date; the end is the system
             // date itself, including its time.
-            dtp_日期1.Date1 = Convert.ToDateTime(Sys_Date.AddMonths(-1).ToString(BasicInfo.DateTimeF) + " 00:00:00");
-            dtp_日期1.Date2 = Sys_Date;
+            dtp_日期1._BeginDate = Convert.ToDateTime(DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + " 00:00:00");
+            dtp_日期1._EndDate = DateTime.Now;
             cb_提成计算方式.SelectedItem = ci_按总金额;
             this.tabControl_业务员.SelectedTab = this.tab_销售提成;
-            bool isShowProfit = RightManage.RightFunc.GetInstance().CheckRight("业务员报表", "查看利润");
+            bool isShowProfit = biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
             if (!isShowProfit)
             {
                 //无查看利润权限时去掉按利润计算的方式及利润列
@@ -57,7 +57,7 @@ namespace Query
             // Refresh methods return early until this flag is set, so any query triggered before
             // Load finishes (e.g. a date change) does nothing.
             _IsInitOk = true;
-            dgvToolButton2.Init();
+            dgvToolButton2.Read_RegSetting();
         } 
         #endregion
 
@@ -124,18 +124,16 @@ namespace Query
         {
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = "tab_Label_时间 >= '";
-            aryFilter[1] = this.dtp_日期1.Date1.ToString(BasicInfo.DateTimeF);
-            aryFilter[2] = "' and tab_Label_时间 <= '";
-            aryFilter[3] = this.dtp_日期1.Date2.ToString(BasicInfo.DateTimeF);
-            // Each filter is a text condition built from the two dates plus a shared status
-            // clause; the dates are quoted with the BasicInfo.DateTimeF format, so that format
-            // must be one the query layer accepts as text.
-            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
+            aryFilter[0] = " and 日期 >= '";
+            aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            // Each filter is a text condition built from the two dates, quoted as yyyy-MM-dd text;
+            // the query orders its rows by category code.
+            aryFilter[4] = "'";
             strFilter = string.Concat(aryFilter);
-            strFilter = strFilter + " order by tab_Label_时间";
-            db_TiCheng_Setting db = new db_TiCheng_Setting();
-            System.Data.DataSet ds = (System.Data.DataSet)db.GetDataSet(strFilter);
+            db_Piao_Out db = new db_Piao_Out();
+            System.Data.DataSet ds = (System.Data.DataSet)db.SelectTiChengByCond(strFilter);
             // A null data set clears the grid and total instead of keeping stale rows from the
             // previous query.
             if (ds == null)
@@ -156,14 +154,14 @@ namespace Query
             if (!this._IsInitOk) return;
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = "tab_Label_时间 >= '";
-            aryFilter[1] = this.dtp_日期1.Date1.ToString(BasicInfo.DateTimeF);
-            aryFilter[2] = "' and tab_Label_时间 <= '";
-            aryFilter[3] = this.dtp_日期1.Date2.ToString(BasicInfo.DateTimeF);
-            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
+            aryFilter[0] = " where 日期 >= '";
+            aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            aryFilter[4] = "'";
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
-            System.Data.DataSet ds = (System.Data.DataSet)db.GetDataSet_销售金额(strFilter);
+            System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员销售(strFilter);
             // The sales-ticket text is also cleared here, but the commission computation below
             // still runs on the empty grid.
             if (ds == null)
@@ -192,14 +190,14 @@ namespace Query
             if (!this._IsInitOk) return;
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = "tab_Label_时间 >= '";
-            aryFilter[1] = this.dtp_日期1.Date1.ToString(BasicInfo.DateTimeF);
-            aryFilter[2] = "' and tab_Label_时间 <= '";
-            aryFilter[3] = this.dtp_日期1.Date2.ToString(BasicInfo.DateTimeF);
-            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
+            aryFilter[0] = " where 日期 >= '";
+            aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            aryFilter[4] = "'";
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
-            System.Data.DataSet ds = (System.Data.DataSet)db.GetDataSet_销售提成(strFilter);
+            System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员普通限价(strFilter);
             if (ds == null)
             {
                 dgv_销售提成.DataSource = null;
@@ -225,14 +223,14 @@ namespace Query
             if (!this._IsInitOk) return;
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = "tab_Label_时间 >= '";
-            aryFilter[1] = this.dtp_日期1.Date1.ToString(BasicInfo.DateTimeF);
-            aryFilter[2] = "' and tab_Label_时间 <= '";
-            aryFilter[3] = this.dtp_日期1.Date2.ToString(BasicInfo.DateTimeF);
-            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
+            aryFilter[0] = " and 日期 >= '";
+            aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
+            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            aryFilter[4] = "'";
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
-            System.Data.DataSet ds = (System.Data.DataSet)db.GetDataSet_收款金额(strFilter);
+            System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员销售已收款(strFilter);
             if (ds == null)
             {
                 dgv_收款提成.DataSource = null;

@@ -290,10 +290,10 @@ namespace Query
             this.lb_提示信息.Size = new System.Drawing.Size(300, 21);
             this.lb_提示信息.Text = "";
             panel_条件_0.Controls.Add(this.lb_提示信息);
-            this.Controls.Add(this.dgv_单品库存变化);
-            this.Controls.Add(this.dgv_库存差异);
-            this.Controls.Add(panel_合计_0);
-            this.Controls.Add(panel_条件_0);
+            this.panel_Main.Controls.Add(this.dgv_单品库存变化);
+            this.panel_Main.Controls.Add(this.dgv_库存差异);
+            this.panel_Main.Controls.Add(panel_合计_0);
+            this.panel_Main.Controls.Add(panel_条件_0);
             this.pl_库存不平.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pl_库存不平.Height = 30;
             this.pl_库存不平.Visible = false;
@@ -314,7 +314,7 @@ namespace Query
             this.dgvToolButton_库存异常.dgv_Using = this.dgv_库存差异;
             this.pl_进度条.Controls.AddRange(new System.Windows.Forms.Control[] { this.btn_控制进度条, this.txt_商品ID, this.progressBar, this.lb_检索位置, this.dgvToolButton_库存异常 });
             this.pl_库存不平.Controls.Add(this.pl_进度条);
-            this.Controls.Add(this.pl_库存不平);
+            this.panel_Main.Controls.Add(this.pl_库存不平);
             this.dgv_库存差异.Visible = false;
             this.Load += new System.EventHandler(this.FrmQ_单品流通表_Load);
             this.btn_商品.Click += new System.EventHandler(this.btn_商品_Click);

@@ -547,7 +547,7 @@ namespace Query
             this.btn_打印月.Click += new System.EventHandler(this.btn_打印月_Click);
             this.bnt_净利润.Click += new System.EventHandler(this.bnt_净利润_Click);
             this.cb_形状.SelectedIndexChanged += new System.EventHandler(this.cb_形状_SelectedIndexChanged);
-            this.Controls.Add(this.tab_Main);
+            this.panel_Main.Controls.Add(this.tab_Main);
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_日报表";
             this.Text = "日报表";

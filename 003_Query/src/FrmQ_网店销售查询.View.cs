@@ -549,7 +549,7 @@ namespace Query
             this.btn_序列号.Click += new System.EventHandler(this.btn_序列号_Click);
             this.Query_销售单.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_销售单_MagicQuery查询事件);
             this.Query_销售明细.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_销售明细_MagicQuery查询事件);
-            this.Controls.Add(this.tab_Main);
+            this.panel_Main.Controls.Add(this.tab_Main);
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_网店销售查询";
             this.Text = "网店销售查询";

@@ -590,7 +590,7 @@ namespace Query
             this.btn_评价.Click += new System.EventHandler(this.btn_评价_Click);
             this.Query_采购明细.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_采购明细_MagicQuery查询事件);
             this.Query_采购单.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_采购单_MagicQuery查询事件);
-            this.Controls.Add(this.tab_Main);
+            this.panel_Main.Controls.Add(this.tab_Main);
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_采购查询";
             this.Text = "采购查询";

@@ -461,7 +461,7 @@ namespace Query
             this.dgv_全部明细.CurrentCellChanged += new System.EventHandler(this.dgv_全部明细_CurrentCellChanged);
             this.btn_显示图片.Click += new System.EventHandler(this.btn_显示图片_Click);
             this.Query_销售明细.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_销售明细_MagicQuery查询事件);
-            this.Controls.Add(this.tab_Main);
+            this.panel_Main.Controls.Add(this.tab_Main);
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_销售查询";
             this.Text = "销售查询";

@@ -375,7 +375,7 @@ namespace Query
             this.btn_打印.Click += new System.EventHandler(this.btn_打印_Click);
             this.Query_销售单.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_销售单_MagicQuery查询事件);
             this.Query_销售明细.MagicQuery查询事件 += new Common.MagicQuery.NewCondQueryHanlder(this.Query_销售明细_MagicQuery查询事件);
-            this.Controls.Add(this.tab_Main);
+            this.panel_Main.Controls.Add(this.tab_Main);
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_销售订单查询";
             this.Text = "销售订单查询";

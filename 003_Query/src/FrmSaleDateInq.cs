@@ -12,13 +12,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Frame;
-using Frame.AccessData;
-using Frame.Files;
-using Frame.Message;
-using Frame.ToExcel;
-using Frame.Tables;
-using Frame.Validation.Validator;
-using Frame.Validation;
 
 namespace Query
 {

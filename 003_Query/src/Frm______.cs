@@ -16,7 +16,7 @@ namespace Query
         {
             #region 获取数据
             db_Piao_Out db = new db_Piao_Out();
-            DataSet ds = db.SalesRank(get_票查询条件(false), get_商品查询条件(), rb_区分供应商.Checked);
+            DataSet ds = db.Select_商品排行(get_票查询条件(false), get_商品查询条件(), rb_区分供应商.Checked);
             if (ds == null)
             {
                 this.dgv_商品排行.DataSource = null;
@@ -25,11 +25,11 @@ namespace Query
             }
             // Both columns must be added before the loop below writes into them.
             ds.Tables[0].Columns.Add("含退毛利", typeof(decimal));
-            ds.Tables[0].Columns.Add(DbData_PiaoOut.const_利润率, typeof(decimal));
+            ds.Tables[0].Columns.Add("增减_前期", typeof(decimal));
             // Second query with the same goods and supplier filters but returns included; its
             // margin is matched back to each row by name and, when split by supplier, by supplier
             // too.
-            DataSet ds_含退 = db.SalesRank(get_票查询条件(true), get_商品查询条件(), rb_区分供应商.Checked);
+            DataSet ds_含退 = db.Select_商品排行(get_票查询条件(true), get_商品查询条件(), rb_区分供应商.Checked);
             #endregion
 
             #region 赋值
@@ -37,10 +37,10 @@ namespace Query
             {
                 // The name and supplier are put into the filter as they are; a quote inside either
                 // value breaks the RowFilter expression.
-                string 查询语句 = "品名规格 = '" + row["品名规格"].ToString() + "'";
+                string 查询语句 = "商品名称 = '" + row["商品名称"].ToString() + "'";
                 if (rb_区分供应商.Checked)
                 {
-                    查询语句 = 查询语句 + " AND 单位名称 = '" + row["单位名称"].ToString() + "'";
+                    查询语句 = 查询语句 + " AND 供应商名称 = '" + row["供应商名称"].ToString() + "'";
                 }
 
                 decimal 销售毛利 = 0;
@@ -55,13 +55,13 @@ namespace Query
 
                     if (dt != null && dt.Rows.Count != 0)
                     {
-                        销售毛利 = Convert.ToDecimal(dt.Rows[0]["销售毛利"].ToString());
+                        销售毛利 = Convert.ToDecimal(dt.Rows[0]["总利润"].ToString());
                     }
                 }
                 
                 // Despite its name, this holds this row's own sales margin from the query without
                 // returns, not a rate.
-                decimal 利润率 = Convert.ToDecimal(row["销售毛利"].ToString());
+                decimal 利润率 = Convert.ToDecimal(row["总利润"].ToString());
 
                 row["含退毛利"] = 销售毛利;
 
@@ -70,12 +70,12 @@ namespace Query
                 // 120 and 100 give (120-100)/100*100 = 20.
                 decimal 销售毛利率 = (((利润率 - 销售毛利) / (销售毛利 == 0 ? 1 : 销售毛利)) * 100);
 
-                row[DbData_PiaoOut.const_利润率] = 销售毛利率;
+                row["增减_前期"] = 销售毛利率;
             }
             #endregion
 
             this.dgv_商品排行.DataSource = ds.Tables[0];
-            this.txt_商品排行.Text = "共：" + this.dgv_商品排行.Rows.Count + "个明细行 " + "共：" + this.dgv_商品排行.getHeJi("销售毛利", "").ToString("F2") + "件；" + "金额合计：" + this.dgv_商品排行.getHeJi(DbData_PiaoOut.const_金额, "").ToString("F2") + "。";
+            this.txt_商品排行.Text = "共：" + this.dgv_商品排行.Rows.Count + "个明细行 " + "共：" + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, "销售量", "").ToString("F2") + "件；" + "金额合计：" + CommFun.GetSumFrom_Dgv(this.dgv_商品排行, "销售额", "").ToString("F2") + "。";
             setDGV商品排行背景色();
         }
 
@@ -91,15 +91,15 @@ namespace Query
             // colour.
             foreach (DataGridViewRow row in this.dgv_商品排行.Rows)
             {
-                decimal 利润率 = Convert.ToDecimal(row.Cells[DbData_PiaoOut.const_利润率].Value.ToString());
+                decimal 利润率 = Convert.ToDecimal(row.Cells["增减_前期"].Value.ToString());
 
                 if (利润率 > 0)
                 {
-                    row.Cells["含退毛利"].Style.BackColor = Color.Lime;
+                    row.Cells["销售量_前期"].Style.BackColor = Color.Lime;
                 }
                 if (利润率 < 0)
                 {
-                    row.Cells["含退毛利"].Style.BackColor = Color.AntiqueWhite;
+                    row.Cells["销售量_前期"].Style.BackColor = Color.AntiqueWhite;
                 }
             }
         }
@@ -120,11 +120,11 @@ namespace Query
             RefreshDgv_商品排行();
             if (!rb_区分供应商.Checked)
             {
-                dgv_商品排行.Columns[DbData_PiaoOut.const_供应商].Visible = false;
+                dgv_商品排行.Columns["供应商名称"].Visible = false;
             }
             else
             {
-                dgv_商品排行.Columns[DbData_PiaoOut.const_供应商].Visible = true;
+                dgv_商品排行.Columns["供应商名称"].Visible = true;
             }
         }
         #endregion
@@ -138,10 +138,10 @@ namespace Query
             bool 含退票 = false;
 
             string[] strArray_取出代码 = new string[5];
-            strArray_取出代码[0] = "  1 = 1  AND [日期] BETWEEN '";
-            strArray_取出代码[1] = this.dtp_分类排行.DtStart.ToString("yyyy-MM-dd");
+            strArray_取出代码[0] = " AND 日期 BETWEEN '";
+            strArray_取出代码[1] = this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd");
             strArray_取出代码[2] = "' AND '";
-            strArray_取出代码[3] = this.dtp_分类排行.DtEnd.ToString("yyyy-MM-dd");
+            strArray_取出代码[3] = this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd");
             strArray_取出代码[4] = "'";
 
             string str_查询条件 = String.Join("", strArray_取出代码);
@@ -149,7 +149,7 @@ namespace Query
             if (Tree_Goods_分类排行.SelectedNode != null && Tree_Goods_分类排行.SelectedNode.Level != 0 && Tree_Goods_分类排行.SelectedNode.Tag != null)
             {
                 o_GoodsType goodstype = (o_GoodsType)Tree_Goods_分类排行.SelectedNode.Tag;
-                str_查询条件 = str_查询条件 + " AND Code LIKE '" + goodstype.Code.Replace("'", "''") + "%'";
+                str_查询条件 = str_查询条件 + " AND Code LIKE '" + goodstype.分类编号.Replace("'", "''") + "%'";
             }
 
             // Pulls the goods-type code back out of the filter text, between "Code LIKE '" and the
@@ -170,13 +170,13 @@ namespace Query
                 含退票 = true;
             }
 
-            DataSet ds = db.SalesRank_Edit(str_查询条件, 商家条码, 含退票);
+            DataSet ds = db.Select_分类排行(str_查询条件, 商家条码, 含退票);
             #endregion
 
             if (ds != null)
             {
                 this.dgv_分类排行.DataSource = ds.Tables[0];
-                this.txt_销售排行.Text = "共：" + this.dgv_分类排行.Rows.Count + "个分类 共：" + this.dgv_分类排行.getHeJi(DbData_PiaoOut.const_实出数量_商品, "").ToString("F2") + "件；销售金额合计：" + this.dgv_分类排行.getHeJi("销售金额", "").ToString("F2") + "元。";
+                this.txt_销售排行.Text = "共：" + this.dgv_分类排行.Rows.Count + "个分类 共：" + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, "销售量_分类排行", "").ToString("F2") + "件；销售金额合计：" + CommFun.GetSumFrom_Dgv(this.dgv_分类排行, "销售额_分类排行", "").ToString("F2") + "元。";
             }
             else
             {
@@ -191,8 +191,8 @@ namespace Query
         {
             // The date range is copied into the detail range here, so the detail list keeps the
             // range of the last search even if the picker changes later.
-            dtp_分类排行_帐.DtStart = dtp_分类排行.DtStart;
-            dtp_分类排行_帐.DtEnd = dtp_分类排行.DtEnd;
+            dtp_分类排行_帐._BeginDate = dtp_分类排行._BeginDate;
+            dtp_分类排行_帐._EndDate = dtp_分类排行._EndDate;
             RefreshDgv_分类排行();
         }
 
@@ -214,17 +214,17 @@ namespace Query
             string[] str_明细查询 = new string[5];
             // Only rows with 票状态=0 are listed, within the range copied when the category search
             // ran.
-            str_明细查询[0] = "票状态=0 AND [日期] BETWEEN '";
-            str_明细查询[1] = this.dtp_分类排行_帐.DtStart.ToString("yyyy-MM-dd");
+            str_明细查询[0] = " where 票状态=0 AND 日期 BETWEEN '";
+            str_明细查询[1] = this.dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd");
             str_明细查询[2] = "' AND '";
-            str_明细查询[3] = this.dtp_分类排行_帐.DtEnd.ToString("yyyy-MM-dd");
+            str_明细查询[3] = this.dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd");
             str_明细查询[4] = "'";
             str_明细查询语句 = string.Join("", str_明细查询);
             // The selected category's code is used as a prefix, so the list also takes in its
             // subcategories.
-            str_明细查询语句 = str_明细查询语句 + " AND Code LIKE '" + this.dgv_分类排行.CurrentRow.Cells["Code"].Value.ToString().Replace("'", "''") + "%'";
+            str_明细查询语句 = str_明细查询语句 + " AND Code LIKE '" + this.dgv_分类排行.CurrentRow.Cells["分类编号"].Value.ToString().Replace("'", "''") + "%'";
 
-            DataSet ds = db.SaleOut_EnumDetail(str_明细查询语句);
+            DataSet ds = db.Select_销售明细(str_明细查询语句);
             #endregion
 
             if (ds != null)

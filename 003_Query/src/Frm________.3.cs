@@ -25,7 +25,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            RuntimeSupport.Loader.Initialize();
+            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.kFyHbyUznGDLt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetString(int e)
         {
-            return StringResources.Decoder.Decode(e);
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e);
         }
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeFrame(object e, bool i)
         {
-            ((FrmBaseFrame)e).Dispose(i);
+            ((Frm_近效期商品查询)e).Dispose(i);
         }
 
         /// <summary>

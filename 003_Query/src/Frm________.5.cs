@@ -1,13 +1,10 @@
 using System.Windows.Forms;
 using Frame;
 
-using Models;
-using BLL;
 using System.Timers;
 using Common;
 using Parameters;
 
-using Finance.Common;
 
 namespace Query
 {

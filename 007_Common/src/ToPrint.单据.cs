@@ -118,6 +118,18 @@ namespace Common
             os_Soldalix_To lines = biz_Soldalix_To.Query_osByCond(" where 调库帐.调库票ID=" + PiaoToID.ToString());
             print_单据("_库存_调库单", "调库单", oPiao, lines != null ? lines.objs : null, printtype);
         }
+
+        /// <summary>
+        /// 盘点单: the batch of the warehouse LibID and its lines that SQLcond selects (a where clause on
+        /// PanDianDetail); PanDianType is the kind of sheet (当前: the count as it stands).
+        /// </summary>
+        public static void print_盘点单(int PanDianPiID, int LibID, string PanDianType, string SQLcond)
+        {
+            o_PanDianPi oPi = biz_PanDianPi.Query_oByID(PanDianPiID.ToString());
+            if (oPi == null || oPi.仓库ID != LibID) return;
+            os_PanDianDetail lines = biz_PanDianDetail.Query_osByCond(SQLcond);
+            print_单据("_库存_盘点单", "盘点单" + PanDianType, oPi, lines != null ? lines.objs : null, printType.prType_预览_打印);
+        }
         #endregion
 
         #region 单据打印

@@ -17,6 +17,14 @@ namespace Parameters
         }
 
         /// <summary>
+        /// Adds a check (table PanDian); autoID gets its 盘点ID.
+        /// </summary>
+        public static bool Add(o_PanDian obj1, ref int autoID)
+        {
+            return ParamSql.Insert("PanDian", obj1, new string[] { "开始日期", "完成日期", "差异数量", "差异金额", "盘点结束", "备注", "区分批号", "区分供应商" }, ref autoID);
+        }
+
+        /// <summary>
         /// Runs the count-list query the caller writes (盘点管理); null when it fails.
         /// </summary>
         public static DataSet queyr_盘点管理(string sql)
@@ -34,6 +42,17 @@ namespace Parameters
         {
             os_PanDianPi objs = new os_PanDianPi();
             if (objs.Mapping(new db_PanDianPi().SelectByID(str_盘点批ID)))
+                return objs.objs[0];
+            return null;
+        }
+
+        /// <summary>
+        /// The first batch matching cond (a where clause, may end with order by), or null.
+        /// </summary>
+        public static o_PanDianPi Query_oByCond(string cond)
+        {
+            os_PanDianPi objs = new os_PanDianPi();
+            if (objs.Mapping(new db_PanDianPi().SelectInfByCond(cond)))
                 return objs.objs[0];
             return null;
         }
@@ -63,9 +82,13 @@ namespace Parameters
     /// </summary>
     public class biz_PanDianDetail
     {
+        /// <summary>
+        /// Stores a counted line under the column names o_PanDianDetail maps (db_PanDianDetail.Update writes
+        /// another program's pinyin columns).
+        /// </summary>
         public static bool Modify(o_PanDianDetail obj1)
         {
-            return new db_PanDianDetail().Update(obj1);
+            return ParamSql.Update("PanDianDetail", obj1, new string[] { "盘点批ID", "商品ID", "批号", "库存数量", "盘点数量", "差异数量", "操作员", "供应商ID" }, "盘点明细ID");
         }
 
         /// <summary>

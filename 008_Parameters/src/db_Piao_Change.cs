@@ -292,6 +292,14 @@ public class db_Piao_Change:base_db
         strSql = strSql.Replace(ts_1.ts(8), cond);
         return dbFunction.GetDataSet(strSql);
     }
+
+    /// <summary>
+    /// The same query with a condition whose values are written "?" and handed in values (ParamSql).
+    /// </summary>
+    public DataSet SelectPiaoSoldalix_加工明细查询(string cond, params object[] values)
+    {
+        return ParamSql.GetDataSet(ts_1.ts(71).Replace(ts_1.ts(8), cond), values);
+    }
     #endregion
 
     #region 流通报表-按商品、批号、仓库ID查询出入数量等信息 <><><> OK

@@ -190,7 +190,7 @@ namespace MainSpace
             this.pl_网络版.Controls.Add(this.chk_连锁模式);
             this.lb_连锁模式.Location = new System.Drawing.Point(12, 34);
             this.lb_连锁模式.AutoSize = true;
-            this.lb_连锁模式.Text = "连锁模式：各门店使用自己的仓库";
+            this.lb_连锁模式.Text = "连锁模式";
             this.lb_连锁模式.Name = "lb_连锁模式";
             this.pl_网络版.Controls.Add(this.lb_连锁模式);
             this.lb_关于连锁模式.Location = new System.Drawing.Point(12, 60);
@@ -277,7 +277,7 @@ namespace MainSpace
             this.tabControlPanel2.Controls.Add(this.chk_允许销售选择价格);
             this.lb_说明_允许销售选择价格.Location = new System.Drawing.Point(12, 112);
             this.lb_说明_允许销售选择价格.AutoSize = true;
-            this.lb_说明_允许销售选择价格.Text = "销售时可选批发价或零售价";
+            this.lb_说明_允许销售选择价格.Text = "说明：允许销售选择价格";
             this.lb_说明_允许销售选择价格.Name = "lb_说明_允许销售选择价格";
             this.tabControlPanel2.Controls.Add(this.lb_说明_允许销售选择价格);
             this.label12.Text = "折扣规则";
@@ -290,7 +290,7 @@ namespace MainSpace
             this.tabControlPanel2.Controls.Add(this.cb_折扣规则);
             this.lb_说明_折扣规则.Location = new System.Drawing.Point(12, 164);
             this.lb_说明_折扣规则.AutoSize = true;
-            this.lb_说明_折扣规则.Text = "折扣按所选价格计算";
+            this.lb_说明_折扣规则.Text = "说明：折扣规则";
             this.lb_说明_折扣规则.Name = "lb_说明_折扣规则";
             this.tabControlPanel2.Controls.Add(this.lb_说明_折扣规则);
             this.chk_允许销售产生负库存.Location = new System.Drawing.Point(12, 190);
@@ -571,8 +571,6 @@ namespace MainSpace
             this.cb_重复检测.Items.AddRange(new object[] { "关", "开", "厂家通用" });
             this.cb_四舍五入到.Items.AddRange(new object[] { "十元", "元", "角", "分" });
             this.cb_入库价格输入方式.Items.AddRange(new object[] { "进价+运费+杂费", "商品默认进价", "手工输入", "最新成本", "最低进价" });
-            this.cb_销售表格格式.Items.AddRange(new object[] { "标准格式", "简洁格式" });
-            this.cb_POS销售表格格式.Items.AddRange(new object[] { "标准格式", "简洁格式" });
             this.ci_减去订单.Text = "减去订单";
             this.ci_减去草稿单.Text = "减去草稿单";
             this.ci_减去订单和草稿单.Text = "减去订单和草稿单";

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,8 +38,8 @@ namespace Tests.Query
             }
         }
             /// <summary>
-        /// The purchase slip condition: a bare predicate over the slip date, the supplier only while
-        /// its box is ticked, and the slip state unless 全部 is chosen.
+        /// The purchase slip condition: a bare predicate over the slip date, the chosen grouping, the
+        /// supplier only while its box is ticked, and the slip state unless 全部 is chosen.
         /// </summary>
         [Fact]
         public void PurchaseSlipConditionTakesSupplierAndStateOnlyWhenChosen()
@@ -58,6 +59,8 @@ namespace Tests.Query
                 Assert.StartsWith("日期  >= '" + monthAgo + "' and 日期  <= '" + today + "'", cond);
                 Assert.DoesNotContain("供应商ID", cond);
                 Assert.DoesNotContain("票状态", cond);
+                // The grouping starts on 进货: purchase slips without the returns.
+                Assert.Contains(" and 入库方式='采购入库'", cond);
 
                 Field<CheckBox>(form, "chk_供应商").Checked = true;
                 state.SelectedIndex = 1;
@@ -183,6 +186,132 @@ namespace Tests.Query
 
                 Assert.Equal(" 日期>='2024-01-01' and 日期<='2024-02-29'", (string)Call(form, "getSQLcond_汇总统计"));
                 Assert.False(Field<Control>(form, "dtp_进销存统计").Visible);
+            }
+        }
+            /// <summary>
+        /// The reprint report: the chosen report type picks its query and columns; only the
+        /// payment type shows 来源 instead of 品种数, and the caption names the type.
+        /// </summary>
+        [Fact]
+        public void ReprintReportTypeChoosesColumns()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_打印报表"))
+            {
+                form.Show();
+                Application.DoEvents();
+                ComboBox type = Field<ComboBox>(form, "cb_报表类型");
+                DataGridView grid = Field<DataGridView>(form, "dgv_Main");
+
+                type.SelectedIndex = type.Items.Count - 1;
+                Assert.True(grid.Columns["来源"].Visible);
+                Assert.False(grid.Columns["品种数"].Visible);
+                Assert.Equal("[57118]" + type.Text + "[57132]", Field<Label>(form, "lb_Caption").Text);
+
+                type.SelectedIndex = 0;
+                Assert.False(grid.Columns["来源"].Visible);
+                Assert.True(grid.Columns["品种数"].Visible);
+            }
+        }
+            /// <summary>
+        /// The salesperson commission: a percentage of the total amount or of the profit, by the
+        /// chosen method, and nothing at a zero rate.
+        /// </summary>
+        [Fact]
+        public void SalespersonCommissionFollowsMethodAndRate()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_业务员报表"))
+            {
+                form.Show();
+                Application.DoEvents();
+                DataTable rows = new DataTable();
+                foreach (string c in new[] { "业务员", "总金额", "销售毛利", "提成系数", "销售提成" })
+                    rows.Columns.Add(c, c == "业务员" ? typeof(string) : typeof(decimal));
+                rows.Rows.Add("甲", 2000m, 300m, 5m, DBNull.Value);
+                rows.Rows.Add("乙", 1000m, 100m, 0m, DBNull.Value);
+                Field<DataGridView>(form, "dgv_销售提成").DataSource = rows;
+                Application.DoEvents();
+                FieldInfo method = form.GetType().GetField("_Type_提成方式", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                method.SetValue(form, Enum.Parse(method.FieldType, "按总金额"));
+                Call(form, "ComputeDgv_销售提成");
+                Assert.Equal(100m, (decimal)rows.Rows[0]["销售提成"]);
+                Assert.Equal(0m, (decimal)rows.Rows[1]["销售提成"]);
+
+                method.SetValue(form, Enum.Parse(method.FieldType, "按优惠后利润"));
+                Call(form, "ComputeDgv_销售提成");
+                Assert.Equal(15m, (decimal)rows.Rows[0]["销售提成"]);
+            }
+        }
+            /// <summary>
+        /// The customer-activity reminder counts, for each customer, the days from the last sale
+        /// to today.
+        /// </summary>
+        [Fact]
+        public void ReminderCountsDaysSinceLastSale()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.Frm_近效期商品查询"))
+            {
+                form.Show();
+                Application.DoEvents();
+                DataTable customers = new DataTable();
+                customers.Columns.Add("最后一次", typeof(DateTime));
+                customers.Rows.Add(DateTime.Now.Date.AddDays(-12));
+                customers.Rows.Add(DateTime.Now.Date);
+                DataGridView grid = Field<DataGridView>(form, "dgv_顾客上次进货时间查询");
+                grid.DataSource = customers;
+                Application.DoEvents();
+
+                Call(form, "computer_至今未发生交易天数");
+
+                Assert.Equal(12, grid.Rows[0].Cells["至今未发生交易天数"].Value);
+                Assert.Equal(0, grid.Rows[1].Cells["至今未发生交易天数"].Value);
+            }
+        }
+            /// <summary>
+        /// The goods ranking against the previous period: the previous period ends the day before
+        /// the chosen start and is as long as the chosen range, and its dates head the two
+        /// comparison columns.
+        /// </summary>
+        [Fact]
+        public void SalesRankingPreviousPeriodHasTheSameLength()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_销售排行榜"))
+            {
+                form.Show();
+                Application.DoEvents();
+                global::Common.DateInterval range = Field<global::Common.DateInterval>(form, "dtp_商品排行");
+                range._BeginDate = new DateTime(2024, 3, 10);
+                range._EndDate = new DateTime(2024, 3, 16);
+
+                string now = (string)Call(form, "get_票查询条件", false);
+                Assert.StartsWith(" and 日期 >= '2024-03-10' and 日期 < '2024-03-17' ", now);
+                string before = (string)Call(form, "get_票查询条件", true);
+                Assert.StartsWith(" and 日期 >= '2024-03-03' and 日期 < '2024-03-10' ", before);
+                Assert.Equal("前期 2024-03-03 至 2024-03-09", Field<DataGridView>(form, "dgv_商品排行").Columns["销售量_前期"].HeaderText);
+            }
+        }
+            /// <summary>
+        /// The supplier ranking leaves out rows without a supplier, and switching to the payment
+        /// lines shows them in place of the supplier's slips.
+        /// </summary>
+        [Fact]
+        public void PurchaseRankingBySupplierSkipsBlankSupplierAndSwitchesLists()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_采购排行榜"))
+            {
+                form.Show();
+                Application.DoEvents();
+                global::Common.DateInterval range = Field<global::Common.DateInterval>(form, "dtp_供应商排行");
+                range._BeginDate = new DateTime(2024, 5, 1);
+                range._EndDate = new DateTime(2024, 5, 31);
+                Assert.Equal(" 日期>='2024-05-01' and 日期<='2024-05-31' and 供应商ID<>''", (string)Call(form, "getCond_供应商排行"));
+
+                Field<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTabIndex = 2;
+
+                Field<RadioButton>(form, "rb_列明细").Checked = true;
+                Application.DoEvents();
+                Assert.False(Field<DataGridView>(form, "dgv_票").Visible);
+                Assert.True(Field<DataGridView>(form, "dgv_明细").Visible);
             }
         }
     }

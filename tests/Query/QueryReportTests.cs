@@ -61,6 +61,11 @@ namespace Tests.Query
         [InlineData("FrmQ_网店销售查询")]
         [InlineData("FrmQ_单品流通表")]
         [InlineData("FrmQ_日报表")]
+        [InlineData("FrmQ_打印报表")]
+        [InlineData("FrmQ_业务员报表")]
+        [InlineData("Frm_近效期商品查询")]
+        [InlineData("FrmQ_销售排行榜")]
+        [InlineData("FrmQ_采购排行榜")]
         public void ReportOpensInTheMainWindow(string className)
         {
             using (Form main = new Form { IsMdiContainer = true })

@@ -138,6 +138,114 @@ namespace Tests.StockSales
         }
 
         [Fact]
+        public void DeletedLine_GoesToTheRecycleBin_AndIsRestoredAtTheEnd()
+        {
+            Form main;
+            Frm_OutLib_EditX frm = NewBill(out main);
+            using (main)
+            {
+                Assert.Equal("", AddLine(frm, Goods(7, 20m, 0m), 1m, 20m));
+                Assert.Equal("", AddLine(frm, Goods(8, 10m, 0m), 2m, 10m));
+
+                Assert.Equal("", frm.mod_销售明细.do_删除一行商品(0));
+                Assert.Single(frm.mod_销售明细._lst_回收项);
+                Assert.Equal(8, ((Row_Data)Grid(frm).Rows[0].Tag).oGoods.商品ID);
+                frm.do_刷新合计();
+                Assert.Equal("20.00", Get<Control>(frm, "txt_销售金额").Text);
+
+                Assert.Equal("", frm.mod_销售明细.do_从回收站恢复一行商品(frm.mod_销售明细._lst_回收项[0]));
+                Assert.Empty(frm.mod_销售明细._lst_回收项);
+                Row_Data restored = (Row_Data)Grid(frm).Rows[1].Tag;
+                Assert.Equal(7, restored.oGoods.商品ID);
+                Assert.Equal(((Row_Data)Grid(frm).Rows[0].Tag).o系统标记.序号 + 1, restored.o系统标记.序号);
+                frm.do_刷新合计();
+                Assert.Equal("40.00", Get<Control>(frm, "txt_销售金额").Text);
+            }
+        }
+
+        /// <summary>The sales list, opened in the main window the way MainForm opens it.</summary>
+        private static Stock.OutLib.Frm_OutLib OpenList(Form main)
+        {
+            Stock.OutLib.Frm_OutLib list = new Stock.OutLib.Frm_OutLib();
+            ((global::Frame.ICommand)list).Execute(main, new global::Frame.ControlParameters());
+            Application.DoEvents();
+            return list;
+        }
+
+        [Fact]
+        public void ListStyle_ChosenFromTheMenu_IsTheStyleTheNextListOpensIn()
+        {
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            using (Form main = new Form { IsMdiContainer = true })
+            {
+                main.Show();
+                Stock.OutLib.Frm_OutLib list = OpenList(main);
+                Call(list, "大图标ToolStripMenuItem_Click", Get<ToolStripMenuItem>(list, "大图标ToolStripMenuItem"), System.EventArgs.Empty);
+                Assert.True(Get<Control>(list, "lstv_草稿").Visible);
+                Assert.False(Get<Control>(list, "dgv_草稿").Visible);
+                list.Close();
+
+                Stock.OutLib.Frm_OutLib again = OpenList(main);
+                try
+                {
+                    Assert.Equal("大图标", Get<string>(again, "str_样式"));
+                    Assert.False(Get<Control>(again, "dgv_草稿").Visible);
+                }
+                finally
+                {
+                    // Back to the details style the list starts in.
+                    Call(again, "大图标ToolStripMenuItem_Click", Get<ToolStripMenuItem>(again, "详细信息ToolStripMenuItem"), System.EventArgs.Empty);
+                    again.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void NewBill_FromTheList_OpensTheBillInside_ClosingItGivesTheListBack()
+        {
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            using (Form main = new Form { IsMdiContainer = true })
+            {
+                main.Show();
+                Stock.OutLib.Frm_OutLib list = OpenList(main);
+                Call(list, "btn_新票_Click", null, System.EventArgs.Empty);
+                Application.DoEvents();
+
+                Frm_OutLib_EditX bill = Get<Frm_OutLib_EditX>(list, "_FrmOutLibEdit");
+                Assert.NotNull(bill);
+                Assert.Equal(Enum_State.未保存, bill._state.State);
+                Assert.True(Get<Control>(list, "panel_编辑窗口容器").Visible);
+                Assert.False(Get<Control>(list, "btn_新票").Enabled);
+
+                bill.Close();
+                Application.DoEvents();
+                Assert.False(Get<Control>(list, "panel_编辑窗口容器").Visible);
+                Assert.Null(Get<Frm_OutLib_EditX>(list, "_FrmOutLibEdit"));
+                Assert.True(Get<Control>(list, "btn_新票").Enabled);
+                list.Close();
+            }
+        }
+
+        // The sales list (Stock.OutLib.Frm_OutLib) learns that its embedded bill closed when the bill's container is
+        // hidden (panel_编辑窗口容器.VisibleChanged -> Close_销售票): closing the bill hides its parent.
+        [Fact]
+        public void BillClosing_HidesItsContainerForTheList()
+        {
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            using (Form host = new Form())
+            {
+                Panel container = new Panel();
+                host.Controls.Add(container);
+                host.Show();
+                Frm_OutLib_EditX bill = new Frm_OutLib_EditX { TopLevel = false };
+                container.Controls.Add(bill);
+                Assert.True(container.Visible);
+                Call(bill, "Frm_OutLib_EditX_FormClosed", bill, new FormClosedEventArgs(CloseReason.UserClosing));
+                Assert.False(container.Visible);
+            }
+        }
+
+        [Fact]
         public void UnApproveCheck_BillNotFound_AsksForTheListToBeRefreshed()
         {
             Stock.OutLib.Frm_OutLib.result_反审核检查 result = Stock.OutLib.Frm_OutLib.do_检查是否允许执行反审核(123456);

@@ -29,8 +29,8 @@ namespace Tests.StockSales
         static Form OpenNewOrder(Form main)
         {
             global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
-            // As MainForm makes a module from its rights row (closing it asks about the empty order, so the
-            // forms are not in StockSalesFormTests' theory).
+            // As MainForm makes a module from its rights row (closing it asks about the empty order, so the editor
+            // is not in StockSalesFormTests' theory).
             Form f = (Form)global::MainSpace.Functions.CreateInstance("Stock", "Frm_OutOrder_Edit");
             f.GetType().GetField("_WindowState").SetValue(f, "新增");
             ((global::Frame.ICommand)f).Execute(main, new global::Frame.ControlParameters());

@@ -14,6 +14,7 @@ namespace Tests.StockSales
         [Theory]
         [InlineData("Frm_SetCashACheck")]
         [InlineData("Frm_JiFen")]
+        [InlineData("Frm_OutOrder")]
         [InlineData("OutLib.Frm_OutLib")]
         [InlineData("Frm_OutLib_EditX")]
         public void ModuleFormOpensInTheMainWindow(string className)

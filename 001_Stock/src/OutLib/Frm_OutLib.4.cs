@@ -130,6 +130,9 @@ namespace Stock.OutLib
             panel_编辑窗口容器.Dock = DockStyle.None;
             panel_编辑窗口容器.Height = 1;
             panel_编辑窗口容器.Width = 1;
+            // Mono lays the 1x1 container out around the docked editor without end, so its layout
+            // waits until it is docked to Fill again.
+            panel_编辑窗口容器.SuspendLayout();
             panel_编辑窗口容器.Controls.Clear();
             panel_编辑窗口容器.Visible = true;
 
@@ -147,6 +150,7 @@ namespace Stock.OutLib
             this.setButtonsEnabled(false);
 
             panel_编辑窗口容器.Dock = DockStyle.Fill;
+            panel_编辑窗口容器.ResumeLayout();
             this.Cursor = Cursors.Default;
             panel_编辑窗口容器.Focus();
 
@@ -203,7 +207,7 @@ namespace Stock.OutLib
             ListViewItem _item = null;
 
             // The detail view skips the animation entirely.
-            if (str_样式.Equals(详细信息ToolStripMenuItem.Name))
+            if (str_样式.Equals(详细信息ToolStripMenuItem.Text))
             {
                 return;
             }

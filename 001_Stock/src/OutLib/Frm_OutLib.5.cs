@@ -144,9 +144,9 @@ namespace Stock.OutLib
         {
             // The chosen style is saved before applying it, so the screen reopens in the same
             // style.
-            Frame.CommonX.SaveReg("stkOutLib", "Sys_Style", "显示样式", (string)((ToolStripMenuItem)sender).Tag);
+            Frame.CommonX.SaveReg("stkOutLib", "Sys_Style", "显示样式", ((ToolStripMenuItem)sender).Text);
 
-            str_样式 = (string)((ToolStripMenuItem)sender).Tag;
+            str_样式 = ((ToolStripMenuItem)sender).Text;
 
             显示隐藏控件_样式();
 
@@ -157,8 +157,8 @@ namespace Stock.OutLib
 
         private void 显示隐藏控件_样式()
         {
-            // A style matching neither menu Tag leaves the visibility of both views unchanged.
-            if (str_样式 == (string)大图标ToolStripMenuItem.Tag)
+            // A style matching neither menu text leaves the visibility of both views unchanged.
+            if (str_样式 == 大图标ToolStripMenuItem.Text)
             {
                 dgv_草稿.Visible = dgv_审核.Visible = false;
 
@@ -167,7 +167,7 @@ namespace Stock.OutLib
                 草稿ToolStripMenuItem.Visible = 审核ToolStripMenuItem.Visible = false;
             }
 
-            if (str_样式 == (string)详细信息ToolStripMenuItem.Tag)
+            if (str_样式 == 详细信息ToolStripMenuItem.Text)
             {
                 dgv_草稿.Visible = dgv_审核.Visible = true;
 

@@ -47,7 +47,7 @@ namespace Stock.OutLib {
         }
     }
     public class Row_Data {
-        /// <summary>The names of a sales line's columns: in the line rows DB_Soldalix_Out returns and in the editor's grid.</summary>
+        /// <summary>The names of a sales line's columns: the editor's grid columns (the fields Frm_OutLib_EditX declares), which Add_NewRow also reads from the bill's line rows.</summary>
         public const string Str_商品_序号 = "序号";
         public const string Str_销售帐_ID = "销售帐ID";
         public const string Str_销售票_ID = "销售票ID";
