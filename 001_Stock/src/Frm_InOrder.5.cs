@@ -89,7 +89,7 @@ namespace Stock
             #endregion
             #region 这里判断库存，并进行审核操作
             DateTime dt_开始 = o_订单.录入日期;
-            // A deposit date equal to DateTime.MinValue is treated as never set, so approval
+            // An order date equal to DateTime.MinValue is treated as never set, so approval
             // stops.
             if (dt_开始.Date == DateTime.MinValue)
             {

@@ -64,6 +64,15 @@ namespace Stock
         private DevComponents.DotNetBar.ButtonX btn_浮窗显示;
         private DevComponents.DotNetBar.ButtonX btn_清空草稿;
         private System.ComponentModel.IContainer components;
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

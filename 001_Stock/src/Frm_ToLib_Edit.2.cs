@@ -30,6 +30,8 @@ namespace Stock
         public Frm_ToLib_Edit()
         {
             InitializeComponent();
+            // Barcode-reader input is attached to the grid here, before Load runs.
+            OneCtlProductByBarcodeReader_HaveEnterOrTab(this, dgv_Main);
         }
 
 
@@ -101,7 +103,7 @@ namespace Stock
             //初始化控件权限
             dtp_日期.Enabled = _IsHave_日期修改权;
             //
-            if (true)
+            if (审核级数 > 0 && Is启用审核)
             {
                 if (_oPiaoTo == null)
                 {

@@ -15,7 +15,7 @@ namespace Stock
         //确认打印转库单
         private void btn_打印调库单_Click(object sender, EventArgs e)
         {
-            if (_oPiaoTo == null && _WindowState != "View")
+            if (IsPrintMustCheck() && _WindowState != "View")
             {
                 MessageBox.Show("这个调库单尚未保存，不能进行打印操作！"); return;
             }
@@ -109,6 +109,10 @@ namespace Stock
             }
             // With stock checking off, or a level of zero or less, this always takes the audit
             // path that leaves stock unchanged. That holds even for an already audited slip.
+            if (!IsStockCheck() || GetStockCheckLevel() <= 0)
+            {
+                CheckPiaoTo("只审核不改库存"); return;
+            }
             // A slip with no model yet is treated as unaudited. A status other than the two known
             // values does nothing.
             if (_oPiaoTo == null)
@@ -133,6 +137,10 @@ namespace Stock
         {
             if (s调库方式 == "审核")
             {
+                if (!ContinueDateError(dtp_日期.Value))
+                {
+                    return;
+                }
                 var s提示1 = check_SoldalixInfo();
                 if (s提示1 != "保存")
                 {
@@ -150,6 +158,15 @@ namespace Stock
                 if (!Check_调库数量超出库存(n票ID.ToString()))
                 {
                     return;
+                }
+
+                // Heartbeat guard against two people auditing the same slip at once. Any non-empty
+                // reply means the slip is already being audited, so stop here.
+                var s审核心跳结果 = HeartBeat(_oPiaoTo.调库票ID, s调库方式, _oPiaoTo.从仓库ID, _oPiaoTo.到仓库ID);
+                //程序检查是否还在审核中
+                if (s审核心跳结果 != "")
+                {
+                    MessageBox.Show(s审核心跳结果, "调库单"); dgv_Main.Focus(); return;
                 }
             }
 
@@ -179,7 +196,8 @@ namespace Stock
             // Once a slip is audited or un-audited, the form switches to read-only and closes.
             // Unsaved edits cannot follow the status change.
             _WindowState = "View";
-                        _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
+            showMsg("调库单");
+            _oPiaoTo = biz_Piao_To.Query_oByID(_oPiaoTo.调库票ID.ToString());
             setPiaoReadOnly();
             this.Close();
         } //--------------CheckPiaoTo
