@@ -46,8 +46,8 @@ namespace Stock {
 
                     // The ticket is read again from the service by its number, so the checks below
                     // use the stored state rather than the copy held in the list item.
-                    int n = ((o_Piao_In)item.Tag).编号;//唯一标识
-                    o_Piao_In o_Piao = (o_Piao_In)CKiller.Service.master_get( n.ToString() );
+                    int n = ((o_Piao_In)item.Tag).入库票ID;//唯一标识
+                    o_Piao_In o_Piao = (o_Piao_In)biz_Piao_In.Query_oByID( n.ToString() );
                     if (o_Piao == null) {
                         MessageBox.Show( "采购票已验收,不可强制删除!\r\n请用反审!" );
                         continue;
@@ -55,7 +55,7 @@ namespace Stock {
 
                     // A ticket goes on only when its state equals "通过". Any other value skips it
                     // with a message and the loop continues with the next selection.
-                    if (o_Piao.验收状态 != "通过") {
+                    if (o_Piao.票状态 != Parameters.CaiGou.采购入库.票状态_新增票) {
                         MessageBox.Show( "采购票已验收,不可强制删除!\r\n请用反审!" );
                         continue;
                     }
@@ -64,13 +64,13 @@ namespace Stock {
                     // code.
                     int_忙状态 = 0;
                     if (Parameters.My_System.忙状态控制.TestBusy_票( _myBusyState, n, ref int_忙状态 )) {
-                        s提示 = "强制删除票:" + o_Piao.采购单号 + "将出现不可预料的结果(忙状态:" + int_忙状态 + ")，\r\n请选择其他票操作!";
+                        s提示 = "强制删除票:" + o_Piao.票号 + "将出现不可预料的结果(忙状态:" + int_忙状态 + ")，\r\n请选择其他票操作!";
 
                         MessageBox.Show( s提示 );
                         continue;
                     }
 
-                    s提示 = CKiller.Service.master_del( n.ToString() );
+                    s提示 = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库( n.ToString() );
                     if (s提示 != "") {
                         MessageBox.Show( s提示, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand );
                         continue;
@@ -98,11 +98,11 @@ namespace Stock {
 
                 // Only the first selected row is acted on, even when several rows are selected in
                 // the detail view.
-                int n = ConvertType.ToInt32( dgv_草稿.SelectedRows[0].Cells["编号"].Value.ToString() );//唯一标识
-                o_Piao_In o_Piao = (o_Piao_In)CKiller.Service.master_get( n.ToString() );
+                int n = Convert.ToInt32( dgv_草稿.SelectedRows[0].Cells["草稿_入库票ID"].Value.ToString() );//唯一标识
+                o_Piao_In o_Piao = (o_Piao_In)biz_Piao_In.Query_oByID( n.ToString() );
                 // A ticket that is gone or not in the "通过" state stops the whole action here
                 // rather than being skipped.
-                if (o_Piao == null || o_Piao.验收状态 != "通过") {
+                if (o_Piao == null || o_Piao.票状态 != Parameters.CaiGou.采购入库.票状态_新增票) {
                     MessageBox.Show( "采购票已验收,不可强制删除!\r\n请用反审!" );
                     return;
                 }
@@ -112,11 +112,11 @@ namespace Stock {
                 // elsewhere is never deleted here. int_忙状态 receives the busy code shown to the
                 // user.
                 if (Parameters.My_System.忙状态控制.TestBusy_票( _myBusyState, n, ref int_忙状态 )) {
-                    MessageBox.Show( "强制删除票:" + o_Piao.采购单号 + "将出现不可预料的结果(忙状态:" + int_忙状态 + ")，\r\n请选择其他票操作!" );
+                    MessageBox.Show( "强制删除票:" + o_Piao.票号 + "将出现不可预料的结果(忙状态:" + int_忙状态 + ")，\r\n请选择其他票操作!" );
                     return;
                 }
 
-                string s提示 = CKiller.Service.master_del( n.ToString() );
+                string s提示 = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库( n.ToString() );
                 if (s提示 != "") {
                     MessageBox.Show( s提示, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand );
                     return;
@@ -155,11 +155,11 @@ namespace Stock {
                     continue;
                 }
 
-                intCode = ((o_Piao_In)item.Tag).编号;//唯一标识
-                o_Piao_In x = (o_Piao_In)CKiller.Service.master_get( intCode.ToString() );
+                intCode = ((o_Piao_In)item.Tag).入库票ID;//唯一标识
+                o_Piao_In x = (o_Piao_In)biz_Piao_In.Query_oByID( intCode.ToString() );
                 // Only tickets whose state reads exactly "通过" go on to deletion. The other tickets
                 // cause both lists to be reloaded from the service before the loop moves on.
-                if (x == null || x.验收状态 != "通过") {
+                if (x == null || x.票状态 != Parameters.CaiGou.采购入库.票状态_新增票) {
                     refresh_List已入库();
                     refresh_List草稿();
                     continue;
@@ -167,13 +167,13 @@ namespace Stock {
 
                 // Busy tickets are skipped without a message, unlike in the delete button, and
                 // they are counted as not clearable.
-                if (_myBusyState.Test_票( intCode )) {
+                if (Test_票( intCode )) {
                     continue;
                 }
 
                 // The service signals success with an empty string. Any other text is an error to
                 // show, and the ticket is left uncounted.
-                s = CKiller.Service.master_del( intCode.ToString() );
+                s = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库( intCode.ToString() );
                 if (s != "") {
                     MessageBox.Show( s, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand );
                     continue;
@@ -263,7 +263,7 @@ namespace Stock {
             // The animation starts from roughly the list's centre, offset by 14 and 34 pixels. The
             // point it returns is kept in _ClosePoint.
             _ClosePoint = new Point( 14 + lstv_草稿.Width / 2, 34 + lstv_草稿.Height / 2 );
-            _ClosePoint = lstv_草稿.ShowBegin_Animate( _ClosePoint );
+            _ClosePoint = lstv_草稿.PointToScreen( _ClosePoint );
 
             //新商品入库前,判断商品信息表里是否有资料，如果没资料，提示请填写资料
             if (Goods_TopLib.MustInit(new db_Goods()) == false) {
@@ -282,7 +282,7 @@ namespace Stock {
         /// <param name="e"></param>
         private void btn_新票_Click(object sender, EventArgs e) {
             _ClosePoint = new Point( 14 + lstv_草稿.Width / 2, 34 + lstv_草稿.Height / 2 );
-            _ClosePoint = lstv_草稿.ShowBegin_Animate( _ClosePoint );
+            _ClosePoint = lstv_草稿.PointToScreen( _ClosePoint );
 
             _state_窗口票状态 = State_窗口票状态.新增票;
 

@@ -28,7 +28,7 @@ namespace Stock
             // filled.
             if (this._PiaoType == "采购入库" || this._PiaoType == "采购退货")
             {
-                if (this._oSupplier == null || this.txt_供应商.Text == "" || this._oSupplier._int_ID < 1)
+                if (this._oSupplier == null || this.txt_供应商.Text == "" || this._oSupplier.供应商ID < 1)
                 {
                     str = str + "必须选择供应商!" + "\r\n";
                 }
@@ -66,7 +66,7 @@ namespace Stock
             // Header and row-header clicks give negative indexes and must not delete anything.
             if (e.RowIndex < 0) return;
             if (e.ColumnIndex < 0) return;
-            if (this.dgv_Main.Columns[e.ColumnIndex].Name != "删除") return;
+            if (this.dgv_Main.Columns[e.ColumnIndex].Name != "btn_删除行") return;
             // The uncommitted new row cannot be removed, so it is skipped.
             if (this.dgv_Main.Rows[e.RowIndex].IsNewRow) return;
             // Focus moves away before removal so no cell edit is left on the row being removed.
@@ -85,13 +85,13 @@ namespace Stock
                     btn_回收站.Text = "回收站";
                 }
                 this.lst_回收项.Add(this.dgv_Main.Rows[e.RowIndex]);
-                FlyTip.Show("删除", null, btn_回收站, Cursor.Position.X - 120, Cursor.Position.Y, 0d, 0d);
+                CommonFunction.PlayAction("删除", null, btn_回收站, Cursor.Position.X - 120, Cursor.Position.Y, 0d, 0d);
             }
             // A row that already has a saved entry ID is recorded so the stored line can be
             // removed later.
-            if (getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["EntryID"]) != "")
+            if (getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]) != "")
             {
-                this.deleted_帐.Add(getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["EntryID"]));
+                this.deleted_帐.Add(getCellText(this.dgv_Main.Rows[e.RowIndex].Cells["入库帐ID"]));
             }
             // Totals and button position are recalculated only after the row is gone.
             this.dgv_Main.Rows.RemoveAt(e.RowIndex);
@@ -106,8 +106,8 @@ namespace Stock
                 return;
             }
             this.contextMenuStrip_回收站.Items.Clear();
-            int parentid = this.dgv_Main.Columns["goods_id"].Index;
-            int childid = this.dgv_Main.Columns["goods_name"].Index;
+            int parentid = this.dgv_Main.Columns["商家编码"].Index;
+            int childid = this.dgv_Main.Columns["品名"].Index;
             foreach (DataGridViewRow dgvr in this.lst_回收项)
             {
                 // Each menu item is labelled goods id-name and carries the removed row in Tag for
@@ -126,15 +126,15 @@ namespace Stock
             if (hostItem.Tag != null) dgvr = (DataGridViewRow)hostItem.Tag;
             else
             {
-                OMessageBox.Show("选取恢复派发(或工时)信息错误!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("选取恢复派发(或工时)信息错误!", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            FlyTip.Show("恢复", btn_回收站, dgv_Main, 0d, 0d, 0d, 0d);
+            CommonFunction.PlayAction("恢复", btn_回收站, dgv_Main, 0d, 0d, 0d, 0d);
             // The same row object is re-added to the grid.
             this.dgv_Main.Rows.Add(dgvr);
             // The entry ID is cleared so the restored row is treated as a new line, since its old
             // ID was already recorded for deletion.
-            dgvr.Cells["entryID"].Value = "";
+            dgvr.Cells["入库帐ID"].Value = "";
             this.set_刷新合计();
             // Once the bin is empty the button goes back to black.
             this.lst_回收项.Remove(dgvr);
@@ -168,14 +168,14 @@ namespace Stock
             {
                 return;
             }
-            oGoods = new o_Goods(id_goods.ToString());
-            // A freshly constructed object is never null, so this message cannot appear here.
+            oGoods = biz_Goods.Query_oByID(id_goods.ToString());
+            // The lookup gives null when the goods no longer exist.
             if (oGoods == null)
             {
                 MessageBox.Show("商品(" + id_goods + ")不存在!");
                 return;
             }
-            if (oGoods._int_序列号 == 0)
+            if (oGoods.启用序列号 == 0)
             {
                 MessageBox.Show("该商品未启用序列号管理!");
                 return;

@@ -190,14 +190,5 @@ namespace Stock
             ReLoad();
         }
 
-        public Frm_InLib_Edit()
-        {
-            InitializeComponent();
-            _WindowState = "";
-            _PiaoInID = "";
-            _PiaoType = "";
-            deleted_帐 = new ArrayList();
-            lst_回收项 = new List<DataGridViewRow>();
-        }
     }
 }

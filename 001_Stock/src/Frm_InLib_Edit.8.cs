@@ -19,8 +19,8 @@ namespace Stock
             // of the row being edited, if that cell is visible.
             if (_iCurrentEditRowIndex != -1)
             {
-                if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells["商品名称"].Visible)
-                    dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells["商品名称"];
+                if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells["品名"].Visible)
+                    dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells["品名"];
             }
         }
         private void dgv_Main_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -49,7 +49,7 @@ namespace Stock
                 btn_选择商品.Visible = false;
             }
             if (dgv_Main.CurrentCell == null) return;
-            if (dgv_Main.CurrentCell.OwningColumn.Name != "商品名称" && dgv_Main.CurrentCell.OwningColumn.Name != "商品编号")
+            if (dgv_Main.CurrentCell.OwningColumn.Name != "品名" && dgv_Main.CurrentCell.OwningColumn.Name != "商家编码")
             {
                 btn_选择商品.Visible = false;
                 return;
@@ -178,11 +178,11 @@ namespace Stock
         {
             if (dgv_Main.CurrentCell == null) return;
             string txt = dgv_Main.Columns[dgv_Main.CurrentCell.ColumnIndex].Name;
-            if (txt == "数量" || txt == "单价" || txt == "金额")
+            if (txt == "数量" || txt == "进价" || txt == "金额")
             {
                 // Numeric columns accept at most four decimal places.
                 int index = 4;
-                DgvHelper.KeyPressNumber(dgv_Main, e, index);
+                Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, index);
             }
         }
         //供应商输入法快捷
@@ -228,7 +228,7 @@ namespace Stock
             {
                 // When stores are configured and Enter-to-grid is set, focus skips the warehouse
                 // box and goes straight to the grid.
-                if (SystemParameter.StoreCount != 0 && SystemParameter.EnterToGrid)
+                if (cb_仓库.Items.Count != 0 && cb_仓库.SelectedValue != null)
                 {
                     this.dgv_Main.Focus();
                 }

@@ -46,6 +46,15 @@ namespace Stock
         {
             get { return _oPiaoIn; }
         }
+        public Frm_InLib_Edit()
+        {
+            InitializeComponent();
+            _WindowState = "";
+            _PiaoInID = "";
+            _PiaoType = "";
+            deleted_帐 = new System.Collections.ArrayList();
+            lst_回收项 = new List<System.Windows.Forms.DataGridViewRow>();
+        }
         private Parameters.o_Supplier _oSupplier;
         private bool _isDel = false;
         /// <summary>

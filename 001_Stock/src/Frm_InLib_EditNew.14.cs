@@ -9,6 +9,11 @@ namespace Stock
 {
     public partial class Frm_InLib_EditNew : FrmBaseSizeFrame
     {
+        public string _PiaoType = "";
+        public string _WindowState = "";
+        public string _PiaoInID = "";
+        public Enum_库存初始化方式 _enum_库存初始化方式 = Enum_库存初始化方式.新商品入库;
+
         /// <summary>
         /// Each helper takes object and casts inside, so a wrong argument type throws
         /// InvalidCastException and null throws NullReferenceException on the member read.

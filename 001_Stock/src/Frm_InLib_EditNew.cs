@@ -112,10 +112,6 @@ namespace Stock {
         private System.Windows.Forms.DataGridViewTextBoxColumn 序号;
         private System.Windows.Forms.DataGridViewTextBoxColumn 要保存吗;
 
-        public string _PiaoType = "";
-        public string _WindowState = "";
-        public string _PiaoInID = "";
-        public Enum_库存初始化方式 _enum_库存初始化方式 = Enum_库存初始化方式.初始化中;
         private o_Piao_In _oPiaoIn;
         private o_Supplier _oSupplier;
         private bool _isDel;

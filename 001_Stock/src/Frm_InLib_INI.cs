@@ -297,7 +297,7 @@ namespace Stock
             if (oPiaoIn.票状态 == Parameters.CaiGou.采购入库.票状态_新增票)
             {
                 int id = 0;
-                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoIn.入库票ID, out id) == true)
+                if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oPiaoIn.入库票ID, ref id) == true)
                 {
                     MessageBox.Show("票据【ID=" + id.ToString() + "】正在被使用，请勿打开.");
                     return;
@@ -381,7 +381,7 @@ namespace Stock
                             return;
                         }
 
-                        string tmp = Parameters.CaiGou.采购入库.New_入库单_库存初始化方式B("供应商", out tmp_PiaoInID);
+                        string tmp = Parameters.CaiGou.采购入库.New_入库单_库存初始化方式B("供应商", ref tmp_PiaoInID);
                         if (tmp != "")
                         {
                             MessageBox.Show(tmp);
@@ -424,11 +424,10 @@ namespace Stock
                 windowState = "只读状态";
             }
 
-            // The panel is shrunk to 1x1 and undocked while the child form is built, then docked
-            // to Fill once the child is added. This keeps the half-built editor from showing over
-            // the form.
+            // The panel is docked to Fill before the child form is built: under Mono a child form
+            // docked into the 1x1 bordered panel recurses in its layout.
             this.Cursor = Cursors.WaitCursor;
-            panel_编辑窗口容器.Dock = DockStyle.None;
+            panel_编辑窗口容器.Dock = DockStyle.Fill;
             panel_编辑窗口容器.Width = 1;
             panel_编辑窗口容器.Height = 1;
             // Only one editor is hosted at a time. Clearing the panel removes any earlier child

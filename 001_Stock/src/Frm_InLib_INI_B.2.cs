@@ -31,11 +31,11 @@ namespace Stock
         {
             _WindowState = "";
             _PiaoInID = "";
-            _PiaoType = "\\DbFiles\\入库单(新).txt";
-            _myBusyState = BusyState_功能.只游览;
+            _PiaoType = ((int)Enum_库存初始化方式.库存初始化方式B).ToString();
+            _myBusyState = BusyState_功能.库存初始化;
 
             InitializeComponent();
-            Frame.class_文档操作.SetDoubleBuffered(this);       //双缓存,提高绘图速度
+            this.SetAll_双缓存();       //双缓存,提高绘图速度
 
             dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
@@ -44,7 +44,7 @@ namespace Stock
 
         private void Frm_InLib_Edit_Load(object sender, EventArgs e)
         {
-            new CommFun().SetDataGridView(dgv_Main);                ///dgv_Main 表格固定设置
+            new CommFun().dgv_添加行号(dgv_Main);                ///dgv_Main 表格固定设置
 
             ReLoad();
         }
@@ -56,9 +56,9 @@ namespace Stock
         {
             // A failed read leaves _oPiaoIn null, and the next block then starts a blank receipt
             // so the later steps never work on null; the user only sees the message.
-            if (_WindowState == "修改" || _WindowState == "游览")
+            if (_WindowState == "修改状态" || _WindowState == "只读状态")
             {
-                _oPiaoIn = (o_Piao_In)Frame.comm.Read_Piao_In(_PiaoInID);
+                _oPiaoIn = biz_Piao_In.Query_oByID(_PiaoInID);
                 if (null == _oPiaoIn)
                 {
                     MessageBox.Show("读取单据失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -66,26 +66,26 @@ namespace Stock
             }
 
             // "新增" always gets a fresh receipt, even if one was loaded earlier in the form's life.
-            if (_WindowState == "新增" || null == _oPiaoIn)
+            if (_WindowState == "新增状态" || null == _oPiaoIn)
             {
                 _oPiaoIn = new o_Piao_In();
-                _oPiaoIn.Piao_Type = "入库";
+                _oPiaoIn.入库方式 = _PiaoType;
             }
 
-            if (Frame.global_Set.str_单位名称 == "示例单位甲")
+            if (Frame.global_Set.en_公司名称 == "示例单位甲")
             {
-                dgv_Main.Columns["Column_进价"].Visible = false;
-                dgv_Main.Columns["Column_进价金额"].Visible = false;
+                dgv_Main.Columns["进价"].Visible = false;
+                dgv_Main.Columns["金额"].Visible = false;
             }
 
-            if (Frame.global_Set.en_版本名称 == en_软件版本.进销存标准版)
+            if (Frame.global_Set.en_版本名称 == en_软件版本.ver_标准版)
             {
                 ToolStripMenuItem_显示图片.Visible = false;
             }
 
-            _IsHave_进价利润查看权 = Fun_Right.IsHave(FrmFactory.Fun_User().oUser, "单据存储权", "进价利润查看权");
-            _IsHave_日期修改权 = Fun_Right.IsHave(FrmFactory.Fun_User().oUser, "单据存储权", "单据日期修改权");
-            _IsHave_单据审核权 = Fun_Right.IsHave(FrmFactory.Fun_User().oUser, "单据存储权", "单据审核权");
+            _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("单据存储权", "进价利润查看权");
+            _IsHave_日期修改权 = biz_Right.os_NowOperatorRights.HaveRight("单据存储权", "单据日期修改权");
+            _IsHave_单据审核权 = biz_Right.os_NowOperatorRights.HaveRight("单据存储权", "单据审核权");
 
             if (!_IsHave_单据审核权)
             {
@@ -94,15 +94,15 @@ namespace Stock
 
             if (!fenverel_Code._testOk)
             {
-                dgv_Main.Columns["Column_状态"].ReadOnly = true;
-                dgv_Main.Columns["Column_入库"].ReadOnly = true;
+                dgv_Main.Columns["进价"].ReadOnly = true;
+                dgv_Main.Columns["金额"].ReadOnly = true;
             }
 
             Init初始化通用外观();
 
             // This must run after Init初始化通用外观, which re-enables the date picker from the date
             // right; doing it earlier would let a viewer change the date again.
-            if (_WindowState == "游览")
+            if (_WindowState == "只读状态")
             {
                 setControlsReadOnly();
             }
@@ -127,31 +127,31 @@ namespace Stock
             dtp_日期.Enabled = _IsHave_日期修改权;
             dgv_Main.AutoGenerateColumns = false;
 
-            Read_Soldalix_To_Dgv(_oPiaoIn.GId);
+            Read_Soldalix_To_Dgv(_oPiaoIn.入库票ID);
 
             set_刷新合计();
 
             if (_PiaoType == "\\DbFiles\\入库单(新).txt"
                 || _PiaoType == "\\DbFiles\\入库单.txt")
             {
-                cb_备注.Set小资料类型("库存查询");
+                RefreshComboBox(cb_备注);
             }
 
             // The receipt is read again from its GId, so the fields show the stored values rather
             // than the copy loaded in ReLoad.
-            if (_WindowState == "修改" || _WindowState == "游览")
+            if (_WindowState == "修改状态" || _WindowState == "只读状态")
             {
                 refresh_票显示();
             }
 
-            if (_WindowState == "新增")
+            if (_WindowState == "新增状态")
             {
-                dtp_日期.Value = Frame.comm.Get_服务器时间();
-                txt_票号.Text = "IN$" + Frame.comm.Get_新票号();
+                dtp_日期.Value = Biz_Common.CurrentDate();
+                txt_票号.Text = "";
 
-                if (Frame.global_Set.int_默认仓库ID != 0 && Frame.global_Set.bool_启用默认仓库)
+                if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
                 {
-                    cb_仓库.SelectedValue = Frame.global_Set.int_默认仓库ID; //默认仓库
+                    cb_仓库.SelectedValue = Frame.global_Set.LimitLibID; //默认仓库
                 }
                 // Copies whatever the combo shows; with no default warehouse this may be empty.
                 txt_仓库.Text = cb_仓库.Text;
@@ -162,16 +162,16 @@ namespace Stock
 
             // Locking the status column also greys it, and setControlsEdit relies on that colour
             // to keep the column read-only.
-            if (_PiaoType == "\\DbFiles\\入库单(新).txt" && Frame.global_Set.bool_锁定状态列)
+            if (_PiaoType == "\\DbFiles\\入库单(新).txt" && !Frame.fenverel_Code._testOk)
             {
-                dgv_Main.Columns["Column_状态"].ReadOnly = true;
-                dgv_Main.Columns["Column_状态"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
+                dgv_Main.Columns["进价"].ReadOnly = true;
+                dgv_Main.Columns["进价"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
-            dgvToolButton_表格设置.TableName = "入库单表格";
-            if (Frame.global_Set.str_单位名称 == "示例单位乙")
+            dgvToolButton_表格设置.Tag = "入库单表格";
+            if (Frame.global_Set.en_公司名称 == "示例单位乙")
             {
-                dgvToolButton_表格设置.TableName = dgvToolButton_表格设置.TableName + "_定制";
+                dgvToolButton_表格设置.Tag = dgvToolButton_表格设置.Tag + "_定制";
             }
         }
 
@@ -184,25 +184,25 @@ namespace Stock
             {
                 return;
             }
-            PiaoInID = _oPiaoIn.GId;
-            oPiao_In = (o_Piao_In)Frame.comm.Read_Piao_In(PiaoInID.ToString());
+            PiaoInID = _oPiaoIn.入库票ID;
+            oPiao_In = biz_Piao_In.Query_oByID(PiaoInID.ToString());
             if (oPiao_In == null)
             {
                 return;
             }
             _oPiaoIn = oPiao_In;
 
-            txt_票号.Text = _oPiaoIn.PiaoNum;
+            txt_票号.Text = _oPiaoIn.票号;
 
-            dtp_日期.Value = _oPiaoIn.PiaoDate;
+            dtp_日期.Value = _oPiaoIn.日期;
 
-            txt_单据号.Text = _oPiaoIn.DanJuHao;
+            txt_单据号.Text = _oPiaoIn.单据号;
 
             // A StoreID of zero or below means no warehouse was chosen, so the combo is cleared
             // instead of being set to a missing value.
-            if (_oPiaoIn.StoreID > 0)
+            if (_oPiaoIn.仓库ID > 0)
             {
-                cb_仓库.SelectedValue = _oPiaoIn.StoreID;
+                cb_仓库.SelectedValue = _oPiaoIn.仓库ID;
                 txt_仓库.Text = cb_仓库.Text;
             }
             else
@@ -210,8 +210,8 @@ namespace Stock
                 cb_仓库.SelectedIndex = -1;//表明无人使用,设置为NULL
             }
 
-            cb_备注.Text = _oPiaoIn.Note;
-            txt_备注.Text = _oPiaoIn.Note;
+            cb_备注.Text = _oPiaoIn.备注;
+            txt_备注.Text = _oPiaoIn.备注;
         }
 
 
@@ -237,7 +237,7 @@ namespace Stock
 
             dgv_Main.ReadOnly = true;
 
-            dgv_Main.Columns["Column_条码"].Visible = false;
+            dgv_Main.Columns["条码"].Visible = false;
 
             dgvToolButton_表格设置.Visible = false;
 
@@ -265,7 +265,7 @@ namespace Stock
 
             dgv_Main.ReadOnly = false;
 
-            dgv_Main.Columns["Column_条码"].Visible = true;
+            dgv_Main.Columns["条码"].Visible = true;
 
             dgvToolButton_表格设置.Visible = true;
 
@@ -290,7 +290,7 @@ namespace Stock
 
             // Only an edited receipt gets focus on its last row; new and view modes leave the
             // selection empty.
-            if (_WindowState != "修改")
+            if (_WindowState != "修改状态")
             {
                 return;
             }
@@ -304,7 +304,7 @@ namespace Stock
 
             // Goes to the last row, which in edit mode is the empty new row because adding rows is
             // allowed.
-            dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["Column_序"];
+            dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 1].Cells["序号"];
         }
     }
 }

@@ -22,8 +22,8 @@ namespace Stock
             //找一下对应的单据记录
 
             o_Soldalix_In oZ = new o_Soldalix_In();
-            oZ.Int_PiaoId = piaoId;
-            return getSoldalix_InSource(oZ).Rows.Count > 0;
+            oZ.入库票ID = piaoId;
+            return new db_Soldalix_In().SelectBy_InPiaoID(oZ.入库票ID.ToString()).Tables[0].Rows.Count > 0;
         }
 
         /// <summary>
@@ -33,17 +33,17 @@ namespace Stock
         {
             // Only unreviewed documents can be posted, and a form opened in View mode never posts;
             // both cases return silently.
-            if (_oPiaoIn.Str_State != WareHouseState.LibUnexamine)
+            if (_oPiaoIn.票状态 != Parameters.CaiGou.采购入库.票状态_新增票)
                 return;
-            if (_WindowState == WindowsState.View)
+            if (_WindowState == "只读状态")
                 return;
             if (dgv_Main.RowCount < 1)
             {
-                MessageBox.Show("请录入入库商品明细！", _oPiaoIn.Str_Number);
+                MessageBox.Show("请录入入库商品明细！", _oPiaoIn.票号);
                 dgv_Main.Focus();
                 return;
             }
-            if (!Pub_Class.checkDate(dtp_日期.Value))
+            if (!checkDate(dtp_日期.Value))
                 return;
 
             string strMsg, strSql;
@@ -52,7 +52,7 @@ namespace Stock
             strMsg = check_PiaoInfo();
             if (strMsg != "")
             {
-                MessageBox.Show(strMsg + "，请检查！", _oPiaoIn.Str_Number);
+                MessageBox.Show(strMsg + "，请检查！", _oPiaoIn.票号);
                 if (strMsg.Contains("仓库"))
                 {
                     cb_仓库.Visible = true;
@@ -78,34 +78,34 @@ namespace Stock
             strSql = SavePiaoSoldalixData();
             if (strSql != "")
             {
-                MessageBox.Show(strSql, _oPiaoIn.Str_Number);
+                MessageBox.Show(strSql, _oPiaoIn.票号);
                 dgv_Main.Focus();
                 return;
             }
 
             // Once saved, an added document exists, so the form switches to Edit mode; a retry
             // after a later failure then works on the saved record.
-            if (_WindowState == WindowsState.Add)
+            if (_WindowState == "新增状态")
             {
-                _WindowState = WindowsState.Edit;
+                _WindowState = "修改状态";
             }
             // Reads the document back after saving so the posting step below works on the stored
             // record, not on the form's copy.
-            o_Piao_In oPiao = (o_Piao_In)rm_Stock.GetObjectBySql("根据Int_ID编号进货单据记录数据信息读取(编辑)对象" + _oPiaoIn.Int_ID.ToString());
-            oPiao.Dat_Date = oPiao.Dat_Date.Date;
+            o_Piao_In oPiao = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
+            oPiao.日期 = oPiao.日期.Date;
             if (oPiao == null)
             {
-                MessageBox.Show("保存失败", _oPiaoIn.Str_Number, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("保存失败", _oPiaoIn.票号, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             _oPiaoIn = oPiao;
 
             // If the stored warehouse no longer exists, the warehouse list is reloaded and the
             // text box takes the combo's current text so a new one can be chosen.
-            o_Lib oLib = (o_Lib)rm_Stock.Get_Lib(_oPiaoIn.Int_LibID.ToString());
+            o_Lib oLib = biz_Lib.Query_oByID(_oPiaoIn.仓库ID.ToString());
             if (oLib == null)
             {
-                Pub_Class.Bind_Lib(cb_仓库);
+                RefreshComboBox(cb_仓库);
                 txt_仓库.Text = cb_仓库.Text;
                 MessageBox.Show("仓库信息不存在，请重新选择仓库！");
                 return;
@@ -114,7 +114,7 @@ namespace Stock
                 return;
 
             //***********************开始事物
-            stru_付款返回 stru_Result = rm_Stock.Lib_In(oPiao.Int_ID.ToString(), null, Enum_库存初始化方式.不增但调整零库存成本为设定成本Other1);
+            stru_付款返回 stru_Result = (stru_付款返回)AuditInbound(oPiao.入库票ID.ToString(), new stru_付款参数集(), Enum_库存初始化方式.库存初始化方式B);
             string strResult = stru_Result.strMsg;
             if (strResult != "")
             {
@@ -123,11 +123,11 @@ namespace Stock
             }
             // Reloads the document after posting so the animation below shows the warehouse name
             // and amount as stored.
-            _oPiaoIn = (o_Piao_In)rm_Stock.Get_Piao_In(oPiao.Int_ID.ToString());
-            _WindowState = WindowsState.View;
+            _oPiaoIn = biz_Piao_In.Query_oByID(oPiao.入库票ID.ToString());
+            _WindowState = "只读状态";
 
             setControlsReadOnly();
-            PlayDongHua(_PiaoType, _oPiaoIn.Str_LibName, _oPiaoIn.Dec_Money);
+            PlayDongHua(_PiaoType, GetPaidAmount(_oPiaoIn), GetOwedAmount(_oPiaoIn));
             this.Close();
         }
 
@@ -137,7 +137,7 @@ namespace Stock
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
             //已审核的单据不能删除
-            if (_oPiaoIn.Str_State == WareHouseState.LibExamineAlReady)
+            if (_oPiaoIn.票状态 == Parameters.CaiGou.采购入库.票状态_已审核)
             {
                 MessageBox.Show("本单据不是未审核状态，暂不支持删除", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -146,10 +146,10 @@ namespace Stock
             {
                 // An ID of 0 means the document was never saved: nothing is deleted in storage,
                 // but _isDel is still set and the form closes.
-                if (_oPiaoIn.Int_ID != 0)
+                if (_oPiaoIn.入库票ID != 0)
                 {
-                    int Id = _oPiaoIn.Int_ID;
-                    string message = (string)rm_Stock.Del_Piao_In(Id.ToString());
+                    int Id = _oPiaoIn.入库票ID;
+                    string message = Parameters.CaiGou.采购入库.Delete_PiaoSoldalix_采购入库(Id.ToString());
                     if (message != "")
                     {
                         MessageBox.Show(message, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -176,7 +176,7 @@ namespace Stock
                 // is being edited; returning true stops default handling.
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    Pub_Class.MoveCell(dgv_Main, -1, false);
+                    SetGridCell(dgv_Main, -1, false);
                     return true;
                 }
             }
@@ -184,7 +184,7 @@ namespace Stock
             {
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    Pub_Class.MoveCell(dgv_Main, 1, false);
+                    SetGridCell(dgv_Main, 1, false);
                     return true;
                 }
             }
@@ -207,7 +207,7 @@ namespace Stock
                 }
                 if (dgv_Main.Focused || dgv_Main.IsCurrentCellInEditMode)
                 {
-                    Pub_Class.MoveCell(dgv_Main, 1, true);
+                    SetGridCell(dgv_Main, 1, true);
                     return true;
                 }
             }
@@ -227,7 +227,7 @@ namespace Stock
             string strMsg;
             // A form not in View mode saves and reloads first, so the document is printed from
             // stored data.
-            if (_WindowState != WindowsState.View)
+            if (_WindowState != "只读状态")
             {
                 strMsg = SavePiaoSoldalixData();
                 if (strMsg != "")
@@ -235,20 +235,20 @@ namespace Stock
                     MessageBox.Show(strMsg);
                     return;
                 }
-                o_Piao_In oPiao = (o_Piao_In)rm_Stock.GetObjectBySql("根据Int_ID编号进货单据记录数据信息读取(编辑)对象" + _oPiaoIn.Int_ID.ToString());
+                o_Piao_In oPiao = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
                 if (oPiao == null)
                 {
                     MessageBox.Show("保存失败", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (_WindowState == WindowsState.Add)
+                if (_WindowState == "新增状态")
                 {
-                    _WindowState = WindowsState.Edit;
+                    _WindowState = "修改状态";
                 }
                 _oPiaoIn = oPiao;
             }
             //通过单据编号打印单据
-            rm_Stock.PrintPiaoIn(Convert.ToInt32(_PiaoInID), printType.PreviewDirect);
+            ToPrint.print_入库单(Convert.ToInt32(_PiaoInID), _PiaoType, printType.prType_预览_打印);
         }
 
         #endregion

@@ -12,15 +12,15 @@ namespace Stock
         {
             string columnName = dgv_Main.Columns[e.ColumnIndex].Name;
             // Only these three columns feed the sign rules, the conversion and the line amount.
-            if (columnName != "数量" && columnName != "件数" && columnName != "原币单价")
+            if (columnName != "数量" && columnName != "副数量" && columnName != "进价")
             {
                 return;
             }
 
             DataGridViewCellCollection cells = dgv_Main.Rows[e.RowIndex].Cells;
             decimal quantity = Convert.ToDecimal(cells["数量"].Value);
-            decimal pieces = Convert.ToDecimal(cells["件数"].Value);
-            decimal price = Convert.ToDecimal(cells["原币单价"].Value);
+            decimal pieces = Convert.ToDecimal(cells["副数量"].Value);
+            decimal price = Convert.ToDecimal(cells["进价"].Value);
 
             // Inbound and production receipts keep both quantities positive. The red-ink types
             // below force them negative.
@@ -32,7 +32,7 @@ namespace Stock
                 }
                 if (pieces < 0m)
                 {
-                    cells["件数"].Value = -pieces;
+                    cells["副数量"].Value = -pieces;
                 }
             }
             if (_PiaoType == "红字")
@@ -43,7 +43,7 @@ namespace Stock
                 }
                 if (pieces > 0m)
                 {
-                    cells["件数"].Value = -pieces;
+                    cells["副数量"].Value = -pieces;
                 }
             }
             if (_PiaoType == "红字（生产）")
@@ -54,7 +54,7 @@ namespace Stock
                 }
                 if (pieces > 0m)
                 {
-                    cells["件数"].Value = -pieces;
+                    cells["副数量"].Value = -pieces;
                 }
             }
             if (_PiaoType == "生产")
@@ -65,7 +65,7 @@ namespace Stock
                 }
                 if (pieces < 0m)
                 {
-                    cells["件数"].Value = -pieces;
+                    cells["副数量"].Value = -pieces;
                 }
             }
 
@@ -73,34 +73,34 @@ namespace Stock
             // and the amount below must use the corrected value.
             quantity = Convert.ToDecimal(cells["数量"].Value);
 
-            if (get_换算方式() == "1" && columnName == "数量"
-                && cells["存货编码"].Value != null
-                && cells["存货编码"].Value.ToString().Trim() != "")
+            if (Frame.global_Set.Is_启用副单位 == "1" && columnName == "数量"
+                && cells["商品ID"].Value != null
+                && cells["商品ID"].Value.ToString().Trim() != "")
             {
-                o_Goods goods = get_商品(cells["存货编码"].Value.ToString());
+                o_Goods goods = (o_Goods)QueryGoods(cells["商品ID"].Value.ToString());
                 // A zero rate is skipped so the division cannot throw; the pieces cell then keeps
                 // whatever was entered.
-                if (goods != null && goods.换算率 != 0m)
+                if (goods != null && goods.副单位比率 != 0m)
                 {
-                    pieces = quantity / goods.换算率;
+                    pieces = quantity / goods.副单位比率;
                     // Rounding through the "f2" string keeps two decimals. For example, quantity
                     // 10 at rate 3 gives 3.333…, which is stored as 3.33.
                     pieces = Convert.ToDecimal(pieces.ToString("f2"));
-                    cells["件数"].Value = pieces;
+                    cells["副数量"].Value = pieces;
                 }
             }
 
             // Pieces drive quantity only when back-calculation is enabled. Otherwise pieces stay
             // independent of quantity.
-            if (get_换算方式() == "1" && columnName == "件数"
-                && cells["存货编码"].Value != null
-                && cells["存货编码"].Value.ToString().Trim() != ""
-                && get_允许反算数量())
+            if (Frame.global_Set.Is_启用副单位 == "1" && columnName == "副数量"
+                && cells["商品ID"].Value != null
+                && cells["商品ID"].Value.ToString().Trim() != ""
+                && IsAutoCalcMainUnit())
             {
-                o_Goods goods = get_商品(cells["存货编码"].Value.ToString());
-                if (goods != null && goods.换算率 != 0m)
+                o_Goods goods = (o_Goods)QueryGoods(cells["商品ID"].Value.ToString());
+                if (goods != null && goods.副单位比率 != 0m)
                 {
-                    quantity = pieces * goods.换算率;
+                    quantity = pieces * goods.副单位比率;
                     // For example, 3.33 pieces at rate 3 gives a quantity of 9.99, not 10, so a
                     // round trip through pieces can change the quantity.
                     quantity = Convert.ToDecimal(quantity.ToString("f2"));
@@ -112,7 +112,7 @@ namespace Stock
             {
                 return;
             }
-            cells["原币金额"].Value = Math.Round(quantity * price, 2);
+            cells["金额"].Value = Math.Round(quantity * price, 2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -128,7 +128,7 @@ namespace Stock
                 return;
             }
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name == "原币单价")
+            if (dgv_Main.Columns[e.ColumnIndex].Name == "进价")
             {
                 decimal price;
                 // An unparseable price passes here and is caught by the numeric check below if the
@@ -193,16 +193,16 @@ namespace Stock
 
             string columnName = (string)dgv_Main.Columns[e.ColumnIndex].Name;
             // The status column is excluded because writing "已修改" below raises this event again.
-            if (columnName == "存货名称" || columnName == "商品名称" || columnName == "状态")
+            if (columnName == "品名" || columnName == "要保存吗")
             {
                 return;
             }
 
-            string cellText = getCellText((DataGridViewCell)dgv_Main.Rows[e.RowIndex].Cells["状态"]);
+            string cellText = getCellText((DataGridViewCell)dgv_Main.Rows[e.RowIndex].Cells["要保存吗"]);
             // Only saved rows are marked as changed; new rows keep their own status.
-            if (cellText == "已保存")
+            if (cellText == "否")
             {
-                dgv_Main.Rows[e.RowIndex].Cells["状态"].Value = "已修改";
+                dgv_Main.Rows[e.RowIndex].Cells["要保存吗"].Value = "修改单据";
             }
         }
 
@@ -240,9 +240,9 @@ namespace Stock
             }
             // Focus is set only on a visible cell, because assigning a hidden cell as current
             // throws.
-            if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells["存货名称"].Visible)
+            if (dgv_Main.Rows[_iCurrentEditRowIndex].Cells["品名"].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells["存货名称"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[_iCurrentEditRowIndex].Cells["品名"];
             }
         }
     }

@@ -41,7 +41,7 @@ namespace Stock
             if (dgv_Main.CurrentRow == null) return;
             if (dgv_Main.CurrentRow.IsNewRow) return;
             // The goods menu opens only for rows whose MenuCol value is at least 1.
-            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells["MenuCol"].Value) >= 1)
+            if (Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value) >= 1)
             {
                 // Negative offsets place the menu above the button with its right edge aligned to
                 // the button's right edge.
@@ -76,11 +76,11 @@ namespace Stock
             // A null cell value is copied as an empty string instead.
             if (dgv_Main.CurrentCell.Value == null)
             {
-                CopyText("");
+                CopyToClipboard("");
             }
             else
             {
-                CopyText("" + dgv_Main.CurrentCell.Value);
+                CopyToClipboard("" + dgv_Main.CurrentCell.Value);
             }
         }
         /// <summary>
@@ -93,19 +93,19 @@ namespace Stock
             // 4 means no restriction, so any column not listed below accepts free text.
             int type = 4; // 输入类型 0 整数 1 小数 2 负数 3可是负数的小数 4 没有限制输入
 
-            if (name == 厂商名称.Name || name == 规格型号.Name)
+            if (name == 品牌.Name || name == 规格.Name)
             {
                 type = 4;
             }
-            else if (name == 数量.Name || name == 日期基数.Name)
+            else if (name == 数量.Name || name == 副数量.Name)
             {
                 type = 0;
             }
-            else if (name == 单价.Name || name == 金额.Name)
+            else if (name == 进价.Name || name == 金额.Name)
             {
                 type = 1;
             }
-            DBC.KeyPressType(dgv_Main, e, type);
+            if (type != 4) AllowDigitsOnly(dgv_Main, e, type);
         }
         /// <summary>
         /// 设置 单据号
@@ -116,7 +116,7 @@ namespace Stock
             {
                 // The warehouse picker is offered when no warehouse count is set or the grid is
                 // editable; otherwise focus skips straight to the grid.
-                if (Stock_Parameter.仓库数量 == 0 || !DgvParameterFun.Dgv_Is_ReadOnly)
+                if (cb_仓库.Items.Count == 0 || !dgv_Main.ReadOnly)
                 {
                     cb_仓库.Visible = true;
                     cb_仓库.Focus();
@@ -136,7 +136,7 @@ namespace Stock
             {
                 // For purchase plan and purchase edit documents the number field is not reopened
                 // from the warehouse picker.
-                if (_PiaoType != StockConstStr.Str_InLib_BUY_Plan && _PiaoType != StockConstStr.Str_InLib_BUY_Edit)
+                if (_WindowState != "只读状态")
                 {
                     this.txt_单据号.Visible = true;
                     this.txt_单据号.Focus();
@@ -170,13 +170,13 @@ namespace Stock
         /// </summary>//
         private void txt_仓库_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != GlobalParams.FrameState依赖)
+            if (_WindowState != "只读状态")
             {
                 this.cb_仓库.Visible = true;
             }
             // With warehouses configured and a read-only grid the picker stays hidden, overriding
             // the line above.
-            if (Stock_Parameter.仓库数量 != 0 && DgvParameterFun.Dgv_Is_ReadOnly)
+            if (cb_仓库.Items.Count != 0 && dgv_Main.ReadOnly)
             {
                 this.cb_仓库.Visible = false;
             }
@@ -189,13 +189,13 @@ namespace Stock
             // Changing the warehouse is refused once the grid has more than one row (the new-row
             // placeholder counts as one), except for opening-stock documents, and only after
             // initialisation so that loading values is not blocked.
-            if (dgv_Main.Rows.Count > 1 && _PiaoType != StockConstStr.Str_InLib_BUY_INI
+            if (dgv_Main.Rows.Count > 1 && _PiaoType != ((int)Enum_库存初始化方式.库存初始化方式B).ToString()
                 && cb_仓库.Text != txt_仓库.Text && _Is_InitOk)
             {
                 // Restore the previous warehouse before the message, so the line below copies back
                 // the old value rather than the rejected one.
                 cb_仓库.Text = txt_仓库.Text;
-                Msg.ShowError_msg(StockText.Error_入库_更改仓库或厂商的错误信息);
+                MessageBox.Show("已录入商品，不能更改仓库");
             }
             txt_仓库.Text = cb_仓库.Text;
         }
@@ -225,7 +225,7 @@ namespace Stock
         /// </summary>//
         private void lb_备注_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != GlobalParams.FrameState依赖)
+            if (_WindowState != "只读状态")
             {
                 this.cb_备注.Visible = true;
             }
@@ -259,7 +259,7 @@ namespace Stock
         /// </summary>//
         private void lb_单据号_MouseEnter(object sender, EventArgs e)
         {
-            if (_WindowState != GlobalParams.FrameState依赖)
+            if (_WindowState != "只读状态")
             {
                 this.txt_单据号.Visible = true;
             }
@@ -298,8 +298,8 @@ namespace Stock
             // in the dependent frame state, or it was deleted; each of these lets the close
             // proceed.
             if ((object)(_oPiaoIn) == null) return true;
-            if (_oPiaoIn.PiaoState != "State_Pending") return true;
-            if (_WindowState.Equals(GlobalParams.FrameState依赖)) return true;
+            if (_oPiaoIn.票状态 != Parameters.CaiGou.采购入库.票状态_新增票) return true;
+            if (_WindowState.Equals("只读状态")) return true;
             if (_isDel) return true;
             // A cell still in edit mode holds its typed value outside the grid data, so it is
             // committed and focus is moved off the grid before saving, or the last edit would be
@@ -307,12 +307,12 @@ namespace Stock
             if (dgv_Main.IsCurrentCellInEditMode)
             {
                 dgv_Main.EndEdit();
-                this.btn_Close.Select();
+                this.btn_审核入库.Select();
             }
             string re = SavePiaoSoldalixData();
             // A non-empty string from the save is an error message; returning false makes
             // FormClosing cancel the close so the user keeps the unsaved document.
-            if (re != "") { Msg.ShowError_msg(re); return false; }
+            if (re != "") { MessageBox.Show(re); return false; }
             return true;
         }
         /// <summary>

@@ -21,9 +21,9 @@ namespace Stock
                 { continue; }
                 // A row counts once even if both quantity and price are zero.
                 if (
-                    JS.get_小数(dgvr.Cells["数量"].Value) == 0
+                    ToDecimal(Convert.ToString(dgvr.Cells["数量"].Value)) == 0
                     ||
-                    JS.get_小数(dgvr.Cells["单价"].Value) == 0
+                    ToDecimal(Convert.ToString(dgvr.Cells["进价"].Value)) == 0
                     )
                 {
                     err += 1;
@@ -56,7 +56,7 @@ namespace Stock
         private void ToolStripMenuItem_按金额计算单价_Click(object sender, EventArgs e)
         {
             if (dgv_Main.CurrentRow == null) { return; }
-            decimal d_数量 = JS.get_小数(dgv_Main.CurrentRow.Cells["数量"].Value);
+            decimal d_数量 = ToDecimal(Convert.ToString(dgv_Main.CurrentRow.Cells["数量"].Value));
             // A zero quantity returns early, so the division below never divides by zero.
             if (d_数量 == 0) { return; }
 
@@ -65,7 +65,7 @@ namespace Stock
             frm.CaptionText = "请输入总金额:";
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                jine = JS.get_小数(frm.returnText);
+                jine = ToDecimal(Convert.ToString(frm.returnText));
             }
             else { return; }
 
@@ -77,7 +77,7 @@ namespace Stock
             // The unit price is not rounded. Example: a total of 10 over quantity 3 gives 3.333…,
             // and the amount stays exactly 10.
             decimal danjia = jine / d_数量;
-            dgv_Main.CurrentRow.Cells["单价"].Value = danjia;
+            dgv_Main.CurrentRow.Cells["进价"].Value = danjia;
             dgv_Main.CurrentRow.Cells["金额"].Value = jine;
             this.set_刷新合计();
         }
@@ -98,8 +98,7 @@ namespace Stock
  
             // With no current row an empty product code is passed, so the picture window still
             // opens.
-            _FrmD_商品图片.set_shangping_guding(dgv_Main.CurrentRow == null ? "" : getCellText(dgv_Main.CurrentRow.Cells["商品编号"]));
-            _FrmD_商品图片.Show(true);
+            ShowGoodsImage(_FrmD_商品图片, dgv_Main.CurrentRow == null ? "" : getCellText(dgv_Main.CurrentRow.Cells["商品ID"]));
             // The form takes focus back so grid editing goes on while the picture window stays
             // visible.
             this.Activate();
@@ -117,8 +116,7 @@ namespace Stock
         #region 播放动画
         private void PlayDongHua(string PiaoType, decimal jinE, decimal qianKuan)
         {
-            if (PiaoType == "半日清")
-            { DevComponents.DotNetBar.MessageBoxEx.Show("半日清开始血糖管理，结合上月血糖情况制定下月治疗方案"); }
+            PlayAction(PiaoType);
         }
         #endregion 
         
@@ -126,38 +124,38 @@ namespace Stock
 
         private string SavePiaoSoldalixData()
         {
-            if (_WindowState == "查看")
+            if (_WindowState == "只读状态")
             {
                 return "查看状态下不能保存单据！";
             }
             // In edit mode the stored document is reloaded so a document reviewed elsewhere since
             // it was opened cannot be overwritten; only status 未审核 may be saved.
-            if (_WindowState == "修改")
+            if (_WindowState == "修改状态")
             {
-                int piaoID = _oPiaoIn.i_ID;
-                o_Piao_In oldPiao = o_Piao_In.SelectBy_ID(piaoID.ToString());
+                int piaoID = _oPiaoIn.入库票ID;
+                o_Piao_In oldPiao = biz_Piao_In.Query_oByID(piaoID.ToString());
                 if (oldPiao == null)
                 {
-                    return "单据 " + _oPiaoIn.i_ID.ToString() + " 不存在！";
+                    return "单据 " + _oPiaoIn.入库票ID.ToString() + " 不存在！";
                 }
-                if (oldPiao.s_状态 != "未审核")
+                if (oldPiao.票状态 != Parameters.CaiGou.采购入库.票状态_新增票)
                 {
-                    return "该单据已" + oldPiao.s_状态 + "，不能修改！";
+                    return "该单据已" + oldPiao.票状态 + "，不能修改！";
                 }
             }
 
-            _oPiaoIn.d_日期 = dtp_日期.Value.Date;
-            _oPiaoIn.s_备注 = cb_备注.Text;
+            _oPiaoIn.日期 = dtp_日期.Value.Date;
+            SetRemark(_oPiaoIn, cb_备注.Text);
             // An empty warehouse text means no warehouse, even if the combo still holds a selected
             // value; 0 is stored.
-            _oPiaoIn.i_仓库ID = (cb_仓库.SelectedValue == null || txt_仓库.Text == "") ? 0 : Convert.ToInt32(cb_仓库.SelectedValue.ToString());
-            _oPiaoIn.s_操作员 = LoginInfo.UserName;
-            _oPiaoIn.d_操作时间 = DateTime.Now;
+            _oPiaoIn.仓库ID = (cb_仓库.SelectedValue == null || txt_仓库.Text == "") ? 0 : Convert.ToInt32(cb_仓库.SelectedValue.ToString());
+            SetOperator(_oPiaoIn, GetOperatorName());
+            SetTime(_oPiaoIn, DateTime.Now);
             // Rows.Count includes the new-row placeholder, hence the minus one.
-            _oPiaoIn.i_品种数 = dgv_Main.Rows.Count - 1;
-            _oPiaoIn.d_金额 = DataGridViewHelp.get_合计(dgv_Main, "金额", "");
-            _oPiaoIn.s_单据类型 = _PiaoType;
-            _oPiaoIn.s_单据号 = this.txt_单据号.Text;
+            _oPiaoIn.品种数 = dgv_Main.Rows.Count - 1;
+            SetInboundAmount(_oPiaoIn, SumColumn(dgv_Main, "金额", ""));
+            SetInboundMode(_oPiaoIn, _PiaoType);
+            SetBillNo(_oPiaoIn, this.txt_单据号.Text);
 
             string str_Result = Save_PiaoSoldalix_采购入库(_oPiaoIn, _WindowState);
             if (str_Result != "")
@@ -165,7 +163,7 @@ namespace Stock
                 return str_Result;
             }
 
-            this._PiaoInID = _oPiaoIn.i_ID.ToString();
+            this._PiaoInID = _oPiaoIn.入库票ID.ToString();
             refresh_票显示();
 
             return "";
@@ -179,13 +177,13 @@ namespace Stock
             // instead of shown as zero.
             if (dgv_Main.Rows.Count > 1)
             {
-                txt_品种.Value = (dgv_Main.Rows.Count - 1).ToString();
-                txt_数量.Value = DataGridViewHelp.get_合计(dgv_Main, "数量", "").ToString("f2");
-                txt_金额.Value = DataGridViewHelp.get_合计(dgv_Main, "金额", "").ToString("f2");
+                txt_品种.Text = (dgv_Main.Rows.Count - 1).ToString();
+                txt_数量.Text = SumColumn(dgv_Main, "数量", "").ToString("f2");
+                txt_金额.Text = SumColumn(dgv_Main, "金额", "").ToString("f2");
             }
             else
             {
-                txt_品种.Value = txt_数量.Value = txt_金额.Value = "";
+                txt_品种.Text = txt_数量.Text = txt_金额.Text = "";
             }
         }
         #endregion
@@ -194,7 +192,7 @@ namespace Stock
         //打印价格条码
         private void btn_打印价签_Click(object sender, EventArgs e)
         {
-            DataGridViewPrinter.mPrintDataGridView_条码_A4分布_采购入库(this.dgv_Main, false);
+            PrintPriceLabels(this.dgv_Main, false);
         }
         #endregion
 		
@@ -237,18 +235,18 @@ namespace Stock
             int temp1, temp2;
             // The serial numbers are read before the swap, because after the remove and insert the
             // indexes point at the other rows.
-            temp1 = JS.get_整数(dgv_Main.Rows[index_上].Cells["GSNO"].Value);
-            temp2 = JS.get_整数(dgv_Main.Rows[index_下].Cells["GSNO"].Value);
+            temp1 = ToInt(Convert.ToString(dgv_Main.Rows[index_上].Cells["序号"].Value));
+            temp2 = ToInt(Convert.ToString(dgv_Main.Rows[index_下].Cells["序号"].Value));
             // Removing the lower row and inserting it at the upper index is enough to swap two
             // neighbours; the upper row slides down by one.
             DataGridViewRow temp_dr = dgv_Main.Rows[index_下];
             dgv_Main.Rows.RemoveAt(index_下);
             dgv_Main.Rows.Insert(index_上, temp_dr);
-            dgv_Main.Rows[index_上].Cells["GSNO"].Value = temp1;
-            dgv_Main.Rows[index_下].Cells["GSNO"].Value = temp2;
+            dgv_Main.Rows[index_上].Cells["序号"].Value = temp1;
+            dgv_Main.Rows[index_下].Cells["序号"].Value = temp2;
             // Both rows are marked as changed so their new serial numbers get written on save.
-            dgv_Main.Rows[index_上].Cells["状态"].Value = "修改";
-            dgv_Main.Rows[index_下].Cells["状态"].Value = "修改";
+            dgv_Main.Rows[index_上].Cells["要保存吗"].Value = "修改单据";
+            dgv_Main.Rows[index_下].Cells["要保存吗"].Value = "修改单据";
             // The current cell follows the moved row, in the same column as before.
             if (str_上移or下移 == "上移")
             { dgv_Main.CurrentCell = dgv_Main.Rows[index_上].Cells[i_列]; }

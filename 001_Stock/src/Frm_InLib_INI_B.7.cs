@@ -7,6 +7,9 @@ namespace Stock
 {
     public partial class Frm_InLib_INI_B : Frame.FrmBaseSizeFrame
     {
+        public string _WindowState = "";          //是增加单据还是修改单据
+        public string _PiaoInID = "";       //入库票主键ID
+
         /// <summary>
         /// Text-box columns of the goods-lines grid. Each field stays null until it is assigned, so
         /// any code that reads one must run only after that assignment.

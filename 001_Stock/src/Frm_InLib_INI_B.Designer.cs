@@ -22,32 +22,32 @@ namespace Stock
         private string saveRow(DataGridViewRow row, string editType)
         {
             Parameters.o_Soldalix_In o = new Parameters.o_Soldalix_In();
-            o.sSoldalix_Type = Parameters.CsSoldalixType.系统录入暂估入库;
-            o.ID = getCellText(row.Cells["ID"]);
-            o.sSup_ID = getCellText(row.Cells["供应商ID"]);
-            o.sDate = getCellText(row.Cells["入库日期"]);
-            o.sName = getCellText(row.Cells["商品名称"]);
-            o.sSpec = getCellText(row.Cells["规格型号"]);
-            o.sUnit = getCellText(row.Cells["单位"]);
-            o.iAmount = Tools.StrFunc.StringToInt(getCellText(row.Cells["第一入库数量"]));
-            o.decPrice = Tools.StrFunc.StringToDecimal(getCellText(row.Cells["第一入库单价"]));
-            o.decSum = System.Math.Round(o.iAmount * o.decPrice, 2);
-            o.sNote = getCellText(row.Cells["备注"]);
+            o.入库帐ID = Frame.DataType.strToInt(getCellText(row.Cells["入库帐ID"]));
+            o.入库票ID = Frame.DataType.strToInt(getCellText(row.Cells["入库票ID"]));
+            o.商品ID = Frame.DataType.strToInt(getCellText(row.Cells["商品ID"]));
+            o.序号 = Frame.DataType.strToInt(getCellText(row.Cells["序号"]));
+            o.时间 = System.DateTime.Now;
+            o.副数量 = Frame.DataType.strToDecimal(getCellText(row.Cells["副数量"]));
+            o.帐供应商ID = _oPiaoIn.供应商ID;
+            o.数量 = Frame.DataType.strToDecimal(getCellText(row.Cells["数量"]));
+            o.进价 = Frame.DataType.strToDecimal(getCellText(row.Cells["进价"]));
+            o.金额 = System.Math.Round(o.数量 * o.进价, 2);
+            o.帐备注 = getCellText(row.Cells["备注"]);
             bool bRet = false;
 
             if (editType == "新增")
             {
                 int iSoldalix_Num = 0;
-                bRet = Parameters.biz_Soldalix_In.Add(o, ref iSoldalix_Num);
-                row.Cells["全局编号"].Value = iSoldalix_Num;
+                bRet = new Parameters.db_Soldalix_In().Insert(o, ref iSoldalix_Num);
+                row.Cells["入库帐ID"].Value = iSoldalix_Num;
                 if (!bRet)
                 {
                     return "新增失败";
                 }
             }
-            if (editType == "修改")
+            if (editType == "修改单据")
             {
-                bRet = Parameters.biz_Soldalix_In.Modify(o);
+                bRet = Parameters.biz_Soldalix_In.Modify(o, "序号,数量,进价,金额,副数量,帐备注");
             }
             return "";
         }
@@ -69,25 +69,25 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
             {
                 dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 2].Cells["商品编码"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.Rows.Count - 2].Cells["商家编码"];
             }
-            dgv_Main.CurrentRow.Cells["ID"].Value = oGoods.sID;
-            dgv_Main.CurrentRow.Cells["商品编码"].Value = oGoods.sCode;
-            dgv_Main.CurrentRow.Cells["编码前缀"].Value = oGoods.sCodePrefix;
-            dgv_Main.CurrentRow.Cells["商品名称"].Value = oGoods.sName;
-            dgv_Main.CurrentRow.Cells["规格型号"].Value = oGoods.sSpec;
-            dgv_Main.CurrentRow.Cells["计量类型"].Value = oGoods.sMeasureType;
-            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.sUnit;
-            dgv_Main.CurrentRow.Cells["商品全名"].Value = oGoods.sAllName;
-            dgv_Main.CurrentRow.Cells["商品拼音简写"].Value = oGoods.sPYJX;
-            dgv_Main.CurrentRow.Cells["生产厂家"].Value = oGoods.sProduce;
-            dgv_Main.CurrentRow.Cells["商品全局编码"].Value = oGoods.sAllCode;
+            dgv_Main.CurrentRow.Cells["商品ID"].Value = oGoods.商品ID;
+            dgv_Main.CurrentRow.Cells["商家编码"].Value = oGoods.商家编码;
+            dgv_Main.CurrentRow.Cells["条码"].Value = oGoods.条码;
+            dgv_Main.CurrentRow.Cells["品名"].Value = oGoods.品名;
+            dgv_Main.CurrentRow.Cells["规格"].Value = oGoods.规格;
+            dgv_Main.CurrentRow.Cells["副单位"].Value = oGoods.副单位;
+            dgv_Main.CurrentRow.Cells["单位"].Value = oGoods.单位;
+            dgv_Main.CurrentRow.Cells["品牌"].Value = oGoods.品牌;
+            dgv_Main.CurrentRow.Cells["商品备注"].Value = oGoods.商品备注;
+            dgv_Main.CurrentRow.Cells["进价"].Value = oGoods.默认进价;
+            dgv_Main.CurrentRow.Cells["分类"].Value = oGoods.分类编号;
             dgv_Main.CurrentRow.Cells["备注"].Value = "";
 
-            Parameters.o_GoodsType oGoodsType = (Parameters.o_GoodsType)Parameters.csPublicFunc.getStruct("", oGoods.sGoodsTypeID, "商品类别");
+            Parameters.o_GoodsType oGoodsType = Parameters.biz_GoodsType.Query_oByID(oGoods.分类1ID.ToString());
             if (oGoodsType != null)
             {
-                dgv_Main.CurrentRow.Cells["分支商品"].Value = oGoodsType.sState;
+                dgv_Main.CurrentRow.Cells["分类"].Value = oGoodsType.名称;
             }
         }
     }

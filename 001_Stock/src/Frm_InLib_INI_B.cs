@@ -78,8 +78,6 @@ namespace Stock
 
         #region 单据状态
 
-        public string _WindowState = WindowState_Add;   //是增加单据还是修改单据
-        public string _PiaoInID = "";       //入库票主键ID
         o_Piao_In _oPiaoIn;                 //入库表－对象
 
         private bool _isDel = false;        //本次是否删除了单据
@@ -93,10 +91,10 @@ namespace Stock
 
         bool _Is_InitOk = false;
 
-        private string _PiaoType = PiaoType.采购入库;
+        private string _PiaoType = "";
 
         //忙碌状态（普通，保存中）
-        BusyState_功能 _myBusyState = BusyState_功能.Null;    //忙碌状态
+        BusyState_功能 _myBusyState = BusyState_功能.库存初始化;    //忙碌状态
         private int _iCurrentEditRowIndex = 1;
 
         private FrmD_商品图片 _FrmD_商品图片;
@@ -118,7 +116,7 @@ namespace Stock
         /// <param name="inPiaoID"></param>
         private void Read_Soldalix_To_Dgv(int inPiaoID)
         {
-            DataSet ds_Soldalix_In = new db_Soldalix_In().Read_All_Soldalix(inPiaoID.ToString());
+            DataSet ds_Soldalix_In = Read_All_Soldalix(inPiaoID);
             if (ds_Soldalix_In == null)
                 return;
 
@@ -174,7 +172,7 @@ namespace Stock
 
             // Rows loaded from the database start flagged _NO, so they are not saved unless the
             // renumbering on save flags them.
-            dgvRow_New.Cells["要保存吗"].Value = c_t._NO;
+            dgvRow_New.Cells["要保存吗"].Value = "否";
         }
 
 
@@ -186,35 +184,34 @@ namespace Stock
         /// <returns></returns>
         public string Save_PiaoSoldalix_采购入库(o_Piao_In oPiaoIn, string SaveState)
         {
-            GALRETEC.CWaitCursor wait = new GALRETEC.CWaitCursor();
+            Cursor.Current = Cursors.WaitCursor;
             try
             {
                 //==01===保存Piao
-                if (SaveState == "增加单据")
+                if (SaveState == "新增状态")
                 {
                     #region 增加新表
                     //保存自增长字段
-                    oPiaoIn.入库票ID = Convert.ToInt32(Common.PiaoIDFormat.Get_PiaoID_In(base.CurrentUser.检测出最大机器号数));
                     int Result_Savetemp = 0;
                     // Add returns the stored ID through the out parameter, and the next line
                     // overwrites the ID taken from Get_PiaoID_In with it. Everything after this
                     // point, the lines and the totals, uses the returned ID.
-                    if (!biz_Piao_In.Add(oPiaoIn, out  Result_Savetemp))
+                    if (!biz_Piao_In.Add(oPiaoIn, ref Result_Savetemp))
                     {
                         throw new Exception("保存发生错误[1]");
                     }
                     //把入库EpidID赋值到oPiaoIn中
                     oPiaoIn.入库票ID = Result_Savetemp;
                     //记录是否可以保存单据到历史数据－忙碌状态
-                    if (!MyBusyState_入库单.CanWork(_myBusyState, _oPiaoIn.入库票ID.ToString()))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, oPiaoIn.入库票ID))
                         throw new Exception("保存发生错误[2]");
                     #endregion;
                 }
-                else if (SaveState == "修改单据")
+                else if (SaveState == "修改状态")
                 {
                     #region 修改表
                     //修改情况，要对明细账单清零（不充许删除了）
-                    if (!db_Soldalix_In.del_今日_IN_Soldalix_By_PiaoID(oPiaoIn.入库票ID.ToString()))
+                    if (!biz_Piao_In.Modify(oPiaoIn))
                     {
                         throw new Exception("保存发生更新错误。");
                     }
@@ -247,7 +244,7 @@ namespace Stock
                     {
                         continue;
                     }
-                    if (dgvrow.Cells["要保存吗"].Value.ToString() == c_t._NO)
+                    if (dgvrow.Cells["要保存吗"].Value.ToString() == "否")
                     {
                         // This flag is the only way save_all_soldalix picks a row up. Any other flag
                         // value is left as it is and skipped there.
@@ -263,13 +260,13 @@ namespace Stock
                 }
                 // Totals are recomputed in the database from the saved lines. This must run after
                 // save_all_soldalix, or the header would reflect the old lines.
-                string s_T = new db_Piao_In().Update_Piao_Total_金额_And_数量(oPiaoIn.入库票ID.ToString());
+                string s_T = new db_Piao_In().do_更新入库票_品种数_入库金额(oPiaoIn.入库票ID);
                 if (s_T != "")
                 {
                     throw new Exception(s_T);
                 }
 
-                wait.Dispose();
+                Cursor.Current = Cursors.Default;
                 // An empty string means success. Callers treat any other text as the error
                 // message.
                 return "";
@@ -278,7 +275,7 @@ namespace Stock
             {
                 // The wait cursor is released on the error path too, so the cursor is restored
                 // whichever way the save ends.
-                wait.Dispose();
+                Cursor.Current = Cursors.Default;
                 // Every failure, including the numbered ones thrown above, reaches the caller only
                 // as this message. No exception leaves the method.
                 return exception.Message;
@@ -307,7 +304,7 @@ namespace Stock
                     string s = getCellText(dgvrow.Cells["要保存吗"]);
 
                     // _NO marks a row that has not changed since loading.
-                    if (s == c_t._NO)
+                    if (s == "否")
                     {//不要保存的就不要保存了
                         continue;
                     }

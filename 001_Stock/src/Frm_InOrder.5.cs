@@ -240,7 +240,7 @@ namespace Stock
                 // Any row linked to this order through 入库订单ID blocks reversal; the order can
                 // return to draft only once its receipts have been deleted.
                 string str_sql = "SELECT * FROM JinChuCunTongJi WHERE 入库订单ID=" + o_订单.订单票ID.ToString();
-                os_Piao_In os_单据 = Parameters.biz_Piao_In.Query_osByCond("订单票ID=" + o_订单.订单票ID.ToString());
+                os_Piao_In os_单据 = Query_os入库(str_sql);
                 if (os_单据 != null)
                 {
                     return "该订单已制作入库单，请先删除入库单之后才可以反审核！";

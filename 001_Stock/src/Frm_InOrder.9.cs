@@ -38,6 +38,12 @@ namespace Stock
             str_sqls[4] = this.dtp_日期._strEndDate;
             str_sqls[5] = "'";
             str_sql = string.Concat(str_sqls);
+            // The tenant filter applies only when a tenant is set and tenant-scoped querying is
+            // on. A tenant ID of 0 always means every tenant's orders are returned.
+            if (Cs_Global.int_租户ID != 0 && Cs_Global.bool_按租户查询)
+            {
+                str_sql += " and int_租户ID=" + Cs_Global.int_租户ID.ToString();
+            }
             str_sql += " order by datetime_制单时间 asc";
 
             Parameters.os_Piao_In_Order os_Stock_In_Orders = Query_os订单(str_sql);

@@ -33,7 +33,17 @@ namespace Stock
             return os.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(sql)) ? os : null;
         }
 
-        /// <summary>The receipts a query returns (refresh_List入库单), or null when it returns none.</summary>
+        /// <summary>
+        /// The tenant settings refresh_List已完成 reads (no file holds Cs_Global): this program keeps no tenants,
+        /// so no tenant is set and the tenant filter stays off.
+        /// </summary>
+        private static class Cs_Global
+        {
+            internal static readonly int int_租户ID = 0;
+            internal static readonly bool bool_按租户查询 = false;
+        }
+
+        /// <summary>The receipts a query returns (refresh_List入库单, the un-approve check), or null when it returns none.</summary>
         private static Parameters.os_Piao_In Query_os入库(string sql)
         {
             Parameters.os_Piao_In os = new Parameters.os_Piao_In();

@@ -78,7 +78,7 @@ namespace Stock
 
                 // Reloads the sale from the database by ID, so the checks and the payment below
                 // use the saved values rather than the in-memory copy.
-                _oPiaoOut = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
+                _oPiaoOut = (Parameters.o_Piao_Out)Db.GetObject("select * from Dt_销售 where ID = " + _oPiaoOut.销售票ID.ToString());
                 if (_oPiaoOut == null)
                 {
                     MessageBox.Show("单据不存在", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -10,6 +10,19 @@ namespace Stock
     public partial class Frm_LibPOS
     {
         /// <summary>
+        /// Db.GetObject, which no file holds: the sales ticket the caller's query returns (the checkout's
+        /// reload of the ticket), or null when it returns none.
+        /// </summary>
+        private static class Db
+        {
+            internal static object GetObject(string sql)
+            {
+                Parameters.os_Piao_Out os = new Parameters.os_Piao_Out();
+                return os.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(sql)) ? os.objs[0] : null;
+            }
+        }
+
+        /// <summary>
         /// The code typed or scanned at the POS as the lookup's first condition; it has the form of
         /// the scale barcode's condition in return_电子称条件.
         /// </summary>

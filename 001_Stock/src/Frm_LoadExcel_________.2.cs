@@ -20,8 +20,8 @@ namespace Stock
 
         private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
         {
-            ControlFun.SetDataGridViewStyle(dgv_Main,false);
-            ControlFun.ComboBoxSelIndex(cb_仓库, -1);
+            DataGridView_CheckBox(dgv_Main, false);
+            cb_仓库.SelectedIndex = -1;
         }
 
         private void btn_选择Excel文件位置_Click(object sender, EventArgs e)
@@ -40,13 +40,13 @@ namespace Stock
                 txt_Excel文件路径.Text = myOpenFileDialog.FileName;
                 try
                 {
-                    cb_ExcelWorkSheet.Lists = LoadExcelTableName();
+                    cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
                 }
                 catch (Exception)
                 {
-                    cb_ExcelWorkSheet.Lists = null;
+                    cb_ExcelWorkSheet.DataSource = null;
                     
-                    MyMessageBox.ShowError("加载工作表名称出错,请重新选择Excel文件!");
+                    DevComponents.DotNetBar.MessageBoxEx.Show("加载工作表名称出错,请重新选择Excel文件!");
                 }
                 
             }
@@ -57,7 +57,7 @@ namespace Stock
             var arrayList = new ArrayList();
             // Column 2 of each schema row holds the sheet name, and LoadExcelTableName returns
             // these names in the order the schema gives them.
-            foreach (DataRow dataRow in Frame.CommFun.GetExcelTablesName(txt_Excel文件路径.Text.Trim()))
+            foreach (DataRow dataRow in Frame.CommFun.GetExcelSheetNames(txt_Excel文件路径.Text.Trim()).Rows)
             {
                 arrayList.Add(dataRow[2]);
             }
@@ -77,7 +77,7 @@ namespace Stock
             dir.Add("单价", typeof(String));
 
             // The sheet name is wrapped as [name$], the form OLE DB expects for a whole worksheet.
-            return Frame.CommFun.GetExcelSheetContent("[" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dir);
+            return Frame.CommFun.GetExcelSheetContent("SELECT * FROM [" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dir);
         }
 
         #endregion 
@@ -86,14 +86,14 @@ namespace Stock
         {
             if (tabControl1.SelectedTab == tabItem_第一步)
             {
-                if (!CommFun.Check_File_Exist(txt_Excel文件路径.Text))
+                if (!System.IO.File.Exists(txt_Excel文件路径.Text))
                 {
-                    MyMessageBox.ShowError("Excel文件不存在请仔细核对Excel文件路径是否正确!");
+                    DevComponents.DotNetBar.MessageBoxEx.Show("Excel文件不存在请仔细核对Excel文件路径是否正确!");
                     return false;
                 }
                 if (cb_ExcelWorkSheet.SelectedIndex < 0)
                 {
-                    MyMessageBox.ShowError("Excel文件不存在请仔细核对Excel文件路径是否正确!");
+                    DevComponents.DotNetBar.MessageBoxEx.Show("Excel文件不存在请仔细核对Excel文件路径是否正确!");
                     // Checks only that a sheet is chosen, but shows the same message as the
                     // missing-file check above, so the text does not say which check failed.
                     return false;
@@ -226,7 +226,7 @@ namespace Stock
             // skipped.
             if (_int_匹配数 <= 0)
             {
-                MyMessageBox.ShowError("没有要导入的数据!");
+                DevComponents.DotNetBar.MessageBoxEx.Show("没有要导入的数据!");
                 return;
             }
             var str = "共需导入" + _int_匹配数 + "条记录,确定要导入数据?";
@@ -244,9 +244,9 @@ namespace Stock
             var p_Zhangs = new List<o_Soldalix_Out>();
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
-                // Only rows whose 状态 cell reads 匹配成功 become outbound lines. A null 状态 cell throws
-                // here.
-                if (dgv_Main.Rows[i].Cells["状态"].Value.ToString() != "匹配成功")
+                // Only rows whose 匹配 cell reads 匹配 (the match step's mark of one goods found) become
+                // outbound lines. A null 匹配 cell throws here.
+                if (dgv_Main.Rows[i].Cells["匹配"].Value.ToString() != "匹配")
                 {
                     continue;
                 }
@@ -255,56 +255,55 @@ namespace Stock
                 {
                     continue;
                 }
-                var goods = goodsId.ToString().GetGoodsInfoRow();
+                var goods = (o_Goods)biz_Goods.Query_oByID(goodsId.ToString());
                 if (goods == null)
                 {
                     continue;
                 }
 
                 var soldalix = new o_Soldalix_Out();
-                soldalix.FGOODSINFOID = goods._ID;
+                soldalix.商品ID = goods.商品ID;
                 // Every line goes to the one warehouse held in _仓库ID. Convert.ToInt32 throws on
                 // the empty string the constructor sets, so a warehouse must be chosen before this
                 // runs.
-                soldalix.FKUCID = Convert.ToInt32(_仓库ID);
+                soldalix.仓库ID = Convert.ToInt32(_仓库ID);
                 if (dgv_Main.Rows[i].Cells["数量"].Value != null)
                 {
-                    soldalix.FSL = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value), 4);
+                    soldalix.数量 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value), 4);
                 }
                 if (dgv_Main.Rows[i].Cells["备注"].Value != null)
                 {
-                    soldalix.FTxt1 = dgv_Main.Rows[i].Cells["备注"].Value.ToString();
+                    soldalix.帐备注 = dgv_Main.Rows[i].Cells["备注"].Value.ToString();
                 }
-                soldalix.FJE = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["金额"].Value), 4);
+                soldalix.销售金额 = Math.Round(Convert.ToDecimal(dgv_Main.Rows[i].Cells["金额"].Value), 4);
                 // Unit price is amount divided by quantity, rounded to 2 places; for example 100.5
-                // / 3 = 33.5. A quantity of zero, or a null quantity cell that leaves FSL at its
+                // / 3 = 33.5. A quantity of zero, or a null quantity cell that leaves 数量 at its
                 // default, makes this division throw, which ends the loop and leaves the progress
                 // window open.
-                soldalix.FDJ = Math.Round(soldalix.FJE / soldalix.FSL, 2);
-                soldalix.FTxt2 = dgv_Main.Rows[i].Cells["商品名称"].Value.ToStringEx();
+                soldalix.卖价 = Math.Round(soldalix.销售金额 / soldalix.数量, 2);
 
-                // Batch number is only set when the match columns include 版本号 and the goods record
-                // has FBanBenGuanLi equal to 0. An empty cell is filled from the first stock row
-                // found for this goods and warehouse.
-                if (_匹配方式.Contains("版本号") && goods.FBanBenGuanLi == 0)
+                // Batch number is only set when the match columns include 批号 and the goods keep stock
+                // (不计算库存 equal to 0). An empty cell is filled from the first stock row found for
+                // this goods and warehouse.
+                if (_匹配方式.Contains("批号") && goods.不计算库存 == 0)
                 {
-                    var banBenhao = dgv_Main.Rows[i].Cells["版本号"].Value.ToStringEx();
+                    var banBenhao = Convert.ToString(dgv_Main.Rows[i].Cells["批号"].Value);
                     if (banBenhao == "")
                     {
-                        var lRow = ("FGOODSINFOID=" + soldalix.FGOODSINFOID + " and FKUCID=" + soldalix.FKUCID).GetNowLibRow();
+                        var lRow = biz_NowLib.Query_oByCond("商品ID=" + soldalix.商品ID + " and 仓库ID=" + soldalix.仓库ID);
                         if (lRow != null)
                         {
-                            banBenhao = lRow.FBanBenhao;
+                            banBenhao = lRow.批号;
                         }
                     }
-                    soldalix.FBanBenhao = banBenhao;
+                    soldalix.批号 = banBenhao;
                 }
 
                 p_Zhangs.Add(soldalix);
 
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.SetProcessBar(dgv_Main.RowCount, i);
+                    _frm_进度条.AddValue(dgv_Main.RowCount, i);
                 }
             }
             // _oSoldalixOuts is only assigned when at least one row built a line, so with no lines it

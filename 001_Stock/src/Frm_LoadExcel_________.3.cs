@@ -17,12 +17,12 @@ namespace Stock
         {
             try
             {
-                string str_Path = (string)Tools.GetAppSetting.AppSettingGetValues(Parameters.公共_静态变量_配置文件参数.const_Str_配置文件节点_系统_临时文件夹路径)
+                string str_Path = Application.StartupPath
                     + @"\#"
                     + "Template_销售出库商品导入表.xlsx";
                 if (File.Exists(str_Path))
                 {
-                    Tools.File.fileExists(str_Path);
+                    System.Diagnostics.Process.Start(str_Path);
                 }
                 else
                 {
@@ -41,7 +41,7 @@ namespace Stock
         private void btn_修改_Click(object sender, EventArgs e)
         {
             if (new FrmD_选择商品匹配方式().ShowDialog() == DialogResult.Cancel) return;
-            txt_匹配方式.Text = "编码,商品18位编码,nouse_2,";
+            txt_匹配方式.Text = CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "");
         }
         /// <summary>
         /// 开始匹配
@@ -59,7 +59,7 @@ namespace Stock
 
             if (cb_仓库.Text != "")
             {
-                _仓库ID = cb_仓库.cb_datagridviewid.ToString();
+                _仓库ID = cb_仓库.SelectedValue.ToString();
             }
 
             if (_仓库ID == "")
@@ -124,47 +124,47 @@ namespace Stock
                     str_where = str_where.Trim().TrimEnd('d').TrimEnd('n').TrimEnd('a');
                     str_where = str_where.Replace("t.t.", "t.");
 
-                    Parameters.os_Goods os_goods = Parameters.goods.instence.Exists_Goods_by_SearchValue(str_where);
+                    Parameters.os_Goods os_goods = Parameters.biz_Goods.Query_osByCond(str_where);
                     dgv_Main.Rows.Add();
                     DataGridViewRow dgvr = dgv_Main.Rows[dgv_Main.RowCount - 1];
                     if (os_goods == null || os_goods.objs == null || os_goods.objs.Length < 0)
                     {
-                        dgvr.Cells["dgvtxt_销售出库是否匹配"].Value = "未匹配";
+                        dgvr.Cells["匹配"].Value = "未匹配";
                         _int_无匹配数++;
                     }
                     else if (os_goods.objs.Length == 1)
                     {
-                        if (Convert.ToInt32(os_goods.objs[0]) == 1)
+                        if (os_goods.objs[0].不计算库存 == 1)
                         {
-                            dgvr.Cells["dgvtxt_销售出库是否匹配"].Value = "匹配";
-                            dgvr.Cells["dgvtxt_销售出库商品ID"].Value = Convert.ToString(os_goods.objs[0]);
+                            dgvr.Cells["匹配"].Value = "匹配";
+                            dgvr.Cells["商品ID"].Value = os_goods.objs[0].商品ID.ToString();
                             _int_匹配数++;
                         }
                         else
                         {
                             //是否有库存
-                            string str_where_库存 = @" where t.仓库ID = '" + _仓库ID + "' and t.商品ID = " + Convert.ToString(os_goods.objs[0]);
+                            string str_where_库存 = @"仓库ID = '" + _仓库ID + "' and 商品ID = " + os_goods.objs[0].商品ID.ToString();
                             if (_匹配方式.Contains("批次号"))
                             {
-                                str_where_库存 += " and t.批次号 = '" + Convert.ToString(_dt.Rows[index_Record]["批次号"]).Replace("'", "''") + "' ";
+                                str_where_库存 += " and 批号 = '" + Convert.ToString(_dt.Rows[index_Record]["批次号"]).Replace("'", "''") + "' ";
                             }
-                            Parameters.o_NowLib o_nowlib = Parameters.nowlib.instence.Exists_NowLib_by_SearchValue(str_where_库存);
+                            Parameters.o_NowLib o_nowlib = Parameters.biz_NowLib.Query_oByCond(str_where_库存);
                             if (o_nowlib == null)
                             {
-                                dgvr.Cells["dgvtxt_销售出库是否匹配"].Value = "未匹配";
+                                dgvr.Cells["匹配"].Value = "未匹配";
                                 _int_无库存数++;
                             }
                             else
                             {
-                                dgvr.Cells["dgvtxt_销售出库是否匹配"].Value = "匹配";
-                                dgvr.Cells["dgvtxt_销售出库商品ID"].Value = Convert.ToString(os_goods.objs[0]);
+                                dgvr.Cells["匹配"].Value = "匹配";
+                                dgvr.Cells["商品ID"].Value = os_goods.objs[0].商品ID.ToString();
                                 _int_匹配数++;
                             }
                         }
                     }
                     else if (os_goods.objs.Length > 1)
                     {
-                        dgvr.Cells["dgvtxt_销售出库是否匹配"].Value = "多匹配";
+                        dgvr.Cells["匹配"].Value = "多匹配";
                         _int_多匹配数++;
                     }
                     if (_dt.Columns.Contains("单据号码"))
@@ -181,7 +181,7 @@ namespace Stock
                     }
                     if (_dt.Columns.Contains("批次号"))
                     {
-                        dgvr.Cells["批次号"].Value = _dt.Rows[index_Record]["批次号"];
+                        dgvr.Cells["批号"].Value = _dt.Rows[index_Record]["批次号"];
                     }
                     if (_dt.Columns.Contains("有效期至"))
                     {
@@ -207,12 +207,12 @@ namespace Stock
                     {
                         dgvr.Cells["备用数值1"].Value = _dt.Rows[index_Record]["备用数值1"];
                     }
-                    dgvr.Cells["出库价"].Value = _dt.Rows[index_Record]["出库价"];
+                    dgvr.Cells["单价"].Value = _dt.Rows[index_Record]["出库价"];
                     dgvr.Cells["数量"].Value = _dt.Rows[index_Record]["数量"];
                     //数量单价
-                    dgvr.Cells["dgvtxt_销售出库excel数量单价"].Value = Convert.ToDecimal(_dt.Rows[index_Record]["数量"]) * Convert.ToDecimal(_dt.Rows[index_Record]["出库价"]);
+                    dgvr.Cells["金额"].Value = Convert.ToDecimal(_dt.Rows[index_Record]["数量"]) * Convert.ToDecimal(_dt.Rows[index_Record]["出库价"]);
 
-                    if (frm != null) frm.RichTextBox_TXT_ShowProcess(_dt.Rows.Count, index_Record);
+                    if (frm != null) frm.AddValue(_dt.Rows.Count, index_Record);
                 }
             }
             catch (System.Exception)

@@ -24,7 +24,7 @@ namespace Stock
         /// </summary>
         private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
         {
-            RightManager.Right_DataGridView(dgv_Main, false);
+            DataGridView_CheckBox(dgv_Main, false);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Stock
             catch (Exception)
             {
                 cb_ExcelWorkSheet.DataSource = null;
-                CommFun.Msg("请先选择一个需要导入的Excel文件");
+                MessageBox.Show("请先选择一个需要导入的Excel文件");
             }
         }
 
@@ -60,7 +60,7 @@ namespace Stock
             var al = new ArrayList();
             // The sheet list is filled from the Table_Name column of the schema table that this
             // call returns.
-            foreach (var c in CommFun.GetExcelTableName(txt_Excel文件路径.Text).Rows)
+            foreach (var c in CommFun.GetExcelSheetNames(txt_Excel文件路径.Text).Rows)
                 al.Add(((DataRow)c)["Table_Name"]);
             return al;
         }
@@ -110,12 +110,12 @@ namespace Stock
                 return true;
             if (cb_ExcelWorkSheet.SelectedIndex < 0)
             {
-                CommFun.Msg("请选择文件，然后在进行导入操作");
+                MessageBox.Show("请选择文件，然后在进行导入操作");
                 return false;
             }
             if (String.IsNullOrEmpty(txt_Excel文件路径.Text))
             {
-                CommFun.Msg("请选择要导入数据的Excel文件");
+                MessageBox.Show("请选择要导入数据的Excel文件");
                 return false;
             }
             // Only the first table of the result is used, and Clone keeps just its column layout

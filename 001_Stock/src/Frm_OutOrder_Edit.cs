@@ -83,7 +83,7 @@ namespace Stock
             {
                 // Single quotes are doubled because the category name is placed inside a quoted
                 // filter string. A null category becomes an empty name.
-                oGoodsType = (o_GoodsType)biz_GoodsType.Query_oByID(oGood.分类编号);
+                oGoodsType = (o_GoodsType)biz_GoodsType.Query_oByCond("商品类别名称='" + ("" + oGood.分类编号).Replace("'", "''") + "'");
                 if (oGoodsType != null)
                     dgv_newRow.Cells["分类"].Value = oGoodsType.名称;
             }

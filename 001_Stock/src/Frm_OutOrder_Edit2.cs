@@ -133,7 +133,7 @@ namespace Stock
 
             // Single quotes in the type ID are doubled before being placed in the quoted filter
             // text.
-            o_GoodsType oGoodsType = (o_GoodsType)Parameters.biz_GoodsType.Query_oByID(oGoods.分类编号);
+            o_GoodsType oGoodsType = (o_GoodsType)Parameters.biz_GoodsType.Query_oByCond(" GoodsTypeID='" + (oGoods.分类编号 + "").Replace("'", "''") + "'");
             if (oGoodsType != null)
             {
                 row.Cells["分类"].Value = oGoodsType.名称;
@@ -144,7 +144,7 @@ namespace Stock
             decimal d折扣 = oGoods.零售价 == 0 ? 1 : d折后价 / oGoods.零售价;
             row.Cells["折扣"].Value = d折扣;
 
-            decimal d库存 = new Parameters.db_NowLib().SelectByID_库存数量(oGoods.商品ID.ToString());
+            decimal d库存 = new Parameters.db_NowLib().SelectByCond_库存数量(" GoodsID=" + oGoods.商品ID.ToString());
             row.Cells["库存数量"].Value = d库存;
         }
 

@@ -37,7 +37,8 @@ namespace Stock
 
         /// <summary>
         /// Each guard below leaves the form without saving or prompting: a failed load, no receipt,
-        /// the View state, or an earlier deletion.
+        /// a receipt whose version token differs from the current one, the View state, or an earlier
+        /// deletion.
         /// </summary>
         private void Frm_ToLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -47,6 +48,12 @@ namespace Stock
             }
 
             if (_oPiaoTo == null)
+            {
+                return;
+            }
+
+            string str版本_token = str版本_tokenOf(_oPiaoTo);
+            if (str版本_token != _str版本号)
             {
                 return;
             }
@@ -217,8 +224,9 @@ namespace Stock
             if (_WindowState == "View")
                 return;
 
-            // A bill that is no longer a draft keeps the remark picker hidden, as the View state does.
-            if (_oPiaoTo != null && _oPiaoTo.票状态 != "草稿")
+            // A receipt whose version token differs from the current one keeps the remark picker
+            // hidden, as the View state does.
+            if (_oPiaoTo != null && str版本_tokenOf(_oPiaoTo) != _str版本号)
                 return;
 
             this.cb_备注.Visible = true;

@@ -89,7 +89,7 @@ namespace Stock
         /// <returns></returns>
         private bool Read_Soldalix_To_Dgv(int toPiaoID)
         {
-            DataSet ds = new Parameters.db_Soldalix_To().SelectBy_ToPiaoID(toPiaoID.ToString());
+            DataSet ds = new Parameters.db_Soldalix_To().GetList("fd_PiaoID=" + toPiaoID);
             if (ds == null)
                 return false;
             if (ds.Tables.Count < 1)
@@ -155,6 +155,10 @@ namespace Stock
                     if (!new Parameters.db_Piao_To().Insert(oPiaoTo, ref outID))
                         throw new Exception("调库票存储时失败！");
                     oPiaoTo.调库票ID = outID;
+                    // The print flag is set only for a newly added receipt, and only after Add
+                    // succeeds; edits leave the flag as it was.
+                    if (!UpdataWaitPrint(Parameters.My_System.BusyState_功能.调库, oPiaoTo.票号))
+                        throw new Exception("修改打印标志失败!");
                 }
 
                 if (SaveState == "Edit")

@@ -87,5 +87,77 @@ namespace Stock
         {
             return Parameters.KuCun.调库管理.AuditingPiaoTo(s票ID, s调库方式 == "审核" ? "出库调入" : s调库方式);
         }
+            /// <summary>
+        /// The barcode reader's hook (the constructor's CommFun.OneCtlProductByBarcodeReader_HaveEnterOrTab):
+        /// a reader ends each scan with Enter or Tab. Enter in the code column is taken by ProcessCmdKey;
+        /// here a Tab there does the same, looking the scanned code up instead of moving on.
+        /// </summary>
+        private void OneCtlProductByBarcodeReader_HaveEnterOrTab(Form frm, DataGridView dgv)
+        {
+            dgv.EditingControlShowing += (s, e) =>
+            {
+                e.Control.PreviewKeyDown -= BarcodeReader_PreviewKeyDown;
+                e.Control.PreviewKeyDown += BarcodeReader_PreviewKeyDown;
+                e.Control.KeyDown -= BarcodeReader_KeyDown;
+                e.Control.KeyDown += BarcodeReader_KeyDown;
+            };
+        }
+
+        private bool IsBarcodeTab(Keys key)
+        {
+            return key == Keys.Tab && dgv_Main.CurrentCell != null && dgv_Main.CurrentCell.OwningColumn.DataPropertyName == DecodeString(8506);
+        }
+
+        private void BarcodeReader_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (IsBarcodeTab(e.KeyData))
+                e.IsInputKey = true;
+        }
+
+        private void BarcodeReader_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (!IsBarcodeTab(e.KeyData))
+                return;
+            e.Handled = true;
+            Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.按编码.ToString();
+            SelectGoods(((Control)sender).Text.Trim());
+        }
+
+        // The audit's levels and switch (global_Set.审核级数, global_Set.Is启用审核): no part holds an audit
+        // setting, so audit stands on at one level, as the form's 审核 button takes it.
+        private static readonly int 审核级数 = 1;
+        private static readonly bool Is启用审核 = true;
+
+        // The stock check of the audit (XSD.IsStockCheck, XSD.GetStockCheckLevel): no part holds such a
+        // setting, so it stands at checking on, level 1, and the audit books the stock.
+        private static bool IsStockCheck() { return true; }
+        private static int GetStockCheckLevel() { return 1; }
+
+        /// <summary>
+        /// The audit's heartbeat (d_Func.HeartBeat): "" when no other station holds the slip, else who
+        /// does -- read from 忙状态控制's 调库 mark, which Frm_ToLib sets when it opens a slip for editing.
+        /// </summary>
+        private static string HeartBeat(int 票ID, string s调库方式, int 仓库ID起始, int 仓库ID目标)
+        {
+            int 本机号 = 0;
+            if (Parameters.My_System.忙状态控制.TestBusy_票(Parameters.My_System.BusyState_功能.调库, 票ID, ref 本机号) && 本机号 != Frame.global_Set.ComputerNum)
+                return string.Format("该调库票正被【{0}】号机编辑", 本机号);
+            return "";
+        }
+
+        // The bill's version token and the one the program runs under (o_Piao_To.str版本_token,
+        // Frm_Set._str查批条件_P_To._str版本号): no part stamps a bill with a version, so every bill
+        // carries the current one and the check passes.
+        private static readonly string _str版本号 = "";
+        private static string str版本_tokenOf(Parameters.o_Piao_To o) { return _str版本号; }
+
+        /// <summary>FrmCmd.showMsg after an audit: shows its text, as the program's other showMsg does.</summary>
+        private static void showMsg(string msg) { ShowMessage(msg); }
+
+        /// <summary>
+        /// My_System.UpdataWaitPrint: marks a new bill as waiting to be printed. No part keeps such a
+        /// mark for 调库票 (o_Piao_To has no print field), so there is nothing to mark and it succeeds.
+        /// </summary>
+        private static bool UpdataWaitPrint(Parameters.My_System.BusyState_功能 state, string 票号) { return true; }
     }
 }

@@ -165,8 +165,8 @@ namespace Stock
             o_PanDianPi oPanDianPi = null;
             // A count has at most one batch per warehouse. An existing one is reused, so opening
             // the form again never duplicates batches.
-            string strSql = "盘点ID = " + ID_盘点.ToString() + " AND 仓库ID = " + ID_仓库.ToString() + " ORDER BY 盘点批ID";
-            oPanDianPi = (o_PanDianPi)biz_PanDianPi.Query_oByCond(strSql);
+            string strSql = "SELECT * FROM " + ConstSpace.PanDianPi_TableName + " WHERE ID_盘点 = " + ID_盘点.ToString() + " AND ID_仓库 = " + ID_仓库.ToString() + " ORDER BY ID_盘点批";
+            oPanDianPi = (o_PanDianPi)biz_PanDianPi.GetByMatStateByIngstate(strSql);
             if (oPanDianPi != null)
             {
                 return oPanDianPi;
@@ -195,13 +195,13 @@ namespace Stock
         {
             tab_Libs.Tabs.Clear();
             dgv_Main.AutoGenerateColumns = false;
-            string strSQL = " 1 = 1";
+            string strSQL = "SELECT * FROM " + ConstSpace.Lib_TableName + " WHERE 1 = 1";
             if (_Is限定仓库)
             {
-                strSQL = strSQL + " AND 仓库ID = " + _ID_当前仓库.ToString();
+                strSQL = strSQL + " AND ID_仓库 = " + _ID_当前仓库.ToString();
             }
-            strSQL = strSQL + " ORDER BY 仓库ID";
-            os_Lib oLib = (os_Lib)Parameters.biz_Lib.Query_osByCond(strSQL);
+            strSQL = strSQL + " ORDER BY ID_仓库";
+            os_Lib oLib = (os_Lib)Parameters.biz_Lib.GetList(strSQL);
             System.Drawing.Image.GetThumbnailImageAbort myCallback = ThumbnailCallback;
             if (oLib == null) { return; }
             if (oLib.objs != null)

@@ -41,7 +41,7 @@ namespace Stock
 
             // The first tree node is selected before the batch summary is queried.
             tree_Goods.SelectedNode = tree_Goods.Nodes[0];
-            os_PanDianDetail objs = Parameters.biz_PanDianDetail.Query_osByCond(" 盘点批ID=" + _oCurrentPanDianPi.盘点批ID.ToString());
+            os_PanDianDetail objs = Parameters.biz_PanDianDetail.Query_osByCond(" PanDianPi_ID=" + _oCurrentPanDianPi.盘点批ID.ToString());
             if (objs == null || objs.objs.Length == 0)
             {
                 if (frm进度 != null)
@@ -103,12 +103,12 @@ namespace Stock
                 }
 
                 //商品在当前仓库下的库存
-                string sWhere = string.Concat(" and 商品ID=", o_Detail.商品ID.ToString(), " and 仓库ID=", _oCurrentLib.仓库ID, " {供应商}{批号}");
-                sWhere = sWhere.Replace("{供应商}", _区分供应商 == 1 ? string.Concat(" and 供应商ID=", o_Detail.供应商ID) : "");
+                string sWhere = string.Concat(" Goo_ID=", o_Detail.商品ID.ToString(), " and Kun_ID=", _oCurrentLib.仓库ID, " {供应商}{批号}");
+                sWhere = sWhere.Replace("{供应商}", _区分供应商 == 1 ? string.Concat(" and Sup_ID=", o_Detail.供应商ID) : "");
                 // Single quotes are doubled because the lot number is placed straight into the
                 // query text.
-                sWhere = sWhere.Replace("{批号}", _区分批号 == 1 ? string.Concat(" and 批号='", (o_Detail.批号 ?? "").Replace("'", "''"), "'") : "");
-                os_NowLib os_Lib = Parameters.biz_NowLib.Query_osByCond(sWhere);
+                sWhere = sWhere.Replace("{批号}", _区分批号 == 1 ? string.Concat(" and LotNo='", (o_Detail.批号 ?? "").Replace("'", "''"), "'") : "");
+                os_NowLib os_Lib = Parameters.KuCun.盘点.NowLib_Query(sWhere);
                 if (os_Lib == null || os_Lib.objs == null || os_Lib.objs.Length < 1)
                 {
                     if (frm进度 != null)

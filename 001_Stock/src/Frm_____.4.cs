@@ -42,7 +42,7 @@ namespace Stock
         bool IsAllowToPrint(int PanDianPiID, string PanDianType)
         {
             db_PanDianDetail bll = new db_PanDianDetail();
-            DataSet ds = bll.SelectByCond("盘点批ID=" + PanDianPiID.ToString() + " and 盘点数量 is not null");
+            DataSet ds = Parameters.ParamSql.GetDataSet("select * from PanDianDetail where 盘点批ID=? and 盘点数量 is not null", PanDianPiID);
             if (ds == null)
             {
                 return false;

@@ -50,9 +50,9 @@ namespace Stock
             o_GoodsType objGoodsType;
 
             // The batch ID always applies; every other filter is appended with " and ".
-            strResult3 = "盘点批ID=" + _oCurrentPanDianPi.盘点批ID.ToString();
+            strResult3 = "商品盘点档案标识=" + _oCurrentPanDianPi.盘点批ID.ToString();
             strResult3 += chk_只显示差异行.Checked ? " and (差异数量 <> 0)" : "";
-            strResult3 += chk_只显示库存不为0的.Checked ? " and (库存数量>0)" : "";
+            strResult3 += chk_只显示库存不为0的.Checked ? Z.CvtSql.SqlAnd(o_货位商品对照表.s库存数量, ">0") : "";
 
             objGoodsType = null;
             if (this.tree_Goods.SelectedNode != null && this.tree_Goods.SelectedNode.Tag != null)
@@ -60,17 +60,17 @@ namespace Stock
                 objGoodsType = (o_GoodsType)this.tree_Goods.SelectedNode.Tag;
                 // Single quotes in the category text are doubled before it goes into the SQL
                 // literal; the pattern matches every type whose text starts with the selected one.
-                strResult3 += string.Format(" and ({0} like '{1}%'))", "商品ID in (select 商品ID from 商品 where 分类编号", objGoodsType.分类编号.Replace("'", "''"));
+                strResult3 += string.Format(" and ({0} like '@{1}%')", o_货位商品对照表.s属性, objGoodsType.ToString().Replace("'", "''"));
             }
             // Any other combo text adds no status filter, so both enabled and disabled goods are
             // shown.
             if (cb_商品停用.Text == "启用") //是否包含已停用的产品及业务
             {
-                strResult3 += " and (商品ID in (select 商品ID from 商品 where 已停用=0))";
+                strResult3 += " and (Y_商品档案表.商品状态=1)";
             }
             if (cb_商品停用.Text == "停用") //是否包含已停用的产品及业务
             {
-                strResult3 += " and (商品ID in (select 商品ID from 商品 where 已停用=1))";
+                strResult3 += " and (Y_商品档案表.商品状态=0)";
             }
             return strResult3;
         }

@@ -34,7 +34,7 @@ namespace Stock
             {
                 // The chosen type object is kept in _oGoodsType alongside the displayed name; a
                 // cancelled dialog leaves both unchanged.
-                txt_商品分类._Value = nf._GoodsTypeName;
+                txt_商品分类.Text = nf._GoodsTypeName;
 
                 _oGoodsType = nf._oGoodsType;
             }
@@ -43,12 +43,12 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void btn_查询_Click(object sender, EventArgs e)
         {
-            Int32 够卖多少天 = txt_够卖多少天._Value.ToCint();
+            Int32 够卖多少天 = DataType.strToInt(txt_够卖多少天.Text);
             DateTime d1;
 
             // Sales-grade days must not exceed the days stock should cover; the user is sent back
             // to that field before any refresh.
-            if (txt_可销天数._Value.ToCint() > 够卖多少天)
+            if (DataType.strToInt(txt_可销天数.Text) > 够卖多少天)
             {
                 MessageBox.Show("销售等级天数不可大于库存时间天数！");
                 txt_可销天数.Focus();
@@ -58,14 +58,14 @@ namespace Stock
             // Confirmation is asked only when the grid already has rows, since refreshing discards
             // them.
             if (dgv_Main.Rows.Count > 0)
-                if (GVAR.MessageBoxShow("该操作会刷新表格，已有的数据会消失，是否继续！",
-                                    GVAR.标题__提示, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show("该操作会刷新表格，已有的数据会消失，是否继续！",
+                                    "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 { }
                 else return;
 
             {
                 db_Piao_Out p = new db_Piao_Out();
-                d1 = p.get_Min销售等级Date();
+                d1 = p.Select_最早销售日期();
             }
 
             DateTime now = DateTime.Now;
@@ -86,22 +86,22 @@ namespace Stock
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void btn_最近价格_Click(object sender, EventArgs e)
         {
-            if (GVAR.MessageBoxShow("该操作会刷新表格，已有的数据会消失，是否继续！",
-                                   GVAR.标题__提示, MessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (MessageBox.Show("该操作会刷新表格，已有的数据会消失，是否继续！",
+                                   "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
             }
             else return;
 
             // Covers the last 3650 days of purchase prices for all goods.
-            DataSet ds_商品进价 = new db_NowLib().Get商品进价详情(3650, "");
+            DataSet ds_商品进价 = new db_NowLib().Get_商品进价(3650, "");
             set_All价格(ds_商品进价, "订单最低价");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void btn_最低价格_Click(object sender, EventArgs e)
         {
-            if (GVAR.MessageBoxShow("该操作会刷新表格，已有的数据会消失，是否继续！",
-                                   GVAR.标题__提示, MessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (MessageBox.Show("该操作会刷新表格，已有的数据会消失，是否继续！",
+                                   "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 DateTime d = dtp_日期.Value;
                 string 采购日期 = d.ToString("yyyy-MM-dd");
@@ -109,7 +109,7 @@ namespace Stock
                 string 当前日期 = now.ToString("yyyy-MM-dd");
                 // Prices are taken between the chosen purchase date and today, both as yyyy-MM-dd
                 // strings.
-                DataSet ds_商品进价 = new db_NowLib().Get商品进价详情(采购日期, 当前日期, "");
+                DataSet ds_商品进价 = new db_NowLib().Get_商品进价(采购日期, 当前日期, "");
                 set_All价格(ds_商品进价, "历史最低价");
             }
             else return;
@@ -129,15 +129,14 @@ namespace Stock
                     采购单价 = 0;
                     // Rows with no match for this goods code keep their previous proposed price
                     // and supplier, because the loop skips them rather than clearing the cells.
-                    ok = get_拟采购进价和供应商(ds_商品进价, dgv_Main.Rows[i].Cells["商品编码"].Value.ToString(), Type_价格, ref 采购单价, ref 供应商);
+                    ok = get_拟采购进价和供应商(ds_商品进价, dgv_Main.Rows[i].Cells["商品ID"].Value.ToString(), Type_价格, ref 采购单价, ref 供应商);
                     if (!ok) continue;
 
-                    单价 = Cdec(dgv_Main.Rows[i].Cells["采购单价"].Value);
-                    dgv_Main.Rows[i].Cells["拟采购进价"].Value = 采购单价;
-                    // The column named 采购单价 holds a multiplier here, not a price; 拟采购含利润进价 is
-                    // multiplier times proposed price, e.g. 1.2 * 10.00 = 12.00.
-                    dgv_Main.Rows[i].Cells["拟采购含利润进价"].Value = 单价 * 采购单价;
-                    dgv_Main.Rows[i].Cells["拟采购供应商"].Value = 供应商;
+                    单价 = DataType.decimal_from_obj(dgv_Main.Rows[i].Cells["拟采购数量"].Value);
+                    dgv_Main.Rows[i].Cells["拟采购单价"].Value = 采购单价;
+                    // 拟采购金额 is the planned quantity times the adopted price, e.g. 12 * 10.00 = 120.00.
+                    dgv_Main.Rows[i].Cells["拟采购金额"].Value = 单价 * 采购单价;
+                    dgv_Main.Rows[i].Cells["供应商"].Value = 供应商;
                 }
 
             refresh_合计();
@@ -150,19 +149,19 @@ namespace Stock
             Int32 选中的行数 = 0;
             foreach (DataGridViewRow r in dgv_Main.Rows)
             {
-                if (r.Cells["选择"]._Value_Bool_IsTrue() == true)
+                if (DataType.int_from_obj(r.Cells["选择"].Value) == 1)
                 {
                     选中的行数++;
                 }
             }
 
-            // The four figures after "采购数/提成奖金:" are sums of 采购数, 提成/奖金, 采购单价 and 拟采购含利润进价; the
+            // The four figures after "采购数/提成奖金:" are sums of 采购数, 提成/奖金, 拟采购数量 and 拟采购金额; the
             // "#.#" format prints a zero sum as an empty string.
-            txt_合计._Value = "总计数量为:" + dgv_Main.Rows.Count + "个 * 采购数/提成奖金:"
-                + dgv_Main.GetSum("采购数", "").ToString("#.#")
-                + "/" + dgv_Main.GetSum("提成/奖金", "").ToString("#.#")
-                + "/" + dgv_Main.GetSum("采购单价", "").ToString("#.#")
-                + "/" + dgv_Main.GetSum("拟采购含利润进价", "").ToString("#.#")
+            txt_合计.Text = "总计数量为:" + dgv_Main.Rows.Count + "个 * 采购数/提成奖金:"
+                + dgv_Main.GetColumnSum("采购数", "").ToString("#.#")
+                + "/" + dgv_Main.GetColumnSum("提成/奖金", "").ToString("#.#")
+                + "/" + dgv_Main.GetColumnSum("拟采购数量", "").ToString("#.#")
+                + "/" + dgv_Main.GetColumnSum("拟采购金额", "").ToString("#.#")
                 + " 勾选数量为：" + 选中的行数;
         }
 
@@ -183,33 +182,33 @@ namespace Stock
         {
             Decimal 当前数;
             Decimal 单价;
-            // The history row must have a document number, which excludes the blank new-row line,
+            // The history row must carry its goods ID, which excludes the blank new-row line,
             // and the main grid must have a current row before a price is adopted.
             if (dgv_单品历史采购.CurrentRow == null) return;
-            if (dgv_单品历史采购.CurrentRow.Cells["单据编号"].Value == null) return;
+            if (dgv_单品历史采购.CurrentRow.Cells["商品ID_历史价"].Value == null) return;
 
-            单价 = Cdec(dgv_单品历史采购.CurrentRow.Cells["采购单价"].Value.ToString());
+            单价 = DataType.strToDecimal(dgv_单品历史采购.CurrentRow.Cells["历史价_历史价"].Value.ToString());
 
             if (dgv_Main.CurrentRow == null) return;
 
-            当前数 = Cdec(dgv_Main.CurrentRow.Cells["采购单价"].Value.ToString());
+            当前数 = DataType.strToDecimal(dgv_Main.CurrentRow.Cells["拟采购数量"].Value.ToString());
 
             // Adopting a history price also replaces the supplier with that row's supplier.
-            dgv_Main.CurrentRow.Cells["拟采购进价"].Value = 单价;
-            dgv_Main.CurrentRow.Cells["拟采购含利润进价"].Value = 单价 * 当前数;
-            dgv_Main.CurrentRow.Cells["拟采购供应商"].Value = dgv_单品历史采购.CurrentRow.Cells["供应商"].Value;
+            dgv_Main.CurrentRow.Cells["拟采购单价"].Value = 单价;
+            dgv_Main.CurrentRow.Cells["拟采购金额"].Value = 单价 * 当前数;
+            dgv_Main.CurrentRow.Cells["供应商"].Value = dgv_单品历史采购.CurrentRow.Cells["供应商_历史价"].Value;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void dgv_Main_SelectionChanged(object sender, EventArgs e)
         {
             if (dgv_Main.CurrentRow == null) return;
-            if (dgv_Main.CurrentRow.Cells["商品编码"].Value == null) return;
+            if (dgv_Main.CurrentRow.Cells["商品ID"].Value == null) return;
 
-            Int32 商品编码 = Cint(dgv_Main.CurrentRow.Cells["商品编码"].Value.ToString());
+            Int32 商品编码 = DataType.strToInt(dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString());
             // Goods codes below 1 load no history.
             if (商品编码 < 1) return;
-            Int32 天数 = Cint(txt_采购记录天数._Value);
+            Int32 天数 = DataType.strToInt(txt_采购记录天数.Text);
             refresh_单品历史价(商品编码, 天数);
         }
 
@@ -226,15 +225,15 @@ namespace Stock
         {
             Decimal 原数; Decimal 当前数;
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name == "拟采购进价"
-                || dgv_Main.Columns[e.ColumnIndex].Name == "采购单价")
+            if (dgv_Main.Columns[e.ColumnIndex].Name == "拟采购单价"
+                || dgv_Main.Columns[e.ColumnIndex].Name == "拟采购数量")
             {
-                原数 = dgv_Main.Rows[e.RowIndex].Cells["拟采购进价"].Value.ToCdec();
-                当前数 = dgv_Main.Rows[e.RowIndex].Cells["采购单价"].Value.ToCdec();
+                原数 = DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells["拟采购单价"].Value);
+                当前数 = DataType.decimal_from_obj(dgv_Main.Rows[e.RowIndex].Cells["拟采购数量"].Value);
 
-                // Keeps 拟采购含利润进价 equal to 拟采购进价 * 采购单价 whenever either factor is edited, e.g. 8.5
-                // * 2 = 17; an empty cell converts to the ToCdec result and yields that product.
-                dgv_Main.Rows[e.RowIndex].Cells["拟采购含利润进价"].Value = 原数 * 当前数;
+                // Keeps 拟采购金额 equal to 拟采购单价 * 拟采购数量 whenever either factor is edited, e.g. 8.5
+                // * 2 = 17; an empty cell converts to 0 and yields that product.
+                dgv_Main.Rows[e.RowIndex].Cells["拟采购金额"].Value = 原数 * 当前数;
 
                 refresh_合计();
             }

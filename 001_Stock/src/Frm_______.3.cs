@@ -28,11 +28,11 @@ namespace Stock
                     continue;
                 }
                 o_Soldalix_In_Order item = new o_Soldalix_In_Order();
-                item.InClassName = dgv_Main.Rows[i].Cells[商品ID.Name].Value.ToString();
+                item.商品ID = Convert.ToInt32(dgv_Main.Rows[i].Cells[商品ID.Name].Value);
                 // A null cell converts to 0 and a non-numeric text throws, so quantity and price
                 // must be numeric or empty.
-                item.JinHuoShuLiang = Convert.ToInt32(dgv_Main.Rows[i].Cells[拟采购数量.Name].Value);
-                item.InFuKuan = Convert.ToDecimal(dgv_Main.Rows[i].Cells[拟采购单价.Name].Value);
+                item.数量 = Convert.ToInt32(dgv_Main.Rows[i].Cells[拟采购数量.Name].Value);
+                item.进价 = Convert.ToDecimal(dgv_Main.Rows[i].Cells[拟采购单价.Name].Value);
                 soldalixOrderList.Add(item);
             }
             if (soldalixOrderList.Count == 0)
@@ -68,14 +68,14 @@ namespace Stock
             }           
             // Unlike the other rows, the current row's supplier cell must be filled. Rows with an
             // empty supplier are never ticked.
-            string supplier_ID = dgv_Main.CurrentRow.Cells["供应商ID"].Value.ToString();
+            string supplier_ID = dgv_Main.CurrentRow.Cells["供应商"].Value.ToString();
             foreach (DataGridViewRow item in dgv_Main.Rows)
             {
-                if (item.Cells["供应商ID"].Value == null)
+                if (item.Cells["供应商"].Value == null)
                 {
                     continue;
                 }
-                if (item.Cells["供应商ID"].Value.ToString() != supplier_ID)
+                if (item.Cells["供应商"].Value.ToString() != supplier_ID)
                 {
                     continue;
                 }

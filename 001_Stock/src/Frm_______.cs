@@ -124,9 +124,9 @@ namespace Stock
             string str_仓库 = "";
             // The warehouse exclusion is applied only when the box is ticked and a warehouse is
             // selected; the selected value is inserted unquoted, so it must be a numeric key.
-            if (chk_排除仓库.Checked && cb_仓库.GetSelectedValue() != null)
+            if (chk_排除仓库.Checked && cb_仓库.SelectedValue != null)
             {
-                str_仓库 = " and RKWHGenDetail.[仓库] != " + cb_仓库.GetSelectedValue().ToString(); ;
+                str_仓库 = " and RKWHGenDetail.[仓库] != " + cb_仓库.SelectedValue.ToString(); ;
             }
             else
             {
@@ -136,14 +136,14 @@ namespace Stock
             string str_可销 = "";
             // "-1" marks the custom choice in the days combo; only then is the typed number sent,
             // e.g. 30 becomes "30天". Any preset value sends an empty string.
-            if (cb_可销天数.GetSelectedValue() == "-1")
+            if (Convert.ToString((cb_可销天数.SelectedItem as DevComponents.Editors.ComboItem)?.Value) == "-1")
             { 
-                str_可销 = txt_可销天数.GetNum().ToString() + "天";
+                str_可销 = Frame.DataType.strToInt(txt_可销天数.Text).ToString() + "天";
             }
             else
             { }
 
-            DataSet ds = new Parameters.db_NowLib().Query_范围时间内的商品及其销量_剔除滞销商品_按需求日计算(days.ToString(),
+            DataSet ds = new Parameters.db_NowLib().Get_智能采购计划(days.ToString(),
                             str_cmd, str_仓库, str_可销);
 
  
@@ -234,7 +234,7 @@ namespace Stock
             int i = 0;
             DataSet ds = null;
 
-            ds = new Parameters.db_NowLib().Query_获取单品历史进价(day_最近N天, ID_商品.ToString());
+            ds = new Parameters.db_NowLib().Get_商品进价(day_最近N天, ID_商品.ToString());
             // On a null result the history grid is left untouched and still shows the previous
             // product's rows.
             if (ds == null)

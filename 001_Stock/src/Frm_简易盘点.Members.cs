@@ -14,6 +14,37 @@ namespace Stock
     /// </summary>
     public partial class Frm_简易盘点
     {
+        /// <summary>
+        /// The table names the batch and store queries read (no file holds ConstSpace): this program's
+        /// count-batch table (db_PanDianPi) and store table (db_Lib).
+        /// </summary>
+        private static class ConstSpace
+        {
+            internal const string PanDianPi_TableName = "PanDianPi";
+            internal const string Lib_TableName = "仓库";
+        }
+
+        /// <summary>
+        /// The column names and the condition helper the report condition (getCond_报表打印) reads, which no
+        /// file holds: the stock-quantity and attribute columns under their names, and " and (column condition)".
+        /// </summary>
+        private static class o_货位商品对照表
+        {
+            internal const string s库存数量 = "库存数量";
+            internal const string s属性 = "属性";
+        }
+
+        private static class Z
+        {
+            internal static class CvtSql
+            {
+                internal static string SqlAnd(string str_列, string str_条件)
+                {
+                    return " and (" + str_列 + str_条件 + ")";
+                }
+            }
+        }
+
         /// <summary>The window states Frm_CheckLib.Open_盘点票 sets in _WindowState.</summary>
         private const string WindowState_新增 = "新增票";
         private const string WindowState_修改 = "修改票";

@@ -23,10 +23,11 @@ namespace Query
             string sCond = string.Empty;
             switch (_flowType)
             {
-                case 0: sCond += @" and 入库方式='采购入库'"; lb_Caption.Text = "进货列表"; break;
-                case 1: sCond += @" and 入库方式 in ('采购入库','采购退出')"; lb_Caption.Text = "总进货列表"; break;
-                // Returns are the 采购退出 slips, so they are a subset of the "全部" list.
-                case 2: sCond += @" and 入库方式='采购退出'"; lb_Caption.Text = "采购退货列表"; break;
+                case 0: sCond += @" and Ind=0"; lb_Caption.Text = "进货列表"; break;
+                case 1: sCond += @" and Ind=1"; lb_Caption.Text = "总进货列表"; break;
+                // Returns are the Ind=1 rows with negative quantity, so they are a subset of the
+                // "全部" list.
+                case 2: sCond += @" and Ind=1 and Num<0"; lb_Caption.Text = "采购退货列表"; break;
                 default: lb_Caption.Text = "进货列表"; break;
             }
             return sCond;
@@ -249,7 +250,7 @@ namespace Query
             string tempStr = dgv_票.CurrentRow.Cells[@"入库票ID_采购单"].Value.ToString();
             // Checks that the document still exists before printing. The combo text is passed on
             // to the print call.
-            Parameters.o_Piao_In opi = Parameters.biz_Piao_In.Query_oByID(tempStr);
+            Parameters.o_Piao_In opi = Parameters.biz_Piao_In.Query_oByCond(@"rKey=" + tempStr);
             if (opi == null)
             {
                 MessageBox.Show("未找到该单据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);

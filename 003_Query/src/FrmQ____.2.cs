@@ -31,34 +31,35 @@ namespace Query
             {
                 if (rb_按日收付款.Checked)
                 {
-                    myDataSet = oSvr.Query_前台收款统计_日(getSQLcond_收付款统计(), "");
+                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
                 }
                 else
                 {
-                    myDataSet = oSvr.Query_前台收款统计_月(getSQLcond_收付款统计(), "");
+                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
                 }
             }
             else if (cb_前后台.Text == "显示：后台收付款")
             {
                 if (rb_按日收付款.Checked)
                 {
-                    myDataSet = oSvr.Query_后台收付款统计_日(getSQLcond_收付款统计(), "");
+                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
                 }
                 else
                 {
-                    myDataSet = oSvr.Query_后台收付款统计_月(getSQLcond_收付款统计(), "");
+                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
                 }
             }
             else
             {
                 if (rb_按日收付款.Checked)
                 {
-                    // Front and back together take the discount/credit switch of the check box.
-                    myDataSet = oSvr.Query_前后台收款统计_日(getSQLcond_收付款统计(), chk_显示优惠付款方式.Checked, "");
+                    // Any category other than the two wholesale ones uses the get_DataSet overload
+                    // that takes an extra false argument.
+                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), false, tableName);
                 }
                 else
                 {
-                    myDataSet = oSvr.Query_前后台收款统计_月(getSQLcond_收付款统计(), chk_显示优惠付款方式.Checked, "");
+                    myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), false, tableName);
                 }
             }
 
@@ -109,16 +110,16 @@ namespace Query
 
                 // Both bounds are inclusive and written as yyyy-MM-dd text, so only the date part
                 // takes part in the condition.
-                cond = " 日期 >= '" + D_BeginDate.ToString("yyyy-MM-dd")
-                    + "' and 日期 <= '" + D_EndDate.ToString("yyyy-MM-dd")
+                cond = " and 单据日期 >= '" + D_BeginDate.ToString("yyyy-MM-dd")
+                    + "' and 单据日期 <= '" + D_EndDate.ToString("yyyy-MM-dd")
                     + "'";
             }
             else
             {
                 // In daily mode the range comes straight from the date picker's begin and end
                 // values.
-                cond = " 日期 >= '" + dtp_收付款统计._BeginDate.ToString("yyyy-MM-dd")
-                    + "' and 日期 <= '" + dtp_收付款统计._EndDate.ToString("yyyy-MM-dd")
+                cond = " and 单据日期 >= '" + dtp_收付款统计._BeginDate.ToString("yyyy-MM-dd")
+                    + "' and 单据日期 <= '" + dtp_收付款统计._EndDate.ToString("yyyy-MM-dd")
                     + "'";
             }
 
@@ -171,16 +172,16 @@ namespace Query
                 DateTime D_Date = new DateTime(intYear, intMonth, 1);
 
                 // For example, 2021-02 gives 单据日期 from 2021-02-01 to 2021-02-28 inclusive.
-                cond = " 日期 >= '" + D_Date.ToString("yyyy-MM-dd")
-                    + "' and 日期 <= '" + D_Date.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd")
+                cond = " and 单据日期 >= '" + D_Date.ToString("yyyy-MM-dd")
+                    + "' and 单据日期 <= '" + D_Date.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd")
                     + "'";
             }
             else
             {
                 DateTime D_Date = dtp_报表日期.Value;
 
-                cond = " 日期 >= '" + D_Date.ToString("yyyy-MM-dd")
-                    + "' and 日期 <= '" + D_Date.ToString("yyyy-MM-dd")
+                cond = " and 单据日期 >= '" + D_Date.ToString("yyyy-MM-dd")
+                    + "' and 单据日期 <= '" + D_Date.ToString("yyyy-MM-dd")
                     + "'";
             }
 

@@ -204,7 +204,7 @@ namespace Query
                 // Dates are written straight into the condition text as yyyy-MM-dd and compared as
                 // text or dates by the query, so the inclusive >= and <= bounds rely on that fixed
                 // format. In day mode both ends are whole days taken from the interval control.
-                cond[0] = " 日期>='";
+                cond[0] = " where 日期>='";
                 cond[1] = dtp_进销存统计._BeginDate.ToString("yyyy-MM-dd");
                 cond[2] = "' and 日期<='";
                 cond[3] = dtp_进销存统计._EndDate.ToString("yyyy-MM-dd");
@@ -220,7 +220,7 @@ namespace Query
                 DateTime start = new System.DateTime(int.Parse(cb_进销存起始年.Text.Substring(0, cb_进销存起始年.Text.Length - 1)), int.Parse(cb_进销存起始月.Text.Substring(0, cb_进销存起始月.Text.Length - 1)), 1);
                 DateTime end = new System.DateTime(int.Parse(cb_进销存结束年.Text.Substring(0, cb_进销存结束年.Text.Length - 1)), int.Parse(cb_进销存结束月.Text.Substring(0, cb_进销存结束月.Text.Length - 1)), 1);
                 string[] cond = new string[5];
-                cond[0] = " 日期>='";
+                cond[0] = " where 日期>='";
                 cond[1] = start.ToString("yyyy-MM-dd");
                 cond[2] = "' and 日期<='";
                 // The end month is widened to its last day: for an end choice of 2 in a leap year,

@@ -130,9 +130,9 @@ namespace Query
             string cond = "";
 
             string[] conds = new string[5];
-            conds[0] = "日期  >= '";
+            conds[0] = "j.f_billdate  >= '";
             conds[1] = dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd");
-            conds[2] = "' and 日期  <= '";
+            conds[2] = "' and j.f_billdate  <= '";
             conds[3] = dtp_日期_采购单._EndDate.ToString("yyyy-MM-dd");
             conds[4] = "'";
             cond = string.Concat(conds);
@@ -141,18 +141,18 @@ namespace Query
             {
                 if (txt_供应商.Text.Trim() != "")
                 {
-                    cond += " and 供应商ID = " + _oSupplier_采购单.供应商ID.ToString();
+                    cond += " and j.supplier = " + _oSupplier_采购单.供应商ID.ToString();
                 }
             }
 
             if (txt_拼音码.Text.Trim() !="" )
             {
-                cond += " and (单据号 like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%')";
+                cond += " and (concat(cm.f_code,f_name,f_alias,f_charcode,f_international,f_spec) like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%')";
             }
 
             if (cb_仓库.Text.Trim() != "全门店")
             {
-                cond += " and  仓库ID = " + Convert.ToInt32(cb_仓库.SelectedValue);
+                cond += " and  j.store_id = " + Convert.ToInt32(cb_仓库.SelectedValue);
             }
 
             cond += AddCond();
@@ -163,7 +163,7 @@ namespace Query
             {
                 if (cb_票状态.SelectedItem.ToString() != "全部")
                 {
-                    cond += " and 票状态='" + cb_票状态.SelectedItem.ToString() + "'";
+                    cond += " and j.f_status='" + cb_票状态.SelectedItem.ToString() + "'";
                 }
             }
 
@@ -179,9 +179,9 @@ namespace Query
             string cond = "";
 
             string[] conds = new string[5];
-            conds[0] = "日期  >= '";
+            conds[0] = "j.f_billdate  >= '";
             conds[1] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
-            conds[2] = "' and 日期  <= '";
+            conds[2] = "' and j.f_billdate  <= '";
             conds[3] = dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd");
             conds[4] = "'";
             cond = string.Concat(conds);
@@ -190,18 +190,18 @@ namespace Query
             {
                 if (txt_供应商_采购明细.Text.Trim() != "")
                 {
-                    cond += " and 供应商ID = " + _oSupplier_采购明细.供应商ID.ToString();
+                    cond += " and j.supplier = " + _oSupplier_采购明细.供应商ID.ToString();
                 }
             }
 
             if (txt_拼音码明细.Text.Trim() != "")
             {
-                cond += " and 品名 like '%" + txt_拼音码明细.Text.Trim().Replace("'", "''") + "%'";
+                cond += " and cm.f_name like '%" + txt_拼音码明细.Text.Trim().Replace("'", "''") + "%'";
             }
 
             if (cb_仓库_明细.Text.Trim() != "全门店")
             {
-                cond += " and  仓库ID = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                cond += " and  j.store_id = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
 
             cond += AddCond();
@@ -212,7 +212,7 @@ namespace Query
             {
                 if (cb_明细票状态.SelectedItem.ToString() != "全部")
                 {
-                    cond += " and 票状态='" + cb_明细票状态.SelectedItem.ToString() + "'";
+                    cond += " and j.f_status='" + cb_明细票状态.SelectedItem.ToString() + "'";
                 }
             }
 

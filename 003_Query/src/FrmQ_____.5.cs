@@ -109,7 +109,7 @@ namespace Query
             string retStr;
             string[] strArray = new string[5];
             strArray[0] =
-                " and 票据日期 between '";
+                "(select 业务日期 from 购销主表 where Bill_ID=销售单.销售单ID) between '";
             strArray[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
             strArray[2] = "' and '";
             strArray[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
@@ -123,7 +123,7 @@ namespace Query
                 // _oCustomer, not from the text itself.
                 if ("" != txt_顾客.Text.Trim())
                 {
-                    retStr += " and 顾客ID = " +
+                    retStr += " and par.往来单位ID = " +
                                _oCustomer.顾客ID.ToString();
                 }
             }
@@ -131,7 +131,7 @@ namespace Query
             if ("" != txt_拼音码.Text.Trim())
             {
                 // Single quotes are doubled so the typed code stays inside the SQL string literal.
-                retStr += " and 拼音码='" + txt_拼音码.Text.Replace("'", "''") + "'";
+                retStr += " and par.拼音码='" + txt_拼音码.Text.Replace("'", "''") + "'";
             }
 
             if (global_Set.is_连锁模式 && 0 != global_Set.LimitLibID)
@@ -140,12 +140,12 @@ namespace Query
                 // whatever the combo shows.
                 if (_ISHave_全仓库查询权 == false)
                 {
-                    retStr += @" and 库房ID=" +
+                    retStr += @" and par.仓库ID=" +
                               global_Set.LimitLibID.ToString();
                 }
                 else if ("全部" != cb_仓库_票.Text)
                 {
-                    retStr += @" and 库房ID=" +
+                    retStr += @" and par.仓库ID=" +
                               cb_仓库_票.SelectedValue.ToString();
                 }
             }
@@ -167,13 +167,14 @@ namespace Query
                     break;
             }
 
-            // The query control's condition is always appended; with no condition it is (1=1).
-            retStr = retStr + " and " + Query_销售单.getWhere();
+            // The hm clause from the query control is always appended, so getWhere must return
+            // a valid SQL operand.
+            retStr = retStr + " and xsMX.hm=" + Query_销售单.getWhere();
 
             // A blank status item adds no status filter.
             if (null != cb_票状态.SelectedItem && !"".Equals(cb_票状态.SelectedItem.ToString()))
             {
-                retStr += " and 票状态 = '" + cb_票状态.SelectedItem.ToString() + "' ";
+                retStr += " and PiTypeInfo = '" + cb_票状态.SelectedItem.ToString() + "' ";
             }
             return retStr;
         }
@@ -204,7 +205,7 @@ namespace Query
             string[] strArray = new string[5];
 
             strArray[0] =
-                " where 票据日期 between '";
+                "(select 业务日期 from 购销主表 where Bill_ID=销售单.销售单ID) between '";
             strArray[1] = dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
             strArray[2] =
                 "' and '";
@@ -217,14 +218,14 @@ namespace Query
             {
                 if ("" != txt_顾客_采购明细.Text.Trim())
                 {
-                    sqlCond += " and 顾客ID = " +
+                    sqlCond += " and par.往来单位ID = " +
                                _oCustomer.顾客ID.ToString();
                 }
             }
 
             if (txt_拼音码_销售明细.Text.Trim() != "")
             {
-                sqlCond += " and 拼音码='" +
+                sqlCond += " and xsMX.拼音码='" +
                            txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "'";
             }
 
@@ -233,7 +234,7 @@ namespace Query
             if (cb_仓库_明细.Text.Trim() != "全部")
             {
                 // A null SelectedValue converts to 0.
-                sqlCond += " and 库房ID=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                sqlCond += " and Store_ID=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
 
             switch (_flowType)
@@ -264,12 +265,12 @@ namespace Query
                     break;
             }
 
-            sqlCond = sqlCond + " and " + Query_销售明细.getWhere();
+            sqlCond = sqlCond + " and xsMX.hm=" + Query_销售明细.getWhere();
 
             // A blank detail status item adds no status filter.
             if (null != cb_票明细状态.SelectedItem && !"".Equals(cb_票明细状态.SelectedItem.ToString()))
             {
-                sqlCond += " and 票状态 = '" + cb_票明细状态.SelectedItem.ToString() + "' ";
+                sqlCond += " and PiTypeInfo = '" + cb_票明细状态.SelectedItem.ToString() + "' ";
             }
 
             return sqlCond;

@@ -104,7 +104,7 @@ namespace Query
                 tempStr = tempStr.Substring(0, 40);
             }
             查询客户.评价 = tempStr;
-            if (!biz_Piao_Out.Modify(查询客户, "评价"))
+            if (!biz_Piao_Out.UpdateData(查询客户, "WHERE 单据ID="))
             {
                 MessageBox.Show("");
             }

@@ -222,8 +222,8 @@ namespace Query
 
             // Start bound is inclusive and the end is the first day of the month after the end
             // month, exclusive, so the whole end month is covered. Example: 2023年1月 to 2023年3月
-            // gives 制单日期>='2023/01/01' and 制单日期<'2023/04/01'.
-            string SQL = " and 采购入库_收款明细.制单日期>='" + t2.ToString("yyyy/MM/dd") + "' and 采购入库_收款明细.制单日期<'" + t1.AddMonths(1).ToString("yyyy/MM/dd") + "'";
+            // gives time0>='2023/01/01' and time0<'2023/04/01'.
+            string SQL = " and time0>='" + t2.ToString("yyyy/MM/dd") + "' and time0<'" + t1.AddMonths(1).ToString("yyyy/MM/dd") + "'";
             // The range is always queried with index_月报表, whatever report type is
             // selected on the daily or monthly tabs.
             DataSet ds = new db_NowLib().Query_净利润(SQL, index_月报表);

@@ -154,13 +154,13 @@ namespace Query
 
             // Filter string for SelectByCond_库存数量; the product ID is numeric, so it is concatenated
             // without quotes.
-            str_Sql = " and 商品ID = " + _oGoods.商品ID;
+            str_Sql = "and 流水.商品ID = " + _oGoods.商品ID;
 
             if (chk_批号.Checked == true)
             {
                 // Single quotes in the batch text are doubled so the value stays inside the SQL
                 // string literal.
-                str_Sql += " and 批号 ='" + txt_批号.Text.Trim().Replace("'", "''") + "'";
+                str_Sql += " and 流水.批号 ='" + txt_批号.Text.Trim().Replace("'", "''") + "'";
             }
 
             int int_仓库 = 0;
@@ -170,7 +170,7 @@ namespace Query
             {
                 int_仓库 = Convert.ToInt32(cb_仓库.SelectedValue);
 
-                str_Sql += " and 仓库ID = " + int_仓库;
+                str_Sql += " and 流水.仓库ID = " + int_仓库;
             }
 
             // Stock total under the same product, batch and warehouse filters as the movement
@@ -240,16 +240,35 @@ namespace Query
                 + "  实际库存数量:" + " " 
                 + 实际库存量合计.ToString("0.####");
             
-            // Equal totals clear the warning colour and the message; unequal totals paint lb_提示 red.
+            // Equal totals clear the warning colour; unequal totals paint lb_提示 red.
             if (流通库存量合计 == 实际库存量合计)
             {
                 lb_提示.BackColor = Color.Transparent;
-                lb_提示信息.Text = "";
-                return;
+
+                // 步骤 equal to 1 selects Public.IsTrueText; any other value clears the message and
+                // returns before the red foreground is set.
+                if (1 != 步骤Of(parms_规格))
+                {
+                    lb_提示信息.Text = "";
+                    return;
+                }
+
+                lb_提示信息.Text = Public.IsTrueText;
             }
             else
             {
                 lb_提示.BackColor = Color.Red;
+
+                // When totals differ, 步骤 of 1 shows Public.IsFalseText; otherwise the
+                // unconfirmed-change message appears only when review (Public.Is启用审核) is enabled.
+                if (1 == 步骤Of(parms_规格))
+                {
+                    lb_提示信息.Text = Public.IsFalseText;
+                }
+                else if (Public.Is启用审核)
+                {
+                    lb_提示信息.Text = "此商品被修改未确认!";
+                }
             }
 
             lb_提示信息.ForeColor = Color.Red;
@@ -317,6 +336,18 @@ namespace Query
             frm.Is_显示工具条 = true;
 
             frm.ShowDialog();
+        }
+
+        // A goods record's review step (o_Goods.步骤) and the review setting and texts (Public.Is启用审核,
+        // IsTrueText, IsFalseText): no part holds a review of goods changes, so every record stands at
+        // step 0 with review off, and the totals alone colour the hint.
+        private static int 步骤Of(Parameters.o_Goods o) { return 0; }
+
+        private static class Public
+        {
+            public static readonly bool Is启用审核 = false;
+            public static readonly string IsTrueText = "";
+            public static readonly string IsFalseText = "";
         }
     }
 }

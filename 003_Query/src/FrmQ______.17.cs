@@ -73,7 +73,7 @@ namespace Query
                 o_CustomerTree curTreeNode = (o_CustomerTree)custTree.SelectedNode.Tag;
                 if (curTreeNode.分类ID > 0)
                 {
-                    strCondition = strCondition + " and (j.分类编号 like '" + curTreeNode.分类编号 + "%')";
+                    strCondition = strCondition + " and (" + curTreeNode.SubItemsCondition_FeiKong + ")";
                 }
             }
             // This reads SelectedItem directly, so a selection must exist before refreshing.

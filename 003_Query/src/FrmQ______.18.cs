@@ -46,7 +46,7 @@ namespace Query
             fun = fun.Trim(',');
             fun += ")";
 
-            DataSet ds = new db_Piao_Out().Select_票_利润是否包括优惠额(" where 顾客ID = " + parm[0] + " and 日期 >= '" + parm[1] + "' and 日期 <= '" + parm[3] + "'", cb_是否考虑优惠额.SelectedIndex == 1);
+            DataSet ds = new db_Piao_Out().Select_票_利润是否包括优惠额(" where 顾客ID = ? and 日期 >= ? and 日期 <= ?", cb_是否考虑优惠额.SelectedIndex == 1, parm[0], parm[1], parm[3]);
             // A null result clears the grid and totals so figures from the previous customer are
             // not left showing.
             if (ds == null)

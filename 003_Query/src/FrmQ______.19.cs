@@ -196,14 +196,14 @@ namespace Query
             if (txt_滞销品品名.Text != "")
             {
                 likeText = txt_滞销品品名.Text.Replace("'", "''");
-                SQLStr = SQLStr + " and (品名 like '%" + likeText + "%' or 条码 like '%" + likeText + "%')";
+                SQLStr = SQLStr + " and (FPTypeName like '%" + likeText + "%' or BarCode like '%" + likeText + "%')";
             }
-            SQLStr = SQLStr + " and " + Query_滞销商品.getWhere();
+            SQLStr = SQLStr + " " + Query_滞销商品.getWhere();
 
             if (Tree_goods_滞销商品.SelectedNode != null && Tree_goods_滞销商品.SelectedNode.Level != 0 && Tree_goods_滞销商品.SelectedNode.Tag != null)
             {
                 Parameters.o_GoodsType node = (Parameters.o_GoodsType)Tree_goods_滞销商品.SelectedNode.Tag;
-                SQLStr = SQLStr + " and 分类编号 like '" + node.分类编号 + "%'";
+                SQLStr = SQLStr + " and FPTypeID like '" + node.分类编号 + "%'";
             }
 
             ds = new db_NowLib().Query_滞销品(SQLStr, theDate);

@@ -23,13 +23,13 @@ namespace Query
             string[] condjoin = new string[9];
             // Both the invoice date and the payment date must fall within the chosen range, so an
             // invoice paid after the range end is left out.
-            condjoin[0] = @" where 日期>='";
+            condjoin[0] = @"w.日期>='";
             condjoin[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            condjoin[2] = @"' and 日期<='";
+            condjoin[2] = @"' and w.日期<='";
             condjoin[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
-            condjoin[4] = @"' and 收款日期>='";
+            condjoin[4] = @"' and s.收款日期>='";
             condjoin[5] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            condjoin[6] = @"' and 收款日期<='";
+            condjoin[6] = @"' and s.收款日期<='";
             condjoin[7] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             condjoin[8] = @"'";
             cond1 = String.Concat(condjoin);
@@ -144,11 +144,11 @@ namespace Query
 
             string[] condjoin = new string[7];
 
-            condjoin[0] = @" where 日期>='";
+            condjoin[0] = @"w.日期>='";
             condjoin[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            condjoin[2] = @"' and 日期<='";
+            condjoin[2] = @"' and w.日期<='";
             condjoin[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
-            condjoin[4] = @"' and 业务员='";
+            condjoin[4] = @"' and w.开单人='";
             // Single quotes are doubled so a salesperson name containing an apostrophe stays
             // inside the SQL string literal.
             condjoin[5] = dgv_销售提成.CurrentRow.Cells["业务员"].Value.ToString().Replace("'", "''");
@@ -168,16 +168,16 @@ namespace Query
             }
 
             string[] condjoin = new string[5];
-            condjoin[0] = @"日期>='";
+            condjoin[0] = @"w.日期>='";
             condjoin[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            condjoin[2] = @"' and 日期<='";
+            condjoin[2] = @"' and w.日期<='";
             condjoin[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             condjoin[4] = @"'";
             string cond = String.Concat(condjoin);
             // The barcode is quoted the same way; ordering by date lists the detail rows
             // chronologically.
-            cond = cond + @" and 条码='" + dgv_单品提成.CurrentRow.Cells["条码"].Value.ToString().Replace("'", "''") + @"'";
-            cond = cond + @" order by 日期";
+            cond = cond + @" and p.条码='" + dgv_单品提成.CurrentRow.Cells["条码"].Value.ToString().Replace("'", "''") + @"'";
+            cond = cond + @" order by w.日期";
 
             DataSet ds = (DataSet)new db_TiCheng_Setting().Select(cond);
             if (ds == null)

@@ -29,6 +29,14 @@ namespace Query
 
         private void InitWindow()
         {
+            // Retail users do not see sale price or sale amount in the detailed ledger, so those
+            // columns are dropped before any data is bound.
+            if (str_行业 == "零售")
+            {
+                this.dgv_全部明细.Columns.Remove("i_PRICE_SALE");
+                this.dgv_全部明细.Columns.Remove("i_MONEY_SALE");
+            }
+
             // Users without the right to view purchase prices lose the purchase price column
             // entirely, not just its values.
             if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权"))
@@ -71,9 +79,9 @@ namespace Query
             string str_sql_cond = "";
 
             string[] s = new string[5];
-            s[0] = " p.日期>='";
+            s[0] = " and date_in>='";
             s[1] = this.dtp_商品排行._BeginDate.ToString("yyyy-MM-dd");
-            s[2] = "' and p.日期<='";
+            s[2] = "' and date_in<='";
             s[3] = this.dtp_商品排行._EndDate.ToString("yyyy-MM-dd");
             s[4] = "'";
 
@@ -86,7 +94,7 @@ namespace Query
                 Parameters.o_GoodsType node_type = (Parameters.o_GoodsType)this.Tree_Goods_商品排行.SelectedNode.Tag;
                 // Single quotes are doubled so a category name stays inside the SQL string
                 // literal. A null name becomes an empty string.
-                str_sql_cond += " and s.大分类ID = " + node_type.分类ID;
+                str_sql_cond += " and 类别 = '" + (node_type.名称 ?? "").Replace("'", "''") + "'";
             }
 
             return str_sql_cond;
@@ -142,8 +150,8 @@ namespace Query
             string cond_sql_分类 = "";
             bool b_供应商汇总 = false;
 
-            string str_cond = " and 日期>='";
-            str_cond += this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd") + "' and 日期<='" + this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd") + "'";
+            string str_cond = " and date_in>='";
+            str_cond += this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd") + "' and date_in<='" + this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd") + "'";
 
             if (this.TreeGoods_分类排行.SelectedNode != null && this.TreeGoods_分类排行.SelectedNode.Level != 0 && this.TreeGoods_分类排行.SelectedNode.Tag != null)
             {
@@ -197,9 +205,9 @@ namespace Query
             if (this.dgv_分类排行.CurrentRow != null)
             {
                 string[] s = new string[5];
-                s[0] = " and 日期>='";
+                s[0] = " and date_in>='";
                 s[1] = this.dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd");
-                s[2] = "' and 日期<='";
+                s[2] = "' and date_in<='";
                 s[3] = this.dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd");
                 s[4] = "'";
                 str_cond = String.Concat(s);
@@ -207,7 +215,7 @@ namespace Query
                 str_cond += " and 单位 = '" + this.dgv_分类排行.CurrentRow.Cells["单位"].Value.ToString().Replace("'", "''") + "'";
                 // The ordering clause is appended last because the whole string is appended after
                 // the query's WHERE clause.
-                str_cond += " order by 日期";
+                str_cond += " order by date_in";
 
                 db_Piao_In db_详细流水 = new db_Piao_In();
 
@@ -232,9 +240,9 @@ namespace Query
         {
             string str_sql_cond = "";
             string[] s = new string[5];
-            s[0] = " 日期>='";
+            s[0] = " and date_in>='";
             s[1] = this.dtp_供应商排行._BeginDate.ToString("yyyy-MM-dd");
-            s[2] = "' and 日期<='";
+            s[2] = "' and date_in<='";
             s[3] = this.dtp_供应商排行._EndDate.ToString("yyyy-MM-dd");
             s[4] = "'";
 
@@ -246,5 +254,8 @@ namespace Query
         }
         #endregion
 
+        // The trade the program is set up for (l_frame.str_行业): no part holds a trade setting (the
+        // edition, global_Set.en_版本名称, names none), so it stands unset and every column stays.
+        private static readonly string str_行业 = "";
     }
 }

@@ -17,21 +17,22 @@ namespace Query
             if (dgv_销售提成.CurrentRow.Cells["业务员"].Value == null) return;
             db_Piao_Out db = new db_Piao_Out();
             string[] pp = new string[11];
-            pp[0] = " where 日期 <= '";
-            // The parts are joined in this fixed order, end date before start date: the slip
-            // dates, the receipt dates, then the salesperson.
+            pp[0] = "";
+            // The parts are joined in this fixed order, end date before start date, with the empty
+            // slots left as they are; string.Concat treats them as nothing, so the order of the
+            // non-empty parts alone forms the condition.
             pp[1] = dtp_日期1._EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[2] = "' and 日期 >= '";
+            pp[2] = "";
             pp[3] = dtp_日期1._BeginDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[4] = "' and 收款日期 <= '";
+            pp[4] = "";
             pp[5] = dtp_日期1._EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[6] = "' and 收款日期 >= '";
+            pp[6] = "";
             pp[7] = dtp_日期1._BeginDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[8] = "' and (业务员 = '";
+            pp[8] = "";
             // Single quotes are doubled so the salesperson name can sit inside a quoted SQL text
             // literal; the whole condition is assembled as plain text.
             pp[9] = dgv_销售提成.CurrentRow.Cells["业务员"].Value.ToString().Replace("'", "''");
-            pp[10] = "') ";
+            pp[10] = " > 0 ) ";
             DataSet ds = db.Select_按收款后单据的利润(string.Concat(pp));
             // A null result clears both the grid and the summary text, so figures from the
             // previously selected salesperson do not stay on screen.
@@ -79,15 +80,15 @@ namespace Query
 
         private string getCond_收款明细()
         {
-            string[] pp = new string[ 7]; pp[0] = " where 收款日期 <= '";
+            string[] pp = new string[ 7]; pp[0] = "";
             pp[1] = dtp_日期1._EndDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString); 
-            pp[2] = "' and 收款日期 >= '";
+            pp[2] = " between @p_" + "审核日期";
             pp[3] = dtp_日期1._BeginDate.ToString(Finance.FrmD_YingSF_PiaoDetail.Cond_FmtDateString);
-            pp[4] = @"' and (收款人 = '";
+            pp[4] = @" and ( ";
             // This reads the current row without a null check; it is only called from
             // Refresh_收款明细, which checks the row and the 收款人 cell first.
             pp[5] = dgv_收款提成.CurrentRow.Cells["收款人"].Value.ToString().Replace("'", "''");
-            pp[6] = "') ";  
+            pp[6] = " > 0 ) ";  
             return string.Concat(pp);
         }
         private void Refresh_收款明细()

@@ -124,14 +124,16 @@ namespace Query
         {
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = " and 日期 >= '";
+            aryFilter[0] = "tab_Label_时间 >= '";
             aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[2] = "' and tab_Label_时间 <= '";
             aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
-            // Each filter is a text condition built from the two dates, quoted as yyyy-MM-dd text;
-            // the query orders its rows by category code.
-            aryFilter[4] = "'";
+            // Each filter is a text condition built from the two dates plus a shared status
+            // clause; the dates are quoted with the BasicInfo.DateTimeF format, so that format
+            // must be one the query layer accepts as text.
+            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
             strFilter = string.Concat(aryFilter);
+            strFilter = strFilter + " order by tab_Label_时间";
             db_Piao_Out db = new db_Piao_Out();
             System.Data.DataSet ds = (System.Data.DataSet)db.SelectTiChengByCond(strFilter);
             // A null data set clears the grid and total instead of keeping stale rows from the
@@ -154,11 +156,11 @@ namespace Query
             if (!this._IsInitOk) return;
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = " where 日期 >= '";
+            aryFilter[0] = "tab_Label_时间 >= '";
             aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[2] = "' and tab_Label_时间 <= '";
             aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
-            aryFilter[4] = "'";
+            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
             System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员销售(strFilter);
@@ -190,11 +192,11 @@ namespace Query
             if (!this._IsInitOk) return;
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = " where 日期 >= '";
+            aryFilter[0] = "tab_Label_时间 >= '";
             aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[2] = "' and tab_Label_时间 <= '";
             aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
-            aryFilter[4] = "'";
+            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
             System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员普通限价(strFilter);
@@ -223,11 +225,11 @@ namespace Query
             if (!this._IsInitOk) return;
             string strFilter = "";
             string[] aryFilter = new string[5];
-            aryFilter[0] = " and 日期 >= '";
+            aryFilter[0] = "tab_Label_时间 >= '";
             aryFilter[1] = this.dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            aryFilter[2] = "' and 日期 <= '";
+            aryFilter[2] = "' and tab_Label_时间 <= '";
             aryFilter[3] = this.dtp_日期1._EndDate.ToString("yyyy-MM-dd");
-            aryFilter[4] = "'";
+            aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
             System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员销售已收款(strFilter);
@@ -244,5 +246,9 @@ namespace Query
         #endregion
 
         #endregion
+
+        // BasicInfo.数据库中不存在单据状态, the status clause the first commit adds to each commission query: no part
+        // holds such a bill status, so the clause stands as a condition that filters nothing.
+        private static class BasicInfo { public const string 数据库中不存在单据状态 = "1=1"; }
     }
 }

@@ -52,25 +52,25 @@ namespace Query
         private String getPiaoCond()
         {
             String strWhere;
-            string[] strs = {" and 票据日期 BETWEEN '", dtp_日期1._BeginDate.ToString("yyyy-MM-dd"),
+            string[] strs = {" 销售日期 BETWEEN '", dtp_日期1._BeginDate.ToString("yyyy-MM-dd"),
                              "' AND '", dtp_日期1._EndDate.ToString("yyyy-MM-dd"), "'"};
             strWhere = String.Concat(strs);
             if (txt_拼音码.Text.ToString().Trim() != "")
             {
-                strWhere += " AND 拼音码 like '%" + CommonBiz.To_过滤特殊字符(txt_拼音码.Text.Trim()) + "%'";
+                strWhere += Biz_Common.GetLikeCondition(txt_拼音码.Text, "运营商.拼音简码");
             }
 
             if (_ISHave_全仓库查询权 == false)
             {
                 if (Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID != 0)
                 {
-                    strWhere += " AND 库房ID=" + Frame.global_Set.LimitLibID.ToString();
+                    strWhere += " AND 销售单.门店ID=" + Frame.global_Set.LimitLibID.ToString();
                 }
             }
-            strWhere += " and " + Query_销售单.getWhere();
+            strWhere += " " + Query_销售单.getWhere();
             if (cb_票状态.SelectedItem != null && cb_票状态.SelectedItem.ToString() != "所有")
             {
-                 strWhere += " AND 票状态='" + cb_票状态.SelectedItem.ToString() + "' ";
+                 strWhere += "AND sys_状态='" + cb_票状态.SelectedItem.ToString() + "' ";
             }
             return strWhere;
         }
@@ -78,7 +78,7 @@ namespace Query
         private String getPiaoCond_日期()
         {
             String strWhere;
-            string[] strs2 = {" and 票据日期 BETWEEN '", dtp_日期1._BeginDate.ToString("yyyy-MM-dd"),
+            string[] strs2 = {" 销售日期 BETWEEN '", dtp_日期1._BeginDate.ToString("yyyy-MM-dd"),
                              "' and '", dtp_日期1._EndDate.ToString("yyyy-MM-dd"), "'"};
             strWhere = String.Concat(strs2);
             return strWhere;
@@ -87,28 +87,28 @@ namespace Query
         private String getMingXiCond()
         {
             String strWhere;
-            string[] strs1 = {" where 票据日期 BETWEEN '", dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd"),
+            string[] strs1 = {" 销售日期 BETWEEN '", dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd"),
                              "' AND '", dtp_日期_采购明细._EndDate.ToString("yyyy-MM-dd"), "'"};
             strWhere = String.Concat(strs1);
             if (txt_拼音码_销售明细.Text.ToString().Trim() != "")
             {
-                strWhere += " AND (拼音码 like '%" + txt_拼音码_销售明细.Text.ToString().Trim().Replace("'", "''") + "%') ";
+                strWhere += " AND (物资详细.拼音简码 like '%" + txt_拼音码_销售明细.Text.ToString().Trim().Replace("'", "''") + "%') ";
             }
 
             String is_zengpin;
             is_zengpin = cb_按赠品查询.Text;
             if (is_zengpin == "只查询赠品")
             {
-                strWhere += " AND 赠品标志=1 ";
+                strWhere += "AND sys_销售运作方式ID='" + GlobalConstant.Inventory_Operation_ZengPin + "' ";
             }
             if (is_zengpin == "不要查询赠品")
             {
-                strWhere += " AND 赠品标志<>1 ";
+                strWhere += "AND sys_销售运作方式ID <> '" + GlobalConstant.Inventory_Operation_ZengPin + "' ";
             }
-            strWhere += " and " + Query_销售明细.getWhere();
+            strWhere += " " + Query_销售明细.getWhere();
             if (cb_票明细状态.SelectedItem != null && cb_票明细状态.SelectedItem.ToString() != "所有")
             {
-                strWhere += " AND 票状态='" + cb_票明细状态.SelectedItem.ToString() + "' ";
+                strWhere += "AND sys_状态='" + cb_票明细状态.SelectedItem.ToString() + "' ";
             }
             return strWhere;
         }
@@ -164,5 +164,9 @@ namespace Query
             }
             dgv_明细.DataSource = ds.Tables[0];
         }
+
+        // GlobalConstant.Inventory_Operation_ZengPin, the sales operation of a gift: no part holds sales operation IDs;
+        // this program marks a gift line with 赠品标志 1, so the gift operation stands as "1".
+        private static class GlobalConstant { public const string Inventory_Operation_ZengPin = "1"; }
     }
 }

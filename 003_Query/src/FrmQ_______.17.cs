@@ -37,6 +37,11 @@ namespace Query
                 // "0.######" keeps up to six decimals without trailing zeros, e.g. 2.50 shows as
                 // "2.5".
                 this.txt_明细合计.Text = "共 " + dgv_全部明细.Rows.Count + " 行，" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "数量", "").ToString("0.######") + " 数量，" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "销售金额", "").ToString("0.00") + " 金额";
+                // The edition the program runs as (GlobalParameters.CurrentVersion) is global_Set.en_版本名称.
+                if (Frame.global_Set.en_版本名称.ToString() == "专业版")
+                {
+                    this.txt_明细合计.Text = this.txt_明细合计.Text + "，进价 " + CommFun.GetSumFrom_Dgv(dgv_全部明细, "成本金额_明细", "").ToString("0.00") + " 金额";
+                }
                 // Profit and profit rate are appended only for users holding the cost/profit view
                 // right.
                 if (_IsHave_进价利润查看权)

@@ -62,9 +62,9 @@ namespace Query
             string cond = "";
             string[] condition = new string[5];
 
-            condition[0] = " where (更改时间1 >= '";
+            condition[0] = "and (售出单.开单日期 >= '";
             condition[1] = dtp_日期1._BeginDate.ToString("d");
-            condition[2] = "')  and (更改时间1 <= '";
+            condition[2] = "')  and (售出单.开单日期 <= '";
             condition[3] = dtp_日期1._EndDate.ToString("d");
             condition[4] = "')";
 
@@ -72,25 +72,25 @@ namespace Query
 
             if (cb_票状态.SelectedItem.ToString() != "已完成")
             {
-                cond += " and (状态 = '" + cb_票状态.SelectedItem.ToString() + "')";
+                cond += "and ([售出单].[票状态] = '" + cb_票状态.SelectedItem.ToString() + "')";
             }
 
             if (chk_顾客.Checked && txt_顾客.Text.Trim() != "")
             {
-                cond += " and 顾客ID = " + _oCustomer.顾客ID.ToString();
+                cond += "and ISNULL(售出单.顾客ID,-1) = " + _oCustomer.顾客ID.ToString();
             }
 
             if (txt_拼音码.Text.Trim() != "")
             {
-                cond += " and 拼音码 like '%" + CommonBiz.To_过滤特殊字符(txt_拼音码.Text.Trim()) + "%'";
+                cond += Biz_Common.GetLikeCondition(txt_拼音码.Text, "[售出单].[客户姓名Code]");
             }
 
             if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
             {
-                cond += " and 库房ID = " + global_Set.LimitLibID.ToString();
+                cond += "and 售出单.组织ID = " + global_Set.LimitLibID.ToString();
             }
 
-            cond += " and " + Query_销售单.getWhere();
+            cond += " " + Query_销售单.getWhere();
             return cond;
         }
 
@@ -103,10 +103,10 @@ namespace Query
             string cond = "";
             string[] condition = new string[6];
 
-            condition[0] = (cb_票状态明细.SelectedItem.ToString() != "已完成") ? " where 状态 = '" + cb_票状态明细.SelectedItem.ToString() + "' and " : " where ";
-            condition[1] = "(更改时间1 >= '";
+            condition[0] = (cb_票状态明细.SelectedItem.ToString() != "已完成") ? " [售出单].[票状态] = '" + cb_票状态明细.SelectedItem.ToString() + "' and " : "";
+            condition[1] = "(售出单.开单日期 >= '";
             condition[2] = dtp_日期_采购明细._BeginDate.ToString("d");
-            condition[3] = "')  and (更改时间1 <= '";
+            condition[3] = "')  and (售出单.开单日期 <= '";
             condition[4] = dtp_日期_采购明细._EndDate.ToString("d");
             condition[5] = "')";
 
@@ -114,18 +114,18 @@ namespace Query
 
             if (chk_顾客_采购明细.Checked && txt_顾客_采购明细.Text.Trim() != "")
             {
-                cond += " and 顾客ID = " + _oCustomer.顾客ID.ToString();
+                cond += "and ISNULL(售出单.顾客ID,-1) = " + _oCustomer.顾客ID.ToString();
             }
             if (txt_拼音码_销售明细.Text.Trim() != "")
             {
-                cond += " and ((拼音码 like '%" + txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "%' ))";
+                cond += "and (([顾客明细].[客户姓名Code] like '%" + txt_拼音码_销售明细.Text.Trim().Replace("'", "''") + "%' ))";
             }
             if (cb_仓库_明细.Text.Trim() != "全部仓库")
             {
-                cond += " and 仓库ID = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                cond += "and 销售明细.仓库ID = " + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
 
-            cond += " and " + Query_销售明细.getWhere();
+            cond += " " + Query_销售明细.getWhere();
             return cond;
         }
 

@@ -140,7 +140,7 @@ namespace Query
             }
            // The order is loaded again by ID so that printing only goes ahead for an order that
            // can still be found.
-           o_Piao_In_Order  o = biz_Piao_In_Order.Query_oByID(iRow.ToString());
+           o_Piao_In_Order  o = biz_Piao_In_Order.Query_oByCond("ID = " + iRow);
            if (o == null)
            {
                MessageBox.Show("请先选择订单再打印！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);

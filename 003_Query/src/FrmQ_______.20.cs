@@ -34,7 +34,7 @@ namespace Query
             if (id_piao < 1) return;
 
             // The order record must exist before previewing, so a missing one warns and stops.
-            Parameters.o_Piao_Out_Order thispiao = Parameters.biz_Piao_Out_Order.Query_oByCond(string.Format("订单票ID={0}", id_piao));
+            Parameters.o_Piao_Out_Order thispiao = Parameters.biz_Piao_Out_Order.Query_oByCond(string.Format("流水号={0}", id_piao));
             if (thispiao == null)
             {
                 MessageBox.Show("未找到单据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -230,12 +230,12 @@ namespace Query
             // in-between states show under every specific status filter.
             if (!"全部".Equals(cb_票状态.SelectedItem.ToString()))
             {
-                cond = "and (状态 ='" + cb_票状态.SelectedItem.ToString() + "' or 状态='作废中' or 状态='已驳回' or 状态='已反审中')";
+                cond = "and (标记 ='" + cb_票状态.SelectedItem.ToString() + "' or 标记='作废中' or 标记='已驳回' or 标记='已反审中')";
             }
 
             #region 能组合的添加条件
             conds = new string[6];
-            conds[0] = " where 1=1 " + cond;
+            conds[0] = cond;
             conds[1] = "and  录入日期>='";
             conds[2] = this.dtp_日期_采购单._BeginDate.ToString("yyyy-MM-dd");
             // Each fragment starts with "and" and SelectPiaoInfoByCond gets the string as is, so
@@ -254,7 +254,7 @@ namespace Query
             {
                 // Reads _oSupplier_采购单 whenever the box is ticked and the text is non-empty, so
                 // the supplier object must have been set before that text appears.
-                cond += "and  供应商ID=" + _oSupplier_采购单.供应商ID.ToString();
+                cond += "and  供应商=" + _oSupplier_采购单.供应商ID.ToString();
             }
             if (txt_拼音码.Text.Trim() != "")
             {
@@ -266,10 +266,11 @@ namespace Query
             {
                 // "全部仓库" in the combo text means no warehouse filter. Any other text must have a
                 // SelectedValue that converts to an int.
-                cond += "and  仓库ID=" + Convert.ToInt32(cb_仓库.SelectedValue);
+                cond += "and  仓库=" + Convert.ToInt32(cb_仓库.SelectedValue);
             }
-            // The MagicQuery condition is appended last, after its own " and ".
-            cond += " and " + Query_采购单.getWhere();
+            // The MagicQuery condition is appended last and must itself start with "and" or be
+            // empty.
+            cond += " " + Query_采购单.getWhere();
             return cond;
         }
         private string getMingXiCond()
@@ -281,12 +282,12 @@ namespace Query
             {
                 // Same status rule as the header filter: a chosen status also lets 作废中, 已驳回 and
                 // 已反审中 rows through.
-                cond = "and (状态 ='" + cb_票状态明细.SelectedItem.ToString() + "' or 状态='作废中' or 状态='已驳回' or 状态='已反审中')";
+                cond = "and (标记 ='" + cb_票状态明细.SelectedItem.ToString() + "' or 标记='作废中' or 标记='已驳回' or 标记='已反审中')";
             }
 
             #region 能组合的添加条件
             conds = new string[6];
-            conds[0] = " where 1=1 " + cond;
+            conds[0] = cond;
             conds[1] = "and  录入日期>='";
             conds[2] = this.dtp_日期_采购明细._BeginDate.ToString("yyyy-MM-dd");
             conds[3] = "'and  录入日期<='";
@@ -301,7 +302,7 @@ namespace Query
                 {
                     // Same precondition as the header filter: _oSupplier_采购明细 must be set whenever
                     // the detail supplier text is non-empty.
-                    cond += "and  供应商ID=" + _oSupplier_采购明细.供应商ID.ToString();
+                    cond += "and  供应商=" + _oSupplier_采购明细.供应商ID.ToString();
                 }
             }
             if (txt_拼音码明细.Text.Trim() != "")
@@ -312,9 +313,9 @@ namespace Query
             }
             if (cb_仓库_明细.Text.Trim() != "全部仓库")
             {
-                cond += "and  仓库ID=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
+                cond += "and  仓库=" + Convert.ToInt32(cb_仓库_明细.SelectedValue);
             }
-            cond += " and " + Query_采购明细.getWhere();
+            cond += " " + Query_采购明细.getWhere();
             return cond;
         }
         #endregion

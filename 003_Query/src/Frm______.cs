@@ -138,7 +138,7 @@ namespace Query
             bool 含退票 = false;
 
             string[] strArray_取出代码 = new string[5];
-            strArray_取出代码[0] = " AND 日期 BETWEEN '";
+            strArray_取出代码[0] = "  1 = 1  AND [日期] BETWEEN '";
             strArray_取出代码[1] = this.dtp_分类排行._BeginDate.ToString("yyyy-MM-dd");
             strArray_取出代码[2] = "' AND '";
             strArray_取出代码[3] = this.dtp_分类排行._EndDate.ToString("yyyy-MM-dd");
@@ -214,7 +214,7 @@ namespace Query
             string[] str_明细查询 = new string[5];
             // Only rows with 票状态=0 are listed, within the range copied when the category search
             // ran.
-            str_明细查询[0] = " where 票状态=0 AND 日期 BETWEEN '";
+            str_明细查询[0] = "票状态=0 AND [日期] BETWEEN '";
             str_明细查询[1] = this.dtp_分类排行_帐._BeginDate.ToString("yyyy-MM-dd");
             str_明细查询[2] = "' AND '";
             str_明细查询[3] = this.dtp_分类排行_帐._EndDate.ToString("yyyy-MM-dd");

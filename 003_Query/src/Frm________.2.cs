@@ -26,7 +26,7 @@ namespace Query
             if (rb_选择今天之后.Checked)             //查询 今天之后几个月零几天之内失效的药品 
             {
                 DateTime d_date = DateTime.Now;
-                s_minTime = d_date.ToString("yyyy-MM-dd");
+                s_minTime = d_date.ToString(Public.sql_与0);
 
                 DateTime d1_date = DateTime.Now;
                 int i_month = Convert.ToInt32(int_几个月之内.Value);
@@ -35,25 +35,28 @@ namespace Query
                 int i_Day = Convert.ToInt32(int_几天之内.Value);
                 d2_date = d2_date.AddDays(Convert.ToDouble(i_Day.ToString()));
 
-                s_maxTime = d2_date.ToString("yyyy-MM-dd");
+                s_maxTime = d2_date.ToString(Public.sql_与0);
             }
             else
             {
-                s_minTime = dtp_日期._BeginDate.ToString("yyyy-MM-dd");
-                s_maxTime = dtp_日期._EndDate.ToString("yyyy-MM-dd");
+                s_minTime = dtp_日期.投入时间2最小值.ToString(Public.sql_与0);
+                s_maxTime = dtp_日期.投入时间2最大值.ToString(Public.sql_与0);
             }
             #endregion
 
 
             string[] cond = new string[5];
-            cond[0] = "有效期 >= '";
+            cond[0] = "";
             cond[1] = s_minTime;
-            cond[2] = "' and 有效期 <= '";
+            cond[2] = Public.sql_and;
             cond[3] = s_maxTime;
-            cond[4] = "'";
+            cond[4] = Public.sql_单引号;
+
             string s_cond = string.Concat(cond);
-            s_cond += " and " + Query_近效期商品.getWhere();
-            ds = (DataSet)new Parameters.db_NowLib().GetNowLibByCond(s_cond);
+            s_cond += Public.sql_库存货位预警;
+            s_cond += Public.sql_and + Query_近效期商品.Cond;
+
+            ds = (DataSet)new Parameters.db_NowLib().Query(s_cond);
             if (ds != null)
             {
                 dgv_近效期商品.DataSource = ds.Tables[0];
@@ -104,14 +107,14 @@ namespace Query
 
             if (txt_拼音码.Text.Trim() != "")
             {
-                s_cond += " and (拼音码 like '%" + txt_拼音码.Text.Trim().Replace("'", "''") + "%'";
-                s_cond += " or 条码 = '" + txt_拼音码.Text.Trim().Replace("'", "''") + "')";
+                s_cond += Public.sql_AND + Public.sql_pinyin + MagicQuery.Get_Cond_Like(txt_拼音码.Text.Trim());
+                s_cond += Public.sql_AND + Public.sql_goods_Init + "=" + txt_拼音码.Text.Replace("'", "''") + Public.sql_单引号;
             }
 
-            if (tree_Goods.SelectedNode != null && tree_Goods.SelectedNode.Level != 0 && tree_Goods.SelectedNode.Tag != null)
+            if (tree_Goods.SelectNode != null && tree_Goods.SelectNode.Level != 0 && tree_Goods.SelectNode.Tag != null)
             {
-                Parameters.o_GoodsType glels = (Parameters.o_GoodsType)tree_Goods.SelectedNode.Tag;
-                s_cond += " and 分类ID = " + glels.分类ID;
+                Parameters.o_GoodsType glels = (Parameters.o_GoodsType)tree_Goods.SelectNode.Tag;
+                s_cond += Public.sql_AND + Public.sql_goodsType + "=" + glels.ID + Public.sql_单引号;
             }
 
             return s_cond;
@@ -128,13 +131,13 @@ namespace Query
 
             DataSet d = null;
 
-            d = (DataSet)new Parameters.db_NowLib().Select商品库存(" 1=1" + s_cond, 0);
+            d = (DataSet)new Parameters.db_NowLib().查询库存货位_预警(s_cond, 0);
 
             if (d != null && d.Tables[0] != null)
             {
                 dgv_库存预警.DataSource = d.Tables[0];
 
-                txt_预警提醒_合计.Text = "有效品种类： " + dgv_库存预警.RowCount + "库存合计： " + CommFun.GetSumFrom_Dgv(dgv_库存预警, "数量_库存", "").ToString();
+                txt_预警提醒_合计.Text = "有效品种类： " + dgv_库存预警.RowCount + "库存合计： " + dgv_库存预警.GetColumnSum("库存总数", "").ToString();
                 return;
             }
             else dgv_库存预警.DataSource = null;
@@ -148,7 +151,7 @@ namespace Query
         {
             int i_min = 0;                      //最小天数；
             int i_max = 0;                      //最大天数；
-            if (cb_邻近日期.Text.ToString() == "当月")
+            if (cb_邻近日期.SelectedText.ToString() == "当月")
             {
                 i_min = 30;                     //当选择当月时，查询结束时间限制为30天。
             }
@@ -167,20 +170,20 @@ namespace Query
 
             if (i_min > i_max)       //说明是在月末；到月初的 情况下；
             {
-                s_cond = " and ((((month(生日)*100+day(生日)) >= '" + i_min + "') " +
-                            " and ((month(生日)*100+day(生日)) <1232))" +
-                            " or (((month(生日)*100+day(生日)) >=100) and ((month(生日)*100+day(生日)) <= '" + i_max + "')))";
+                s_cond = " and (((md >= '" + i_min + "') " +
+                            " and (md <1232))" +
+                            " or ((md >=100) and (md <= '" + i_max;
             }
             else
             {
-                s_cond = " and ((month(生日)*100+day(生日)) >= " + i_min + ") and ((month(生日)*100+day(生日))<=" + i_max + ")";
+                s_cond = Public.sql_and + " (md >= " + i_min + ") and (md<=" + i_max;
             }
 
             DataSet ds = null;
 
             Parameters.db_Customer db = new db_Customer();
 
-            ds = (DataSet)db.SelectCustomerByCond("1=1" + s_cond);
+            ds = (DataSet)db.QueryBir( s_cond);
 
             if (ds != null)
             {
@@ -206,13 +209,14 @@ namespace Query
         /// </summary>
         private void Query_到期订单()
         {
-            string s_cond = "";
-            s_cond += " and 交货日期 <= '" + dtp_交货日期.Value.ToString("yyyy-MM-dd") + "'";
-            s_cond += " and " + Query_订单.getWhere();
+            string s_cond = Public.sql_订单位置_库房;
+            s_cond += "' " + Public.sql_and + Public.sql_deleted + "=0";
+            s_cond += Public.sql_and+ Public.sql_交货日期 + Public.sql_小于或等于 + dtp_交货日期.Value.ToString(Public.sql_与0) + Public.sql_单引号;
+            s_cond += Public.sql_and + Query_订单.Cond;
 
             DataSet ds = null;
 
-            ds = (DataSet)new Parameters.db_Piao_In_Order().Select_到期订单(s_cond);
+            ds = (DataSet)new Parameters.db_Piao_In_Order().Query(s_cond);
 
             if (ds != null)
             {
@@ -230,21 +234,21 @@ namespace Query
 
         private void Frm_近效期商品查询_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CommonX.SaveReg("预警提醒", "提醒顾客进货时间", "是否选择对此项进行预警", chk_提醒顾客进货时间.Checked == true ? 1 : 0);
-            CommonX.SaveReg("预警提醒", "提醒顾客进货时间", "提醒顾客多长时间内没有进货", DataType.strToInt(txt_多少天内没有进货.Text));
+            Public.保存选项("预警提醒", "提醒顾客进货时间", "是否选择对此项进行预警", chk_提醒顾客进货时间.Checked == true ? 1 : 0);
+            Public.保存选项("预警提醒", "提醒顾客进货时间", "提醒顾客多长时间内没有进货", txt_多少天内没有进货.Text.ToInt32());
 
-            CommonX.SaveReg("预警提醒", "到期订单", "是否选择对此项进行预警", chk_到期订单.Checked == true ? 1 : 0);
+            Public.保存选项("预警提醒", "到期订单", "是否选择对此项进行预警", chk_到期订单.Checked == true ? 1 : 0);
 
-            CommonX.SaveReg("预警提醒", "近效期提醒", "查询几个月之内将要过期的药品", DataType.strToInt(int_几个月之内.Text));
+            Public.保存选项("预警提醒", "近效期提醒", "查询几个月之内将要过期的药品", int_几个月之内.Text.ToInt32());
 
-            CommonX.SaveReg("预警提醒", "提醒顾客欠款", "欠款金额大于", txt_欠款金额大于.Text);
-            CommonX.SaveReg("预警提醒", "顾客生日", "是否选择对此项进行预警", chk_顾客生日.Checked == true ? 1 : 0);
-            CommonX.SaveReg("预警提醒", "近效期提醒", "是否选择对此项进行预警", chk_近效期提醒.Checked == true ? 1 : 0);
+            Public.保存选项("预警提醒", "提醒顾客欠款", "欠款金额大于", txt_欠款金额大于.Text);
+            Public.保存选项("预警提醒", "顾客生日", "是否选择对此项进行预警", chk_顾客生日.Checked == true ? 1 : 0);
+            Public.保存选项("预警提醒", "近效期提醒", "是否选择对此项进行预警", chk_近效期提醒.Checked == true ? 1 : 0);
 
-            CommonX.SaveReg("预警提醒", "提醒顾客欠款", "提醒顾客欠款时间范围", cb_欠款预警日期.Text.ToString());
+            Public.保存选项("预警提醒", "提醒顾客欠款", "提醒顾客欠款时间范围", cb_欠款预警日期.SelectedText.ToString());
 
-            CommonX.SaveReg("预警提醒", "库存预警", "是否选择对此项进行预警", chk_库存预警.Checked == true ? 1 : 0);
-            CommonX.SaveReg("预警提醒", "提醒顾客欠款", "是否选择对此项进行预警", chk_提醒顾客欠款.Checked == true ? 1 : 0);
+            Public.保存选项("预警提醒", "库存预警", "是否选择对此项进行预警", chk_库存预警.Checked == true ? 1 : 0);
+            Public.保存选项("预警提醒", "提醒顾客欠款", "是否选择对此项进行预警", chk_提醒顾客欠款.Checked == true ? 1 : 0);
         }
 
         private void Query_近效期商品_MagicQuery查询事件()

@@ -77,10 +77,12 @@ namespace Query
 
             // Rows are limited to the date range copied at the last query, to the selected
             // supplier, and to payables whose record is not marked canceled.
-            string where = " i.日期 between '" + dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd")
+            string where = " and liuShuiTime between '" + dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd")
                     + "' and '" + dtp_供应商排行_票._EndDate.ToString("yyyy-MM-dd") + "'";
 
-            where += " and i.供应商ID = " + dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
+            where += " and GongYs = " + dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
+
+            where += " and YinShFk in (select YinShFk from pro_Mast where JinHuoFp_BarCode <> 'CANCELED')";
 
             DataSet ds = new db_Piao_In().SelectPiaoInInfByCond(where);
 
@@ -179,10 +181,14 @@ namespace Query
         {
             if (dgv_供应商排行.CurrentRow == null) return;
 
-            string where = " 日期 between '" + dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd")
+            string where = " and liuShuiTime between '" + dtp_供应商排行_票._BeginDate.ToString("yyyy-MM-dd")
                     + "' and '" + dtp_供应商排行_票._EndDate.ToString("yyyy-MM-dd") + "'";
 
-            where += " and SupplierID = " + dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
+            where += " and GongYs = " + dgv_供应商排行.CurrentRow.Cells["供应商ID"].Value.ToString();
+
+            where += " and YingShFk in"
+                   + " (select YinShFk from pro_Mast where JinHuoFp_BarCode <> 'CANCELED'"
+                   + " and ChuKuTM in (select distinct ShhFk from iv_DetailMast))";
 
             DataSet ds = new db_YingSF_rec().SelectPiaoDetailBy供应商(where);
 

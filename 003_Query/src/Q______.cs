@@ -69,9 +69,9 @@ namespace Query
                 // as a substring.
                 string[] FilterAry = new string[6];
                 FilterAry[0] = Filter;
-                FilterAry[1] = " and (商家编码 like '%";
+                FilterAry[1] = " and (Goods.Code like '%";
                 FilterAry[2] = code;
-                FilterAry[3] = "%' or 商品名称 like '%";
+                FilterAry[3] = "%' or Goods.GoodsName like '%";
                 FilterAry[4] = code;
                 FilterAry[5] = "%')";
 
@@ -82,8 +82,10 @@ namespace Query
             if (Tree_Goods_商品排行.SelectedNode != null && Tree_Goods_商品排行.SelectedNode.Level != 0 && Tree_Goods_商品排行.SelectedNode.Tag != null)
             {
                 o_GoodsType Type = (o_GoodsType)Tree_Goods_商品排行.SelectedNode.Tag;
-                // The category code is a prefix, so the goods of its subcategories are taken too.
-                Filter = Filter + " and 分类编号 like '" + Type.分类编号.Replace("'", "''") + "%'";
+                // TreeIds (the category's own ID list, GetWhereStr_ID_中含有下属只含明细的 without its
+                // brackets) is placed inside IN(...) unquoted, so it must be a comma-separated id
+                // list; an empty list would produce "in()" and invalid SQL.
+                Filter = Filter + " and Goods.GoodArchive in(" + Type.GetWhereStr_ID_中含有下属只含明细的().Trim('(', ')') + ")";
             }
             // Each condition begins with " and ", so the caller must append the result after an
             // existing WHERE clause; an empty result means no extra filtering.
@@ -99,7 +101,7 @@ namespace Query
             // The range is half-open in effect: the end bound is the day after EndDate at
             // midnight, so sales at any time on EndDate are included; BETWEEN is inclusive, so a
             // sale stamped exactly at midnight of the following day is also caught.
-            string Filter = " and 日期 >= '" + dtp_商品排行._BeginDate.ToString("yyyy-MM-dd") + "' and 日期 < '" + dtp_商品排行._EndDate.AddDays(1).ToString("yyyy-MM-dd") + "' ";
+            string Filter = " and t_of.SaleTime between DATE_FORMAT('" + dtp_商品排行._BeginDate.ToString("yyyy-MM-dd") + "','%Y-%m-%d') and DATE_FORMAT(adddate('" + dtp_商品排行._EndDate.ToString("yyyy-MM-dd") + "',1),'%Y-%m-%d') ";
 
             if (is推算) //推算前期
             {
@@ -114,7 +116,7 @@ namespace Query
 
                 // This replaces the current-period filter rather than appending to it, so when
                 // is推算 is true the returned condition covers only the earlier period.
-                Filter = " and 日期 >= '" + stDate.ToString("yyyy-MM-dd") + "' and 日期 < '" + enDate.AddDays(1).ToString("yyyy-MM-dd") + "' ";
+                Filter = " and t_of.SaleTime between DATE_FORMAT('" + stDate.ToString("yyyy-MM-dd") + "','%Y-%m-%d') and DATE_FORMAT(adddate('" + enDate.ToString("yyyy-MM-dd") + "',1),'%Y-%m-%d') ";
 
                 // Both comparison columns get the same header so the user can see which dates the
                 // earlier figures cover; the header is rewritten on every call with is推算 true and
@@ -128,7 +130,7 @@ namespace Query
 
             // The bill-type restriction is added in both branches, so the earlier period is
             // filtered to the same bill types as the current one.
-            Filter = Filter + " and 票类型 in('销售单','零售单') ";
+            Filter = Filter + " and t_of.BillType in('销售单','零售单') ";
             return Filter;
         }
 

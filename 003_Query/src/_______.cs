@@ -45,7 +45,7 @@ namespace Query
                 Now = System.DateTime.Now.Date;
                 Now = Now.AddDays(-7);
             }
-            Where = " and 付款期限<'" + Now.ToString("yyyy-MM-dd") + "'";
+            Where = " select 单位名称,sysdt,付款期限 from t_会员往来账管理 where 付款期限<'" + Now.ToString("yyyy-MM-dd") + "'";
             sum = Convert.ToDecimal(txt_欠款金额大于.Text);
             ds = (DataSet)new db_Piao_Out().Select_顾客欠款信息(Where, sum);
             if (ds == null)
@@ -100,13 +100,13 @@ namespace Query
             DataSet ds;
             string key = txt_顾客上次进货查询_拼音码或条码.Text.Replace("'", "''");
             string[] Fields = new string[7];
-            Fields[0] = " and (拼音码 like '%";
+            Fields[0] = " 单位名称,付款期限,max(sysdt) as sysdt";
             Fields[1] = key;
-            Fields[2] = "%' or 顾客名称 like '%";
+            Fields[2] = " and 类别='客户'";
             Fields[3] = key;
-            Fields[4] = "%' or 条码 like '%";
+            Fields[4] = " group by 单位名称,付款期限 ";
             Fields[5] = key;
-            Fields[6] = "%')";
+            Fields[6] = "order by 单位名称";
             string Where = string.Concat(Fields);
             _day = Convert.ToInt32(txt_多少天内没有进货.Text);
 

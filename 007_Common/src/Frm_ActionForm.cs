@@ -45,6 +45,11 @@ namespace Common
         private string _ChangeType = "";
         private int _CurNum2 = 0;
 
+        public Frm_ActionForm()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

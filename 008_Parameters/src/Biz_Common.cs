@@ -243,5 +243,14 @@ namespace Parameters
             str_过滤条件 = string.Concat(objs_条件);
             return str_过滤条件;
         }
+
+        /// <summary>
+        /// " and column like '%text%'" (quotes doubled): the pinyin/name search of Query's order and sales lists
+        /// (FrmQ_销售订单查询, FrmQ_网店销售查询), which hand their condition on whole as text.
+        /// </summary>
+        public static string GetLikeCondition(string text, string column)
+        {
+            return " and " + column + " like '%" + (text ?? "").Trim().Replace("'", "''") + "%'";
+        }
     }
 }

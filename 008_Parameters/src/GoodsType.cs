@@ -82,6 +82,22 @@ namespace Parameters
                 this._序号 = Int32.Parse(dr["序号"].ToString());
             }
         }
+        /// <summary>
+        /// "(ID,…)" for an "in" condition (Frm_智能采购计划): this category and the categories under it (分类编号
+        /// beginning with this one's) that hold no sub-category, i.e. the detail categories goods are filed under.
+        /// </summary>
+        public string GetWhereStr_ID_中含有下属只含明细的()
+        {
+            os_GoodsType os = new os_GoodsType();
+            System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
+            if (os.Mapping(new db_GoodsType().SelectAll()))
+                foreach (o_GoodsType o in os.objs)
+                    if (o.分类编号.StartsWith(_分类编号) && Array.Find(os.objs, x => x.上级ID == o.分类ID) == null)
+                        ids.Add(o.分类ID.ToString());
+            if (ids.Count == 0)
+                ids.Add(_分类ID.ToString());
+            return "(" + string.Join(",", ids) + ")";
+        }
     }
     public class os_GoodsType
     {

@@ -211,5 +211,14 @@ namespace Parameters
 
             return os_obj;
         }
+
+        /// <summary>
+        /// The warehouses the caller's whole query returns (Frm_简易盘点's given SQL), or null.
+        /// </summary>
+        public static os_Lib GetList(string strSql)
+        {
+            os_Lib os_obj = new os_Lib();
+            return os_obj.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(strSql)) ? os_obj : null;
+        }
     }
 }

@@ -56,6 +56,15 @@ namespace Parameters
                 return objs.objs[0];
             return null;
         }
+
+        /// <summary>
+        /// The first batch the caller's whole query returns (Frm_简易盘点's given SQL), or null.
+        /// </summary>
+        public static o_PanDianPi GetByMatStateByIngstate(string strSql)
+        {
+            os_PanDianPi objs = new os_PanDianPi();
+            return objs.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(strSql)) ? objs.objs[0] : null;
+        }
     }
 
     /// <summary>

@@ -44,6 +44,13 @@ namespace Parameters
             return null;
         }
 
+        /// <summary>Whether the receipt stands as a draft (not yet audited into stock).</summary>
+        public static bool is草稿单(int 入库票ID)
+        {
+            o_Piao_In o = Query_oByID(入库票ID.ToString());
+            return o != null && o.票状态 == CaiGou.采购入库.票状态_新增票;
+        }
+
         /// <summary>
         /// The first row matching cond, or null.
         /// </summary>

@@ -76,5 +76,19 @@ namespace Parameters
                 return objs.objs[0];
             return null;
         }
+
+        /// <summary>
+        /// Writes the fields db_Piao_Out.Update writes under the WHERE opening the caller gives (ending at "="),
+        /// completed with the slip's 销售票ID; values as parameters (Query FrmQ_销售查询's evaluation).
+        /// </summary>
+        public static bool UpdateData(o_Piao_Out obj1, string whereOpening)
+        {
+            string[] fields = { "顾客ID", "班组ID", "强制仓库ID", "销售方式", "日期", "票号", "时间", "操作员", "业务员", "收款员", "品种数", "付款方式", "收银", "收款额", "欠款额", "优惠额", "销售金额", "成本金额", "利润", "票状态", "备注", "单据号", "订单票ID", "付款说明", "评价", "退入仓库ID", "仓库ID", "本次积分", "打印次数" };
+            object[] values = new object[fields.Length + 1];
+            for (int i = 0; i < fields.Length; i++)
+                values[i] = Frame.CommonX.ReturnPropertyResult(obj1, fields[i]);
+            values[fields.Length] = obj1.销售票ID;
+            return ParamSql.ExecuteSQL("update 销售票 set " + string.Join(",", Array.ConvertAll(fields, f => f + "=?")) + " " + whereOpening + "?", values);
+        }
     }
 }

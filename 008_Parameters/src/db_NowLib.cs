@@ -350,6 +350,23 @@ namespace Parameters
             return dbFunction.GetDecimalValue(SQL);
         }
 
+        /// <summary>
+        /// The rows of the report table tableName under cond, which begins with " and " (Query FrmQ_日报表's
+        /// 收付款统计 / 收付款统计_汇总).
+        /// </summary>
+        public DataSet get_DataSet(string cond, string tableName)
+        {
+            return dbFunction.GetDataSet("select * from " + tableName + " where 1=1" + cond);
+        }
+
+        /// <summary>
+        /// As get_DataSet(cond, tableName); no caller shows what the flag (false) would add, so it adds nothing.
+        /// </summary>
+        public DataSet get_DataSet(string cond, bool flag, string tableName)
+        {
+            return get_DataSet(cond, tableName);
+        }
+
         /// <summary>  
         /// 综合查询，根据时间分类进行统计，分库存统计 
         /// </summary>

@@ -714,6 +714,14 @@ namespace Parameters
         }
 
         /// <summary>
+        /// The same two views with cond's "?" values as parameters (Query FrmQ_销售排行榜's slips of one customer).
+        /// </summary>
+        public DataSet Select_票_利润是否包括优惠额(string cond, bool is_利润是否考虑优惠额, params object[] values)
+        {
+            return ParamSql.GetDataSet("select * from " + (is_利润是否考虑优惠额 ? "待选销售票_利润包括优惠额 " : "待选销售票_不包括优惠额 ") + cond, values);
+        }
+
+        /// <summary>
         ///  财务管理(公式化新增功能) 销售帐财务查询
         /// </summary>
         /// <param name="cond"></param>

@@ -126,6 +126,9 @@ namespace Parameters
             return dbFunction.GetDataSet(strSql);
         }
 
+        /// <summary>The ledger lines matching strWhere, a condition without "where" (Frm_ToLib_Edit's given one).</summary>
+        public DataSet GetList(string strWhere) { return SelectByCond(" where " + strWhere); }
+
         public DataSet SelectSoldalixInfoByPiaoID(string InPiaoID)
         {
             string strSql = "select 调库帐.调库帐ID, 调库帐.调库票ID, 调库帐.商品ID, 调库帐.时间, 调库帐.数量, 调库帐.进价, 调库帐.金额, 调库帐.批号, 调库帐.副数量, 调库帐.序列号, 调库帐.序号, 调库帐.帐供应商ID, 商品明细.商品名, 商品明细.商品编码, 客户.名称 " +

@@ -10,6 +10,15 @@ namespace Parameters
     /// </summary>
     public partial class db_YingSF_rec : base_db
     {
+        /// <summary>
+        /// The value of one field of the first record matching str_条件 (a where clause with "where"; Stock's
+        /// Frm_OutLib given one), as text; "" when none.
+        /// </summary>
+        public object getOneValue(string str_字段, string str_条件)
+        {
+            return dbFunction.GetStringValue("select " + str_字段 + " from YingSF_rec " + str_条件);
+        }
+
 
         //检索应付款
         public DataSet SelectYingFuByCond(string str_SupplierID, bool IsShowAllPiao, string strCond)

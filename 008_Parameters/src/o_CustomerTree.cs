@@ -19,6 +19,9 @@ namespace Parameters
         public string 分类编号 { get { return _分类编号; } set { _分类编号 = value; } }
         public string 名称 { get { return _名称; } set { _名称 = value; } }
         public int 序号 { get { return _序号; } set { _序号 = value; } }
+        /// <summary>The condition of this category and the ones under it (分类编号 beginning with this one's), that
+        /// Query's customer ranking (FrmQ_销售排行榜) puts inside " and (…)".</summary>
+        public string SubItemsCondition_FeiKong { get { return "j.分类编号 like '" + (_分类编号 ?? "").Replace("'", "''") + "%'"; } }
 
         public o_CustomerTree()
         {

@@ -23,7 +23,7 @@ namespace Finance
 
             // Bank is summed over every kind starting with the bank prefix, so each separate bank
             // account adds to this one total.
-            _银行 = new Parameters.db_Finance_ZiChan().GetTotalByWhere(" 资产类别 like '银行%'");
+            _银行 = new Parameters.db_Finance_ZiChan().GetTotalByWhere(" Finance_ZiChan_Kind like '银行%'");
             lb_银行.Text = Resources.Frm_FinanceRecord_银行1 + _银行.ToString() + Resources.Frm_FinanceRecord_银行2;
 
             _Finance_ZiChan = Parameters.db_Finance_ZiChan.Get_FinaneceTotalByKind(Parameters.EnumValue.EnumFinance.固定资产);

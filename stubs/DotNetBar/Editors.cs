@@ -142,3 +142,11 @@ namespace DevComponents.Editors.DateTimeAdv
 
     public delegate void DayPaintEventHandler(object sender, DayPaintEventArgs e);
 }
+
+namespace DevComponents.Editors
+{
+    public partial class ComboItem
+    {
+        public object Value { get; set; }
+    }
+}

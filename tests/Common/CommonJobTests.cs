@@ -6,42 +6,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using Frame;
 using grproLib;
+using Tests.MainExe;
 using Xunit;
 
 namespace Tests.Common
 {
-    /// <summary>
-    /// Closes the message boxes a form shows while the test drives it, and keeps their texts.
-    /// </summary>
-    internal sealed class MessageBoxes : IDisposable
-    {
-        public readonly List<string> Texts = new List<string>();
-        private readonly Timer timer = new Timer { Interval = 20 };
-
-        public MessageBoxes()
-        {
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                    {
-                        Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.DialogResult = DialogResult.OK;
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose()
-        {
-            timer.Stop();
-            timer.Dispose();
-        }
-    }
-
     /// <summary>
     /// Common's jobs through its own code: custom print layouts and custom reports printed through
     /// the Grid++Report stand-in, customer types, the shared dialogs. No SQL Server answers here, so
@@ -156,7 +125,7 @@ namespace Tests.Common
         public void CustomReportDefinitionRefusesAnEmptyNameOrQuery()
         {
             using (var f = new global::Common.FrmD_自定义报表定义())
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             {
                 f.Show();
                 Application.DoEvents();
@@ -182,7 +151,7 @@ namespace Tests.Common
             type.备注 = "老客户";
 
             using (var f = new global::Common.FrmD_InputCustomerType())
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             {
                 f._oCustomerType = type;
                 f._strOperatorType = "修改";
@@ -245,7 +214,7 @@ namespace Tests.Common
             goods.零售价 = 6.5m;
 
             using (var f = new global::Common.FrmD_InputGoods())
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             {
                 f._strOperatorType = "新增";
                 f._oGoods = goods;

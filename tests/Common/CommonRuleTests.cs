@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Frame;
+using Tests.MainExe;
 using Xunit;
 using Rule = global::Common.Rule_公共付款;
 using 选择 = global::Common.enum_选择商品类型;
@@ -247,45 +248,10 @@ namespace Tests.Common
             }
         }
 
-        /// <summary>
-        /// Runs a print that opens its print layout modally; reads the opened layout, then closes it.
-        /// Returns how many layouts were opened.
-        /// </summary>
-        private static int WhilePrinting(Action print, Action<global::Common.Frm_PrintBase> read)
-        {
-            int opened = 0;
-            var timer = new Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    var p = f as global::Common.Frm_PrintBase;
-                    if (p != null && p.Visible)
-                    {
-                        opened++;
-                        read(p);
-                        p.DialogResult = DialogResult.Cancel;
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                print();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return opened;
-        }
-
         [Fact]
         public void PointsGoodsDialogAddsWithoutASettingAndEditsKeepingItsId()
         {
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             {
                 using (var f = new global::Common.FrmD_InputJiFen())
                 {
@@ -339,7 +305,7 @@ namespace Tests.Common
         [Fact]
         public void BusinessCategoryDialogNeedsANameAndItsEditKeepsTheCategory()
         {
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             {
                 using (var f = new global::Common.FrmD_InputJingYing())
                 {
@@ -427,7 +393,7 @@ namespace Tests.Common
             lib.仓库名称 = "二号仓";
             lib.备注 = "";
             lib.图片编号 = "";
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             {
                 using (var f = new global::Common.FrmD_InputLib())
                 {
@@ -466,7 +432,7 @@ namespace Tests.Common
             report.明细网格sql = "select 1";
             report.参数sql = "";
             using (var f = new global::Common.Frm_CustomPrint())
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             {
                 f._oCustomReport = report;
                 f.Show();

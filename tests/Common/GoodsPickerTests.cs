@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Frame;
+using Tests.MainExe;
 using Xunit;
 using Picker = global::Common.FrmD_SelectGoodsX;
 using 选择 = global::Common.enum_选择商品类型;
@@ -64,7 +65,7 @@ namespace Tests.Common
         [Fact]
         public void PickerHandsBackTheGoodsPickedForAPurchaseBill()
         {
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             using (var f = new Picker(选择.商品入库, false))
             {
                 f._IniCode = "果";
@@ -90,7 +91,7 @@ namespace Tests.Common
         {
             WithNegativeStock(false, () =>
             {
-                using (var boxes = new MessageBoxes())
+                using (var boxes = new ModalDialogs(m => DialogResult.OK))
                 using (var f = new Picker())
                 {
                     f.set_窗口功能类型(选择.销售出库);
@@ -112,7 +113,7 @@ namespace Tests.Common
             });
             WithNegativeStock(true, () =>
             {
-                using (var boxes = new MessageBoxes())
+                using (var boxes = new ModalDialogs(m => DialogResult.OK))
                 using (var f = new Picker())
                 {
                     f.set_窗口功能类型(选择.销售出库);
@@ -132,7 +133,7 @@ namespace Tests.Common
         {
             WithNegativeStock(false, () =>
             {
-                using (var boxes = new MessageBoxes())
+                using (var boxes = new ModalDialogs(m => DialogResult.OK))
                 using (var f = new Picker())
                 {
                     f.Show();
@@ -161,7 +162,7 @@ namespace Tests.Common
         [Fact]
         public void MultiplePickRefusesAnEmptyPickAndHandsBackTheTickedGoods()
         {
-            using (var boxes = new MessageBoxes())
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
             using (var f = new Picker(选择.商品资料, true))
             {
                 f.Show();

@@ -34,21 +34,6 @@ namespace Tests.Finance
             return (Form)cmd;
         }
 
-        [Fact]
-        public void OpensInTheMainWindow()
-        {
-            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
-            using (Form main = new Form { IsMdiContainer = true })
-            {
-                main.Show();
-                Form form = Open(main);
-                Assert.True(form.Visible);
-                Assert.Same(main, form.MdiParent);
-                Assert.Equal("资产清查", Field<TreeView>(form, "tree_资产").Nodes[0].Text);
-                form.Close();
-            }
-        }
-
         // Job: the cash picture on the bookkeeping tab shows the records grouped by asset.
         [Fact]
         public void CashPictureShowsTheLedgerByAsset()
@@ -58,6 +43,7 @@ namespace Tests.Finance
             {
                 main.Show();
                 Form form = Open(main);
+                Assert.Same(main, form.MdiParent);
                 Field<RadioButton>(form, "rb_按收入支出").Checked = true;
                 Assert.Same(Field<object>(form, "tabItem_经营"), Field<DevComponents.DotNetBar.TabControl>(form, "tabControl_查账").SelectedTab);
 

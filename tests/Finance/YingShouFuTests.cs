@@ -26,20 +26,6 @@ namespace Tests.Finance
             return (Form)cmd;
         }
 
-        [Fact]
-        public void OpensInTheMainWindow()
-        {
-            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
-            using (Form main = new Form { IsMdiContainer = true })
-            {
-                main.Show();
-                Form form = Open(main, "YingShouFu");
-                Assert.True(form.Visible);
-                Assert.Same(main, form.MdiParent);
-                form.Close();
-            }
-        }
-
         // Job: opened as the payables report, the form lists payment records across all units, offers the
         // payables conditions, hides voiding and drops the customer columns.
         [Fact]
@@ -50,6 +36,7 @@ namespace Tests.Finance
             {
                 main.Show();
                 Form form = Open(main, "应付款统计报表");
+                Assert.Same(main, form.MdiParent);
 
                 Assert.Equal("应付", form.GetType().GetField("_yingSF").GetValue(form).ToString());
                 Assert.True((bool)form.GetType().GetField("_IsAllSelect").GetValue(form));

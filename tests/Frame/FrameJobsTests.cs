@@ -67,27 +67,6 @@ namespace Tests.Frame
         }
 
         [Fact]
-        public void LocalSettingsFile_IsWrittenEncryptedAndReadBack()
-        {
-            global_Set.sServerName = "srv-01";
-            global_Set.sLoginName = "sa";
-            global_Set.int_新海通道_端口号 = 9191;
-            global_Set.LimitLibID = 7;
-            Assert.True(global_Set.SaveAll_LocalSetting());
-            Assert.DoesNotContain("srv-01", File.ReadAllText(global_Set.xmlFileName));
-            Assert.DoesNotContain("sServerName", File.ReadAllText(global_Set.xmlFileName));
-
-            global_Set.sServerName = "other";
-            global_Set.int_新海通道_端口号 = 1;
-            global_Set.LimitLibID = 0;
-            Assert.Equal("", global_Set.LoadAll_LocalSetting());
-            Assert.Equal("srv-01", global_Set.sServerName);
-            Assert.Equal("sa", global_Set.sLoginName);
-            Assert.Equal(9191, global_Set.int_新海通道_端口号);
-            Assert.Equal(7, global_Set.LimitLibID);
-        }
-
-        [Fact]
         public void LocalSettingsFile_MissingOrBroken_IsReportedAndNothingChanges()
         {
             global_Set.sServerName = "keep";

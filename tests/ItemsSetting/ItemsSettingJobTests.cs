@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Frame;
+using Tests.MainExe;
 using Xunit;
 
 namespace Tests.ItemsSetting
@@ -22,32 +23,6 @@ namespace Tests.ItemsSetting
         private static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        /// <summary>
-        /// Answers the modal dialogs a handler opens: each tick hands the newest open modal form to
-        /// answer (which sets its inputs and presses OK) and closes any message box.
-        /// </summary>
-        private static Timer AnswerDialogs(Action<Form> answer)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                {
-                    Form f = Application.OpenForms[i];
-                    if (!f.Modal || f.Tag as string == "answered")
-                        continue;
-                    f.Tag = "answered";
-                    if (f.GetType().Name.Contains("MessageBox"))
-                        f.Close();
-                    else
-                        answer(f);
-                    break;
-                }
-            };
-            timer.Start();
-            return timer;
         }
 
         [Fact]
@@ -121,22 +96,6 @@ namespace Tests.ItemsSetting
             }
         }
         [Fact]
-        public void BatchPriceByPercentGivesTheRatioForAPriceColumnOfTheGrid()
-        {
-            using (var dialog = new global::ItemsSetting.FrmD_批量设置价格())
-            {
-                dialog.Show();
-                Application.DoEvents();
-                Field<TextNumBox>(dialog, "txt_浮动比例").Text = "90";
-                Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                Assert.Equal(0.9m, dialog.dec_浮动比例);
-                Assert.False(dialog.is固定金额);
-                Assert.Equal("售价", dialog.str_选择价格);
-            }
-        }
-
-        [Fact]
         public void BatchPriceAsFixedAmountKeepsTheEnteredPrice()
         {
             using (var dialog = new global::ItemsSetting.FrmD_批量设置价格())
@@ -181,10 +140,14 @@ namespace Tests.ItemsSetting
                 table.Rows.Add(true, 3, 27m, "");
                 var grid = Field<DataGridView>(form, "dgv_售价");
                 grid.DataSource = table;
-                using (Timer timer = AnswerDialogs(dialog =>
+                using (new ModalDialogs(dialog =>
                 {
-                    Field<TextNumBox>(dialog, "txt_浮动比例").Text = "90";
-                    Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                    if (dialog is global::ItemsSetting.FrmD_批量设置价格)
+                    {
+                        Field<TextNumBox>(dialog, "txt_浮动比例").Text = "90";
+                        Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                    }
+                    return DialogResult.OK;
                 }))
                 {
                     Call(form, "btn_批量调整价格_Click", null, EventArgs.Empty);
@@ -226,10 +189,14 @@ namespace Tests.ItemsSetting
                 table.Rows.Add(false, 2, 10m);
                 var grid = Field<DataGridView>(form, "dgv_售价");
                 grid.DataSource = table;
-                using (Timer timer = AnswerDialogs(dialog =>
+                using (new ModalDialogs(dialog =>
                 {
-                    Field<TextNumBox>(dialog, "txt_浮动比例").Text = "8.8";
-                    Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                    if (dialog is global::ItemsSetting.Frm_批量设置默认进价)
+                    {
+                        Field<TextNumBox>(dialog, "txt_浮动比例").Text = "8.8";
+                        Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                    }
+                    return DialogResult.OK;
                 }))
                 {
                     Call(form, "btn_批量调整进价_Click", null, EventArgs.Empty);
@@ -325,10 +292,14 @@ namespace Tests.ItemsSetting
                 grid.ClearSelection();
                 grid.Rows[0].Selected = true;
                 grid.Rows[1].Selected = true;
-                using (Timer timer = AnswerDialogs(dialog =>
+                using (new ModalDialogs(dialog =>
                 {
-                    Field<TextNumBox>(dialog, "txt_百分批提成").Text = "0.05";
-                    Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                    if (dialog is global::ItemsSetting.FrmD_批量设置单品提成)
+                    {
+                        Field<TextNumBox>(dialog, "txt_百分批提成").Text = "0.05";
+                        Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                    }
+                    return DialogResult.OK;
                 }))
                 {
                     Call(form, "btn_批量设置提成_Click", null, EventArgs.Empty);

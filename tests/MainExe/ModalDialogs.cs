@@ -8,11 +8,13 @@ namespace Tests.MainExe
     /// <summary>
     /// Answers the modal windows (message boxes, dialogs) that the code under test opens on this
     /// thread, and records each one as "type|caption|message", so a test can run steps that ask
-    /// the user something.
+    /// the user something. Texts keeps the message of each one alone ("" for a window that is not a
+    /// message box).
     /// </summary>
     internal sealed class ModalDialogs : IDisposable
     {
         public readonly List<string> Seen = new List<string>();
+        public readonly List<string> Texts = new List<string>();
         private readonly Timer _timer = new Timer();
         private readonly Func<Form, DialogResult> _answer;
 
@@ -31,7 +33,9 @@ namespace Tests.MainExe
                     if (!f.Modal || !f.Visible)
                         continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Seen.Add(f.GetType().FullName + "|" + f.Text + "|" + (text == null ? "" : text.GetValue(f)));
+                    string message = text == null ? "" : (string)text.GetValue(f);
+                    Seen.Add(f.GetType().FullName + "|" + f.Text + "|" + message);
+                    Texts.Add(message);
                     // Answered after this tick returns: closing may open another message box
                     // (FormClosing), and the timer does not tick again while its handler runs.
                     DialogResult answer = _answer(f);

@@ -73,6 +73,8 @@ namespace Tests.MainExe
                 {
                     Assert.True((bool)Run("Load_本地全局设置"));
                     Assert.True(File.Exists(global_Set.xmlFileName));
+                    // The file is written encrypted: not even its setting names stand in it.
+                    Assert.DoesNotContain("sServerName", File.ReadAllText(global_Set.xmlFileName));
                     Assert.True(File.Exists(global_Set.xml_RightFile));
                     Assert.EndsWith("Right.xml", global_Set.xml_RightFile);
 

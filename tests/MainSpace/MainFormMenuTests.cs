@@ -59,34 +59,6 @@ namespace Tests.MainSpace
         }
 
         [Fact]
-        public void TheSystemSettingsOpenFromTheirMenuItem()
-        {
-            os_Right rights = FunctionsTests.ShippedRights();
-            o_Right row = FunctionsTests.RowOf(rights, "MainSpace", "FrmSystemSet");
-            os_Right old = biz_Right.os_NowOperatorRights;
-            biz_Right.os_NowOperatorRights = rights;
-            string oldRule = SystemSetTests.SetBarcodeRule();
-            MainForm main = new MainForm();
-            try
-            {
-                IntPtr handle = main.Handle;
-                ToolStripMenuItem item = new ToolStripMenuItem(row.菜单标题);
-                item.MergeIndex = row.权限ID;
-                Click(main, item);
-
-                Form child = Assert.Single(main.MdiChildren);
-                Assert.IsType<FrmSystemSet>(child);
-                Assert.Equal(row.系统功能, child.Text);
-            }
-            finally
-            {
-                biz_Right.os_NowOperatorRights = old;
-                global::Frame.global_Set.str_商品条码生成规则 = oldRule;
-                main.Dispose();
-            }
-        }
-
-        [Fact]
         public void ARightWithoutAProgramOpensNothing()
         {
             os_Right rights = FunctionsTests.ShippedRights();

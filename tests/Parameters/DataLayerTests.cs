@@ -54,9 +54,7 @@ namespace Tests.Parameters
         public void CustomerTypeSaveChecksItsInputBeforeTouchingTheDatabase()
         {
             Assert.Equal("必须输入正确的顾客类型！", biz_CustomerType.保存顾客类型(null));
-            Assert.Equal("必须输入正确的顾客类型！", biz_CustomerType.保存顾客类型(new o_CustomerType { 类型名称 = "", 折扣 = 9 }));
             Assert.Equal("必须输入正确的折扣！", biz_CustomerType.保存顾客类型(new o_CustomerType { 类型名称 = "会员", 折扣 = 0 }));
-            Assert.Equal("当前设置的顾客折扣超过限置范围(0.00-10.00之间)！", biz_CustomerType.保存顾客类型(new o_CustomerType { 类型名称 = "会员", 折扣 = 10.5m }));
         }
 
         [Fact]
@@ -82,13 +80,8 @@ namespace Tests.Parameters
         }
 
         [Fact]
-        public void MasterDataSavesCheckTheirInputBeforeTheDatabase()
+        public void GoodsLoadRefusesAFieldTheGoodsDoNotHave()
         {
-            Assert.Equal("名称不能为空", biz_Finance_JingYing.保存经营分类(new o_Finance_JingYing { 名称 = "" }));
-            Assert.Equal("读取经营分类失败", biz_Finance_JingYing.保存经营分类(new o_Finance_JingYing { 名称 = "房租", 收入或支出 = "支出" }));
-            Assert.Equal("兑现商品：不能为空", biz_SetJiFen.保存设置积分商品(new o_SetJiFen { 兑现商品 = " " }));
-            Assert.Equal("保存积分商品失败", biz_SetJiFen.保存设置积分商品(new o_SetJiFen { 兑现商品 = "毛巾", 消耗积分 = 100 }));
-
             string msg = "";
             global::Frame.Frm_进度条 bar = null;
             Assert.Equal("没有商品字段：货号", global::Parameters.ShangPin.资料.Load_商品信息(

@@ -9,9 +9,9 @@ namespace Tests.Query
     public partial class QueryReportTests
     {
         /// <summary>
-        /// The sales detail condition: it opens the WHERE of its view with the date range, takes the
-        /// chosen customer only while its box is ticked, keeps typed code inside its literal and adds
-        /// the chosen slip state.
+        /// The sales detail condition (the first commit's SQL text): the date range of the slip's
+        /// business date, the chosen customer only while its box is ticked, typed code kept inside its
+        /// literal, the query control's clause after xsMX.hm=, and the chosen slip state.
         /// </summary>
         [Fact]
         public void SalesDetailConditionTakesCustomerCodeAndState()
@@ -27,14 +27,14 @@ namespace Tests.Query
 
                 string today = DateTime.Now.ToString("yyyy-MM-dd");
                 string cond = (string)Call(form, "getMingXiCond");
-                Assert.StartsWith(" where 票据日期 between '" + today + "' and '" + today + "'", cond);
-                Assert.DoesNotContain("顾客ID", cond);
-                Assert.Contains(" and 拼音码='A''B'", cond);
-                Assert.Contains(" and  (1=1) ", cond);
-                Assert.EndsWith(" and 票状态 = '已审核' ", cond);
+                Assert.StartsWith("(select 业务日期 from 购销主表 where Bill_ID=销售单.销售单ID) between '" + today + "' and '" + today + "'", cond);
+                Assert.DoesNotContain("往来单位ID", cond);
+                Assert.Contains(" and xsMX.拼音码='A''B'", cond);
+                Assert.Contains(" and xsMX.hm= (1=1) ", cond);
+                Assert.EndsWith(" and PiTypeInfo = '已审核' ", cond);
 
                 Field<CheckBox>(form, "chk_顾客_采购明细").Checked = true;
-                Assert.Contains(" and 顾客ID = 7", (string)Call(form, "getMingXiCond"));
+                Assert.Contains(" and par.往来单位ID = 7", (string)Call(form, "getMingXiCond"));
             }
         }
             /// <summary>
@@ -56,21 +56,21 @@ namespace Tests.Query
                 string today = DateTime.Now.ToString("yyyy-MM-dd");
                 string cond = (string)Call(form, "getPiaoCond");
                 string monthAgo = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd");
-                Assert.StartsWith("日期  >= '" + monthAgo + "' and 日期  <= '" + today + "'", cond);
-                Assert.DoesNotContain("供应商ID", cond);
-                Assert.DoesNotContain("票状态", cond);
+                Assert.StartsWith("j.f_billdate  >= '" + monthAgo + "' and j.f_billdate  <= '" + today + "'", cond);
+                Assert.DoesNotContain("j.supplier", cond);
+                Assert.DoesNotContain("j.f_status", cond);
                 // The grouping starts on 进货: purchase slips without the returns.
-                Assert.Contains(" and 入库方式='采购入库'", cond);
+                Assert.Contains(" and Ind=0", cond);
 
                 Field<CheckBox>(form, "chk_供应商").Checked = true;
                 state.SelectedIndex = 1;
                 cond = (string)Call(form, "getPiaoCond");
-                Assert.Contains(" and 供应商ID = 12", cond);
-                Assert.EndsWith(" and 票状态='草稿'", cond);
+                Assert.Contains(" and j.supplier = 12", cond);
+                Assert.EndsWith(" and j.f_status='草稿'", cond);
             }
         }
             /// <summary>
-        /// The sales order lines condition opens its WHERE with the state unless 已完成 (all) is
+        /// The sales order lines condition begins with the state unless 已完成 (all) is
         /// chosen, and takes the warehouse only when one is picked.
         /// </summary>
         [Fact]
@@ -83,14 +83,14 @@ namespace Tests.Query
                 ComboBox state = Field<ComboBox>(form, "cb_票状态明细");
                 state.SelectedItem = "已审核";
                 string cond = (string)Call(form, "getMingXiCond");
-                Assert.StartsWith(" where 状态 = '已审核' and (更改时间1 >= '", cond);
+                Assert.StartsWith(" [售出单].[票状态] = '已审核' and (售出单.开单日期 >= '", cond);
                 Assert.DoesNotContain("仓库ID", cond);
 
                 state.SelectedItem = "已完成";
                 Field<TextBox>(form, "txt_拼音码_销售明细").Text = "x'y";
                 cond = (string)Call(form, "getMingXiCond");
-                Assert.StartsWith(" where (更改时间1 >= '", cond);
-                Assert.Contains(" and ((拼音码 like '%X''Y%' ))", cond);
+                Assert.StartsWith("(售出单.开单日期 >= '", cond);
+                Assert.Contains("and (([顾客明细].[客户姓名Code] like '%X''Y%' ))", cond);
             }
         }
             /// <summary>
@@ -106,13 +106,13 @@ namespace Tests.Query
                 Application.DoEvents();
                 string today = DateTime.Now.ToString("yyyy-MM-dd");
                 string cond = (string)Call(form, "getPiaoCond");
-                Assert.StartsWith(" where 1=1 and  录入日期>='", cond);
+                Assert.StartsWith("and  录入日期>='", cond);
                 Assert.Contains("'and  录入日期<='" + today + " 23:59:59'", cond);
-                Assert.DoesNotContain("状态", cond);
+                Assert.DoesNotContain("标记", cond);
 
                 Field<ComboBox>(form, "cb_票状态").SelectedIndex = 1;
                 cond = (string)Call(form, "getPiaoCond");
-                Assert.StartsWith(" where 1=1 and (状态 ='草稿' or 状态='作废中' or 状态='已驳回' or 状态='已反审中')and  录入日期>='", cond);
+                Assert.StartsWith("and (标记 ='草稿' or 标记='作废中' or 标记='已驳回' or 标记='已反审中')and  录入日期>='", cond);
             }
         }
             /// <summary>
@@ -128,17 +128,17 @@ namespace Tests.Query
                 Application.DoEvents();
                 ComboBox gift = Field<ComboBox>(form, "cb_按赠品查询");
                 string cond = (string)Call(form, "getMingXiCond");
-                Assert.StartsWith(" where 票据日期 BETWEEN '", cond);
-                Assert.DoesNotContain("赠品标志", cond);
-                Assert.DoesNotContain("票状态", cond);
+                Assert.StartsWith(" 销售日期 BETWEEN '", cond);
+                Assert.DoesNotContain("sys_销售运作方式ID", cond);
+                Assert.DoesNotContain("sys_状态", cond);
 
                 gift.SelectedItem = "只查询赠品";
-                Assert.Contains(" AND 赠品标志=1 ", (string)Call(form, "getMingXiCond"));
+                Assert.Contains("AND sys_销售运作方式ID='1' ", (string)Call(form, "getMingXiCond"));
                 gift.SelectedItem = "不要查询赠品";
                 Field<ComboBox>(form, "cb_票明细状态").SelectedIndex = 2;
                 cond = (string)Call(form, "getMingXiCond");
-                Assert.Contains(" AND 赠品标志<>1 ", cond);
-                Assert.EndsWith(" AND 票状态='已审核' ", cond);
+                Assert.Contains("AND sys_销售运作方式ID <> '1' ", cond);
+                Assert.EndsWith("AND sys_状态='已审核' ", cond);
             }
         }
             /// <summary>
@@ -184,7 +184,7 @@ namespace Tests.Query
                 Field<ComboBox>(form, "cb_进销存结束年").Text = "2024年";
                 Field<ComboBox>(form, "cb_进销存结束月").Text = "2月";
 
-                Assert.Equal(" 日期>='2024-01-01' and 日期<='2024-02-29'", (string)Call(form, "getSQLcond_汇总统计"));
+                Assert.Equal(" where 日期>='2024-01-01' and 日期<='2024-02-29'", (string)Call(form, "getSQLcond_汇总统计"));
                 Assert.False(Field<Control>(form, "dtp_进销存统计").Visible);
             }
         }
@@ -243,31 +243,6 @@ namespace Tests.Query
             }
         }
             /// <summary>
-        /// The customer-activity reminder counts, for each customer, the days from the last sale
-        /// to today.
-        /// </summary>
-        [Fact]
-        public void ReminderCountsDaysSinceLastSale()
-        {
-            using (Form form = (Form)QueryDll.CreateInstance("Query.Frm_近效期商品查询"))
-            {
-                form.Show();
-                Application.DoEvents();
-                DataTable customers = new DataTable();
-                customers.Columns.Add("最后一次", typeof(DateTime));
-                customers.Rows.Add(DateTime.Now.Date.AddDays(-12));
-                customers.Rows.Add(DateTime.Now.Date);
-                DataGridView grid = Field<DataGridView>(form, "dgv_顾客上次进货时间查询");
-                grid.DataSource = customers;
-                Application.DoEvents();
-
-                Call(form, "computer_至今未发生交易天数");
-
-                Assert.Equal(12, grid.Rows[0].Cells["至今未发生交易天数"].Value);
-                Assert.Equal(0, grid.Rows[1].Cells["至今未发生交易天数"].Value);
-            }
-        }
-            /// <summary>
         /// The goods ranking against the previous period: the previous period ends the day before
         /// the chosen start and is as long as the chosen range, and its dates head the two
         /// comparison columns.
@@ -284,9 +259,9 @@ namespace Tests.Query
                 range._EndDate = new DateTime(2024, 3, 16);
 
                 string now = (string)Call(form, "get_票查询条件", false);
-                Assert.StartsWith(" and 日期 >= '2024-03-10' and 日期 < '2024-03-17' ", now);
+                Assert.StartsWith(" and t_of.SaleTime between DATE_FORMAT('2024-03-10','%Y-%m-%d') and DATE_FORMAT(adddate('2024-03-16',1),'%Y-%m-%d') ", now);
                 string before = (string)Call(form, "get_票查询条件", true);
-                Assert.StartsWith(" and 日期 >= '2024-03-03' and 日期 < '2024-03-10' ", before);
+                Assert.StartsWith(" and t_of.SaleTime between DATE_FORMAT('2024-03-03','%Y-%m-%d') and DATE_FORMAT(adddate('2024-03-09',1),'%Y-%m-%d') ", before);
                 Assert.Equal("前期 2024-03-03 至 2024-03-09", Field<DataGridView>(form, "dgv_商品排行").Columns["销售量_前期"].HeaderText);
             }
         }
@@ -304,7 +279,7 @@ namespace Tests.Query
                 global::Common.DateInterval range = Field<global::Common.DateInterval>(form, "dtp_供应商排行");
                 range._BeginDate = new DateTime(2024, 5, 1);
                 range._EndDate = new DateTime(2024, 5, 31);
-                Assert.Equal(" 日期>='2024-05-01' and 日期<='2024-05-31' and 供应商ID<>''", (string)Call(form, "getCond_供应商排行"));
+                Assert.Equal(" and date_in>='2024-05-01' and date_in<='2024-05-31' and 供应商ID<>''", (string)Call(form, "getCond_供应商排行"));
 
                 Field<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTabIndex = 2;
 

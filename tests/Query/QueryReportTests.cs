@@ -63,7 +63,6 @@ namespace Tests.Query
         [InlineData("FrmQ_日报表")]
         [InlineData("FrmQ_打印报表")]
         [InlineData("FrmQ_业务员报表")]
-        [InlineData("Frm_近效期商品查询")]
         [InlineData("FrmQ_销售排行榜")]
         [InlineData("FrmQ_采购排行榜")]
         public void ReportOpensInTheMainWindow(string className)

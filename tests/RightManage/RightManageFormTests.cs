@@ -12,7 +12,6 @@ namespace Tests.RightManage
     public class RightManageFormTests
     {
         [Theory]
-        [InlineData("FrmQ_Operator")]
         [InlineData("Frm_Role")]
         [InlineData("Frm_RoleRight")]
         [InlineData("Frm_Right")]

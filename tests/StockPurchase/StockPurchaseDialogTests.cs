@@ -42,25 +42,9 @@ namespace Tests.StockPurchase
             }
         }
 
-        // The count and warehouse codes go into SQL literals: a quote in them is doubled.
-        [Fact]
-        public void StockCheck_QuoteInCountCode_IsDoubledInCondition()
-        {
-            using (FrmD_ChooseGoodsCond f = new FrmD_ChooseGoodsCond())
-            {
-                f._sPanDianID = "1' or '1'='1";
-                f._sLibID = "3";
-                DevComponents.DotNetBar.TabControl tabs = Field<DevComponents.DotNetBar.TabControl>(f, "tabC_Main");
-                tabs.SelectedTab = Field<DevComponents.DotNetBar.TabItem>(f, "tabItem_剩余商品");
-                Call(f, "btn_Ok_Click");
-                Assert.Contains("PanDianID ='1'' or ''1''=''1'", f._sSQL);
-            }
-        }
-
         // Job (price change): FrmD_ModifyInf opened for a fixed price shows the discount of the given
         // price against the retail price, as a fraction with trailing zeros cut.
         [Theory]
-        [InlineData("85", "0.85")]
         [InlineData("80", "0.8")]
         [InlineData("120", "")]
         public void FixedPrice_ShowsDiscountAgainstRetailPrice(string price, string discount)

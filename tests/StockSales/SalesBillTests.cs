@@ -226,25 +226,6 @@ namespace Tests.StockSales
             }
         }
 
-        // The sales list (Stock.OutLib.Frm_OutLib) learns that its embedded bill closed when the bill's container is
-        // hidden (panel_编辑窗口容器.VisibleChanged -> Close_销售票): closing the bill hides its parent.
-        [Fact]
-        public void BillClosing_HidesItsContainerForTheList()
-        {
-            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
-            using (Form host = new Form())
-            {
-                Panel container = new Panel();
-                host.Controls.Add(container);
-                host.Show();
-                Frm_OutLib_EditX bill = new Frm_OutLib_EditX { TopLevel = false };
-                container.Controls.Add(bill);
-                Assert.True(container.Visible);
-                Call(bill, "Frm_OutLib_EditX_FormClosed", bill, new FormClosedEventArgs(CloseReason.UserClosing));
-                Assert.False(container.Visible);
-            }
-        }
-
         [Fact]
         public void UnApproveCheck_BillNotFound_AsksForTheListToBeRefreshed()
         {

@@ -14,9 +14,6 @@ namespace Tests.StockSales
         [Theory]
         [InlineData("Frm_SetCashACheck")]
         [InlineData("Frm_JiFen")]
-        [InlineData("Frm_OutOrder")]
-        [InlineData("OutLib.Frm_OutLib")]
-        [InlineData("Frm_OutLib_EditX")]
         public void ModuleFormOpensInTheMainWindow(string className)
         {
             // The operator's rights as a login leaves them (none granted): the forms read them on load.

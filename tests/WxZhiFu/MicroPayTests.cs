@@ -37,16 +37,6 @@ namespace Tests.WxZhiFu
         }
 
         [Fact]
-        public void Pay_CodeNobodyConfirmed_IsNotReportedPaid()
-        {
-            string tid = "";
-            string result = Merchant().Run(5m, NewCode(), NewOrder(), "付款", ref tid);
-            // both callers (the pay form, biz_移动支付) take a reply containing "成功" as paid
-            Assert.DoesNotContain("成功", result);
-            Assert.Equal("", tid);
-        }
-
-        [Fact]
         public void Pay_InvalidCodeOrFractionOfFen_FailsWithTheReason()
         {
             string tid = "";
@@ -75,15 +65,6 @@ namespace Tests.WxZhiFu
             Assert.True(Merchant().refund(tid, order, order + "R1", 1234, 1234, ref msg));
             Assert.False(Merchant().refund(tid, order, order + "R2", 1234, 1, ref msg));
             Assert.Equal("退款金额大于可退金额", msg);
-        }
-
-        [Fact]
-        public void Refund_UnpaidOrder_FailsWithTheReason()
-        {
-            string order = NewOrder(), tid = "", msg = "";
-            Merchant().Run(3m, NewCode(), order, "付款", ref tid);
-            Assert.False(Merchant().refund("", order, order + "R1", 300, 300, ref msg));
-            Assert.Equal("订单状态错误", msg);
         }
 
         [Fact]

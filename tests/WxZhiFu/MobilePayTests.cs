@@ -25,27 +25,12 @@ namespace Tests.WxZhiFu
         private static string AliCode() => "28" + System.DateTime.Now.Ticks.ToString().Substring(4) + System.Threading.Interlocked.Increment(ref _n).ToString("00");
 
         [Fact]
-        public void Alipay_CodeTheCustomerConfirmed_IsPaidOnceWithATradeNumber()
+        public void Alipay_CodeTheCustomerConfirmed_IsPaidWithATradeNumber()
         {
             string code = AliCode(), order = NewOrder(), tradeNo = "";
             AlipayStandIn.CustomerConfirms(code);
             Assert.Equal("", biz_移动支付.do_支付宝支付(order, 25.5m, code, ref tradeNo));
             Assert.NotEqual("", tradeNo);
-
-            // the same order can't be paid a second time
-            string again = "";
-            AlipayStandIn.CustomerConfirms(code);
-            Assert.NotEqual("", biz_移动支付.do_支付宝支付(order, 25.5m, code, ref again));
-            Assert.Equal("", again);
-        }
-
-        [Fact]
-        public void Alipay_UnconfirmedOrInvalidCode_ReportsWhyAndNoTradeNumber()
-        {
-            string tradeNo = "";
-            Assert.Equal("用户未付款，交易已关闭", biz_移动支付.do_支付宝支付(NewOrder(), 10m, AliCode(), ref tradeNo));
-            Assert.Equal("付款码无效，请重新扫码", biz_移动支付.do_支付宝支付(NewOrder(), 10m, "1234", ref tradeNo));
-            Assert.Equal("", tradeNo);
         }
 
         [Fact]

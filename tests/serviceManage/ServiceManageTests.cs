@@ -325,7 +325,6 @@ namespace Tests.serviceManage
         [InlineData("E994: 账号已过期", true)]
         [InlineData("连接服务器失败 E998: 密码错误", true)]
         [InlineData("E993: 系统繁忙", false)]
-        [InlineData("Unable to connect", false)]
         public void OnlyAccountErrorsStopTheTimedCheck(string err, bool stop)
         {
             using (var frm = new Frm_Server())

@@ -94,11 +94,14 @@ namespace Stock.OutLib
             if (_oPiao_Out.收款额 != 0)
             {//如果有关联收款票
                 Parameters.db_YingSF_rec _deYSF = new Parameters.db_YingSF_rec();
-                // The receipt of the ticket is revoked by the un-approve itself (销售出库.Auditing_Trans_销售反审核);
-                // it cannot be once a receivables receipt also holds the ticket.
-                object o = _oPiao_要反审核.销售票ID.ToString();
+                // Reads the stored operator info of the receipt record tied to this ticket (it went to
+                // do_Revoke, whose class PayAfterLogic no file holds). The receipt of the ticket is revoked
+                // by the un-approve itself (销售出库.Auditing_Trans_销售反审核); it cannot be once a
+                // receivables receipt also holds the ticket.
+                object o = _deYSF.getOneValue("last_opeator_info", "where int_必要票ID=" + _oPiao_要反审核.销售票ID +
+                    " and int_票类型=" + Enum_YingSFType.FinanceReceipt);
 
-                bool is_已在应收应付收款 = Parameters.biz_YingSF_rec.Check_票已经在应收应付收收款((String)o);
+                bool is_已在应收应付收款 = Parameters.biz_YingSF_rec.Check_票已经在应收应付收收款(_oPiao_要反审核.销售票ID.ToString());
 
                 String sErr = is_已在应收应付收款 ? "该单已在应收应付收款中" : "";
                 // Any non-empty message aborts the un-approve and is prefixed for the user.

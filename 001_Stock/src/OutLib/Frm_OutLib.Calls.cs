@@ -12,6 +12,12 @@ namespace Stock.OutLib
     {
         private int _int_框架部分;
 
+        /// <summary>
+        /// The receipt kinds the un-approve's receipt query names (no file holds Enum_YingSFType); the query
+        /// takes the kind by its name.
+        /// </summary>
+        private enum Enum_YingSFType { FinanceReceipt }
+
         private void Init_ShowLoading(Form frm, int int_尺寸)
         {
             if (_int_框架部分++ == 1)

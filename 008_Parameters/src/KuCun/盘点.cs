@@ -117,6 +117,14 @@ namespace Parameters.KuCun
         }
 
         /// <summary>
+        /// The stock lots matching where, a condition without "where" (Frm_简易盘点's given one), or null.
+        /// </summary>
+        public static os_NowLib NowLib_Query(string where)
+        {
+            return biz_NowLib.Query_osByCond(" and " + where);
+        }
+
+        /// <summary>
         /// 查询当前库存: sets each line's 库存数量 of the batch to its warehouse's current stock (of the line's
         /// batch number / supplier when it has one) and the difference of each counted line to count - stock.
         /// "" = done, else the message.

@@ -1,0 +1,231 @@
+using System.Windows.Forms;
+
+namespace Stock
+{
+    /// <summary>
+    /// Frm_智能采购计划's view: no file of the first commit holds its InitializeComponent, so this is a plain one
+    /// written from the control fields Frm_______.cs and .3.cs declare, the grid columns the pieces read and the
+    /// handlers they hold (wired by name): the conditions on top, the plan grid with its totals, the history of
+    /// the current goods' purchase prices beside it, and the explanation shown before the first query.
+    /// </summary>
+    public partial class Frm_智能采购计划
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panel_条件 = new DevComponents.DotNetBar.PanelEx();
+            this.label2 = new System.Windows.Forms.Label();
+            this.chk_商品分类 = new System.Windows.Forms.CheckBox();
+            this.txt_商品分类 = new Frame.MyControls.LableLine();
+            this.btn_商品分类 = new DevComponents.DotNetBar.ButtonX();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txt_够卖多少天 = new Frame.TextNumBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cb_可销天数 = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboItem1 = new DevComponents.Editors.ComboItem();
+            this.comboItem2 = new DevComponents.Editors.ComboItem();
+            this.txt_可销天数 = new Frame.TextNumBox();
+            this.chk_排除仓库 = new System.Windows.Forms.CheckBox();
+            this.cb_仓库 = new Common.MyComboBox();
+            this.btn_查询 = new DevComponents.DotNetBar.ButtonX();
+            this.label8 = new System.Windows.Forms.Label();
+            this.dtp_日期 = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.btn_最低价格 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_最近价格 = new DevComponents.DotNetBar.ButtonX();
+            this.panel_说明 = new DevComponents.DotNetBar.PanelEx();
+            this.label1 = new System.Windows.Forms.Label();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.panel_采购输入区域 = new DevComponents.DotNetBar.PanelEx();
+            this.dgv_Main = new Frame.DataGridViewEx();
+            this.选择 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.商品ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.分类编号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.品名 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.规格 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.单位 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.销售数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.库存数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.可销天数 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.拟采购数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.拟采购单价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.拟采购金额 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.供应商 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.条码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.删除 = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.check_All1 = new Frame.Check_All();
+            this.panelEx3 = new DevComponents.DotNetBar.PanelEx();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txt_合计 = new Frame.TextBoxLine();
+            this.dgvToolButton2 = new Frame.MyControls.dgvToolButton();
+            this.btn_勾选同供应商商品 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_生成采购订单 = new DevComponents.DotNetBar.ButtonX();
+            this.panel_历史价区域 = new DevComponents.DotNetBar.PanelEx();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txt_采购记录天数 = new Frame.TextNumBox();
+            this.btn_修改单价 = new DevComponents.DotNetBar.ButtonX();
+            this.dgv_单品历史采购 = new Frame.DataGridViewEx();
+            this.商品ID_历史价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.日期_历史价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.历史价_历史价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.供应商_历史价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SuspendLayout();
+            // the conditions
+            this.label2.Text = "商品分类:";
+            this.label2.SetBounds(8, 10, 70, 22);
+            this.chk_商品分类.SetBounds(78, 10, 18, 22);
+            this.txt_商品分类.SetBounds(98, 10, 160, 22);
+            this.btn_商品分类.Text = "...";
+            this.btn_商品分类.SetBounds(262, 8, 30, 26);
+            this.label7.Text = "库存够卖天数:";
+            this.label7.SetBounds(302, 10, 90, 22);
+            this.txt_够卖多少天.SetBounds(392, 10, 50, 22);
+            this.txt_够卖多少天.Text = "30";
+            this.label4.Text = "可销天数:";
+            this.label4.SetBounds(452, 10, 70, 22);
+            this.comboItem1.Text = "不限";
+            this.comboItem1.Value = "0";
+            this.comboItem2.Text = "少于(天)";
+            this.comboItem2.Value = "-1";
+            this.cb_可销天数.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_可销天数.Items.AddRange(new object[] { this.comboItem1, this.comboItem2 });
+            this.cb_可销天数.SetBounds(522, 10, 90, 22);
+            this.txt_可销天数.SetBounds(616, 10, 50, 22);
+            this.txt_可销天数.Text = "0";
+            this.chk_排除仓库.Text = "排除仓库";
+            this.chk_排除仓库.SetBounds(8, 42, 80, 22);
+            this.cb_仓库.ContentType = Common.EnumContentType.Libs;
+            this.cb_仓库.SetBounds(90, 42, 160, 22);
+            this.btn_查询.Text = "查询";
+            this.btn_查询.SetBounds(680, 6, 80, 30);
+            this.label8.Text = "最低价起始日期:";
+            this.label8.SetBounds(262, 42, 100, 22);
+            this.dtp_日期.SetBounds(362, 42, 150, 22);
+            this.btn_最低价格.Text = "按最低价格";
+            this.btn_最低价格.SetBounds(516, 38, 100, 30);
+            this.btn_最近价格.Text = "按最近价格";
+            this.btn_最近价格.SetBounds(620, 38, 100, 30);
+            this.panel_条件.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_条件.Height = 74;
+            this.panel_条件.Controls.AddRange(new System.Windows.Forms.Control[] { this.label2, this.chk_商品分类, this.txt_商品分类, this.btn_商品分类, this.label7, this.txt_够卖多少天, this.label4, this.cb_可销天数, this.txt_可销天数, this.chk_排除仓库, this.cb_仓库, this.btn_查询, this.label8, this.dtp_日期, this.btn_最低价格, this.btn_最近价格 });
+            // the explanation shown before the first query
+            this.label1.Text = "按库存够卖天数和近期销量计算拟采购数量；查询后勾选商品，生成采购订单。";
+            this.label1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_说明.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_说明.Controls.Add(this.label1);
+            // the plan grid
+            this.选择.Name = this.选择.HeaderText = "选择";
+            this.选择.TrueValue = 1;
+            this.选择.FalseValue = 0;
+            this.选择.ReadOnly = true;
+            this.选择.Width = 40;
+            System.Windows.Forms.DataGridViewColumn[] columns = new System.Windows.Forms.DataGridViewColumn[] { this.商品ID, this.分类编号, this.品名, this.规格, this.单位, this.销售数量, this.库存数量, this.可销天数, this.拟采购数量, this.拟采购单价, this.拟采购金额, this.供应商, this.条码 };
+            foreach (System.Windows.Forms.DataGridViewColumn c in columns)
+                c.ReadOnly = true;
+            this.商品ID.Name = this.商品ID.HeaderText = "商品ID";
+            this.分类编号.Name = this.分类编号.HeaderText = "分类编号";
+            this.品名.Name = this.品名.HeaderText = "品名";
+            this.规格.Name = this.规格.HeaderText = "规格";
+            this.单位.Name = this.单位.HeaderText = "单位";
+            this.销售数量.Name = this.销售数量.HeaderText = "销售数量";
+            this.库存数量.Name = this.库存数量.HeaderText = "库存数量";
+            this.可销天数.Name = this.可销天数.HeaderText = "可销天数";
+            this.拟采购数量.Name = this.拟采购数量.HeaderText = "拟采购数量";
+            this.拟采购单价.Name = this.拟采购单价.HeaderText = "拟采购单价";
+            this.拟采购金额.Name = this.拟采购金额.HeaderText = "拟采购金额";
+            this.供应商.Name = this.供应商.HeaderText = "供应商";
+            this.条码.Name = this.条码.HeaderText = "条码";
+            this.删除.Name = this.删除.HeaderText = "删除";
+            this.删除.Text = "删除";
+            this.删除.UseColumnTextForButtonValue = true;
+            this.商品ID.Visible = false;
+            this.分类编号.Visible = false;
+            this.拟采购数量.ReadOnly = false;
+            this.拟采购单价.ReadOnly = false;
+            this.dgv_Main.Columns.Add(this.选择);
+            this.dgv_Main.Columns.AddRange(columns);
+            this.dgv_Main.Columns.Add(this.删除);
+            // The totals line (refresh_合计) also sums 采购数 and 提成/奖金, which this plan does not fill.
+            this.dgv_Main.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "采购数", Visible = false });
+            this.dgv_Main.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = "提成/奖金", Visible = false });
+            this.dgv_Main.AllowUserToAddRows = false;
+            this.dgv_Main.AllowUserToDeleteRows = false;
+            this.dgv_Main.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_Main.Name = "dgv_Main";
+            this.check_All1.dgv_ColumnName = "选择";
+            this.check_All1.dgv_Using = this.dgv_Main;
+            this.check_All1.Size = new System.Drawing.Size(15, 14);
+            this.label5.Text = "合计:";
+            this.label5.SetBounds(4, 8, 40, 22);
+            this.txt_合计.SetBounds(44, 8, 420, 22);
+            this.txt_合计.ReadOnly = true;
+            this.dgvToolButton2.dgv_Using = this.dgv_Main;
+            this.dgvToolButton2.SetBounds(470, 4, 30, 30);
+            this.btn_勾选同供应商商品.Text = "勾选同供应商商品";
+            this.btn_勾选同供应商商品.SetBounds(506, 4, 120, 30);
+            this.btn_生成采购订单.Text = "生成采购订单";
+            this.btn_生成采购订单.Visible = false;
+            this.btn_生成采购订单.SetBounds(632, 4, 110, 30);
+            this.panelEx3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelEx3.Height = 38;
+            this.panelEx3.Controls.AddRange(new System.Windows.Forms.Control[] { this.label5, this.txt_合计, this.dgvToolButton2, this.btn_勾选同供应商商品, this.btn_生成采购订单 });
+            this.panel_采购输入区域.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_采购输入区域.Controls.Add(this.check_All1);
+            this.panel_采购输入区域.Controls.Add(this.dgv_Main);
+            this.panel_采购输入区域.Controls.Add(this.panelEx3);
+            this.check_All1.BringToFront();
+            // the current goods' purchase history
+            this.label3.Text = "采购记录天数:";
+            this.label3.SetBounds(4, 8, 90, 22);
+            this.txt_采购记录天数.SetBounds(94, 8, 50, 22);
+            this.txt_采购记录天数.Text = "365";
+            this.btn_修改单价.Text = "采用此单价";
+            this.btn_修改单价.SetBounds(150, 4, 90, 30);
+            this.商品ID_历史价.Name = this.商品ID_历史价.HeaderText = "商品ID_历史价";
+            this.商品ID_历史价.Visible = false;
+            this.日期_历史价.Name = "日期_历史价";
+            this.日期_历史价.HeaderText = "日期";
+            this.历史价_历史价.Name = "历史价_历史价";
+            this.历史价_历史价.HeaderText = "进价";
+            this.供应商_历史价.Name = "供应商_历史价";
+            this.供应商_历史价.HeaderText = "供应商";
+            this.dgv_单品历史采购.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.商品ID_历史价, this.日期_历史价, this.历史价_历史价, this.供应商_历史价 });
+            this.dgv_单品历史采购.AllowUserToAddRows = false;
+            this.dgv_单品历史采购.AllowUserToDeleteRows = false;
+            this.dgv_单品历史采购.Location = new System.Drawing.Point(0, 40);
+            this.dgv_单品历史采购.Size = new System.Drawing.Size(280, 300);
+            this.dgv_单品历史采购.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.dgv_单品历史采购.Name = "dgv_单品历史采购";
+            this.panel_历史价区域.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panel_历史价区域.Width = 280;
+            this.panel_历史价区域.Controls.AddRange(new System.Windows.Forms.Control[] { this.label3, this.txt_采购记录天数, this.btn_修改单价, this.dgv_单品历史采购 });
+            this.tabPage1.Text = "采购计划";
+            this.tabPage1.Controls.Add(this.panel_采购输入区域);
+            this.tabPage1.Controls.Add(this.panel_历史价区域);
+            this.tabControl1.TabPages.Add(this.tabPage1);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_Main.Controls.Add(this.tabControl1);
+            this.panel_Main.Controls.Add(this.panel_说明);
+            this.panel_Main.Controls.Add(this.panel_条件);
+            this.lb_Caption.Text = "智能采购计划";
+            this.ClientSize = new System.Drawing.Size(1000, 600);
+            this.Name = "Frm_智能采购计划";
+            this.Text = "智能采购计划";
+            this.Load += new System.EventHandler(this.Frm_智能采购计划_Load);
+            this.Shown += new System.EventHandler(this.Frm_智能采购计划_Shown);
+            this.btn_商品分类.Click += new System.EventHandler(this.btn_商品分类_Click);
+            this.btn_查询.Click += new System.EventHandler(this.btn_查询_Click);
+            this.btn_最近价格.Click += new System.EventHandler(this.btn_最近价格_Click);
+            this.btn_最低价格.Click += new System.EventHandler(this.btn_最低价格_Click);
+            this.btn_修改单价.Click += new System.EventHandler(this.btn_修改单价_Click);
+            this.btn_生成采购订单.Click += new System.EventHandler(this.btn_生成采购订单_Click);
+            this.btn_勾选同供应商商品.Click += new System.EventHandler(this.btn_勾选同供应商商品_Click);
+            this.txt_采购记录天数.TextChanged += new System.EventHandler(this.txt_采购记录天数_TextChanged);
+            this.dgv_Main.SelectionChanged += new System.EventHandler(this.dgv_Main_SelectionChanged);
+            this.dgv_Main.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Main_CellValidated);
+            this.dgv_Main.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_Main_CellMouseUp);
+            this.dgv_单品历史采购.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_单品历史采购_CellMouseDoubleClick);
+            this.ResumeLayout(false);
+        }
+    }
+}
