@@ -36,6 +36,32 @@ namespace Stock
             显示隐藏控件_样式();
             refresh_List草稿();
             refresh_List已入库();
+            //检测授权 (Frm_InLib.2's checks, on .8's CheckCode/GetTicketCount/IsCodeRight/IsOverMonthSix)
+            if (!Frame.fenverel_Code._曾经测试)
+            {
+                Frame.fenverel_Code._曾经测试 = true;
+                if (!CheckCode())
+                {
+                    Parameters.db_Piao_In o_Piao = new Parameters.db_Piao_In();
+                    if (GetTicketCount(o_Piao) > 120)
+                    {
+                        Frame.fenverel_Code._testOk = false;
+                    }
+                }
+            }
+            if (!Common.testSomething._tested)
+            {
+                Common.testSomething._tested = true;
+                if (!IsCodeRight())
+                {
+                    Parameters.db_Soldalix_In o_Soldalix = new Parameters.db_Soldalix_In();
+                    DateTime dt_Now = DateTime.Now;
+                    if (IsOverMonthSix(o_Soldalix, dt_Now))
+                    {
+                        Common.testSomething._testHenHao = false;
+                    }
+                }
+            }
             dtp_日期.ValueChanged += new EventHandler(dtp_日期_ValueChanged);
         }
 

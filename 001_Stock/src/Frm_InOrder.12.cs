@@ -351,7 +351,7 @@ namespace Stock
 
             _Local_o_票账信息._客户或供应商 = _Local_o_Supplier == null ? "" : _Local_o_Supplier.名称;
 
-            _Local_o_票账信息._采购员或业务员 = _Global_o_Puo.经办人;
+            _Local_o_票账信息._采购员或业务员 = _Global_o_Puo.操作员;
 
             _Local_o_票账信息._备注信息 = _Global_o_Puo.备注;
 

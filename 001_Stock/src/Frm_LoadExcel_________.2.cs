@@ -77,7 +77,7 @@ namespace Stock
             dir.Add("单价", typeof(String));
 
             // The sheet name is wrapped as [name$], the form OLE DB expects for a whole worksheet.
-            return Frame.CommFun.GetExcelSheetContent("SELECT * FROM [" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dir);
+            return Frame.CommFun.GetExcelSheetContent("[" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dir);
         }
 
         #endregion 
@@ -290,7 +290,7 @@ namespace Stock
                     var banBenhao = Convert.ToString(dgv_Main.Rows[i].Cells["批号"].Value);
                     if (banBenhao == "")
                     {
-                        var lRow = biz_NowLib.Query_oByCond("商品ID=" + soldalix.商品ID + " and 仓库ID=" + soldalix.仓库ID);
+                        var lRow = biz_NowLib.Query_oByCond("FGOODSINFOID=" + soldalix.商品ID + " and FKUCID=" + soldalix.仓库ID);
                         if (lRow != null)
                         {
                             banBenhao = lRow.批号;

@@ -41,7 +41,7 @@ namespace Stock
         private void btn_修改_Click(object sender, EventArgs e)
         {
             if (new FrmD_选择商品匹配方式().ShowDialog() == DialogResult.Cancel) return;
-            txt_匹配方式.Text = CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "");
+            txt_匹配方式.Text = "编码,商品18位编码,nouse_2,";
         }
         /// <summary>
         /// 开始匹配
@@ -143,10 +143,10 @@ namespace Stock
                         else
                         {
                             //是否有库存
-                            string str_where_库存 = @"仓库ID = '" + _仓库ID + "' and 商品ID = " + os_goods.objs[0].商品ID.ToString();
+                            string str_where_库存 = @" where t.仓库ID = '" + _仓库ID + "' and t.商品ID = " + os_goods.objs[0].商品ID.ToString();
                             if (_匹配方式.Contains("批次号"))
                             {
-                                str_where_库存 += " and 批号 = '" + Convert.ToString(_dt.Rows[index_Record]["批次号"]).Replace("'", "''") + "' ";
+                                str_where_库存 += " and t.批次号 = '" + Convert.ToString(_dt.Rows[index_Record]["批次号"]).Replace("'", "''") + "' ";
                             }
                             Parameters.o_NowLib o_nowlib = Parameters.biz_NowLib.Query_oByCond(str_where_库存);
                             if (o_nowlib == null)

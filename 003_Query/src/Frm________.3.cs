@@ -25,7 +25,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.kFyHbyUznGDLt();
+            RuntimeSupport.Loader.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetString(int e)
         {
-            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(e);
+            return StringResources.Decoder.Decode(e);
         }
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeFrame(object e, bool i)
         {
-            ((Frm_近效期商品查询)e).Dispose(i);
+            ((FrmBaseFrame)e).Dispose(i);
         }
 
         /// <summary>

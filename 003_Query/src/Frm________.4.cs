@@ -578,7 +578,7 @@ namespace Query
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetMagicQueryNoShowColumns(object e, object i)
+        internal static void SetNoShowColumns(object e, object i)
         {
             ((global::Common.MagicQuery)e).NoShowColumns = (string)i;
         }

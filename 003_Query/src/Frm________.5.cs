@@ -1,10 +1,13 @@
 using System.Windows.Forms;
 using Frame;
 
+using Models;
+using BLL;
 using System.Timers;
 using Common;
 using Parameters;
 
+using Finance.Common;
 
 namespace Query
 {

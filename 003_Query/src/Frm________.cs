@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame;
+using Frame.Class;
+using Frame.DAO;
 using Common;
 namespace Query
 {
@@ -199,7 +201,7 @@ namespace Query
         {
             // The cost-view permission is read once, on load; the grid columns it hides stay
             // removed for the life of the form.
-            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
+            _IsHave_进价利润查看权 = _CurrSystemInfo.IsHaveFunctionPermissions("ShowRetailPrice", this.Name);
             if (!_IsHave_进价利润查看权)
             {
                 // Removing the columns, not just hiding them, means later code must not index "进价"
@@ -207,40 +209,45 @@ namespace Query
                 dgv_近效期商品.Columns.Remove("进价");
                 dgv_近效期商品.Columns.Remove("金额");
             }
-            dtp_日期._BeginDate = DateTime.Now;
-            dtp_日期._EndDate = DateTime.Now.AddMonths(1);
+            dtp_日期.StartDate = _CurrSystemInfo.GetTime();
+            dtp_日期.EndDate = _CurrSystemInfo.GetTime().AddMonths(1);
             int_几个月之内.Text = "3";
-            Query_近效期商品.refresh_Dgv所有列();
-            Query_订单.refresh_Dgv所有列();
+            dgv_近效期商品.FillEmptyUntilVisible = false;
+            Query_近效期商品.Init_Query();
+            Query_订单.Init_Query();
             gb_选择有效期范围.Enabled = false;
-            tree_Goods.Refresh_Tree();
+            tree_Goods.InitTree();
+            dgv_库存预警.FillEmptyUntilVisible = false;
             // Runs the low-stock search through its click handler, so the stock grid is filled
             // before Shown counts its rows for the red tab highlight.
             btn_查询.PerformClick();
+            dgv_生日提醒.FillEmptyUntilVisible = false;
 
             // Selects the first range option before the birthday refresh, so the query always has
             // a range even when the combo box had no item chosen.
             cb_邻近日期.SelectedIndex = 0;
 
             refresh_生日提醒_Data();
+            dgv_订单.FillEmptyUntilVisible = false;
             // Only the date part of the server time is kept, so orders due at any hour today fall
             // inside the due-order search.
-            dtp_交货日期.Value = DateTime.Now.Date;
+            dtp_交货日期.Value = _CurrSystemInfo.GetTime().Date;
 
             Query_到期订单();
 
-            // Each stored setting is read under the keys FormClosing saves it with (预警提醒, the
-            // reminder, the setting); with nothing stored the given default applies.
-            chk_提醒顾客欠款.Checked = CommonX.LoadReg("预警提醒", "提醒顾客欠款", "是否选择对此项进行预警", 0) == 1;
-            string str = CommonX.LoadReg("预警提醒", "提醒顾客欠款", "提醒顾客欠款时间范围", "1");
+            // Each stored setting is keyed by company, this form's name and the control name;
+            // renaming the form or a control loses the saved value and the given default applies
+            // again.
+            chk_提醒顾客欠款.Checked = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "chk_提醒顾客欠款", 0) == 1;
+            string str = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "cb_欠款预警日期", "1");
+
+            cb_欠款预警日期.Text = str;
 
             // The stored threshold comes back as text and is parsed as a decimal, then shown with
             // no decimals; for example a stored "150.75" shows as "151". Text that cannot be
-            // parsed throws here and stops the rest of the load. It is set before the saved range
-            // is chosen, because choosing a range runs the debt query, which reads the threshold.
-            txt_欠款金额大于.Text = Convert.ToDecimal(CommonX.LoadReg("预警提醒", "提醒顾客欠款", "欠款金额大于", "0")).ToString("0");
-
-            cb_欠款预警日期.Text = str;
+            // parsed throws here and stops the rest of the load.
+            txt_欠款金额大于.Text = Convert.ToDecimal(_DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "txt_欠款金额大于", "0")).ToString("0");
+            dgv_顾客欠款.FillEmptyUntilVisible = false;
 
             // This comes after the saved text was put into the box, so the first option replaces
             // it and the debt query always runs with the first option, not the stored one.
@@ -248,10 +255,11 @@ namespace Query
 
             Query_顾客欠款();
 
-            chk_提醒顾客进货时间.Checked = CommonX.LoadReg("预警提醒", "提醒顾客进货时间", "是否选择对此项进行预警", 0) == 1;
+            chk_提醒顾客进货时间.Checked = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "chk_提醒顾客进货时间", 0) == 1;
             // Defaults to 30 days when nothing is stored; the value goes into the text box that
             // the customer-activity query below reads.
-            txt_多少天内没有进货.Text = CommonX.LoadReg("预警提醒", "提醒顾客进货时间", "提醒顾客多长时间内没有进货", 30).ToString();
+            txt_多少天内没有进货.Text = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "txt_多少天内没有进货", 30).ToString();
+            dgv_顾客上次进货时间查询.FillEmptyUntilVisible = false;
             // Data is loaded in Load rather than Shown so the grids already hold rows when Shown
             // checks them for highlighting.
             Query_顾客上次进货时间查询();
@@ -262,14 +270,14 @@ namespace Query
         /// </summary>
         private void Frm_近效期商品查询_Shown(object sender, EventArgs e)
         {
-            // The near-expiry search needs expiry dates switched on; without them the tab is hidden
-            // and its grid stays empty, so it is never highlighted.
-            if (global_Set.Is_启用有效期)
+            // The near-expiry search needs the ERP database; without it the tab is hidden and its
+            // grid stays empty, so it is never highlighted.
+            if (_DBConfig.IsHaveDB_ERP)
             {
                 // The stored month count overrides the "3" set in Load, and falls back to 1 when
                 // nothing is stored, so the near-expiry window on open is the saved value or one
                 // month.
-                int day = CommonX.LoadReg("预警提醒", "近效期提醒", "查询几个月之内将要过期的药品", 1);
+                int day = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "int_几个月之内", 1);
                 int_几个月之内.Text = day.ToString();
                 refresh_近效期_Data();
             }
@@ -280,11 +288,11 @@ namespace Query
 
             // These check boxes only show the saved preferences. The queries above have already
             // run whether or not each one is ticked.
-            chk_近效期提醒.Checked = CommonX.LoadReg("预警提醒", "近效期提醒", "是否选择对此项进行预警", 0) == 1;
+            chk_近效期提醒.Checked = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "chk_近效期提醒", 0) == 1;
             // Low-stock reminders default to on (1), while the other reminders default to off (0).
-            chk_库存预警.Checked = CommonX.LoadReg("预警提醒", "库存预警", "是否选择对此项进行预警", 1) == 1;
-            chk_到期订单.Checked = CommonX.LoadReg("预警提醒", "到期订单", "是否选择对此项进行预警", 0) == 1;
-            chk_顾客生日.Checked = CommonX.LoadReg("预警提醒", "顾客生日", "是否选择对此项进行预警", 0) == 1;
+            chk_库存预警.Checked = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "chk_库存预警", 1) == 1;
+            chk_到期订单.Checked = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "chk_到期订单", 0) == 1;
+            chk_顾客生日.Checked = _DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "chk_顾客生日", 0) == 1;
 
             // Runs after the last-purchase grid was filled in Load, since it fills a column of
             // rows that must already exist.

@@ -47,16 +47,16 @@ namespace Query
             }
             Where = " select 单位名称,sysdt,付款期限 from t_会员往来账管理 where 付款期限<'" + Now.ToString("yyyy-MM-dd") + "'";
             sum = Convert.ToDecimal(txt_欠款金额大于.Text);
-            ds = (DataSet)new db_Piao_Out().Select_顾客欠款信息(Where, sum);
+            ds = (DataSet)new db_Piao_Out().LoadDataSet_Out(Where, sum);
             if (ds == null)
             {
                 dgv_顾客欠款.DataSource = null;
-                txt_顾客欠款_合计.Text = "";
+                txt_顾客欠款_合计.SetText("");
                 return;
             }
             dgv_顾客欠款.DataSource = ds.Tables[0];
-            txt_顾客欠款_合计.Text = "合计：" + ds.Tables[0].Rows.Count.ToString() + "条";
-            txt_顾客欠款_合计.Text = txt_顾客欠款_合计.Text + "  金额：" + CommFun.GetSumFrom_Dgv(dgv_顾客欠款, "欠款金额", "").ToString("0") + "元";
+            txt_顾客欠款_合计.SetText("合计：" + ds.Tables[0].Rows.Count.ToString() + "条");
+            txt_顾客欠款_合计.SetText(txt_顾客欠款_合计.Text + "  金额：" + dgv_顾客欠款.SumDGVInt("金额", "").ToString("0") + "元");
         }
 
         private void cb_欠款预警日期_SelectedIndexChanged(object sender, EventArgs e)
@@ -71,7 +71,7 @@ namespace Query
 
         private void txt_欠款金额大于_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return && int.TryParse(txt_欠款金额大于.Text, out _))
+            if (e.KeyCode == Keys.Return && txt_欠款金额大于.ValidIntValue())
             {
                 Query_顾客欠款();
             }
@@ -110,15 +110,15 @@ namespace Query
             string Where = string.Concat(Fields);
             _day = Convert.ToInt32(txt_多少天内没有进货.Text);
 
-            ds = (DataSet)new db_Piao_Out().Select_顾客上次进货时间查询(Where, _day);
+            ds = (DataSet)new db_Piao_Out().LoadDataSet_会员往来账管理(Where, _day);
             if (ds == null)
             {
                 dgv_顾客上次进货时间查询.DataSource = null;
-                txt_合计_顾客上次进货时间查询.Text = "";
+                txt_合计_顾客上次进货时间查询.SetText("");
                 return;
             }
             dgv_顾客上次进货时间查询.DataSource = ds.Tables[0];
-            txt_合计_顾客上次进货时间查询.Text = "合计：" + ds.Tables[0].Rows.Count.ToString() + "条";
+            txt_合计_顾客上次进货时间查询.SetText("合计：" + ds.Tables[0].Rows.Count.ToString() + "条");
             computer_至今未发生交易天数();
         }
 
@@ -141,10 +141,10 @@ namespace Query
                 return;
             for (int i = 0; i < dgv_顾客上次进货时间查询.RowCount; i++)
             {
-                DT_Now = (DateTime)dgv_顾客上次进货时间查询.Rows[i].Cells["上次销售时间_进货查询"].Value;
+                DT_Now = (DateTime)dgv_顾客上次进货时间查询.Rows[i].Cells["付款期限"].Value;
                 DT_Old = DateTime.Now;
                 Ts = DT_Old.Date.Subtract(DT_Now.Date);
-                dgv_顾客上次进货时间查询.Rows[i].Cells["至今未发生交易天数"].Value = Ts.Days;
+                dgv_顾客上次进货时间查询.Rows[i].Cells["相差天数"].Value = Ts.Days;
             }
         }
 
@@ -156,7 +156,7 @@ namespace Query
                 return;
             if (dgv_顾客上次进货时间查询.RowCount < 1)
                 return;
-            if (Convert.ToInt32(dgv_顾客上次进货时间查询.Rows[0].Cells["至今未发生交易天数"].Value) > 0)
+            if (Convert.ToInt32(dgv_顾客上次进货时间查询.Rows[0].Cells["相差天数"].Value) > 0)
                 return;
             computer_至今未发生交易天数();
         }
