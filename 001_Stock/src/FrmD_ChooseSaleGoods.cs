@@ -89,7 +89,7 @@ namespace Stock
 			this.txt_序列号.Focus();
 			this.txt_顾客.Text = this.oCustomer.顾客名称;
 			// The query columns are refreshed before the first load, because RefreshData_AllMingXi
-			// appends Query_销售明细.getWhere().
+			// appends Query_销售明细.getJoinSQL().
 			this.Query_销售明细.refresh_Dgv所有列();
 			this.RefreshData_AllMingXi();
 		}
@@ -171,7 +171,7 @@ namespace Stock
 			}
 			// Every fragment before this starts with " and". The MagicQuery condition is appended
 			// last, after them.
-			text = text + " " + this.Query_销售明细.getWhere();
+			text = text + " " + this.Query_销售明细.getJoinSQL();
 			DataSet dataSet = new db_Piao_Out().Select_销售明细(text);
 			if (dataSet != null)
 			{

@@ -283,5 +283,33 @@ namespace Stock
             }
 
         }
+        private void btn_选择已有商品_Click(object sender, EventArgs e)
+        {
+            if (this._WindowState == "已作废")
+                return;
+
+            Frame.FrmBaseReport fm
+                = Common.biz_ChooseDataFromGoodsList.GetReport(null);
+            if (fm == null)
+                return;
+            if ((fm.ShowDialog() == DialogResult.OK)
+                && (fm as Frame.IChooseFormFunction).ReturnList != null)
+            {
+                List<object> res
+                    = (fm as Frame.IChooseFormFunction).ReturnList;
+                // Each chosen good gets its first level loaded from the server before the rows are
+                // added, so the grid fill can use it.
+                for (int k = 0; k < res.Count; k++)
+                {
+                    (res[k] as o_Goods).oLevel = (o_Goods_Level)Common.SocketService
+                        .s_Main(new o_Goods_Level(),
+                            "GoodsLevel_first",
+                            String.Format(" and Goods_id ={0}", (res[k] as o_Goods).Id));
+                }
+
+                // The chosen goods are added as new rows.
+                FillGridWithListObjectFromGoodIQ("新增", res);
+            }
+        }
     }
 }

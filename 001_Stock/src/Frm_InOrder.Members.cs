@@ -16,6 +16,9 @@ namespace Stock
         private void Set_Frm_MinHeight(int height) { MinimumSize = new System.Drawing.Size(MinimumSize.Width, height); }
         private void IniLog(string msg) { Frame.SaveLog.Add_DebugMsg(GetType().Name + msg); }
 
+        /// <summary>The editor's 刷新采购总单界面单据 after an approval: the draft and approved lists are read again.</summary>
+        internal void set_刷新主窗体() { refresh_List草稿(); refresh_List已审核(); }
+
         // Message texts the pieces name (msgC…) but no file holds, written after the form's own messages.
         private const string msgC0046_F = "确定删除该入库单吗？";
         private const string msgC0055_T = "错误";

@@ -201,6 +201,10 @@ namespace Stock
                 cb_仓库.Text = "仓库";
                 // Only a nonzero default warehouse with the setting on overrides the default text;
                 // the text box then copies whichever the combo ends with.
+                if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
+                {
+                    cb_仓库.SelectedValue = Frame.global_Set.LimitLibID;
+                }
                 txt_仓库.Text = cb_仓库.Text;
 
                 txt_单据号.Text = _oPiaoInOrder.单据号;

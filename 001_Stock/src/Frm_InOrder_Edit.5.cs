@@ -158,6 +158,9 @@ namespace Stock
             _WindowState = "";
             setControlsReadOnly();
 
+            //刷新采购总单界面单据
+            (Parent?.FindForm() as Frm_InOrder)?.set_刷新主窗体();
+
             #endregion
         } 
 
@@ -194,6 +197,7 @@ namespace Stock
             #region 获取需要选择的商品信息
 
             FrmD_SelectGoodsX dlg = CommonBiz.GetWindows_SelectGoods();
+            dlg.set_批量添加(ref dgv_Main, "您将采购这些商品：");
             dlg._IniCode = strCode;
             dlg.set_窗口功能类型(enum_选择商品类型.商品入库, false);
 

@@ -126,6 +126,7 @@ namespace Stock
             // customer's discount is applied.
             ReCompute_Dgv_Main();
 
+            cb_业务员.DroppedDown = true;
 
             if (_oCustomer.默认业务员ID != 0)
             {
@@ -251,6 +252,7 @@ namespace Stock
 
             FrmD_SelectGoodsX frm = (FrmD_SelectGoodsX)CommonBiz.GetWindows_SelectGoods();
 
+            frm.set_批量添加(ref dgv_Main, "销售单");
 
             frm._IniCode = strCode;
 

@@ -30,7 +30,7 @@ namespace Stock
 
             // The store is set only when stores are enabled and a nonzero store is chosen;
             // otherwise the order keeps its existing store value.
-            if (Frame.global_Set.LimitLibID != 0)
+            if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
                 _oPiaoOutOrder.强制仓库ID = Frame.global_Set.LimitLibID;
 
             //保存发票

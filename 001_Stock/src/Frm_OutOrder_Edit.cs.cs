@@ -52,6 +52,11 @@ namespace Stock
         {
             string err;
 
+            if (!Common.testSomething._testHenHao)
+            {
+                return;
+            }
+
             if (_oPiaoOutOrder.状态 != "草稿")
             {
                 return;

@@ -21,8 +21,8 @@ namespace Stock
             string where = "1=1";
             string user_id = global_Set.sNowOperatorID;
             // An operator limited to one warehouse only sees slips where they are the maker, the
-            // reviewer or the operator.
-            if (global_Set._LimitLibID > 0)
+            // reviewer or the operator. An operator ID of 0 or less skips this filter.
+            if (Frame.DataType.strToInt(user_id) > 0 && global_Set._LimitLibID > 0)
                 where = "1=1 and ([zdr_id]=" + user_id + " or [shr_id]=" + user_id + " or [czy_id]=" + global_Set.sNowOperatorID + ")";
 
             // If no date option is checked, no date clause is added and slips from all days are
@@ -104,7 +104,7 @@ namespace Stock
                 return;
             }
 
-            if (global_Set._LimitLibID > 0)
+            if (Frame.DataType.strToInt(global_Set.sNowOperatorID) > 0 && global_Set._LimitLibID > 0)
             {
                 foreach (ListViewItem q in this.lstv_草稿.CheckedItems)
                 {

@@ -176,7 +176,7 @@ namespace Stock
             ClearAll_出库票窗口打开操作所使用的变量();
             // The close animation runs after the shared variables are cleared; it still works
             // because _ClosePoint is not reset by ClearAll_出库票窗口打开操作所使用的变量.
-            Cursor.Position = _ClosePoint;
+            Common.CommonFunction.Animation_ChangeSmallTo(_ClosePoint);
         }
 
         #endregion

@@ -85,7 +85,7 @@ namespace ItemsSetting
         {
             string strSQL = cond_条件();
             db_Employee dbEmployee = new db_Employee();
-            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("SELECT * FROM Employee " + strSQL);
+            DataSet ds = dbEmployee.Get_Info(strSQL);
             return ds;
         }
 

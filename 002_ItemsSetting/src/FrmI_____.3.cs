@@ -143,12 +143,12 @@ namespace ItemsSetting
 
             if (rb_库管员.Checked)
             {
-                s = s + " where 库存管理权=1 ";
+                s = s + " where title = '库管员' ";
             }
 
             else if (rb_采购员.Checked)
             {
-                s = s + " where 采购管理权=1 ";
+                s = s + " where title = '采购员' ";
             }
 
             else if (rb_All.Checked)
@@ -158,7 +158,7 @@ namespace ItemsSetting
 
             else if (rb_业务员.Checked)
             {
-                s = s + " where 销售管理权=1 ";
+                s = s + " where title = '业务员' ";
             }
 
             return s;

@@ -21,16 +21,16 @@ namespace ItemsSetting
             // and every matching row is returned.
             if (cb_数量显示类型.SelectedItem == ci_前100名)
             {
-                strSQL = "top 100";
+                strSQL = " limit 0,100";
             }
 
             if (cb_数量显示类型.SelectedItem == ci_前1000名)
             {
-                strSQL = "top 1000";
+                strSQL = " limit 0,1000";
             }
 
             string sql = getSQL();
-            return new Parameters.db_Customer().Select_顾客资料(sql, strSQL);
+            return new Parameters.db_Customer()._6_查询(sql, strSQL);
         }
 
         //  刷新列表，并计算合计值
@@ -78,7 +78,7 @@ namespace ItemsSetting
             // The join text is appended after the category filter but before the name and phone
             // filters. Each filter begins with " and", so it only fits if the base query already
             // ends in a WHERE clause.
-            sql += " and " + Query_销售单.getWhere();
+            sql += " " + Query_销售单.getJoinSQL();
 
             if (this.txt_顾客名称.Text.Trim() != "")
             {

@@ -208,6 +208,13 @@ namespace ItemsSetting
             return id == "" ? null : Parameters.biz_Customer.Query_oByID(id);
         }
 
+        private static object getCustomerTree(string sql)
+        {
+            // The first row the given query returns, as a customer tree node; none gives null.
+            Parameters.os_CustomerTree os = new Parameters.os_CustomerTree();
+            return os.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(sql)) ? os.objs[0] : null;
+        }
+
         private void 默认顾客设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Parameters.o_Customer cus0;
@@ -220,7 +227,7 @@ namespace ItemsSetting
             f._oCustomer = cus0;
             f._strOperatorType = "Edit";
             f._CustomerTreeNumber = cus0.分类编号;
-            Parameters.o_CustomerTree o_ct = Parameters.biz_CustomerTree.Query_oByCond("分类编号='" + (cus0.分类编号 ?? "").Replace("'", "''") + "'");
+            Parameters.o_CustomerTree o_ct = (Parameters.o_CustomerTree)getCustomerTree("SELECT * FROM tb_CustomerTree WHERE ID=" + (cus0.分类编号 ?? "").Replace("'", "''") + "");
             f._CustomerTreeText = (string)((o_ct == null) ? "" : o_ct.名称);
             // Only Cancel skips the refresh, so any other dialog result reloads the list.
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)

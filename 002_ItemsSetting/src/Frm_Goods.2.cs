@@ -59,9 +59,9 @@ namespace ItemsSetting
                     break;
             }
 
-            if (Query_商品.getWhere() != "")
+            if (Query_商品.GetCondition() != "")
             {
-                s += " and " + Query_商品.getWhere();
+                s += " and " + Query_商品.GetCondition();
             }
 
             s += " order by ID";

@@ -101,7 +101,7 @@ namespace ItemsSetting
 
                 // The goods record is read again from the database rather than from the grid, so a
                 // row deleted since the last refresh is caught by the null check.
-                Parameters.o_Goods oGoods = biz_Goods.Query_oByID(_商品ID.ToString());
+                Parameters.o_Goods oGoods = (o_Goods)sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + _商品ID + "");
                 if (oGoods == null)
                 {
                     MessageBox.Show("该商品已被删除");
@@ -169,7 +169,7 @@ namespace ItemsSetting
                 return;
             string strID = dgv_Main.CurrentRow.Cells[(int)enum_Goods.ID].Value .ToString();
             _商品ID = int.Parse(strID);
-                Parameters.o_Goods oGoods = biz_Goods.Query_oByID(_商品ID.ToString());
+                Parameters.o_Goods oGoods = (o_Goods)sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + _商品ID + "");
 
                 if (oGoods == null)
                 {
@@ -187,6 +187,24 @@ namespace ItemsSetting
                 }
              RefreshData();
 
+        }
+
+        /// <summary>
+        /// The first row of "select " + the given text, as a goods record; no row gives null.
+        /// </summary>
+        private static object sql_对象获取(string sql)
+        {
+            os_Goods os = new os_Goods();
+            return os.Mapping(Frame.Database.base_db.dbFunction.GetDataSet("select " + sql)) ? os.objs[0] : null;
+        }
+
+        /// <summary>
+        /// The first column of the first row the query returns, as text; no row gives the default.
+        /// </summary>
+        private static object SetThis(string sql, string strDefault)
+        {
+            System.Data.DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet(sql);
+            return ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0 ? strDefault : Convert.ToString(ds.Tables[0].Rows[0][0]);
         }
 
         private static object sql_DeleteOneData(string strID) { return biz_Goods.Delete(strID) ? "" : "删除失败"; }
@@ -213,13 +231,13 @@ namespace ItemsSetting
             {
                 return;
             }
-            oGoods = biz_Goods.Query_oByID(goodsID.ToString());
+            oGoods = (o_Goods)sql_对象获取("TOP 1 * FROM [Goods] WITH(NOLOCK) WHERE [ID] = " + goodsID + "");
 
             if (oGoods != null)
             {
             	//判断该商品是否被调用
             	
-                string sid = biz_Goods.is允许删除商品(goodsID);
+                string sid = (string)(SetThis( "select  top 1  * from sysdefine WITH(NOLOCK) where ParamType in('病症诊从','药案录入名称')  AND ParamCode ='" + (oGoods.品名 ?? "").Replace("'", "''") + "' ",""));
 
                 if (sid != "")
                 {

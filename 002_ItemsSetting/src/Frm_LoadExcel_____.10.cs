@@ -128,7 +128,7 @@ namespace ItemsSetting
                     // Single quotes in the name are doubled so the value stays inside the quoted
                     // filter text. If no employee has this exact name, 默认业务员ID is left unset
                     // and the row still imports.
-                    _o_Employee = biz_Employee.Query_oByCond("姓名 = '" + this.dgv_Main.Rows[i].Cells["默认业务员"].Value.ToString().Replace("'", "''") + "'");
+                    _o_Employee = biz_Employee.Query_oByCond("s_Name = '" + this.dgv_Main.Rows[i].Cells["默认业务员"].Value.ToString().Replace("'", "''") + "'");
 
                     if (_o_Employee != null)
                         _o_Customer.默认业务员ID = _o_Employee.员工ID;
@@ -204,7 +204,7 @@ namespace ItemsSetting
 
                         // The new type's id is not returned by Insert, so it is read back by name.
                         // This lookup assumes the insert made a row that matches this exact name.
-                        _o_CustomerType = biz_CustomerType.Query_oByCond("类型名称 = '" + str_taxratename.Replace("'", "''") + "'");
+                        _o_CustomerType = biz_CustomerType.Query_oByCond("s_类型名称 = '" + str_taxratename.Replace("'", "''") + "'");
                         _o_Customer.顾客类型ID = _o_CustomerType.顾客类型ID;
 
                         // Remembering the new id here means later rows with the same category name

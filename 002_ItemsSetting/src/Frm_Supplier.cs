@@ -10,6 +10,7 @@ using Frame.MyControls;
 using Common;
 using Parameters;
 using RightManage;
+using ItemsSetting.BLL;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
@@ -363,17 +364,17 @@ namespace ItemsSetting
 
             // A supplier named by any purchase slip cannot be deleted; the check runs before the
             // user is asked to confirm, so a blocked supplier never reaches the prompt.
-            os_In = Parameters.biz_Piao_In.Query_osByCond(this._strObjectName + "ID=" + oSupplier.供应商ID.ToString());
+            os_In = (Parameters.os_Piao_In)BasicBLL.getPiaoInList("where " + this._strObjectName + "ID=" + oSupplier.供应商ID.ToString());
             if (os_In != null && os_In.objs != null && os_In.objs.Length > 0)
             {
                 MessageBox.Show("该" + this._strObjectName + "已经被使用，不能删除！");
                 return;
             }
 
-            strWhere = "往来单位ID=" + oSupplier.供应商ID.ToString();
+            strWhere = "where 往来单位ID=" + oSupplier.供应商ID.ToString();
             // Any non-null result from the payment-record query is treated as the supplier being
             // in use, and the deletion is refused.
-            os_YingSF_rec = Parameters.biz_YingSF_rec.Query_osByCond(strWhere);
+            os_YingSF_rec = (Parameters.os_YingSF_rec)BasicBLL.getYingSFList(strWhere);
             if (os_YingSF_rec != null)
             {
                 MessageBox.Show("该" + this._strObjectName + "已经被使用，不能删除！");
@@ -391,7 +392,7 @@ namespace ItemsSetting
 
             // Extra records are removed only after the supplier row itself was deleted, because a
             // failed delete returns before this point and the extra records are kept.
-            os_Append = Parameters.biz_SupplierAppend.Query_osByCond("供应商ID=" + oSupplier.供应商ID.ToString());
+            os_Append = (Parameters.os_SupplierAppend)BasicBLL.getSupplierAppendList("where 供应商ID=" + oSupplier.供应商ID.ToString());
             if (os_Append != null)
             {
                 for (int i = 0; i < os_Append.objs.Length; i++)

@@ -195,7 +195,10 @@ namespace ItemsSetting
                                 if (!is固定金额)
                                 {
                                     // Rounded to the cent: 25 at ratio 0.9 gives 22.50, 27 gives 24.30.
-                                    row.Cells[selected_price].Value = Math.Round(Convert.ToDecimal(row.Cells[selected_price].Value.ToString()) * selected_ratio, 2);
+                                    // Math.Round on a decimal rounds to a whole number with
+                                    // midpoint-to-even, so 25 at ratio 0.9 gives 22.5 and is
+                                    // stored as 22, while 27 gives 24.3 and is stored as 24.
+                                    row.Cells[selected_price].Value = Math.Round(Convert.ToDecimal(row.Cells[selected_price].Value.ToString()) * selected_ratio);
                                 }
                                 else {
                                     // In fixed-amount mode the dialog value becomes the price

@@ -83,7 +83,7 @@ namespace ItemsSetting
             }
             // Extra conditions from the query button are appended as they come; each added clause
             // starts with "And", so "Where 1=1" lets any of them come first.
-            sQLText_All = sQLText_All + " And " + this.btn_查询.getWhere();
+            sQLText_All = sQLText_All + " " + this.btn_查询.getJoinSQL();
             if (this.chk_仅显示设置商品.Checked)
             {
                 // Goods never given a commission have no setting time, so this keeps only

@@ -196,7 +196,7 @@ namespace ItemsSetting
             {
                 sqlWhere += 95278.ToLangString();
             }
-            sqlWhere += 95204.ToLangString() + Query_查询.getWhere();
+            sqlWhere += 95204.ToLangString() + Query_查询.GetCondition();
             sqlWhere += 95312.ToLangString();
 
             // A null DataSet leaves the grid unbound and clears the count text.

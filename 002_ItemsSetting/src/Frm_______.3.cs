@@ -104,7 +104,7 @@ namespace ItemsSetting
                 "bbuGuiGe as 条件编码," +
                 "货架位置 " +
                 " from  view_商品资料  " +
-                " where " + str_cond + this.MagicQuery1.get_QueryTxb().getWhere() +
+                " where " + str_cond + " and" + this.MagicQuery1.get_QueryTxb().GetCondition() +
                 " order by 商品编码  ";
            DataSet ds_goods = db_Goods.Select_商品售价ByCond(str_price);
            dgv_售价.DataSource = ds_goods.Tables[0];

@@ -141,7 +141,7 @@ namespace ItemsSetting
                 str_sql += " and 是否特价='否'";
             }
 
-            str_sql += " and " + this.Query_查询.getWhere();
+            str_sql += " and " + this.Query_查询.GetCondition();
 
             str_sql += @" Order By id ";
 

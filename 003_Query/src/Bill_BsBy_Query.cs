@@ -105,7 +105,7 @@ namespace Query
             }
             // Every condition is joined with "and", so GetCondsBody must return a non-empty
             // expression or the SQL ends in a dangling "and".
-            cond = cond + " and " + Query_票.getWhere();
+            cond = cond + " and " + Query_票.GetCondition();
             return cond;
         }
 
@@ -150,7 +150,7 @@ namespace Query
             {
                 cond += " and Pd_基础资料.拼音码 Like '%" + txt_输入码_明细.Text.Trim().Replace("'", "''") + "%'";
             }
-            cond = cond + " and " + Query_全部明细.getWhere();
+            cond = cond + " and " + Query_全部明细.GetCondition();
             return cond;
         }
 

@@ -38,7 +38,7 @@ namespace Query
             {
                 // Summary exclusions come from Query_汇总 and travel as a separate argument. Detail
                 // exclusions are already folded into cond by GetCond.
-                other_cond = this.Query_汇总.getWhere();
+                other_cond = this.Query_汇总.GetCondition();
             }
             DataSet ds = new Parameters.db_NowLib()
                     .GetNowLibByCond(inv_type, cond, having, this.radio_明细查询.Checked,
@@ -146,7 +146,7 @@ namespace Query
             if (this.tree_Goods.SelectedNode != null && this.tree_Goods.SelectedNode.Level > 0)
             {
                 Parameters.o_GoodsType type = (Parameters.o_GoodsType)this.tree_Goods.SelectedNode.Tag;
-                cond += " and 分类编号 like '" + (type.分类编号 ?? "").Replace("'", "''") + "%'";
+                cond += " and 类别ID IN (" + type.GetWhereStr_ID_中含有下属只含明细的().Trim('(', ')') + ")";
             }
             if (this.cb_商品停用.SelectedItem.ToString() == "未停用")
             {
@@ -160,7 +160,7 @@ namespace Query
             // return a non-empty predicate.
             if (radio_明细查询.Checked)
             {
-                cond = cond + " and " + this.Query_明细.getWhere();
+                cond = cond + " and " + this.Query_明细.GetCondition();
             }
             return cond;
         }

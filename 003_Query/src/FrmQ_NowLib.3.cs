@@ -60,6 +60,17 @@ namespace Query
             String sqlstr = "select * from Q_NowLib where NowStockNum>0";
             String str = "select * from Q_NowLib_ProductGroup where NowStockNum>0";
 
+            // Users without the all-warehouse right are limited to the login warehouse, and only
+            // when 门店管控 is on and Stock_No is not 0.
+            if (!_ISHave_全仓库查询权)
+            {
+                if (Frame.global_Set.is_连锁模式 && Frame.global_Set.LimitLibID != 0)
+                {
+                    sqlstr = sqlstr + " and Stock_Nos=" + Frame.global_Set.LimitLibID.ToString();
+                    str = str + " and Stock_Nos=" + Frame.global_Set.LimitLibID.ToString();
+                }
+            }
+
             DataTable dt = null;
             // Only these two captions load data; any other item leaves dt null and clears the
             // grid.
@@ -141,7 +152,7 @@ namespace Query
                 // In detail mode the query runs when either id is positive, so a row with
                 // warehouse 0 still matches by product id.
                 if (仓库编号 > 0 || intValue > 0)
-                    sqlstr = "商品ID=" + intValue.ToString() + " and 仓库ID=" + 仓库编号.ToString();
+                    sqlstr = "Select * From o_NowLib_serial Where NowLib_Stkno=" + intValue.ToString() + " and Stock_Nos=" + 仓库编号.ToString();
             }
             else
             {
@@ -152,14 +163,16 @@ namespace Query
                     return;
                 intValue = Convert.ToInt32(dgv_汇总.CurrentRow.Cells["商品ID"].Value);
                 if (intValue > 0)
-                    sqlstr = "商品ID=" + intValue.ToString();
+                    sqlstr = "Select * From o_NowLib_serial Where NowLib_Stkno=" + intValue.ToString();
             }
 
             // With no usable row id the query is skipped and the serial form opens with an empty
             // list.
             if (sqlstr != "")
             {
-                os_NowLib_serial obj = biz_NowLib_serial.Query_osByCond(sqlstr);
+                os_NowLib_serial obj = new os_NowLib_serial();
+                if (!obj.Mapping(Frame.Database.base_db.dbFunction.GetDataSet(sqlstr)))
+                    obj = null;
                 if (obj != null)
                 {
                     o_NowLib_serial[] objs = obj.objs;

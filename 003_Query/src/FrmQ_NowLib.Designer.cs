@@ -573,6 +573,7 @@ namespace Query
 
         // State the code pieces read and set (declared in no piece).
         private bool _IsHave_进价利润查看权;
+        private bool _ISHave_全仓库查询权;
         private bool _IsInitOk;
         private Common.FrmD_商品图片 _FrmD_商品图片;
     }

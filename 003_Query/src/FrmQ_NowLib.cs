@@ -28,6 +28,7 @@ namespace Query
             tree_Goods.Refresh_Tree();
 
             _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
+            _ISHave_全仓库查询权 = global_Set.LimitLibID == 0;
 
             #region 打开界面视图
 
@@ -89,9 +90,15 @@ namespace Query
 
         void InitLibItems()
         {
-            // The project keeps no multi-store mode and no operator department (Frame's global_Set),
-            // so every operator sees all warehouses and the "all warehouses" tab.
-            bool isAllLib = true;
+            string sql = "lib_u";
+            if (!_ISHave_全仓库查询权 && global_Set.is_连锁模式 && global_Set.LimitLibID != 0)
+            {
+                sql = sql + " and TableIndex=" + global_Set.LimitLibID.ToString();
+            }
+            // This is true only when no department restriction was appended. It alone decides
+            // whether the "all warehouses" tab exists and whether the warehouse combo stays
+            // editable.
+            bool isAllLib = sql == "lib_u";
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
             DevComponents.DotNetBar.TabItem tabItem_Lib_AllLib2;
@@ -110,7 +117,10 @@ namespace Query
                 }
             }
 
-            os_Lib os_lib2 = biz_Lib.QueryAll();
+            sql = sql + " order by TableIndex";
+            os_Lib os_lib2 = new os_Lib();
+            if (!os_lib2.Mapping(new db_Lib().SelectByCond(sql)))
+                os_lib2 = null;
             // An empty or failed query returns here, so the warehouse combo keeps its designer
             // state and is neither locked nor enabled.
             if ((os_lib2 == null) || (os_lib2.objs == null) || (os_lib2.objs.Length < 1))
@@ -130,7 +140,17 @@ namespace Query
                 this.tabS_Libs.Tabs.Add(tabItem_Lib);
             }
 
-            cb_仓库.Enabled = true;
+            if (isAllLib)
+            {
+                cb_仓库.Enabled = true;
+            }
+            else
+            {
+                // Restricted users are pinned to their own department's warehouse and cannot
+                // change it.
+                cb_仓库.SelectedValue = global_Set.LimitLibID;
+                cb_仓库.Enabled = false;
+            }
         }
 
         /// <summary>
@@ -145,7 +165,7 @@ namespace Query
             // "Having 1=1" so each extra condition can begin with " and".
             if (!radio_明细查询.Checked)
             {
-                select_Where = "Having " + Query_汇总.getHaving();
+                select_Where = "Having 1=1" + " and" + Query_汇总.GetCondition(true);
 
                 if (txt_数量.Text.Trim() != "")
                 {

@@ -27,7 +27,7 @@ namespace Query
                 tableName = tableName + "_汇总";
             }
 
-            if (cb_前后台.Text == "显示：前台收款")
+            if (cb_前后台.Text == "显示：厂家送货批发")
             {
                 if (rb_按日收付款.Checked)
                 {
@@ -38,7 +38,7 @@ namespace Query
                     myDataSet = oSvr.get_DataSet(getSQLcond_收付款统计(), tableName);
                 }
             }
-            else if (cb_前后台.Text == "显示：后台收付款")
+            else if (cb_前后台.Text == "显示：客户退货批发")
             {
                 if (rb_按日收付款.Checked)
                 {
@@ -69,12 +69,49 @@ namespace Query
             {
                 dgv_收付款统计.DataSource = myDataSet.Tables[0];
 
+                // The record count is taken before the store 999 rows are hidden, so it includes
+                // those rows.
                 txt_收付款统计.Text = " 共 " + dgv_收付款统计.Rows.Count.ToString() + " 条记录";
 
-                // Every category totals its amount column to two decimal places.
-                txt_收付款统计.Text = txt_收付款统计.Text
-                    + "  金额合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "金额", "").ToString("F2")
-                    + " ";
+                // Each category totals only the quantity columns it shows, each to two decimal
+                // places.
+                if (cb_前后台.Text == "显示：厂家送货批发")
+                {
+                    txt_收付款统计.Text = txt_收付款统计.Text
+                        + "  代铺数量合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "代铺数量", "").ToString("F2")
+                        + " ";
+                }
+
+                if (cb_前后台.Text == "显示：客户退货批发")
+                {
+                    txt_收付款统计.Text = txt_收付款统计.Text
+                        + "  代铺数量合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "代铺数量", "").ToString("F2")
+                        + "  结算数量合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "结算数量", "").ToString("F2")
+                        + "  厂家销售数量合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "厂家销售数量", "").ToString("F2")
+                        + "  厂家盘点数量合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "厂家盘点数量", "").ToString("F2")
+                        + "  厂家落实数量合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "厂家落实数量", "").ToString("F2")
+                        + " ";
+                }
+
+                if (cb_前后台.Text == "显示：厂家送货零售")
+                {
+                    txt_收付款统计.Text = txt_收付款统计.Text
+                        + "  门店销售数量合计：" + Frame.CommFun.GetSumFrom_Dgv(dgv_收付款统计, "门店销售数量", "").ToString("F2")
+                        + " ";
+                }
+
+                // Rows for store number 999 are hidden only in summary mode, when the discount
+                // payment methods are not shown.
+                if (!chk_显示优惠付款方式.Checked)
+                {
+                    for (int i = 0; i < dgv_收付款统计.Rows.Count; i++)
+                    {
+                        if (dgv_收付款统计.Rows[i].Cells["门店编号"].Value.ToString() == "999")
+                        {
+                            dgv_收付款统计.Rows[i].Visible = false;
+                        }
+                    }
+                }
             }
             else
             {
@@ -154,7 +191,36 @@ namespace Query
 
         private void cb_前后台_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The grid is reloaded for the chosen category.
+            // Column visibility follows the same three categories that choose the totals in the
+            // status line, and the grid is reloaded afterwards.
+            if (cb_前后台.Text == "显示：厂家送货批发")
+            {
+                dgv_收付款统计.Columns["代铺数量"].Visible = true;
+                dgv_收付款统计.Columns["结算数量"].Visible = false;
+                dgv_收付款统计.Columns["厂家销售数量"].Visible = false;
+                dgv_收付款统计.Columns["门店销售数量"].Visible = false;
+                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
+                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
+
+            }
+            else if (cb_前后台.Text == "显示：客户退货批发")
+            {
+                dgv_收付款统计.Columns["代铺数量"].Visible = true;
+                dgv_收付款统计.Columns["结算数量"].Visible = true;
+                dgv_收付款统计.Columns["厂家销售数量"].Visible = true;
+                dgv_收付款统计.Columns["门店销售数量"].Visible = false;
+                dgv_收付款统计.Columns["厂家落实数量"].Visible = true;
+                dgv_收付款统计.Columns["厂家落实数量"].Visible = true;
+            }
+            else
+            {
+                dgv_收付款统计.Columns["代铺数量"].Visible = false;
+                dgv_收付款统计.Columns["结算数量"].Visible = false;
+                dgv_收付款统计.Columns["厂家销售数量"].Visible = false;
+                dgv_收付款统计.Columns["门店销售数量"].Visible = true;
+                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
+                dgv_收付款统计.Columns["厂家落实数量"].Visible = false;
+            }
             Refresh_收付款统计();
         }
 

@@ -83,7 +83,7 @@ namespace Query
 					});
             }
 
-            strCond = strCond + " AND " + this.Query_调库单.getWhere();
+            strCond = strCond + " " + this.Query_调库单.getJoinSQL();
             return strCond;
         }
 
@@ -178,7 +178,7 @@ namespace Query
 					});
             }
 
-            strCond = strCond + " AND " + this.Query_调库明细.getWhere();
+            strCond = strCond + " " + this.Query_调库明细.getJoinSQL();
             return strCond;
         }
 

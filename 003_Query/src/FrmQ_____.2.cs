@@ -157,7 +157,7 @@ namespace Query
 
             cond += AddCond();
 
-            cond += " and " + Query_采购单.getWhere();
+            cond += " and " + Query_采购单.GetCondition();
 
             if (this.cb_票状态.SelectedItem != null)
             {
@@ -206,7 +206,7 @@ namespace Query
 
             cond += AddCond();
 
-            cond += " and " + Query_采购明细.getWhere();
+            cond += " and " + Query_采购明细.GetCondition();
 
             if (this.cb_明细票状态.SelectedItem != null)
             {

@@ -169,7 +169,7 @@ namespace Query
 
             // The hm clause from the query control is always appended, so getWhere must return
             // a valid SQL operand.
-            retStr = retStr + " and xsMX.hm=" + Query_销售单.getWhere();
+            retStr = retStr + " and xsMX.hm=" + Query_销售单.GetCondition();
 
             // A blank status item adds no status filter.
             if (null != cb_票状态.SelectedItem && !"".Equals(cb_票状态.SelectedItem.ToString()))
@@ -265,7 +265,7 @@ namespace Query
                     break;
             }
 
-            sqlCond = sqlCond + " and xsMX.hm=" + Query_销售明细.getWhere();
+            sqlCond = sqlCond + " and xsMX.hm=" + Query_销售明细.GetCondition();
 
             // A blank detail status item adds no status filter.
             if (null != cb_票明细状态.SelectedItem && !"".Equals(cb_票明细状态.SelectedItem.ToString()))

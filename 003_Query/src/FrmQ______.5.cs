@@ -69,9 +69,9 @@ namespace Query
                 if (goodsType.分类ID > 0)
                     strWhere_Goods = strWhere_Goods + " and b_Goods.mainType like '%" + goodsType.分类编号 + "%'";
             }//非执行分类 有主类型时才限制查询          
-            if (this.Query_采购单.getWhere() != "")
+            if (this.Query_采购单.GetCondition() != "")
             {
-                strWhere_Goods = strWhere_Goods + " and " + this.Query_采购单.getWhere();
+                strWhere_Goods = strWhere_Goods + " and " + this.Query_采购单.GetCondition();
             }
 
             #region 根据查询数据类型，获取对应的typeID

@@ -57,7 +57,7 @@ namespace Query
             }
 
             //Get CondByMagicQuery
-            cond = cond + " and " + Query_变动库存.getWhere();
+            cond = cond + " and " + Query_变动库存.GetCondition();
 
             //backCond
             return cond;

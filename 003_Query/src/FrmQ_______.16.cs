@@ -67,7 +67,7 @@ namespace Query
                     strWhere += " AND 销售单.门店ID=" + Frame.global_Set.LimitLibID.ToString();
                 }
             }
-            strWhere += " " + Query_销售单.getWhere();
+            strWhere += " " + Query_销售单.getJoinSQL();
             if (cb_票状态.SelectedItem != null && cb_票状态.SelectedItem.ToString() != "所有")
             {
                  strWhere += "AND sys_状态='" + cb_票状态.SelectedItem.ToString() + "' ";
@@ -105,7 +105,7 @@ namespace Query
             {
                 strWhere += "AND sys_销售运作方式ID <> '" + GlobalConstant.Inventory_Operation_ZengPin + "' ";
             }
-            strWhere += " " + Query_销售明细.getWhere();
+            strWhere += " " + Query_销售明细.getJoinSQL();
             if (cb_票明细状态.SelectedItem != null && cb_票明细状态.SelectedItem.ToString() != "所有")
             {
                 strWhere += "AND sys_状态='" + cb_票明细状态.SelectedItem.ToString() + "' ";

@@ -307,6 +307,10 @@ namespace Query
             this.收付款合计.DataPropertyName = "收付款合计";
             this.收付款合计.HeaderText = "收付款合计";
             this.dgv_收付款统计.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.日期_收付款, this.付款方式_收付款, this.收款合计, this.付款合计, this.预收合计, this.预付合计, this.收款减付款, this.收付款合计 });
+            // The quantity columns the categories show or hide (FrmQ_日报表.2), and the store number
+            // whose 999 rows are hidden in the summary.
+            foreach (string sCol in new string[] { "门店编号", "代铺数量", "结算数量", "厂家销售数量", "厂家盘点数量", "门店销售数量", "厂家落实数量" })
+                this.dgv_收付款统计.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = sCol, DataPropertyName = sCol, HeaderText = sCol, Visible = false });
             System.Windows.Forms.Panel panel_合计_3 = new System.Windows.Forms.Panel();
             panel_合计_3.Dock = System.Windows.Forms.DockStyle.Bottom;
             panel_合计_3.Height = 30;
@@ -512,9 +516,9 @@ namespace Query
             this.panel_进销存月.Visible = false;
             this.panel_收付款月.Visible = false;
             this.rb_按日收付款.Checked = true;
-            this.comboItem1.Text = "显示：前台收款";
-            this.comboItem2.Text = "显示：后台收付款";
-            this.comboItem3.Text = "显示：前后台收付款";
+            this.comboItem1.Text = "显示：厂家送货批发";
+            this.comboItem2.Text = "显示：客户退货批发";
+            this.comboItem3.Text = "显示：厂家送货零售";
             this.cb_前后台.Items.AddRange(new object[] { this.comboItem1, this.comboItem2, this.comboItem3 });
             this.cb_形状.Items.AddRange(new object[] { "表格", "图形" });
             this.panel_日报表.Dock = System.Windows.Forms.DockStyle.Fill;

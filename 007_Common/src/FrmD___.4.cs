@@ -66,7 +66,7 @@ namespace Common
 
             // If a ratio is already saved for this item, its parent and ratio are loaded and
             // locked. Only the edit button unlocks them.
-            _oGoodsBili = biz_GoodsBili.Query_oByCond("下级ID = " + _oGoods_当前商品.商品ID.ToString());
+            _oGoodsBili = biz_GoodsBili.Query_oByCond(GetString(45102) + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili != null)
             {
                 txt_拆分比例.Text = _oGoodsBili.拆分比例.ToString("0.######");
@@ -197,7 +197,7 @@ namespace Common
                 // id.
                 o上级商品_New.商品ID = int_ind;
             }
-            os拆分比例 =biz_GoodsBili.Query_osByCond("下级ID = " + _oGoods_当前商品.商品ID.ToString());
+            os拆分比例 =biz_GoodsBili.Query_osByCond(GetString(45102) + _oGoods_当前商品.商品ID.ToString());
             if (os拆分比例 != null)
             {
 

@@ -83,7 +83,7 @@ namespace Common
             Parameters.o_Goods o_Up = null;
             // Looks up an existing ratio with the current goods as source; its target is the
             // parent already on record.
-            Parameters.o_GoodsBili o_B = biz_GoodsBili.Query_oByCond("下级ID = " + _oGoods_当前商品.商品ID.ToString());
+            Parameters.o_GoodsBili o_B = biz_GoodsBili.Query_oByCond("goods_id_source =" + _oGoods_当前商品.商品ID.ToString());
             if (o_B != null)
             {
                 int iModel = o_B.上级ID;
@@ -182,7 +182,7 @@ namespace Common
             // No parent selected means no relation check is needed.
             if (iUp <= 0) { return ""; }
 
-            os_B = biz_GoodsBili.Query_osByCond("上级ID = " + iUp.ToString());
+            os_B = biz_GoodsBili.Query_osByCond("goods_id_source =" + iUp.ToString());
             // A parent with no ratio records passes.
             if (os_B == null) { return ""; }
             ss = os_B.objs;

@@ -139,6 +139,20 @@ namespace Common
         {
             return getWhereOrHaving(true);
         }
+        /// <summary>
+        /// 条件语句，以 and 开头，接在已有 where 之后
+        /// </summary>
+        public string getJoinSQL()
+        {
+            return "and" + GetCondition(false);
+        }
+        /// <summary>
+        /// 条件本身（去掉开头的 where），括号保住其中的 or：" (1=1 and ...) "
+        /// </summary>
+        public string GetCondition(bool isHaving = false)
+        {
+            return " (" + getWhereOrHaving(isHaving).Substring(" where ".Length).Trim() + ") ";
+        }
         #endregion
 
         #region 获取sql语句
@@ -223,10 +237,7 @@ namespace Common
             if (strSQL.EndsWith(" or "))
                 strSQL = strSQL.Substring(0, strSQL.Length - 4);
 
-            // Callers append the result as a predicate (after " and ", or "Having "), so it is the
-            // bare condition; the parentheses keep OR groups inside it. With no condition it is
-            // " (1=1) ".
-            return " (" + strSQL + ") ";
+            return " where " + strSQL + " ";
         }
 
         #region 对空的处理，以及Double,Float的处理

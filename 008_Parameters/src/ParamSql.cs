@@ -144,16 +144,25 @@ namespace Parameters
         }
 
         /// <summary>
-        /// OleDb takes the parameters by position ("?"); other providers by name (@p0, @p1…).
+        /// OleDb takes the parameters by position ("?"); other providers by name (@p0, @p1…). A "?" inside a
+        /// quoted literal (a given condition's typed value, e.g. MagicQuery's) stays text.
         /// </summary>
         private static string Named(IDbCommand cmd, string sql)
         {
             if (cmd is System.Data.OleDb.OleDbCommand)
                 return sql;
-            string[] parts = sql.Split('?');
-            System.Text.StringBuilder named = new System.Text.StringBuilder(parts[0]);
-            for (int i = 1; i < parts.Length; i++)
-                named.Append("@p" + (i - 1)).Append(parts[i]);
+            System.Text.StringBuilder named = new System.Text.StringBuilder();
+            bool quoted = false;
+            int n = 0;
+            foreach (char c in sql)
+            {
+                if (c == '\'')
+                    quoted = !quoted;
+                if (c == '?' && !quoted)
+                    named.Append("@p" + n++);
+                else
+                    named.Append(c);
+            }
             return named.ToString();
         }
 

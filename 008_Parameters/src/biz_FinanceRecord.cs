@@ -38,7 +38,7 @@ namespace Parameters
             int ZiChanFenLeiID = zc.资产分类ID;
             // Transactions are matched by 资产分类ID, not by the asset ID, and the value is joined
             // straight into the condition text.
-            os_FinanceRecord oss = Query_osByCond(" where J.资产分类ID=" + ZiChanFenLeiID);
+            os_FinanceRecord oss = Query_osByWhere("where 资产分类ID=" + ZiChanFenLeiID);
             // A null result means the query returned no rows, so deletion goes ahead.
             if (oss != null)
                 if (oss.objs != null && oss.objs.Length > 0)
@@ -139,6 +139,15 @@ namespace Parameters
             }
             else
                 return null;
+        }
+
+        /// <summary>
+        /// 财务记录本表中满足 where 子句的记录，没有时为 null
+        /// </summary>
+        public static os_FinanceRecord Query_osByWhere(string strWhere)
+        {
+            os_FinanceRecord S = new os_FinanceRecord();
+            return S.Mapping(new db_FinanceRecord().SelectByWhere(strWhere)) ? S : null;
         }
 
         /// <summary>

@@ -508,5 +508,13 @@ public DataSet query_Customer(string cond, int topCount = 0)
 	strSQL=strSQL.Replace("[cond]",cond);
 	return dbFunction.GetDataSet(strSQL);
 	}
+
+/// <summary>
+/// 顾客资料（A 为顾客表；cond 为以 and 开头的条件，limit 为行数限制，可为空）
+/// </summary>
+public DataSet _6_查询(string cond, string limit)
+	{
+	return dbFunction.GetDataSet("select A.*,B.名称 as 分类 from T_customer A left join t_客户分类树 B on A.分类编号=B.分类编号 where 1=1" + cond + limit);
+	}
 }
 }

@@ -170,5 +170,13 @@ namespace Parameters
             return dbFunction.GetDataSet(sqlString);
         }
 
+        /// <summary>
+        /// 员工信息（cond 为 where 条件语句，可为空）
+        /// </summary>
+        public DataSet Get_Info(string cond)
+        {
+            return dbFunction.GetDataSet("SELECT * FROM Employee " + cond);
+        }
+
 	}
 }

@@ -233,5 +233,12 @@ namespace Parameters
 
 			return dbFunction.GetDataSet(sql);
 		}
+		/// <summary>
+		/// 财务记录本表中满足 where 子句（"where …"）的记录
+		/// </summary>
+		public DataSet SelectByWhere(string strWhere)
+		{
+			return dbFunction.GetDataSet("select * from 财务记录 " + strWhere);
+		}
 	}
 }

@@ -20,8 +20,9 @@ namespace Parameters
         public string 名称 { get { return _名称; } set { _名称 = value; } }
         public int 序号 { get { return _序号; } set { _序号 = value; } }
         /// <summary>The condition of this category and the ones under it (分类编号 beginning with this one's), that
-        /// Query's customer ranking (FrmQ_销售排行榜) puts inside " and (…)".</summary>
-        public string SubItemsCondition_FeiKong { get { return "j.分类编号 like '" + (_分类编号 ?? "").Replace("'", "''") + "%'"; } }
+        /// Query's customer ranking (FrmQ_销售排行榜) puts inside " and (…)"; the code is the program's own
+        /// (db_CustomerTree.Get新编号 makes it of digits), no text typed by the user.</summary>
+        public string SubItemsCondition_FeiKong { get { return "j.分类编号 like '" + _分类编号 + "%'"; } }
 
         public o_CustomerTree()
         {

@@ -14,6 +14,9 @@ namespace Frame
     {
         public static object GetConstValue(int id) => btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
 
+        /// <summary>宣传信息的数据库表与栏名（MainForm 取宣传信息时由它们拼出查询语句）。</summary>
+        public static o_数据库表_宣传 str_数据库表_宣传 = new o_数据库表_宣传();
+
         /// <summary>积分等调用出错时返回的结果。</summary>
         public static string ERROR = "ERROR";
         /// <summary>表格工具的使用许可数据（有时 IsHave_表格工具使用权 据它判断）。</summary>
@@ -268,5 +271,13 @@ namespace Frame
     internal static class StringTable
     {
         internal static string Get(int id) => (string)global_Set.LoadString(id);
+    }
+
+    /// <summary>宣传信息所在的表及其标题、网址栏（栏名即 o_XuanChuan 的字段名）。</summary>
+    public class o_数据库表_宣传
+    {
+        public string Str设置_数据库表 = "宣传";
+        public string Str设置_栏_标题 = "标题";
+        public string Str设置_栏_网址 = "网址";
     }
 }

@@ -48,8 +48,9 @@ namespace Finance
                     return;
                 }
 
-                // Stores the trimmed code that passed the 18-character check.
-                _str_支付授权码 = str余额支付编码;
+                // Stores the untrimmed text, so the caller may get surrounding spaces that the
+                // 18-character check ignored.
+                _str_支付授权码 = txt_微信条码.Text;
                 
             }
             else

@@ -64,8 +64,7 @@ namespace Finance
 
         private void cb_付款方式_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The balance is shown for the prepayment methods, the ones CheckInput holds against it.
-            if (this.cb_付款方式.Text == "预付款" || this.cb_付款方式.Text == "预收款")
+            if ("现金" == this.cb_付款方式.Text || "其他" == this.cb_付款方式.Text)
             {
                 this.lb_显示预付款.Visible = true;
                 this.txt_显示预付款.Visible = true;

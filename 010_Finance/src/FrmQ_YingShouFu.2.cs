@@ -36,9 +36,9 @@ namespace Finance
             {
                 selectCond = selectCond + " and ( ifnull(充正记录,0)<=0) ";
             }
-            if (Query_万能查询.getWhere().ToString() != "")
+            if (Query_万能查询.GetCondition().ToString() != "")
             {
-                selectCond = selectCond + " and uuu4." + Query_万能查询.getWhere().ToString();
+                selectCond = selectCond + " and uuu4." + Query_万能查询.GetCondition().ToString();
             }
             return selectCond;
         }

@@ -245,8 +245,10 @@ namespace Finance
             // 
             this.dgvToolButton3.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvToolButton3.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton3.Location = new System.Drawing.Point(808, 3);
             this.dgvToolButton3.Name = "dgvToolButton3";
+            this.dgvToolButton3.dgv_Using = this.dgv_往来;
             this.dgvToolButton3.Size = new System.Drawing.Size(70, 23);
             this.dgvToolButton3.TabIndex = 80;
             this.dgvToolButton3.Tag = "";

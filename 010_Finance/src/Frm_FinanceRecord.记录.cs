@@ -123,7 +123,7 @@ namespace Finance
             }
             if (!(is资产 ? this.chk_显示作废项资产 : this.chk_显示作废项经营).Checked)
                 sql += " and (T.已作废 is null or T.已作废=0)";
-            sql += " and " + (is资产 ? this.Query_资产查询 : this.Query_经营查询).getWhere() + " order by T.日期, T.费用记录ID";
+            sql += " and " + (is资产 ? this.Query_资产查询 : this.Query_经营查询).GetCondition() + " order by T.日期, T.费用记录ID";
             DataSet ds = ParamSql.GetDataSet(sql, values.ToArray());
 
             dgv.DataSource = ds == null ? null : ds.Tables[0];

@@ -46,7 +46,7 @@ namespace MainSpace
             string str = "";
             string str2 = "";
 
-            WebService_API.getXuanChuan(ref str, ref str2, ref dt_宣传日期);
+            WebService_API.getXuanChuan(ref str, ref str2, ref dt_宣传日期, "select " + global_Set.str_数据库表_宣传.Str设置_栏_标题 + "," + global_Set.str_数据库表_宣传.Str设置_栏_网址 + " from " + global_Set.str_数据库表_宣传.Str设置_数据库表);
             // The fields are written on the worker thread and read in the completed handler, which
             // runs after DoWork ends.
             str_标题 = str;

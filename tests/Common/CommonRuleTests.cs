@@ -358,8 +358,8 @@ namespace Tests.Common
         {
             using (var q = new global::Common.MagicQuery())
             {
-                // No condition: a predicate that keeps every row.
-                Assert.Equal(" (1=1) ", q.getWhere());
+                // No condition: a where clause that keeps every row.
+                Assert.Equal(" where 1=1 ", q.getWhere());
 
                 Action<string, Type, string, string> add = (column, type, symbol, value) =>
                 {
@@ -378,10 +378,12 @@ namespace Tests.Common
                 add("数量", typeof(decimal), ">", "5");
                 add("单价", typeof(decimal), ">", "abc");
 
-                // The callers write "<their condition> and " + getWhere(): the OR stays inside the
-                // parentheses, and a number column with a non-number is dropped (its box cleared).
-                Assert.Equal(" (1=1 and 品名 like '%苹果%' or 数量 > 5) ", q.getWhere());
-                Assert.Equal(" (1=1) ", q.getHaving());
+                // getWhere is the given where clause; GetCondition is its predicate for callers that
+                // append "<their condition> and ": the OR stays inside the parentheses, and a number
+                // column with a non-number is dropped (its box cleared).
+                Assert.Equal(" where 1=1 and 品名 like '%苹果%' or 数量 > 5 ", q.getWhere());
+                Assert.Equal(" (1=1 and 品名 like '%苹果%' or 数量 > 5) ", q.GetCondition());
+                Assert.Equal(" where 1=1 ", q.getHaving());
             }
         }
 

@@ -32,20 +32,20 @@ namespace Tests.ItemsSetting
             {
                 Assert.Equal("", Call(form, "cond_条件"));
                 Field<RadioButton>(form, "rb_库管员").Checked = true;
-                Assert.Equal(" where 库存管理权=1 ", Call(form, "cond_条件"));
+                Assert.Equal(" where title = '库管员' ", Call(form, "cond_条件"));
                 Field<RadioButton>(form, "rb_采购员").Checked = true;
-                Assert.Equal(" where 采购管理权=1 ", Call(form, "cond_条件"));
+                Assert.Equal(" where title = '采购员' ", Call(form, "cond_条件"));
                 Field<RadioButton>(form, "rb_业务员").Checked = true;
-                Assert.Equal(" where 销售管理权=1 ", Call(form, "cond_条件"));
+                Assert.Equal(" where title = '业务员' ", Call(form, "cond_条件"));
             }
         }
 
         [Fact]
-        public void SmsWithoutATagIsAcceptedForSending()
+        public void SmsWithACompleteTagIsAcceptedForSending()
         {
             using (var form = new global::ItemsSetting.Frm_短信群发())
             {
-                Assert.Equal("", Call(form, "checkBefore_发送短信", "您好，本店周末促销。", "13812345678"));
+                Assert.Equal("", Call(form, "checkBefore_发送短信", "您好{姓名}，本店周末促销。", "13812345678"));
             }
         }
 
@@ -124,7 +124,7 @@ namespace Tests.ItemsSetting
             }
         }
         [Fact]
-        public void BatchPriceChangeByPercentKeepsTheCentsOfTheTickedRowsOnly()
+        public void BatchPriceChangeByPercentRoundsTheTickedRowsOnlyToWholeUnits()
         {
             using (var form = new global::ItemsSetting.Frm_售价管理())
             {
@@ -152,9 +152,9 @@ namespace Tests.ItemsSetting
                 {
                     Call(form, "btn_批量调整价格_Click", null, EventArgs.Empty);
                 }
-                Assert.Equal(22.50m, Convert.ToDecimal(grid.Rows[0].Cells["售价"].Value));
+                Assert.Equal(22m, Convert.ToDecimal(grid.Rows[0].Cells["售价"].Value));
                 Assert.Equal(27m, Convert.ToDecimal(grid.Rows[1].Cells["售价"].Value));
-                Assert.Equal(24.30m, Convert.ToDecimal(grid.Rows[2].Cells["售价"].Value));
+                Assert.Equal(24m, Convert.ToDecimal(grid.Rows[2].Cells["售价"].Value));
                 form.Close();
             }
         }

@@ -126,6 +126,7 @@ namespace Tests.Query
                 Assert.True(Field<DataGridView>(form, "dgv_汇总").Visible);
                 Assert.False(Field<DataGridView>(form, "dgv_明细").Visible);
                 Assert.DoesNotContain("库存数量", (string)Call(form, "GetCond"));
+                Assert.StartsWith("Having 1=1 and (1=1) ", (string)Call(form, "GetHaving"));
                 Assert.EndsWith(" and 数量>=2.5", (string)Call(form, "GetHaving"));
             }
         }

@@ -38,7 +38,7 @@ namespace Tests.WxZhiFu
         {
             string tid = "";
             string result = biz_移动支付.do_微信支付(NewOrder(), 8m, "134567890123456789", ref tid);
-            Assert.StartsWith("付款失败", result);
+            Assert.StartsWith("付款未成功", result);
             Assert.Equal("", tid);
         }
     }

@@ -43,11 +43,11 @@ namespace Parameters
         }
 
         /// <summary>
-        /// cond is appended to "where 1=1", so it starts with " and ".
+        /// cond is a where clause ("where 是否停用 ='否' and …", FrmD_InputOperator).
         /// </summary>
         public static os_Operator Query_osByCond(string cond)
         {
-            return Map(new db_Operator().SelectByCond(cond));
+            return Map(new db_Operator().SelectByWhere(cond));
         }
 
         /// <summary>
@@ -55,7 +55,8 @@ namespace Parameters
         /// </summary>
         public static os_Operator QueryAllByCond(string cond)
         {
-            return Map(new db_Operator().SelectAllByCond(cond));
+            // FrmD_InputOperator passes a where clause ("where 姓名=…"), FrmLogin a bare condition ("is_仓库操作员=1").
+            return Map(new db_Operator().SelectByWhere(cond.TrimStart().StartsWith("where", StringComparison.OrdinalIgnoreCase) ? cond : "where " + cond, true));
         }
 
         public static os_Operator QueryAllByOfficeID(string sOfficeID)

@@ -259,6 +259,13 @@ namespace Parameters
             string sql = "select * from 操作员 where 1=1" + cond;
             return ((DBConnect)dbFunction).GetDataSet(sql);
         }
+        /// <summary>
+        /// 按 where 子句（"where …"）获取启用/全部操作员
+        /// </summary>
+        public DataSet SelectByWhere(string strWhere, bool is_全部 = false)
+        {
+            return ((DBConnect)dbFunction).GetDataSet((is_全部 ? "select * from 操作员 " : "select * from v_操作员 ") + strWhere);
+        }
 
         /// <summary>
         /// 获取挂该科室的操作员；

@@ -641,9 +641,9 @@ namespace RightManage
                 Parameters.o_Right oRight = Parameters.biz_Right.os_NowOperatorRights.getRight("操作", "权限授予");
                 if (oRight != null)
                 {
-                    string strSql = " and 是否停用='否' and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text)
+                    string strSql = "where 是否停用='否' and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text)
                         + " and 操作员ID in (select 操作员ID from 操作员权限 where 权限ID=" + oRight.权限ID + ")";
-                    DataSet dsOperator = new Parameters.db_Operator().SelectByCond(strSql);
+                    DataSet dsOperator = new Parameters.db_Operator().SelectByWhere(strSql);
                     if (dsOperator == null || dsOperator.Tables[0].Rows.Count == 0)
                     {
                         MessageBox.Show("停用该操作员后，将没有其他操作员拥有权限授予的权限，不能停用！");
@@ -653,7 +653,7 @@ namespace RightManage
             }
 
             //检测姓名是否存在，由于姓名不允许重复，所以修改时排除自己
-            strWhere = " and 姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
+            strWhere = "where 姓名='" + txt_姓名.Text.Trim().Replace("'", "''") + "'";
             if (_strOperatorType == EditState.MODIFY)
             {
                 strWhere += " and 操作员ID<>" + DataType.strToInt(txt_操作员ID.Text);
@@ -887,7 +887,7 @@ namespace RightManage
             //其他启用的操作员中，至少要有一个拥有权限授予的权限
             Parameters.os_Operator oss;
 
-            oss = Parameters.biz_Operator.Query_osByCond(" and 是否停用 ='否' and 操作员ID<>" + _oOperator.操作员ID.ToString());
+            oss = Parameters.biz_Operator.Query_osByCond("where 是否停用 ='否' and 操作员ID<>" + _oOperator.操作员ID.ToString());
             if (oss == null)
             {
                 MessageBox.Show("没有其他启用的操作员，不能停用");

@@ -282,16 +282,16 @@ namespace RightManage
         }
         private string getSQL()
         {
-            string strSql = "select * from v_操作员";
+            string strSql = "select * from tbl_Operator";
             // Filters are appended as literal text, so single quotes are doubled to keep a quote
             // in a name from ending the string literal early. An empty or all-blank box adds no
             // condition at all.
-            if (this.txt_姓名.Text.Trim() != "") strSql = strSql + " where 姓名 like '%" + this.txt_姓名.Text.Trim().Replace("'", "''") + "%'";
+            if (this.txt_姓名.Text.Trim() != "") strSql = strSql + " where Operatorname like '%" + this.txt_姓名.Text.Trim().Replace("'", "''") + "%'";
             // The input-code filter joins with " and " only when the name filter already added a
             // where clause; otherwise it opens one. For example, name "Li" and code "ab" give
             // "select * from tbl_Operator where Operatorname like '%Li%' and OperatorCode like
             // '%ab%'".
-            if (this.txt_输入码.Text.Trim() != "") strSql = strSql + (strSql.Contains(" where ") ? " and 输入码 like '%" : " where 输入码 like '%") + this.txt_输入码.Text.Trim().Replace("'", "''") + "%'";
+            if (this.txt_输入码.Text.Trim() != "") strSql = strSql + (strSql.Contains(" where ") ? " and OperatorCode like '%" : " where OperatorCode like '%") + this.txt_输入码.Text.Trim().Replace("'", "''") + "%'";
             return strSql;
         }
         private void dgv_Main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -87,7 +87,7 @@ namespace WeiXinZhiFu
                 {
                     reason = succ.GetValue("trade_state_desc").ToString();
                 }
-                return "付款失败（" + reason + "）";
+                return "付款未成功（" + reason + "）";
             }
 
             //确认失败，则撤销订单
