@@ -14,6 +14,15 @@ namespace Stock
         public string _PiaoInID = "";
         public Enum_库存初始化方式 _enum_库存初始化方式 = Enum_库存初始化方式.新商品入库;
 
+        // The lists that host this editor (Frm_InLib_INI) learn that it closed when it hides their edit panel, as
+        // Frm_InLib_INI_B does on FormClosed; without it the list refuses to close while the editor is open.
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (this.Parent != null)
+                this.Parent.Visible = false;
+        }
+
         /// <summary>
         /// Each helper takes object and casts inside, so a wrong argument type throws
         /// InvalidCastException and null throws NullReferenceException on the member read.

@@ -430,6 +430,9 @@ namespace Stock
             panel_编辑窗口容器.Dock = DockStyle.Fill;
             panel_编辑窗口容器.Width = 1;
             panel_编辑窗口容器.Height = 1;
+            // Mono lays the 1x1 container out around the docked editor without end, so its layout
+            // waits until it is docked to Fill again.
+            panel_编辑窗口容器.SuspendLayout();
             // Only one editor is hosted at a time. Clearing the panel removes any earlier child
             // form before the new one is added.
             panel_编辑窗口容器.Controls.Clear();//先清空容器中已有的
@@ -461,6 +464,7 @@ namespace Stock
             }
             setButtonsEnabled(false);
             panel_编辑窗口容器.Dock = DockStyle.Fill;
+            panel_编辑窗口容器.ResumeLayout();
             this.Cursor = Cursors.Default;
             panel_编辑窗口容器.Focus();
         }

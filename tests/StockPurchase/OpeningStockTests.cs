@@ -202,6 +202,31 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Job (opening stock, mode A): 新票 opens the mode-A editor in the list's edit panel (at the list's own small
+        // size, where Mono used to lay the bordered editor out without end), the list's buttons wait while it is open,
+        // no modal window is left open, and the list still closes, taking the editor with it.
+        [Fact]
+        public void OpeningStockList_NewModeABill_OpensTheEditor()
+        {
+            biz_Right.os_NowOperatorRights = new os_Right();
+            using (new ModalDialogs(f => DialogResult.OK))
+            using (Frm_InLib_INI f = new Frm_InLib_INI())
+            {
+                f.Show();
+                Application.DoEvents();
+                Invoke(f, "btn_新票_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                Panel panel = Field<Panel>(f, "panel_编辑窗口容器");
+                Frm_InLib_EditNew editor = Assert.IsType<Frm_InLib_EditNew>(Assert.Single(panel.Controls.Cast<Control>()));
+                Assert.Equal("新增状态", editor._WindowState);
+                Assert.False(Field<Control>(f, "btn_新票").Enabled);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), w => w.Modal && w.Visible);
+                f.Close();
+                Application.DoEvents();
+                Assert.True(f.IsDisposed);
+            }
+        }
+
         // Error path (opening stock, mode B): a bill opened read-only is never saved.
         [Fact]
         public void OpeningStockB_ReadOnlyBill_IsNotSaved()
