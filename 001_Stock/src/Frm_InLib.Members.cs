@@ -28,8 +28,6 @@ namespace Stock
             _isHave_表格工具使用权 = biz_Right.os_NowOperatorRights.HaveRight("o_Piao_In", "手动移动票据");
             btn_反审核.Enabled = _IsHave单据反审核权;
             btn_清空.Enabled = _IsHave单据反审核权;
-            // The new-goods receipt opens in Frm_InLib_EditNew, which is not in the build (README).
-            btn_新商品入库.Visible = false;
             dtp_日期.Value = DateTime.Now.Date;
             dtp_日期.Enabled = btn_指定日期加.Enabled = btn_指定日期减.Enabled = rb_指定日期.Checked;
             _Global_窗体样式 = enum_窗体样式_大图标或列表.详细信息;
@@ -144,7 +142,24 @@ namespace Stock
         private void Open_采购票(State_窗口票状态 state)
         {
             if (state == State_窗口票状态.新增新商品入库票)
+            {
+                // The new-goods receipt opens in Frm_InLib_EditNew, as Frm_InLib_INI opens it.
+                panel_编辑窗口容器.SuspendLayout();
+                panel_编辑窗口容器.Controls.Clear();
+                panel_编辑窗口容器.Visible = true;
+                Frm_InLib_EditNew frmNew = new Frm_InLib_EditNew();
+                frmNew.TopLevel = false;
+                frmNew._PiaoType = "采购入库";
+                frmNew._WindowState = "新增状态";
+                frmNew.Show();
+                panel_编辑窗口容器.Controls.Add(frmNew);
+                frmNew.Dock = DockStyle.Fill;
+                setButtonsEnabled(false);
+                panel_编辑窗口容器.Dock = DockStyle.Fill;
+                panel_编辑窗口容器.ResumeLayout();
+                panel_编辑窗口容器.BringToFront();
                 return;
+            }
             _state_窗口票状态 = state;
             if (state == State_窗口票状态.修改票 && !Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID))
             {

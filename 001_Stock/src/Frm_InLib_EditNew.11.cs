@@ -64,17 +64,17 @@ namespace Stock
             if (frmLoadExcelXinShangPinRuKu._oSoldalixInNews.Length < 1)
                 return;
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            os_GoodsType goodsTypeDefine = Select.GetGoodsTypeDefine();
+            os_GoodsType goodsTypeDefine = biz_GoodsType.QueryAll();
             if ((object)goodsTypeDefine != null && goodsTypeDefine.objs != null && goodsTypeDefine.objs.Length != 0)
             {
                 foreach (o_GoodsType goodsType in goodsTypeDefine.objs)
-                    dictionary.Add(goodsType.str_种类ID, goodsType.str_种类名称);
+                    dictionary.Add(goodsType.分类编号, goodsType.名称);
             }
             foreach (o_Soldalix_InNew soldalixInNews in frmLoadExcelXinShangPinRuKu._oSoldalixInNews)
                 this.Add_新增一行商品(soldalixInNews, dictionary);
             // Runs after all imported rows are added, so every grid row, old and new, is matched
             // against the goods master table.
-            DataSet dataSet = (DataSet)new db_Goods()._Select_Main();
+            DataSet dataSet = (DataSet)new db_Goods().SelectAll();
             if (dataSet != null)
             {
                 DataTable dtMain = (DataTable)dataSet.Tables[0];
@@ -153,8 +153,8 @@ namespace Stock
                 // have a category. The other choices fill only rows whose barcode id is empty.
                 if (flag || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value == null || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value.ToString() == "")
                 {
-                    this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value = (object)goodsType.str_种类ID;
-                    this.dgv_Main.Rows[index].Cells["列_Table"].Value = (object)goodsType.str_种类名称;
+                    this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value = (object)goodsType.分类编号;
+                    this.dgv_Main.Rows[index].Cells["列_Table"].Value = (object)goodsType.名称;
                 }
             }
         }

@@ -96,7 +96,7 @@ namespace Stock
 		}
 
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
-		private void btn_打印价签_Click(object sender, EventArgs e) => Common.My.print_价签.Print商品列表(this.dgv_Main, true);
+		private void btn_打印价签_Click(object sender, EventArgs e) => Common.CommonFunction.print_价签(this.dgv_Main, true);
 
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
 		private void btn_选择已有商品_Click(object sender, EventArgs e)
@@ -104,42 +104,31 @@ namespace Stock
 			Common.FrmD_SelectGoodsX frmDSelectGoodsX = new Common.FrmD_SelectGoodsX();
 			frmDSelectGoodsX._IS清空商品ID为空 = false;
 			frmDSelectGoodsX.set_批量添加(ref this.dgv_Main, this._PiaoType);
-			frmDSelectGoodsX.Set_选择模式(Common.enum_选择商品类型.单个商品, false);
+			frmDSelectGoodsX.set_窗口功能类型(Common.enum_选择商品类型.商品入库, false);
 			if (frmDSelectGoodsX.ShowDialog() != DialogResult.OK)
 				return;
 			Parameters.o_Goods goods = frmDSelectGoodsX._oGoods;
 			Parameters.o_NowLib nowLib = frmDSelectGoodsX._oNowLib;
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			Parameters.os_GoodsType oGoodsTypes = Method.Goods_GoodsType_Get();
+			Parameters.os_GoodsType oGoodsTypes = biz_GoodsType.QueryAll();
 			Parameters.o_GoodsType[] goodsTypes = oGoodsTypes.objs;
 			for (int index = 0; index < goodsTypes.Length; ++index)
 			{
 				Parameters.o_GoodsType oGoodsType = goodsTypes[index];
 				// Goods type IDs must be unique, since a duplicate ID throws on Add.
-				dictionary.Add(oGoodsType.ID, oGoodsType.名称);
+				dictionary.Add(oGoodsType.分类编号, oGoodsType.名称);
 			}
 			Parameters.o_Soldalix_InNew soldalixInNew = new Parameters.o_Soldalix_InNew();
-			soldalixInNew.商品编号 = goods.商品编号;
-			soldalixInNew.商品名称 = goods.商品名称;
+			soldalixInNew.商家编码 = goods.商家编码;
+			soldalixInNew.品名 = goods.品名;
 			soldalixInNew.规格 = goods.规格;
 			soldalixInNew.单位 = goods.单位;
-			// Without a stock record the new line takes zero stock, no warehouse name and today's
-			// date.
-			soldalixInNew.库存数量 = nowLib != null ? nowLib.库存数量 : 0m;
 			soldalixInNew.零售价 = goods.零售价;
-			soldalixInNew.仓库名 = nowLib != null ? nowLib.仓库 : "";
 			soldalixInNew.品牌 = goods.品牌;
-			soldalixInNew.颜色 = goods.颜色;
 			soldalixInNew.商品ID = goods.商品ID;
 			soldalixInNew.条码 = goods.条码;
-			soldalixInNew.日期 = nowLib != null ? nowLib.日期 : DateTime.Now.Date;
-			soldalixInNew.尺码 = goods.尺码;
-			soldalixInNew.进价 = goods.进价;
-			soldalixInNew.季节 = goods.季节;
-			soldalixInNew.年份 = goods.年份;
-			soldalixInNew.类别 = goods.类别;
-			soldalixInNew.商品类型 = goods.商品类型;
-			soldalixInNew.备注 = goods.备注;
+			soldalixInNew.进价 = goods.默认进价;
+			soldalixInNew.备注 = goods.商品备注;
 			this.Add_新增一行商品(soldalixInNew, dictionary);
 			this.btn_选择已有商品.Focus();
 		}

@@ -133,7 +133,7 @@ namespace Stock
                 // lookup path is used.
                 if (dgv_Main.Rows.Count > 100)
                 {
-                    DataSet ds = (DataSet)new db_Goods().SearchGoodsDate();
+                    DataSet ds = (DataSet)new db_Goods().SelectAll();
                     if(ds!=null)
                         dt_商品资料缓存 = (DataTable)ds.Tables[0];
                 }
@@ -189,7 +189,7 @@ namespace Stock
                         // Stops at the first failed delete. The list is cleared only after every
                         // delete succeeds, so a failed run keeps its entries for the next save.
                         if (!mVXr3T14Ft8EUXJvmJpd(zhid))
-                            db_Class.throw_系统错误(mPDPOt1AnAlbYydYwb1o(14668));
+                            throw new System.Exception(mPDPOt1AnAlbYydYwb1o(14668));
                     }
                     deleted_帐.Clear();
                 }

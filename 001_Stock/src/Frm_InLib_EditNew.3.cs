@@ -15,21 +15,21 @@
 				o_Soldalix_InNew o_Soldalix_InNew = new o_Soldalix_InNew();
 				bool result;
 				int iD = 0;
-				// The ID, warehouse, product and supplier cells go through getCellText, so an
+				// The line ID, receipt ID, goods ID and line number cells go through getCellText, so an
 				// empty cell gives "" and Convert.ToInt32 throws on it, while the numeric cells
 				// read Value directly, where null converts to 0.
-				o_Soldalix_InNew.ID = Convert.ToInt32(this.getCellText(row.Cells["ID"]));
-				o_Soldalix_InNew.id_库房 = Convert.ToInt32(this.getCellText(row.Cells["库房"]));
+				o_Soldalix_InNew.入库帐ID = Convert.ToInt32(this.getCellText(row.Cells["入库帐ID"]));
+				o_Soldalix_InNew.入库票ID = Convert.ToInt32(this.getCellText(row.Cells["入库票ID"]));
 				o_Soldalix_InNew.商品ID = Convert.ToInt32(this.getCellText(row.Cells["商品ID"]));
 				o_Soldalix_InNew.数量 = Convert.ToDecimal(row.Cells["数量"].Value);
 				o_Soldalix_InNew.进价 = Convert.ToDecimal(row.Cells["进价"].Value);
 				o_Soldalix_InNew.金额 = Convert.ToDecimal(row.Cells["金额"].Value);
 				o_Soldalix_InNew.副数量 = Convert.ToDecimal(row.Cells["副数量"].Value);
 				o_Soldalix_InNew.批号 = this.getCellText(row.Cells["批号"]).Trim();
-				o_Soldalix_InNew.流水号 = this.getCellText(row.Cells["流水号"]).Trim();
-				o_Soldalix_InNew.id_供应商 = Convert.ToInt32(this.getCellText(row.Cells["供应商"]));
+				o_Soldalix_InNew.序列号 = this.getCellText(row.Cells["序列号"]).Trim();
+				o_Soldalix_InNew.序号 = Convert.ToInt32(this.getCellText(row.Cells["序号"]));
 				// The entry date is taken at save time, not from the grid.
-				o_Soldalix_InNew.录入日期 = DateTime.Now;
+				o_Soldalix_InNew.时间 = DateTime.Now;
 				o_Soldalix_InNew.单位 = this.getCellText(row.Cells["单位"]).Trim();
 				o_Soldalix_InNew.分类编号 = this.getCellText(row.Cells["分类编号"]);
 				o_Soldalix_InNew.副单位 = this.getCellText(row.Cells["副单位"]);
@@ -38,7 +38,7 @@
 				o_Soldalix_InNew.品名 = this.getCellText(row.Cells["品名"]).Trim();
 				o_Soldalix_InNew.品牌 = this.getCellText(row.Cells["品牌"]).Trim();
 				o_Soldalix_InNew.条码 = this.getCellText(row.Cells["条码"]).Trim();
-				o_Soldalix_InNew.帐备注 = this.getCellText(row.Cells["帐备注"]).Trim();
+				o_Soldalix_InNew.帐备注 = this.getCellText(row.Cells["商品备注"]).Trim();
 				o_Soldalix_InNew.商家编码 = this.getCellText(row.Cells["商家编码"]).Trim();
 				o_Soldalix_InNew.预警下限 = Convert.ToDecimal(row.Cells["预警下限"].Value);
 				o_Soldalix_InNew.默认进价 = Convert.ToDecimal(row.Cells["默认进价"].Value);
@@ -60,7 +60,7 @@
 					{
 						// An unreadable expiry date stops the save before anything is written and
 						// leaves the row unmarked.
-						Misc.showMsg("日期格式错误!");
+						MessageBox.Show("日期格式错误!");
 						return false;
 					}
 				}
@@ -71,7 +71,7 @@
 					// before the failure check, so the cell is overwritten even when Add returns
 					// false.
 					result = Parameters.biz_Soldalix_InNew.Add(o_Soldalix_InNew, ref iD);
-					row.Cells["ID"].Value = iD;
+					row.Cells["入库帐ID"].Value = iD;
 					if (!result)
 					{
 						return false;
@@ -81,11 +81,11 @@
 				{
 					// The result of Update is not checked, so a changed row is marked OK whatever
 					// happens here.
-					Parameters.biz_Soldalix_InNew.Update(o_Soldalix_InNew);
+					Parameters.biz_Soldalix_InNew.Modify(o_Soldalix_InNew);
 				}
 				// The row is marked OK only after a successful add or an update; an editType other
 				// than "新增" or "修改" also lands here without writing anything.
-				row.Cells["OK"].Value = "OK";
+				row.Cells["要保存吗"].Value = "OK";
 				return true;
 			}
 
@@ -138,7 +138,7 @@
 				{
 					this.dgv_Main.CurrentRow.Cells["有效期"].Value = oSoldalix.有效期;
 				}
-				this.dgv_Main.CurrentRow.Cells["帐备注"].Value = oSoldalix.帐备注;
+				this.dgv_Main.CurrentRow.Cells["商品备注"].Value = oSoldalix.帐备注;
 				this.dgv_Main.CurrentRow.Cells["备注"].Value = oSoldalix.备注;
 				// The category name is filled in only when the code is non-empty and found in
 				// dict_分类.

@@ -39,7 +39,7 @@ namespace Stock
             }
             // Existing receipt lines are looked up by this receipt's OrderID; the result is listed
             // and then compared against every grid row.
-            ds = new db_Soldalix_InNew().query(" and piaoju_id=" + _oPiaoIn.OrderID.ToString());
+            ds = new db_Soldalix_InNew().SelectByCond(" and piaoju_id=" + _oPiaoIn.订单票ID.ToString());
 
             if (ds != null)
             {
@@ -55,14 +55,14 @@ namespace Stock
                 _Same = 0;
                 for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
                 {
-                    if (Convert.ToString(dr.Cells["商品编码"].Value) == ds.Tables[0].Rows[j]["goods_code"].ToString())
+                    if (Convert.ToString(dr.Cells["商家编码"].Value) == ds.Tables[0].Rows[j]["goods_code"].ToString())
                     {
                         _Same++;
                     }
                 }
                 if (_Same > 0)
                 {
-                    strError = strError + "商品编码:" + dr.Cells["商品编码"].Value.ToString() + "\n";
+                    strError = strError + "商品编码:" + dr.Cells["商家编码"].Value.ToString() + "\n";
                 }
             }
             // An empty return means no conflict; any text ends with the duplicate-code notice and
@@ -88,17 +88,17 @@ namespace Stock
                 {
                     // A missing or null _ID cell leaves _ID with the previous row's value, so that
                     // goods is looked up again.
-                    _ID = dr.Cells["_ID"].Value.ToString();
+                    _ID = dr.Cells["商品ID"].Value.ToString();
                 }
                 catch
                 { }
-                _oGoods = db_Soldalix.gGoods(_ID);
+                _oGoods = biz_Goods.Query_oByID(_ID);
                 if (_oGoods != null)
                 {
                     // Only goods with IsUseSN equal to 1 are listed, one line per grid row.
-                    if (_oGoods.IsUseSN == 1)
+                    if (_oGoods.启用序列号 == 1)
                     {
-                        strDesc = strDesc + "商品" + "【编码:" + dr.Cells["商品编码"].Value.ToString() + "】商品名称:【" + _oGoods.GoodsName + "】" + "\r\n";
+                        strDesc = strDesc + "商品" + "【编码:" + dr.Cells["商家编码"].Value.ToString() + "】商品名称:【" + _oGoods.品名 + "】" + "\r\n";
                     }
                 }
             }
@@ -136,13 +136,13 @@ namespace Stock
             if (dgv_Main.CurrentRow.IsNewRow)
             {
                 dgv_Main.Rows.Add();
-                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商品编码"];
+                dgv_Main.CurrentCell = dgv_Main.Rows[dgv_Main.RowCount - 2].Cells["商家编码"];
             }
-            dgv_Main.CurrentRow.Cells["品种ID"].Value = tFrmD_SelectGoods._oGoodsType.TypeID;
-            dgv_Main.CurrentRow.Cells["商品品种"].Value = tFrmD_SelectGoods._oGoodsType.TypeName;
-            if (dgv_Main.CurrentRow.Cells["商品编码"].Visible)
+            dgv_Main.CurrentRow.Cells["分类编号"].Value = tFrmD_SelectGoods._oGoodsType.分类编号;
+            dgv_Main.CurrentRow.Cells["分类"].Value = tFrmD_SelectGoods._oGoodsType.名称;
+            if (dgv_Main.CurrentRow.Cells["商家编码"].Visible)
             {
-                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["商品编码"];
+                dgv_Main.CurrentCell = dgv_Main.CurrentRow.Cells["商家编码"];
             }
             // Reopens editing on the goods-code cell so typing can continue straight after the
             // pick.
@@ -207,7 +207,7 @@ namespace Stock
                 if (dgv_Main.IsCurrentCellInEditMode || dgv_Main.Focused)
                 {
                     //商品品种列进入选择
-                    if (dgv_Main.CurrentCell.OwningColumn.Name == "商品品种")
+                    if (dgv_Main.CurrentCell.OwningColumn.Name == "分类")
                     {
                         SelectType();
                         return true;
@@ -223,7 +223,7 @@ namespace Stock
             decimal _decTemp = 0;
             decimal _decPrice = 0;
 
-            if (dgv_Main.Columns[e.ColumnIndex].Name == "数量" || dgv_Main.Columns[e.ColumnIndex].Name == "单价")
+            if (dgv_Main.Columns[e.ColumnIndex].Name == "数量" || dgv_Main.Columns[e.ColumnIndex].Name == "进价")
             {
                 // A negative quantity is turned positive, so a receipt line never holds a negative
                 // count.
@@ -234,7 +234,7 @@ namespace Stock
                 }
                 _decTemp = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
 
-                _decPrice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["单价"].Value);
+                _decPrice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["进价"].Value);
 
                 // The amount is not written on the placeholder row, so writing a value does not
                 // start a new row.

@@ -268,13 +268,10 @@ namespace Stock
             this.dgvToolButton_表格设置.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.dgvToolButton_表格设置.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvToolButton_表格设置.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.dgvToolButton_表格设置.Dgv = this.dgv_Main;
-            this.dgvToolButton_表格设置.InOutCms = null;
-            this.dgvToolButton_表格设置.ShowRestoreBtn = true;
+            this.dgvToolButton_表格设置.dgv_Using = this.dgv_Main;
             this.dgvToolButton_表格设置.Location = new System.Drawing.Point(915, 23);
-            this.dgvToolButton_表格设置.Direction = System.Windows.Forms.ToolStripDropDownDirection.Default;
+            this.dgvToolButton_表格设置.menuLocation = System.Windows.Forms.ToolStripDropDownDirection.Default;
             this.dgvToolButton_表格设置.Name = "dgvToolButton_表格设置";
-            this.dgvToolButton_表格设置.OptionGroup = "";
             this.dgvToolButton_表格设置.Size = new System.Drawing.Size(96, 23);
             this.dgvToolButton_表格设置.TabIndex = 49;
             this.dgvToolButton_表格设置.Text = "表格设置";
@@ -887,7 +884,6 @@ namespace Stock
             this.txt_单据号.AcceptsReturn = true;
             this.txt_单据号.AcceptsTab = true;
             this.txt_单据号.AllowDrop = true;
-            this.txt_单据号.AllowNull = true;
             this.txt_单据号.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             // 
@@ -897,8 +893,6 @@ namespace Stock
             this.txt_单据号.DecimalPlaces = 0;
             this.txt_单据号.FocusHighlightEnabled = true;
             this.txt_单据号.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_单据号.InputControl = Frame.TextNumBox.enum_字符输入控制.大写;
-            this.txt_单据号.InputType = Frame.TextNumBox.enumInputType.字符;
             this.txt_单据号.Location = new System.Drawing.Point(524, 36);
             this.txt_单据号.MaxLength = 40;
             this.txt_单据号.Name = "txt_单据号";
@@ -1100,19 +1094,14 @@ namespace Stock
             // 
             // cb_仓库
             // 
-            this.cb_仓库.CbxBackMouseEnter = false;
-            this.cb_仓库.CbxEnterSETBackCol = true;
-            this.cb_仓库.CbxGetFouse_SETBackCol = true;
-            this.cb_仓库.CbxMouseLeave_BackCol = true;
             this.cb_仓库.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_仓库.Content = Common.EnumContentType.仓库;
+            this.cb_仓库.ContentType = Common.EnumContentType.Libs;
             this.cb_仓库.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库.FormattingEnabled = true;
             this.cb_仓库.ItemHeight = 17;
             this.cb_仓库.Location = new System.Drawing.Point(892, 35);
             this.cb_仓库.Name = "cb_仓库";
-            this.cb_仓库.SelText = "";
             this.cb_仓库.Size = new System.Drawing.Size(117, 23);
             this.cb_仓库.TabIndex = 9;
             this.cb_仓库.Visible = false;
@@ -1122,18 +1111,13 @@ namespace Stock
             // 
             // cb_采购员
             // 
-            this.cb_采购员.CbxBackMouseEnter = false;
-            this.cb_采购员.CbxEnterSETBackCol = true;
-            this.cb_采购员.CbxGetFouse_SETBackCol = true;
-            this.cb_采购员.CbxMouseLeave_BackCol = true;
-            this.cb_采购员.Content = Common.EnumContentType.BySel;
+            this.cb_采购员.ContentType = Common.EnumContentType.EmployeeName;
             this.cb_采购员.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_采购员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_采购员.FormattingEnabled = true;
             this.cb_采购员.ItemHeight = 17;
             this.cb_采购员.Location = new System.Drawing.Point(387, 35);
             this.cb_采购员.Name = "cb_采购员";
-            this.cb_采购员.SelText = "采购员:";
             this.cb_采购员.Size = new System.Drawing.Size(80, 23);
             this.cb_采购员.TabIndex = 2;
             this.cb_采购员.Visible = false;
@@ -1357,27 +1341,21 @@ namespace Stock
             this.btn_小资料.BackColor = System.Drawing.Color.Transparent;
             this.btn_小资料.Location = new System.Drawing.Point(491, 4);
             this.btn_小资料.Name = "btn_小资料";
-            this.btn_小资料.Cbx = this.cb_备注;
-            this.btn_小资料.SmallClass = Common.Small_Class.备注;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_备注;
+            this.btn_小资料.Set_资料分类 = Common.Small_Class.备注;
             this.btn_小资料.Size = new System.Drawing.Size(28, 23);
             this.btn_小资料.TabIndex = 34;
             // 
             // cb_备注
             // 
-            this.cb_备注.CbxBackMouseEnter = false;
-            this.cb_备注.CbxEnterSETBackCol = true;
-            this.cb_备注.CbxGetFouse_SETBackCol = true;
-            this.cb_备注.CbxMouseLeave_BackCol = true;
             this.cb_备注.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.cb_备注.Content = Common.EnumContentType.ByWrite;
+            this.cb_备注.ContentType = Common.EnumContentType.SmallDoc;
             this.cb_备注.DisplayMember = "Text";
             this.cb_备注.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_备注.FormattingEnabled = true;
             this.cb_备注.ItemHeight = 17;
             this.cb_备注.Location = new System.Drawing.Point(7, 5);
-            this.cb_备注.L_Text_W = 80;
             this.cb_备注.Name = "cb_备注";
-            this.cb_备注.SelText = "";
             this.cb_备注.Size = new System.Drawing.Size(484, 23);
             this.cb_备注.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_备注.TabIndex = 0;

@@ -127,7 +127,7 @@ namespace Stock {
         /// row per data row.
         /// </summary>
         private void Read_Soldalix_To_Dgv(int inPiaoID) {
-            DataSet ds = Frame.biz_Base.get_From_ID(new Parameters.db_Soldalix_InNew(), inPiaoID.ToString());
+            DataSet ds = new Parameters.db_Soldalix_InNew().SelectBy_InPiaoID(inPiaoID.ToString());
             // A missing result or one with no table leaves the grid untouched.
             if (ds == null || ds.Tables.Count < 1)
                 return;
@@ -136,7 +136,7 @@ namespace Stock {
             // 100 lines. Smaller receipts pass null, so each row looks up its goods data on its
             // own.
             if (ds.Tables[0].Rows.Count > 100) {
-                DataSet dsGoods = Frame.biz_Base.get_All(new db_Goods());
+                DataSet dsGoods = new db_Goods().SelectAll();
                 // A failed fetch falls back to null, the same as for a small receipt.
                 dt_商品资料缓存 = dsGoods == null ? null : dsGoods.Tables[0];
             }
@@ -203,25 +203,25 @@ namespace Stock {
                 if (SaveState == "Add") {
                     // The number is drawn only for a new receipt, from the receipt type and the
                     // current year-month. An edited receipt keeps the number it already has.
-                    oPiaoIn.set_票号(Parameters.biz_Piao_In.S_Forum_IDPi(oPiaoIn.get_票类型(), Frame.biz_Piao.Get_CurYearMonth()));
+                    oPiaoIn.票号 = Parameters.Biz_Common.SelectMaxNum(oPiaoIn.入库方式, DateTime.Now);
                     int iPiaoInID_新 = 0;
                     if (!Parameters.biz_Piao_In.Add(oPiaoIn, ref iPiaoInID_新))
                         throw new Exception("+Add 保存单据【采购新商品入库-入库单】失败。");
                     // The server-assigned ID is copied back here so that the line renumbering
                     // below stamps each line with the new receipt's ID and not with zero.
-                    oPiaoIn.set_ID(iPiaoInID_新);
+                    oPiaoIn.入库票ID = iPiaoInID_新;
                     //设置操作状态
-                    if (!Frame.ctrBase.Set_表启用状态(My_System.BusyState_功能.入库单_98, _oPiaoIn.get_ID()))
+                    if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.库存初始化, _oPiaoIn.入库票ID))
                         throw new Exception("+Add 设置单据【采购新商品入库-入库单】操作状态失败。");
                 }
                 else if (SaveState == "Edit") {
                     // The receipt is read back from the server before editing. If it is gone, or
                     // has been reviewed since this window loaded it, the save stops before any
                     // header or line is written.
-                    o_Piao_In oPiaoInEdit = Parameters.biz_Piao_In.Get_Piao(oPiaoIn.get_ID().ToString());
+                    o_Piao_In oPiaoInEdit = Parameters.biz_Piao_In.Query_oByID(oPiaoIn.入库票ID.ToString());
                     if (oPiaoInEdit == null) throw new Exception("+Edit 保存单据【采购新商品入库-入库单】失败。请检查服务器端单据是否存在！");
-                    if (oPiaoInEdit.get审核标记() == o_Piao.sec_Status.审核) throw new Exception("+Edit 保存单据【采购新商品入库-入库单】失败。");
-                    if (!Parameters.biz_Piao_In.Edit(oPiaoIn)) throw new Exception("+Edit 保存单据【采购新商品入库-入库单】失败。请检查服务器端单据是否存在！");
+                    if (oPiaoInEdit.票状态 == Parameters.CaiGou.采购入库.票状态_已审核) throw new Exception("+Edit 保存单据【采购新商品入库-入库单】失败。");
+                    if (!Parameters.biz_Piao_In.Modify(oPiaoIn)) throw new Exception("+Edit 保存单据【采购新商品入库-入库单】失败。请检查服务器端单据是否存在！");
                 }
 
                 // Line numbers restart at 1 on every save and are given only to rows that are not
@@ -235,7 +235,7 @@ namespace Stock {
                     dgvr.Cells["序号"].Value = i++;
                     // Every kept line gets the header's ID here, which matters on Add because the
                     // lines were built before the receipt had an ID.
-                    dgvr.Cells["入库票ID"].Value = oPiaoIn.get_ID();
+                    dgvr.Cells["入库票ID"].Value = oPiaoIn.入库票ID;
                 }
                 // An empty string means every line saved. Any other text is a failure, and it is
                 // folded into the thrown message.
@@ -245,7 +245,7 @@ namespace Stock {
                 Set_ControlEnabled(tm30s_后台进度());
                 return "";
             } catch (Exception ex) {
-                Frame.biz_Base.Show_ExceptionNotes(tm30s_后台进度(), ex);
+                Show_ExceptionNotes(tm30s_后台进度(), ex);
                 return ex.Message;
             }
         }

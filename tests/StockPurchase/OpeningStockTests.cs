@@ -241,5 +241,36 @@ namespace Tests.StockPurchase
                 Assert.Equal("查看状态下不能保存单据！", Invoke(f, "SavePiaoSoldalixData"));
             }
         }
+
+        // Job (new goods / opening stock mode A, Frm_InLib_EditNew): a line's quantity and cost give its amount, and
+        // the bill's totals (lines, quantity, amount) follow.
+        [Fact]
+        public void NewGoodsReceipt_QuantityAndCost_GiveTheAmountAndTheTotals()
+        {
+            biz_Right.os_NowOperatorRights = new os_Right();
+            using (new ModalDialogs(f => DialogResult.OK))
+            using (Frm_InLib_EditNew f = new Frm_InLib_EditNew())
+            {
+                f._WindowState = "新增状态";
+                f.Show();
+                Application.DoEvents();
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                // The line is built off the grid: a non-zero quantity typed into the grid restyles the line through
+                // columns whose names are hidden strings (Draw_单元格), which the stand-in cannot name.
+                DataGridViewRow line = new DataGridViewRow();
+                line.CreateCells(dgv);
+                line.Cells[dgv.Columns["品名"].Index].Value = "新品";
+                line.Cells[dgv.Columns["数量"].Index].Value = 3m;
+                line.Cells[dgv.Columns["进价"].Index].Value = 2.5m;
+                dgv.Rows.Add(line);
+                dgv.CurrentCell = line.Cells["进价"];
+                Invoke(f, "dgv_Main_CellValidated", dgv, new DataGridViewCellEventArgs(line.Cells["进价"].ColumnIndex, 0));
+                Invoke(f, "set_刷新合计");
+                Assert.Equal(7.5m, line.Cells["金额"].Value);
+                Assert.Equal("1", Field<Control>(f, "txt_品种").Text);
+                Assert.Equal("3", Field<Control>(f, "txt_数量").Text);
+                Assert.Equal("7.50", Field<Control>(f, "txt_金额").Text);
+            }
+        }
     }
 }

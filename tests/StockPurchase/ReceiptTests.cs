@@ -90,6 +90,30 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Job: "新商品入库" on the receipt list opens the new-goods receipt editor in the edit panel (asking for the
+        // goods-repeat rule first when no goods are stored); closing it hands the window back to the lists.
+        [Fact]
+        public void ReceiptList_NewGoodsReceipt_OpensTheNewGoodsEditorAndClosingReturns()
+        {
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            using (var dialogs = new Tests.MainExe.ModalDialogs(d => DialogResult.Cancel))
+            using (Frm_InLib f = new Frm_InLib())
+            {
+                f.Show();
+                Application.DoEvents();
+                Call(f, "btn_新商品入库_Click", null, EventArgs.Empty);
+                Assert.True(dialogs.SawType("Stock.FrmD_商品重复规则"));
+                Panel panel = Field<Panel>(f, "panel_编辑窗口容器");
+                Frm_InLib_EditNew editor = Assert.IsType<Frm_InLib_EditNew>(Assert.Single(panel.Controls.Cast<Control>()));
+                Assert.False(Field<Control>(f, "tabPanel_框架").Visible);
+
+                editor.Close();
+                Application.DoEvents();
+                Assert.False(panel.Visible);
+                Assert.True(Field<Control>(f, "tabPanel_框架").Visible);
+            }
+        }
+
         // Rule (editor): a line's amount is its quantity times its price, an amount typed in sets the price back,
         // and the totals follow the lines.
         [Fact]
