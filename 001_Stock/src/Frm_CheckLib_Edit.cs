@@ -133,7 +133,7 @@ namespace Stock
         {
             InitializeComponent();
 
-            _WindowState = "新建";
+            _WindowState = "新增票";
             _oPanDianID = "";
             _cColorFour = Color.FromArgb(224, 224, 224);
             _cColorTwo = Color.FromArgb(224, 224, 224);
@@ -141,41 +141,40 @@ namespace Stock
             _cColorPro = Color.FromArgb(255, 192, 255);
             _cColorOne = Color.FromArgb(224, 224, 224);
             //添加网格布局相关设置信息
-            SettingDataGridView(this);
+            //SettingDataGridView(this): another program's grid-layout store, which no part holds
         }
 
         private void Frm_CheckLib_Edit_Load(object sender, EventArgs e)
         {
             int iRet = 0;
-            // _WindowState and _oPanDianID must be set by the caller before the form loads. "新建"
-            // makes a new sheet, "修改" opens the sheet with _oPanDianID, and any other value skips
+            // _WindowState and _oPanDianID must be set by the caller before the form loads. "新增票"
+            // makes a new sheet, "修改票" opens the sheet with _oPanDianID, and any other value skips
             // both branches, leaving _oPanDian as it was.
-            if (_WindowState == "新建")
+            if (_WindowState == "新增票")
             {
                 _oPanDian = new o_PanDian();
-                _oPanDian.OPerator = LoadLogin.g_oUserInf.UserName;
-                _oPanDian.DeletState = 0;
+                // (another program's operator and delete flag of the sheet: this program's check holds neither)
                 iRet = 0;
                 // Add reports the new key through iRet rather than setting it on the object, so
-                // PanDianID must be copied back from iRet before anything uses it.
+                // 盘点ID must be copied back from iRet before anything uses it.
                 if (biz_PanDian.Add(_oPanDian, ref iRet) == false)
                 {
                     MessageBox.Show("创建盘点信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                _oPanDian.PanDianID = iRet;
+                _oPanDian.盘点ID = iRet;
                 // The busy check needs the key that Add just assigned, so it runs after the copy.
                 // If someone else holds the sheet, loading stops here and the tabs are never
                 // built.
-                if (BusyState.BusyStateCheck(Parameters.My_System.BusyState_功能.盘点录入, _oPanDian.PanDianID) == false)
+                if (Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.盘点, _oPanDian.盘点ID) == false)
                 {
                     MessageBox.Show("该盘点表正在被使用，无法录入！");
                     return;
                 }
             }
-            else if (_WindowState == "修改")
+            else if (_WindowState == "修改票")
             {
-                _oPanDian = (o_PanDian)biz_PanDian.GetInfByKeys(_oPanDianID);
+                _oPanDian = (o_PanDian)biz_PanDian.Query_oByID(_oPanDianID);
                 // On a failed fetch the method returns before the tabs are built, so the form
                 // stays open with empty pages.
                 if ((_oPanDian == null))
@@ -184,8 +183,8 @@ namespace Stock
                     return;
                 }
             }
-            dgv_Main.Columns["供应商"].Visible = Constant.ShowSupplier;
-            dgv_Detail.Columns["供应商_全部"].Visible = Constant.ShowSupplier;
+            dgv_Main.Columns["供应商"].Visible = (_oPanDian != null && _oPanDian.区分供应商 == 1);
+            dgv_Detail.Columns["供应商_全部"].Visible = (_oPanDian != null && _oPanDian.区分供应商 == 1);
             Init_初始化显示窗口各分页();
         }
         private void Init_初始化显示窗口各分页()
@@ -220,7 +219,7 @@ namespace Stock
                 sSql = sSql + " where UserID = " + Constant.CurUserID.ToString();
             }
             sSql = sSql + " order by ID";
-            oLibs = (os_Lib)biz_Lib.GetListBySql(sSql);
+            oLibs = (os_Lib)biz_Lib.GetList(sSql);
             callback = new Image.GetThumbnailImageAbort(this.ThumbnailCallback);
             // An empty or null warehouse list adds no warehouse tabs, but the summary and
             // full-detail tabs are still added below.
@@ -231,12 +230,12 @@ namespace Stock
                 {
                     oLib = arrLibs[i];
                     ti_仓库 = new DevComponents.DotNetBar.TabItem();
-                    ti_仓库.Text = "仓库：" + oLib.LibName;
+                    ti_仓库.Text = "仓库：" + oLib.仓库名称;
                     // The tab Name holds the warehouse name so a later selection can look the
                     // warehouse up again. Two warehouses with the same name would resolve to
                     // whichever row the query returns.
-                    ti_仓库.Name = oLib.LibName;
-                    image1 = (Image)Constant.GetImage(oLib.ImageName);
+                    ti_仓库.Name = oLib.仓库名称;
+                    image1 = (Image)Constant.GetImage(oLib.图片编号);
                     if (image1 != null)
                     {
                         // Shrinks the icon to 30x30 for the tab strip. A missing image just leaves
@@ -281,7 +280,7 @@ namespace Stock
             // Runs after every tab is added, so the selected tab is normally the first warehouse
             // tab when any warehouse loaded, or the summary tab when none did. A summary name
             // matches no warehouse, so _oLib can come back empty here.
-            _oLib = (o_Lib)biz_Lib.GetInfBySql("select * from Lib where LibName = '" + tab_Libs.SelectedTab.Name.Replace("'", "''") + "'");
+            _oLib = GetInfBySql("select * from Lib where LibName = '" + tab_Libs.SelectedTab.Name.Replace("'", "''") + "'");
             Refresh_库存明细();
         }
         private void Frm_CheckLib_Edit_FormClosing(object sender, FormClosingEventArgs e)
@@ -292,14 +291,14 @@ namespace Stock
             // edits are stored even when the form is closed without pressing save.
             btn_保存盘点表.PerformClick();//保存当前页面的数据
             ModifyPanDianInf();
-            if (_WindowState == "新建")
+            if (_WindowState == "新增票")
             {
                 // Only a sheet created by this form gets this check. An opened sheet may
                 // legitimately keep its existing batches untouched.
-                oPanDianPi = (os_PanDianPi)biz_PanDianPi.GetListBySql("select * from PanDianPi where PanDianID = " + _oPanDian.PanDianID);
+                oPanDianPi = GetListBySql("select * from PanDianPi where PanDianID = " + _oPanDian.盘点ID);
                 if ((oPanDianPi == null) || (oPanDianPi.objs == null) || (oPanDianPi.objs.Length < 1))
                 {
-                    iPanDianID = _oPanDian.PanDianID;
+                    iPanDianID = _oPanDian.盘点ID;
                     // An int always turns into a non-empty string, so this test always passes and
                     // the warning always appears when no batch exists.
                     if (!String.IsNullOrEmpty(iPanDianID.ToString()))
@@ -330,7 +329,7 @@ namespace Stock
                     // Any tab that is not summary or full detail is a warehouse tab whose Name is
                     // the raw LibName. The lookup depends on that name, with single quotes doubled
                     // so a name containing ' still forms valid SQL.
-                    _oLib = (o_Lib)biz_Lib.GetInfBySql("select * from Lib where LibName = '" + tab_Libs.SelectedTab.Name.Replace("'", "''") + "'");
+                    _oLib = GetInfBySql("select * from Lib where LibName = '" + tab_Libs.SelectedTab.Name.Replace("'", "''") + "'");
                     tabC_Main.SelectedTab = tabItem_仓库; break;
             }
             InitCountBar();

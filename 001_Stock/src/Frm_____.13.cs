@@ -27,7 +27,7 @@ namespace Stock
             _oPanDianPi = Form_new._oPanDianPi;
             sSQL = Form_new._sSQL;
 
-            string OutInfo = Parameters.KuCun.盘点.CreatePanDian_Pi(_oPanDianPi, sSQL);
+            string OutInfo = Parameters.KuCun.盘点.CreatePanDian_Pi(_oPanDianPi, _oPanDian.区分供应商, _oPanDian.区分批号, true);
             if (OutInfo != "")
             {
                 MessageBox.Show(OutInfo);
@@ -35,10 +35,10 @@ namespace Stock
             }
 
             decimal decToPanKuCun = 0;
-            DataSet ds = new Parameters.db_PanDianDetail().GetList(string.Format("PanDianPiID = {0}", _oPanDianPi.ID));
+            DataSet ds = new Parameters.db_PanDianDetail().SelectByCond(string.Format("PanDianPiID = {0}", _oPanDianPi.盘点批ID));
             if (ds != null && ds.Tables[0] != null)
             {
-                decToPanKuCun = Common.CommFunction.SumColumn(ds.Tables[0], "KuCun");
+                decToPanKuCun = SumColumn(ds.Tables[0], "库存数量");
             }
 
             // A batch whose detail rows hold zero stock in total is deleted straight after
@@ -46,21 +46,21 @@ namespace Stock
             // zero.
             if (decToPanKuCun == 0)
             {
-                int iPanDianPiID = _oPanDianPi.ID;
-                Parameters.KuCun.盘点.DeletePanDian_Pi(iPanDianPiID.ToString());
+                int iPanDianPiID = _oPanDianPi.盘点批ID;
+                DeletePanDian_Pi(iPanDianPiID.ToString());
                 MessageBox.Show("没有可盘点的库存", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
             // The bar's maximum is the whole warehouse's current stock; when that sum is zero or
             // below, the previous maximum is kept rather than set to zero.
-            decimal decNowKuCun = new Parameters.db_NowLib().GetSumKuCun(string.Format("LibID = {0}", _oLib.ID));
+            decimal decNowKuCun = Parameters.biz_NowLib.QueryLib_ShuLiang(_oLib.仓库ID.ToString());
             if (decNowKuCun > 0)
             {
-                CountBar.SetMaxValue(decNowKuCun);
+                CountBar.MaxValue = decNowKuCun;
             }
-            CountBar.SetParameters(_cColorOne, _oPanDianPi.NumberOfIndex, decToPanKuCun,
-                _oPanDianPi.ID);
+            CountBar.AddItem(_cColorOne, _oPanDianPi.批名称, decToPanKuCun,
+                _oPanDianPi.盘点批ID);
         }
         private void btn_保存盘点表_Click(object sender, EventArgs e)
         {
@@ -110,14 +110,14 @@ namespace Stock
 
             // Counts can be entered only from status 1 or 3, moving the batch to status 2;
             // recounts go from 2 to 3, so the two buttons alternate.
-            if (_oPanDianPi.Status != 1 && _oPanDianPi.Status != 3)
+            if (_oPanDianPi.盘点进度 != 1 && _oPanDianPi.盘点进度 != 3)
             {
                 return;
             }
 
             // The status is changed in memory before saving; if the save fails the object keeps
             // status 2 while the stored batch does not.
-            _oPanDianPi.Status = 2;
+            _oPanDianPi.盘点进度 = 2;
 
             // With no grid rows there are no details to save, so only the batch record itself is
             // updated.
@@ -132,7 +132,7 @@ namespace Stock
                     return;
                 }
             }
-            else if (!_oPanDianPi.Update())
+            else if (!Parameters.KuCun.盘点.PanDianPi_Update(_oPanDianPi))
             {
                 MessageBox.Show("无法录入盘点数", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -140,9 +140,9 @@ namespace Stock
 
             // Opening the count column for editing and recolouring the bar happen only after the
             // new status has been stored.
-            dgv_Main.Columns["盘点数"].ReadOnly = false;
-            dgv_Main.Columns["盘点数"].DefaultCellStyle.BackColor = _cColorFour;
-            CountBar.Bar.BackColor = _cColorTwo;
+            dgv_Main.Columns["盘点数量"].ReadOnly = false;
+            dgv_Main.Columns["盘点数量"].DefaultCellStyle.BackColor = _cColorFour;
+            CountBar.Lb_Cur.BackColor = _cColorTwo;
             SetBtnsEnable();
             InitPiDetail();
         }
@@ -153,12 +153,12 @@ namespace Stock
                 return;
             }
 
-            if (_oPanDianPi.Status != 2)
+            if (_oPanDianPi.盘点进度 != 2)
             {
                 return;
             }
 
-            _oPanDianPi.Status = 3;
+            _oPanDianPi.盘点进度 = 3;
 
             string sRemark = "";
             string OutInfo = Parameters.KuCun.盘点.SavePanDian_Pi(_oPanDianPi, GetPiDetails_通过盘点表获取(),
@@ -169,7 +169,7 @@ namespace Stock
                 return;
             }
 
-            CountBar.Bar.BackColor = _cColorThree;
+            CountBar.Lb_Cur.BackColor = _cColorThree;
             SetBtnsEnable();
             InitPiDetail();
         }
@@ -181,17 +181,17 @@ namespace Stock
             }
 
             // A negative ID marks a batch that has not been created, so there is nothing to print.
-            if (_oPanDianPi.ID < 0)
+            if (_oPanDianPi.盘点批ID < 0)
             {
                 return;
             }
 
             // A print is logged only when the batch has detail rows of the requested type, "盘点" or
             // "复盘".
-            if (IsAllowToPrint(_oPanDianPi.ID, "盘点"))
+            if (IsAllowToPrint(_oPanDianPi.盘点批ID, "盘点"))
             {
-                Parameters.db_PrintLog.PrintedOne(_oPanDianPi.ID,
-                    _oPanDianPi.CreateName,
+                PrintedOne(_oPanDianPi.盘点批ID,
+                    _oPanDianPi.盘点人员,
                     "盘点");
             }
         }
@@ -202,10 +202,10 @@ namespace Stock
                 return;
             }
 
-            if (IsAllowToPrint(_oPanDianPi.ID, "复盘"))
+            if (IsAllowToPrint(_oPanDianPi.盘点批ID, "复盘"))
             {
-                Parameters.db_PrintLog.PrintedOne(_oPanDianPi.ID,
-                                       _oPanDianPi.CreateName,
+                PrintedOne(_oPanDianPi.盘点批ID,
+                                       _oPanDianPi.盘点人员,
                                        "复盘");
             }
         }
@@ -216,7 +216,7 @@ namespace Stock
         {
                 Parameters.db_PanDianDetail db = new Parameters.db_PanDianDetail();
 
-                DataSet ds = db.GetPiDetailsByPiCode(PanDianPiID, PanDianType);
+                DataSet ds = GetPiDetailsByPiCode(PanDianPiID, PanDianType);
 
                 if (ds == null)
                 {

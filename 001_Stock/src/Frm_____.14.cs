@@ -32,7 +32,7 @@ namespace Stock
             {
                 // The sum is taken from _oPanDian while the batch query below uses the parameter
                 // _oPanDianPi, so both must refer to the same count.
-                decimal decLib = GetSumByLib(_oPanDian.PanDianID.ToString(), lib.LibID.ToString());
+                decimal decLib = GetSumByLib(_oPanDian.盘点ID.ToString(), lib.仓库ID.ToString());
 
                 if (decLib == 0)
                 {
@@ -40,7 +40,7 @@ namespace Stock
                     continue;
                 }
 
-                os_PanDianPi oPanDianPi = (os_PanDianPi)m_PanDianPi.GetPanDianPiByWhere("" + _oPanDianPi.PanDianID + "" + lib.LibID + "");
+                os_PanDianPi oPanDianPi = (os_PanDianPi)m_PanDianPi.GetPanDianPiByWhere("" + _oPanDianPi.盘点ID + "" + lib.仓库ID + "");
 
 				if (oPanDianPi == null || oPanDianPi.objs == null || oPanDianPi.objs.Length < 1)
 				{
@@ -187,9 +187,9 @@ namespace Stock
 		//删除批次信息
 		private void btn_删除批_Click(object sender, EventArgs e)
         {
-            if (CountBar.SelectedItem == null) return;
+            if (CountBar.Lb_Cur == null) return;
 
-            if (CountBar.SelectedItem.Text == "") return;
+            if (CountBar.Lb_Cur.Text == "") return;
 
             if (_oPanDianPi == null) return;
 
@@ -208,7 +208,7 @@ namespace Stock
                 }
 
                 // The item is removed only after the delete succeeded.
-                CountBar.RemoveSelectedItem();
+                CountBar.RemoveItem();
                 ModifyPanDianInf();
             }
         }
@@ -217,7 +217,7 @@ namespace Stock
 		private void panel_批信息_MouseEnter(object sender, EventArgs e)
 		{
 			// Hovering over the placeholder item shows no batch actions.
-			if (CountBar.SelectedItem != null && CountBar.SelectedItem.Text == "")
+			if (CountBar.Lb_Cur != null && CountBar.Lb_Cur.Text == "")
 			{
 				this.btn_修改批.Visible = false;
 				this.btn_删除批.Visible = false;
@@ -258,7 +258,7 @@ namespace Stock
 
 		private void CountBar_ItemMouseEnter(System.Windows.Forms.Label lb)
 		{
-			if (CountBar.SelectedItem != null && CountBar.SelectedItem.Text == "")
+			if (CountBar.Lb_Cur != null && CountBar.Lb_Cur.Text == "")
 			{
 				this.btn_修改批.Visible = false;
 				this.btn_删除批.Visible = false;

@@ -38,7 +38,7 @@ namespace Stock
             o_PanDianDetail 盘点详细信息;
             foreach (DataGridViewRow dr in dgv_Main.Rows)
             {
-                if (DataType.string_from_obj(dr.Cells["盘点状态"].Value) == "修改")
+                if (DataType.string_from_obj(dr.Cells["修改标志"].Value) == "修改")
                 {
                     盘点详细信息 = new o_PanDianDetail();//从表格里面取出信息
                     // When the cell is null, 盘点明细ID keeps its default value.
@@ -47,10 +47,10 @@ namespace Stock
 
                     盘点详细信息.盘点批ID = _oPanDianPi.盘点批ID;
 
-                    // 商品ID and 批次号 must hold values, because int.Parse and ToString throw on null.
+                    // 商品ID and 批号 must hold values, because int.Parse and ToString throw on null.
                     盘点详细信息.商品ID = int.Parse(dr.Cells["商品ID"].Value.ToString());
                     盘点详细信息.供应商ID = DataType.int_from_obj(dr.Cells["供应商ID"].Value);
-                    盘点详细信息.批号 = dr.Cells["批次号"].Value.ToString();
+                    盘点详细信息.批号 = dr.Cells["批号"].Value.ToString();
 
                     盘点详细信息.库存数量 = DataType.decimal_from_obj(dr.Cells["库存数量"].Value);
                     盘点详细信息.盘点数量 = DataType.decimal_from_obj(dr.Cells["盘点数量"].Value);
@@ -92,17 +92,17 @@ namespace Stock
             update_差异数量(e.RowIndex);
             // Only rows whose status is exactly 光敏微卡 are switched to 修改, so that
             // GetPiDetails_通过盘点表获取 collects them on save. Rows with any other status keep it.
-            if (DataType.string_from_obj(dgv_Main.Rows[e.RowIndex].Cells["盘点状态"].Value) == "光敏微卡")
+            if (DataType.string_from_obj(dgv_Main.Rows[e.RowIndex].Cells["修改标志"].Value) == "光敏微卡")
             {
-                dgv_Main.Rows[e.RowIndex].Cells["盘点状态"].Value = "修改";
+                dgv_Main.Rows[e.RowIndex].Cells["修改标志"].Value = "修改";
             }
         }
         private void btn_打印盘点表_MouseEnter(object sender, EventArgs e)
         {
-            ((FrmBaseFrame)this).balloonTipBase.SetBalloonCaption(this.btn_打印盘点表, "打印盘点表");
-            ((FrmBaseFrame)this).balloonTipBase.SetBalloonText(this.btn_打印盘点表, "打印盘点表(XMessageBoxHelper1.Enable=false)");
-            ((FrmBaseFrame)this).balloonTipBase.AutoCloseTimeOut = 3;
-            ((FrmBaseFrame)this).balloonTipBase.ShowBalloon(this.btn_打印盘点表);
+            this.balloonTipBase.SetBalloonCaption(this.btn_打印盘点表, "打印盘点表");
+            this.balloonTipBase.SetBalloonText(this.btn_打印盘点表, "打印盘点表(XMessageBoxHelper1.Enable=false)");
+            this.balloonTipBase.AutoCloseTimeOut = 3;
+            this.balloonTipBase.ShowBalloon(this.btn_打印盘点表);
         }
         protected override void Dispose(bool disposing)
         {

@@ -72,6 +72,60 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Job (batch check opened by Frm_CheckLib's Open_盘点票 as 分批盘点): no database -> the check cannot be
+        // made, the user is told so; closing the editor hides the list's editor container, whose VisibleChanged
+        // hands the window back to the list (Close_盘点票), with no check to take back.
+        [Fact]
+        public void BatchCheck_NewWithoutDatabase_SaysSoAndHandsBackToTheList()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(f => DialogResult.OK))
+            using (Form host = new Form())
+            {
+                Panel container = new Panel { Dock = DockStyle.Fill };
+                host.Controls.Add(container);
+                host.Show();
+                Frm_分批盘点 frm = new Frm_分批盘点();
+                frm.TopLevel = false;
+                frm._WindowState = "新增票";
+                frm._oPanDianID = "";
+                container.Controls.Add(frm);
+                frm.Show();
+                frm.Dock = DockStyle.Fill;
+                Assert.True(dialogs.SawMessage("创建盘点信息失败"));
+                Assert.True(container.Visible);
+                frm.Close();
+                Assert.False(container.Visible);
+                Assert.Null(frm._oPanDianA);
+                frm.Dispose();
+            }
+        }
+
+        // Job (batch count): a count typed while counting gives count - stock as the difference and marks the
+        // line, which alone goes to the save with its batch; a batch still at step 1 sends nothing.
+        [Fact]
+        public void BatchCheck_TypedCount_GivesDifferenceAndTheLineToSave()
+        {
+            using (Frm_分批盘点 frm = new Frm_分批盘点())
+            {
+                DataGridView dgv = Field<DataGridView>(frm, "dgv_Main");
+                SetField(frm, "_oPanDianPi", new o_PanDianPi { 盘点批ID = 7, 盘点进度 = 2 });
+                DataGridViewRow counted = AddLine(dgv, 21, 201, 10m);
+                AddLine(dgv, 22, 202, 5m);
+
+                counted.Cells["盘点数量"].Value = 8m;
+
+                Assert.Equal(-2m, DataType.decimal_from_obj(counted.Cells["差异数量"].Value));
+                List<o_PanDianDetail> lines = (List<o_PanDianDetail>)Invoke(frm, "GetPiDetails_通过盘点表获取");
+                Assert.Single(lines);
+                Assert.Equal(21, lines[0].盘点明细ID);
+                Assert.Equal(7, lines[0].盘点批ID);
+                Assert.Equal(-2m, lines[0].差异数量);
+
+                SetField(frm, "_oPanDianPi", new o_PanDianPi { 盘点批ID = 7, 盘点进度 = 1 });
+                Assert.Null(Invoke(frm, "GetPiDetails_通过盘点表获取"));
+            }
+        }
+
         // Job (count, difference, save): typing counts marks the lines, gives count - stock as the difference
         // (盘盈 positive, 盘亏 negative), and only the typed lines go to the save; an emptied count clears.
         [Fact]
