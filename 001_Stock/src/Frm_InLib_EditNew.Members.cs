@@ -314,15 +314,8 @@ namespace Stock
         public static void setJDT(this Frame.Frm_进度条 f, long max, long value) { f.AddValue((int)max, (int)value); }
         public static void Close_Jdt(this Frame.Frm_进度条 f) { f.Close(); }
 
-        /// <summary>The sum of a column's numeric cells (filter must be empty), as Frame.DataGridViewEx.GetColumnSum.</summary>
-        public static decimal GetColumnSum(this DataGridView dgv, string columnName, string filter)
-        {
-            decimal sum = 0, d;
-            foreach (DataGridViewRow r in dgv.Rows)
-                if (!r.IsNewRow && decimal.TryParse(Convert.ToString(r.Cells[columnName].Value), out d))
-                    sum += d;
-            return sum;
-        }
+        /// <summary>The sum of a column's cells (filter must be empty), through Frame's CommFun.GetSumFrom_Dgv.</summary>
+        public static decimal GetColumnSum(this DataGridView dgv, string columnName, string filter) => Frame.CommFun.GetSumFrom_Dgv(dgv, columnName);
 
         /// <summary>Moves the current cell step visible columns on; past the row's end it goes on to the next row when toNextRow.</summary>
         public static void MoveCurrentCell(this DataGridView dgv, int step, bool toNextRow, bool skipReadOnly)

@@ -32,23 +32,8 @@ namespace Stock
         /// </summary>
         private static void MoveCurrentCell(DataGridView dgv, int step, bool toNextRow)
         {
-            if (dgv.CurrentCell == null)
-                return;
             dgv.EndEdit();
-            int row = dgv.CurrentCell.RowIndex;
-            int col = dgv.CurrentCell.ColumnIndex + step;
-            while (col >= 0 && col < dgv.ColumnCount && !dgv.Columns[col].Visible)
-                col += step;
-            if (col >= dgv.ColumnCount && toNextRow && row + 1 < dgv.RowCount)
-            {
-                row++;
-                col = 0;
-                while (col < dgv.ColumnCount && !dgv.Columns[col].Visible)
-                    col++;
-            }
-            if (col < 0 || col >= dgv.ColumnCount)
-                return;
-            dgv.CurrentCell = dgv.Rows[row].Cells[col];
+            dgv.MoveCurrentCell(step, toNextRow, false);
         }
 
         private static void SetDataGridViewStyle(DataGridView dgv)
