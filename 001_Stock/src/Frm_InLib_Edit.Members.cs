@@ -272,16 +272,10 @@ namespace Stock
                 MessageBox.Show(msg);
                 return;
             }
-            stru_付款参数集 pay = new stru_付款参数集();
-            pay.财务记录类型 = enumFinanceRec.供应商_采购;
-            pay.顾客或供应商ID = _oSupplier.供应商ID;
-            pay.顾客或供应商 = _oSupplier.名称;
-            pay.日期 = DateTime.Now;
-            pay.付款人 = Frame.global_Set.sNowOperatorName;
-            stru_付款返回 ret = 采购入库.Auditing_采购入库_采购退货(_oPiaoIn.入库票ID.ToString(), pay, Enum_库存初始化方式.库存初始化方式B);
-            if (ret.strMsg != "")
+            msg = Audit_入库票(_oPiaoIn, _oSupplier, Enum_库存初始化方式.库存初始化方式B);
+            if (msg != "")
             {
-                MessageBox.Show(ret.strMsg);
+                MessageBox.Show(msg);
                 return;
             }
             _oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString()) ?? _oPiaoIn;
@@ -290,21 +284,41 @@ namespace Stock
 
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
-            if (_oPiaoIn.票状态 == 采购入库.票状态_已审核)
+            if (!Delete_入库票(_oPiaoIn))
                 return;
+            _isDel = true;
+            Close();
+        }
+
+        /// <summary>Audits a saved receipt into stock, unpaid (the whole amount owed to its supplier): "" when done, else the message.</summary>
+        internal static string Audit_入库票(o_Piao_In oPiaoIn, o_Supplier oSupplier, Enum_库存初始化方式 mode)
+        {
+            stru_付款参数集 pay = new stru_付款参数集();
+            pay.财务记录类型 = enumFinanceRec.供应商_采购;
+            pay.顾客或供应商ID = oSupplier.供应商ID;
+            pay.顾客或供应商 = oSupplier.名称;
+            pay.日期 = DateTime.Now;
+            pay.付款人 = Frame.global_Set.sNowOperatorName;
+            return 采购入库.Auditing_采购入库_采购退货(oPiaoIn.入库票ID.ToString(), pay, mode).strMsg;
+        }
+
+        /// <summary>Asks, then deletes a receipt that is not audited, with its lines if it is stored: true when it is gone.</summary>
+        internal static bool Delete_入库票(o_Piao_In oPiaoIn)
+        {
+            if (oPiaoIn.票状态 == 采购入库.票状态_已审核)
+                return false;
             if (MessageBox.Show("确定要删除此单据吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
-                return;
-            if (_oPiaoIn.入库票ID > 0)
+                return false;
+            if (oPiaoIn.入库票ID > 0)
             {
-                string msg = 采购入库.Delete_PiaoSoldalix_采购入库(_oPiaoIn.入库票ID.ToString());
+                string msg = 采购入库.Delete_PiaoSoldalix_采购入库(oPiaoIn.入库票ID.ToString());
                 if (msg != "")
                 {
                     MessageBox.Show(msg);
-                    return;
+                    return false;
                 }
             }
-            _isDel = true;
-            Close();
+            return true;
         }
 
         /// <summary>Writes the header and the lines in one transaction: "" when done, else the message.</summary>

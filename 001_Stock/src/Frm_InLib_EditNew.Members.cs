@@ -182,16 +182,10 @@ namespace Stock
                 MessageBox.Show(msg);
                 return;
             }
-            stru_付款参数集 pay = new stru_付款参数集();
-            pay.财务记录类型 = enumFinanceRec.供应商_采购;
-            pay.顾客或供应商ID = _oSupplier.供应商ID;
-            pay.顾客或供应商 = _oSupplier.名称;
-            pay.日期 = DateTime.Now;
-            pay.付款人 = Frame.global_Set.sNowOperatorName;
-            stru_付款返回 ret = 采购入库.Auditing_采购入库_采购退货(_oPiaoIn.入库票ID.ToString(), pay, _enum_库存初始化方式);
-            if (ret.strMsg != "")
+            msg = Frm_InLib_Edit.Audit_入库票(_oPiaoIn, _oSupplier, _enum_库存初始化方式);
+            if (msg != "")
             {
-                MessageBox.Show(ret.strMsg);
+                MessageBox.Show(msg);
                 return;
             }
             _oPiaoIn = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString()) ?? _oPiaoIn;
@@ -200,19 +194,8 @@ namespace Stock
 
         private void btn_删除单据_Click(object sender, EventArgs e)
         {
-            if (_oPiaoIn.票状态 == 采购入库.票状态_已审核)
+            if (!Frm_InLib_Edit.Delete_入库票(_oPiaoIn))
                 return;
-            if (MessageBox.Show("确定要删除此单据吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
-                return;
-            if (_oPiaoIn.入库票ID > 0)
-            {
-                string msg = 采购入库.Delete_PiaoSoldalix_采购入库(_oPiaoIn.入库票ID.ToString());
-                if (msg != "")
-                {
-                    MessageBox.Show(msg);
-                    return;
-                }
-            }
             _isDel = true;
             Close();
         }
