@@ -8,6 +8,7 @@ using Frame;
 using grproLib;
 using Tests.MainExe;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.Common
 {
@@ -18,18 +19,6 @@ namespace Tests.Common
     /// </summary>
     public class CommonJobTests
     {
-        internal static T Field<T>(object target, string name)
-        {
-            for (Type t = target.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null)
-                {
-                    return (T)f.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
 
         internal static string ReportDir()
         {

@@ -238,7 +238,7 @@ namespace Tests.Common
                 f.set_控件赋值("val_店名", "一号店");
                 f.Show();
                 Application.DoEvents();
-                Button ok = (Button)CommonJobTests.Field<Control>(f, "btn_Ok");
+                Button ok = (Button)NonPublic.Field<Control>(f, "btn_Ok");
                 Assert.Equal("确定", ok.Text);
                 ok.PerformClick();
                 Assert.False(f._IsPrint);
@@ -258,13 +258,13 @@ namespace Tests.Common
                     f._strOperatorType = "新增";
                     f.Show();
                     Application.DoEvents();
-                    Assert.True(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
-                    Button ok = (Button)CommonJobTests.Field<Control>(f, "btn_Ok");
+                    Assert.True(NonPublic.Field<Control>(f, "panel_Main").Enabled);
+                    Button ok = (Button)NonPublic.Field<Control>(f, "btn_Ok");
                     ok.PerformClick();
                     Assert.Equal("兑现商品：不能为空", boxes.Texts[0]);
 
-                    CommonJobTests.Field<Control>(f, "txt_兑现商品").Text = "毛巾";
-                    CommonJobTests.Field<Control>(f, "txt_消耗积分").Text = "50";
+                    NonPublic.Field<Control>(f, "txt_兑现商品").Text = "毛巾";
+                    NonPublic.Field<Control>(f, "txt_消耗积分").Text = "50";
                     ok.PerformClick();
                     // No database here, so the save itself fails; a new setting goes with ID 0 (added).
                     Assert.Equal("保存积分商品失败", boxes.Texts[1]);
@@ -284,9 +284,9 @@ namespace Tests.Common
                     f._oSetJiFen = setting;
                     f.Show();
                     Application.DoEvents();
-                    Assert.Equal("水杯", CommonJobTests.Field<Control>(f, "txt_兑现商品").Text);
-                    Assert.Equal("120.0", CommonJobTests.Field<Control>(f, "txt_消耗积分").Text);
-                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    Assert.Equal("水杯", NonPublic.Field<Control>(f, "txt_兑现商品").Text);
+                    Assert.Equal("120.0", NonPublic.Field<Control>(f, "txt_消耗积分").Text);
+                    ((Button)NonPublic.Field<Control>(f, "btn_Ok")).PerformClick();
                     Assert.Equal("保存积分商品失败", boxes.Texts[2]);
                     // The edit keeps the setting's ID, so it changes that setting instead of adding one.
                     Assert.Equal(7, f._oSetJiFen.设置ID);
@@ -297,7 +297,7 @@ namespace Tests.Common
                     f._strOperatorType = "修改";
                     f.Show();
                     Application.DoEvents();
-                    Assert.False(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
+                    Assert.False(NonPublic.Field<Control>(f, "panel_Main").Enabled);
                 }
             }
         }
@@ -315,8 +315,8 @@ namespace Tests.Common
                     Application.DoEvents();
                     Assert.Equal("新增经营分类信息", f.lb_Caption.Text);
                     // A new expense category counts as an expense by default.
-                    Assert.True(((CheckBox)CommonJobTests.Field<Control>(f, "chk_经营费用")).Checked);
-                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    Assert.True(((CheckBox)NonPublic.Field<Control>(f, "chk_经营费用")).Checked);
+                    ((Button)NonPublic.Field<Control>(f, "btn_Ok")).PerformClick();
                     Assert.Equal("名称不能为空", boxes.Texts[0]);
                     Assert.Equal("支出", f._oJingYing.收入或支出);
                 }
@@ -334,8 +334,8 @@ namespace Tests.Common
                     f.Show();
                     Application.DoEvents();
                     Assert.Equal("修改经营分类信息", f.lb_Caption.Text);
-                    Assert.False(((CheckBox)CommonJobTests.Field<Control>(f, "chk_经营费用")).Checked);
-                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    Assert.False(((CheckBox)NonPublic.Field<Control>(f, "chk_经营费用")).Checked);
+                    ((Button)NonPublic.Field<Control>(f, "btn_Ok")).PerformClick();
                     // No database here: the name check cannot read the categories.
                     Assert.Equal("读取经营分类失败", boxes.Texts[1]);
                     Assert.Same(category, f._oJingYing);
@@ -347,8 +347,8 @@ namespace Tests.Common
                     f._strOperatorType = "EDIT";
                     f.Show();
                     Application.DoEvents();
-                    Assert.False(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
-                    Assert.Equal("未指定要修改的经营分类！", CommonJobTests.Field<Control>(f, "lb_Msg").Text);
+                    Assert.False(NonPublic.Field<Control>(f, "panel_Main").Enabled);
+                    Assert.Equal("未指定要修改的经营分类！", NonPublic.Field<Control>(f, "lb_Msg").Text);
                 }
             }
         }
@@ -403,9 +403,9 @@ namespace Tests.Common
                     f._strOperatorType = "U";
                     f.Show();
                     Application.DoEvents();
-                    Assert.Equal("修改仓库资料信息", CommonJobTests.Field<Control>(f, "lb_Caption").Text);
-                    Assert.Equal("二号仓", CommonJobTests.Field<Control>(f, "txt_仓库名称").Text);
-                    ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+                    Assert.Equal("修改仓库资料信息", NonPublic.Field<Control>(f, "lb_Caption").Text);
+                    Assert.Equal("二号仓", NonPublic.Field<Control>(f, "txt_仓库名称").Text);
+                    ((Button)NonPublic.Field<Control>(f, "btn_Ok")).PerformClick();
                     Assert.Single(boxes.Texts);
                     Assert.Equal(4, f._oLib.仓库ID);
                     Assert.Equal("二号仓", f._oLib.仓库名称);
@@ -416,8 +416,8 @@ namespace Tests.Common
                     f._strOperatorType = "U";
                     f.Show();
                     Application.DoEvents();
-                    Assert.False(CommonJobTests.Field<Control>(f, "panel_Main").Enabled);
-                    Assert.Equal("未找到仓库资料", CommonJobTests.Field<Control>(f, "lb_Msg").Text);
+                    Assert.False(NonPublic.Field<Control>(f, "panel_Main").Enabled);
+                    Assert.Equal("未找到仓库资料", NonPublic.Field<Control>(f, "lb_Msg").Text);
                 }
             }
         }
@@ -439,7 +439,7 @@ namespace Tests.Common
                 f._oCustomReport = report;
                 f.Show();
                 Application.DoEvents();
-                ((Button)CommonJobTests.Field<Control>(f, "btn_打印")).PerformClick();
+                ((Button)NonPublic.Field<Control>(f, "btn_打印")).PerformClick();
                 // No operator: the print button asks nothing and prints nothing.
                 Assert.Empty(boxes.Texts);
                 Assert.Null(f._oOperator);

@@ -37,12 +37,12 @@ namespace Tests.Common
 
         private static DataGridView Grid(Picker f)
         {
-            return CommonJobTests.Field<DataGridView>(f, "dgv_Goods");
+            return NonPublic.Field<DataGridView>(f, "dgv_Goods");
         }
 
         private static void Ok(Picker f)
         {
-            ((Button)CommonJobTests.Field<Control>(f, "btn_Ok")).PerformClick();
+            ((Button)NonPublic.Field<Control>(f, "btn_Ok")).PerformClick();
         }
 
         private static void WithNegativeStock(bool allowed, Action body)
@@ -71,7 +71,7 @@ namespace Tests.Common
                 f._IniCode = "果";
                 f.Show();
                 Application.DoEvents();
-                Assert.Equal("果", CommonJobTests.Field<Control>(f, "txt_编码").Text);
+                Assert.Equal("果", NonPublic.Field<Control>(f, "txt_编码").Text);
 
                 Found(f, Goods(11, "苹果"), Goods(12, "梨果"));
                 Grid(f).CurrentCell = Grid(f).Rows[1].Cells["品名"];
@@ -139,7 +139,7 @@ namespace Tests.Common
                     f.Show();
                     Application.DoEvents();
                     Assert.Equal("未设置单据规则！", boxes.Texts[0]);
-                    Assert.False(CommonJobTests.Field<Control>(f, "panel_Goods").Enabled);
+                    Assert.False(NonPublic.Field<Control>(f, "panel_Goods").Enabled);
                     f.Hide();
 
                     // A sales bill must name its customer first.
@@ -167,7 +167,7 @@ namespace Tests.Common
             {
                 f.Show();
                 Application.DoEvents();
-                var multi = (CheckBox)CommonJobTests.Field<Control>(f, "chk_商品多选");
+                var multi = (CheckBox)NonPublic.Field<Control>(f, "chk_商品多选");
                 Assert.True(multi.Visible);
                 multi.Checked = true;
                 Found(f, Goods(31, "笔"), Goods(32, "纸"), Goods(33, "墨"));

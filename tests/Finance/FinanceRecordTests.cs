@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Frame;
 using Tests.MainExe;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.Finance
 {
@@ -14,15 +15,7 @@ namespace Tests.Finance
     /// </summary>
     public class FinanceRecordTests
     {
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
 
         static Form Open(Form main)
         {

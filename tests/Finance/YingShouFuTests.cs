@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Frame;
 using Tests.MainExe;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.Finance
 {
@@ -12,10 +13,6 @@ namespace Tests.Finance
     /// </summary>
     public class YingShouFuTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
 
         static Form Open(Form main, string functionName)
         {

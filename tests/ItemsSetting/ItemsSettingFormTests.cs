@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Frame;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.ItemsSetting
 {
@@ -75,9 +76,5 @@ namespace Tests.ItemsSetting
             }
         }
 
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
-        }
     }
 }

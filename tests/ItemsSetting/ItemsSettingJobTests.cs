@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Frame;
 using Tests.MainExe;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.ItemsSetting
 {
@@ -14,16 +15,7 @@ namespace Tests.ItemsSetting
     /// </summary>
     public class ItemsSettingJobTests
     {
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return m.Invoke(target, args);
-        }
 
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
 
         [Fact]
         public void EmployeeListIsFilteredByTheChosenRole()

@@ -6,6 +6,7 @@ using MainSpace;
 using Parameters;
 using Tests.MainExe;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.MainSpace
 {
@@ -16,10 +17,6 @@ namespace Tests.MainSpace
     [Collection("global_Set")]
     public class SystemSetTests
     {
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
 
         private static void Call(object form, string name)
         {

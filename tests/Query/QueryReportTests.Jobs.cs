@@ -3,6 +3,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.Query
 {

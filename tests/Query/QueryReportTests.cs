@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Frame;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.Query
 {
@@ -23,16 +24,7 @@ namespace Tests.Query
             global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
         }
 
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return m.Invoke(target, args);
-        }
 
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
 
         private static void SetField(object target, string name, object value)
         {

@@ -7,6 +7,7 @@ using Parameters;
 using Stock;
 using Tests.MainExe;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockPurchase
 {
@@ -21,10 +22,6 @@ namespace Tests.StockPurchase
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
 
         static Form OpenAsMainFormDoes(Form main, string className, string functionName)
         {

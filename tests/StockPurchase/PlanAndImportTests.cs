@@ -7,6 +7,7 @@ using Frame;
 using Stock;
 using Tests.MainExe;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockPurchase
 {
@@ -19,15 +20,7 @@ namespace Tests.StockPurchase
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
 
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
 
         [Theory]
         [InlineData("Frm_智能采购计划")]

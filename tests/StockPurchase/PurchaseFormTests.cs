@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Frame;
 using Stock;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockPurchase
 {
@@ -15,10 +16,6 @@ namespace Tests.StockPurchase
     /// </summary>
     public class PurchaseFormTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
 
         static void Click(object o, string handler)
         {

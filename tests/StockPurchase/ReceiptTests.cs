@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Frame;
 using Stock;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockPurchase
 {
@@ -14,10 +15,6 @@ namespace Tests.StockPurchase
     /// </summary>
     public class ReceiptTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
 
         // The main window's part of the animations (MainForm is global_Set.IInteraction in the program).
         class MainWindowHook : IInterAction
@@ -28,10 +25,6 @@ namespace Tests.StockPurchase
             public void RefreshTree_SelectGoods() { }
         }
 
-        static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
 
         // The editor as the lists open it: a new receipt, in a panel of the window that hosts it.
         static Frm_InLib_Edit OpenNewReceipt(Form host)

@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Stock;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockPurchase
 {
@@ -12,10 +13,6 @@ namespace Tests.StockPurchase
     /// </summary>
     public class StockPurchaseDialogTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
 
         static void Call(object o, string method)
         {

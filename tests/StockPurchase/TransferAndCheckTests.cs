@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Frame;
 using Stock;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockPurchase
 {
@@ -18,10 +19,6 @@ namespace Tests.StockPurchase
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
 
         static DataGridViewRow AddLine(DataGridView dgv, object goodsId, object qty, object price, object amount)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockSales
 {
@@ -12,18 +13,7 @@ namespace Tests.StockSales
     /// </summary>
     public class PosTests
     {
-        static object Call(object o, string name, params object[] args)
-        {
-            foreach (MethodInfo mi in o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
-                if (mi.Name == name && mi.GetParameters().Length == args.Length)
-                    return mi.Invoke(o, args);
-            throw new MissingMethodException(name);
-        }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
 
         [Fact]
         public void WeighedGoods_AddsLineAtScalePrice_MarkedNew_AndTotalsFollow()

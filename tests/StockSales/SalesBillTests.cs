@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Stock;
 using Stock.OutLib;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockSales
 {
@@ -18,10 +19,6 @@ namespace Tests.StockSales
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
 
         /// <summary>
         /// A new sales bill, opened in a main window the way MainForm opens a module (its Load registers the

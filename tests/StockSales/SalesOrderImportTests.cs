@@ -2,6 +2,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockSales
 {
@@ -13,15 +14,7 @@ namespace Tests.StockSales
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
 
         static Form NewImport()
         {

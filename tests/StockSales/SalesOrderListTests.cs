@@ -1,6 +1,7 @@
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockSales
 {
@@ -14,10 +15,6 @@ namespace Tests.StockSales
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
 
         static Form OpenList(Form main)
         {

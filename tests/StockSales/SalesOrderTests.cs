@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.StockSales
 {
@@ -13,18 +14,7 @@ namespace Tests.StockSales
     /// </summary>
     public class SalesOrderTests
     {
-        static object Call(object o, string name, params object[] args)
-        {
-            MethodInfo m = null;
-            foreach (MethodInfo mi in o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-                if (mi.Name == name && mi.GetParameters().Length == args.Length) { m = mi; break; }
-            return m.Invoke(o, args);
-        }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
 
         static Form OpenNewOrder(Form main)
         {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using WeiXinZhiFu;
 using WxPayAPI;
 using Xunit;
+using static Tests.NonPublic;
 
 namespace Tests.WxZhiFu
 {
@@ -81,7 +82,5 @@ namespace Tests.WxZhiFu
             Assert.Equal(new[] { 1, 0, 0 }, new[] { c1, c2, c3 });
         }
 
-        private static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
     }
 }
