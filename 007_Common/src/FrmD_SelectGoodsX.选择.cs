@@ -222,9 +222,9 @@ namespace Common
         #region 查找
         /// <summary>
         /// 商品的查找条件："" 表示不查找。文本里有逗号时为 "编码或品名,规格"；否则在条码、品名、商家编码、
-        /// 拼音码中模糊查找；选中分类（根节点以下）时只查此分类及其下级分类。
+        /// 拼音码中模糊查找；选中分类（根节点以下）时只查此分类及其下级分类。条件里的 ? 依次取 values 的值。
         /// </summary>
-        private static string get_商品条件(string str_查找, string str_分类编号)
+        public static string get_商品条件(string str_查找, string str_分类编号, List<object> values)
         {
             string text = (str_查找 ?? "").Trim();
             List<string> conds = new List<string>();
@@ -234,19 +234,21 @@ namespace Common
                 if (parts.Length > 1)
                 {
                     // Text after a second comma is ignored.
-                    string a = parts[0].Trim().Replace("'", "''");
-                    string b = parts[1].Trim().Replace("'", "''");
-                    conds.Add("(条码 = '" + a + "' or 品名 = '" + a + "' or 商家编码 = '" + a + "') and 规格 like '%" + b + "%'");
+                    string a = parts[0].Trim();
+                    conds.Add("(条码 = ? or 品名 = ? or 商家编码 = ?) and 规格 like ?");
+                    values.AddRange(new object[] { a, a, a, "%" + parts[1].Trim() + "%" });
                 }
                 else
                 {
-                    string t = text.Replace("'", "''");
-                    conds.Add("(条码 like '%" + t + "%' or 品名 like '%" + t + "%' or 商家编码 like '%" + t + "%' or 拼音码 like '%" + t.ToUpper() + "%')");
+                    string t = "%" + text + "%";
+                    conds.Add("(条码 like ? or 品名 like ? or 商家编码 like ? or 拼音码 like ?)");
+                    values.AddRange(new object[] { t, t, t, t.ToUpper() });
                 }
             }
             if (!string.IsNullOrEmpty(str_分类编号))
             {
-                conds.Add("分类编号 like '" + str_分类编号.Replace("'", "''") + "%'");
+                conds.Add("分类编号 like ?");
+                values.Add(str_分类编号 + "%");
             }
             if (conds.Count == 0)
             {
@@ -271,9 +273,14 @@ namespace Common
         /// </summary>
         private void Refresh_商品资料列表()
         {
-            string cond = get_商品条件(txt_编码.Text, get_选中分类编号());
+            List<object> values = new List<object>();
+            string cond = get_商品条件(txt_编码.Text, get_选中分类编号(), values);
             // An empty search under the root lists nothing rather than every goods.
-            os_Goods os = cond == "" ? null : biz_Goods.Query_osTopLimit_ByCond(cond, 500);
+            os_Goods os = new os_Goods();
+            if (cond == "" || !os.Mapping(ParamSql.GetDataSet("select top 500 商品.* from 商品 " + cond, values.ToArray())))
+            {
+                os = null;
+            }
             Show_商品列表(os != null ? os.objs : new o_Goods[0]);
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Frame;
@@ -188,15 +189,19 @@ namespace Tests.Common
         [Fact]
         public void SearchTextBecomesTheGoodsCondition()
         {
-            MethodInfo cond = typeof(Picker).GetMethod("get_商品条件", BindingFlags.Static | BindingFlags.NonPublic);
-            Func<string, string, string> c = (t, type) => (string)cond.Invoke(null, new object[] { t, type });
-
+            List<object> v = new List<object>();
             // Nothing typed and no category: no search at all.
-            Assert.Equal("", c("  ", ""));
-            Assert.Equal("where (条码 like '%o''k%' or 品名 like '%o''k%' or 商家编码 like '%o''k%' or 拼音码 like '%O''K%')", c("o'k", ""));
+            Assert.Equal("", Picker.get_商品条件("  ", "", v));
+            Assert.Empty(v);
+            Assert.Equal("where (条码 like ? or 品名 like ? or 商家编码 like ? or 拼音码 like ?)", Picker.get_商品条件("o'k", "", v));
+            Assert.Equal(new object[] { "%o'k%", "%o'k%", "%o'k%", "%O'K%" }, v.ToArray());
             // "A,B": code or name A whose spec contains B; a full-width comma works the same.
-            Assert.Equal("where (条码 = 'T1' or 品名 = 'T1' or 商家编码 = 'T1') and 规格 like '%红%'", c("T1，红", ""));
-            Assert.Equal("where 分类编号 like '001%'", c("", "001"));
+            v.Clear();
+            Assert.Equal("where (条码 = ? or 品名 = ? or 商家编码 = ?) and 规格 like ?", Picker.get_商品条件("T1，红", "", v));
+            Assert.Equal(new object[] { "T1", "T1", "T1", "%红%" }, v.ToArray());
+            v.Clear();
+            Assert.Equal("where 分类编号 like ?", Picker.get_商品条件("", "001", v));
+            Assert.Equal(new object[] { "001%" }, v.ToArray());
         }
     }
 }
