@@ -146,6 +146,9 @@ namespace Stock
             this.btn_上一步.Click += new System.EventHandler(this.btn_上一步_Click);
             this.btn_下一步.Click += new System.EventHandler(this.btn_下一步_Click);
             this.btn_导入数据.Click += new System.EventHandler(this.btn_导入数据_Click);
+            this.btn_修改.Click += new System.EventHandler(this.btn_修改_Click);
+            this.btn_开始匹配.Click += new System.EventHandler(this.btn_开始匹配_Click);
+            this.btn_导入说明.Click += new System.EventHandler(this.btn_导入说明_Click);
             this.ResumeLayout(false);
         }
 

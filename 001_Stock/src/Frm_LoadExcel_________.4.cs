@@ -261,8 +261,9 @@ namespace Stock
             }
 
             // Each time the wizard advances, the match method box is reset from the saved
-            // match method (FrmD_选择商品匹配方式), overwriting any edit made earlier.
-            this.txt_匹配方式.Text = CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "");
+            // match method (FrmD_选择商品匹配方式, which joins its fields with '.'; the sheet check
+            // splits them by ','), overwriting any edit made earlier.
+            this.txt_匹配方式.Text = CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "").Replace(".", ",");
 
             Change_面板(true);
         }
@@ -338,8 +339,8 @@ namespace Stock
         private void btn_导入数据_Click(object sender, EventArgs e)
         {
             #region 验证
-            // _int_匹配数 is the gate for import; it is not set in this form's shown methods, so the
-            // matching step must fill it before this button does anything.
+            // _int_匹配数 is the gate for import; only the match step (btn_开始匹配_Click) sets it, so
+            // this button does nothing before a match.
             if (_int_匹配数 <= 0)
             {
                 MessageBoxEx.Show("Excel中无导入详细数据!");
