@@ -77,7 +77,7 @@ namespace Stock
             dir.Add("单价", typeof(String));
 
             // The sheet name is wrapped as [name$], the form OLE DB expects for a whole worksheet.
-            return Frame.CommFun.GetExcelSheetContent("[" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dir);
+            return Frame.CommFun.GetExcelSheetContent("select * from [" + cb_ExcelWorkSheet.Text + "$]", txt_Excel文件路径.Text, dir);
         }
 
         #endregion 

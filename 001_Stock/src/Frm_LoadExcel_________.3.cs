@@ -124,7 +124,7 @@ namespace Stock
                     str_where = str_where.Trim().TrimEnd('d').TrimEnd('n').TrimEnd('a');
                     str_where = str_where.Replace("t.t.", "t.");
 
-                    Parameters.os_Goods os_goods = Parameters.biz_Goods.Query_osByCond(str_where);
+                    Parameters.os_Goods os_goods = Parameters.biz_Goods.Query_osByCond(" where " + str_where);
                     dgv_Main.Rows.Add();
                     DataGridViewRow dgvr = dgv_Main.Rows[dgv_Main.RowCount - 1];
                     if (os_goods == null || os_goods.objs == null || os_goods.objs.Length < 0)
