@@ -57,6 +57,7 @@ namespace Tests.Query
         [InlineData("FrmQ_业务员报表")]
         [InlineData("FrmQ_销售排行榜")]
         [InlineData("FrmQ_采购排行榜")]
+        [InlineData("FrmQ_费用登记查询")]
         public void ReportOpensInTheMainWindow(string className)
         {
             using (Form main = new Form { IsMdiContainer = true })
