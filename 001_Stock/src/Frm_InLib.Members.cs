@@ -161,7 +161,8 @@ namespace Stock
                 return;
             }
             _state_窗口票状态 = state;
-            if (state == State_窗口票状态.修改票 && !Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID))
+            if ((state == State_窗口票状态.修改票 || state == State_窗口票状态.新增整单退货票 || state == State_窗口票状态.复制采购票)
+                && !Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, _oPiaoIn.入库票ID))
             {
                 MessageBox.Show("该票处于忙碌状态，无法打开！");
                 return;
@@ -172,7 +173,8 @@ namespace Stock
             panel_编辑窗口容器.Visible = true;
             _FrmInLibEdit = new Frm_InLib_Edit();
             _FrmInLibEdit.TopLevel = false;
-            _FrmInLibEdit._PiaoType = "采购入库";
+            // A return (整单退货) opens as one, as the editor checks and counts it.
+            _FrmInLibEdit._PiaoType = state != State_窗口票状态.新增票 && _oPiaoIn != null && _oPiaoIn.入库方式 == "采购退货" ? "采购退货" : "采购入库";
             _FrmInLibEdit._WindowState = state == State_窗口票状态.新增票 ? "新增" : state == State_窗口票状态.只读票 ? "只读" : "修改";
             _FrmInLibEdit._PiaoInID = state == State_窗口票状态.新增票 || _oPiaoIn == null ? "" : _oPiaoIn.入库票ID.ToString();
             // Added to the panel before Show, so its Load runs with the panel as its parent (Mono).

@@ -433,6 +433,10 @@ namespace Stock
             this.btn_指定日期加.Click += new EventHandler(this.btn_指定日期加_Click);
             this.btn_指定日期减.Click += new EventHandler(this.btn_指定日期减_Click);
             this.btn_样式.Click += new EventHandler(this.btn_样式_Click);
+            this.btn_整单退货.Click += new EventHandler(this.btn_整单退货_Click);
+            this.btn_复制采购票.Click += new EventHandler(this.btn_复制采购票_Click);
+            this.btn_从采购订单生成入库单.Click += new EventHandler(this.btn_从采购订单生成入库单_Click);
+            this.btn_入库查询.Click += new EventHandler(this.btn_入库查询_Click);
             this.MenuItem_大图标.Click += new EventHandler(this.MenuItem_大图标_Click);
             this.MenuItem_详细信息.Click += new EventHandler(this.MenuItem_详细信息_Click);
             this.rb_今天.CheckedChanged += new EventHandler(this.rb_日期_CheckedChanged);

@@ -108,7 +108,7 @@ namespace Stock
         {
             dgv_Main.ReadOnly = true;
             dgv_Main.AllowUserToAddRows = false;
-            btn_保存.Enabled = btn_审核入库.Enabled = btn_删除单据.Enabled = btn_供应商.Enabled = false;
+            btn_保存.Enabled = btn_审核入库.Enabled = btn_删除单据.Enabled = btn_供应商.Enabled = btn_从Excel导入.Enabled = false;
             dtp_日期.Enabled = cb_仓库.Enabled = cb_采购员.Enabled = txt_单据号.Enabled = false;
         }
 

@@ -356,6 +356,15 @@ namespace Stock
             this.btn_保存.Click += new EventHandler(this.btn_保存_Click);
             this.btn_审核入库.Click += new EventHandler(this.btn_审核入库_Click);
             this.btn_删除单据.Click += new EventHandler(this.btn_删除单据_Click);
+            this.btn_新单.Click += new EventHandler(this.btn_新单_Click);
+            this.btn_调单.Click += new EventHandler(this.btn_调单_Click);
+            this.btn_打印入库单.Click += new EventHandler(this.btn_打印入库单_Click);
+            this.btn_打印价签.Click += new EventHandler(this.btn_打印价签_Click);
+            this.btn_更多功能.Click += new EventHandler(this.btn_更多功能_Click);
+            this.btn_从Excel导入.Click += new EventHandler(this.btn_从Excel导入_Click);
+            this.btnI_反审核当前单据.Click += new EventHandler(this.btnI_反审核当前单据_Click);
+            this.上移ToolStripMenuItem.Click += new EventHandler(this.上移ToolStripMenuItem_Click);
+            this.下移ToolStripMenuItem.Click += new EventHandler(this.下移ToolStripMenuItem_Click);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel_Bottom);
             this.Controls.Add(this.panel_PicTop);

@@ -4,9 +4,8 @@ namespace Stock
 {
     /// <summary>
     /// Frm_LoadExcel_采购入库商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
-    /// plain one written from the control fields Frm_LoadExcel_________.7.cs declares and the handlers .8 holds
-    /// (wired by name): step one picks the file and its sheet, step two the match. (The form's match and import,
-    /// .9/.10, are another program's and stay out of the build, so their buttons are not wired.)
+    /// plain one written from the control fields Frm_LoadExcel_________.7.cs declares and the handlers .8
+    /// and Frm_LoadExcel_PurchaseIn.Match.cs hold (wired by name): step one picks the file and its sheet, step two the match.
     /// </summary>
     public partial class Frm_LoadExcel_采购入库商品导入
     {
@@ -153,6 +152,11 @@ namespace Stock
             this.btn_选择Excel文件位置.Click += new System.EventHandler(this.btn_选择Excel文件位置_Click);
             this.btn_上一步.Click += new System.EventHandler(this.btn_上一步_Click);
             this.btn_下一步.Click += new System.EventHandler(this.btn_下一步_Click);
+            this.btn_查看模板.Click += new System.EventHandler(this.btn_查看模板_Click);
+            this.btn_修改.Click += new System.EventHandler(this.btn_修改_Click);
+            this.btn_开始匹配.Click += new System.EventHandler(this.btn_开始匹配_Click);
+            this.btn_导入说明.Click += new System.EventHandler(this.btn_导入说明_Click);
+            this.btn_导入数据.Click += new System.EventHandler(this.btn_导入数据_Click);
             this.ResumeLayout(false);
         }
 

@@ -118,11 +118,10 @@ namespace Stock
                 MessageBox.Show("请选择要导入数据的Excel文件");
                 return false;
             }
-            // Only the first table of the result is used, and Clone keeps just its column layout
-            // and no rows, so _dt afterwards serves only to check column names.
+            // Only the first table of the result is used; Copy keeps its rows, which the match reads.
             _dt = ReadGoodsInfo().Tables[0];
             if (_dt != null)
-                _dt = _dt.Clone();
+                _dt = _dt.Copy();
             return true;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Frame;
 using MainSpace;
@@ -25,6 +26,10 @@ namespace Tests.MainSpace
             // The connection the program made at its start, to this machine where no server listens.
             global::Frame.Database.DBConnect db = (global::Frame.Database.DBConnect)global::Frame.Database.base_db.dbFunction;
             global::Frame.Database.ConnectMsg oldMsg = db.conMsg;
+            FieldInfo[] kept = { typeof(global::Frame.Database.DBConnect).GetField("dbConnectBase", BindingFlags.Instance | BindingFlags.NonPublic),
+                typeof(global::Frame.Database.DBConnect).GetField("dbCommandBase", BindingFlags.Instance | BindingFlags.NonPublic),
+                typeof(global::Frame.Database.DBConnect).GetField("DbConnect1") };
+            object[] keptValues = Array.ConvertAll(kept, k => k.GetValue(db));
             global::Frame.Database.ConnectMsg msg = new global::Frame.Database.ConnectMsg();
             msg.sServerName = "127.0.0.1";
             msg.sLoginName = "sa";
@@ -48,6 +53,8 @@ namespace Tests.MainSpace
             {
                 login.Dispose();
                 db.conMsg = oldMsg;
+                for (int i = 0; i < kept.Length; i++)
+                    kept[i].SetValue(db, keptValues[i]);
                 global_Set.isAccessDatabase = oldAccess;
             }
         }
