@@ -43,7 +43,7 @@ namespace Stock
             }
             decimal saleJifen = Frame.DataType.strToDecimal(this.txt_调整积分.Text);
             int vipid = this._oCustomer.顾客ID;
-            string rs = Parameters.XiaoShou.积分.SaveJiFenDuiHuan(vipid.ToString(), "", saleJifen, this.txt_备注.Text, "积分兑换");
+            string rs = Parameters.XiaoShou.积分.SaveJiFenDuiHuan(vipid.ToString(), "", saleJifen, this.txt_备注.Text, "0");
             if (rs != "")
             {
                 System.Windows.Forms.MessageBox.Show(rs);

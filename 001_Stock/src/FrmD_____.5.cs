@@ -385,7 +385,7 @@ namespace Stock
 
             // The saved description is the combo text, "×", and the quantity to two places; for an
             // item costing 50 points and quantity 3 the cost saved is 150.00.
-            string alert_ = Parameters.XiaoShou.积分.SaveJiFenDuiHuan( _oCustomer.顾客ID.ToString(),cb_兑现商品.Text + "×" + m.ToString("0.00"), b1, txt_备注.Text, "兑现详情");
+            string alert_ = Parameters.XiaoShou.积分.SaveJiFenDuiHuan( _oCustomer.顾客ID.ToString(),cb_兑现商品.Text + "×" + m.ToString("0.00"), b1, txt_备注.Text, "1");
             // Any non-blank text returned by the save is treated as an error; DialogResult is
             // reset to None so the dialog stays open.
             if(!string.IsNullOrEmpty(alert_.Trim())&&alert_ != "")
