@@ -23,12 +23,9 @@ namespace Stock
         /// </summary>
         private void btn_修改_Click(object sender, EventArgs e)
         {
-            FrmD_选择商品匹配方式 frm = new FrmD_选择商品匹配方式();
-            // Goods hold no batch number (it is the receipt line's), so a line is not matched by one.
-            frm.is使用批号 = false;
-            if (frm.ShowDialog() == DialogResult.Cancel) return;
-            // The dialog saves its fields joined by '.'; the sheet check reads them split by ','.
-            txt_匹配方式.Text = CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "").Replace(".", ",");
+            string str_匹配方式 = Excel商品匹配.Choose_匹配方式();
+            if (str_匹配方式 == null) return;
+            txt_匹配方式.Text = str_匹配方式;
         }
 
         /// <summary>
@@ -83,24 +80,7 @@ namespace Stock
                         continue;
                     }
 
-                    // The goods whose columns of the match method's names hold the sheet line's values, as the
-                    // sales-order import asks for them, with the values as parameters.
-                    List<string> conds = new List<string>();
-                    List<object> values = new List<object>();
-                    for (int index_BiHeZhi = 0; index_BiHeZhi < _dt.Columns.Count; index_BiHeZhi++)
-                    {
-                        if (is_字段符合匹配条件(_str_匹配方式s, _dt.Columns[index_BiHeZhi].ToString()))
-                        {
-                            conds.Add(_dt.Columns[index_BiHeZhi] + " = ?");
-                            values.Add(_dt.Rows[index_Record][index_BiHeZhi].ToString());
-                        }
-                    }
-
-                    os_Goods os_goods = new os_Goods();
-                    if (!os_goods.Mapping(ParamSql.GetDataSet("select 商品.* from dbo.商品 where " + string.Join(" and ", conds), values.ToArray())))
-                    {
-                        os_goods = null;
-                    }
+                    os_Goods os_goods = Excel商品匹配.Query_匹配商品(_dt.Rows[index_Record], _str_匹配方式s);
                     dgv_Main.Rows.Add();
                     DataGridViewRow dgvr = dgv_Main.Rows[dgv_Main.RowCount - 1];
                     if (os_goods == null || os_goods.objs == null || os_goods.objs.Length == 0)
@@ -143,19 +123,6 @@ namespace Stock
                 _frm_进度条.Dispose();
                 _frm_进度条 = null;
             }
-        }
-
-        private bool is_字段符合匹配条件(string str_匹配条件s, string str_字段名称)
-        {
-            if (str_匹配条件s == "") return false;
-            foreach (var item in str_匹配条件s.Split(','))
-            {
-                if (item == str_字段名称)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         /// <summary>
