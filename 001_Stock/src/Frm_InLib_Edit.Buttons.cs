@@ -143,20 +143,28 @@ namespace Stock
         /// Price tags for the lines, through the shared CommonFunction.print_价签 (as the siblings call it, prices read from
         /// the goods): it reads its own column names, so the lines are handed over in those, one tag per unit received.
         /// </summary>
-        private void btn_打印价签_Click(object sender, EventArgs e)
+        private void btn_打印价签_Click(object sender, EventArgs e) => print_价签(dgv_Main, false, row => new[] { row.Cells["商品ID"].Value, row.Cells["品名"].Value,
+            row.Cells["规格"].Value, txt_供应商.Text, "", "", row.Cells["数量"].Value, "", row.Cells["有效期"].Value });
+
+        /// <summary>
+        /// Price tags for an editor's lines (this one's, Frm_InLib_EditNew's and Frm_InLib_INI_B's): each line is handed to
+        /// CommonFunction.print_价签 under the names it reads, its values as the editor maps them in the order below (the
+        /// last four, the prices, are read from the lines only when is_新品入库).
+        /// </summary>
+        internal static void print_价签(DataGridView dgv_Main, bool is_新品入库, Func<DataGridViewRow, object[]> values)
         {
             dgv_Main.EndEdit();
             using (DataGridView dgv = new DataGridView())
             {
                 dgv.AllowUserToAddRows = false;
-                foreach (string name in new[] { "Goods_ID", "Goods_Name", "规格型号", "供应商", "生产商", "gg_ColorSize", "次品数量", "生产日期", "有效日期" })
+                foreach (string name in new[] { "Goods_ID", "Goods_Name", "规格型号", "供应商", "生产商", "gg_ColorSize", "次品数量", "生产日期", "有效日期", "零售价", "参考售价", "参考价2", "参考价3" })
                     dgv.Columns.Add(name, name);
                 foreach (DataGridViewRow row in dgv_Main.Rows)
                 {
                     if (!row.IsNewRow)
-                        dgv.Rows.Add(row.Cells["商品ID"].Value, row.Cells["品名"].Value, row.Cells["规格"].Value, txt_供应商.Text, "", "", row.Cells["数量"].Value, "", row.Cells["有效期"].Value);
+                        dgv.Rows.Add(values(row));
                 }
-                CommonFunction.print_价签(dgv, false);
+                CommonFunction.print_价签(dgv, is_新品入库);
             }
         }
 

@@ -96,7 +96,9 @@ namespace Stock
 		}
 
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
-		private void btn_打印价签_Click(object sender, EventArgs e) => Common.CommonFunction.print_价签(this.dgv_Main, true);
+		private void btn_打印价签_Click(object sender, EventArgs e) => Frm_InLib_Edit.print_价签(this.dgv_Main, true, row => new[] { row.Cells["商品ID"].Value, row.Cells["品名"].Value,
+			row.Cells["规格"].Value, this.txt_供应商.Text, "", "", row.Cells["数量"].Value, "", row.Cells["有效期"].Value,
+			row.Cells["零售价"].Value, row.Cells["参考售价1"].Value, row.Cells["参考售价2"].Value, row.Cells["参考售价3"].Value });
 
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
 		private void btn_选择已有商品_Click(object sender, EventArgs e)

@@ -192,7 +192,7 @@ namespace Stock
         //打印价格条码
         private void btn_打印价签_Click(object sender, EventArgs e)
         {
-            PrintPriceLabels(this.dgv_Main, false);
+            Frm_InLib_Edit.print_价签(this.dgv_Main, false, row => new[] { row.Cells["商品ID"].Value, row.Cells["品名"].Value, row.Cells["规格"].Value, "", "", "", row.Cells["数量"].Value, "", "" });
         }
         #endregion
 		

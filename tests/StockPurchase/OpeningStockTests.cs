@@ -239,6 +239,36 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Job (打印价签 of Frm_InLib_EditNew and Frm_InLib_INI_B): each editor hands print_价签 its lines under the names it
+        // reads, so the tags printed are one per line (one unit each).
+        [Fact]
+        public void PriceTags_OneTagPerLine()
+        {
+            biz_Right.os_NowOperatorRights = new os_Right();
+            foreach (Form f in new Form[] { new Frm_InLib_EditNew { _WindowState = "新增状态" }, new Frm_InLib_INI_B() })
+            {
+                System.Data.DataTable tags = null;
+                using (new ModalDialogs(d => { if (d is global::Common.Frm_PrintBase) tags = Field<System.Data.DataTable>(d, "_ReportDetailGridData"); return DialogResult.Cancel; }))
+                using (f)
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                    foreach (string name in new[] { "甲", "乙" })
+                    {
+                        DataGridViewRow line = new DataGridViewRow();
+                        line.CreateCells(dgv);
+                        line.Cells[dgv.Columns["商品ID"].Index].Value = dgv.Rows.Count;
+                        line.Cells[dgv.Columns["品名"].Index].Value = name;
+                        line.Cells[dgv.Columns["数量"].Index].Value = 1m;
+                        dgv.Rows.Add(line);
+                    }
+                    Invoke(f, "btn_打印价签_Click", null, EventArgs.Empty);
+                    Assert.Equal(new object[] { "甲", "乙" }, tags.Rows.Cast<System.Data.DataRow>().Select(r => r["Goods_Name"]).ToArray());
+                }
+            }
+        }
+
         // Job (new goods / opening stock mode A, Frm_InLib_EditNew): a line's quantity and cost give its amount, and
         // the bill's totals (lines, quantity, amount) follow.
         [Fact]
