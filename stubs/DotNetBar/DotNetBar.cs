@@ -1,6 +1,6 @@
 // Stand-in for DevComponents DotNetBar (no registry serves it): each type is a plain subclass of
 // the nearest Windows Forms control, with only the members that the project's files use. Style
-// settings are kept and paint nothing.
+// settings are kept and paint nothing; ButtonX draws its caption itself.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -68,6 +68,18 @@ namespace DevComponents.DotNetBar
         public eSymbolSet SymbolSet { get; set; }
         public float SymbolSize { get; set; }
         public Color TextColor { get => ForeColor; set => ForeColor = value; }
+
+        // DotNetBar's ButtonX draws its own caption. Mono's Button leaves the caption out when the font's line is
+        // taller than its text area, so the face is drawn with no text and the caption is drawn over it whole.
+        bool _drawingFace;
+        public override string Text { get => _drawingFace ? "" : base.Text; set => base.Text = value; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            _drawingFace = true;
+            try { base.OnPaint(e); } finally { _drawingFace = false; }
+            TextFormatFlags align = TextAlign == ContentAlignment.MiddleLeft ? TextFormatFlags.Left : TextAlign == ContentAlignment.MiddleRight ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter;
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, align | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public partial class DropDownButton : ButtonX
