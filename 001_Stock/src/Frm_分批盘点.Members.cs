@@ -248,7 +248,7 @@ namespace Stock
         private void dgv_Main_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             using (SolidBrush b = new SolidBrush(dgv_Main.RowHeadersDefaultCellStyle.ForeColor))
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dgv_Main.Font, b, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 5);
         }
 
         private void chk_显示无差异行_CheckedChanged(object sender, EventArgs e)

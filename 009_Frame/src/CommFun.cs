@@ -559,7 +559,7 @@ namespace Frame
                 // Numbers are drawn one-based, so row index 0 is shown as 1.
                 iValue = Convert.ToInt32(str) + 1;
                 string str1 = iValue.ToString();
-                e.Graphics.DrawString(str1, e.InheritedRowStyle.Font, brush, e.RowBounds.Location.X + 5, e.RowBounds.Location.Y + 5);
+                e.Graphics.DrawString(str1, e.InheritedRowStyle.Font ?? _dgv_商品添加行号.Font, brush, e.RowBounds.Location.X + 5, e.RowBounds.Location.Y + 5);
             }
             finally
             {

@@ -346,5 +346,24 @@ namespace Tests.Frame
             string answer = biz_移动支付.do_支付宝支付("NO2", 1.00m, "281234567890123456", ref tradeNo);
             Assert.NotEqual("", answer);
         }
+
+        // Job (dgv_添加行号): the rows of a joined grid are numbered as they are painted. Under Mono a row's inherited
+        // style carries no font, so the number is drawn in the grid's own.
+        [Fact]
+        public void RowNumbers_DrawOnAGridJoinedThroughDgvAddRowNumbers()
+        {
+            using (Form f = new Form())
+            {
+                DataGridView dgv = new DataGridView { Dock = DockStyle.Fill };
+                dgv.Columns.Add("品名", "品名");
+                dgv.Rows.Add("甲");
+                dgv.Rows.Add("乙");
+                f.Controls.Add(dgv);
+                new CommFun().dgv_添加行号(dgv);
+                f.Show();
+                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(dgv.Width, dgv.Height))
+                    dgv.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));
+            }
+        }
     }
 }

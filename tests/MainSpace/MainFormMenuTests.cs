@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using MainSpace;
@@ -82,6 +85,54 @@ namespace Tests.MainSpace
             finally
             {
                 biz_Right.os_NowOperatorRights = old;
+                main.Dispose();
+            }
+        }
+
+        // Job (the rights rows' 附加信息): MainForm hands each window its row's 附加信息 as the function name, and the
+        // windows that branch on it open, with no exception reaching the program's handler, in the mode their row
+        // names: the flow-type queries with their default flow (myInit runs to its dates), the payables and
+        // receivables reports, the sales list of sales-out. The rights editor has no row of its own.
+        [Fact]
+        public void EachMenuRowOpensItsWindowInTheModeItsFunctionNameSelects()
+        {
+            os_Right old = biz_Right.os_NowOperatorRights;
+            biz_Right.os_NowOperatorRights = FunctionsTests.ShippedRights();
+            global::Frame.Database.DBConnect db = global::Frame.Database.base_db.dbFunction;
+            global::Frame.Database.base_db.dbFunction = new global::Frame.Database.DBConnect { conMsg = new global::Frame.Database.ConnectMsg() };
+            List<Exception> thrown = new List<Exception>();
+            ThreadExceptionEventHandler onThrow = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += onThrow;
+            MainForm main = new MainForm { FrmReg = new Frm_UseReg() };
+            try
+            {
+                using (new ModalDialogs())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    thrown.Clear();
+                    Func<int, Form> open = id =>
+                    {
+                        Form[] before = main.MdiChildren;
+                        Click(main, new ToolStripMenuItem { MergeIndex = id });
+                        Application.DoEvents();
+                        return main.MdiChildren.Single(c => Array.IndexOf(before, c) < 0);
+                    };
+                    DateTime today = DateTime.Today;
+                    Assert.Equal(today.AddMonths(-1), NonPublic.Field<global::Common.DateInterval>(open(1073), "dtp_日期_采购单")._BeginDate);
+                    Assert.Equal(today, NonPublic.Field<global::Common.DateInterval>(open(1077), "dtp_日期_采购明细")._BeginDate);
+                    Assert.Equal("应付", NonPublic.Field<object>(open(1007), "_yingSF").ToString());
+                    Assert.Equal("应收", NonPublic.Field<object>(open(1120), "_yingSF").ToString());
+                    Assert.Equal("销售出库", NonPublic.Field<object>(open(1119), "_myBusyState").ToString());
+                    Assert.Empty(thrown);
+                }
+                Assert.Equal(-1, Functions.GetRightIndex(biz_Right.os_NowOperatorRights, 1086));
+            }
+            finally
+            {
+                Application.ThreadException -= onThrow;
+                biz_Right.os_NowOperatorRights = old;
+                global::Frame.Database.base_db.dbFunction = db;
                 main.Dispose();
             }
         }
