@@ -84,6 +84,7 @@ namespace Stock
             panel_设置.BringToFront();
             Name = "FrmD_SetPos";
             Text = "POS设置";
+            lb_Caption.Text = "POS设置";
             ClientSize = new System.Drawing.Size(460, 620);
         }
 

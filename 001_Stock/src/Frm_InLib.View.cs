@@ -449,6 +449,7 @@ namespace Stock
             this.dgv_已入库.CellDoubleClick += new DataGridViewCellEventHandler(this.dgv_已入库_CellDoubleClick);
             this.panel_编辑窗口容器.VisibleChanged += new EventHandler(this.panel_编辑窗口容器_VisibleChanged);
             this.Text = "采购入库";
+            this.lb_Caption.Text = "采购入库";
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Frm_InLib";
             this.Load += new EventHandler(this.Frm_InLib_Load);

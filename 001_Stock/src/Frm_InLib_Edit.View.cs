@@ -372,6 +372,7 @@ namespace Stock
             this.ClientSize = new System.Drawing.Size(900, 560);
             this.Name = "Frm_InLib_Edit";
             this.Text = "采购入库单";
+            this.lb_Caption.Text = "采购入库单";
             this.Load += new System.EventHandler(this.Frm_InLib_Edit_Load);
             this.Shown += new System.EventHandler(this.Frm_InLib_Edit_Shown);
             this.FormClosed += new FormClosedEventHandler(this.Frm_InLib_Edit_FormClosed);

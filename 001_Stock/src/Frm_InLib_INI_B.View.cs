@@ -325,6 +325,7 @@ namespace Stock
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Frm_InLib_INI_B";
             this.Text = "库存初始化单";
+            this.lb_Caption.Text = "库存初始化单";
             this.ResumeLayout(false);
         }
     }

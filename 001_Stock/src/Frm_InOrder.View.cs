@@ -506,6 +506,7 @@ namespace Stock
             this.panel_Main.Controls.Add(this.tab_订单);
             this.panel_Main.Controls.Add(this.panel_TopBtns);
             this.Text = "采购订单";
+            this.lb_Caption.Text = "采购订单";
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Frm_InOrder";
             this.Load += new System.EventHandler(this.Frm_InOrder_Load);

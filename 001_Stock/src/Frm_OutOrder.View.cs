@@ -828,6 +828,7 @@ namespace Stock
             this.panel_Main.Controls.Add(this.panel_TopBtns);
             this.btn_业务员.Text = "业务员";
             this.Text = "销售订单";
+            this.lb_Caption.Text = "销售订单";
             this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Name = "Frm_OutOrder";
             this.Load += new System.EventHandler(this.Frm_InOrder_Load);

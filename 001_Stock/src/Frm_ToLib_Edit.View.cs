@@ -321,6 +321,7 @@ namespace Stock
             this.dgv_Main.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dgv_Main_EditingControlShowing);
             this.Name = "Frm_ToLib_Edit";
             this.Text = "调库单";
+            this.lb_Caption.Text = "调库单";
             this.ClientSize = new System.Drawing.Size(900, 560);
             this.ResumeLayout(false);
         }

@@ -287,6 +287,7 @@ namespace Stock
             this.chk_只显示有上下级单位的.CheckedChanged += new System.EventHandler(this.chk_只显示有上下级单位的_CheckedChanged);
             this.Name = "Frm_拆分合并";
             this.Text = "拆分合并";
+            this.lb_Caption.Text = "拆分合并";
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.ResumeLayout(false);
         }

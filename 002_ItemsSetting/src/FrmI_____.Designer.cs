@@ -498,6 +498,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "FrmI_员工管理";
             this.Text = "员工管理";
+            this.lb_Caption.Text = "员工管理";
             this.Load += new System.EventHandler(this.FrmI_员工管理_Load);
             this.Shown += new System.EventHandler(this.FrmI_员工管理_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();

@@ -749,6 +749,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_Customer";
             this.Text = "顾客资料";
+            this.lb_Caption.Text = "顾客资料";
             this.Load += new System.EventHandler(this.FrmQ_Customer_Load);
             this.Shown += new System.EventHandler(this.Frm_Customer_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();

@@ -482,6 +482,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_LoadExcel_商品资料";
             this.Text = "导入商品资料";
+            this.lb_Caption.Text = "导入商品资料";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_LoadExcel_商品资料_FormClosed);
             this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();

@@ -451,6 +451,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_LoadExcel_顾客资料";
             this.Text = "导入顾客资料";
+            this.lb_Caption.Text = "导入顾客资料";
             this.Load += new System.EventHandler(this.Frm_LoadExcel_顾客资料_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             this.panel_Main.ResumeLayout(false);

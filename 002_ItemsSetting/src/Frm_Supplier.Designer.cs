@@ -556,6 +556,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_Supplier";
             this.Text = "供应商资料";
+            this.lb_Caption.Text = "供应商资料";
             this.Load += new System.EventHandler(this.FrmQ_Supplier_Load);
             this.Shown += new System.EventHandler(this.Frm_Supplier_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();

@@ -513,6 +513,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_提成设置";
             this.Text = "提成设置";
+            this.lb_Caption.Text = "提成设置";
             this.Load += new System.EventHandler(this.Frm_提成设置_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_业务员)).EndInit();

@@ -384,6 +384,7 @@ namespace ItemsSetting
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "Frm_默认进价管理";
             this.Text = "默认进价管理";
+            this.lb_Caption.Text = "默认进价管理";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_售价管理_FormClosing);
             this.Load += new System.EventHandler(this.Frm_售价管理_Load);
             this.Shown += new System.EventHandler(this.Frm_售价管理_Shown);

@@ -494,6 +494,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_NowLib";
             this.Text = "库存查询";
+            this.lb_Caption.Text = "库存查询";
             this.Load += new System.EventHandler(this.FrmQ_NowLib_Load);
             this.Shown += new System.EventHandler(this.FrmQ_NowLib_Shown);
             this.splitC_Main.Panel1.ResumeLayout(false);

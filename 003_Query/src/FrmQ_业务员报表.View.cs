@@ -611,6 +611,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_业务员报表";
             this.Text = "业务员报表";
+            this.lb_Caption.Text = "业务员报表";
             this.ResumeLayout(false);
         }
 

@@ -323,6 +323,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_单品流通表";
             this.Text = "单品流通表";
+            this.lb_Caption.Text = "单品流通表";
             this.ResumeLayout(false);
         }
     }

@@ -555,6 +555,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_日报表";
             this.Text = "日报表";
+            this.lb_Caption.Text = "日报表";
             this.ResumeLayout(false);
         }
         

@@ -553,6 +553,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_网店销售查询";
             this.Text = "网店销售查询";
+            this.lb_Caption.Text = "网店销售查询";
             this.ResumeLayout(false);
         }
     }

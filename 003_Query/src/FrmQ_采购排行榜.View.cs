@@ -418,6 +418,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_采购排行榜";
             this.Text = "采购排行榜";
+            this.lb_Caption.Text = "采购排行榜";
             this.ResumeLayout(false);
         }
 

@@ -594,6 +594,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_采购查询";
             this.Text = "采购查询";
+            this.lb_Caption.Text = "采购查询";
             this.ResumeLayout(false);
         }
     }

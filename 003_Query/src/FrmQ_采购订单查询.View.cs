@@ -452,6 +452,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_采购订单查询";
             this.Text = "采购订单查询";
+            this.lb_Caption.Text = "采购订单查询";
             this.ResumeLayout(false);
         }
     }

@@ -1015,6 +1015,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_销售排行榜";
             this.Text = "销售排行榜";
+            this.lb_Caption.Text = "销售排行榜";
             this.ResumeLayout(false);
         }
         

@@ -379,6 +379,7 @@ namespace Query
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_销售订单查询";
             this.Text = "销售订单查询";
+            this.lb_Caption.Text = "销售订单查询";
             this.ResumeLayout(false);
         }
 

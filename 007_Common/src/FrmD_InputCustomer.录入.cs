@@ -188,6 +188,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(440, 340);
             this.Name = "FrmD_InputCustomer";
             this.Text = "顾客";
+            this.lb_Caption.Text = "顾客";
             this.Load += new System.EventHandler(this.FrmD_InputCustomer_Load);
             this.panel_Main.ResumeLayout(false);
             this.panel_Main.PerformLayout();

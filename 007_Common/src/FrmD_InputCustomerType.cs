@@ -161,6 +161,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(420, 190);
             this.Name = "FrmD_InputCustomerType";
             this.Text = "顾客类型";
+            this.lb_Caption.Text = "顾客类型";
             this.Load += new System.EventHandler(this.FrmD_InputCustomerType_Load);
             this.panel_Main.ResumeLayout(false);
             this.panel_Main.PerformLayout();

@@ -221,6 +221,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(440, 430);
             this.Name = "FrmD_InputGoods";
             this.Text = "商品资料";
+            this.lb_Caption.Text = "商品资料";
             this.Load += new System.EventHandler(this.FrmD_InputGoods_Load);
             this.panel_Main.ResumeLayout(false);
             this.panel_Main.PerformLayout();

@@ -68,6 +68,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(360, 300);
             this.Name = "FrmD_InputSerial";
             this.Text = "输入序列号";
+            this.lb_Caption.Text = "输入序列号";
             this.Load += new System.EventHandler(this.FrmD_InputSerial_Load);
             this.panel_Main.ResumeLayout(false);
             this.ResumeLayout(false);

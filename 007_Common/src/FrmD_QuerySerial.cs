@@ -92,6 +92,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(640, 360);
             this.Name = "FrmD_QuerySerial";
             this.Text = "查询序列号";
+            this.lb_Caption.Text = "查询序列号";
             this.Load += new System.EventHandler(this.FrmD_QuerySerial_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             this.panel_Main.ResumeLayout(false);

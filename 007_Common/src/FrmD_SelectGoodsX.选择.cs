@@ -701,6 +701,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(860, 560);
             this.Name = "FrmD_SelectGoodsX";
             this.Text = "选择商品";
+            this.lb_Caption.Text = "选择商品";
             this.VisibleChanged += new System.EventHandler(this.FrmD_SelectGoodsX_VisibleChanged);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Goods)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_NowLib)).EndInit();

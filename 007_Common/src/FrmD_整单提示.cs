@@ -94,6 +94,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(640, 400);
             this.Name = "FrmD_整单提示";
             this.Text = "整单提示";
+            this.lb_Caption.Text = "整单提示";
             this.Load += new System.EventHandler(this.FrmD_整单提示_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             this.panel_Main.ResumeLayout(false);

@@ -120,6 +120,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(600, 360);
             this.Name = "FrmD_选择批次";
             this.Text = "选择批次";
+            this.lb_Caption.Text = "选择批次";
             this.Load += new System.EventHandler(this.FrmD_选择批次_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_批次)).EndInit();
             this.panel_Main.ResumeLayout(false);

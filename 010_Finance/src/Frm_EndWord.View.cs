@@ -261,6 +261,7 @@ namespace Finance
 
             this.ClientSize = new Size(820, 480);
             this.Text = "交接班";
+            this.lb_Caption.Text = "交接班";
             this.ResumeLayout(false);
         }
     }

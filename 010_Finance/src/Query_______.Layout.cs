@@ -528,6 +528,7 @@ namespace Finance
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.pl_进度条);
             this.Controls.Add(this.pl_进度条2);
+            this.lb_Caption.Text = "查询异常应收";
             this.Name = "FrmQ_查询异常应收";
             this.btn_控制进度条2.Click += new System.EventHandler(this.btn_控制进度条2_Click);
             this.dgv_应收差异2.SelectionChanged += new System.EventHandler(this.dgv_应收差异2_SelectionChanged_1);

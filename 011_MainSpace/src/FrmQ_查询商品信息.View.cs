@@ -229,6 +229,7 @@ namespace MainSpace
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "FrmQ_查询商品信息";
             this.Text = "查询商品信息";
+            this.lb_Caption.Text = "查询商品信息";
             this.ResumeLayout(false);
         }
     }

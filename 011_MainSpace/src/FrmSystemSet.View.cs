@@ -738,6 +738,7 @@ namespace MainSpace
             this.ClientSize = new System.Drawing.Size(640, 560);
             this.Name = "FrmSystemSet";
             this.Text = "系统设置";
+            this.lb_Caption.Text = "系统设置";
             this.ResumeLayout(false);
         }
 

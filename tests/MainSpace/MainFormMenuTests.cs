@@ -91,8 +91,9 @@ namespace Tests.MainSpace
 
         // Job (the rights rows' 附加信息): MainForm hands each window its row's 附加信息 as the function name, and the
         // windows that branch on it open, with no exception reaching the program's handler, in the mode their row
-        // names: the flow-type queries with their default flow (myInit runs to its dates), the payables and
-        // receivables reports, the sales list of sales-out. The rights editor has no row of its own.
+        // names: the flow-type queries with their default flow (myInit runs to its dates) under their own heading, the
+        // payables and receivables reports, the sales list of sales-out. The rights editor and the sub-windows only
+        // their parent fills have no row of their own.
         [Fact]
         public void EachMenuRowOpensItsWindowInTheModeItsFunctionNameSelects()
         {
@@ -120,13 +121,15 @@ namespace Tests.MainSpace
                     };
                     DateTime today = DateTime.Today;
                     Assert.Equal(today.AddMonths(-1), NonPublic.Field<global::Common.DateInterval>(open(1073), "dtp_日期_采购单")._BeginDate);
-                    Assert.Equal(today, NonPublic.Field<global::Common.DateInterval>(open(1077), "dtp_日期_采购明细")._BeginDate);
+                    Form sales = open(1077);
+                    Assert.Equal(today, NonPublic.Field<global::Common.DateInterval>(sales, "dtp_日期_采购明细")._BeginDate);
+                    Assert.Equal("销售查询", NonPublic.Field<Control>(sales, "lb_Caption").Text);
                     Assert.Equal("应付", NonPublic.Field<object>(open(1007), "_yingSF").ToString());
                     Assert.Equal("应收", NonPublic.Field<object>(open(1120), "_yingSF").ToString());
                     Assert.Equal("销售出库", NonPublic.Field<object>(open(1119), "_myBusyState").ToString());
                     Assert.Empty(thrown);
                 }
-                Assert.Equal(-1, Functions.GetRightIndex(biz_Right.os_NowOperatorRights, 1086));
+                Assert.All(new[] { 1086, 1017, 1019, 1113 }, id => Assert.Equal(-1, Functions.GetRightIndex(biz_Right.os_NowOperatorRights, id)));
             }
             finally
             {

@@ -56,6 +56,7 @@ namespace Stock
             this.ClientSize = new System.Drawing.Size(640, 360);
             this.Name = "FrmD_销售订单无批次的单品";
             this.Text = "销售订单无批次的单品";
+            this.lb_Caption.Text = "销售订单无批次的单品";
             this.Load += new System.EventHandler(this.FrmD_销售订单无批次的单品_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_Main)).EndInit();
             this.panel_Main.ResumeLayout(false);
