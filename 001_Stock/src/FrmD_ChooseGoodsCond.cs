@@ -847,7 +847,17 @@ namespace Stock
         private string GetSQLString()
         {
             string sReturn="";
-            sReturn = sReturn +" and GoodsID in (select GoodsID from 商品数据库 where 商品数据库.GoodsClassID in (SELECT Id FROM 商品分类数据库 WHERE PXCode LIKE (select PXCode from 商品分类数据库 WHERE Id='"+tree_分类.GetSelectSQL("1=1")+"')+'%'))" + "    ";
+            string strTreeSel = tree_分类.GetSelectSQL("1=1");
+            if (strTreeSel != "")
+            {
+                string[] arrTree = strTreeSel.Replace("'", "").Split(new char[] { ',' });
+                sReturn = sReturn + " and (1=0";
+                for (int i = 0; i < arrTree.Length; i++)
+                    sReturn = sReturn +" or GoodsID in (select GoodsID from 商品数据库 where 商品数据库.GoodsClassID in (SELECT Id FROM 商品分类数据库 WHERE PXCode LIKE (select PXCode from 商品分类数据库 WHERE Id='"+arrTree[i]+"')+'%'))";
+                sReturn = sReturn + ")" + "    ";
+            }
+            else
+                sReturn = sReturn + " and 1=1" + "    ";
 
             // The leading "and" is removed so the caller gets a bare condition. Trim also drops
             // the trailing spaces.
