@@ -168,10 +168,10 @@ namespace Stock
             lb_ErrMsg.Text = "";
             var sender1 = (ListView)sender;
             // The focused item supplies the source warehouse and the item under the pointer
-            // supplies the destination. A single click on one icon gives both the same ID, which
-            // btn_Ok_Click then rejects.
+            // supplies the destination. A single click on one icon sets only the destination and
+            // keeps the source already chosen.
             var item1 = (ListViewItem)sender1.FocusedItem;
-            if (item1 != null)
+            if (item1 != null && item1 != this.listView_Lib.GetItemAt(e.X, e.Y))
             {
                 this._oLibFrom = (o_Lib)Parameters.biz_Lib.Query_oByID((item1.Tag.ToString()));
                 this.cb_调出仓库.SelectedValue = this._oLibFrom.仓库ID;
