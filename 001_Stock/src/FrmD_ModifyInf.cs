@@ -141,9 +141,10 @@ namespace Stock
             if (Frame.DataType.strToDecimal(txt_Input.Text.Trim()) < _str_零售价 && _str_零售价 > 0)
             {
                 d折扣 = Frame.DataType.strToDecimal(txt_Input.Text.Trim()) / _str_零售价;
-                // Discount is the price as a fraction of retail, e.g. 85 / 100 gives "0.85";
-                // trailing zeros are trimmed, so 80 / 100 gives "0.8".
-                s折扣 = (d折扣.ToString("n2")).Replace("%", "").TrimEnd("0".ToCharArray());
+                // Discount is the price as a fraction of retail, written as its two digits after the
+                // point, e.g. 85 / 100 gives "85" and 5 / 100 gives "05";
+                // trailing zeros are trimmed, so 80 / 100 gives "8".
+                s折扣 = ((d折扣 * 100).ToString("00")).Replace("%", "").TrimEnd("0".ToCharArray());
             }
 
             return s折扣;                        
