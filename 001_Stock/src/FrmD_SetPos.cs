@@ -168,9 +168,11 @@ namespace Stock
         {
             // Takes the digits after the flag up to an optional ',' or ';'. Example:
             // "-BackColor_1255,-BackColor_20;" with flag "-BackColor_1" gives 255. If the flag is
-            // absent, the match is empty and Convert.ToInt32 returns 0 for a null or empty string
-            // but throws on ""; the caller only guards against an empty whole value.
-            return Convert.ToInt32(Regex.Match(str_color, flag + @"\d+[,;]?").Value.Replace(flag, "").Replace(",", "").Replace(";", ""));
+            // absent, the match fails and 0 is returned; the caller only guards against an empty
+            // whole value.
+            Match m = Regex.Match(str_color, flag + @"\d+[,;]?");
+            if (!m.Success) return 0;
+            return Convert.ToInt32(m.Value.Replace(flag, "").Replace(",", "").Replace(";", ""));
         }
     }
 }
