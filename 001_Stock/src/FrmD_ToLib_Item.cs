@@ -131,12 +131,21 @@ namespace Stock
         /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            // Only an empty box is rejected here; txt_数量 allows negative input, so zero or
-            // negative quantities pass this check and the stock comparison below.
+            // txt_数量 allows negative input, so an empty box and zero or negative quantities
+            // are all rejected here.
             if (txt_数量.Text == "")
             {
                 MessageBox.Show("数量为空！", "系统提示 ",
        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
+            if (Frame.DataType.decimal_from_obj(txt_数量.Text) <= 0)
+            {
+                MessageBox.Show("数量必须大于零！", "系统提示 ",
+       MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                txt_数量.Select();
+                txt_数量.Focus();
                 return;
             }
 
