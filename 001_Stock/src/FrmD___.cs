@@ -53,7 +53,7 @@ namespace Stock
             {
                 dgv_产品.Columns[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57422)].ReadOnly = false;
             }
-            if (!_b进价权限)
+            if (_b进价权限)
             {
                 dgv_原料.Columns[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57438)].ReadOnly = false;
             }
