@@ -294,7 +294,7 @@ namespace Stock
                 return;
             }
             cb_兑现商品.DataSource = os.objs;
-            cb_兑现商品.DisplayMember = "兑现商品：";
+            cb_兑现商品.DisplayMember = "兑现商品";
             cb_兑现商品.ValueMember = "顾客ID";
 
             // Selecting index 0 assumes the list has at least one item.
