@@ -258,9 +258,9 @@ namespace Stock
             }
             dgv_库存信息.DataSource = ds.Tables[0];
 
-            if (chk_自动添加.Checked)
+            if (chk_自动添加.Checked && ds.Tables[0].Rows.Count == 1)
             {
-                // With auto-add on, the first row selected after binding is added right away, with
+                // With auto-add on and exactly one matching row, that row is added right away, with
                 // no second Enter.
                 btn_Ok.PerformClick();
             }
