@@ -233,9 +233,12 @@ namespace Stock
         {
             // Enter anywhere in the dialog acts as the OK button.
             if (keyData == Keys.Enter)
+            {
                 this.btn_Ok.PerformClick();
+                return true;
+            }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
