@@ -91,7 +91,7 @@ namespace Stock
                 str_sql += " and 订单票.LibraryID=" + Frame.global_Set.LimitLibID.ToString();
             }
 
-            string sql_cmd = "select *,T_库存.库存品种种类数 as 品种数 from dbo.订单票,dbo.应收账款票,(select SUM(库存品种种类数) as 库存品种种类数,应收票id from 应收账款票明细 group by 应收票id) as T_库存 where 订单票.订单票ID=应收账款票.子票方向ID and 应收账款票.票ID=T_库存.应收票ID and 订单票.状态='部分转化 或 转化完成' {条件}";
+            string sql_cmd = "select *,T_库存.库存品种种类数 as 品种数 from dbo.订单票,dbo.应收账款票,(select SUM(库存品种种类数) as 库存品种种类数,应收票id from 应收账款票明细 group by 应收票id) as T_库存 where 订单票.订单票ID=应收账款票.子票方向ID and 应收账款票.票ID=T_库存.应收票ID and 订单票.状态='已转化' {条件}";
             sql_cmd = sql_cmd.Replace("{条件}", str_sql);
             this.oPiao_Out_Order = new db_Piao_Out_Order().SelectPiao_可转化完成的销售订单(sql_cmd);
 
