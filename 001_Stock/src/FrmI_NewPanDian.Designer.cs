@@ -200,7 +200,7 @@ namespace Stock
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(63, 14);
             this.label6.TabIndex = 6;
-            this.label6.Text = "备注";
+            this.label6.Text = "开始时间";
             // 
             // btn_设定商品
             // 
@@ -269,7 +269,7 @@ namespace Stock
             // btn_小资料
             // 
             this.btn_小资料.BackColor = System.Drawing.Color.Transparent;
-            this.btn_小资料.Location = new System.Drawing.Point(496, 146);
+            this.btn_小资料.Location = new System.Drawing.Point(425, 123);
             this.btn_小资料.Name = "btn_小资料";
             this.btn_小资料.Set_绑定MyComboBox = this.txt_备注;
             this.btn_小资料.Set_资料分类 = Common.Small_Class.none;
