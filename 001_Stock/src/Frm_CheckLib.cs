@@ -72,9 +72,9 @@ namespace Stock
 
             //盘点管理
             string date1 = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            string date2 = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            string date2 = dtp_日期1._EndDate.AddDays(1).ToString("yyyy-MM-dd");
             sql = @"
-                SELECT CAST(keyid AS varchar) AS 单据号码,CAST(id AS varchar) as 玖姨电脑序列号,TaskSource AS 任务来源,TaskName 任务名称,MadeDate AS 制单日期,MachineNumber AS 机器号,Area AS 区域,Bin AS 仓位,MaterialNumber AS 物料号, MaterialName AS 物料名称, units AS 单位,QtyCheck AS 盘点数量, QtyCheck_old AS 盘点数量_old, PeopleCheck AS 盘点人,PeopleCheck_old AS 盘点人_old, DateCheck AS 盘点时间,DateCheck_old AS 盘点时间_old,StateCheck AS 盘点状态,Competence AS 使用权限 FROM View_PanDian WHERE DateCheck>='" + date1 + "' AND DateCheck<='" + date2 + "'";
+                SELECT CAST(keyid AS varchar) AS 单据号码,CAST(id AS varchar) as 玖姨电脑序列号,TaskSource AS 任务来源,TaskName 任务名称,MadeDate AS 制单日期,MachineNumber AS 机器号,Area AS 区域,Bin AS 仓位,MaterialNumber AS 物料号, MaterialName AS 物料名称, units AS 单位,QtyCheck AS 盘点数量, QtyCheck_old AS 盘点数量_old, PeopleCheck AS 盘点人,PeopleCheck_old AS 盘点人_old, DateCheck AS 盘点时间,DateCheck_old AS 盘点时间_old,StateCheck AS 盘点状态,Competence AS 使用权限 FROM View_PanDian WHERE DateCheck>='" + date1 + "' AND DateCheck<'" + date2 + "'";
             DataSet odsPanDian = Parameters.biz_PanDian.queyr_盘点管理(sql);
 
             // With no result set, the list stays cleared.
@@ -416,7 +416,8 @@ namespace Stock
             // instead of the tile that was opened.
             if (_oPanDian != null
                 && _oPanDian.盘点结束 == 1
-                && Is_新增或打开草稿单操作)
+                && Is_新增或打开草稿单操作
+                && lstv_历史盘点.Groups[1].Items.Count > 0)
             {
                 _ClosePoint = new System.Drawing.Point(lstv_历史盘点.Groups[1].Items[0].Position.X + lstv_历史盘点.TileSize.Width / 2, lstv_历史盘点.Groups[1].Items[0].Position.Y + lstv_历史盘点.TileSize.Height / 2);
                 _ClosePoint = lstv_历史盘点.PointToScreen(_ClosePoint);
