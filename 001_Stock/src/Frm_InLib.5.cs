@@ -219,12 +219,6 @@ namespace Stock
         /// </summary>
         private void Open_采购票(State_窗口票状态 state_窗口票状态)
         {
-            // The approved-receipt path always arrives here with 只读票, so it shows this message and
-            // returns before any editor is built.
-            if (state_窗口票状态 == State_窗口票状态.只读票){
-                MessageBox.Show("该票处于忙碌状态，只能以只读方式打开！");
-                return;
-            }
             // Every state except the two "new" ones needs a loaded receipt, because its ID is
             // passed to the editor and used for the busy flag.
             if (state_窗口票状态 != State_窗口票状态.新增票
@@ -235,6 +229,11 @@ namespace Stock
             }
 
             string WindowState = "";
+
+            //已审核票以只读方式打开
+            if (state_窗口票状态 == State_窗口票状态.只读票){
+                WindowState = "只读票";
+            }
 
             //新增空票、新商品入库票
             if (state_窗口票状态 == State_窗口票状态.新增票 || state_窗口票状态 == State_窗口票状态.新增新商品入库票){
