@@ -39,8 +39,13 @@ namespace Stock
             {
                 return;
             }
-            // Convert.ToDecimal throws a FormatException if the entered text is not a number.
-            decimal old = Convert.ToDecimal(f.returnText);
+            // Entered text that is not a number is refused with a message.
+            decimal old;
+            if (!decimal.TryParse(Convert.ToString(f.returnText), out old))
+            {
+                MessageBox.Show("请输入数字");
+                return;
+            }
             // A zero total would set a zero price, so it is refused with a message instead.
             if (old == 0)
             {
