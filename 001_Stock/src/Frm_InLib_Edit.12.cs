@@ -94,7 +94,7 @@ namespace Stock
 
         /// <summary>
         /// Loads a pending receipt chosen in a dialog. The warehouse change handler is detached so
-        /// ReLoad does not fire it while filling the form. Several early returns leave it detached.
+        /// ReLoad does not fire it while filling the form. Every exit attaches it again.
         /// </summary>
         private void btn_调单_Click(object sender, EventArgs e)
         {
@@ -107,7 +107,10 @@ namespace Stock
             frmD._bl_含新商品入库 = false;
 
             if (frmD.ShowDialog() == DialogResult.Cancel)
+            {
+                cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                 return;
+            }
 
             string ss = "";
 
@@ -126,6 +129,7 @@ namespace Stock
                     if (errInfo != "")
                     {
                         MessageBox.Show(errInfo);
+                        cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                         return;
                     }
                 }
@@ -142,6 +146,7 @@ namespace Stock
                     if (!Do_挂单())
                     {
                         MessageBox.Show("单据转入挂单失败!");
+                        cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                         return;
                     }
 
@@ -155,12 +160,16 @@ namespace Stock
                         {
                             // A lock held by another user ends the load silently, with no message.
                             if (i_user != Parameters.My_System._user._UserID)
+                            {
+                                cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                                 return;
+                            }
                         }
 
                         if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, Convert.ToInt32(_PiaoInID)))
                         {
                             MessageBox.Show("单据正在被编辑,本次操作不可用!");
+                            cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                             return;
                         }
                         _WindowState = My_System.My_DataQuery.chaxun_Operation.DropExpandedControl.StrState_Edit_Mode;
@@ -176,6 +185,7 @@ namespace Stock
             if (oT == null)//调入一个空单
             {
                 MessageBox.Show("没有调入单据!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                 return;
             }
 
@@ -186,12 +196,16 @@ namespace Stock
             if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, oT.ID, ref i_tt))
             {
                 if (i_tt != Parameters.My_System._user._UserID)
+                {
+                    cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                     return;
+                }
             }
 
             if (!Parameters.My_System.忙状态控制.SetBusy_票(_myBusyState, oT.ID))
             {
                 MessageBox.Show("单据正在被编辑,本次操作不可用!");
+                cb_仓库.SelectedIndexChanged += new System.EventHandler(cb_仓库_SelectedIndexChanged);
                 return;
             }
 
