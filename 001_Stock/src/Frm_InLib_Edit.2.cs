@@ -73,12 +73,12 @@ namespace Stock
                 if (SaveState == "新增")
                 {
                     oPiaoIn.BianMa = biz_Piao_In.NewBianHao("入库单", Function.GetDate());
+                    if (!_myBusyState.Busy(oPiaoIn.BianMa))
+                        throw new Exception("您没有新增入库单权限。");
                     int _newid = 0;
                     if (!biz_Piao_In.Add(oPiaoIn, out _newid))
                         throw new Exception("入库单编号可能重复，保存失败。");
                     oPiaoIn.ID = _newid;
-                    if (!_myBusyState.Busy(_oPiaoIn.BianMa))
-                        throw new Exception("您没有新增入库单权限。");
                 }
                 if (SaveState == "修改" && !biz_Piao_In.Update(oPiaoIn))
                         throw new Exception("更新不成功，该信息可能已被修改。");
@@ -122,13 +122,14 @@ namespace Stock
                 if (_return != "")
                     throw new Exception(_return);
 
-                // The busy state is freed only on success; on an exception it stays held.
+                // The busy state is freed on success here and on an exception in the catch.
                 _myBusyState.Free();
                 
                 return "";
             }
             catch (Exception ex)
             {
+                _myBusyState.Free();
                 WriteError(_myBusyState.系统提示, ex);
                 return toCatchMessage(ex);
             }
