@@ -14,9 +14,9 @@ namespace Stock
         private string saveRow(DataGridViewRow row, string editType)
         {
             o_Soldalix_In ms = new o_Soldalix_In();
-            ms._SoldalixIn_ID = Convert.ToInt32(this.getCellText(row.Cells["SoldalixIn_ID"]));
-            ms._Zxw_Fat = Convert.ToInt32(this.getCellText(row.Cells["Wt1"]));
-            ms._RealYear = Convert.ToInt32(this.getCellText(row.Cells["Fat_Num"]));
+            ms._SoldalixIn_ID = this.getCellInt(row.Cells["SoldalixIn_ID"]);
+            ms._Zxw_Fat = this.getCellInt(row.Cells["Wt1"]);
+            ms._RealYear = this.getCellInt(row.Cells["Fat_Num"]);
             ms._ChengIn_Num = Convert.ToDecimal(row.Cells["Number"].Value);
             ms._Price = Convert.ToDecimal(row.Cells["Price"].Value);
             // Decimal.Round uses banker's rounding by default, so 3 × 12.345 = 37.035 gives 37.04,
@@ -83,6 +83,12 @@ namespace Stock
                 return "";
             }
             return cell.Value.ToString();
+        }
+
+        private int getCellInt(DataGridViewCell cell)
+        {
+            string text = this.getCellText(cell);
+            return text == "" ? 0 : Convert.ToInt32(text);
         }
 
         /// <summary>
