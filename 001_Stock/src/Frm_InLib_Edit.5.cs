@@ -92,7 +92,7 @@ namespace Stock
                 dtp_日期.Visible = false;
             }
 
-            dtp_日期.Enabled = btn_小资料.Enabled = btn_选择商品.Enabled = txt_备注.Enabled = true;
+            dtp_日期.Enabled = btn_小资料.Enabled = btn_选择商品.Enabled = cb_备注.Enabled = true;
             ToolStripMenuItem_按金额计算单价.Enabled = true;
             txt_日期.Text = dtp_日期.Value.ToString("yyyy-MM-dd");
             txt_供应商IME.TabStop = true;
