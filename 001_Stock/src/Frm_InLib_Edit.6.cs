@@ -243,9 +243,8 @@ namespace Stock
                         // Return on the name cell sets batch-selection mode and opens the picker
                         // with the cell's text; on any other cell it moves one cell on.
                         Frame.global_Set.type_商品选择模式 = Common.Type_商品选择方式.批量选择.ToString();
-                        // Value is read without a null check, so an empty name cell reaches
-                        // ToString here.
-                        SelectGoods(dgv_Main.CurrentCell.Value.ToString().Trim());
+                        // An empty name cell is read as empty text.
+                        SelectGoods(Convert.ToString(dgv_Main.CurrentCell.Value).Trim());
                         return true;
                     }
 
