@@ -132,8 +132,11 @@ namespace Stock
             // so 金额 ends up negative. For example, 11.3 and -5 give -56.5.
             if (this._PiaoType == C_CX_Const.CX_PiaoType_CaiGou)
             {
-                this.DataRowSet.Tables[0].Rows[e.RowIndex]["含税价"] = 单价;
-                单价 = (Common.StringTools.StringConvert.decimal_parse(单价.ToString())) * (1 + (goods.IRate / 100));
+                if (this.dgv_Main.Columns[e.ColumnIndex].Name == "单价")
+                {
+                    this.DataRowSet.Tables[0].Rows[e.RowIndex]["含税价"] = 单价;
+                    单价 = (Common.StringTools.StringConvert.decimal_parse(单价.ToString())) * (1 + (goods.IRate / 100));
+                }
                 金额 = -单价 * (Common.StringTools.StringConvert.decimal_parse(this.DataRowSet.Tables[0].Rows[e.RowIndex]["数量"].ToString()) * -1);
                 this.DataRowSet.Tables[0].Rows[e.RowIndex]["单价"] = 单价.ToString("n4");
                 this.DataRowSet.Tables[0].Rows[e.RowIndex]["金额"] = 金额;
@@ -167,7 +170,8 @@ namespace Stock
                     原单价 = 原单价 * -1;
                 }
               
-                this.DataRowSet.Tables[0].Rows[e.RowIndex]["单价"] = 原单价.ToString("n4");
+                if (this.dgv_Main.Columns[e.ColumnIndex].Name == "单价")
+                    this.DataRowSet.Tables[0].Rows[e.RowIndex]["单价"] = 原单价.ToString("n4");
 
             }
 
