@@ -140,7 +140,6 @@ namespace Stock
             if (dgv_Main.IsCurrentCellInEditMode)
             {
                 dgv_Main.EndEdit();
-                btn_Close.PerformClick();
             }
             // The result is "" when every row is complete, "没有一张有效帐" when no row is valid, and
             // 前单据号无效 when valid and incomplete rows are mixed.
@@ -253,7 +252,7 @@ namespace Stock
 
         #region 对dgv处理
         /// <summary>
-        /// 删除品名、数量、单价有空白的行
+        /// 删除品名、数量（入库单可为重量）、单价有空白的行
         /// </summary>
         private void DeleteDgvErrorRows()
         {
@@ -264,9 +263,12 @@ namespace Stock
                 DataGridViewRow dgvRow = dgv_Main.Rows[i];
                 if (dgvRow.IsNewRow)
                     continue;
-                // Only rows with a name, a quantity and a unit price are kept.
+                // Only rows with a name, a unit price and a quantity (or, for the in-library type, a
+                // weight) are kept.
                 if (getCellText(dgvRow.Cells[TableStock_LibSoldalix.Column_品名]) != ""
-                    && getCellText(dgvRow.Cells[TableStock_LibSoldalix.Column_数量]) != ""
+                    && (getCellText(dgvRow.Cells[TableStock_LibSoldalix.Column_数量]) != ""
+                        || (_PiaoType == TableStock_InLibSoldalix.ShowType
+                            && getCellText(dgvRow.Cells[TableStock_LibSoldalix.Column_重量]) != ""))
                     && getCellText(dgvRow.Cells[TableStock_LibSoldalix.Column_单价]) != "")
                     continue;
 
