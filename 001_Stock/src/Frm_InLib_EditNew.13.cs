@@ -8,7 +8,7 @@ namespace Stock
     /// Edits an existing stock-in receipt. Callers pass the receipt number and the edit mode
     /// through the public properties below.
     /// </summary>
-    public class Frm_InLib_EditNew : FrmBaseSizeFrame
+    public partial class Frm_InLib_EditNew : FrmBaseSizeFrame
     {
         #region 自定义
 
