@@ -12,12 +12,12 @@ namespace Stock
         void Get_已存在商品(DataGridViewRow row, DataTable dt_商品资料缓存)
         {
             // The cell texts are passed through pDDhvq14CrVvZYDBexx6 before going into the filter,
-            // except the last cell, which is inserted as is.
+            // including the last cell.
             String 条件 = mPDPOt1AnAlbYydYwb1o(37770) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2896)]))
                 + mPDPOt1AnAlbYydYwb1o(37782) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2932)]))
                 + mPDPOt1AnAlbYydYwb1o(37806) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2950)]))
                 + mPDPOt1AnAlbYydYwb1o(37830) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2914)]))
-                + mPDPOt1AnAlbYydYwb1o(37854) + getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(37712)])
+                + mPDPOt1AnAlbYydYwb1o(37854) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(37712)]))
                 + mPDPOt1AnAlbYydYwb1o(76);
             o_Goods o_商品 =null;
             // For these two selectors the condition is replaced by a single-column lookup on that
@@ -124,7 +124,7 @@ namespace Stock
                     frm_进度 = new Frm_进度条();
                     frm_进度._str_标题 = mPDPOt1AnAlbYydYwb1o(37996);
                     frm_进度.setJDT((long)dgv_Main.Rows.Count, 0);
-                    frm_进度.ShowDialog();
+                    frm_进度.Show();
                 }
                 DataGridViewRow row = null;
                 DataTable dt_商品资料缓存=null;
