@@ -135,8 +135,11 @@ namespace Stock
             {
                 dgv_Main.Focus();
                 // In edit mode focus moves from the supplier box to the last row of the grid. If
-                // the grid has no rows, the index Count-1 is -1 and this line throws.
-                this.dgv_Main.CurrentCell=dgv_Main.Rows[dgv_Main.Rows.Count-1].Cells["dgvTextBoxColumn_序号"];
+                // the grid has no rows, no current cell is set.
+                if (dgv_Main.Rows.Count > 0)
+                {
+                    this.dgv_Main.CurrentCell=dgv_Main.Rows[dgv_Main.Rows.Count-1].Cells["dgvTextBoxColumn_序号"];
+                }
             }
         }
 
