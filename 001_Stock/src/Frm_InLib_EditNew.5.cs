@@ -93,9 +93,10 @@ namespace Stock
                             DataGridViewComboBoxEditingControl aa = e.Control as DataGridViewComboBoxEditingControl;
                             aa.DropDownWidth =30;
                         }
-                        // Each unit combo opens with its first item selected, so the cell never
-                        // starts empty when items exist.
-                        cb.SelectedIndex = 0;
+                        // A unit combo with no unit chosen opens with its first item selected, so the
+                        // cell never starts empty when items exist.
+                        if (cb.SelectedIndex < 0)
+                            cb.SelectedIndex = 0;
                     }
                 }
             }
@@ -134,9 +135,9 @@ namespace Stock
                 TextBox tb = e.Control as TextBox;
                 if (tb != null)
                 {
-                    // The handler is added every time an editing control is shown, and WinForms
-                    // reuses editing controls, so the same text box can collect several copies of
-                    // tb_KeyPress.
+                    // WinForms reuses editing controls, so any earlier copy of tb_KeyPress is
+                    // removed before the handler is added again.
+                    tb.KeyPress -= new KeyPressEventHandler(tb_KeyPress);
                     tb.KeyPress += new KeyPressEventHandler(tb_KeyPress);
                 }
 
