@@ -56,7 +56,7 @@ namespace Stock
             // the method.
             if (dgv_Main.Rows.Count < 1) btn_选择商品.Visible = false;
             if (dgv_Main.CurrentCell == null) return;
-            if (dgv_Main.CurrentCell.OwningColumn.Name == G.MC物品代码) { btn_选择商品.Visible = false; return; }
+            if (dgv_Main.CurrentCell.OwningColumn.Name != G.MC物品代码) { btn_选择商品.Visible = false; return; }
             // Once the code cell passes the early return above, a successful EndEdit on the
             // current cell also hides the button, so it is shown only when EndEdit returns false.
             if (dgv_Main.EndEdit()) { btn_选择商品.Visible = false; return; }
