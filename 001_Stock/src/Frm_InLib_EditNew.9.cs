@@ -64,6 +64,11 @@ namespace Stock
                     errLine = errLine + 1;
                     continue;
                 }
+                if (isSpaceCell(dgvr, DgvEnum.price.ToString()))
+                {
+                    errLine = errLine + 1;
+                    continue;
+                }
 
                 okLine = okLine + 1;
             }
