@@ -69,9 +69,10 @@ namespace Stock
                 }
             }
 
-            // Re-read quantity because the sign rules above may have flipped it; the conversions
-            // and the amount below must use the corrected value.
+            // Re-read quantity and pieces because the sign rules above may have flipped them; the
+            // conversions and the amount below must use the corrected values.
             quantity = Convert.ToDecimal(cells["数量"].Value);
+            pieces = Convert.ToDecimal(cells["副数量"].Value);
 
             if (Frame.global_Set.Is_启用副单位 == "1" && columnName == "数量"
                 && cells["商品ID"].Value != null
@@ -168,7 +169,7 @@ namespace Stock
                     {
                         // The duplicate check reports a repeat by throwing; any exception is
                         // treated as a duplicate.
-                        检查重复(dgv_Main.CurrentCell.Value);
+                        检查重复(e.FormattedValue);
                     }
                 }
                 catch
