@@ -211,7 +211,7 @@ namespace Stock
         }
         private void tb_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!this.dgv_Main.CurrentRow.Cells["品号_n"].Value.ToString().Contains("WADDZ"))
+            if (!Convert.ToString(this.dgv_Main.CurrentRow.Cells["品号_n"].Value).Contains("WADDZ"))
             {
                 return;
             }
