@@ -257,15 +257,14 @@ namespace Stock
             do
             {
                 // The warehouse change handler is detached while saving and resetting, so the
-                // reset does not fire it. It is attached again only at the end; an early break
-                // leaves it detached.
+                // reset does not fire it. It is attached again after the block, so an early break
+                // also restores it.
                 cb_仓库.SelectedIndexChanged -= new EventHandler(cb_仓库_SelectedIndexChanged);
 
                 if (check_商品列表零售价检查() == false) break;
 
-                // The save result is not checked here, so the busy state is cleared and the form
-                // reset even if the save fails.
-                SavePiaoSoldalix();
+                // A failed save stops here, so the busy state and the form stay as they are.
+                if (!SavePiaoSoldalix()) break;
                 if (!Parameters.My_System.忙状态控制.CancelBusy_票(Parameters.My_System.BusyState_功能.销售出库))
                 {
                     MessageBox.Show("设置操作状态失败");
@@ -274,10 +273,10 @@ namespace Stock
                 InitWindowShow();
 
                 set_刷新合计();
-
-                cb_仓库.SelectedIndexChanged += new EventHandler(cb_仓库_SelectedIndexChanged);
             }
             while (false);
+
+            cb_仓库.SelectedIndexChanged += new EventHandler(cb_仓库_SelectedIndexChanged);
         }
     }
 }
