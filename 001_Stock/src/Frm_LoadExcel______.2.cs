@@ -40,7 +40,7 @@ namespace Stock
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.DefaultExt = "xls";
-            dlg.Filter = "*.xls|data.xlsx";
+            dlg.Filter = "Excel|*.xls;*.xlsx";
             dlg.FilterIndex = 1;
             dlg.Multiselect = false;
             if (dlg.ShowDialog() != DialogResult.OK)
