@@ -160,7 +160,7 @@ namespace Stock
 
                             #region 生产日期
                             //生产日期
-                            if (_dt.Columns.Contains("生产日期") && Convert.ToDateTime(_dt.Rows[i]["生产日期"].ToString()) != DateTime.MinValue)
+                            if (_dt.Columns.Contains("生产日期") && "" != _dt.Rows[i]["生产日期"].ToString().Trim() && Convert.ToDateTime(_dt.Rows[i]["生产日期"].ToString()) != DateTime.MinValue)
                             {
                                 row.Cells["生产日期"].Value = Convert.ToDateTime(_dt.Rows[i]["生产日期"].ToString());
                             }
