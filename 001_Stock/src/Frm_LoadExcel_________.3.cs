@@ -78,7 +78,15 @@ namespace Stock
                 return;
             }
 
-            AddData();
+            try
+            {
+                AddData();
+            }
+            catch (System.Exception ex)
+            {
+                this.ShowMsg(ex.Message + ",请检查导入文件!");
+                return;
+            }
 
             //统计数据
             lb_提示1.Text = "匹配完成!共匹配" + _int_匹配数 + "条数据!";
@@ -219,6 +227,7 @@ namespace Stock
             {
                 dgv_Main.Rows.Clear();
                 frm.Dispose();
+                throw;
             }
             finally
             {
