@@ -181,11 +181,15 @@ namespace Stock
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // On any exception the whole grid is cleared, so a partial import is never left on
                 // screen.
                 dgv_Main.Rows.Clear();
+                _int_多匹配数 = 0;
+                _int_匹配数 = 0;
+                _int_无匹配数 = 0;
+                MessageBox.Show(ex.Message);
 
                 #region 关闭进度条
                 if (t_frm != null)
