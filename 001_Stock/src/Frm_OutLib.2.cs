@@ -125,6 +125,12 @@ namespace Stock
             DataSet b = (new Parameters.db_Piao_Out()).Select(str_condition);
             if (b == null)
                 return;
+            for (int i = b.Tables[0].Rows.Count - 1; i >= 0; i--)
+            {
+                Parameters.o_Piao_Out o_row = (Parameters.o_Piao_Out)Parameters.Query_Library.SelectById(b.Tables[0].Rows[i][Parameters.my_Piao_Out.const_Column_ID].ToString());
+                if (o_row != null && o_row.str_状态 == "草稿")
+                    b.Tables[0].Rows.RemoveAt(i);
+            }
             // An empty result returns before binding, so the grid stays unbound.
             if (b.Tables[0].Rows.Count <= 0)
                 return;
