@@ -101,7 +101,7 @@ namespace Stock
                 {
                     return;
                 }
-                id = Convert.ToInt32(dgv_审核.CurrentRow.Cells["f_PiaoID"].Value.ToString());
+                id = Convert.ToInt32(dgv_审核.CurrentRow.Cells["f_ID"].Value.ToString());
             }
             else
             {
