@@ -218,7 +218,7 @@ namespace Stock
                 }
             }
             // Only outgoing records are listed, where the direction field is 2.
-            strSql = strSql + " and 出入(1_入_2_出)= 2";
+            strSql = strSql + " and [出入(1_入_2_出)]= 2";
             // The filter is passed as a condition string; "1=1" lets every later clause begin with
             // " and".
             DataSet ds = (DataSet)new db_Piao_Out().GetList(strSql);
