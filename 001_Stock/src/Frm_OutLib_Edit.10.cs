@@ -23,7 +23,7 @@ namespace Stock
 
             if (this.dgv_Main.CurrentRow == null) { return; }
             // Locked rows are left untouched, so their serial numbers cannot be edited here.
-            if (this.dgv_Main.CurrentRow.Cells["是否锁定"].GetInt() == 1) { return; }
+            if (this.dgv_Main.CurrentRow.Cells["是否锁定"].Value.GetInt() == 1) { return; }
 
             #region 
 
