@@ -78,7 +78,7 @@ namespace Stock
             Row.Cells["col_ProgrammeName"].Value = DataRow["col_ProgrammeName"];
 
             Row.Cells["col_BianHao"].Value = DataRow["col_BianHao"];
-            Row.Cells["col_SanTong  "].Value = "col_SanTongType";
+            Row.Cells["col_SanTong"].Value = DataRow["col_SanTongType"];
             //审核日期
             Row.Cells["col_RiQiChuLi"].Value = DataRow["col_ShenHeRiQi"];
         }
