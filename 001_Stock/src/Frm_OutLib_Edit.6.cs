@@ -43,7 +43,8 @@ namespace Stock
 
             // The "Cost" column holds the sale price being typed, while "Price" holds the purchase
             // cost; the amount below multiplies quantity by "Cost".
-            decimal iPrice = Convert.ToDecimal(e.FormattedValue);
+            decimal iPrice;
+            bool bPriceValid = decimal.TryParse(Convert.ToString(e.FormattedValue), out iPrice);
             decimal iPriceCost = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells["Price"].Value);
             decimal iPriceLimit = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells["PriceLimit"].Value);
             decimal iPriceLimitSpecial = Convert.ToDecimal(this.dgv_Main.Rows[e.RowIndex].Cells["PriceLimitSpecial"].Value);
@@ -55,6 +56,12 @@ namespace Stock
                 return;
             if (bIsGift)
                 return;
+            if (!bPriceValid)
+            {
+                MessageBox.Show("输入的数据格式不正确！");
+                e.Cancel = true;
+                return;
+            }
 
             #region 修改价格后,价格不合法则恢复为标准价
             // This check only applies to users who may edit the sale price. The cell is reset to
@@ -98,6 +105,7 @@ namespace Stock
             if (strMessage != "")
             {
                 MessageBox.Show(strMessage);
+                e.Cancel = true;
                 return;
             }
             strMessage = CheckSalePrice_Warning(iPriceCost, iPriceNew, iPriceLimit, iPriceLimitSpecial, bIsGift, "", bIsSpecial);
