@@ -210,6 +210,10 @@ namespace Stock
 				{
 					continue;
 				}
+				if (this.dgv_Main.Rows[i].Cells["商品序列号"].Value == null)
+				{
+					continue;
+				}
 				if (this.dgv_Main.Rows[i].Cells["商品序列号"].Value.ToString() != this.dgv_Main.CurrentRow.Cells["商品序列号"].Value.ToString())
 				{
 					continue;
