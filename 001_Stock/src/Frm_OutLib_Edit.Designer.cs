@@ -422,16 +422,16 @@ namespace Stock
             this.Delete});
             this.dgv_using.Location = new System.Drawing.Point(22, 115);
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft YaHei UI", 8.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))), System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.Transparent;
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgv_using.DefaultCellStyle = dataGridViewCellStyle2;
             this.dgv_using.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
             this.dgv_using.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.dgv_using.Location = new System.Drawing.Point(418, 235);
+            this.dgv_using.Location = new System.Drawing.Point(22, 115);
             this.dgv_using.MultiSelect = false;
             this.dgv_using.Name = "dgv_using";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -650,9 +650,11 @@ namespace Stock
             // Frm_LibEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.BackColor = System.Drawing.SystemColors.ControlText;
+            this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(997, 627);
             this.Controls.Add(this.lable5);
+            this.Controls.Add(this.lb3);
+            this.Controls.Add(this.txb_Producer_TMD);
             this.Controls.Add(this.cb_WorkProceduer);
             this.Controls.Add(this.cmb_WorkProceduer);
             this.Controls.Add(this.dgv_using);
