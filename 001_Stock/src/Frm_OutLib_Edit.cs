@@ -128,6 +128,8 @@ namespace Stock
             {
                 dgvToolButton_表格设置.str_Tips = dgvToolButton_表格设置.str_Tips + "；无进价查看权限";
                 dgv_Main.Columns["单价"].Visible = false;
+                dgv_Main.Columns["销售毛利"].Visible = false;
+                dgv_Main.Columns["成本总额"].Visible = false;
             }
             dgv_Main.Columns["列_只读"].ReadOnly = true;
             dgv_Main.Columns["列_只读"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
