@@ -108,9 +108,9 @@ namespace Stock
                     // Each item in a multi-pick is added with an empty note, unlike a single pick,
                     // which keeps the goods' own note.
                     one.oGoods.商品备注 = "";
-                    strE = this.mod_销售明细.do_新增一行商品_商品选择窗口(one.oGoods, one.oNowLib, "", true, ref 循环);
-                    if (strE != "")
-                        strE = strE + "\r\n" + strE;
+                    string strOne = this.mod_销售明细.do_新增一行商品_商品选择窗口(one.oGoods, one.oNowLib, "", true, ref 循环);
+                    if (strOne != "")
+                        strE = strE == "" ? strOne : strE + "\r\n" + strOne;
                 }
                 if (strE != "")
                 {
@@ -142,7 +142,7 @@ namespace Stock
             string result = check_SoldalixInfo();
             if (result != "")
             {
-                MessageBox.Show("", "正在整理单据...");
+                MessageBox.Show(result, "正在整理单据...");
                 return false;
             }
             try
