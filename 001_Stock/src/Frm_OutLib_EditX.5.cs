@@ -37,7 +37,9 @@ namespace Stock
                     // On-site sales turn a typed unit price above zero negative. Writing the result
                     // back raises this event again for the same cell.
                     d_单价 = NegateDecimal(d_单价);
+                    _is_正在读取数据 = true;
                     dgv_Main.Rows[e.RowIndex].Cells[s_columnName].Value = d_单价;
+                    _is_正在读取数据 = false;
                 }
             }
 
@@ -125,6 +127,8 @@ namespace Stock
             DataGridViewTextBoxEditingControl tb = e.Control as DataGridViewTextBoxEditingControl;
             if (tb != null)
             {
+                tb.KeyUp   -= new KeyEventHandler(tb_KeyUp);
+                tb.KeyPress -= new KeyPressEventHandler(tb_KeyPress);
                 tb.KeyUp   += new KeyEventHandler(tb_KeyUp);
                 tb.KeyPress += new KeyPressEventHandler(tb_KeyPress);
             }//if
