@@ -60,7 +60,7 @@ namespace Stock
 
             // This is the value already committed to the cell. The pending entry is m_newprice.
             decimal m_sellprice = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["售价"].Value);
-            decimal m_newprice = Convert.ToDecimal(e.FormattedValue);
+            decimal m_newprice = e.FormattedValue.ToString() == "" ? 0 : Convert.ToDecimal(e.FormattedValue);
             decimal m_sellprice2 = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["零售价"].Value); // 吊牌价
             decimal m_lngcost = Convert.ToDecimal(dgv_Main.Rows[e.RowIndex].Cells["普通限价"].Value);
             int m_count = Convert.ToInt32(dgv_Main.Rows[e.RowIndex].Cells["数量"].Value);
@@ -101,7 +101,7 @@ namespace Stock
             }
 
             // 判断是否存在低价销售
-            string m_msg = check_商品低价销售检查_可选结论(m_sellprice, m_sellprice2, m_lngcost, "");
+            string m_msg = check_商品低价销售检查_可选结论(m_newprice, m_sellprice2, m_lngcost, "");
 
             if (m_msg != "")
             {
@@ -235,9 +235,10 @@ namespace Stock
             tb = e.Control as DataGridViewTextBoxEditingControl;
 
             if (tb == null) return;
-            // The handler is only detached here. -= on a handler that is not attached has no
-            // effect.
+            // The handler is detached first so it is attached only once. -= on a handler that is
+            // not attached has no effect.
             tb.KeyPress -= new KeyPressEventHandler(tb_KeyPress);
+            tb.KeyPress += new KeyPressEventHandler(tb_KeyPress);
         }
 
         private void tb_KeyPress(object sender, KeyPressEventArgs e)
