@@ -54,7 +54,7 @@ namespace Stock
 
             decimal zhekou = _oCustomerType.折扣 * 100;
 
-            return "您购入的商品在原价的基础上优惠 " + zhekou.ToString("P") + "。";
+            return "您购入的商品在原价的基础上优惠 " + zhekou.ToString("0.00") + "%。";
         }
 
         private void set_刷新合计()
