@@ -217,14 +217,14 @@ namespace Stock
                 //若列表中有项,则删除这些项
                 if (deleted_帐.Count > 0)
                 {
-                    // A failed delete only shows a message box and does not abort the save, so the
-                    // transaction still commits.
+                    // A failed delete aborts the save, so the transaction is rolled back and the
+                    // list is kept.
                     for (int n = 0; n < deleted_帐.Count; n++)
                     {
                         string RecordID = (string)deleted_帐[n];
                         if (!biz_Soldalix_Out_Order.Delete(RecordID))
                         {
-                            MessageBox.Show("删除原有的订单帐数据时出错");
+                            throw new Exception("删除原有的订单帐数据时出错");
                         }
                     }
                     // The list is cleared so that saving again does not repeat these deletes.
