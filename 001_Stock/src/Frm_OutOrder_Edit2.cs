@@ -209,7 +209,7 @@ namespace Stock
             // receives the false flag's negation only through this branch.
             if (!_isHave_修改销售价权)
             {
-                dgv_Main.Columns["折扣"].ReadOnly = _isHave_修改销售价权;
+                dgv_Main.Columns["折扣"].ReadOnly = !_isHave_修改销售价权;
                 dgv_Main.Columns["折扣"].DefaultCellStyle.BackColor = Color.FromArgb(224, 224, 224);
             }
 
