@@ -69,16 +69,19 @@ namespace Stock
         {
           
             bool ret = false;
+            if (listView1.SelectedItems.Count == 0)
+            {
+                MessageBoxEx.Show("你还没选择代码");
+                return;
+            }
             // This needs a selected row in listView1 whose Tag holds an o_Piao_To; otherwise the
             // index or the cast throws.
             o_Piao_To oToPiao = (Parameters.o_Piao_To)listView1.SelectedItems[0].Tag;
             DateTime date = dtpTimeFrom.Value.Date;
             string strMsg = "";
             #region 验证
-             // Only the first date that Select yields is compared. If it yields none,
-             // FirstOrDefault returns DateTime.MinValue, which a picker date never equals, so the
-             // check passes.
-             if (dtpTimeFrom.Value.Date == listViewEx1.Select<o_Piao_To, DateTime>(e1 => e1.日期).FirstOrDefault())
+             // Every date that Select yields is compared. If it yields none, the check passes.
+             if (listViewEx1.Select<o_Piao_To, DateTime>(e1 => e1.日期).Contains(dtpTimeFrom.Value.Date))
                 {
                     string strDate = dtpTimeFrom.Value.ToString("yyyy-MM-dd");
                     string msg = "列表已经存在     " + txtPiaoMa.Text.Trim() + "  " + strDate + "日信息,修改后请先删除旧信息";
@@ -216,7 +219,7 @@ namespace Stock
             foreach (ListViewItem item in listViewEx1.SelectedItems)
             {
                 o_Piao_To oToPiao = (Parameters.o_Piao_To)item.Tag;
-                if (dtpTimeFrom.Value.Date == listViewEx1.Select<o_Piao_To, DateTime>(e1 => e1.日期).FirstOrDefault())
+                if (dtpTimeFrom.Value.Date == oToPiao.日期)
                 {
                     string strDate = dtpTimeFrom.Value.ToString("yyyy-MM-dd");
 
@@ -400,7 +403,7 @@ namespace Stock
             foreach (ListViewItem item in listViewEx1.SelectedItems)
             {
                 o_Piao_To oToPiao = (Parameters.o_Piao_To)item.Tag;
-                if (dtpTimeFrom.Value.Date == listViewEx1.Select<o_Piao_To, DateTime>(e1 => e1.日期).FirstOrDefault())
+                if (dtpTimeFrom.Value.Date == oToPiao.日期)
                 {
                     string strDate = dtpTimeFrom.Value.ToString("yyyy-MM-dd");
                    
