@@ -26,9 +26,9 @@ namespace Stock
             int index = dgv_Main.CurrentCell.ColumnIndex;
             string name = dgv_Main.Columns[index].Name;
 
-            if (name == _str_单位 || name == _str_数量 || name == _str_商品)
+            if (name == _str_数量)
             {
-                // Unit, quantity and product cells accept only decimal input; the 4 is passed to
+                // Quantity cells accept only decimal input; the 4 is passed to
                 // KeyPressOnlyDecimal.
                 Frame.CommFun.KeyPress_只允许数字录入(dgv_Main, e, 4);
             }
