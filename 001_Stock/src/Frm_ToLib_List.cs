@@ -88,7 +88,9 @@ namespace Stock
         {
             if (查表FrmDateGridChoose_行号 == -1)
             {
-                // Assumes at least one row is selected; with none, indexing SelectedRows throws.
+                // With no row selected there is nothing to locate.
+                if (dgv_Main.SelectedRows.Count == 0)
+                    return;
                 DataGridViewRow dr = dgv_Main.SelectedRows[0];
 
                 // Without an older parent form the stock ID is used, otherwise the stock document
