@@ -191,9 +191,9 @@ namespace Stock
                 if (sum2 > 0)
                     mcb.AddItem(_cColorPro, "总体" + Math.Round(sum2 / sum * 100) + "%", sum2, os.objs[i].libid);
 
-                // For example, with a total of 200, 50 counted and 30 finished, the bar shows 60%;
+                // For example, with a total of 200, 50 counted and 30 finished, the bar shows 40%;
                 // with no total, the text stays empty.
-                mcb.Percentage = sum > 0 ? "完成" + Math.Round((sum - sum1 - sum2) / sum * 100) + "%" : "";
+                mcb.Percentage = sum > 0 ? "完成" + Math.Round((sum1 + sum2) / sum * 100) + "%" : "";
             }
         }
 
