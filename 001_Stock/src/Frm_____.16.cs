@@ -143,7 +143,8 @@ namespace Stock
             decimal dDiff = GetSumByLib(_oPanDian.ID.ToString(), _oLib.libID.ToString());
             // All entry and save actions start disabled and are enabled only by later selection.
             btn_录入盘点数.Enabled = btn_录入复盘数.Enabled = btn_修正库存.Enabled = chk_显示无差异行.Enabled = btn_保存盘点表.Enabled = false;
-            if (CountBar.Tag != null && ((Control)CountBar.Tag).Text == "S")
+            bool bStart = CountBar.Tag != null && ((Control)CountBar.Tag).Text == "S";
+            if (bStart)
                 ((Control)CountBar.Tag).Text = "N";
 
             os_PanDianPi pis = new os_PanDianPi("panid=" + _oPanDian.ID + " and libid=" + _oLib.libID);
@@ -163,7 +164,7 @@ namespace Stock
 
             if (CountBar.Tag == null)
                 return;
-            if (((Control)CountBar.Tag).Text != "S")
+            if (!bStart)
                 return;
 
             btn_打印盘点表.Visible = btn_打印复盘表.Visible = false;
