@@ -96,9 +96,11 @@ namespace Stock
             // Clears first so that calling this again does not add the same lines twice.
             dgv_Main.Rows.Clear();
             DataSet ds = null;
+            bool bHideNoDiff = false;
             if(_oPanDianPi.int_State == 3 || (_oPanDianPi.int_State == 4 && !chk_显示无差异行.Checked))
             {
                 ds = (DataSet)new db_PanDianDetail().GetList("int_StockInfoID=" + _oPanDianPi.int_StockInfoID + "");
+                bHideNoDiff = true;
             }
             else
             {
@@ -109,6 +111,11 @@ namespace Stock
                 for ( int i = 0;i < ds.Tables[0].Rows.Count;i++ )
                 {
                     DataRow row = ds.Tables[0].Rows[i];
+                    decimal diff;
+                    if(bHideNoDiff && decimal.TryParse(Convert.ToString(row["Column7"]), out diff) && diff == 0)
+                    {
+                        continue;
+                    }
                     int j = dgv_Main.Rows.Add();
                     dgv_Main.Rows[j].Cells["int_PanDianDetailID"].Value = row["int_PanDianDetailID"];
                     dgv_Main.Rows[j].Cells["int_StockInfoID"].Value = _oPanDianPi.int_StockInfoID;
