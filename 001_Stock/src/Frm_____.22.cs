@@ -148,9 +148,9 @@ namespace Stock
                 return;
 
             // In bulk mode the first selected ID found above is added again by this loop, giving a
-            // list such as "7,7,9,". Only mode B (panel_down visible) skips the scan, so its list
-            // starts from its current row.
-            if (chk_批量删除.Checked)
+            // list such as "7,7,9,". Mode B (panel_down visible) skips both scans and deletes only
+            // its current row.
+            if (chk_批量删除.Checked && _add)
             {
                 for (int _int = 0; _int < dgv_main.Rows.Count; _int++)
                 {
