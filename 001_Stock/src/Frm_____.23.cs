@@ -19,6 +19,7 @@ namespace Stock
             DataTable dt;
             DataRow dr;
             Frm_PrintBase frm;
+            DataGridView dgv = dgv_main;
 
             // An open lower panel makes the second grid the source of the printed row; otherwise
             // the main grid is used.
@@ -44,19 +45,20 @@ namespace Stock
                     return;
                 }
                 i = dgv_双窗口.CurrentRow.Index;
+                dgv = dgv_双窗口;
             }
 
             dt = new DataTable();
-            // Column names are the main grid's header captions, so two headers with the same
+            // Column names are the source grid's header captions, so two headers with the same
             // caption make Add throw.
-            foreach (DataGridViewColumn item in dgv_main.Columns)
+            foreach (DataGridViewColumn item in dgv.Columns)
             {
                 dt.Columns.Add(new DataColumn(item.HeaderText, typeof(String)));
             }
             dr = dt.NewRow();
-            for (var x = 0; x < dgv_main.Columns.Count; x++)
+            for (var x = 0; x < dgv.Columns.Count; x++)
             {
-                dr[dgv_main.Columns[x].HeaderText] = dgv_main.Rows[i].Cells[x].Value.ToString();
+                dr[dgv.Columns[x].HeaderText] = dgv.Rows[i].Cells[x].Value.ToString();
             }
 
             dt.Rows.Add(dr);
