@@ -30,8 +30,8 @@ namespace Stock
                     // Single quotes are doubled so the typed text stays inside the SQL literal;
                     // "a'b" becomes "a''b".
                     strSql = this.strSQLWhere(new string[] { " maxi_type=151127634 and maxd_delflag='1' ",
-                                                   " and   maxc_tag like '%" + this.txt_品名或拼音码.Text.Trim().Replace("'", "''") + "%' ",
-                                                   " and   mstrPyCode like '%" + this.txt_品名或拼音码.Text.Trim().Replace("'", "''") + "%' " });
+                                                   " and   ( maxc_tag like '%" + this.txt_品名或拼音码.Text.Trim().Replace("'", "''") + "%' ",
+                                                   " or   mstrPyCode like '%" + this.txt_品名或拼音码.Text.Trim().Replace("'", "''") + "%' ) " });
                 }
                 else
                 {
