@@ -51,7 +51,14 @@ namespace Stock
 
         private void btn_模板查询_Click(object sender, EventArgs e)
         {
-            refreshDgv_工艺模板("");
+            if (panel_down.Visible)
+            {
+                refreshDgv_工艺模板_双窗口("");
+            }
+            else
+            {
+                refreshDgv_工艺模板("");
+            }
         }
 
         #endregion
