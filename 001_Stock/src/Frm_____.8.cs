@@ -140,9 +140,11 @@ namespace Stock
                 string barCode = dgv.CurrentRow.Cells["商品编号"].Value.ToString();
 
                 System.Data.DataRow CurrentRow;
-                // Takes the first row of the picture lookup; an empty result throws here before
+                // Takes the first row of the picture lookup; an empty result returns here before
                 // any menu is shown.
-                CurrentRow = _BllInv.get_商品图片(barCode).Rows[0];
+                var picRows = _BllInv.get_商品图片(barCode).Rows;
+                if (picRows.Count == 0) return;
+                CurrentRow = picRows[0];
 
                 string filename = CurrentRow["picName"].ToString();
 
