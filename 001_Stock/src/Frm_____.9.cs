@@ -264,8 +264,8 @@ namespace Stock
 
         /// <summary>
         /// F5 and F6 are caught at form level so they work whichever control has focus; returning
-        /// true stops further handling of the key. All other keys return false without calling the
-        /// base implementation.
+        /// true stops further handling of the key. All other keys are passed to the base
+        /// implementation.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
@@ -280,7 +280,7 @@ namespace Stock
                 return true;
             }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
