@@ -62,11 +62,11 @@ namespace Stock
         }
         private void btn_勾选同供应商商品_Click(object sender, EventArgs e)
         {
-            if (dgv_Main.CurrentRow == null)
+            if (dgv_Main.CurrentRow == null || dgv_Main.CurrentRow.Cells["供应商"].Value == null)
             {
                 return;
             }           
-            // Unlike the other rows, the current row's supplier cell must be filled. Rows with an
+            // If the current row's supplier cell is empty, nothing is ticked. Rows with an
             // empty supplier are never ticked.
             string supplier_ID = dgv_Main.CurrentRow.Cells["供应商"].Value.ToString();
             foreach (DataGridViewRow item in dgv_Main.Rows)
