@@ -826,9 +826,9 @@ namespace Stock.OutLib
             #endregion
 
             #region 取商品行
-            // CurrentRow is read here without a null check in the add modes. The new-row index
+            // CurrentRow is read here when there is one. The new-row index
             // then replaces this value for 新增到新行.
-            index = frm.dgv_Main.CurrentRow.Index;
+            index = frm.dgv_Main.CurrentRow != null ? frm.dgv_Main.CurrentRow.Index : index;
             if (enum_编辑方式 == enum_销售行编辑方式.修改当前行)
             {
                 dgvr = frm.dgv_Main.CurrentRow;
