@@ -82,9 +82,10 @@ namespace Stock.OutLib
                     return;
                 }
 
+                frm._o数据层.oCustomerType = null;
                 if( frm._o数据层.oCustomer.顾客类型ID > 0 )
                 {
-                    // Without this branch oCustomerType keeps whatever value it already held.
+                    // Without this branch oCustomerType stays null.
                     frm._o数据层.oCustomerType = (o_CustomerType)ComRefresh_小资料仓库.Get_顾客类型( frm._o数据层.oCustomer.顾客类型ID );
                 }
                 frm.txt_顾客.Text = frm._o数据层.oCustomer.顾客名称 + Get_顾客_折扣( frm._o数据层.oCustomer, frm._o数据层.oCustomerType );
@@ -375,29 +376,28 @@ namespace Stock.OutLib
             if( frm._o数据层.oCustomer == null )
                 return sRetValue;
 
-            // @"\n" is a verbatim string, so each line ends with a literal backslash and n, not a
-            // line break.
-            sRetValue += "名称=" + frm._o数据层.oCustomer.顾客名称 + @"\n";
+            // Each line ends with a line break.
+            sRetValue += "名称=" + frm._o数据层.oCustomer.顾客名称 + "\n";
 
             if( frm._o数据层.oCustomerType != null )
             {
-                sRetValue += "类型=" + frm._o数据层.oCustomerType.类型名称 + @"\n";
+                sRetValue += "类型=" + frm._o数据层.oCustomerType.类型名称 + "\n";
             }
             else
             {
-                sRetValue += "类型=" + @"\n";
+                sRetValue += "类型=" + "\n";
             }
 
-            sRetValue += "积分=" + frm._o数据层.oCustomer.积分.ToString() + @"\n";
-            sRetValue += "应收额＝" + frm._o数据层.oCustomer.应收额.ToString() + @"\n";
-            sRetValue += "预收款＝" + frm._o数据层.oCustomer.预收款.ToString( "0.##" ) + @"\n";
-            sRetValue += "所属区域=" + frm._o数据层.oCustomer.所属区域 + @"\n";
+            sRetValue += "积分=" + frm._o数据层.oCustomer.积分.ToString() + "\n";
+            sRetValue += "应收额＝" + frm._o数据层.oCustomer.应收额.ToString() + "\n";
+            sRetValue += "预收款＝" + frm._o数据层.oCustomer.预收款.ToString( "0.##" ) + "\n";
+            sRetValue += "所属区域=" + frm._o数据层.oCustomer.所属区域 + "\n";
             // Month and day have no leading zero, so this gives a form like "2015年3月7日".
-            sRetValue += "开户日期=" + frm._o数据层.oCustomer.开户日期.ToString( "yyyy年M月d日" ) + @"\n";
-            sRetValue += "联系电话=" + frm._o数据层.oCustomer.联系电话 + @"\n";
-            sRetValue += "地址=" + frm._o数据层.oCustomer.顾客地址 + @"\n";
-            sRetValue += "证件号码=" + frm._o数据层.oCustomer.证件号码 + @"\n";
-            sRetValue += "备注=" + frm._o数据层.oCustomer.顾客备注 + @"\n";
+            sRetValue += "开户日期=" + frm._o数据层.oCustomer.开户日期.ToString( "yyyy年M月d日" ) + "\n";
+            sRetValue += "联系电话=" + frm._o数据层.oCustomer.联系电话 + "\n";
+            sRetValue += "地址=" + frm._o数据层.oCustomer.顾客地址 + "\n";
+            sRetValue += "证件号码=" + frm._o数据层.oCustomer.证件号码 + "\n";
+            sRetValue += "备注=" + frm._o数据层.oCustomer.顾客备注 + "\n";
 
             return sRetValue;
         }
