@@ -43,7 +43,7 @@ namespace Stock
             if (_oPanDianPi == null) { return; }
             _oPanDian.iPC_Amount = GetDifferentSum();
             _oPanDian.iPC_DifferentAmount = GetDifferentAmount();
-            if (!Class1.Per.EditInfo(_oPanDian))
+            if (Class1.Per.EditInfo(_oPanDian))
             {
                 MessageBox.Show("修改盘点成功！");
             }
