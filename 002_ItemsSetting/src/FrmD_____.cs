@@ -67,12 +67,12 @@ namespace ItemsSetting
         /// </summary>
         private void FrmD_选择类型_Load(object sender, EventArgs e)
         {
-            if (global_Set.is_售价方案 == "按顾客类型" || caAction == "按顾客分类")
+            if (caAction == "按顾客分类")
             {
                 this.rb_顾客所属区域.Checked =true ;
                 submit();
             }
-            else if (caAction == "按顾客类型")
+            else if (global_Set.is_售价方案 == "按顾客类型" || caAction == "按顾客类型")
             {
                 this.rb_顾客类型.Checked = true ;
                 submit();
