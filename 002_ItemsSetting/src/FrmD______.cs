@@ -57,7 +57,7 @@ namespace ItemsSetting
         {
             // Three leading digits plus exactly eight more, anchored at both ends, so a valid
             // number is 11 digits long; "13812345678" passes, while a 10- or 12-digit entry fails.
-            string pattern = @"^(13[0-9]|15[0|1|3|6|7|8|9]|18[9])\d{8}$";
+            string pattern = @"^(13[0-9]|14[0-9]|15[0136789]|17[0-9]|18[0-9])\d{8}$";
             if (Regex.IsMatch(number, pattern))
             {
                 return true;
