@@ -107,6 +107,9 @@ namespace ItemsSetting
             {
                 foreach (string str_电话 in dict_failedMember.Keys)
                 {
+                    if (_failedPhoneReport.ContainsKey(str_电话))
+                        continue;
+
                     _failedPhoneReport.Add(str_电话, dict_failedMember[str_电话]);
 
                     showErrorMessage(str_电话, dict_failedMember[str_电话]);
@@ -158,6 +161,10 @@ namespace ItemsSetting
                 if (MessageBox.Show("信息正在发送中，确定要取消吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
                 {
                     e.Cancel = true;
+                }
+                else
+                {
+                    this.timer1.Stop();
                 }
             }
 
