@@ -188,7 +188,10 @@ namespace ItemsSetting
 
             _btn_修改记录.Checked = true;
            
-            GridChange2();
+            if (yg_j != "1")
+            {
+                GridChange2();
+            }
 
             _boxX_cx_员工照片.Checked = true;
 
@@ -288,6 +291,7 @@ namespace ItemsSetting
 
                                 MemoryStream st = new MemoryStream(fileBytes);
                                 st.Write(fileBytes, 0, fileBytes.Length);
+                                st.Position = 0;
                                 this.wf_Photo.Image = Image.FromStream(st);
                                 st.Close();
                                 fs.Close();
