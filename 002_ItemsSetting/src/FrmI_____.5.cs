@@ -46,9 +46,9 @@ namespace ItemsSetting
                         }
                         else
                         {
-                            // The first role with no list entries ends the scan, so roles after it
-                            // are never checked.
-                            break;
+                            // A role with no list entries is skipped and the scan moves on to the
+                            // next role.
+                            continue;
                         }
                     }
                 }
