@@ -107,8 +107,9 @@ namespace ItemsSetting
                         if (item.SubItems[0].Text == dt.Rows[j]["账套ID"].ToString())
                         {
                             item.Checked = dt.Rows[j]["账套状态"].ToString() == "True";
-                            // Enum.Parse throws if 账套状态 is not a ZhangtaoState name or number.
-                            item.BackColor = Item.账套档案_Color((ZhangtaoState)Enum.Parse(typeof(ZhangtaoState), dt.Rows[j]["账套状态"].ToString()));
+                            // If 账套状态 is not a ZhangtaoState name or number, the back color is left as it is.
+                            try { item.BackColor = Item.账套档案_Color((ZhangtaoState)Enum.Parse(typeof(ZhangtaoState), dt.Rows[j]["账套状态"].ToString())); }
+                            catch (ArgumentException) { }
                             isBack = false;
                             break;
                         }
