@@ -288,7 +288,7 @@ namespace ItemsSetting
         public void set_OnlyShow(string str_收入或支出)
         {
             // Any value other than "支出", null included, locks the screen to income. The other
-            // button is only disabled, so the arrow keys in ProcessCmdKey can still check it.
+            // button is disabled, and the arrow keys in ProcessCmdKey skip it while disabled.
             switch (str_收入或支出)
             {
                 case "收入":
@@ -555,7 +555,7 @@ namespace ItemsSetting
         {
             if (keyData == Keys.Left)
             {
-                this.radioButton_收入.Checked = true;
+                if (this.radioButton_收入.Enabled) this.radioButton_收入.Checked = true;
                 // Returning false after Left or Right still passes the key on to normal
                 // processing, so the focused control also handles the arrow, and the radio buttons
                 // are switched here whatever has focus.
@@ -574,7 +574,7 @@ namespace ItemsSetting
                 }
                 // Only Right reaches this line. Other keys, including arrows pressed with a
                 // modifier, leave the radio buttons untouched.
-                this.radioButton_支出.Checked = true;
+                if (this.radioButton_支出.Enabled) this.radioButton_支出.Checked = true;
             }
             else
             {
