@@ -302,7 +302,7 @@ namespace ItemsSetting {
 					this.RefreshData();
 				} 
 				else {
-					MessageBox.Show("删除成功");
+					MessageBox.Show("删除失败");
 				}
 			} 
 		} 
