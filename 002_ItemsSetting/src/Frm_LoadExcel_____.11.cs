@@ -48,7 +48,7 @@ namespace ItemsSetting
                 str2 = dgv_Main.Rows[num2].Cells[GetString(96002)].Value.ToString();
                 if (table != null)
                 {
-                    DataRow[] rowArray = table.Select(GetString(112522) + key + GetString(97084));
+                    DataRow[] rowArray = table.Select(GetString(112522) + key.Replace("'", "''") + GetString(97084));
                     if (rowArray != null && rowArray.Length != 0)
                     {
                         // A code already stored adds one to num for every matching stored row.
@@ -78,7 +78,7 @@ namespace ItemsSetting
                 }
                 if (table != null)
                 {
-                    DataRow[] rowArray2 = table.Select(GetString(112540) + str2 + GetString(97084));
+                    DataRow[] rowArray2 = table.Select(GetString(112540) + str2.Replace("'", "''") + GetString(97084));
                     if (rowArray2 != null && rowArray2.Length != 0)
                     {
                         string str5 = str4;
@@ -189,9 +189,8 @@ namespace ItemsSetting
                 string str = table.Rows[num2][1].ToString();
                 string str5 = table.Rows[num2][3].ToString();
                 // Rows arrive ordered by row index, so a change of index ends the current row. The
-                // check against the last row index stops the final row from being held back, but
-                // the value on that final row is only added after the row it closes is written.
-                if (num == Convert.ToInt32(str) && num2 != table.Rows.Count - 1)
+                // row still open when the loop ends is written after the loop.
+                if (num == Convert.ToInt32(str))
                 {
                     list.Add(str5);
                     continue;
@@ -213,6 +212,20 @@ namespace ItemsSetting
                 list.Clear();
                 num++;
                 list.Add(str5);
+            }
+            if (list.Count > 0)
+            {
+                if (num == 0)
+                {
+                    for (int i = 0; i < list.Count; i++)
+                    {
+                        table2.Columns.Add(list[i].ToString());
+                    }
+                }
+                else
+                {
+                    table2.Rows.Add(list.ToArray());
+                }
             }
             return table2;
         }
