@@ -112,6 +112,11 @@ namespace ItemsSetting
             filters[6] = ")";
             strRowFilter = string.Concat(filters);
 
+            if (newGoodsInfo == null)
+            {
+                MessageBox.Show("Excel数据读取失败，请检查工作表");
+                return false;
+            }
             dtsView = new DataView(newGoodsInfo);//跟datatable一样可用 RowFilter 获取指定数据
             dtsView.RowFilter = strRowFilter;
 
