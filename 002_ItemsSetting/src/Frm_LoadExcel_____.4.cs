@@ -50,9 +50,10 @@ namespace ItemsSetting
 
             for (int row = 0; row < dgv_Main.RowCount; row++)
             {
-                // Only rows missing a code or a name are counted. Rows with both filled are
-                // skipped here whatever their ID.
-                if (is必填分类(row) == false)
+                // Rows with both a code and a name filled are skipped only while they hold no ID.
+                // Any row whose ID is unresolved is counted.
+                if (is必填分类(row) == false
+                    && dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类ID].Value == null)
                 {
                     continue;
                 }
@@ -119,11 +120,8 @@ namespace ItemsSetting
                     dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类编号].Value = DBNull.Value;
                 }
 
-                // Only rows missing a code or a name are flagged red.
-                if (is必填分类(row))
-                {
-                    dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类编号].Style.BackColor = Color.Red;
-                }
+                // Every row that neither lookup resolved is flagged red.
+                dgv_Main.Rows[row].Cells[(int)Enum_商品资料导入.商品分类编号].Style.BackColor = Color.Red;
 
                 // Reached only when neither lookup resolved. -1 marks the row as unresolved for
                 // the count.
