@@ -138,6 +138,7 @@ namespace ItemsSetting
             try
             {
                 cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
+                _dt_XmlDataTable = null;
             }
             catch (Exception)
             {
