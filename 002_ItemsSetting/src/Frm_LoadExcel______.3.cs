@@ -81,7 +81,7 @@ namespace ItemsSetting
                 // Groups consecutive rows by 模板行, which must match the counter num and parse as an
                 // integer, or Convert throws. For 模板行 values 0,0,1,1,2, the two 0 rows become
                 // headers, and the 1 rows become a data row once the 2 arrives.
-                if ((num == Convert.ToInt32(str5)) && (num2 != (table.Rows.Count - 1)))
+                if (num == Convert.ToInt32(str5))
                 {
                     list.Add(str6);
                     continue;
@@ -103,6 +103,21 @@ namespace ItemsSetting
                 list.Clear();
                 num++;
                 list.Add(str6);
+            }
+            // The last group has no following row to close it, so it is added here.
+            if (list.Count > 0)
+            {
+                if (num == 0)
+                {
+                    for (num3 = 0; num3 < list.Count; num3++)
+                    {
+                        table2.Columns.Add(list[num3].ToString());
+                    }
+                }
+                else
+                {
+                    table2.Rows.Add(list.ToArray());
+                }
             }
             return table2;
         }
