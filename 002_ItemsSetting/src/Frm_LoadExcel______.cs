@@ -74,6 +74,7 @@ namespace ItemsSetting
             try
             {
                 cb_ExcelWorkSheet.DataSource = LoadExcelTableName();
+                _dt_XmlDataTable = null;
             }
             catch (Exception)
             {
@@ -183,12 +184,14 @@ namespace ItemsSetting
 
                 // An empty or missing value is allowed here. Only a non-empty value that IsNumeric
                 // rejects is reported.
-                if (dgv_Main.Rows[i].Cells["进货价"].Value != null
+                if (dgv_Main.Columns.Contains("进货价")
+                    && dgv_Main.Rows[i].Cells["进货价"].Value != null
                     && dgv_Main.Rows[i].Cells["进货价"].Value.ToString() != ""
                     && !Microsoft.VisualBasic.Information.IsNumeric(dgv_Main.Rows[i].Cells["进货价"].Value.ToString()))
                     msg = msg + "【进货价】格式有误;";
 
-                if (dgv_Main.Rows[i].Cells["小类编码"].Value != null
+                if (dgv_Main.Columns.Contains("小类编码")
+                    && dgv_Main.Rows[i].Cells["小类编码"].Value != null
                     && dgv_Main.Rows[i].Cells["小类编码"].Value.ToString() != ""
                     && !Microsoft.VisualBasic.Information.IsNumeric(dgv_Main.Rows[i].Cells["小类编码"].Value.ToString()))
                     msg = msg + "【小类编码】格式有误;";
