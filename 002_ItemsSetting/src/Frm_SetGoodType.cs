@@ -242,11 +242,12 @@ namespace ItemsSetting
             if (keyData == Keys.Return)
             {
                 btn_修改.PerformClick();
+                return true;
             }
 
-            // This always returns false, so every key, Return included, still reaches the focused
-            // control after the rename button is clicked.
-            return false;
+            // Return is consumed after the rename button is clicked; every other key goes through
+            // the base handling.
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void btn_删除_Click(object sender, EventArgs e)
