@@ -58,8 +58,8 @@ namespace ItemsSetting
             }
             if (this.txt_电话拼音码.Text.ToString() != "")
             {
-                sql = sql + " and 拼音码 like '" + this.txt_电话拼音码.Text.ToString().Replace("'", "''") + "%' ";
-                sql = sql + " or 电话 like '%" + this.txt_电话拼音码.Text.ToString().Replace("'", "''") + "%' ";
+                sql = sql + " and (拼音码 like '" + this.txt_电话拼音码.Text.ToString().Replace("'", "''") + "%' ";
+                sql = sql + " or 电话 like '%" + this.txt_电话拼音码.Text.ToString().Replace("'", "''") + "%') ";
             }
             return sql;
         }
