@@ -346,7 +346,7 @@ namespace ItemsSetting
             {
                 return;
             }
-            strID = dgv_Main.SelectedRows[0].Cells[_strObjectName + ""].Value.ToString();
+            strID = dgv_Main.SelectedRows[0].Cells["资产分类ID"].Value.ToString();
             o类别 = biz_Finance_ZiChan.Query_oByID(strID);
             if (o类别 == null)
             {
