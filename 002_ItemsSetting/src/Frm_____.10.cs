@@ -901,7 +901,7 @@ namespace ItemsSetting
             //检查标记是否完整
             int_左 = str_短信内容.IndexOf("{");
             int_右 = str_短信内容.IndexOf("}");
-            if (int_左 < 0 || int_右 < 0)
+            if ((int_左 < 0) != (int_右 < 0))
                 return "短信内容的标记有问题";
 
             return "";
@@ -1002,18 +1002,17 @@ namespace ItemsSetting
                 return;
             }
 
-            // int_短信条数 is shown to the user only. The balance test below compares the raw number
-            // count, counted before duplicates are removed, and it ignores the doubling for long
-            // texts.
+            // int_短信条数 is shown to the user and used by the balance test below. It is counted
+            // before duplicates are removed, and it includes the doubling for long texts.
             int_短信条数 = ls_手机号.Count;
             // 65 characters count as one message. For example, 10 numbers with a 70-character text
             // make 20 messages.
             if (txt_短信内容.Text.Length > 65)//超过65个字按2条短信计算
                 int_短信条数 *= 2;
 
-            // Sending stops when the count equals the balance, too. With a balance of 5, only 4 or
-            // fewer numbers can be sent.
-            if (ls_手机号.Count >= int_余额)
+            // Sending stops only when the message count exceeds the balance. With a balance of 5,
+            // up to 5 messages can be sent.
+            if (int_短信条数 > int_余额)
             {
                 MessageBox.Show("您的剩余短信数为：" + int_余额 + "，本次需要发送：" + int_短信条数 + "条，余额不足。");
                 btn_发送短信.Enabled = true;
