@@ -16,16 +16,18 @@ namespace ItemsSetting
             string sb = "";
             o_Employee emp;
 
-            if (this.dgv_业务员.SelectedRows.Count < 1)
+            if (this.dgv_业务员.Rows.Count < 1)
                 return;
 
-            foreach (DataGridViewRow dr in dgv_业务员.SelectedRows)
+            foreach (DataGridViewRow dr in dgv_业务员.Rows)
             {
                 emp = null;
 
-                // Rows whose 选择 cell reads "False" are skipped, even when they are selected in the
-                // grid.
-                if (dr.Cells["选择"].Value.ToString() == "False") continue;
+                // Only rows whose 是否修改 cell was stamped by an edit are saved, selected or not.
+                if (getCellText(dr.Cells["是否修改"]) == "") continue;
+
+                // Rows whose 选择 cell reads "False" are skipped, even when they were edited.
+                if (getCellText(dr.Cells["选择"]) == "False") continue;
 
                 emp = biz_Employee.Query_oByID(dr.Cells["编码"].Value.ToString());
 
