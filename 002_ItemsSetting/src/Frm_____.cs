@@ -138,14 +138,20 @@ namespace ItemsSetting
             if (e.KeyCode == Keys.Return)
             {
                 int i = dgv_售价.CurrentCell.ColumnIndex;
-                // Enter moves one cell to the right but never into the last column. From the
-                // second-to-last column onward the key is not suppressed, and the grid's own Enter
+                // Enter moves to the next visible cell on the right but never into the last
+                // column. From the second-to-last column onward, or when only hidden columns lie
+                // before the last one, the key is not suppressed, and the grid's own Enter
                 // handling runs.
                 if (i < dgv_售价.Columns.Count - 2)
                 {
                     i++;
-                    dgv_售价.CurrentCell = dgv_售价.CurrentRow.Cells[i];
-                    e.SuppressKeyPress = true;
+                    while (i < dgv_售价.Columns.Count - 1 && !dgv_售价.Columns[i].Visible)
+                        i++;
+                    if (i < dgv_售价.Columns.Count - 1)
+                    {
+                        dgv_售价.CurrentCell = dgv_售价.CurrentRow.Cells[i];
+                        e.SuppressKeyPress = true;
+                    }
                 }
             }
         }
