@@ -321,7 +321,8 @@ namespace ItemsSetting
                 "商品名称, 商品简称,  商品规格, " +
                 "商品进价,  " +
                 "商品品牌, 商品产地, 商品单位 ," +
-                "商品brand as 品牌拼音 " +
+                "商品brand as 品牌拼音, " +
+                "bbuGuiGe as 条件编码 " +
                 " from  view_商品资料  " +
                 " where " + code_dgv + " order by 商品编码";
             DataSet ds_goods = db_Goods.Select_商品售价ByCond(str_price);
