@@ -70,6 +70,7 @@ namespace ItemsSetting
                     str_调用结果 = remotePost(url, postData);
                     if (!str_调用结果.StartsWith("success"))
                     {
+                        str_代码 = str_调用结果;
                         if (str_调用结果.Contains("-1")) str_代码 = "fennodex(OBROTRA)网络传输失败";
                         if (str_调用结果.Contains("-2")) str_代码 = "fennodex(OBROTRA)企业账号密错误或系统异常";
                         if (str_调用结果.Contains("-3")) str_代码 = "fennodex(OBROTRA)企业账号密错误或系统异常";
@@ -237,7 +238,16 @@ namespace ItemsSetting
             string strResult = "";
             try
             {
-                strResult = Wss.updatePassword(Frame.global_Set.qydm_短信群发, Frame.global_Set.sn_短信群发, Frame.global_Set.pw_短信群发, str_新密码);
+                string str_企业代码 = Frame.global_Set.qydm_短信群发;
+                string str_用户账号 = Frame.global_Set.sn_短信群发;
+
+                if (str_企业代码.StartsWith("9999"))
+                    str_企业代码 = str_企业代码.Substring("9999".Length);
+
+                if (str_用户账号.StartsWith("zzc"))
+                    str_用户账号 = str_用户账号.Substring("zzc".Length);
+
+                strResult = Wss.updatePassword(str_企业代码, str_用户账号, Frame.global_Set.pw_短信群发, str_新密码);
                 if (Convert.ToInt32(strResult) < 0)
                     strResult = 错误参数说明(strResult);
                 else
