@@ -21,31 +21,31 @@ namespace ItemsSetting
             cb_分类.Text = "";
             for (i = 0; i < Sql_Log.Count; ++i)
             {
-                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入.cs[cbm_单选菜单测试_Click]")
+                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入.cs[cbm_单选菜单测试_Click")
                 {
                     ++intcs;
                 }
-                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入.cs[btn_往来单位明细类型赋值_Click]")
+                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入.cs[btn_往来单位明细类型赋值_Click")
                 {
                     ++n往来单位明细;
                 }
-                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入窗口_进销存.cs[btn_计算返利_Click]")
+                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入窗口_进销存.cs[btn_计算返利_Click")
                 {
                     ++n计算返利进销存;
                 }
-                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_录入客户或资金类型单位.cs[btn_计算返利_Click]")
+                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_录入客户或资金类型单位.cs[btn_计算返利_Click")
                 {
                     ++n计算返利客户;
                 }
-                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入.cs[grid_Drill_Open]")
+                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_单据录入.cs[grid_Drill_Open")
                 {
                     ++nDrillOpen;
                 }
-                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_商品管理.cs[btn_批量_添加往来单位赋值_Click]")
+                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_商品管理.cs[btn_批量_添加往来单位赋值_Click")
                 {
                     ++n批量添加往来单位;
                 }
-                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_录入客户或资金类型单位.cs[BTN赋值_Click]")
+                if (Get_窗口名称(Sql_Log[i].ToString()) == "wc_录入客户或资金类型单位.cs[BTN赋值_Click")
                 {
                     ++n赋值;
                 }
