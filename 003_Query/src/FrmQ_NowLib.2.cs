@@ -217,7 +217,9 @@ namespace Query
         {
             // Assigning Text raises TextChanged again. The second pass is already upper case, so
             // the recursion stops there.
+            int caret = this.txt_拼音码.SelectionStart;
             this.txt_拼音码.Text = this.txt_拼音码.Text.ToUpper();
+            this.txt_拼音码.SelectionStart = caret;
         }
 
         private void Query_明细_MagicQuery查询事件()
