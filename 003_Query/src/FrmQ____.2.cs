@@ -101,16 +101,11 @@ namespace Query
                 }
 
                 // Rows for store number 999 are hidden only in summary mode, when the discount
-                // payment methods are not shown.
+                // payment methods are not shown. They are filtered out of the bound view, because
+                // a row at the binding's current position cannot be made invisible.
                 if (!chk_显示优惠付款方式.Checked)
                 {
-                    for (int i = 0; i < dgv_收付款统计.Rows.Count; i++)
-                    {
-                        if (dgv_收付款统计.Rows[i].Cells["门店编号"].Value.ToString() == "999")
-                        {
-                            dgv_收付款统计.Rows[i].Visible = false;
-                        }
-                    }
+                    myDataSet.Tables[0].DefaultView.RowFilter = "IsNull(Convert(门店编号, 'System.String'), '') <> '999'";
                 }
             }
             else
