@@ -96,9 +96,9 @@ namespace Query
             {
                 dgv_全部明细.DataSource = ds.Tables[0];
 
-                // Row count and zero amounts are written first. Visible-column totals are then
-                // appended after them.
-                txt_明细合计.Text = "数量：" + dgv_全部明细.RowCount + " 金额：0 应付款：0";
+                // The row count is written first. Visible-column totals are then
+                // appended after it.
+                txt_明细合计.Text = "" + dgv_全部明细.RowCount + " ";
                 if (dgv_全部明细.Columns["数量"].Visible)
                     txt_明细合计.Text = txt_明细合计.Text + "数量：" + CommFun.GetSumFrom_Dgv(dgv_全部明细, "数量", "").ToString("");
                 //这里也得做一个权限控制，
