@@ -162,7 +162,7 @@ namespace Query
         //打印
         private void btn_打印_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("是否确认输入内容无误,可直接打印?", "", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
+            if (ReportObject != null && MessageBox.Show("是否确认输入内容无误,可直接打印?", "", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                 ReportObject.Print(false);
         }
 
@@ -173,7 +173,7 @@ namespace Query
 
         private void btn_打印月_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("是否确认输入内容无误,可直接打印?", "", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
+            if (ReportObject != null && MessageBox.Show("是否确认输入内容无误,可直接打印?", "", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                 ReportObject.Print(false);
         }
         #endregion 事件区
