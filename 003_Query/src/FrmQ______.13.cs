@@ -350,9 +350,10 @@ namespace Query
             // is set.
             if (this._IsInitOk)
             {
-                // Any statistic type other than the first switches the amount unit to 万元. The
-                // first type switches it back to 元. The unit box text is updated to match.
-                if (cb_统计类型.SelectedIndex != 0)
+                // While amounts are shown, any statistic type other than the first switches the
+                // amount unit to 万元. Otherwise it switches back to 元. The unit box text is
+                // updated to match.
+                if (cb_统计类型.SelectedIndex != 0 && cb_显示金额及数量.Text.Equals("金额"))
                 {
                     _Show_万元 = true;
                     cb_金额显示.Text = "万元";
