@@ -38,6 +38,7 @@ namespace Query
             _dt_单品库存 = BLL.Goods_Store.Get_dt_芯链ID_批次码_商品ID_条码_数量_成本Price_规格列库存();
             if (_dt_单品库存 == null)
             {
+                txt_商品ID.Enabled = true;
                 return;
             }
 
@@ -227,9 +228,9 @@ namespace Query
             if (btn_控制进度条.Text == "比对异常库存")
             {
                 Star_搜素异常库存();
-                // Star_搜素异常库存 returns early on bad input or a null table, leaving the bar where it
-                // was. A finished bar on this path stops a new run from starting.
-                if (progressBar.Value == progressBar.Maximum)
+                // Star_搜素异常库存 returns early on bad input or a null table, leaving the ID box
+                // enabled. A finished bar on this path stops a new run from starting.
+                if (txt_商品ID.Enabled || progressBar.Value == progressBar.Maximum)
                 {
                     return;
                 }
