@@ -93,7 +93,7 @@ namespace Query
             }
 
             // Both columns are always added, even when the previous period is not computed. They
-            // then stay DBNull, and the colouring step parses their text.
+            // then stay DBNull, and the colouring step skips such rows.
             ds.Tables[0].Columns.Add("期末金额", typeof(decimal));
             ds.Tables[0].Columns.Add("滚动天数", typeof(decimal));
             if (chk_计算前期.Checked)
@@ -175,7 +175,10 @@ namespace Query
             {
                 // A positive change marks the previous-amount cell yellow and a negative one marks
                 // it red. Zero changes nothing, and a colour already set is never cleared.
-                decimal 增长率 = decimal.Parse(item.Cells["滚动天数"].Value.ToString());
+                object 增长率值 = item.Cells["滚动天数"].Value;
+                if (增长率值 == null || 增长率值 == DBNull.Value)
+                    continue;
+                decimal 增长率 = decimal.Parse(增长率值.ToString());
                 if (增长率 > 0)
                     item.Cells["期末金额"].Style.BackColor = Color.Yellow;
 
