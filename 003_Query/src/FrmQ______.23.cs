@@ -166,7 +166,10 @@ namespace Query
                 int n_start = str_cond.IndexOf(str_分类帐_header) + str_分类帐_header.Length;
                 int n_end = str_cond.IndexOf(str_合计_header);
 
-                cond_sql_分类 = str_cond.Substring(n_start, n_end - n_start);
+                if (str_cond.IndexOf(str_分类帐_header) >= 0 && n_end >= n_start)
+                {
+                    cond_sql_分类 = str_cond.Substring(n_start, n_end - n_start);
+                }
             }
 
             if (cond_sql_分类 == "")
