@@ -41,8 +41,8 @@ namespace Query
             string[] my = new string[5];            
             my[0] = "变动日期>='";
             my[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            my[2] = "' and 变动日期<='";
-            my[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            my[2] = "' and 变动日期<'";
+            my[3] = dtp_日期1._EndDate.AddDays(1).ToString("yyyy-MM-dd");
             my[4] = "'";
             cond = string.Concat(my);
 
