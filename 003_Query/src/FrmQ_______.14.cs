@@ -88,10 +88,10 @@ namespace Query
             string[] cond = new string[5];
             cond[0] = " 1=1 and 日期 >= '";
             cond[1] = dtp_日期1._BeginDate.ToString("yyyy-MM-dd");
-            // End date goes into the filter as yyyy-MM-dd with a strict "<", so it means midnight
-            // at the start of that day and records dated on the end day itself are left out.
+            // End date goes into the filter as the following day in yyyy-MM-dd with a strict "<",
+            // so records dated anywhere on the end day itself are included.
             cond[2] = "' and 日期 < '";
-            cond[3] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
+            cond[3] = dtp_日期1._EndDate.AddDays(1).ToString("yyyy-MM-dd");
             cond[4] = "'";
             ret = string.Concat(cond);
             // The customer clause is added only when the box is checked and a customer has been
