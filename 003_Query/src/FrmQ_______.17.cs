@@ -81,12 +81,16 @@ namespace Query
         {
             // Assigning the same upper-cased text again raises no further change, so this does not
             // loop.
+            int selStart = this.txt_拼音码.SelectionStart;
             this.txt_拼音码.Text = this.txt_拼音码.Text.ToUpper();
+            this.txt_拼音码.SelectionStart = selStart;
         }
 
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
+            int selStart = this.txt_拼音码_销售明细.SelectionStart;
             this.txt_拼音码_销售明细.Text = this.txt_拼音码_销售明细.Text.ToUpper();
+            this.txt_拼音码_销售明细.SelectionStart = selStart;
         }
 
         private void Query_销售单_MagicQuery查询事件()
