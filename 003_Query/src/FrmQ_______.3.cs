@@ -110,7 +110,7 @@ namespace Query
             if (global_Set.is_连锁模式)
             {
                 // "0" is the appended "全部库房" row.
-                if (this.comboBox_库房.SelectedValue.ToString() == "0")
+                if (this.comboBox_库房.SelectedValue == null || this.comboBox_库房.SelectedValue.ToString() == "0")
                 {
                     where = where + " and 库房ID like '%" + global_Set.LimitLibID.ToString() + "%'";
                 }
