@@ -182,15 +182,18 @@ namespace Query
 
         private void backWork_计算结余数据_DoWork(object sender, DoWorkEventArgs e)
         {
-            progressBar.Visible = true;
+            this.Invoke((MethodInvoker)delegate
+            {
+                progressBar.Visible = true;
 
-            lb_正在计算.Visible = true;
+                lb_正在计算.Visible = true;
 
-            // The range is 1 to rows + 1. Any progress value reported outside that range makes the
-            // Value setter throw.
-            progressBar.Maximum = _dt.Rows.Count + 1;
+                // The range is 1 to rows + 1. Any progress value reported outside that range makes the
+                // Value setter throw.
+                progressBar.Maximum = _dt.Rows.Count + 1;
 
-            progressBar.Value = progressBar.Minimum = 1;
+                progressBar.Value = progressBar.Minimum = 1;
+            });
 
             do_计算结余数据(_Is_计算全部行);
         }
@@ -215,6 +218,12 @@ namespace Query
             progressBar.Visible = false;
 
             lb_正在计算.Visible = false;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
 
             _dt = _dt_临时数据.Copy();
 
