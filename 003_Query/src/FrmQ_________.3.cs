@@ -101,9 +101,8 @@ namespace Query
                     if (_dsGoods_历史进销数据统计 != null)
                     {
                         dv = new System.Data.DataView(_dsGoods_历史进销数据统计.Tables[0]);
-                        // The filter is built with no quotes around 商品编号, so the DataView compares
-                        // it as a number or column name rather than as text.
-                        dv.RowFilter = "商品编号=" + strPicName;
+                        // The filter quotes 商品编号, so the DataView compares it as text.
+                        dv.RowFilter = "商品编号='" + strPicName.Replace("'", "''") + "'";
                         dt = (System.Data.DataTable)dv.ToTable();
                         //如果返回记录是0行的情况下遍历会报错！所以不做遍历！
                         if (dt.Rows.Count != 0)
