@@ -87,7 +87,7 @@ namespace Query
 
             // Dates are formatted with the short-date pattern "d" of the current culture, so only
             // whole days compare and both bounds are inclusive of their day.
-            string sqlCond = "where 下单日期>='" + dtp_日期1._BeginDate.ToString("d") + "' and 下单日期 <='" + dtp_日期1._EndDate.ToString("d") + "'";
+            string sqlCond = "where 下单日期>='" + dtp_日期1._BeginDate.ToString("d") + "' and 下单日期 <'" + dtp_日期1._EndDate.AddDays(1).ToString("d") + "'";
             DataSet ds = new Parameters.db_Soldalix_Out_Order().Query_按商品汇总(Name, CustomerId, sqlCond);
             if (ds != null)
             {
