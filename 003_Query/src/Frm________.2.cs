@@ -151,7 +151,7 @@ namespace Query
         {
             int i_min = 0;                      //最小天数；
             int i_max = 0;                      //最大天数；
-            if (cb_邻近日期.SelectedText.ToString() == "当月")
+            if (cb_邻近日期.Text.ToString() == "当月")
             {
                 i_min = 30;                     //当选择当月时，查询结束时间限制为30天。
             }
@@ -170,9 +170,9 @@ namespace Query
 
             if (i_min > i_max)       //说明是在月末；到月初的 情况下；
             {
-                s_cond = " and (((md >= '" + i_min + "') " +
+                s_cond = " and (((md >= " + i_min + ") " +
                             " and (md <1232))" +
-                            " or ((md >=100) and (md <= '" + i_max;
+                            " or ((md >=100) and (md <= " + i_max + "))";
             }
             else
             {
