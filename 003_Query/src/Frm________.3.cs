@@ -647,7 +647,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeFrame(object e, bool i)
         {
-            ((FrmBaseFrame)e).Dispose(i);
+            ((Frm_近效期商品查询)e).Dispose(i);
         }
 
         /// <summary>
