@@ -249,9 +249,9 @@ namespace Query
             txt_欠款金额大于.Text = Convert.ToDecimal(_DBConn.GetFieldValue_设置参数值(_DBConfig.CompanyID, this.Name, "txt_欠款金额大于", "0")).ToString("0");
             dgv_顾客欠款.FillEmptyUntilVisible = false;
 
-            // This comes after the saved text was put into the box, so the first option replaces
-            // it and the debt query always runs with the first option, not the stored one.
-            cb_欠款预警日期.SelectedIndex = 0;
+            // The first option is chosen only when the saved text matched no item, so the debt
+            // query runs with the stored option when there is one.
+            if (cb_欠款预警日期.SelectedIndex < 0) cb_欠款预警日期.SelectedIndex = 0;
 
             Query_顾客欠款();
 
