@@ -46,7 +46,8 @@ namespace Query
                 Now = Now.AddDays(-7);
             }
             Where = " select 单位名称,sysdt,付款期限 from t_会员往来账管理 where 付款期限<'" + Now.ToString("yyyy-MM-dd") + "'";
-            sum = Convert.ToDecimal(txt_欠款金额大于.Text);
+            if (!decimal.TryParse(txt_欠款金额大于.Text, out sum))
+                return;
             ds = (DataSet)new db_Piao_Out().LoadDataSet_Out(Where, sum);
             if (ds == null)
             {
@@ -108,7 +109,8 @@ namespace Query
             Fields[5] = key;
             Fields[6] = "order by 单位名称";
             string Where = string.Concat(Fields);
-            _day = Convert.ToInt32(txt_多少天内没有进货.Text);
+            if (!int.TryParse(txt_多少天内没有进货.Text, out _day))
+                return;
 
             ds = (DataSet)new db_Piao_Out().LoadDataSet_会员往来账管理(Where, _day);
             if (ds == null)
@@ -141,7 +143,13 @@ namespace Query
                 return;
             for (int i = 0; i < dgv_顾客上次进货时间查询.RowCount; i++)
             {
-                DT_Now = (DateTime)dgv_顾客上次进货时间查询.Rows[i].Cells["付款期限"].Value;
+                object v = dgv_顾客上次进货时间查询.Rows[i].Cells["sysdt"].Value;
+                if (!(v is DateTime))
+                {
+                    dgv_顾客上次进货时间查询.Rows[i].Cells["相差天数"].Value = null;
+                    continue;
+                }
+                DT_Now = (DateTime)v;
                 DT_Old = DateTime.Now;
                 Ts = DT_Old.Date.Subtract(DT_Now.Date);
                 dgv_顾客上次进货时间查询.Rows[i].Cells["相差天数"].Value = Ts.Days;
