@@ -36,7 +36,7 @@ namespace Parameters
         {
             SqlBuilder sb = new SqlBuilder(); sb.SetTableName("base_OperatorRight");
             sb.AddField("操作员ID", obj1.操作员ID); sb.AddField("权限ID", obj1.权限ID); sb.AddField("权限值", obj1.权限值); 
-            if(true)     { sb.SetUpdateWhere("权限ID", obj1.权限ID); }
+            if(true)     { sb.SetUpdateWhere("权限ID", obj1.权限ID); sb.SetUpdateWhere("操作员ID", obj1.操作员ID); }
             string sSql = sb.GetSql_Update();
             return dbFunction.ExecuteSQL(sSql);
         }
