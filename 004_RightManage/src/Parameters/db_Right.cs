@@ -61,9 +61,8 @@ namespace Parameters
             {
                 DocRight = new System.Xml.XmlDocument();
                 string strFileName = (string)Frame.global_Set.xml_RightFile;
-                // This path is AppStartPath plus the configured file name. WriteRight and
-                // ReadRight_重新读文件 use the configured name alone.
-                DocRight.Load(Frame.global_Set.AppStartPath + strFileName);
+                // The configured name is the whole path, as in WriteRight and ReadRight_重新读文件.
+                DocRight.Load(strFileName);
                 DocRight.DocumentElement.InnerXml = Dec_Pass(DocRight.DocumentElement.InnerXml);
             }
             return DocRight;
@@ -378,10 +377,10 @@ namespace Parameters
                 if (dsRight == null || dsRight.Tables[0].Rows.Count < 1)
                     return null;
 
-                // An empty condition is replaced with a fixed filter string before Select.
+                // An empty condition is replaced with an empty filter, which selects every row.
                 if (str_Cond == null || str_Cond == "")
                 {
-                    str_Cond = "noproblem";
+                    str_Cond = "";
                 }
 
                 // Matching rows are copied into a clone of the table, because DataRows cannot be
@@ -698,7 +697,7 @@ namespace Parameters
             {
                 int sMaxId = 0;
                 doc = ReadRight();
-                System.Xml.XmlNodeList gNodeList = doc.DocumentElement.SelectNodes("//DocumentElement//row");
+                System.Xml.XmlNodeList gNodeList = doc.DocumentElement.SelectNodes("//DocumentElement//row/权限ID");
                 foreach(System.Xml.XmlNode node in gNodeList)
                 {
                     if (sMaxId <= int.Parse(node.InnerText))
@@ -806,7 +805,7 @@ namespace Parameters
             int iOperatorID;
             if (!int.TryParse(strOperatorID, out iOperatorID))
                 return null;
-            string sql = "select  name as 菜单名中文 from dbo.sysobjects where id in (select distinct parent_obj from dbo.sysobjects, dbo.sysprotects where sysobjects.id = sysprotects.id and sysprotects.uid  = " + iOperatorID.ToString();
+            string sql = "select  name as 菜单名中文 from dbo.sysobjects where id in (select distinct parent_obj from dbo.sysobjects, dbo.sysprotects where sysobjects.id = sysprotects.id and sysprotects.uid  = " + iOperatorID.ToString() + ")";
             return Frame.Database.base_db.dbFunction.GetDataSet(sql);
         }
 
