@@ -873,7 +873,7 @@ namespace RightManage
         //是否停用
         private void chk_是否停用_CheckedChanged(object sender, EventArgs e)
         {
-            if (!chk_是否停用.Checked)
+            if (!chk_是否停用.Checked || this._oOperator == null)
             {
                 return;
             }
