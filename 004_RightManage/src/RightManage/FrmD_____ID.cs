@@ -69,9 +69,9 @@ namespace RightManage
                 return;
 
             dv = ds.Tables[0].DefaultView;
-            dv.Sort = "RightID asc";
+            dv.Sort = "ParentID asc";
 
-            // FindRows matches on the sort key RightID, so this collects the rows whose RightID is
+            // FindRows matches on the sort key ParentID, so this collects the rows whose ParentID is
             // 0, and each becomes a top-level node under the root.
             rows = dv.FindRows(0);
             if (rows.Length == 0)
@@ -95,7 +95,7 @@ namespace RightManage
                     }
                 }
 
-                tn = tree_Menu.Nodes[0].Nodes.Add(row.Row["IsMenu"].ToString());
+                tn = tree_Menu.Nodes[0].Nodes.Add(row.Row["RightName"].ToString());
                 tn.Tag = row.Row["RightID"].ToString();
                 tn.Checked = false;
 
@@ -111,8 +111,8 @@ namespace RightManage
 			TreeNode		tn ;
 			DataRowView		row ;
 
-			// Tag holds the RightID as a string; FindRows matches it against the RightID sort key
-			// set in load_tree_菜单按钮, so rows are found by that key.
+			// Tag holds the RightID as a string; FindRows matches it against the ParentID sort key
+			// set in load_tree_菜单按钮, so the child rows of this node are found.
 			rows = dv.FindRows( tnParent.Tag ) ;
 
 			if( rows.Length == 0 )
@@ -141,7 +141,7 @@ namespace RightManage
 						continue ;
 				}
 
-				tn = tnParent.Nodes.Add( row.Row["IsMenu"].ToString() ) ;
+				tn = tnParent.Nodes.Add( row.Row["RightName"].ToString() ) ;
 				tn.Tag = row.Row["RightID"].ToString() ;
 
 				// A node starts checked when its RightID appears in idsList, and the comparison is
