@@ -381,7 +381,8 @@ namespace RightManage
                 return "";
             }
 
-            string _reportIDs = "select ReportID from os_CustomReport where ReportID in(" + toSafeIdList(reportIDs) + ")";
+            // Query_osByCond takes the condition only and selects every column of the reports.
+            string _reportIDs = "ReportID in(" + toSafeIdList(reportIDs) + ")";
 
             Parameters.os_CustomReport osTmp = (Parameters.os_CustomReport)Parameters.biz_CustomReport.Query_osByCond(_reportIDs);
             if (osTmp != null)
