@@ -172,9 +172,9 @@ namespace RightManage
 
             DataView dv; DataRowView[] drv = null;
             dv = ds.Tables[0].DefaultView;
-            // Sorting on 父ID first is what lets FindRows(0) below match on that key alone,
+            // Sorting on 父ID is what lets FindRows(0) below match on that key,
             // returning the rows whose parent ID is 0 (the top-level menus).
-            dv.Sort = ("父ID,权限ID");//按权限ID排序
+            dv.Sort = ("父ID");//按父ID排序
             // Button rows are filtered out here, and CreateTreeNode receives this same view, so
             // the filter also applies when child nodes are built.
             dv.RowFilter = "菜单类型 NOT LIKE '%按钮%'";
