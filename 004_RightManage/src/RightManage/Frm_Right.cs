@@ -136,9 +136,9 @@ namespace RightManage
             if (ds1.Tables[0] == null) return;
 
             DataView dvparent = ds1.Tables[0].DefaultView;
-            dvparent.Sort = "菜单权限名 DESC";
-            // FindRows uses the sort key, so rows are matched on 菜单权限名 equal to 0, not on a parent
-            // ID column. These rows become the top-level menu nodes.
+            dvparent.Sort = "上级菜单ID DESC";
+            // FindRows uses the sort key, so rows are matched on 上级菜单ID equal to 0.
+            // These rows become the top-level menu nodes.
             DataRowView[] drvParentArray = dvparent.FindRows(0);
 
             if (drvParentArray.Length > 0)
@@ -146,7 +146,7 @@ namespace RightManage
                 TreeNode tntmp = null;
                 foreach (DataRowView drvItem in drvParentArray)
                 {
-                    tntmp = (TreeNode)tree_菜单.Nodes[0].Nodes.Add(drvItem.Row["菜单权限名"].ToString());
+                    tntmp = (TreeNode)tree_菜单.Nodes[0].Nodes.Add(drvItem.Row["菜单标题"].ToString());
                     tntmp.Tag = drvItem.Row["权限ID"].ToString();
                     CreateTreeNode(dvparent, tntmp);
                 }
@@ -156,7 +156,7 @@ namespace RightManage
         void CreateTreeNode(DataView dv, TreeNode tnParent)
         {
             // The lookup value is the parent's Tag, which holds its 权限ID as a string. It is
-            // compared against the 菜单权限名 sort key of the same view.
+            // compared against the 上级菜单ID sort key of the same view.
             DataRowView[] drvParentArray = dv.FindRows(tnParent.Tag);
 
             if (drvParentArray.Length > 0)
@@ -164,7 +164,7 @@ namespace RightManage
                 TreeNode tmp;
                 foreach (DataRowView drvItem in drvParentArray)
                 {
-                    tmp = (TreeNode)tnParent.Nodes.Add(drvItem.Row["菜单权限名"].ToString());
+                    tmp = (TreeNode)tnParent.Nodes.Add(drvItem.Row["菜单标题"].ToString());
                     tmp.Tag = drvItem.Row["权限ID"].ToString();
                     CreateTreeNodeBy(tmp);
                 }
@@ -181,7 +181,7 @@ namespace RightManage
             if (ds1 == null) return;
             if (ds1.Tables[0] == null) return;
             DataView dv = ds1.Tables[0].DefaultView;
-            dv.Sort = "菜单权限名 DESC";
+            dv.Sort = "上级菜单ID DESC";
             //根据当前Parent查询条件在表中查询符合的行数
             DataRowView[] drvParentArray = dv.FindRows(tnParent.Tag);
             //如果存在这样的下级节点，则逐个添加
@@ -263,7 +263,7 @@ namespace RightManage
                 MessageBox.Show("权限项移动成功");
 
             //更新之前的树结构
-            ShowAll_菜单权限();
+            Refresh_Data(false);
         }
         //开始拖拽树节点（根节点不能拖动）
         private void tree_菜单_ItemDrag(object sender, ItemDragEventArgs e)
@@ -299,13 +299,13 @@ namespace RightManage
 
             // 功能 items get no add entry unless the root is selected. The root always offers
             // "新增根菜单".
-            if (os1.objs[iNowPoint_base].权限类别 != "功能" || (string)tree_菜单.SelectedNode.Tag == "所有权限")
+            if ((string)tree_菜单.SelectedNode.Tag == "所有权限" || os1.objs[iNowPoint_base].权限类别 != "功能")
             {
                 mSub_新增2 = new ToolStripMenuItem();
                 mSub_新增2.Name = "mSub_新增2";
                 mSub_新增2.Size = new System.Drawing.Size(148, 22);
                 mSub_新增2.Text = "新增";
-                if (os1.objs[iNowPoint_base].权限类别 == "菜单" || !Is_业务)
+                if (!Is_业务 || os1.objs[iNowPoint_base].权限类别 == "菜单")
                 {
                     if ((string)tree_菜单.SelectedNode.Tag == "所有权限")
                         mSub_新增2.Text = "新增根菜单";
@@ -368,7 +368,7 @@ namespace RightManage
             ToolStripMenuItem mItem;
             // This is the record itself, not a copy, so the changes below affect the loaded list
             // until the next reload.
-            o_Right mright = os1.objs[iNowPoint_base];
+            o_Right mright = (string)tree_菜单.SelectedNode.Tag == "所有权限" ? null : os1.objs[iNowPoint_base];
             string str_Operate = "新增";//当前操作方式
 
             if (sender.GetType() == typeof(ToolStripMenuItem))
@@ -390,6 +390,8 @@ namespace RightManage
             frm_right.str_Operate = str_Operate;
             if (frm_right.ShowDialog() == DialogResult.OK)
                 Refresh_Data(mright == null || mright.权限类别 == "菜单" ? false : true);
+            else
+                Load_AllData(iNowPoint_base);
         }
         //对菜单权限的修改
         private void MenuItem_菜单修改_Click(object sender, EventArgs e)
