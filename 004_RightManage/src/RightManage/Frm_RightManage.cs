@@ -864,8 +864,8 @@ namespace RightManage
             }
             #endregion
 
-            // Errors from the business layer are shown here and not rethrown, so the caller still
-            // closes the form with OK.
+            // Errors from the business layer are rethrown, so the caller shows them and keeps the
+            // form open.
             if (str_Operate == "修改")
             {
                 //保存处理
@@ -875,7 +875,7 @@ namespace RightManage
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message);
+                    throw new Exception(ex.Message, ex);
                 }
             }
             else
@@ -887,7 +887,7 @@ namespace RightManage
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message);
+                    throw new Exception(ex.Message, ex);
                 }
             }
         }
@@ -966,8 +966,8 @@ namespace RightManage
             // Single quotes are doubled because the values are placed inside a text filter.
             str = "权限类别='" + cb_权限类别.Text.Replace("'", "''") + "' and 业务权限名称='" + txt_业务权限名称.Text.Replace("'", "''") + "'";
             DataSet ds = new Parameters.db_Right().SelectByTypeName(str);
-            // Any non-null DataSet counts as a duplicate, even one with no rows.
-            if(ds==null)
+            // Only a DataSet with at least one matching row counts as a duplicate.
+            if(ds==null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 return false;
             }
