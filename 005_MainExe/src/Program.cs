@@ -254,9 +254,12 @@ namespace MainExe
             global_Set.use_code = Safety.sUseCode("") + fenverel_Code._ErrCode;
             global_Set.sSoftSource = ((Frm_UseReg)FrmRegist).get_下载来源();	//从下载源下载的已嵌入值。
             // Takes two characters starting at position 4 of the edition enum name. A name shorter
-            // than 6 characters throws here, and the catch in Main reports it.
-            sTemp = "Ver" + global_Set.en_版本名称.ToString().Substring(4, 2);
+            // than 6 characters has no such part, and the uploads below are skipped.
+            string sName = global_Set.en_版本名称.ToString();
+            sTemp = sName.Length >= 6 ? "Ver" + sName.Substring(4, 2) : "";
             Parameters.web_InstallQuery.make_用户号();
+            if (sTemp == "")
+                return;
             Parameters.web_InstallQuery.UpLoad_首次安装信息(sTemp, global_Set.Used_用户号, global_Set.sSoftSource);
             // The install record is uploaded for every start. The registered record, with "_R"
             // appended to both the user number and the source, is uploaded only when the
