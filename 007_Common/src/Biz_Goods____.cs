@@ -132,11 +132,12 @@ namespace Common
                 if (bool_日期文字选中)
                 {
                     string str_temp = dictonary["日期文字"];
-                    // "yyyy" must be replaced before "yy", or it would become "%%". Day, hour and
+                    // "yyyy" must be replaced before "yy", or it would become "%%". Hour and
                     // other format tokens stay as literal text.
                     str_temp = str_temp.Replace("yyyy", "%");
                     str_temp = str_temp.Replace("yy", "%");
                     str_temp = str_temp.Replace("MM", "%");
+                    str_temp = str_temp.Replace("dd", "%");
                     str_where = str_temp;
                 }
 
