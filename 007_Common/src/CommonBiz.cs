@@ -146,9 +146,9 @@ namespace Common
 
             Parameters.o_Goods[] o_Goodss = null;
 
-            // One row or fewer means at most the goods item itself shares the name, so only the
+            // No rows means no goods item shares the name, so only the
             // "无同名商品" placeholder with ID 0 is returned.
-            if (ds1 == null || ds1.Tables[0].Rows.Count <= 1)
+            if (ds1 == null || ds1.Tables[0].Rows.Count == 0)
             {
                 o_Goodss = new Parameters.o_Goods[1];
                 o_Goodss[0] = new o_Goods();
@@ -158,8 +158,8 @@ namespace Common
             }
 
             DataTable dt = ds1.Tables[0];
-            // The array is sized to the full row count: one slot is freed by skipping the current
-            // goods item, and the last slot is then filled with the placeholder.
+            // The array is sized to the full row count first and is resized after the loop so
+            // that the placeholder follows every match.
             o_Goodss = new Parameters.o_Goods[dt.Rows.Count];
 
             int orderIndex = 0;
@@ -187,11 +187,12 @@ namespace Common
                 orderIndex++;
             }
 
-            // The last slot always ends up as the "无同名商品" entry with ID 0, whatever the loop wrote
-            // there, so the picker always has a "no match" choice.
-            o_Goodss[dt.Rows.Count - 1] = new o_Goods();
-            o_Goodss[dt.Rows.Count - 1].商品ID = 0;
-            o_Goodss[dt.Rows.Count - 1].品名 = "无同名商品";
+            // The last slot is the "无同名商品" entry with ID 0, after every match, so the picker
+            // always has a "no match" choice.
+            Array.Resize(ref o_Goodss, orderIndex + 1);
+            o_Goodss[orderIndex] = new o_Goods();
+            o_Goodss[orderIndex].商品ID = 0;
+            o_Goodss[orderIndex].品名 = "无同名商品";
 
             #endregion
 
