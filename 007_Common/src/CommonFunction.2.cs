@@ -423,17 +423,18 @@ namespace Common
             frmD_GoodType._isNew = false;
             frmD_GoodType._EditTypeID = oGoodsType.分类ID;
 
-            // The node is refreshed even when saving fails or the dialog gives no object. In that
-            // last case reading _oGoodsType.名称 throws.
+            // The node is refreshed only when the dialog gives an object and saving succeeds.
             if (frmD_GoodType.ShowDialog() != DialogResult.Cancel)
             {
-                if (frmD_GoodType._oGoodsType != null)
+                if (frmD_GoodType._oGoodsType == null)
                 {
-                    //修改分类
-                    if (Parameters.biz_GoodsType.Modify(frmD_GoodType._oGoodsType) == false)
-                    {
-                        System.Windows.Forms.MessageBox.Show("修改分类失败，请重新尝试！", "信息提示", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                    }
+                    return false;
+                }
+                //修改分类
+                if (Parameters.biz_GoodsType.Modify(frmD_GoodType._oGoodsType) == false)
+                {
+                    System.Windows.Forms.MessageBox.Show("修改分类失败，请重新尝试！", "信息提示", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    return false;
                 }
 
                 //修改树节点
