@@ -90,9 +90,9 @@ namespace Common
                 rect.X += 1;
                 rect.Y += 4;
 
-                // Assumes the grid has a "Goods_Name" column and a non-null value in it; line
+                // Assumes the grid has a "Goods_Name" column; a null value counts as empty. Line
                 // breaks are removed so the name draws on one line.
-                string str_Value = dgv.Rows[e.RowIndex].Cells["Goods_Name"].Value.ToString();
+                string str_Value = Convert.ToString(dgv.Rows[e.RowIndex].Cells["Goods_Name"].Value);
                 str_Value = str_Value.Replace("\r\n", "");
 
                 //变颜色
