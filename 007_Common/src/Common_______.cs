@@ -42,6 +42,13 @@ namespace Common
                     {
                         continue;
                     }
+                    // A grid without a 仓库ID column holds the lines of one bill, which share its
+                    // warehouse.
+                    if (dgv.Columns.Contains("仓库ID")
+                        && Frame.DataType.int_from_obj(dgv.Rows[i].Cells["仓库ID"].Value) != Frame.DataType.int_from_obj(dgv.Rows[j].Cells["仓库ID"].Value))
+                    {
+                        continue;
+                    }
                     // Price only separates lines under FIFO, since other costing methods keep one
                     // stock record regardless of price.
                     if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出法.ToString()
@@ -173,6 +180,10 @@ namespace Common
             int i_行号 = -1;
             foreach (DataGridViewRow dgvr in dgv.Rows)
             {
+                if (dgvr.IsNewRow)
+                {
+                    continue;
+                }
                 // The cells are read with Value.ToString(), so a row with a null 商品ID, 批号, 进价 or
                 // 供应商ID cell throws here.
                 if (Frame.DataType.strToInt(dgvr.Cells["商品ID"].Value.ToString()) == int_商品ID
