@@ -607,12 +607,14 @@ namespace Common
             {
                 return false;
             }
-            if (oFrmD_CustomerTree._oCustomerTree != null)
+            if (oFrmD_CustomerTree._oCustomerTree == null)
             {
-                if (Parameters.biz_CustomerTree.Modify(oFrmD_CustomerTree._oCustomerTree) == false)
-                {
-                    MessageBox.Show("对不起,该分类下分类编号已经重复,请重新设置", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                }
+                return false;
+            }
+            if (Parameters.biz_CustomerTree.Modify(oFrmD_CustomerTree._oCustomerTree) == false)
+            {
+                MessageBox.Show("对不起,该分类下分类编号已经重复,请重新设置", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
             }
             ((TreeView)tree_Main).SelectedNode.Tag = biz_CustomerTree.Query_oByID(_oCustomerTree_Cur.分类ID.ToString());
             ((TreeView)tree_Main).SelectedNode.Text = oFrmD_CustomerTree._oCustomerTree.名称;
