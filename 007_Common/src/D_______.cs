@@ -198,7 +198,7 @@ namespace Common
                                                     select c;
 
 
-                        if (!IEnu.Any())
+                        if (i < ds1.Tables[0].Rows.Count && !IEnu.Any())
                         { ds.Tables[0].ImportRow(ds1.Tables[0].Rows[i]); }
                         break;
                     }
