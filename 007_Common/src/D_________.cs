@@ -255,8 +255,10 @@ namespace Common {
                 this.panel_图片容器.Controls.Add(q);
                 // The size follows the decoded picture plus a 3-pixel margin; a 256x200 preview
                 // gives a 259x203 control.
-                q.Width = q.image.Width + 3;
-                q.Height = q.image.Height + 3;
+                if (q.image != null) {
+                    q.Width = q.image.Width + 3;
+                    q.Height = q.image.Height + 3;
+                }
             }
 
             // A fresh 1x1 button is added after the pictures on every refresh; taking focus on it
