@@ -111,10 +111,10 @@ namespace Common
         {
             CurrentDate = SetValue;
             // Convert.ToDateTime parses with the current culture, so this format must stay
-            // parseable there. The start becomes midnight of the day and the end becomes 12:30 of
+            // parseable there. The start becomes midnight of the day and the end becomes 23:59:59 of
             // the same day.
             dtp_From.Value = Convert.ToDateTime(CurrentDate.ToString("yyyy年M月d日") + " 0:00");
-            dtp_To.Value = Convert.ToDateTime(CurrentDate.ToString("yyyy年M月d日") + " 12:30");
+            dtp_To.Value = Convert.ToDateTime(CurrentDate.ToString("yyyy年M月d日") + " 23:59:59");
         }
 
         /// <summary>
@@ -193,11 +193,11 @@ namespace Common
                     break;
                 case "昨天":
                     dtp_From.Value = Convert.ToDateTime(this.CurrentDate.AddDays(-1).ToString("yyyy年M月d日") + " 0:00");
-                    dtp_To.Value = Convert.ToDateTime(this.CurrentDate.AddDays(-1).ToString("yyyy年M月d日") + " 12:30");
+                    dtp_To.Value = Convert.ToDateTime(this.CurrentDate.AddDays(-1).ToString("yyyy年M月d日") + " 23:59:59");
                     break;
                 case "前天":
                     dtp_From.Value = Convert.ToDateTime(this.CurrentDate.AddDays(-2).ToString("yyyy年M月d日") + " 0:00");
-                    dtp_To.Value = Convert.ToDateTime(this.CurrentDate.AddDays(-2).ToString("yyyy年M月d日") + " 12:30");
+                    dtp_To.Value = Convert.ToDateTime(this.CurrentDate.AddDays(-2).ToString("yyyy年M月d日") + " 23:59:59");
                     break;
                 case "最近一周":
                     dtp_From.Value = Convert.ToDateTime(this.CurrentDate.AddDays(-6).ToString("yyyy年M月d日") + " 0:00");
@@ -208,7 +208,7 @@ namespace Common
                     dtp_To.Value = DateTime.Now;
                     break;
                 case "当月（1号-最后一天）":
-                    dtp_From.Value = ss;
+                    dtp_From.Value = new DateTime(this.CurrentDate.Year, this.CurrentDate.Month, 1);
                     dtp_To.Value = DateTime.Now;
                     break;
                 case "上月curentDate":
