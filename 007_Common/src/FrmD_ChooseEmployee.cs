@@ -221,7 +221,7 @@ namespace Common
                 // The label is blanked first, so an ID that no longer matches an employee shows an
                 // empty name.
                 this.lb_默认业务员.Text = "";
-                btn_清空默认业务员.Visible = true;
+                btn_清空默认业务员.Visible = is允许管理本机默认业务员;
                 lb_默认业务员.Visible = true;
                 d = biz_Employee.Query_oByID(global_Set.int_本机默认业务员ID.ToString());
                 if (d != null)
