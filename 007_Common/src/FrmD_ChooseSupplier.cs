@@ -116,6 +116,7 @@ namespace Common
         /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
+            oSupplier = null;
             if (this.dgv_Main.SelectedRows.Count > 0 && this.dgv_Main.SelectedRows[0].Cells["供应商ID"].Value != null)
                 oSupplier = biz_Supplier.Query_oByID(this.dgv_Main.SelectedRows[0].Cells["供应商ID"].Value.ToString ());
             if (oSupplier != null)
