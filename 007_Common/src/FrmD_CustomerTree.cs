@@ -83,16 +83,16 @@ namespace Common
 			}
 			else
 			{
-                thisCode = "__";
+                thisCode = "___";
                 if (_ParentType != null)
-                    thisCode = _ParentType.分类编号 + "__";
+                    thisCode = _ParentType.分类编号 + "___";
 
                 Messagestrings = new String[5];
                 Messagestrings[0] = "名称='";
                 Messagestrings[1] = txt_名称.Text.Replace("'", "''");
-                Messagestrings[2] = "已经在";
+                Messagestrings[2] = "' and 分类编号 like '";
                 Messagestrings[3] = thisCode;
-                Messagestrings[4] = "重复添加!";
+                Messagestrings[4] = "'";
                 //组合字符串
                 NameString = String.Concat(Messagestrings);
 
@@ -109,7 +109,7 @@ namespace Common
 				_oCustomerTree.名称 = txt_名称.Text;
 				_oCustomerTree.分类编号= new db_CustomerTree().Get新编号(_ParentType);
 
-                oTypeTemp = (o_CustomerTree)biz_CustomerTree.Query_oByCond("select MAX(序号) from t_CustomerTree where 分类编号 like '__'");
+                oTypeTemp = (o_CustomerTree)biz_CustomerTree.Query_oByCond("分类编号 like '" + thisCode + "' and 序号=(select MAX(序号) from CustomerTree where 分类编号 like '" + thisCode + "')");
 
                 if (oTypeTemp != null)
                 {
