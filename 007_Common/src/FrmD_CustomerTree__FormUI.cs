@@ -93,7 +93,7 @@ namespace Common
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size(35, 14);
 			this.label1.TabIndex = 6;
-			this.label1.Text = "编码：";
+			this.label1.Text = "名称：";
 			// 
 			// label2
 			// 
@@ -102,7 +102,7 @@ namespace Common
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(35, 14);
 			this.label2.TabIndex = 6;
-			this.label2.Text = "名称：";
+			this.label2.Text = "编码：";
 			// 
 			// txt_名称
 			// 
