@@ -192,13 +192,13 @@ namespace Common
             base.panel_Main.Controls.SetChildIndex(base.panel_Bottom, 0);
             base.panel_Main.Controls.SetChildIndex(this.txt_编号, 0);
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(12, 27);
+            this.label1.Location = new Point(12, 63);
             this.label1.Name = "label1";
             this.label1.Size = new Size(35, 14);
             this.label1.TabIndex = 6;
             this.label1.Text = "编  号";
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(12, 63);
+            this.label2.Location = new Point(12, 27);
             this.label2.Name = "label2";
             this.label2.Size = new Size(35, 14);
             this.label2.TabIndex = 6;
