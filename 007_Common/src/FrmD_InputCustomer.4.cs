@@ -246,9 +246,6 @@ namespace Common
             string strChina;
             strChina = (string)txt_顾客名称.Text;
             txt_拼音码.Text = ChineseToPY.GetSpellCode(strChina); //顾客名字
-            // The spell code is taken from the name before the name itself is rewritten by
-            // GetPYIndexHead.
-            txt_顾客名称.Text = MyConvert.GetPYIndexHead(txt_顾客名称.Text);
         }
 
         /// <summary>
