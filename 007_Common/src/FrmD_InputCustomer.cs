@@ -110,12 +110,17 @@ namespace Common
         /// </summary>
         private void set_只读状态()
         {
-            // Runs on every load, not only when viewing: everything after this check locks the
-            // dialog whatever the operator type, and type "1" only decides whether the close
+            // Runs on every load, not only when viewing: the dialog is locked only for an audited
+            // customer, whatever the operator type, and type "1" only decides whether the close
             // button is shown.
             if (_strOperatorType == "1")
             {
                 btn_Close.Visible = true;
+            }
+
+            if (_oCustomer == null || _oCustomer.审核标志 == 0)
+            {
+                return;
             }
 
             btn_小资料.Enabled = false;
