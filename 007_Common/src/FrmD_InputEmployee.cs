@@ -241,19 +241,23 @@ namespace Common
                 return false;
             }
 
-            // The local-use list is updated before the database write, and a failed local save
-            // only shows a message.
-            Save_本机使用的业务员();
+            // The local-use list is updated before the database write when editing, and after a
+            // successful add when adding. A failed local save only shows a message.
+            if (_strOperatorType == "修改") Save_本机使用的业务员();
 
             bool b = false;
             if (_strOperatorType == "实时生成")
             {
-                b = Parameters.biz_Employee.Add(_oEmployee);
+                // The insert hands back the new ID, which the local-use list stores.
+                int int_员工ID = 0;
+                b = new Parameters.db_Employee().Insert(_oEmployee, ref int_员工ID);
                 if (!b)
                 {
                     MessageBox.Show("添加员工失败！");
                     return false;
                 }
+                _oEmployee.员工ID = int_员工ID;
+                Save_本机使用的业务员();
             }
 
             // Every mode except "修改" ends here.
