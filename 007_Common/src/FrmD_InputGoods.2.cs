@@ -82,7 +82,7 @@ namespace Common
             // Viewing or editing an existing product shows the latest purchase price, but only
             // when the operator has the right to see purchase prices. A new product has no
             // purchase history, so that panel stays hidden.
-            if (!_strOperatorType.Equals(Constant.Str_App提交给服务器的操作类型_新增) && Sys.HasRight(Sys.login_Operator, Constant.STR_权限模块_进价, Constant.STR_权限_查看进价))
+            if (!_strOperatorType.Equals(Constant.Str_App提交给服务器的操作类型_新增) && _oGoods != null && Sys.HasRight(Sys.login_Operator, Constant.STR_权限模块_进价, Constant.STR_权限_查看进价))
             {
                 panel_进价.Visible = true;
                 // The query is built from the product ID, so this line needs _oGoods to be set. If
