@@ -262,7 +262,7 @@ namespace Common
             Parameters.o_Goods[] str_选择商品aOGoods = new Parameters.o_Goods[aOGoods.Length];
             aOGoods.CopyTo(str_选择商品aOGoods, 0);
             cb_选择上级商品.DataSource = str_选择商品aOGoods;
-            cb_选择上级商品.ValueMember = "0";
+            cb_选择上级商品.ValueMember = "Id";
             cb_选择上级商品.DisplayMember = "请选择";
 
             // A value of zero or less means nothing was chosen, so the last entry is selected.
@@ -292,7 +292,7 @@ namespace Common
             Parameters.o_Goods[] str_选择商品aOGoods = new Parameters.o_Goods[aOGoods.Length];
             aOGoods.CopyTo(str_选择商品aOGoods, 0);
             cb_选择下级商品.DataSource = str_选择商品aOGoods;
-            cb_选择下级商品.ValueMember = "0";
+            cb_选择下级商品.ValueMember = "Id";
             cb_选择下级商品.DisplayMember = "请选择";
 
             if (int_索引 <= 0)
