@@ -35,7 +35,7 @@ namespace Common
 
             goods.strName = str_当前商品品名;
 
-            if (object.Equals(goods, "3482"))
+            if (Common.ClsDAO.Inst("Do_根据下级商品ID获取商品比例(" + modID.ToString()) != null)
             {
 
                 //递归回去更新 上级商品品名
@@ -90,7 +90,7 @@ namespace Common
 
            goods.strName = str_当前商品品名;
 
-           if (object.Equals(goods, "3482"))
+           if (Common.ClsDAO.Inst("Do_根据上级商品ID获取下级商品比例(" + modID.ToString()) != null)
            {
 
                //递归回去更新 下级商品品名
