@@ -23,13 +23,14 @@ namespace Common
             }
             // The flag stays set until the end so that change handlers fired by the checkbox and
             // combo assignments below can tell an initial fill from a user edit. The early return
-            // on a null goods item leaves it set to true.
+            // on a null goods item clears it first.
             _is_正在初始化多单位显示 = true;
             // The page is refreshed before the null check, so the goods-info display is reset even
             // when there is no goods item to load.
             refresh_多单位分页_商品信息显示();
             if (oGoods == null)
             {
+                _is_正在初始化多单位显示 = false;
                 return;
             }
 
@@ -94,9 +95,9 @@ namespace Common
         {
             if (chk_设置上级商品.Checked)
             {
-                // An empty or zero ratio is rejected. Text that is not a number makes
-                // Convert.ToDecimal throw instead of showing the message.
-                if (txt_换算比例_上级商品.Text.Trim() == "" || Convert.ToDecimal(txt_换算比例_上级商品.Text) == 0)
+                // An empty, non-numeric or zero ratio is rejected.
+                decimal d比例;
+                if (txt_换算比例_上级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_上级商品.Text, out d比例) || d比例 == 0)
                 {
                     Frame.Function.Show_infoMsg("请维护好单位换算比例！");
                     txt_换算比例_上级商品.Focus();
@@ -143,7 +144,8 @@ namespace Common
             }
             if (chk_设置下级商品.Checked)
             {
-                if (txt_换算比例_下级商品.Text.Trim() == "" || Convert.ToDecimal(txt_换算比例_下级商品.Text) == 0)
+                decimal d比例;
+                if (txt_换算比例_下级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_下级商品.Text, out d比例) || d比例 == 0)
                 {
                     Frame.Function.Show_infoMsg("请维护好单位换算比例！");
                     txt_换算比例_下级商品.Focus();
