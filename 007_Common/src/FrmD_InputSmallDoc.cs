@@ -58,6 +58,11 @@ namespace Common
 
             string sError = "";
 
+            if (!this.panel_Edit.Enabled)
+            {
+                return;
+            }
+
             // For "新增" a fresh item is built; for any other action the item passed in is edited,
             // which the load check guarantees is non-null only when the panel was enabled.
             if (this._strOperatorType == "新增")
