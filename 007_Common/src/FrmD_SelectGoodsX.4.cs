@@ -53,7 +53,7 @@ namespace Common
             else
                 restartCost = (_oGoods.fProxyPrice);
             Price_销售价 = Convert.ToDecimal(setCurrentValue_Lib("零售价"));
-            if (!check_修改销售价权(Price_销售价, restartCost))
+            if (!check_修改销售价权(restartCost, Price_销售价))
                 return false;
             return true;
         }
@@ -67,9 +67,9 @@ namespace Common
             if (string.Equals(_strType, "零售"))
                 return true;
 
-            // A zero second argument always passes. A nonzero one passes only when the user holds
-            // the change-sale-price right.
-            if (Price_销售价 != 0 && !_IsHave_修改销售价权)
+            // A zero second argument always passes. A nonzero one passes when it equals the first
+            // or when the user holds the change-sale-price right.
+            if (Price_销售价 != 0 && Price_销售价 != Price_进价 && !_IsHave_修改销售价权)
             {
                 MessageBox.Show("您没有修改销售价权限!\r\n请选择其他商品！");
                 return false;
