@@ -150,7 +150,10 @@ namespace Common
             Tree_Goods.Refresh();
             // Selects and expands the root node so the product list follows the top category after
             // a reload.
-            Tree_Goods.SelectedNode = Tree_Goods.Nodes[0];
+            if (Tree_Goods.Nodes.Count > 0)
+            {
+                Tree_Goods.SelectedNode = Tree_Goods.Nodes[0];
+            }
             if (Tree_Goods.SelectedNode != null)
             {
                 Tree_Goods.SelectedNode.Expand();
