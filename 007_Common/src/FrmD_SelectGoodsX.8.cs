@@ -189,7 +189,8 @@ namespace Common
                     {
                         continue;
                     }
-                    bool is已选择 = _row.Cells[o_Goods多选之一.column勾选商品].Value.ToString() == "True";
+                    string _勾选值 = _row.Cells[o_Goods多选之一.column勾选商品].Value.ToString();
+                    bool is已选择 = _勾选值 == "True" || _勾选值 == "1";
                     if (is已选择)
                     {
                         // Guard flag stops CellValueChanged from reacting to this untick; the
