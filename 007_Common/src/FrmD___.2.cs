@@ -97,14 +97,15 @@ namespace Common
 
         /// <summary>
         /// Returns an empty string when every check passes, otherwise the message to show. The
-        /// three parses at the top run before any check, so a non-numeric quantity throws here
-        /// instead of returning a message.
+        /// parses at the top run before any check; a split quantity that does not parse is read
+        /// as zero and reported by the quantity check.
         /// </summary>
         string check_转换条件()
         {
             int bd = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             decimal decNum = decimal.Parse(txt_数量_当前商品.Text);
-            decimal deci拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal deci拆分数量;
+            decimal.TryParse(txt_拆分数量.Text, out deci拆分数量);
 
             if (bd < 1)
             {
@@ -117,7 +118,7 @@ namespace Common
                 return "拆分比例填写不正确";
             }
 
-            if (txt_拆分数量.Text.Trim() == "" || Convert.ToDecimal(txt_拆分数量.Text) <= 0)
+            if (txt_拆分数量.Text.Trim() == "" || deci拆分数量 <= 0)
             {
                 txt_拆分数量.SelectAll();
                 txt_拆分数量.Focus();
@@ -180,7 +181,7 @@ namespace Common
             FrmD_选择批次 d_选择批次;
 
             int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            deci_拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal.TryParse(txt_拆分数量.Text, out deci_拆分数量);
 
             // Serial check runs first, so a serial-tracked product is refused before any quantity
             // is read for validation.
