@@ -155,9 +155,8 @@ namespace Common
             {
                 return;
             }            
-            // Convert.ToDecimal throws on text that is not a number, and this runs on every
-            // keystroke in the ratio box.
-            a = Convert.ToDecimal(txt_拆分比例.Text);
+            // This runs on every keystroke in the ratio box, so the text is read leniently.
+            a = DataType.strToDecimal(txt_拆分比例.Text.Trim());
             if (a == 0)
                 return;
             b = DataType.strToDecimal(txt_合并数量.Text.Trim());
