@@ -445,9 +445,10 @@ namespace MainSpace
                 _data.顾客错误数 = Frame.DataType.int_from_obj(lb_顾客.Tag);
                 _data.商品错误数 = Frame.DataType.int_from_obj(lb_库存.Tag);
                 _data.用户编号 = Frame.global_Set.Used_用户号;
-                // Substring(4, 2) takes characters 4 and 5 of the enum name. A name shorter than 6
-                // characters throws ArgumentOutOfRangeException, which the catch below logs.
-                _data.软件名称 = DBGlobal.en_ErrorText + Frame.global_Set.en_版本名称.ToString().Substring(4, 2);
+                // Substring(4, 2) takes characters 4 and 5 of the enum name; a name shorter than 6
+                // characters has no such part and adds nothing.
+                string sName = Frame.global_Set.en_版本名称.ToString();
+                _data.软件名称 = DBGlobal.en_ErrorText + (sName.Length >= 6 ? sName.Substring(4, 2) : "");
                 _data.软件版本 = Frame.global_Set.sSoftVersion;
                 //扫描票帐
                 _data.票帐错误 = Get_票帐错误描述();
