@@ -119,6 +119,32 @@ namespace Tests.MainExe
         }
 
         [Fact]
+        public void TheDailyStepLetsTheNetworkEditionStartOn()
+        {
+            FieldInfo regist = Type.GetType("MainExe.Program, MainExe", true).GetField("FrmRegist", BindingFlags.NonPublic | BindingFlags.Static);
+            en_软件版本 oldEdition = global_Set.en_版本名称;
+            string oldUser = global_Set.Used_用户号, oldCode = global_Set.use_code;
+            try
+            {
+                // The start sets this edition whenever the database is not a local Access file.
+                global_Set.en_版本名称 = en_软件版本.网络版;
+                global_Set.Used_用户号 = "1";
+                using (global::MainSpace.Frm_UseReg reg = new global::MainSpace.Frm_UseReg())
+                {
+                    regist.SetValue(null, reg);
+                    Run("do_日常数据处理");
+                }
+            }
+            finally
+            {
+                regist.SetValue(null, null);
+                global_Set.en_版本名称 = oldEdition;
+                global_Set.Used_用户号 = oldUser;
+                global_Set.use_code = oldCode;
+            }
+        }
+
+        [Fact]
         public void WithNoDatabaseSetTheSettingsToolOpensAndTheStartStops()
         {
             bool oldAccess = global_Set.isAccessDatabase;

@@ -58,5 +58,53 @@ namespace Tests.RightManage
                 global_Set.xml_RightFile = oldFile;
             }
         }
+
+        /// <summary>
+        /// Puts rows in db_Right's cache of the decrypted rights file (the stand-in's hidden keys
+        /// cannot decrypt a file), in a new folder that holds RightCol.xsd and the rights file,
+        /// named by its whole path as the main program's start names it. Returns the settings
+        /// that RestoreRights puts back.
+        /// </summary>
+        internal static string[] UseRights(string rows)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "rm_rights_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RightCol.xsd"), Path.Combine(dir, "RightCol.xsd"));
+            string[] old = { global_Set.AppStartPath, global_Set.xml_RightFile };
+            global_Set.AppStartPath = dir + Path.DirectorySeparatorChar;
+            global_Set.xml_RightFile = Path.Combine(dir, "Right.xml");
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml("<DocumentElement>" + rows + "</DocumentElement>");
+            DocRight.SetValue(null, doc);
+            return old;
+        }
+
+        internal static void RestoreRights(string[] old)
+        {
+            global_Set.AppStartPath = old[0];
+            global_Set.xml_RightFile = old[1];
+            DocRight.SetValue(null, null);
+        }
+
+        private static readonly System.Reflection.FieldInfo DocRight = typeof(db_Right).GetField("DocRight", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+
+        [Fact]
+        public void AllRightsAreReadWithoutAConditionAndANewRightTakesTheNextID()
+        {
+            string[] old = UseRights("<row><权限ID>1081</权限ID><菜单标题>操作员</菜单标题></row><row><权限ID>1082</权限ID><菜单标题>权限</菜单标题></row>");
+            try
+            {
+                System.Data.DataSet ds = new db_Right().AllMenuInXML();
+                Assert.NotNull(ds);
+                Assert.Equal(2, ds.Tables[0].Rows.Count);
+                o_Right right = new o_Right { 菜单标题 = "角色" };
+                new db_Right().Insert(right);
+                Assert.Equal(1083, right.权限ID);
+            }
+            finally
+            {
+                RestoreRights(old);
+            }
+        }
     }
 }

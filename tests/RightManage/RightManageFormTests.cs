@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using Xunit;
@@ -33,6 +34,33 @@ namespace Tests.RightManage
         }
 
         [Fact]
+        public void TheRightsListShowsTheMenusUnderTheirParentsWithTheirFunctions()
+        {
+            string[] old = RightManageDataTests.UseRights(
+                "<row><权限ID>1</权限ID><权限类别>菜单</权限类别><菜单标题>基础资料</菜单标题><上级菜单ID>0</上级菜单ID><菜单类型>菜单</菜单类型></row>" +
+                "<row><权限ID>2</权限ID><权限类别>菜单</权限类别><菜单标题>操作员</菜单标题><上级菜单ID>1</上级菜单ID><菜单类型>菜单</菜单类型></row>" +
+                "<row><权限ID>3</权限ID><权限类别>功能</权限类别><业务权限名称>新增操作员</业务权限名称><上级菜单ID>2</上级菜单ID><菜单类型>功能</菜单类型></row>");
+            try
+            {
+                using (global::RightManage.Frm_Right form = new global::RightManage.Frm_Right())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    TreeNode root = Tests.NonPublic.Field<TreeView>(form, "tree_菜单").Nodes[0];
+                    Assert.Equal("基础资料", Assert.Single(root.Nodes.Cast<TreeNode>()).Text);
+                    TreeNode menu = Assert.Single(root.Nodes[0].Nodes.Cast<TreeNode>());
+                    Assert.Equal("操作员", menu.Text);
+                    Assert.Equal("新增操作员", Assert.Single(menu.Nodes.Cast<TreeNode>()).Text);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                RightManageDataTests.RestoreRights(old);
+            }
+        }
+
+        [Fact]
         public void OperatorInputDialogOpensForANewOperator()
         {
             using (global::RightManage.FrmD_InputOperator dialog = new global::RightManage.FrmD_InputOperator())
@@ -42,6 +70,21 @@ namespace Tests.RightManage
                 Application.DoEvents();
                 Assert.True(dialog.Visible);
                 Assert.Equal("新增操作员信息", dialog.lb_Caption.Text);
+                dialog.Close();
+            }
+        }
+
+        [Fact]
+        public void ANewOperatorCanBeEnteredAsDisabled()
+        {
+            using (global::RightManage.FrmD_InputOperator dialog = new global::RightManage.FrmD_InputOperator())
+            {
+                dialog._strOperatorType = global::RightManage.EditState.ADD;
+                dialog.Show();
+                Application.DoEvents();
+                CheckBox disabled = Tests.NonPublic.Field<CheckBox>(dialog, "chk_是否停用");
+                disabled.Checked = true;
+                Assert.True(disabled.Checked);
                 dialog.Close();
             }
         }
