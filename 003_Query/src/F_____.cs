@@ -190,12 +190,16 @@ namespace Query
 
         private void txt_拼音码_TextChanged(object sender, EventArgs e)
         {
+            int selStart = this.txt_拼音码.SelectionStart;
             this.txt_拼音码.Text = this.txt_拼音码.Text.ToUpper();
+            this.txt_拼音码.SelectionStart = selStart;
         }
 
         private void txt_拼音码_明细_TextChanged(object sender, EventArgs e)
         {
+            int selStart = this.txt_拼音码明细.SelectionStart;
             this.txt_拼音码明细.Text = this.txt_拼音码明细.Text.ToUpper();
+            this.txt_拼音码明细.SelectionStart = selStart;
         }
 
         private void Query_采购明细_MagicQuery查询事件()
