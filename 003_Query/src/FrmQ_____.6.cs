@@ -222,13 +222,17 @@ namespace Query
         {
             // Writing Text raises TextChanged again. The second pass finds the text already
             // upper-case, so it stops there.
+            int selStart = txt_拼音码.SelectionStart;
             txt_拼音码.Text = txt_拼音码.Text.ToUpper();
+            txt_拼音码.SelectionStart = selStart;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
+            int selStart = txt_拼音码_销售明细.SelectionStart;
             txt_拼音码_销售明细.Text = txt_拼音码_销售明细.Text.ToUpper();
+            txt_拼音码_销售明细.SelectionStart = selStart;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
