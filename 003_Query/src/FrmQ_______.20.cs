@@ -9,11 +9,15 @@ namespace Query
         {
             // Assigning Text here raises TextChanged again whenever the value differs; the second
             // pass finds the text already upper-case and stops.
+            int selStart = txt_拼音码.SelectionStart;
             txt_拼音码.Text = txt_拼音码.Text.ToUpper();
+            txt_拼音码.SelectionStart = selStart;
         }
         private void txt_拼音码_销售明细_TextChanged(object sender, EventArgs e)
         {
+            int selStart = txt_拼音码_销售明细.SelectionStart;
             txt_拼音码_销售明细.Text = txt_拼音码_销售明细.Text.ToUpper();
+            txt_拼音码_销售明细.SelectionStart = selStart;
         }
         private void Query_销售单_MagicQuery查询事件()
         {
