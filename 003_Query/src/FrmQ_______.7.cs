@@ -73,11 +73,15 @@ namespace Query
         #region 文本框改变事件
         private void txt_品名_明细_TextChanged(object sender, EventArgs e)
         {
+            int selStart = txt_品名_明细.SelectionStart;
             txt_品名_明细.Text = txt_品名_明细.Text.ToUpper(); //全部明细 -->输入品名首字母快速查询，转化成大写字母
+            txt_品名_明细.SelectionStart = selStart;
         }
         private void txt_输入码_明细_TextChanged(object sender, EventArgs e)
         {
+            int selStart = txt_输入码_明细.SelectionStart;
             txt_输入码_明细.Text = txt_输入码_明细.Text.ToUpper(); //全部明细 -->输入商品快速查询条件，首字符转成大写
+            txt_输入码_明细.SelectionStart = selStart;
         }
 
 
