@@ -39,7 +39,9 @@ namespace Query
         {
             // Assigning Text inside its own TextChanged handler raises TextChanged again, so this
             // conversion runs once more on its own output.
+            int selStart = this.txt_拼音码_明细.SelectionStart;
             this.txt_拼音码_明细.Text = this.txt_拼音码_明细.Text.ToUpper();
+            this.txt_拼音码_明细.SelectionStart = selStart;
         }
 
         private void Query_调库明细_MagicQuery查询事件()
