@@ -245,7 +245,7 @@ namespace Query
             Public.保存选项("预警提醒", "顾客生日", "是否选择对此项进行预警", chk_顾客生日.Checked == true ? 1 : 0);
             Public.保存选项("预警提醒", "近效期提醒", "是否选择对此项进行预警", chk_近效期提醒.Checked == true ? 1 : 0);
 
-            Public.保存选项("预警提醒", "提醒顾客欠款", "提醒顾客欠款时间范围", cb_欠款预警日期.SelectedText.ToString());
+            Public.保存选项("预警提醒", "提醒顾客欠款", "提醒顾客欠款时间范围", cb_欠款预警日期.Text.ToString());
 
             Public.保存选项("预警提醒", "库存预警", "是否选择对此项进行预警", chk_库存预警.Checked == true ? 1 : 0);
             Public.保存选项("预警提醒", "提醒顾客欠款", "是否选择对此项进行预警", chk_提醒顾客欠款.Checked == true ? 1 : 0);
