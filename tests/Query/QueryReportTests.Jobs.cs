@@ -290,5 +290,89 @@ namespace Tests.Query
                 Assert.True(Field<DataGridView>(form, "dgv_明细").Visible);
             }
         }
+            /// <summary>
+        /// Lowercase letters typed one by one into the stock query's pinyin box come out upper-cased
+        /// in the order typed.
+        /// </summary>
+        [Fact]
+        public void StockQueryPinyinBoxKeepsTypedOrder()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_NowLib"))
+            {
+                form.Show();
+                Application.DoEvents();
+                TextBox box = Field<TextBox>(form, "txt_拼音码");
+                foreach (string letter in new[] { "a", "b", "c" })
+                    box.SelectedText = letter;
+                Assert.Equal("ABC", box.Text);
+            }
+        }
+            /// <summary>
+        /// The points query takes records of the whole end day.
+        /// </summary>
+        [Fact]
+        public void PointsQueryTakesTheWholeEndDay()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_积分兑现查询"))
+            {
+                form.Show();
+                Application.DoEvents();
+                global::Common.DateInterval range = Field<global::Common.DateInterval>(form, "dtp_日期1");
+                range._BeginDate = new DateTime(2024, 5, 1);
+                range._EndDate = new DateTime(2024, 5, 10);
+                Assert.Equal(" 1=1 and 日期 >= '2024-05-01' and 日期 < '2024-05-11'", (string)Call(form, "getSelectCond"));
+            }
+        }
+            /// <summary>
+        /// The customer ranking without the previous period: its comparison cells stay empty and are
+        /// left uncoloured, while a computed rise marks the previous amount yellow.
+        /// </summary>
+        [Fact]
+        public void CustomerRankingColoursOnlyComputedChanges()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_销售排行榜"))
+            {
+                form.Show();
+                Application.DoEvents();
+                DataTable rows = new DataTable();
+                rows.Columns.Add("客户主索引", typeof(int));
+                rows.Columns.Add("期末金额", typeof(decimal));
+                rows.Columns.Add("滚动天数", typeof(decimal));
+                rows.Rows.Add(1, DBNull.Value, DBNull.Value);
+                rows.Rows.Add(2, 400m, 25m);
+                DataGridView grid = Field<DataGridView>(form, "dgv_顾客排行");
+                grid.DataSource = rows;
+                Application.DoEvents();
+
+                Call(form, "setDGV商品排行背景色_顾客排行");
+
+                Assert.Equal(System.Drawing.Color.Empty, grid.Rows[0].Cells["期末金额"].Style.BackColor);
+                Assert.Equal(System.Drawing.Color.Yellow, grid.Rows[1].Cells["期末金额"].Style.BackColor);
+            }
+        }
+            /// <summary>
+        /// Picking a category below the root of the purchase ranking's category tree refreshes the
+        /// category ranking (here without a database, so it ends empty).
+        /// </summary>
+        [Fact]
+        public void PurchaseCategoryRankingRefreshesForAPickedCategory()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_采购排行榜"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<DevComponents.DotNetBar.TabControl>(form, "tabControl1").SelectedTabIndex = 1;
+                Application.DoEvents();
+                TreeView tree = Field<TreeView>(form, "TreeGoods_分类排行");
+                TreeNode drinks = tree.Nodes[0].Nodes.Add("饮料");
+                drinks.Tag = new global::Parameters.o_GoodsType { 名称 = "饮料" };
+                Field<Control>(form, "txt_分类排行").Text = "x";
+
+                tree.SelectedNode = drinks;
+
+                Assert.Null(Field<DataGridView>(form, "dgv_分类排行").DataSource);
+                Assert.Equal("", Field<Control>(form, "txt_分类排行").Text);
+            }
+        }
     }
 }
