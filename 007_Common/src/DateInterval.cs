@@ -213,7 +213,7 @@ namespace Common
                     break;
                 case "上月curentDate":
                     dtp_From.Value = Convert.ToDateTime(this.CurrentDate.AddMonths(-1).ToString("yyyy年MM月dd日 HH:mm:ss"));
-                    dtp_To.Value = Convert.ToDateTime(ss.AddDays(-1).ToString("yyyy年M月d日") + " 12:30");
+                    dtp_To.Value = Convert.ToDateTime(ss.AddDays(-1).ToString("yyyy年M月d日") + " 23:59:59");
                     break;
                 default:
                     break;
