@@ -244,15 +244,14 @@ namespace Common
             {
                 return;
             }
-            intPB = decimal.Parse(txt_拆分比例.Text);
+            intPB = DataType.strToDecimal(txt_拆分比例.Text.Trim());
             if (intPB == 0)
             {
                 return;
             }
-            // An empty or non-numeric quantity makes Convert.ToDecimal throw, and so does a
-            // non-numeric ratio at decimal.Parse above; the handlers catch nothing, so typing has
-            // to keep both boxes numeric.
-            intNum = Convert.ToDecimal(txt_拆分数量.Text.Trim());
+            // This runs on every keystroke in both boxes, so an empty or non-numeric quantity or
+            // ratio is read as zero.
+            intNum = DataType.strToDecimal(txt_拆分数量.Text.Trim());
             txt_拆后数量.Text = (intNum * intPB).ToString("0.###");
         }
 
