@@ -112,7 +112,7 @@ namespace Common
                 return "请选择仓库";
             }
 
-            if (txt_拆分比例.Text.Trim() == "" || Convert.ToDecimal(txt_拆分比例.Text) <= 0)
+            if (txt_拆分比例.Text.Trim() == "" || DataType.strToDecimal(txt_拆分比例.Text.Trim()) <= 0)
             {
                 txt_拆分比例.Focus();
                 return "拆分比例填写不正确";
