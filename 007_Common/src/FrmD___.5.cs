@@ -20,7 +20,7 @@ namespace Common
             int iStore; decimal deciCount; string sMsg = "",sMsg1="",sMsg2="";
             #region 验证通过
             iStore = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            deciCount = Convert.ToDecimal(txt_合并数量.Text);
+            deciCount = DataType.strToDecimal(txt_合并数量.Text);
 
             //序列号及批次处理..................................
             sMsg = check_合并的商品是否启用了序列号管理();
@@ -144,7 +144,7 @@ namespace Common
         {
             decimal deciCount=0;
             int store = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal deciCoun1=Convert.ToDecimal(txt_合并数量.Text);
+            decimal deciCoun1=DataType.strToDecimal(txt_合并数量.Text);
             int iUp;
             Parameters.os_GoodsBili os_B;
             Parameters.o_GoodsBili [] ss;
@@ -154,12 +154,12 @@ namespace Common
                 return "请指定需要拆单位的商品的拆出后，所要存放的仓库。  \r\n\r\n  （一般选择一号默认仓库) "; 
             }
             // The ratio must be strictly positive; an empty field is rejected before conversion.
-            if (txt_拆分比例.Text.Trim()=="" || Convert.ToDecimal(txt_拆分比例.Text) <= 0) 
+            if (txt_拆分比例.Text.Trim()=="" || DataType.strToDecimal(txt_拆分比例.Text.Trim()) <= 0) 
             {
                 txt_拆分比例.Focus(); 
                 return "商品的单位转换关系中必须要有1个单位关系，请先按要求设定单位关系。  \r\n\r\n  在 “商品-辅料-单位” 菜单中设置单位和包装。 \r\n\r\n  格式为：1个大单位等于10小单位";
             }
-            if (txt_合并数量.Text.Trim() == "" || Convert.ToDecimal(txt_合并数量.Text) <= 0)
+            if (txt_合并数量.Text.Trim() == "" || deciCoun1 <= 0)
             {
                 txt_合并数量.SelectAll(); txt_合并数量.Focus(); return "请指定需要合并的商品的数量。 "; 
             }
