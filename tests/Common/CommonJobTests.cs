@@ -111,6 +111,58 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void DateRangeOfADayEndsAtTheEndOfThatDay()
+        {
+            using (var d = new global::Common.DateInterval())
+            {
+                d._CurrentDate = new DateTime(2024, 3, 5, 9, 0, 0);
+                Assert.Equal(new DateTime(2024, 3, 5), d._BeginDate);
+                Assert.Equal(new DateTime(2024, 3, 5, 23, 59, 59), d._EndDate);
+            }
+        }
+
+        [Fact]
+        public void SplitAndMergeWorkOutTheResultWhileTheRatioIsTyped()
+        {
+            using (var split = new global::Common.FrmD_拆分())
+            using (var merge = new global::Common.FrmD_合并())
+            {
+                Field<Control>(split, "txt_拆分数量").Text = "3";
+                Field<Control>(split, "txt_拆分比例").Text = ".";
+                Field<Control>(split, "txt_拆分比例").Text = ".5";
+                Assert.Equal("1.5", Field<Control>(split, "txt_拆后数量").Text);
+
+                Field<Control>(merge, "txt_合并数量").Text = "24";
+                Field<Control>(merge, "txt_拆分比例").Text = ".";
+                Field<Control>(merge, "txt_拆分比例").Text = "12";
+                Assert.Equal("2", Field<Control>(merge, "txt_合并后数量").Text);
+            }
+        }
+
+        [Fact]
+        public void SalespersonPickerWithoutTheRightCannotClearTheDefault()
+        {
+            int oldDefault = global_Set.int_本机默认业务员ID;
+            try
+            {
+                global_Set.int_本机默认业务员ID = 5;
+                using (var f = new global::Common.FrmD_ChooseEmployee())
+                using (var boxes = new ModalDialogs(m => DialogResult.OK))
+                {
+                    f.is允许管理本机默认业务员 = false;
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.False(Field<Control>(f, "btn_清空默认业务员").Visible);
+                    Assert.True(Field<Control>(f, "lb_默认业务员").Visible);
+                }
+            }
+            finally
+            {
+                global_Set.int_本机默认业务员ID = oldDefault;
+            }
+        }
+
+        [Fact]
         public void CustomReportDefinitionRefusesAnEmptyNameOrQuery()
         {
             using (var f = new global::Common.FrmD_自定义报表定义())

@@ -162,6 +162,34 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void LinesOfOneGoodsAndBatchInTwoWarehousesAreNoDuplicate()
+        {
+            string oldCost = global_Set.str_成本核算;
+            bool oldSupplier = global_Set.Is_启用库存区分供应商;
+            try
+            {
+                global_Set.str_成本核算 = Type_成本核算.加权平均法.ToString();
+                global_Set.Is_启用库存区分供应商 = false;
+                using (var dgv = new DataGridView { AllowUserToAddRows = false })
+                {
+                    foreach (string c in new[] { "商品ID", "仓库ID", "进价", "批号", "供应商ID" })
+                    {
+                        dgv.Columns.Add(c, c);
+                    }
+                    dgv.Rows.Add(1, 1, 5m, "A", 1);
+                    dgv.Rows.Add(1, 2, 5m, "A", 1);
+                    dgv.Rows.Add(1, 1, 5m, "A", 1);
+                    Assert.Equal("第1,3行数据重复;", global::Common.Common_库存唯一标识.Check_HasSameLibs(dgv));
+                }
+            }
+            finally
+            {
+                global_Set.str_成本核算 = oldCost;
+                global_Set.Is_启用库存区分供应商 = oldSupplier;
+            }
+        }
+
+        [Fact]
         public void SpecialPriceCountsOnlyForGoodsMarkedAsSpecial()
         {
             using (var f = new global::Common.FrmD_SetType())
