@@ -52,7 +52,15 @@ namespace Stock
                 return;
             }
 
-            AddData();
+            try
+            {
+                AddData();
+            }
+            catch (System.Exception ex)
+            {
+                MessageBoxEx.Show(ex.Message + ",请检查导入文件!");
+                return;
+            }
 
             //统计数据
             lb_提示1.Text = "匹配完成!共匹配" + _int_匹配数 + "条数据!";
@@ -117,6 +125,7 @@ namespace Stock
             catch (System.Exception)
             {
                 dgv_Main.Rows.Clear();
+                throw;
             }
             finally
             {
