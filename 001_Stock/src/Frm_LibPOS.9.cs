@@ -141,7 +141,7 @@ namespace Stock
                     return true;
                 case Keys.Down: return MoveCurrentRow(true);
                 case Keys.Up: return MoveCurrentRow(false);
-                default: return false;
+                default: return base.ProcessCmdKey(ref msg, keyData);
             }
         }
         private void MoveCurrentControlFocus()
