@@ -251,7 +251,7 @@ namespace Stock
             if (this.dgv_Main.Focused == true && keyData == Keys.Escape) return true;
 
             //回车
-            if (keyData != Keys.Enter) return false;
+            if (keyData != Keys.Enter) return base.ProcessCmdKey(ref msg, keyData);
             if (this.dgv_Main.CurrentCell == null) return false;
             if (this.dgv_Main.Focused == false && this.dgv_Main.ContainsFocus == false) return false;
 
