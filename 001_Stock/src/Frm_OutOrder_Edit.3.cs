@@ -142,7 +142,7 @@ namespace Stock
                         return true;
                     break;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e)
