@@ -74,7 +74,7 @@ namespace Stock
                     }
                 default:
                     {
-                        return false;
+                        return base.ProcessCmdKey(ref msg, keyData);
                     }
             }
         }
