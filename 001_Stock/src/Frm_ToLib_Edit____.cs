@@ -303,6 +303,7 @@ namespace Stock
             {
                 return;
             }
+            tb.KeyPress -= new KeyPressEventHandler(tb_KeyPress);
             tb.KeyPress += new KeyPressEventHandler(tb_KeyPress);
         }
         #endregion
