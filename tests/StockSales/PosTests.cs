@@ -68,5 +68,35 @@ namespace Tests.StockSales
                 Assert.True((bool)Call(f, "is快捷键重复"));
             }
         }
+
+        // Parking a sale whose lines cannot be saved (a line without its quantity) keeps the sale on screen.
+        [Fact]
+        public void Park_WhenTheSaveFails_KeepsTheLines()
+        {
+            bool access = global::Frame.global_Set.isAccessDatabase;
+            try
+            {
+                global::Frame.global_Set.isAccessDatabase = true;
+                using (Form f = new global::Stock.Frm_LibPOS())
+                {
+                    global::Parameters.o_Goods goods = new global::Parameters.o_Goods { 商品ID = 7, 品名 = "苹果", 单位 = "斤", 零售价 = 4m, 不计算库存 = 1 };
+                    Call(f, "Add_一行商品", goods, null, 2m, 4m);
+                    Call(f, "Add_一行商品", goods, null, 1m, 4m);
+                    DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                    dgv.Rows[1].Cells["数量"].Value = null;
+
+                    using (Tests.MainExe.ModalDialogs dialogs = new Tests.MainExe.ModalDialogs(d => DialogResult.OK))
+                    {
+                        Call(f, "btn_挂单_Click", null, EventArgs.Empty);
+                        Assert.True(dialogs.SawMessage("2行商品名称"));
+                    }
+                    Assert.Equal(2, dgv.Rows.Count - (dgv.AllowUserToAddRows ? 1 : 0));
+                }
+            }
+            finally
+            {
+                global::Frame.global_Set.isAccessDatabase = access;
+            }
+        }
     }
 }

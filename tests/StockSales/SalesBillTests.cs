@@ -231,5 +231,20 @@ namespace Tests.StockSales
             Assert.True(result.is_需刷新票列表);
             Assert.NotEqual("", result.err);
         }
+
+        // A batch add with no current line in the grid (none chosen yet) adds the goods as a new line.
+        [Fact]
+        public void BatchAdd_WithNoCurrentLine_AddsTheGoods()
+        {
+            Form main;
+            Frm_OutLib_EditX frm = NewBill(out main);
+            using (main)
+            {
+                Grid(frm).CurrentCell = null;
+                int index = 0;
+                Assert.Equal("", frm.mod_销售明细.do_新增一行商品_商品选择窗口批量加(Goods(7, 20m, 0m), null, 2m, 20m, "", ref index));
+                Assert.Equal(7, ((Row_Data)Grid(frm).Rows[0].Tag).oGoods.商品ID);
+            }
+        }
     }
 }

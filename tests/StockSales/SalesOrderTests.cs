@@ -89,5 +89,37 @@ namespace Tests.StockSales
                 f.Close();
             }
         }
+
+        // Without the right to change sale prices the discount column is locked; a sale price typed below the
+        // limit is warned about (and refused on No) by the typed price, not the one the line held before.
+        [Fact]
+        public void PriceRules_DiscountLockedWithoutRight_TypedLowPriceIsWarned()
+        {
+            using (Form main = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1100, 700) })
+            {
+                main.Show();
+                Form f = OpenNewOrder(main);
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                Assert.True(dgv.Columns["折扣"].ReadOnly);
+
+                int r = dgv.Rows.Add();
+                dgv.Rows[r].Cells["商品ID"].Value = 7;
+                dgv.Rows[r].Cells["零售价"].Value = 100m;
+                dgv.Rows[r].Cells["普通限价"].Value = 80m;
+                dgv.Rows[r].Cells["数量"].Value = 1m;
+                dgv.Rows[r].Cells["售价"].Value = 100m;
+                dgv.CurrentCell = dgv.Rows[r].Cells["售价"];
+                DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { dgv.Columns["售价"].Index, r, "50" }, null);
+                using (Tests.MainExe.ModalDialogs dialogs = new Tests.MainExe.ModalDialogs(d => DialogResult.No))
+                {
+                    Call(f, "dgv_Main_CellValidating", dgv, e);
+                    Assert.True(dialogs.SawMessage("低于"));
+                }
+                Assert.True(e.Cancel);
+                f.GetType().GetField("_isDel", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, true);
+                f.Close();
+            }
+        }
     }
 }
