@@ -156,5 +156,51 @@ namespace Tests.StockPurchase
                 f.Close();
             }
         }
+
+        // The same-supplier tick on a line that has no supplier ticks nothing.
+        [Fact]
+        public void Plan_TickSameSupplier_OnALineWithoutSupplier_TicksNothing()
+        {
+            using (Frm_智能采购计划 f = new Frm_智能采购计划())
+            {
+                f.Show();
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                PlanLine(dgv, 11, "甲", 10, 2.5m);
+                PlanLine(dgv, 12, null, 3, 7m);
+                dgv.CurrentCell = dgv.Rows[1].Cells["品名"];
+
+                Call(f, "btn_勾选同供应商商品_Click", null, EventArgs.Empty);
+                Assert.NotEqual((object)1, dgv.Rows[0].Cells["选择"].Value);
+                f.Close();
+            }
+        }
+
+        // Job (sales-bill import, match step): a sheet line whose quantity is not a number stops the match with a
+        // message naming the cause; the form does not report the match as complete.
+        [Fact]
+        public void SalesOutImport_Match_QuantityNotANumber_IsReported()
+        {
+            using (Form f = (Form)Assembly.Load("Stock").CreateInstance("Stock.Frm_LoadExcel_销售出库商品导入"))
+            {
+                f.Show();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("名称");
+                dt.Columns.Add("数量");
+                dt.Columns.Add("出库价");
+                dt.Rows.Add("螺丝", "三", "1.5");
+                f.GetType().GetField("_dt", Any).SetValue(f, dt);
+                f.GetType().GetField("_仓库ID", Any).SetValue(f, "1");
+                Field<Control>(f, "txt_匹配方式").Text = "名称";
+
+                Call(f, "btn_开始匹配_Click", null, EventArgs.Empty);
+
+                // The message is a toast (FrmD_CommonDialog.ShowMsg), shown without blocking.
+                List<FrmD_CommonDialog> toasts = new List<FrmD_CommonDialog>(System.Linq.Enumerable.OfType<FrmD_CommonDialog>(Application.OpenForms));
+                Assert.Contains(toasts, t => Field<Control>(t, "lb_Msg").Text.EndsWith(",请检查导入文件!"));
+                toasts.ForEach(t => t.Close());
+                Assert.DoesNotContain("匹配完成", Field<Control>(f, "lb_提示1").Text);
+                f.Close();
+            }
+        }
     }
 }
