@@ -52,6 +52,15 @@ namespace Tests.ItemsSetting
         }
 
         [Fact]
+        public void SmsWithoutAnyTagIsAcceptedForSending()
+        {
+            using (var form = new global::ItemsSetting.Frm_短信群发())
+            {
+                Assert.Equal("", Call(form, "checkBefore_发送短信", "本店周末促销。", "13812345678"));
+            }
+        }
+
+        [Fact]
         public void SendingAnSmsWithNoGatewayReportsTheNetworkFailure()
         {
             global_Set.qydm_短信群发 = "1001";
@@ -300,6 +309,123 @@ namespace Tests.ItemsSetting
                 Assert.Equal(2m, Convert.ToDecimal(grid.Rows[0].Cells["提成金额"].Value));
                 Assert.Null(grid.Rows[1].Cells["提成比例"].Value);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void SavingSalespersonCommissionsTakesTheEditedRowsThatAreNotSelected()
+        {
+            using (var form = new global::ItemsSetting.Frm_提成设置())
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(form, "dgv_业务员");
+                grid.Rows.Clear();
+                foreach (var name in new[] { "张三", "李四" })
+                {
+                    DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                    row.Cells["编码"].Value = row.Index + 1;
+                    row.Cells["姓名"].Value = name;
+                    row.Cells["销售提成"].Value = 0.1m;
+                    row.Cells["是否修改"].Value = "";
+                }
+                grid.Rows[1].Cells["销售提成"].Value = 0.2m;
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                using (var dialogs = new ModalDialogs(dialog => DialogResult.OK))
+                {
+                    Call(form, "btn_保存业务员提成_Click", null, EventArgs.Empty);
+                    // No database answers, so the edited salesperson is listed as not found.
+                    Assert.Equal(new[] { "李四\n" }, dialogs.Texts.ToArray());
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void EditingAnAssetCategoryLooksUpTheSelectedRow()
+        {
+            using (var form = new global::ItemsSetting.Frm_ZiChan())
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(form, "dgv_Main");
+                grid.Rows.Clear();
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells["资产分类ID"].Value = 5;
+                row.Cells["名称"].Value = "车辆";
+                grid.ClearSelection();
+                row.Selected = true;
+                using (var dialogs = new ModalDialogs(dialog => DialogResult.OK))
+                {
+                    Call(form, "btn_修改_Click", null, EventArgs.Empty);
+                    // No database answers, so the lookup of category 5 finds nothing and says so.
+                    Assert.Equal(new[] { "orm_Finance_ZiChan" }, dialogs.Texts.ToArray());
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GoodsImportRefusesACategoryThatMatchesNoExistingOne()
+        {
+            using (var form = new global::ItemsSetting.Frm_LoadExcel_商品资料())
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = Field<DataGridView>(form, "dgv_Main");
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells["分类编号"].Value = "09";
+                row.Cells["商品分类"].Value = "无此分类";
+                row.Cells["品名"].Value = "可乐";
+                using (var dialogs = new ModalDialogs(dialog => DialogResult.OK))
+                {
+                    Assert.Equal(false, Call(form, "CheckGoodType"));
+                    Assert.Equal(new[] { "共1行存在错误的商品分类，请先解决！" }, dialogs.Texts.ToArray());
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SupplierImportReadsASavedSheetToItsLastCellAndPassesTheFirstStep()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path,
+                "<供应商资料表>" +
+                "<Row Index=\"0\"><Cell><Name>A</Name><Value>供应商分类</Value></Cell></Row>" +
+                "<Row Index=\"0\"><Cell><Name>B</Name><Value>名称</Value></Cell></Row>" +
+                "<Row Index=\"1\"><Cell><Name>A</Name><Value>食品</Value></Cell></Row>" +
+                "<Row Index=\"1\"><Cell><Name>B</Name><Value>甲公司</Value></Cell></Row>" +
+                "<Row Index=\"2\"><Cell><Name>A</Name><Value>饮料</Value></Cell></Row>" +
+                "<Row Index=\"2\"><Cell><Name>B</Name><Value>乙公司</Value></Cell></Row>" +
+                "</供应商资料表>");
+            try
+            {
+                using (var form = new global::ItemsSetting.Frm_LoadExcel_供应商资料())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // As the file button leaves it after reading a saved sheet.
+                    var table = (System.Data.DataTable)Call(form, "ReadXml_供应商资料", path);
+                    typeof(global::ItemsSetting.Frm_LoadExcel_供应商资料)
+                        .GetField("_dt_XmlDataTable", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .SetValue(form, table);
+                    Field<Control>(form, "txt_Excel文件路径").Text = path;
+                    var sheets = Field<ComboBox>(form, "cb_ExcelWorkSheet");
+                    sheets.Items.Add("供应商资料");
+                    sheets.SelectedIndex = 0;
+                    Assert.Equal(true, Call(form, "Check_ExcelFile"));
+                    var grid = Field<DataGridView>(form, "dgv_Main");
+                    Assert.Equal(2, grid.Rows.Count);
+                    Assert.Equal("饮料", grid.Rows[1].Cells["供应商分类"].Value);
+                    Assert.Equal("乙公司", grid.Rows[1].Cells["名称"].Value);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
             }
         }
     }
