@@ -25,7 +25,7 @@ namespace Stock
             ms._Extra = Convert.ToDecimal(row.Cells["Ext"].Value);
             ms._BlockNo = this.getCellText(row.Cells["BlockNo"]);
             ms._Piao_InID = this.getCellText(row.Cells["Piao_InID"]);
-            ms._BoFang_Fat = Convert.ToInt32(this.getCellText(row.Cells["Boid"]));
+            ms._BoFang_Fat = this.getCellInt(row.Cells["Boid"]);
             ms._EditTime = DateTime.Now;
             ms._Massage = this.getCellText(row.Cells["ciDuanName"]);
             ms._ZhiHuagongID = Convert.ToInt32(row.Cells["ZhiHuagongID"].Value);
