@@ -295,7 +295,7 @@ namespace Stock
             }
             cb_兑现商品.DataSource = os.objs;
             cb_兑现商品.DisplayMember = "兑现商品";
-            cb_兑现商品.ValueMember = "顾客ID";
+            cb_兑现商品.ValueMember = "设置ID";
 
             // Selecting index 0 assumes the list has at least one item.
             cb_兑现商品.SelectedIndex = 0;
