@@ -111,7 +111,8 @@ namespace Stock
                             DataGridViewComboBoxEditingControl aa = e.Control as DataGridViewComboBoxEditingControl;
                             aa.DropDownWidth = 18;
                         }
-                        cb.SelectedIndex = 0;
+                        if (cb.SelectedIndex < 0)
+                            cb.SelectedIndex = 0;
                     }
                 }
             }
@@ -126,7 +127,8 @@ namespace Stock
                             DataGridViewComboBoxEditingControl aa = e.Control as DataGridViewComboBoxEditingControl;
                             aa.DropDownWidth = 18;
                         }
-                        cb.SelectedIndex = 0;
+                        if (cb.SelectedIndex < 0)
+                            cb.SelectedIndex = 0;
                     }
                 }
             }
