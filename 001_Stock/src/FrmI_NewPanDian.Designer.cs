@@ -112,7 +112,7 @@ namespace Stock
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(63, 14);
             this.label1.TabIndex = 6;
-            this.label1.Text = "本批名称";
+            this.label1.Text = "仓库";
             // 
             // label2
             // 
@@ -121,7 +121,7 @@ namespace Stock
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(63, 14);
             this.label2.TabIndex = 6;
-            this.label2.Text = "开始时间";
+            this.label2.Text = "本批名称";
             // 
             // lb_仓库
             // 
