@@ -40,9 +40,10 @@ namespace Tests.StockPurchase
         }
 
         // Job (price change): FrmD_ModifyInf opened for a fixed price shows the discount of the given
-        // price against the retail price, as a fraction with trailing zeros cut.
+        // price against the retail price, as the digits the discount box reads (80 of 100 is "8", as
+        // 八折), with trailing zeros cut.
         [Theory]
-        [InlineData("80", "0.8")]
+        [InlineData("80", "8")]
         [InlineData("120", "")]
         public void FixedPrice_ShowsDiscountAgainstRetailPrice(string price, string discount)
         {
