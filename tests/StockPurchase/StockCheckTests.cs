@@ -97,6 +97,27 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Job (stock-check list): the editor closes on a count just finished while the list of the date range
+        // holds no finished count (none here, with no database); the list releases the count's lock and
+        // shows its header again instead of failing.
+        [Fact]
+        public void CheckList_ClosingAFinishedCountWithNoFinishedCountListed_HandsBack()
+        {
+            biz_Right.os_NowOperatorRights = new os_Right();
+            using (new ModalDialogs(f => DialogResult.OK))
+            using (Frm_CheckLib list = new Frm_CheckLib())
+            {
+                list.Show();
+                Application.DoEvents();
+                // As Open_盘点票 leaves it: the list's header hidden behind the editor of that count.
+                Field<Control>(list, "panel_Top").Visible = false;
+                SetField(list, "_oPanDian", new o_PanDian { 盘点ID = 5, 盘点结束 = 1 });
+                Invoke(list, "Close_盘点票");
+                Assert.Equal(0, Field<ListView>(list, "lstv_历史盘点").Groups[1].Items.Count);
+                Assert.True(Field<Control>(list, "panel_Top").Visible);
+            }
+        }
+
         // Job (batch count): a count typed while counting gives count - stock as the difference and marks the
         // line, which alone goes to the save with its batch; a batch still at step 1 sends nothing.
         [Fact]

@@ -59,6 +59,26 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Job (price change, fixed price): the user edits the discount shown for the price (80 of 100
+        // shows "8", a 5 typed after it makes "85"); the price follows from the edited discount.
+        [Fact]
+        public void FixedPrice_EditingTheShownDiscount_GivesItsPrice()
+        {
+            using (FrmD_ModifyInf f = new FrmD_ModifyInf())
+            {
+                f._str_ModifyType = "固定价";
+                f._str_零售价 = 100m;
+                f._sReturnText = "80";
+                f.Show();
+                Application.DoEvents();
+                Control discount = Field<Control>(f, "txt_折扣");
+                discount.Focus();
+                discount.Text = discount.Text + "5";
+                Assert.Equal("85.00", Field<Control>(f, "txt_Input").Text);
+                f.Close();
+            }
+        }
+
         // A bargain price that is not zero is accepted and handed back as typed.
         [Fact]
         public void Bargain_NonZeroAmount_IsAccepted()

@@ -54,6 +54,19 @@ namespace Tests.StockSales
             }
         }
 
+        // Job (POS settings, load): a stored colour value holding only the background colour's parts gives 0
+        // for each missing font-colour part instead of a format error that stops the settings window.
+        [Fact]
+        public void SetPos_StoredColourWithoutAPart_ReadsThatPartAsZero()
+        {
+            using (global::Stock.FrmD_SetPos f = new global::Stock.FrmD_SetPos())
+            {
+                string stored = "-BackColor_1255,-BackColor_2200,-BackColor_3100,-BackColor_40;";
+                Assert.Equal(200, (int)Call(f, "getColorInt", stored, "-BackColor_2"));
+                Assert.Equal(0, (int)Call(f, "getColorInt", stored, "-ForeColor_1"));
+            }
+        }
+
         [Fact]
         public void SetPos_PressedKeyFillsFirstEmptyBox_AndDuplicateKeysAreFound()
         {
