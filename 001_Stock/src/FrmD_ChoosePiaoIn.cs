@@ -198,11 +198,11 @@ namespace Stock
         {
             if (keyData == (Keys.Return))
             {
-                // Enter anywhere on the form acts as OK; returning false lets the key still reach
-                // the focused control.
+                // Enter anywhere on the form acts as OK and is handled here.
                 btn_Ok.PerformClick();
+                return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         protected override void Dispose(bool disposing)
