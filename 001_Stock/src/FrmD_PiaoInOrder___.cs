@@ -149,9 +149,10 @@ namespace Stock
             if (keyData == Keys.Return)
             {
                 this.btn_Ok.PerformClick();
+                return true;
             }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         protected override void Dispose(bool disposing)
