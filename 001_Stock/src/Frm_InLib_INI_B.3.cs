@@ -212,7 +212,7 @@ namespace Stock
                 }
             }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 
