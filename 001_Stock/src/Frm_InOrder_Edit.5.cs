@@ -351,7 +351,7 @@ namespace Stock
             }
             #endregion
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         // Moves the current cell by step visible columns (to the next row past the last column when
