@@ -256,7 +256,7 @@ namespace Stock
             }
             #endregion
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 
