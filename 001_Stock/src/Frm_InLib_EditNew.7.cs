@@ -216,7 +216,7 @@ namespace Stock
                 }
                 return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         private void dgv_Main_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
