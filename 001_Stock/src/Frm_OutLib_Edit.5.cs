@@ -228,8 +228,8 @@ namespace Stock
                     return true;
                 }
             }
-            // Unhandled keys return false so default processing still applies.
-            return false;
+            // Unhandled keys go on to the base handling.
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>
