@@ -562,9 +562,9 @@ namespace ItemsSetting
             {
                 this.dgv_Main.Select();
             }
-            // Always returns false, so arrow keys still reach the focused grid after focus moves;
+            // Every key goes on to the base handling, so arrow keys still reach the focused grid after focus moves;
             // Left jumps to the category list and Right to the entry list.
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
     }
