@@ -778,9 +778,9 @@ namespace RightManage
                     this.Close();
                     break;
             }
-            // Returning false lets every key, Escape included, continue normal processing after
-            // the form is asked to close.
-            return false;
+            // Every key, Escape included, goes on to the base handling after the form is asked to
+            // close.
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>
