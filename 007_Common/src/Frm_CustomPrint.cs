@@ -235,7 +235,7 @@ namespace Common
 				this.Close();
 				return true; // indicate that you handled this keystroke
 			}
-			return false;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		/// <summary>
