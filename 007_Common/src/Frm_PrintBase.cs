@@ -439,7 +439,7 @@ namespace Common
                 this.Close();
                 return true;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 
