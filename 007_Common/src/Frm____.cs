@@ -402,9 +402,9 @@ namespace Common
             {
                 Modification();
             }
-            // Returning false always reports the key as unhandled, so Enter still reaches the
-            // focused control after Modification runs.
-            return false;
+            // Every key goes on to the base handling, so Enter still reaches the focused control
+            // after Modification runs.
+            return base.ProcessCmdKey(ref msg, keyData);
 
         }
     }
