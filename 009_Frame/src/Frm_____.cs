@@ -357,7 +357,7 @@ namespace Frame
             if (key == (Keys.ControlKey | Keys.Control))
                 //按下ctrl键时 
                 _is_ctrl = true;
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>
