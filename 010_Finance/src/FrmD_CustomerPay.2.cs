@@ -193,7 +193,7 @@ namespace Finance
 				this.cb_付款方式.Focus();
 				return false;
 			}
-			return false;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		private void dgv_票_Enter(object sender, EventArgs e)
