@@ -209,7 +209,7 @@ namespace Finance
 
                 return false;
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
         } 
 
         private void dgv_票_Enter(object sender, EventArgs e)
