@@ -108,7 +108,8 @@ namespace Common
 
             if (var_Public.折扣方式 == GetString(41146) && txt_商品折扣.Text.Length != 0)
             {
-                if (decimal.TryParse(txt_商品折扣.Text, out 折扣) && (折扣 < 0m || 折扣 > 1m))
+                折扣 = DataType.strToDecimal(txt_商品折扣.Text);
+                if (折扣 < 0m || 折扣 > 1m)
                 {
                     MessageForm(GetString(75786));
                     return false;

@@ -96,8 +96,7 @@ namespace Common
             if (chk_设置上级商品.Checked)
             {
                 // An empty, non-numeric or zero ratio is rejected.
-                decimal d比例;
-                if (txt_换算比例_上级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_上级商品.Text, out d比例) || d比例 == 0)
+                if (txt_换算比例_上级商品.Text.Trim() == "" || DataType.strToDecimal(txt_换算比例_上级商品.Text) == 0)
                 {
                     Frame.Function.Show_infoMsg("请维护好单位换算比例！");
                     txt_换算比例_上级商品.Focus();
@@ -144,8 +143,7 @@ namespace Common
             }
             if (chk_设置下级商品.Checked)
             {
-                decimal d比例;
-                if (txt_换算比例_下级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_下级商品.Text, out d比例) || d比例 == 0)
+                if (txt_换算比例_下级商品.Text.Trim() == "" || DataType.strToDecimal(txt_换算比例_下级商品.Text) == 0)
                 {
                     Frame.Function.Show_infoMsg("请维护好单位换算比例！");
                     txt_换算比例_下级商品.Focus();

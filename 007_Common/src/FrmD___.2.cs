@@ -104,8 +104,7 @@ namespace Common
         {
             int bd = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             decimal decNum = decimal.Parse(txt_数量_当前商品.Text);
-            decimal deci拆分数量;
-            decimal.TryParse(txt_拆分数量.Text, out deci拆分数量);
+            decimal deci拆分数量 = DataType.strToDecimal(txt_拆分数量.Text);
 
             if (bd < 1)
             {
@@ -181,7 +180,7 @@ namespace Common
             FrmD_选择批次 d_选择批次;
 
             int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal.TryParse(txt_拆分数量.Text, out deci_拆分数量);
+            deci_拆分数量 = DataType.strToDecimal(txt_拆分数量.Text);
 
             // Serial check runs first, so a serial-tracked product is refused before any quantity
             // is read for validation.
