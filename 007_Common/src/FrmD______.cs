@@ -101,16 +101,16 @@ namespace Common
             strKey = strSelect;
             if (this._strOperatorType == "修改")
             {
-                // The edit condition carries the entry's own MainID under "typeName" together with
-                // the name; an empty MainID is sent as int.MinValue.
+                // The edit condition matches by category and name; the entry's own MainID is
+                // excluded from the results below.
                 strValues = new string[8];
                 strValues[0] = strSelect;
-                strValues[1] = "&typeName=";
-                strValues[2] = this.txt_MainID.Text == "" ? int.MinValue.ToString() : this.txt_MainID.Text;
-                strValues[3] = "&ps_name=";
-                strValues[4] = _strObjectName;
-                strValues[5] = "&名称=";
-                strValues[6] = this.txt_名称.Text.Trim();
+                strValues[1] = "&ps_name=";
+                strValues[2] = _strObjectName;
+                strValues[3] = "&名称=";
+                strValues[4] = this.txt_名称.Text.Trim();
+                strValues[5] = "";
+                strValues[6] = "";
                 strValues[7] = "";
                 strKey = string.Concat(strValues);
             }
@@ -128,9 +128,13 @@ namespace Common
 
             objs = (os_doc_small_items)biz_doc_small_items.Query_osByCond(strKey);
 
-            // Any match from the query counts as a duplicate, so on edit the condition string must
-            // exclude the entry's own MainID or saving an unchanged name would always fail here.
-            if (objs != null && objs.objs != null && objs.objs.Length > 0)//之前已经有同名记录
+            // Any match from the query counts as a duplicate, except on edit the entry's own MainID.
+            bool blDup = false;
+            if (objs != null && objs.objs != null)
+                foreach (o_doc_small_items o in objs.objs)
+                    if (this._strOperatorType != "修改" || o.MainID.ToString() != (this.txt_MainID.Text == "" ? int.MinValue.ToString() : this.txt_MainID.Text))
+                        blDup = true;
+            if (blDup)//之前已经有同名记录
             {
                 MessageBox.Show("您录入的资料已存在。请检查录入的数据。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txt_名称.Focus();
