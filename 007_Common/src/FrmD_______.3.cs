@@ -240,13 +240,13 @@ namespace Common
                 }
                 // The available-stock check applies only to stock-out, not to sales returns, and
                 // only when negative-stock sales are off and the goods are stock-managed
-                // (integer_不管理库存 below 1). It reads _oNowLib without a null test, so a current
-                // stock lot must be set for this case.
+                // (integer_不管理库存 below 1). Without a current stock lot the available quantity
+                // counts as 0.
                 if (strType == en_操作类型.销售出库 && !libset.SystemParameter.Is允许负库存销售 && _oGoods.integer_不管理库存 < 1)
                 {
-                    if (_oNowLib.integer_真实可用数量 < this.txt_数量_出库.Text.ToDecimal())
+                    if ((_oNowLib != null ? _oNowLib.integer_真实可用数量 : 0) < this.txt_数量_出库.Text.ToDecimal())
                     {
-                        v_msg = v_msg + "\n出库数量(" + this.txt_数量_出库.Text.ToDecimal().ToString("f4") + ")大于可用库存(" + _oNowLib.integer_真实可用数量.ToString("f4") + ")";
+                        v_msg = v_msg + "\n出库数量(" + this.txt_数量_出库.Text.ToDecimal().ToString("f4") + ")大于可用库存(" + (_oNowLib != null ? _oNowLib.integer_真实可用数量 : 0).ToString("f4") + ")";
                         this.txt_数量_出库.Select();
                     }
                 }
