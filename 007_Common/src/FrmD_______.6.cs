@@ -170,8 +170,13 @@ namespace Common
                 MessageBox.Show("请先选择商品!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            // Throws if the price box does not hold a valid number.
-            decimal deci_价格 = Convert.ToDecimal(txt_单价_出库.Text);
+            // A price box that does not hold a valid number is refused with a message.
+            decimal deci_价格;
+            if (!decimal.TryParse(txt_单价_出库.Text, out deci_价格))
+            {
+                MessageBox.Show("请输入正确的单价!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
             // Stock quantity is zero when no stock record is selected.
             decimal dec = new decimal(0);
             if (this._oNowLib != null)
