@@ -105,8 +105,13 @@ namespace Common
                 return;
             }
 
+            // Assigned before the server save so the new value is persisted; restored if that save fails.
+            bool old启用条码包含功能 = Frame.global_Set.is_启用条码包含功能;
+            Frame.global_Set.is_启用条码包含功能 = chk_启用条码包含功能.Checked ? true : false;
+
             if (Frame.global_Set.SaveAll_ServerSetting() == false)
             {
+                Frame.global_Set.is_启用条码包含功能 = old启用条码包含功能;
                 MessageBox.Show("启用条码包含功能 保存错!");
                 return;
             }
@@ -114,9 +119,6 @@ namespace Common
             _queryStyle = s;
 
             _str_查询模式 = cb_查询方式.Text;
-
-            // Assigned only after every save has succeeded.
-            Frame.global_Set.is_启用条码包含功能 = chk_启用条码包含功能.Checked ? true : false;
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
