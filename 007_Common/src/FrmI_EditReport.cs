@@ -977,9 +977,13 @@ namespace Common
             }
             else if (cancelResult == DialogResult.Yes)
             {
-                // SaveReport asks for a file name when the report has no path yet; the form still
-                // closes after it returns.
+                // SaveReport asks for a file name when the report has no path yet; if no file name
+                // was chosen, the form stays open.
                 this.SaveReport();
+                if (currentReportFullPath == string.Empty)
+                {
+                    e.Cancel = true;
+                }
                 return;
             }
         }
@@ -1002,8 +1006,7 @@ namespace Common
 
             try
             {
-                ((grproLib.IGridppReport)_currentReport).ControlByName("CreateTime").AsStaticBox.Text
-                  = pringtName;
+                _currentReport.Printer.PrinterName = pringtName;
             }
             catch { } 
         }
