@@ -104,9 +104,8 @@ namespace Common
             // column.
             sTemp = this.dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
 
-            //保持配置
+            string sOld = global_Set.sIniDataBase;
             global_Set.sIniDataBase = sTemp;
-            global_Set.SaveAll_LocalSetting();
 
             //配置默认的帐套
             this._conMsg.sIniDataBase = global_Set.sIniDataBase;
@@ -114,9 +113,12 @@ namespace Common
             //根据配置进行连接，并加载服务器配置
             if (this.Check_Connect() && global_Set.LoadAll_ServerSetting())
             {
+                //保持配置
+                global_Set.SaveAll_LocalSetting();
                 return;
             }
 
+            global_Set.sIniDataBase = sOld;
             this.DialogResult = DialogResult.Cancel;//连接或加载不成功，返回
         }
 
