@@ -26,6 +26,7 @@ namespace Common
                     MessageBoxEx.Show("没有修改价格的权限！");
                     return false;
                 }
+                return true;
                 // The price box is selected so that the user can retype the value.
                 MessageBoxEx.Show("销售价格设置有误！");
                 this.txt_单价_出库.Select();
