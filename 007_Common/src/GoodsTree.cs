@@ -388,8 +388,8 @@ namespace Common
         private string GetSelectSQL递归(TreeNode node, string str编号或名称, bool isAllType)
         {
             string str = "";
-            // The root (Level 0) is included only when isAllType is true.
-            if ((node.Checked && node.Level > 0) || isAllType)
+            // The root (Level 0) is never included, since it carries no Tag.
+            if (node.Level > 0 && (node.Checked || isAllType))
             {
                 // 编号 values are quoted for use in an SQL list. 名称 values are joined without
                 // quotes. Any other value of str编号或名称 adds nothing.
