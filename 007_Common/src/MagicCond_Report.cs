@@ -68,8 +68,8 @@ namespace Common
             if (_columnMsg.data_Type == grproLib.GRFieldType.grftFloat || _columnMsg.data_Type == grproLib.GRFieldType.grftInteger)
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
-                // Integer and float columns both take whole-number input only here.
-                txt_条件值.InputType = Frame.TextNumBox.enumInputType.整数;
+                // Integer columns take whole-number input only here; float columns take decimals.
+                txt_条件值.InputType = _columnMsg.data_Type == grproLib.GRFieldType.grftInteger ? Frame.TextNumBox.enumInputType.整数 : Frame.TextNumBox.enumInputType.小数;
             }
             else if (_columnMsg.data_Type == grproLib.GRFieldType.grftString)
             {
