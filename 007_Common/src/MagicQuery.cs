@@ -534,7 +534,7 @@ namespace Common
             if (_Frm_新条件.DataType == typeof(System.Decimal) && _Frm_新条件.format != "")
             {
                 decimal tmpDec = Frame.DataType.decimal_from_obj(tmpStr_值);
-                tmpStr_值 = tmpDec.ToString(_Frm_新条件.format);
+                tmpStr_值 = tmpDec.ToString(_Frm_新条件.format).Replace(System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator, "");
             }
             _Frm_新条件.txt_条件值.Text = tmpStr_值;
 
@@ -546,7 +546,7 @@ namespace Common
                     if (_Frm_新条件.format != "")
                     {
                         if (_Frm_新条件.format == "yyyy-MM-dd HH:mm:ss")
-                            tmpStr_格式 = "yyyy-MM";
+                            tmpStr_格式 = _Frm_新条件.format;
                     }
                     _Frm_新条件.txt_条件值.Text = ((DateTime)tmpVal).ToString(tmpStr_格式);
                 }
