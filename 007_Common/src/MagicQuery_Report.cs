@@ -104,6 +104,8 @@ namespace Common
         //列名 旧值 新值
         System.Collections.ArrayList _ColumnValChange = new System.Collections.ArrayList();
 
+        private int _条件增长 = 0;
+
         #endregion
 
         public MagicQuery_Report()
@@ -140,9 +142,9 @@ namespace Common
                 //如果是 或 条件,则在前面的条件后加上 or
                 if (tmpMagicCond.is_OR)
                 {
-                    // Separators are written in both the WHERE pass and the HAVING pass, because
-                    // they are checked before the is_HavingSql filter.
-                    if (!where.EndsWith(" or "))
+                    // Separators are checked before the is_HavingSql filter, so they are written
+                    // only after a condition already placed in this clause.
+                    if (where != "where" && !where.EndsWith(" or "))
                         where = string.Concat(where, " or ");
                     continue;
                 }
@@ -294,6 +296,7 @@ namespace Common
                 return;
 
             this.btn_查询.SubItems.Clear();
+            this.menu_增加条件.Items.Clear();
 
             // Grid++Report column indexes here start at 1, so the loop runs from 1 to Count
             // inclusive.
@@ -458,6 +461,7 @@ namespace Common
                 {
                     // Grows the control so the new condition fits, plus the button panel and 4
                     // pixels of margin. The vertical branch does the same with the height.
+                    _条件增长 += tmpCondCtrl.Left + tmpCondCtrl.Width + panel_Right.Width + 4 - this.Width;
                     this.Width = tmpCondCtrl.Left + tmpCondCtrl.Width + panel_Right.Width + 4;
                 }
             }//竖向
@@ -466,6 +470,7 @@ namespace Common
                 //如果下面的地方 不够 则变高
                 if (tmpCondCtrl.Top + tmpCondCtrl.Height > Panel_Conds.Height)
                 {
+                    _条件增长 += tmpCondCtrl.Top + tmpCondCtrl.Height + panel_Bottom.Height + 4 - this.Height;
                     this.Height = tmpCondCtrl.Top + tmpCondCtrl.Height + panel_Bottom.Height + 4;
                 }
             }
@@ -522,6 +527,8 @@ namespace Common
             // All the right-click menu items share this handler. The operator comes from the
             // clicked item's text.
             grproLib.IGRColumn selColumn = (grproLib.IGRColumn)this._GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName); //获得选中的列
+            if (selColumn == null)
+                return;
             grproLib.IGRField tmpField = this._GridppReport_Using.FieldByName(_DisplayViewer_Using.SelColumnName);
 
             //不可查询的列 或 没有值的列 给出提示
@@ -602,6 +609,7 @@ namespace Common
                 //如果后面的地方 不够 则变宽
                 if (tmpCondCtrl.Left + tmpCondCtrl.Width > Panel_Conds.Width)
                 {
+                    _条件增长 += tmpCondCtrl.Left + tmpCondCtrl.Width + panel_Right.Width + 4 - this.Width;
                     this.Width = tmpCondCtrl.Left + tmpCondCtrl.Width + panel_Right.Width + 4;
                 }
             }//竖向
@@ -610,6 +618,7 @@ namespace Common
                 //如果下面的地方 不够 则变高
                 if (tmpCondCtrl.Top + tmpCondCtrl.Height > Panel_Conds.Height)
                 {
+                    _条件增长 += tmpCondCtrl.Top + tmpCondCtrl.Height + panel_Bottom.Height + 4 - this.Height;
                     this.Height = tmpCondCtrl.Top + tmpCondCtrl.Height + panel_Bottom.Height + 4;
                 }
             }
@@ -623,13 +632,17 @@ namespace Common
         {
             if (_is横向)
             {
-                // Shrinks by the removed condition's size, the reverse of the growth in Add_新条件.
+                // Shrinks by the removed condition's size, but never by more than the growth added in Add_新条件.
                 // Removing a condition also triggers a new query.
-                this.Width = this.Width - e.Control.Width;
+                int shrinkW = Math.Min(e.Control.Width, _条件增长);
+                _条件增长 -= shrinkW;
+                this.Width = this.Width - shrinkW;
             } //横向 变窄
             else
             {
-                this.Height = this.Height - e.Control.Height;
+                int shrinkH = Math.Min(e.Control.Height, _条件增长);
+                _条件增长 -= shrinkH;
+                this.Height = this.Height - shrinkH;
             } //竖向 变矮
 
             NewCondQuery_Active();
