@@ -396,11 +396,11 @@ namespace Common
                         case "<employee option 3>":
                             whereOption = "<employee filter 3>";
                             break;
-                        // For any other option, isName is set. The employee cache is then neither
-                        // loaded nor used, so the mapped list stays unfilled.
+                        // For any other option, the default filter is applied to the employee
+                        // cache.
                         default:
                             whereOption = "<employee filter default>";
-                            isName = true;
+                            isName = false;
                             break;
                     }
 
