@@ -250,16 +250,18 @@ namespace Common
             panel_Main.ColumnCount -= 1;
             // The filler takes back the freed share. With items of 0.3 and 0.2, removing 0.3
             // leaves the filler at 1 - 0.2 = 0.8.
-            panel_Main.ColumnStyles[panel_Main.ColumnCount - 1].Width = 1 - GetSumWidth();
+            panel_Main.ColumnStyles[panel_Main.ColumnCount - 1].Width = Math.Max(0f, 1 - GetSumWidth());
 
             //重新排列后面的项
             for (int i = im; i < _lst_Items.Count; i++)
             {
                 panel_Main.Controls.Add(_lst_Items[i], i, 0);
             }
+            panel_Main.SetColumn(lb_Remain, panel_Main.ColumnCount - 1);
 
             // Selection passes to the item before the removed one. If the first item was removed,
-            // it passes to the filler only when the filler can be selected.
+            // it passes to the filler when the filler can be selected, otherwise to the new first item.
+            if (im - 1 < 0 && !_lb_RemainEnable && _lst_Items.Count > 0) { im = 1; }
             if (im - 1 >= 0)
             {
                 _lst_Items[im - 1].BorderStyle = BorderStyle.FixedSingle;
