@@ -73,11 +73,12 @@ namespace Common
             }
             if (Frame.global_Set.Allow产生负库存 == true && (_thisType == enum_选择商品类型.销售出库 || _thisType == enum_选择商品类型.销售退货))
             {
-                setAll("BarCode", false, true, true, true, false, int_顾客ID_, int_仓库ID_);
+                setAll("BarCode", true, true, true, true, false, int_顾客ID_, int_仓库ID_);
             }
 
             // In chain-store mode with a limit warehouse, these four types use the limit warehouse
-            // instead of the passed one. 加工模板 and 商品出库 keep the passed warehouse.
+            // instead of the passed one. 加工模板 keeps the passed warehouse, and so does 商品出库
+            // when one is passed; without one it uses the limit warehouse.
             if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
             {
                 switch (_thisType)
@@ -94,10 +95,14 @@ namespace Common
                     case enum_选择商品类型.销售退货:
                         setAll("BarCode", false, true, true, true, false, int_顾客ID_, Frame.global_Set.LimitLibID);
                         break;
+                    case enum_选择商品类型.商品出库:
+                        if (int_仓库ID_ < 1)
+                            setAll("BarCode", false, true, true, true, false, int_顾客ID_, Frame.global_Set.LimitLibID);
+                        break;
                 }
                 if (Frame.global_Set.Allow产生负库存 == true && (_thisType == enum_选择商品类型.销售出库 || _thisType == enum_选择商品类型.销售退货))
                 {
-                    setAll("BarCode", false, true, true, true, false, int_顾客ID_, Frame.global_Set.LimitLibID);
+                    setAll("BarCode", true, true, true, true, false, int_顾客ID_, Frame.global_Set.LimitLibID);
                 }
             }
 

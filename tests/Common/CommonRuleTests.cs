@@ -89,7 +89,7 @@ namespace Tests.Common
                 rule.set_顾客ID(5);
                 Assert.Equal("", rule.InitRule(5, 2));
                 Assert.Equal(7, rule.int_仓库ID);
-                Assert.False(rule.is_允许无库存选择);
+                Assert.True(rule.is_允许无库存选择);
             });
             WithSettings(false, 0, false, () =>
             {
