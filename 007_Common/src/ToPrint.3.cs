@@ -110,6 +110,8 @@ namespace Common
 
 			frmPrint.SetValue("PiName", OBJ.Get_操作人);
 
+			frmPrint.ShowDialog();
+
 		}
 		#endregion
 	}
