@@ -259,7 +259,7 @@ namespace Common
             this.txt_合计.Text = "";
             // The query name gains the "_仅限启用" suffix when disabled reports are hidden; both names
             // must exist in the business layer.
-            string strSql = "查询企业报表.";
+            string strSql = "查询企业报表";
             if (!this.chk_显示停用报表.Checked)
             {
                 strSql = strSql + "_仅限启用";
