@@ -130,8 +130,9 @@ namespace Parameters
                     {
                         System.IO.MemoryStream stream = new System.IO.MemoryStream(bytes, true);
                         // Writing the bytes back over themselves leaves the position at the end.
-                        // Bitmap decodes from the stream's start, so the image still loads.
+                        // Bitmap decodes from the current position, so the stream is rewound first.
                         stream.Write(bytes, 0, bytes.Length);
+                        stream.Position = 0;
                         // GDI+ keeps reading from the stream for the life of the Bitmap, so the
                         // stream must not be closed while the image is in use.
                         _数据 = new System.Drawing.Bitmap(stream);
