@@ -237,9 +237,9 @@ namespace Parameters
             objs_条件[0] = " Left join Order_Cai_Order on Order_Cai_Order.ID = Piao_In.计划单ID and  Order_Cai_Order.Order安全库存设置 =";
             objs_条件[1] = 0;
             objs_条件[2] = " and ( (Order_Cai_Order.是否不参加采购入库单明细核对 is null ) or (Order_Cai_Order.是否不参加采购入库单明细核对 = 0 ) ) ";
-            objs_条件[3] = 1;
+            objs_条件[3] = "";
             objs_条件[4] = "\r\n";
-            // Concatenates the parts, giving "...Order安全库存设置 =0 and (... ) 1" plus a line break.
+            // Concatenates the parts, giving "...Order安全库存设置 =0 and (... ) " plus a line break.
             str_过滤条件 = string.Concat(objs_条件);
             return str_过滤条件;
         }
