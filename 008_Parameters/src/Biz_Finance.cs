@@ -52,7 +52,7 @@ namespace Parameters
             string sqlCommand = "select top 1 余额 as 原余额 from F2_财务记录 where 日期 <='"
                 + ((o_FinanceRecord)oFinanceRecord).日期.ToString("d")
                 + "' and 资产分类ID=" + ((o_FinanceRecord)oFinanceRecord).资产分类ID
-                + " and 已作废=0 order by 日期 desc";
+                + " and 已作废=0 order by 日期 desc, 费用记录ID desc";
             // The balance is taken from the latest non-voided entry dated on or before this day.
             // Entries sharing the same day are included, so the new entry's balance builds on
             // them.
