@@ -26,7 +26,7 @@ namespace Parameters.CaiGou
                 if (o入库票单.状态 == "入库")
                 {
                     // Goods-receipt bills are checked only when the status is "入库".
-                    o = biz_Piao_In.Query_osByCond("入库票ID=" + o入库票单.订单票ID);
+                    o = biz_Piao_In.Query_osByCond("订单票ID=" + o入库票单.订单票ID);
                     if ((o != null) && (o.objs.Length > 0)) throw new Exception("采购单已生成入库票据，请先删除相应入库票据");
                 }
                 // Line items are deleted before the header, and both happen in one transaction, so
