@@ -695,7 +695,7 @@ namespace Parameters.CaiGou
                 // current stored state.
                 oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
                 if (oPiaoIn.票状态 != GetText(332858))
-                    return GetText(345812);
+                    throw new System.Exception(GetText(345812));
 
                 oPiaoIn.票状态 = GetText(83522);
                 if (biz_Piao_In.Modify(oPiaoIn, GetText(89852)) == false)
