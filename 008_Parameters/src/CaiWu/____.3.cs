@@ -191,11 +191,11 @@ namespace Parameters.CaiWu
 
                 if (biz_Supplier.Update_供应商("作废预付款，金额为" + oRecord.金额.ToString(), oRecord.单位ID.ToString()) == false)
                     throw new Exception("修改供应商的最后修改信息失败");
-                // Unlike the other methods, this one sets no 作废人员 or 作废时间, and it saves the record
-                // using the key name "付款ID".
+                // Unlike the other methods, this one sets no 作废人员 or 作废时间, and it saves only
+                // the void flag.
                 oRecord.已红冲 = 1;
 
-                if (biz_YingSF_rec.Modify(oRecord, "付款ID") == false)
+                if (biz_YingSF_rec.Modify(oRecord, "已红冲") == false)
                     throw new Exception("红冲该付款记录失败");
 
                 sErr = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
@@ -366,10 +366,10 @@ namespace Parameters.CaiWu
                     throw new Exception("修改顾客的最后修改信息失败");
 
                 // Only the void flag is set here. No operator or time is recorded, and the save
-                // uses the key name "付款ID".
+                // writes only that flag.
                 oRecord.已红冲 = 1;
 
-                if (biz_YingSF_rec.Modify(oRecord, "付款ID") == false)
+                if (biz_YingSF_rec.Modify(oRecord, "已红冲") == false)
                     throw new Exception("红冲该付款记录失败");
 
                 sErr = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
