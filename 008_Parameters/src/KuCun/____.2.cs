@@ -31,7 +31,7 @@ namespace Parameters.KuCun
             }
             // A slip already taken out may still be audited for booking in; only a second take-out
             // is refused.
-            if (o.票状态 == "已出库" && s调库方式 == "出库")
+            if (o.票状态 == "已出库" && s调库方式.Contains("出库"))
             {
                 return "此单据已经出库，不能重复出库。";
             }
