@@ -20,7 +20,7 @@ namespace Tests.Parameters
         public void ChangesOfOneBatchAreMergedAtTheirWeightedPrice()
         {
             string old = global_Set.str_成本核算;
-            global_Set.str_成本核算 = Type_成本核算.先进先出法.ToString();
+            global_Set.str_成本核算 = Type_成本核算.移动加权平均法.ToString();
             try
             {
                 List<o_NowLib> merged = 库存管理.Do_处理进价相同的变更库存(new List<o_NowLib>

@@ -244,6 +244,7 @@ namespace Parameters.KuCun
             int int_仓库ID_旧 = 0;
             int int_供应商ID_旧 = 0;
             string str_批号_旧 = "";
+            decimal deci_进价_旧 = 0;
             decimal deci_计算总额 = 0;
             decimal deci_计算数量 = 0;
             o_NowLib o_库存变更 = null;
@@ -255,6 +256,7 @@ namespace Parameters.KuCun
                 {
                     //第一个
                     int_商品ID_旧 = tmp_lib.商品ID;
+                    deci_进价_旧 = tmp_lib.进价;
                     int_仓库ID_旧 = tmp_lib.仓库ID;
                     int_供应商ID_旧 = tmp_lib.供应商ID;
                     str_批号_旧 = tmp_lib.批号;
@@ -262,7 +264,8 @@ namespace Parameters.KuCun
                     deci_计算数量 = tmp_lib.数量;
 
                 }
-                else if( (int_商品ID_旧 == tmp_lib.商品ID) && (int_仓库ID_旧 == tmp_lib.仓库ID) && (str_批号_旧 == tmp_lib.批号) && (int_供应商ID_旧 == tmp_lib.供应商ID) )
+                else if( (int_商品ID_旧 == tmp_lib.商品ID) && (int_仓库ID_旧 == tmp_lib.仓库ID) && (str_批号_旧 == tmp_lib.批号) && (int_供应商ID_旧 == tmp_lib.供应商ID)
+                    && (Frame.global_Set.str_成本核算 != Frame.Type_成本核算.先进先出法.ToString() || deci_进价_旧 == tmp_lib.进价) )
                 {
                     //与上一次信息相同
                     deci_计算数量 += tmp_lib.数量;
@@ -286,6 +289,7 @@ namespace Parameters.KuCun
 
                     //将本次记录保存为“上一次”
                     int_商品ID_旧 = tmp_lib.商品ID;
+                    deci_进价_旧 = tmp_lib.进价;
                     int_仓库ID_旧 = tmp_lib.仓库ID;
                     int_供应商ID_旧 = tmp_lib.供应商ID;
                     str_批号_旧 = tmp_lib.批号;
