@@ -482,7 +482,7 @@ namespace Parameters.KuCun
                 return "商品ID=" + int_商品ID_合并前.ToString();
             }
 
-            os_GoodsBili os_Deci = (os_GoodsBili)biz_GoodsBili.Query_osByCond("上级ID=" + int_商品ID_合并前.ToString());
+            os_GoodsBili os_Deci = (os_GoodsBili)biz_GoodsBili.Query_osByCond("下级ID=" + int_商品ID_合并前.ToString());
             if (os_Deci == null || os_Deci.objs.Length < 1)
             {
                 return "拆分商品没有拆分比例";
