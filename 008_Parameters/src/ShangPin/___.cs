@@ -42,9 +42,17 @@ namespace Parameters.ShangPin
             }
 
             //商品折扣优先
-            if (str_折扣规则 == "默认折扣" && decGoods != 0)
+            if (str_折扣规则 == "默认折扣")
             {
-                return (decGoods);
+                if (decGoods != 0)
+                {
+                    return (decGoods);
+                }
+
+                if (decRule != 0)
+                {
+                    return (decRule);
+                }
             }
 
             //顾客类型折扣优先
