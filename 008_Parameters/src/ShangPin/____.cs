@@ -42,7 +42,7 @@ namespace Parameters.ShangPin
                 return "";
             }
             decimal num = o_Goods.库存总金额 + deci_增减金额;
-            string strSql = "UPDATE tb_Goods SET 库存总金额=" + deci_增减金额;
+            string strSql = "UPDATE tb_Goods SET 库存总金额=" + num;
             if (!new db_Goods().Update_字段值(strSql, str_商品Id))
             {
                 return Convert.ToString("值CNLHZsFEcKuZaw0g1ZAL0zzoK60Yw7CQheoj/5ao+S9qMWvY9g==");
