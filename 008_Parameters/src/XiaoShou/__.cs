@@ -82,11 +82,9 @@ namespace Parameters.XiaoShou
             // 扣积分
             try
             {
-                // The signed value is appended directly after "积分", so a negative amount reads as
-                // "积分-5" and a positive one as "积分5"; a positive amount with no sign would produce
-                // "积分5" only because the operator is missing, so this line depends on the sign
-                // being present.
-                string sqlUpdateKehuQian = "Update tb_Customer_顾客 set 积分=积分" + m_oIncomming.消耗积分.ToString();
+                // The signed value is added to "积分" in parentheses, so a negative amount reads as
+                // "积分+(-5)" and a positive one as "积分+(5)".
+                string sqlUpdateKehuQian = "Update tb_Customer_顾客 set 积分=积分+(" + m_oIncomming.消耗积分.ToString() + ")";
                 if (!biz_Customer.Update_顾客(sqlUpdateKehuQian, sCustomerID))
                 {
                     throw new System.Exception("更新客户积分失败!");
