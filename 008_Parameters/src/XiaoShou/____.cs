@@ -782,14 +782,14 @@ namespace Parameters.XiaoShou
                 o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_PiaoByID(str_票ID);
 
                 if (oPiaoOut == null)
-                    return "在函数Selet_Soldalix_Out(ID上没找到数据!)";
+                    throw new NoSendMessageException("在函数Selet_Soldalix_Out(ID上没找到数据!)");
 
                 if (oPiaoOut.票状态 != "已审核")
-                    return "该票不是已审核票,反审核失败！";
+                    throw new NoSendMessageException("该票不是已审核票,反审核失败！");
 
                 // A ticket that already has a shift group (班组ID not 0) cannot be reversed.
                 if (oPiaoOut.班组ID != 0)
-                    return "该票已交班,不能反审核！";
+                    throw new NoSendMessageException("该票已交班,不能反审核！");
 
                 oPiaoOut.票状态 = "未审核";
 
@@ -832,7 +832,7 @@ namespace Parameters.XiaoShou
                         if (oSoldalixOut.退入仓库ID > 0)
                             oSoldalixOut.仓库ID = oSoldalixOut.退入仓库ID;
 
-                        str_return = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(oSoldalixOut, oPiaoOut.销售方式 == "微信支付" ? "入库" : "出库");
+                        str_return = Parameters.ShangPin.序列号.Save_SoldalixOut_序列号(oSoldalixOut, oPiaoOut.销售方式 == "退货" ? "出库" : "入库");
 
                         if (str_return.Trim() != "")
                             throw new System.Exception(str_return);
