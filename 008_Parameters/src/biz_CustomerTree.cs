@@ -78,8 +78,8 @@ namespace Parameters
               // The stored ID is copied onto the object so the partial update targets the existing
               // row found by code.
               customerTree.分类ID = o.分类ID;
-              // Only the field list "分类编号" is passed to this update.
-              if (!biz_CustomerTree.Modify(customerTree, "分类编号"))
+              // All fields of the object are written by this update.
+              if (!biz_CustomerTree.Modify(customerTree))
               {
                   msg = "更新分类编号失败!";
                   return false;
