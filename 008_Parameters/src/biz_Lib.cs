@@ -60,9 +60,9 @@ namespace Parameters
                     if (nl.objs.Length > 0) return "推荐仓库不能删除";
 
             os_Lib libs = biz_Lib.Query_osByCond("父仓库ID=" + libID);
-            // A null result from the child-warehouse query is returned as this message, so
-            // deletion proceeds only when the query maps some result.
-            if (libs == null) return "不是明细行";
+            // Any child warehouse found by the query is returned as this message, so deletion
+            // proceeds only when the query maps no rows.
+            if (libs != null && libs.objs != null && libs.objs.Length > 0) return "不是明细行";
 
             os_Piao_To pts = biz_Piao_To.Query_osByCond("发货仓ID=" + lib.仓库ID + " OR 收货仓ID=" + lib.仓库ID);
             if (pts != null)
