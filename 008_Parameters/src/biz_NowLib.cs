@@ -160,7 +160,7 @@ namespace Parameters
         public static decimal QueryLib_ShuLiang(string str_LibID)
         {
             db_NowLib db = new db_NowLib();
-            return db.QueryLib_ShuLiang("库存ID='" + (str_LibID ?? "").Replace("'", "''"));
+            return db.QueryLib_ShuLiang("库存ID='" + (str_LibID ?? "").Replace("'", "''") + "'");
         }
         /// <summary>
         /// 根据条件，取出数量
