@@ -121,9 +121,9 @@ namespace Parameters
         {
             //查询所有未退出登录的计算机
             os_ComputerLogin obj_多应用程序登录ss;   //发起连接的机器
-            // The filter compares 机器编号 with the station number from ComputerNum, while elsewhere
-            // 机器编号 holds the hardware serial.
-            obj_多应用程序登录ss = Query_osByCond("是否上线=1 and 机器编号<>'" + global_Set.ComputerNum.ToString() + "'");
+            // The filter compares 本机号 with the station number from ComputerNum, so this
+            // machine's own record is excluded.
+            obj_多应用程序登录ss = Query_osByCond("是否上线=1 and 本机号<>" + global_Set.ComputerNum.ToString());
             // A null result from a query that finds no rows is treated the same as an empty list,
             // meaning no other station is online.
             if (obj_多应用程序登录ss != null)
