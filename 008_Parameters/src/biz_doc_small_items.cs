@@ -63,11 +63,11 @@ namespace Parameters
                 return "名称项目不能为空";
             }
             object[] o = new object[6];
-            o[0] = "保存";
+            o[0] = "类别='";
             o[1] = saveSmall.类别;
-            o[2] = " '";
+            o[2] = "' and 名称='";
             o[3] = saveSmall.名称.Replace("'", "''");
-            o[4] = "' 时发生错误";
+            o[4] = "' and MainID<>";
             o[5] = saveSmall.MainID;
             string str = string.Concat(o);
             // Any row found by Query_oByCond stops the save before Add or Modify is called.
