@@ -735,13 +735,13 @@ namespace Parameters
             CondStr[3] = dt_结束.ToString("yyyy-MM-dd");
             CondStr[4] = "";
 
-            String cond = string.Concat(CondStr);
+            String cond = CondStr[2];
             String T = dt_结束.ToString("yyyy-MM-dd") + "";
 
             String sql_temp = @"select 商品.*,分类名称 分类,商品品牌.品牌名称,rtrim(isnull(sum(移动数量),0)) 移动数量,isnull(avg(移动均价),0.00) 移动均价,rtrim(isnull(sum(本期数量),0)) 本期数量,isnull(avg(本期均价),0.00) 本期均价,
 (isnull(sum(期初数量),0)+isnull(sum(移动数量),0)) as 结存数量,isnull(avg(移动均价),0.00) as 结存均价
 ,isnull(商品.预警下限,0) as 预警下限
-,(case when isnull(sum(期初数量),0)+isnull(sum(移动数量),0) <= 0 then 0 else ((isnull(sum(期初数量),0)+isnull(sum(移动数量),0))/商品.预警下限)*100 end) as 差 
+,(case when isnull(sum(期初数量),0)+isnull(sum(移动数量),0) <= 0 or isnull(商品.预警下限,0) = 0 then 0 else ((isnull(sum(期初数量),0)+isnull(sum(移动数量),0))/商品.预警下限)*100 end) as 差 
 ,(case when isnull(sum(期初数量),0)<=0 then 0 else ((isnull(sum(移动数量),0)/sum(期初数量))*100) end) as 移动库存数量
 ,(case when isnull(sum(期初数量),0)<=0 then 0 else ((isnull(sum(本期数量),0)/isnull(sum(期初数量),0))*100) end) as 销库存数量
 from 商品
@@ -875,7 +875,7 @@ left join 商品 on 商品.商品ID = C.商品ID
 where 
 a.warehouseid = " + str_仓库ID + @"
 and 商品.品名 not in (select 商品名称 from 报表显示过滤)
-					and convert(varchar(10), A.createdate, 120) >= '"+CondStr[1]+"' and Convert(nvarchar(10),A.createdate,120) < '"+CondStr[4]+"' " + cond  + @" 
+					and convert(varchar(10), A.createdate, 120) >= '"+CondStr[1]+"' and Convert(nvarchar(10),A.createdate,120) < '"+CondStr[3]+"' " + cond  + @" 
 and a.id in (select id from icdynamic group by id having sum(attrvalue)<0) group by A.fatherID ,A.orderable,A.titlecode,A.id,C.商品ID
 UNION ALL 
 		        Select A.fatherID,ISNULL(BB.商品ID,0) as 商品ID,Case when ISNULL(BA.titlecode,'') In ('201','206','207','208','100') Or B.id In (select id from icdynamic) then 2
@@ -1049,7 +1049,7 @@ LEFT JOIN
 group by A.商品ID  ,A.orderable ,AA.titlecode,A.id,C.商品ID
 
 		)eg
-	group by fatherID,商品ID
+	group by 商品ID
 	UNION ALL
 	select 商品ID
 		   ,SUM(case when type = 2 then -数量 when type = 3 then -数量 else 数量 end) as 期初数量
@@ -1076,7 +1076,7 @@ group by A.商品ID  ,A.orderable ,AA.titlecode,A.id,C.商品ID
 			group by A.fatherID ,A.orderable,A.titlecode,A.id,C.商品ID
 
 		)eg
-	group by fatherID,商品ID
+	group by 商品ID
 )as T1 ON T1.商品ID = dbo.商品.商品ID
 
 --汇总 '在时间点之内的数据' 的成本与数量
@@ -1104,8 +1104,8 @@ LEFT JOIN
 					and 商品.品名 not in (select 商品名称 from 报表显示过滤)" + cond + @" 
 			group by A.商品ID  ,A.orderable ,AA.titlecode,A.id,C.商品ID
               UNION ALL
-		Select ISNULL(C.商品ID,0) as 商品ID,Case when ISNULL(AA.titlecode,'') In ('201','206','207','208','100') Or A.id In (select id from icdynamic) then 0
-								             when ( AA.titlecode In ('202','203','210','204') OR AA.titlecode in ('101','102')) then 1 else 2 end as type
+		Select ISNULL(C.商品ID,0) as 商品ID,Case when ISNULL(AA.titlecode,'') In ('201','206','207','208','100') Or A.id In (select id from icdynamic) then 2
+								             when ( AA.titlecode In ('202','203','210','204') OR AA.titlecode in ('101','102')) then 3 else 4 end as type
                        ,isnull(sum(A.number),0) as 数量
                        ,sum(A.attrvalue) as boundmerchmoney
                    from icdynamic A
@@ -1118,7 +1118,7 @@ LEFT JOIN
 				group by A.商品ID  ,A.orderable ,AA.titlecode,A.id,C.商品ID
 
 		)eg
-	group by fatherID,商品ID
+	group by 商品ID
 	UNION ALL
 	select 商品ID 
 		   ,SUM(case when type = 2 then -数量 when type = 3 then -数量 else 数量 end) as 移动数量	 
@@ -1140,7 +1140,7 @@ LEFT JOIN
 			group by A.商品ID  ,A.orderable ,AA.titlecode,A.id,C.商品ID
 
 		)eg
-	group by fatherID,商品ID
+	group by 商品ID
 )as T2 on T2.商品ID = 商品.商品ID
 
 where 商品.品名 not in (select 商品名称 from 报表显示过滤)
@@ -1383,9 +1383,9 @@ left join
         {
             string sql= "";
             if (Frame.global_Set.isAccessDatabase)
-                sql = "UpdateSql_库存12_Access.txt"; 
+                sql = System.IO.File.ReadAllText("UpdateSql_库存12_Access.txt"); 
 			else
-				sql = "UpdateSql_库存12.txt"; 
+				sql = System.IO.File.ReadAllText("UpdateSql_库存12.txt"); 
 
             return dbFunction.ExecuteSQL(sql);
         }
@@ -1560,7 +1560,7 @@ left join
 		/// </summary>
 		public DataSet Select_全部启用了序列号管理且有库存的商品()
 		{
-			string sql = "select * from 商品 where 启用序列号 = 1 and 商品.配件标记 <> 1";
+			string sql = "select * from 商品 where 启用序列号 = 1 and (商品.配件标记 is null or 商品.配件标记 <> 1)";
 
 			return dbFunction.GetDataSet(sql);
 		}
