@@ -300,7 +300,7 @@ namespace Parameters
 
                 if (type_虚拟库存显示方式 == "实际加虚拟库存")
                 {
-                    SQL = SQL.Replace("[库存数量字段]", "t_StoreLib.数量");
+                    SQL = SQL.Replace("[库存数量字段]", "t_StoreLib.数量 + isnull(t_StoreLib_Virtual.数量, 0)");
                     SQL = SQL.Replace("[and虚拟库存]", str_Join虚拟库存);
                     SQL = SQL.Replace("[InnerJoin不计库存商品]", str_Join实际库存);
                 }
@@ -622,9 +622,9 @@ namespace Parameters
                     "    (select sum(零售伯乐) from 销售_采购_统计表                               \r\n" +
                     "    where  销售_采购_统计表.商品ID = dbo.t_牵涉品号表.商品ID) as 零售伯乐,               \r\n" +
                     "    (select sum(零售个人) from 销售_采购_统计表                               \r\n" +
-                    "    where  销售_采购_统计表.商品ID = dbo.t_牵涉品号表.商品ID) as 零售个人.               \r\n" +
+                    "    where  销售_采购_统计表.商品ID = dbo.t_牵涉品号表.商品ID) as 零售个人,               \r\n" +
                      "    (select sum(回函商记) from 销售_采购_统计表                               \r\n" +
-                    "    where  销售_采购_统计表.商品ID = dbo.t_牵涉品号表.商品ID) as 回函商记.               \r\n" +
+                    "    where  销售_采购_统计表.商品ID = dbo.t_牵涉品号表.商品ID) as 回函商记,               \r\n" +
                     "    (select sum(手工上一期库存数量) from 销售_采购_统计表                   \r\n" +
                     "     where  销售_采购_统计表.商品ID = dbo.t_牵涉品号表.商品ID  ) as 期初数量,      \r\n" +
                     "    (select sum(手工上一期库存金额) from 销售_采购_统计表                       \r\n" +
@@ -667,10 +667,10 @@ namespace Parameters
 
             if (str_按月或按日 == "按月统计")
             {
-                SQL = SQL.Replace("[分组日期1]", "采购入库_收款明细.制单日期");
-                SQL = SQL.Replace("[分组日期2]", "采购入库_收款明细.制单日期");
-                SQL = SQL.Replace("[分组日期3]", "采购入库_收款明细.制单日期");
-                SQL = SQL.Replace("[分组日期4]", "采购入库_收款明细.制单日期");
+                SQL = SQL.Replace("[分组日期1]", "year(采购入库_收款明细.制单日期)");
+                SQL = SQL.Replace("[分组日期2]", "month(采购入库_收款明细.制单日期)");
+                SQL = SQL.Replace("[分组日期3]", "month(采购入库_收款明细.制单日期)");
+                SQL = SQL.Replace("[分组日期4]", "convert(varchar(7), 采购入库_收款明细.制单日期, 120)");
             }
             else
             {
