@@ -52,7 +52,7 @@ namespace Parameters
 			int row = 0;
 
 			strSql = "Update Data_SerialNo Set ";
-			strSql = strSql + "状态_node = 1";
+			strSql = strSql + "status_node = 1";
 			strSql = strSql + " Where 序列号 = '" + SqlText(str_序列号) + "'";
 
 			if (dbFunction.ExecuteSQL_GetRowCount(strSql, ref row) == true)
@@ -76,7 +76,7 @@ namespace Parameters
 
 			// 实现用状态列来标志删除
 			strSql = "Update Data_SerialNo Set ";
-			strSql = strSql + "状态_node = 1";
+			strSql = strSql + "status_node = 1";
 
 			strSql = strSql + " Where 商品ID = '" + SqlText(str_商品ID) + "'";
 
@@ -91,7 +91,7 @@ namespace Parameters
 			string strSql = "";
 
 			strSql = "Update Data_SerialNo Set ";
-			strSql = strSql + "状态_node = 1";
+			strSql = strSql + "status_node = 1";
 			strSql = strSql + " Where 序列号 = '" + SqlText(str_序列号) + "'";
 
 			return strSql;
@@ -255,8 +255,8 @@ namespace Parameters
 				"inner join Product as prod on prod.ID = serial.商品ID " +
 				"inner join Depot_Info as depot on depot.ID = serial.仓库ID  WHERE   status_node = 0 ";
 
+			sql += " And 1 = 1";
 			sql += " Order By serial.ID Desc";
-			sql += " Where 1 = 1";
 
 			return dbFunction.GetDataSet(sql);
 		}
