@@ -827,7 +827,7 @@ namespace Parameters
                 + ",sum(销售票.销售成本金额) AS 销售成本金额 "
                 + ",sum(销售票.利润) AS 销售利润 "
                 + ",(sum(销售票.销售金额) - sum(销售票.销售成本金额)) AS 销售毛利 "
-                + ",Convert(numeric(18,1),(sum(销售票.销售金额) - sum(销售票.销售成本金额))/sum(销售票.销售金额)*100) AS 毛利率 "
+                + ",Convert(numeric(18,1),(sum(销售票.销售金额) - sum(销售票.销售成本金额))/NULLIF(sum(销售票.销售金额),0)*100) AS 毛利率 "
                 + ",#统计字段# as 日期 "
                 + "from 销售票 "
                 + "#cond# "
@@ -911,7 +911,7 @@ namespace Parameters
         public DataSet query_今日来客量(string cond)
         {
             string sql;
-            sql = "select * from 销售票 left join CRM_公司表单 on CRM_公司表单.ID=销售票.顾客ID where " + cond + " and 客户类型<>6 group by CRM_公司表单.代码 order by 销售票.时间 desc";
+            sql = "select CRM_公司表单.代码, max(销售票.时间) as 时间 from 销售票 left join CRM_公司表单 on CRM_公司表单.ID=销售票.顾客ID where " + cond + " and 客户类型<>6 group by CRM_公司表单.代码 order by max(销售票.时间) desc";
             return dbFunction.GetDataSet(sql);
         }
 
