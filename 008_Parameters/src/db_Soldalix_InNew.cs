@@ -81,7 +81,7 @@ namespace Parameters
 		public DataSet SelectByID( string str_入库帐ID )
 		{
 			string strSql = "select * from Soldalix_InNew where 1=1";
-			strSql = strSql + " and 入库帐ID = " + str_入库帐ID;
+			strSql = strSql + " and 入库帐ID = '" + str_入库帐ID.Replace("'", "''") + "'";
 			return dbFunction.GetDataSet(strSql);
 		}
 		#endregion
@@ -114,7 +114,7 @@ namespace Parameters
         /// </returns>
         public DataSet SelectBy_InPiaoID(string InPiaoID)
         {
-            string strSql = "select * from Soldalix_InNew where 入库票ID = " + InPiaoID;
+            string strSql = "select * from Soldalix_InNew where 入库票ID = '" + InPiaoID.Replace("'", "''") + "'";
             return dbFunction.GetDataSet(strSql, "Soldalix_InNew", false);
         }
         #endregion
@@ -385,7 +385,7 @@ namespace Parameters
         public bool Delete(string str_入库帐ID)
         {
             string strSql = "delete from Soldalix_InNew where 1=1";
-            strSql = strSql + " and 入库帐ID = " + str_入库帐ID;
+            strSql = strSql + " and 入库帐ID = '" + str_入库帐ID.Replace("'", "''") + "'";
             return dbFunction.ExecuteSQL(strSql);
         }
         #endregion
@@ -474,7 +474,7 @@ namespace Parameters
         {
             #region 判断账外入库票是否存在
             string strSql;
-            strSql = "SELECT * FROM Soldalix_InPiao WHERE 入库票ID=" + InPiaoID;
+            strSql = "SELECT * FROM Soldalix_InPiao WHERE 入库票ID='" + InPiaoID.Replace("'", "''") + "'";
             os_Soldalix_InNew os = biz_Soldalix_InNew.Query_osByCond(strSql);
             if (os == null)
                 return false;
@@ -488,7 +488,7 @@ namespace Parameters
             #endregion
 
             #region 生成合法的明细表
-            strSql = "UPDATE Soldalix_InPiao SET 帐供应商ID = @帐供应商ID , 状态=1 WHERE 入库票ID=" + InPiaoID;
+            strSql = "UPDATE Soldalix_InPiao SET 帐供应商ID = @帐供应商ID , 状态=1 WHERE 入库票ID='" + InPiaoID.Replace("'", "''") + "'";
 
             // 修改供应商	
             strSql = strSql.Replace("@帐供应商ID", 帐供应商ID.ToString());
