@@ -107,11 +107,11 @@ namespace Parameters
             }
             sql += "sum(实际编码数) as 实际编码数,sum(实收金额) as 实收金额,sum(成本均价金额) as 成本均价金额,";
             sql += "sum(实收金额)-sum(成本均价金额) as 毛利润";
-            sql += ",(sum(实收金额)-sum(成本均价金额))/sum(成本均价金额)*100 as 毛利润贡献率4";
+            sql += ",(sum(实收金额)-sum(成本均价金额))/nullif(sum(成本均价金额),0)*100 as 毛利润贡献率4";
             sql += ",sum(实收金额)-sum(毛利) as 毛利,";
-            sql += "(sum(实收金额)-sum(毛利))/sum(毛利)*100 as 毛利贡献率4,";
+            sql += "(sum(实收金额)-sum(毛利))/nullif(sum(毛利),0)*100 as 毛利贡献率4,";
             sql += "sum(毛利) as 毛利2,";
-            sql += "sum(毛利)/sum(成本均价金额)*100 as 毛利率 from (";
+            sql += "sum(毛利)/nullif(sum(成本均价金额),0)*100 as 毛利率 from (";
 
             sql += "select  a.*";
 
@@ -145,7 +145,7 @@ namespace Parameters
             string sql = "";
             sql = "insert into DB_Soldalix_Out(";
             sql += "销售帐ID,销售票ID,商品ID,序号,时间,数量,进价,卖价,成本金额,销售金额,利润,批号,有效期,";
-            sql += "是否积分,副数量,赠品标志,序列号,帐备注,折前售价,折扣)";
+            sql += "是否积分,副数量,赠品标志,序列号,帐备注,折前售价,折扣,仓库ID,帐供应商ID,退入仓库ID)";
             sql += " select dbo.f_get_单据表自增ID(),";
             sql += "'" + EscapeSqlText(str_new票ID) + "',a.商品ID,a.序号,";
             sql += "'" + EscapeSqlText(str_时间) + "',";
@@ -156,7 +156,7 @@ namespace Parameters
             sql += "" + int_正负值 + "*a.销售金额,";
             sql += "" + int_正负值 + "*a.利润,";
             sql += "a.批号,a.有效期,";
-            sql += "a.是否积分,a.副数量,a.赠品标志,a.序列号,a.帐备注,a.折前售价,a.折扣";
+            sql += "a.是否积分,a.副数量,a.赠品标志,a.序列号,a.帐备注,a.折前售价,a.折扣,a.仓库ID,a.帐供应商ID,a.退入仓库ID";
             sql += " from DB_Soldalix_Out a where a.销售票ID='" + EscapeSqlText(str_Old票ID) + "'";
              
 
