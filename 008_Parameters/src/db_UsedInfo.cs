@@ -152,10 +152,10 @@ namespace Parameters
  			oSQL = new string[6];
 			oSQL[0] =strSQL;
 			oSQL[1] =" WHERE 日期 = " ;
-			oSQL[2] =str_日期;
+			oSQL[2] ="'" + str_日期.Replace("'", "''") + "'";
 
 			 oSQL[3] =" AND 模块名称 = " ;
-			 oSQL[4] =str_模块名称;
+			 oSQL[4] ="'" + str_模块名称.Replace("'", "''") + "'";
 
 			oSQL[5] =";";
 
@@ -207,9 +207,9 @@ namespace Parameters
 			oSQL = "SELECT bcm.* FROM tb_UsedInfo bcm";
 			strSQL[0] = oSQL;
 			strSQL[1] =" WHERE 日期 = " ;
-			strSQL[2] =str_日期;
+			strSQL[2] ="'" + str_日期.Replace("'", "''") + "'";
 			strSQL[3] = " AND 模块名称 = " ;
-			strSQL[4] =str_模块名称;
+			strSQL[4] ="'" + str_模块名称.Replace("'", "''") + "'";
 			strSQL[5] =";";
 
 			oSQL = string.Concat(strSQL);
