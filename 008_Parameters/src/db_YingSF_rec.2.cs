@@ -158,7 +158,9 @@ namespace Parameters
         {
             string strSql = " Delete from ";
             strSql = strSql + "YingSF_rec ";
-            strSql = strSql + " where 付款记录ID = " + str_付款记录ID;
+            long lng_付款记录ID;
+            if (!long.TryParse(str_付款记录ID, out lng_付款记录ID)) return false;
+            strSql = strSql + " where 付款记录ID = " + lng_付款记录ID.ToString();
             return dbFunction.ExecuteSQL(strSql);
         }
 
@@ -190,7 +192,9 @@ namespace Parameters
         public DataSet SelectByID(string str_付款记录ID)
         {
             string strSql = "select * from YingSF_rec";
-            strSql = strSql + " where 付款记录ID = " + str_付款记录ID;
+            long lng_付款记录ID;
+            if (!long.TryParse(str_付款记录ID, out lng_付款记录ID)) return null;
+            strSql = strSql + " where 付款记录ID = " + lng_付款记录ID.ToString();
             return dbFunction.GetDataSet(strSql);
         }
         /// <summary>
