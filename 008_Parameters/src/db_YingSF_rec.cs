@@ -133,7 +133,7 @@ namespace Parameters
             string strSql;
             strSql = "	select 預付款结算記錄表.ID as 付款记录ID,供应商预付款表.SupplierID, 供应商名称.ID as 单位ID,1 as 類型, 預付款结算記錄表.*	from 	預付款结算記錄表,供应商预付款表,供应商名称	where  	預付款结算記錄表.供应商预付款表ID = 供应商预付款表.ID and 供应商预付款表.SupplierID = 供应商名称.ID /*strCond*/";
             strSql = strSql + "	union all	select 預付款结算記錄表.ID as 付款记录ID,銷售票表.SupplierID, 銷售票類型名称.ID as 单位ID ,2 as 類型, 預付款结算記錄表.*	from 	預付款结算記錄表,銷售票表,銷售票類型名称	where 	預付款结算記錄表.销售票ID = 銷售票表.ID	and 銷售票表.类型ID = 銷售票類型名称.ID /*strCond*/";
-            strSql = strSql + "	union all 	select 預付款结算記錄表.ID as 付款记录ID,銷售票表.SupplierID, 銷售票類型名称.ID as 单位ID ,3 	as 類型, 預付款转应收記錄表.預付款结算記錄表ID,預付款转应收記錄表.销售票ID,預付款转应收記錄表.預付款id,預付款转应收記錄表.收款人,預付款转应收記錄表.日期,preyingsf_rec.单据号 as 來源,預付款转应收記錄表.金额,'','','',預付款转应收記錄表.时间 from 	預付款结算記錄表,bill_sale 銷售票表,銷售票類型名称,預付款转应收記錄表,preyingsf_rec where 	預付款结算記錄表.销售票ID = 銷售票表.ID	and 銷售票表.类型ID = 銷售票類型名称.ID	and 预付款转应收錄表.預付款id = preyingsf_rec.id	and 預付款结算記錄表.id = 預付款转应收记录表.预付款结算记录表ID /*strCond*/";
+            strSql = strSql + "	union all 	select 預付款结算記錄表.ID as 付款记录ID,銷售票表.SupplierID, 銷售票類型名称.ID as 单位ID ,3 	as 類型, 預付款转应收記錄表.預付款结算記錄表ID,預付款转应收記錄表.销售票ID,預付款转应收記錄表.預付款id,預付款转应收記錄表.收款人,預付款转应收記錄表.日期,preyingsf_rec.单据号 as 來源,預付款转应收記錄表.金额,'','','',預付款转应收記錄表.时间 from 	預付款结算記錄表,bill_sale 銷售票表,銷售票類型名称,預付款转应收記錄表,preyingsf_rec where 	預付款结算記錄表.销售票ID = 銷售票表.ID	and 銷售票表.类型ID = 銷售票類型名称.ID	and 預付款转应收記錄表.預付款id = preyingsf_rec.id	and 預付款结算記錄表.id = 預付款转应收記錄表.預付款结算記錄表ID /*strCond*/";
             strSql = strSql + "	union all	select 預付款结算記錄表.ID as 付款记录ID,预付款退款表.SupplierID, 供应商名称.ID as 单位ID,3 as 類型, 預付款结算記錄表.*";
             strSql = strSql + "	from 	預付款结算記錄表,预付款退款表,供应商名称	where  	預付款结算記錄表.预付款退款表ID = 预付款退款表.ID and 预付款退款表.SupplierID = 供应商名称.ID and 预付款退款表.日期 < '@install_Date' /*strCond*/";
             strSql = strSql.Replace("@install_Date", Frame.global_Set.install_Date);
@@ -191,9 +191,11 @@ namespace Parameters
             SqlStr = "	select 顾客预收款表.金额 - ifnull((select sum(金额) from 預收款结算記錄表 where 顾客预收款ID = 顾客预收款表.ID),0)	 from 顾客预收款表 where 顾客预收款表.CustomerId = @顾客ID";
             SqlStr = SqlStr.Replace("@顾客ID", str_顾客ID);
             ds = dbFunction.GetDataSet(SqlStr);
+            decimal total = 0;
             if (ds != null)
-                return Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0][0]);
-            return 0;
+                foreach (DataRow row in ds.Tables[0].Rows)
+                    total += Frame.DataType.decimal_from_obj(row[0]);
+            return total;
         }
         #endregion 预收款
 
@@ -208,12 +210,14 @@ namespace Parameters
             string SqlStr;
             DataSet ds;
             //预付款余额
-            SqlStr = "	select 供应商预付款表.金额 - ifnull((select sum(金额) from 預付款结算記錄表 where 供应商预付款表ID = 供应商预付款表.ID),0)	 from 供应商预付款表 where 供应商预付款表.供应商ID = '@供应商ID'";
+            SqlStr = "	select 供应商预付款表.金额 - ifnull((select sum(金额) from 預付款结算記錄表 where 供应商预付款表ID = 供应商预付款表.ID),0)	 from 供应商预付款表 where 供应商预付款表.SupplierID = @供应商ID";
             SqlStr = SqlStr.Replace("@供应商ID", str_供应商ID);
             ds = dbFunction.GetDataSet(SqlStr);
+            decimal total = 0;
             if (ds != null)
-                return Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0][0]);
-            return 0;
+                foreach (DataRow row in ds.Tables[0].Rows)
+                    total += Frame.DataType.decimal_from_obj(row[0]);
+            return total;
 
         }
         #endregion 预付款
@@ -425,7 +429,7 @@ namespace Parameters
         }
         public bool is_移动支付销售票(int int_销售票ID)
         {
-            string SqlStr = "select 单据号 from YingSF_rec  where 金额 = @param and 单据号 = '移动支付'";
+            string SqlStr = "select 单据号 from YingSF_rec  where 单据号 = '@param' and 付款方式 = '移动支付'";
             SqlStr = SqlStr.Replace("@param", int_销售票ID.ToString());
             DataSet ds = dbFunction.GetDataSet(SqlStr);
             if (ds != null)
