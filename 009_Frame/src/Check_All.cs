@@ -53,10 +53,18 @@ namespace Frame
         {
             if ((_dgv_Using.Columns[this._ColumnName]) != null)
             {
+                int precedingWidth = 0;
+                foreach (DataGridViewColumn col in this._dgv_Using.Columns)
+                {
+                    if (col.Visible && col.DisplayIndex < (this._dgv_Using.Columns[this._ColumnName]).DisplayIndex)
+                    {
+                        precedingWidth += col.Width;
+                    }
+                }
                 // Centres the box over the column, measured from the grid's left edge past the row
-                // headers and shifted by the horizontal scroll; for example, a column 60 wide and
-                // a box 14 wide give an offset of (60 - 14) / 2 = 23.
-                this.Left = this._dgv_Using.Left + this._dgv_Using.RowHeadersWidth + ((this._dgv_Using.Columns[this._ColumnName]).Width - this.Width) / 2 - this._dgv_Using.HorizontalScrollingOffset;
+                // headers and the preceding visible columns, and shifted by the horizontal scroll;
+                // for example, a column 60 wide and a box 14 wide give an offset of (60 - 14) / 2 = 23.
+                this.Left = this._dgv_Using.Left + this._dgv_Using.RowHeadersWidth + precedingWidth + ((this._dgv_Using.Columns[this._ColumnName]).Width - this.Width) / 2 - this._dgv_Using.HorizontalScrollingOffset;
             }
 
 
