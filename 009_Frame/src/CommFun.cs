@@ -264,6 +264,7 @@ namespace Frame
             {
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
+                    if (dgv_Main.Rows[i].IsNewRow) continue;
                     // A null cell in FindColumn throws here and turns the whole result into
                     // decimal.MinValue.
                     if (dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() == FindValue)
@@ -665,7 +666,7 @@ namespace Frame
             string connectString;
             if (excePath.EndsWith(".xls"))
             {
-                connectString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + excePath + ";Extended Properties=Excel 8.0;";
+                connectString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + excePath + ";Extended Properties=\"Excel 8.0;HDR=No\"";
             }
             else
             {
