@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -58,15 +59,25 @@ namespace Frame.Database
                     {
                         #region 获取U盘盘符
                         string[] _sz_U盘盘符 = Environment.GetLogicalDrives();
-                        // The newest drive is taken to be the last letter returned, which assumes
-                        // the plugged-in drive sorts after all others.
-                        string _str_U盘盘符 = _sz_U盘盘符[_sz_U盘盘符.Length - 1];
+                        // The arriving drive is the one whose letter is set in the unit mask of the
+                        // volume notice (DEV_BROADCAST_VOLUME: device type 2 at offset 4, mask at 12).
+                        string _str_U盘盘符 = null;
+                        int _int_盘符位 = (m.LParam != IntPtr.Zero && Marshal.ReadInt32(m.LParam, 4) == 2) ? Marshal.ReadInt32(m.LParam, 12) : 0;
+                        foreach (string _str_盘符 in _sz_U盘盘符)
+                        {
+                            int _int_位 = char.ToUpper(_str_盘符[0]) - 'A';
+                            if (_int_位 >= 0 && _int_位 < 26 && (_int_盘符位 & (1 << _int_位)) != 0)
+                            {
+                                _str_U盘盘符 = _str_盘符;
+                                break;
+                            }
+                        }
                         #endregion
 
                         #region 刷新U盘列表
                         // The drive is added only if it is not listed yet, so repeated arrival
                         // messages add no duplicates.
-                        if (!_list_U盘列表.Contains(_str_U盘盘符))
+                        if (_str_U盘盘符 != null && !_list_U盘列表.Contains(_str_U盘盘符))
                         {
                             //将连接上的U盘盘符放入列表.
                             _list_U盘列表.Add(_str_U盘盘符);
@@ -103,7 +114,7 @@ namespace Frame.Database
                 return;
             }
             // The grid is unbound while refreshing so it never shows a half-filled table.
-            dgv_备份到云.DataSource = "";
+            dgv_备份到云.DataSource = null;
 
             #region 进度条
             frm_进度条 = new Frm_进度条();
@@ -258,6 +269,10 @@ namespace Frame.Database
             {
                 File.Delete(rarPath);
             }
+            if (File.Exists(mdbPath))
+            {
+                File.Delete(mdbPath);
+            }
 
             Frm_进度条 frm_还原进度条 = new Frm_进度条();
             frm_还原进度条._str_标题 = "正在还原……";
@@ -338,6 +353,7 @@ namespace Frame.Database
             Copy_RarExe();
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo.FileName = "cmd.exe";
+            process.StartInfo.WorkingDirectory = Application.StartupPath;
             process.StartInfo.Arguments = "/c " + command;
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardInput = true;
