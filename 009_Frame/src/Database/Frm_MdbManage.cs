@@ -154,9 +154,9 @@ namespace Frame.Database
             if (Directory.Exists(this._BackUpPath))
             {
                 DirectoryInfo info = new DirectoryInfo(this._BackUpPath);
-                // The search pattern is the bare account-set name with no wildcard, so only files
-                // whose names match it exactly are returned for pruning.
-                FileInfo[] fileInfoArray = info.GetFiles(global_Set.sIniDataBase);
+                // The search pattern is the account-set name followed by "_" and a wildcard, so
+                // every dated backup file of that account set is returned for pruning.
+                FileInfo[] fileInfoArray = info.GetFiles(global_Set.sIniDataBase + "_*.bak");
                 // Pruning runs only once at least 35 files match; below that count nothing is
                 // deleted, whatever their age.
                 if (fileInfoArray.Length >= 35)
