@@ -210,9 +210,16 @@ namespace Frame.Database
             _conMsg.str_新海账号 = txt_客户端_输入账号.Text;
             _conMsg.str_新海密码 = txt_客户端_输入密码.Text;
             _conMsg.str_实例名或端口号 = txt_实例名或端口号.Text;
-            // Convert.ToInt32 throws on empty or non-numeric text, so the timeout box must hold a
+            // The timeout box is empty (0: no timeout segment, the driver's default) or holds a
             // whole number, for example "15" for 15 seconds.
-            _conMsg.int_连接数据库超时_秒 = Convert.ToInt32(txt_连接超时_秒.Text);
+            int timeout = 0;
+            if (txt_连接超时_秒.Text.Trim() != "" && !int.TryParse(txt_连接超时_秒.Text, out timeout))
+            {
+                _isConnectOk = false;
+                MessageBox.Show("连接超时必须为整数秒。");
+                return;
+            }
+            _conMsg.int_连接数据库超时_秒 = timeout;
             if (rb_使用主机名称.Checked)
             {
                 _conMsg.type_IP获取方式 = Type_IP获取方式.通过主机名称;
