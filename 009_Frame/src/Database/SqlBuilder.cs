@@ -36,6 +36,7 @@ namespace Frame.Database
         public void ClearAllFields()
         {
             iNextFieldIndex = 0;
+            WhereSql = "";
         }
 
         private string GetStrFromValue(Object value1)
