@@ -149,9 +149,14 @@ namespace Frame {
         /// <param name="birthday"></param>
         /// <returns></returns>
         public static int getAge(DateTime birthday) {
-            // Dividing elapsed days by 365 ignores leap days, so the result can reach the next age
-            // a few days before the birthday; a future birthday gives zero or a negative number.
-            return (DateTime.Now - birthday).Days/365;
+            // Whole years are counted up to the last birthday; a future birthday gives zero or a
+            // negative number.
+            DateTime today = DateTime.Today;
+            int age = today.Year - birthday.Year;
+            if (birthday.Date > today.AddYears(-age)) {
+                age--;
+            }
+            return age;
         }
 
         /// <summary>
