@@ -95,7 +95,7 @@ namespace Frame
         public void Execute(Object obj_MainForm, ControlParameters Parameters)
         {
             InParameters = Parameters;
-            if ((Parameters.isMdiWindow == true))
+            if ((Parameters.isMdiWindow == true) && (Parameters.isModalWindow != true))
             {
                 this.MdiParent = ((Form)obj_MainForm);
             }
@@ -108,8 +108,8 @@ namespace Frame
 
             FunctionName = Parameters.FunctionName;
 
-            // A modal window returns after ShowDialog closes. It is never maximised, and the
-            // MdiParent set above still applies.
+            // A modal window returns after ShowDialog closes. It is never maximised, and it is
+            // never made an MDI child above.
             if ((Parameters.isModalWindow == true))
             {
                 this.ShowDialog();
