@@ -158,8 +158,11 @@ namespace Frame
 
 		private void cb_menu_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Throws if SelectedItem is null, which Items.Clear in refresh_MenuItem can cause.
-			NativeConfig.str_当前菜单名称 = cb_menu.SelectedItem.ToString();
+			// SelectedItem is null after Items.Clear in refresh_MenuItem; the stored name is kept then.
+			if (cb_menu.SelectedItem != null)
+			{
+				NativeConfig.str_当前菜单名称 = cb_menu.SelectedItem.ToString();
+			}
 			refresh_step();
 		}
 
