@@ -65,7 +65,6 @@ namespace Frame
             // panel_BottomBtn
             // 
             this.panel_BottomBtn.Location = new System.Drawing.Point(161, 0);
-            this.panel_BottomBtn.Click += new System.EventHandler(this.btn_Ok_Click);
             // 
             // panel_Top
             // 
