@@ -25,9 +25,11 @@ namespace Frame
                 return ValidateImageResult.InvalidFileSize;
 
             // Size is checked first so an oversized file is rejected without being decoded.
-            Image image = Image.FromFile(file);
-            if (image.Width > MAX_WIDTH || image.Height > MAX_HEIGHT)
-                return ValidateImageResult.InvalidImageSize;
+            using (Image image = Image.FromFile(file))
+            {
+                if (image.Width > MAX_WIDTH || image.Height > MAX_HEIGHT)
+                    return ValidateImageResult.InvalidImageSize;
+            }
 
             return ValidateImageResult.OK;
         }
@@ -161,8 +163,10 @@ namespace Frame
         /// </summary>
         public static byte[] GetImageBytes(string imageFileName)
         {
-            Image image = Image.FromFile(imageFileName);
-            return ImageFunction.GetImageBytes(image);
+            using (Image image = Image.FromFile(imageFileName))
+            {
+                return ImageFunction.GetImageBytes(image);
+            }
         }
 
         /// <summary>
@@ -212,9 +216,12 @@ namespace Frame
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(bs);
 
-                // The stream is closed right after loading, while GDI+ expects the stream kept
-                // open for the image's lifetime.
-                image = Image.FromStream(ms);
+                // The loaded image is copied into a new Bitmap so the stream can be closed after
+                // loading; GDI+ would otherwise need it kept open for the image's lifetime.
+                using (Image loaded = Image.FromStream(ms))
+                {
+                    image = new Bitmap(loaded);
+                }
 
                 ms.Close();
 
