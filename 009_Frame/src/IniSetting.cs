@@ -114,10 +114,10 @@ namespace Frame
 
                 ds = Frame.Database.base_db.dbFunction.GetDataSet_throw(sSQL);
 
-                if (ds != null)
+                if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    // Reads row 0 of table 0, so an empty result throws and is caught, returning
-                    // false; the INSERT branch runs only when ds itself is null.
+                    // Reads row 0 of table 0 when a row exists; a null or empty result takes
+                    // the INSERT branch.
                     if (ds.Tables[0].Rows[0][0].ToString() == sVal)
                         return true;
 
@@ -160,7 +160,7 @@ namespace Frame
 
                 ds = Frame.Database.base_db.dbFunction.GetDataSet_throw(sSQL);
 
-                if (ds != null)
+                if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     // decimal.Parse throws on a stored value that is not a number, which makes the
                     // save return false instead of overwriting it.
