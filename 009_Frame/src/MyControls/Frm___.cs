@@ -215,7 +215,7 @@ namespace Frame.MyControls
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(49, 14);
             this.label1.TabIndex = 6;
-            this.label1.Text = "统计列：";
+            this.label1.Text = "统计条件：";
             // 
             // label2
             // 
@@ -224,7 +224,7 @@ namespace Frame.MyControls
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(63, 14);
             this.label2.TabIndex = 7;
-            this.label2.Text = "统计条件：";
+            this.label2.Text = "统计列：";
             // 
             // clst_统计条件
             // 
