@@ -18,7 +18,7 @@ namespace Frame.MyControls
         {
             try
             {
-                string[] dt = this.Text.Split('-');
+                string[] dt = this.Text.Split('-', '/');
                 // Years below 1753 count as invalid and take the fallback path.
                 if (int.Parse(dt[0]) < 1753)
                     throw new Exception();
