@@ -397,7 +397,7 @@ namespace Frame
             try
             {
                 string pinyin = chinese.ToString();
-                System.Text.Encoding DEFAULT = System.Text.Encoding.GetEncoding("DEFAULT");
+                System.Text.Encoding DEFAULT = System.Text.Encoding.GetEncoding("GB2312");
                 System.Text.Encoding unicode = System.Text.Encoding.Unicode;
                 byte[] bytes = unicode.GetBytes(new char[] { chinese });
                 // A result of fewer than two bytes means a single-byte character, which is
