@@ -78,21 +78,26 @@ namespace Frame
 
         public void stop()
         {
+            bool running = timer != null && timer.Enabled;
             if (timer != null)
             {
                 timer.Stop();
             }
             isStop = true;
+            if (running)
+            {
+                callBack();
+            }
         }
 
         public void startNewForm(string newFormKey, string title, Control control)
         {
-            if (control_dictionary.Count == 0)
+            if (control_dictionary.Count == 0 || stepIndex >= stepCount)
             {
                 return;
             }
-            // Assumes stepIndex is below the list count; once the last step has run, this indexer
-            // would throw.
+            // stepIndex is below the list count here; once the last step has run, the method
+            // returns above.
             NativeVo nativeVo1 = nativeVoList[stepIndex];
             // The key of the opened form must equal "type##formTitle" of the current step, and
             // otherwise the form is ignored and the timer stays stopped.
@@ -117,7 +122,7 @@ namespace Frame
             this.key = key;
             this.title = title;
             // Steps come from configuration for this key and title; with an empty list the first
-            // tick indexes an empty list.
+            // tick finishes the walkthrough.
             nativeVoList = NativeConfig.getInstance().getNativeVoList(key, title);
             control_dictionary.Clear();
             load_AllControl(control);
@@ -126,6 +131,9 @@ namespace Frame
             timer = getTimer();
             stepCount = nativeVoList.Count;
             stepIndex = 0;
+            // A walkthrough stopped earlier, by the user or by a failed step, leaves isStop set; a
+            // new start runs again.
+            isStop = false;
             timer.Start();
         }
 
@@ -137,6 +145,7 @@ namespace Frame
             key[2] = nativeVo.formTitle;
             key[3] = "##";
             key[4] = nativeVo.contrlName;
+            int index = stepIndex;
 
             try
             {
@@ -195,7 +204,9 @@ namespace Frame
                     MessageBox.Show("引导已停止");
                 }
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message); }
+            // A step that failed before it advanced ends the walkthrough instead of failing again on
+            // every tick.
+            catch (Exception ex) { if (stepIndex == index) isStop = true; MessageBox.Show(ex.Message); }
         }
 
         private void timer_Tick(object sender, EventArgs e)
@@ -211,7 +222,7 @@ namespace Frame
             // Runs the step at stepIndex; showtoFrame advances stepIndex only after it finds the
             // control, so a step whose control is missing is retried on every tick without
             // advancing.
-            showtoFrame(nativeVoList[stepIndex]);
+            if (stepIndex < stepCount) showtoFrame(nativeVoList[stepIndex]);
             if (stepIndex >= stepCount)
             {
                 callBack();
