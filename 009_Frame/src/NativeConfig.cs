@@ -168,7 +168,7 @@ namespace Frame
             // getXmlNode indexes both dictionaries directly, so an unknown key or title throws
             // KeyNotFoundException instead of returning false.
             XmlNode menu = getXmlNode(getkey(type, formTitle), title);
-            XmlNodeList step_List = menu.SelectNodes("item");
+            XmlNodeList step_List = menu.SelectNodes("item/step");
             if (step_List.Count == 0)
             {
                 return false;
@@ -187,7 +187,7 @@ namespace Frame
                 {
                     colName = "";
                 }
-                // contrlName, type and formTitle are read without null checks, so each item node
+                // contrlName, type and formTitle are read without null checks, so each step node
                 // must carry all three attributes.
                 if (node.Attributes["contrlName"].Value == nv.contrlName && node.Attributes["type"].Value == nv.type && node.Attributes["formTitle"].Value == nv.formTitle && colName == nv.colName)
                 {
@@ -295,7 +295,7 @@ namespace Frame
         public bool updateStep(string type, string formTitle, string title, NativeVo nv)
         {
             XmlNode menu = getXmlNode(getkey(type, formTitle), title);
-            XmlNodeList item_List = menu.SelectNodes("item");
+            XmlNodeList item_List = menu.SelectNodes("item/step");
             bool is_yz = false;
             if (item_List.Count != 0)
             {
@@ -452,7 +452,7 @@ namespace Frame
             XmlNode menu = getXmlNode(key, title);
             // Steps are read from under the menu in document order, which is the order the
             // guidance replays them.
-            XmlNodeList item_List = menu.SelectNodes("item");
+            XmlNodeList item_List = menu.SelectNodes("item/step");
             NativeVo nv;
             foreach (XmlNode node in item_List)
             {
@@ -518,7 +518,7 @@ namespace Frame
                         {
                             if (node.Attributes["formTitle"].Value == ft)
                             {
-                                if (node.SelectNodes("item").Count != 0 || node.SelectNodes("item").Item(0).SelectNodes("step").Count != 0)
+                                if (node.SelectNodes("item").Count != 0 && node.SelectNodes("item").Item(0).SelectNodes("step").Count != 0)
                                 {
                                     return true;
                                 }
