@@ -131,7 +131,7 @@ namespace Frame
                     // MergeAcross="2".
                     sbHead = sbHead + "<Cell ss:Index=\"" + (DataType.strToInt(drSort["index"].ToString()) + 1)
                         + "\" ss:MergeAcross=\"" + (DataType.strToInt(drSort["count"].ToString()) - 1)
-                        + "\" ss:StyleID=\"s21\"><Data ss:Type=\"String\">" + drSort["head"].ToString() + "</Data></Cell>";
+                        + "\" ss:StyleID=\"s21\"><Data ss:Type=\"String\">" + EscapeXmlText(drSort["head"].ToString()) + "</Data></Cell>";
                 }
 
                 sbHead = sbHead + "</tr>";
@@ -142,7 +142,7 @@ namespace Frame
             {
                 // The caption is framed by one empty row above and one below.
                 sbBody = sbBody + "<Row/>";
-                sbBody = sbBody + "<Row><Cell ss:StyleID=\"s21\"><Data ss:Type=\"String\">" + caption + "</Data></Cell></Row>";
+                sbBody = sbBody + "<Row><Cell ss:StyleID=\"s21\"><Data ss:Type=\"String\">" + EscapeXmlText(caption) + "</Data></Cell></Row>";
                 sbBody = sbBody + "<Row/>";
             }
 
@@ -163,7 +163,7 @@ namespace Frame
             {
                 if (c.Visible)
                 {
-                    sbBody = sbBody + "<td>" + c.HeaderText + "</td>";
+                    sbBody = sbBody + "<td>" + EscapeXmlText(c.HeaderText) + "</td>";
                 }
             }
             sbBody = sbBody + "</tr>";
@@ -234,6 +234,7 @@ namespace Frame
                         // ConvertHTMLToExcelXML.
                         str = str.Replace("<", "");
                         str = str.Replace(">", "");
+                        str = str.Replace("&", "&amp;");
                         strCell = strCell + str;
                     }
 
@@ -322,6 +323,15 @@ namespace Frame
             strHtml = ((string)strHtml).Replace("<td>", "<Cell ss:StyleID=\"s21\"><Data ss:Type=\"String\">");
             strHtml = ((string)strHtml).Replace("</td>", "</Data></Cell>");
             return (string)strHtml;
+        }
+
+        private static string EscapeXmlText(string text)
+        {
+            if (text == null)
+            {
+                return text;
+            }
+            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
