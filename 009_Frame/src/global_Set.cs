@@ -211,7 +211,7 @@ namespace Frame
         }
         private static Int32 _UseMultiCode;
         /// <summary>
-        /// In app mode the getter reads the cache, but the setter always writes the private field.
+        /// In app mode the getter and setter both use the cache; otherwise the private field.
         /// </summary>
         public static Int32 UseMultiCode
         {
@@ -226,7 +226,7 @@ namespace Frame
                     return _UseMultiCode;
                 }
             }
-            set { _UseMultiCode = value; }
+            set { if (isApp) { Add_变量("UseMultiCode", value); return; } _UseMultiCode = value; }
         }
         private static bool _Allow特价商品积分;
         /// <summary>
@@ -284,7 +284,7 @@ namespace Frame
         }
         private static bool _isPrintMustCheck;
         /// <summary>
-        /// In app mode the getter reads the cache, but the setter always writes the private field.
+        /// In app mode the getter and setter both use the cache; otherwise the private field.
         /// </summary>
         public static bool isPrintMustCheck
         {
@@ -299,7 +299,7 @@ namespace Frame
                     return _isPrintMustCheck;
                 }
             }
-            set { _isPrintMustCheck = value; }
+            set { if (isApp) { Add_变量("isPrintMustCheck", value); return; } _isPrintMustCheck = value; }
         }
         private static bool _isSelectSellPrice;
         public static bool isSelectSellPrice
@@ -343,7 +343,7 @@ namespace Frame
                     return _Is_启用副单位;
                 }
             }
-            set { _Is_启用副单位 = value; }
+            set { if (isApp) { Add_变量("Is_启用副单位", value); return; } _Is_启用副单位 = value; }
         }
         private static bool _Is_自动计算主单位数量;
         public static bool Is_自动计算主单位数量
@@ -359,7 +359,7 @@ namespace Frame
                     return _Is_自动计算主单位数量;
                 }
             }
-            set { _Is_自动计算主单位数量 = value; }
+            set { if (isApp) { Add_变量("Is_自动计算主单位数量", value); return; } _Is_自动计算主单位数量 = value; }
         }
         private static string _date已处理日期;
         /// <summary>
@@ -379,7 +379,7 @@ namespace Frame
                     return _date已处理日期;
                 }
             }
-            set { _date已处理日期 = value; }
+            set { if (isApp) { Add_变量("date已处理日期", value); return; } _date已处理日期 = value; }
         }
         private static Int32 _i几天后清空0库存;
         /// <summary>
@@ -422,7 +422,7 @@ namespace Frame
                     return _Is_使用商品属性;
                 }
             }
-            set { _Is_使用商品属性 = value; }
+            set { if (isApp) { Add_变量("Is_使用商品属性", value); return; } _Is_使用商品属性 = value; }
         }
         private static bool _Is_强制刷卡选顾客;
         public static bool Is_强制刷卡选顾客
@@ -438,7 +438,7 @@ namespace Frame
                     return _Is_强制刷卡选顾客;
                 }
             }
-            set { _Is_强制刷卡选顾客 = value; }
+            set { if (isApp) { Add_变量("Is_强制刷卡选顾客", value); return; } _Is_强制刷卡选顾客 = value; }
         }
         private static bool _Is_入库窗口禁止修改成本价;
         public static bool Is_入库窗口禁止修改成本价
@@ -454,7 +454,7 @@ namespace Frame
                     return _Is_入库窗口禁止修改成本价;
                 }
             }
-            set { _Is_入库窗口禁止修改成本价 = value; }
+            set { if (isApp) { Add_变量("Is_入库窗口禁止修改成本价", value); return; } _Is_入库窗口禁止修改成本价 = value; }
         }
         private static string _DB_备份路径;
         public static string DB_备份路径
@@ -470,7 +470,7 @@ namespace Frame
                     return _DB_备份路径;
                 }
             }
-            set { _DB_备份路径 = value; }
+            set { if (isApp) { Add_变量("DB_备份路径", value); return; } _DB_备份路径 = value; }
         }
         private static bool _is_连锁模式;
         /// <summary>
@@ -514,7 +514,7 @@ namespace Frame
                     return _is_启用条码包含功能;
                 }
             }
-            set { _is_启用条码包含功能 = value; }
+            set { if (isApp) { Add_变量("is_启用条码包含功能", value); return; } _is_启用条码包含功能 = value; }
         }
         private static string _is_售价方案;
         /// <summary>
