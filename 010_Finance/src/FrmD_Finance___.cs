@@ -555,14 +555,14 @@ namespace Finance
                 return;
             }
 
-            Parameters.o_Finance_ZiChan o_从资产 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("[ID] = " + this.cb_从资产分类.Text.Replace("'", "''"));
+            Parameters.o_Finance_ZiChan o_从资产 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("[名称] = '" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
             if (o_从资产 == null)
             {
                 MessageBox.Show("找不到从资产分类.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.cb_从资产分类.Focus();
                 return;
             }
-            Parameters.o_Finance_ZiChan o_到资产 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("[ID] = " + this.cb_到资产分类.Text.Replace("'", "''"));
+            Parameters.o_Finance_ZiChan o_到资产 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("[名称] = '" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
             if (o_到资产 == null)
             {
                 MessageBox.Show("找不到到资产分类.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
