@@ -530,7 +530,7 @@ namespace Finance
             if (Math.Abs(span_相差.Days) > 365)
             {
                 string s_调整 = "你输入的日期与当前日期相差一年,\n是否继续?";
-                if (MessageBox.Show(s_调整, "", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show(s_调整, "", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     return;
             }
 
@@ -651,10 +651,10 @@ namespace Finance
             {
                 if (dec > 0)
                 {
-                    // For 收入 the amount is kept non-positive, so 12.5 becomes "-12.50"; this
+                    // For 收入 the amount is kept non-positive, so 12.5 becomes "-12.5"; this
                     // matches the check in btn_Ok_Click that rejects an income above zero.
                     dec = -dec;
-                    txt_金额.Text = dec.ToString("0.00");
+                    txt_金额.Text = "-" + txt_金额.Text.Trim();
                     txt_金额.Select(txt_金额.Text.Length, 0);
                 }
             }
