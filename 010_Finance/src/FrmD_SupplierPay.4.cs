@@ -606,10 +606,9 @@ namespace Finance
             Decimal money2 = this.neb_money2.Value;
             Decimal money3 = this.neb_money3.Value;
 
-            // In this path the two equations together pass only when money2 is 0 and money1 equals
-            // money3. For example, 500 = 0 + 500 and 500 + 0 = 500 both hold, while 500 = 50 + 450
-            // fails the next equation because 550 differs from 450.
-            if (Math.Abs(money1 - (money2 + money3)) > 0) //2012-02-02
+            // In this path the entry must balance as in the main path: money3 = money1 + money2.
+            // For example, 500 + 50 = 550 passes, while 500 + 50 = 450 fails.
+            if (Math.Abs(money1 + money2 - money3) > 0) //2012-02-02
             {
                 CustomControl.Message.ShowMessageOK("入账金额/出账金额/返点必须满足相应的条件！");
                 this.neb_money1.Focus();
@@ -638,8 +637,7 @@ namespace Finance
             #endregion
 
             #region 验证其他数值关系
-            // This keeps |money2| <= |money1|. With money2 forced to 0 above, it always holds at
-            // this point.
+            // This keeps |money2| <= |money1|. It runs after the balance checks above.
             if (Math.Abs(money1) < Math.Abs(money2))
             {
                 CustomControl.Message.ShowMessageOK("返点金额的绝对值不能大于出账金额的绝对值！");
