@@ -224,7 +224,7 @@ namespace Finance
             if (pl_3种付款.Visible && Frame.DataType.int_from_obj(cb_收款方式3.SelectedValue) > 0)
             {
                 decimal deci_收3 = Frame.DataType.strToDecimal(txt_收款3.Text);
-                stru_销售收款.deci_收银 += Frame.DataType.decimal_from_obj(txt_收款3.Text);
+                stru_销售收款.deci_收银 = return_收银金额();
                 //在现金支付中减掉找零
                 if (cb_收款方式3.Text == "现金")
                     deci_收3 = deci_收3 - deci_找零;
