@@ -80,7 +80,8 @@ namespace Finance
         {
             foreach (DataGridViewRow dr in dgv.Rows)
             {
-                if (dr.Cells[strColumnName].Value.ToString() == "0")
+                object cellValue = dr.Cells[strColumnName].Value;
+                if (cellValue == null || cellValue == DBNull.Value || cellValue.ToString() == "0")
                 {
                     continue;
                 }
