@@ -186,6 +186,7 @@ namespace Finance
             // 
             // tabControlPanel1
             // 
+            this.tabControlPanel1.Controls.Add(this.dgv_往来);
             this.tabControlPanel1.Controls.Add(this.dgv_应付差异);
             this.tabControlPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlPanel1.DockSide = DevComponents.DotNetBar.eDockSide.Document;
@@ -210,7 +211,7 @@ namespace Finance
             this.供应商名称,
             this.应付额,
             this.统计应付额});
-            this.dgv_应付差异.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_应付差异.Dock = System.Windows.Forms.DockStyle.Left;
             resources.ApplyResources(this.dgv_应付差异, "dgv_应付差异");
             this.dgv_应付差异.Name = "dgv_应付差异";
             this.dgv_应付差异.ReadOnly = true;
