@@ -23,8 +23,8 @@ namespace Finance
             {
                 return;
             }
-            // Resuming restarts at the saved index, which holds the last processed row, so that
-            // row is checked again on resume.
+            // Resuming restarts at the saved index, which holds the row after the last processed
+            // one, so no row is checked twice.
             for (int i = _当前数组下标2; i < _dt_顾客应收2.Rows.Count; i++)
             {
                 // Pumping messages here lets the cancel click flip _bl_执行2 mid-loop; without it
@@ -54,7 +54,7 @@ namespace Finance
                 // Value is i + 1, so finishing the last row makes Value reach Maximum when Maximum
                 // equals the row count.
                 this.progressBar2.Value = i + 1;
-                _当前数组下标2 = i;
+                _当前数组下标2 = i + 1;
             }
             // Only a full bar marks completion; a paused run leaves the button text for resuming.
             if (progressBar2.Value == progressBar2.Maximum)//进度条满
