@@ -158,7 +158,7 @@ namespace Finance
             {
                 Star_搜素异常应付();
                 // With no supplier rows, Maximum is 0 and equals Value, so no scan starts.
-                if (progressBar.Value != progressBar.Maximum)
+                if (_dt_供应商预付 != null && progressBar.Value != progressBar.Maximum)
                 {
                     _bl_执行 = true;
                     btn_控制进度条.Text = "停止(&S)";
