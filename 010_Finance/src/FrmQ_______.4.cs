@@ -39,9 +39,9 @@ namespace Finance
         {
             if ("" != this.txt_供应商ID.Text.Trim())
             {
-                // Convert.ToInt32 throws on non-numeric text. Only values of zero or below reach
-                // this message.
-                if (Convert.ToInt32(this.txt_供应商ID.Text.Trim()) <= 0)
+                // Non-numeric text and values of zero or below reach this message.
+                int i_供应商ID;
+                if (!int.TryParse(this.txt_供应商ID.Text.Trim(), out i_供应商ID) || i_供应商ID <= 0)
                 {
                     MessageBox.Show("请输入供应商编号！");
                     return;
@@ -111,9 +111,9 @@ namespace Finance
                     Add_异常应付(i_供应商编号, deci_统计应付);
                 }
                 progressBar.Value = i_供应商编号 + 1;
-                // Remembers the current row index so that 诊断 restarts the loop from this row
+                // Remembers the next row index so that 诊断 restarts the loop after this row
                 // instead of from zero.
-                _当前数组下标 = i_供应商编号;
+                _当前数组下标 = i_供应商编号 + 1;
             }
             // Completion is detected only through the bar reaching Maximum. A paused run never
             // shows 重置.
@@ -144,7 +144,7 @@ namespace Finance
                 this.Star_搜素异常应付();
                 // With zero rows, Maximum and Value are both 0, so no run starts and the caption
                 // stays 检索.
-                if (this.progressBar.Value != this.progressBar.Maximum)
+                if (_dt_供应商应付 != null && this.progressBar.Value != this.progressBar.Maximum)
                 {
                     _bl_执行 = true;
                     this.btn_控制进度条.Text = "停止";
