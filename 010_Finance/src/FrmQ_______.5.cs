@@ -24,7 +24,8 @@ namespace Finance
             // A blank ID is allowed and means scan every supplier; zero or negative is rejected.
             if (txt_供应商ID2.Text.Trim() != "")
             {
-                if (int.Parse(txt_供应商ID2.Text.Trim()) <= 0)
+                int id;
+                if (!int.TryParse(txt_供应商ID2.Text.Trim(), out id) || id <= 0)
                 {
                     MessageBox.Show("请输入正确的供应商ID");
                     return;
@@ -98,7 +99,7 @@ namespace Finance
                 // Setting i + 1 makes Value equal Maximum after the last row, which the completion
                 // check below relies on.
                 progressBar2.Value = i + 1;
-                _当前数组下标2 = i;
+                _当前数组下标2 = i + 1;
             }
 
             // A paused scan stops short of Maximum, so the button keeps its "继续搜索" text.
