@@ -148,6 +148,7 @@ namespace Finance {
                 // the third row.
                 if (int_起始顾客ID > 0 && _当前数组下标 < 1) {
                     if (Frame.DataType.int_from_obj(_dt_顾客预收.Rows[i]["顾客ID"]) < int_起始顾客ID) {
+                        this.progressBar.Value = i + 1;
                         continue;
                     }
                     this.progressBar.Value = i;
