@@ -88,7 +88,8 @@ namespace Finance
             //同一销售票的重复行只保留首行的票据金额
             for (int z = 0; z < dgv_往来.Rows.Count; z++)
             {
-                int i_票ID = Convert.ToInt32(Convert.ToString(dgv_往来.Rows[z].Cells["销售票ID_票"].Value));
+                int i_票ID;
+                int.TryParse(Convert.ToString(dgv_往来.Rows[z].Cells["销售票ID_票"].Value), out i_票ID);
                 if (i_票ID == 0)
                 {
                     continue;
@@ -98,7 +99,8 @@ namespace Finance
                 // 5 and 6 keeps its figures on row 2 only.
                 for (int ab = z; ab < dgv_往来.Rows.Count; ab++)
                 {
-                    int i_其他票ID = Convert.ToInt32(Convert.ToString(dgv_往来.Rows[ab].Cells["销售票ID_票"].Value));
+                    int i_其他票ID;
+                    int.TryParse(Convert.ToString(dgv_往来.Rows[ab].Cells["销售票ID_票"].Value), out i_其他票ID);
                     if (i_其他票ID == 0 || ab == z || i_票ID != i_其他票ID)
                     {
                         continue;
