@@ -66,6 +66,10 @@ namespace Finance
         /// </summary>
         private void dgv_Piao_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             TT_Piao_Out_Pay o = TT_Piao_Out_Pay.create();
             o.合同编号 = dgv.Rows[e.RowIndex].Cells["销售合同"].Value.ToString();
             o.付款顾客名称 = cmbKeHu.Text;
@@ -73,6 +77,7 @@ namespace Finance
             o.票号= puiao_code;
             o.发票证号 = puiao_code;
             frm_CustomSendPayment_New frm = new frm_CustomSendPayment_New(o);
+            frm.ShowDialog();
 
 
             {
@@ -151,7 +156,7 @@ namespace Finance
                 return;
             }
 
-            if (dgv.SelectedRows.Count > 1)
+            if (dgv.SelectedRows.Count != 1)
             {
                 MessageBox.Show("请只选择一行记录！！");
                 return;
