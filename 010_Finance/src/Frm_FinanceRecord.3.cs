@@ -22,7 +22,7 @@ namespace Finance
             string str = "";
             if (this.tabControl_查账.SelectedTab == this.tabItem_资产)
             {
-                if ((this.tree_资产.SelectedNode == null) || (this.tree_资产.SelectedNode.Tag.ToString() == "全部资产"))
+                if ((this.tree_资产.SelectedNode == null) || (this.tree_资产.SelectedNode.Tag == null) || (this.tree_资产.SelectedNode.Tag.ToString() == "全部资产"))
                 {
                     str = str + " and isfloatorder='资产对账' and (ifixcard is not null or (ifixcard is null and iAccBeginPeriod>='201810')) ";
                 }
