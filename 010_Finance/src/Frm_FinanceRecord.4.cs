@@ -118,7 +118,7 @@ namespace Finance
             {
                 // Nodes are matched on Tag, but the early return above compares Text, so both must
                 // hold the same value for that shortcut to fire.
-                if(_Node.Tag.ToString()==sType)
+                if(_Node.Tag != null && _Node.Tag.ToString()==sType)
                     tree_资产.SelectedNode = _Node;
             }
         }
