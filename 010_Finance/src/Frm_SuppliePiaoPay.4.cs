@@ -40,6 +40,7 @@ namespace Finance
             // Single quotes are doubled because the text is placed inside a quoted SQL literal.
             string orderText = txtOrderBZ.Text.Trim().Replace("'", "''");
 
+            if (orderText != "")
             if ((string)cmbDingdanlx.SelectedItem == "材料配置单号码_采购")
                 strOrder = string.Concat((string)cmbDingdanlx.SelectedItem, "='",
                     orderText, "'");
@@ -56,7 +57,7 @@ namespace Finance
                 dateTimeInput开始.Text, "' and ",
                 (string)cmbType.SelectedItem, "<='",
                 dateTimeInput截止.Text, "'",
-                " and ", strOrder);
+                strOrder == "" ? "" : " and " + strOrder);
 
             DataSet ds = db_YingSF_rec.SelectYingFuByCond(tableMingcheng,
                                                     false, cond);
@@ -195,6 +196,7 @@ namespace Finance
                 else
                 {
                     dgv_供应商票.Rows.RemoveAt(i);
+                    --i;
                     continue;
                 }
             }
@@ -238,19 +240,23 @@ namespace Finance
                 return;
             }
             string path = @"C:\Finance\financeDoc\采购清单.xls";
-            (new System.Windows.Forms.SaveFileDialog
+            System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog
             {
                 AddExtension = true,
                 FileName = LKGDH,
                 Filter = "Excel files(*.xls)|*.xls",
                 Title = string.Concat("选择供应商【", txt供应商.Text, "】的采购单导出Excel位置")
-            }).ShowDialog();
+            };
+            if (sfd.ShowDialog() != DialogResult.OK)
+                return;
+            string dir = System.IO.Path.GetDirectoryName(sfd.FileName) + "\\";
+            path = System.IO.Path.Combine(dir, System.IO.Path.GetFileName(path));
 
             string FileName = LKGDH+ "【供应商付款】";
-            dgvToExcel.writeExcelFile(dgv_供应商票,@"C:\Finance\financeDoc\", FileName, txt供应商.Text);
+            dgvToExcel.writeExcelFile(dgv_供应商票, dir, FileName, txt供应商.Text);
 
             //路径加入文件名
-            path = path.Substring(0, path.IndexOf('.'))  + "_" + FileName + ".xls" ;
+            path = path.Substring(0, path.LastIndexOf('.'))  + "_" + FileName + ".xls" ;
             Common.ToPrint.print_采购清单打印(path);
         }
     }
