@@ -134,8 +134,8 @@ namespace Finance
             {
                 stru_单票付款信息 pay = new stru_单票付款信息();
                 decimal tv_应付 = Convert.ToDecimal(row.Cells["欠款额"].Value.ToString());
-                decimal amount = Convert.ToDecimal(row.Cells["付款额"].Value.ToString());
-                decimal yhAmount = Convert.ToDecimal(row.Cells["优惠额"].Value.ToString());
+                decimal amount = Convert.ToDecimal(row.Cells["付款额"].Value);
+                decimal yhAmount = Convert.ToDecimal(row.Cells["优惠额"].Value);
                 string[] tv_备注 = new string[5];
                 tv_备注[0] = "第 ";
                 tv_备注[1] = (row.Index + 1).ToString();
