@@ -38,9 +38,17 @@ namespace MainSpace
             }
 
             string strMessage = "";
-            // decimal.Parse reads the amount with the current culture and throws on empty or
-            // non-numeric text; the only guard above checks just the payment code.
-            strError = Frame.biz_移动支付.do_支付宝支付(this.txt_订单唯一编号.Text, decimal.Parse(this.txt_付款金额.Text), this.txt_手机支付授权码.Text, ref strMessage);
+            // decimal.TryParse reads the amount with the current culture; empty or
+            // non-numeric text is reported and the dialog stays open.
+            decimal dec付款金额;
+            if (!decimal.TryParse(this.txt_付款金额.Text, out dec付款金额))
+            {
+                System.Windows.Forms.MessageBox.Show("付款金额格式不正确");
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
+                this.txt_付款金额.Focus();
+                return;
+            }
+            strError = Frame.biz_移动支付.do_支付宝支付(this.txt_订单唯一编号.Text, dec付款金额, this.txt_手机支付授权码.Text, ref strMessage);
 
             // Any non-empty return is treated as failure and shown as is. DialogResult None keeps
             // the dialog open so staff can rescan the code.
