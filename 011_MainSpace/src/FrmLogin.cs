@@ -758,7 +758,7 @@ namespace MainSpace
                             MessageBox.Show("模式错误!!!");
                             return;
                         }
-                        this.user_login(true);
+                        this.user_login(false);
                     }
                     catch (Exception err)
                     {
