@@ -43,9 +43,9 @@ namespace MainSpace
         private void btn_查询_Click(object sender, EventArgs e)
         {
             txt_编码.Text = txt_编码.Text.Trim();
-            // Drops one final character unless it is '+': "123X" becomes "123", "12+" stays. An
+            // Drops trailing control characters only; the code itself, including a final '+', stays. An
             // empty code is left as is.
-            txt_编码.Text = System.Text.RegularExpressions.Regex.Replace(txt_编码.Text, @"(?i)[^\+]\z", "");
+            txt_编码.Text = System.Text.RegularExpressions.Regex.Replace(txt_编码.Text, @"[\x00-\x1F]+\z", "");
             // The stock grid is cleared only when the goods grid has rows.
             if (dgv_Goods.Rows.Count > 0)
             {
