@@ -296,9 +296,13 @@ namespace MainSpace
         private void FrmQ_查询商品信息_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Set_isQueryFrmExist(false);
-            // Closing is always cancelled, so this form instance is kept and reused; only the
-            // query-form flag is cleared here.
-            e.Cancel = true;
+            // A close by the user is cancelled and the form hidden, so this form instance is kept
+            // and reused; only the query-form flag is cleared here.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void button1_Click(object sender, EventArgs e)
