@@ -74,9 +74,9 @@ namespace MainSpace
                 return;
             url += "newhandtactic.rar";
 
-            // A running download is cancelled before a new one is started on the same client.
+            // A new download is not started while one is still running on the same client.
             if (this._webClient.IsBusy)
-                this._webClient.CancelAsync();
+                return;
 
             this._webClient.DownloadFileAsync(new Uri(url), this._teacPath + "newhandtactic.rar");
 
@@ -97,11 +97,13 @@ namespace MainSpace
         }
         private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            // A cancelled download leaves the open button disabled even if an older archive still
+            // A cancelled or failed download leaves the open button disabled even if an older archive still
             // exists on disk.
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 this.btn_打开教程1.Enabled = false;
+                if (!e.Cancelled)
+                    MessageBox.Show(e.Error.Message);
             }
             else
             {
