@@ -112,10 +112,10 @@ namespace MainSpace
 
 #if ! DEBUG 
             Assembly nC = Assembly.GetExecutingAssembly();
-            this.Text = String.Format("{0}{1}", nC.GetCustomAttributes(typeof(AssemblyTrademarkAttribute), false)[0], nC.GetCustomAttributes(typeof(AssemblyTitleAttribute), false)[0]);
+            this.Text = String.Format("{0}{1}", ((AssemblyTrademarkAttribute)nC.GetCustomAttributes(typeof(AssemblyTrademarkAttribute), false)[0]).Trademark, ((AssemblyTitleAttribute)nC.GetCustomAttributes(typeof(AssemblyTitleAttribute), false)[0]).Title);
 #else
             Assembly nC = Assembly.GetExecutingAssembly();
-            this.Text = String.Format("{0}{1} V{2}", nC.GetCustomAttributes(typeof(AssemblyTrademarkAttribute), false)[0], nC.GetCustomAttributes(typeof(AssemblyTitleAttribute), false)[0], nC.GetName().Version.ToString());
+            this.Text = String.Format("{0}{1} V{2}", ((AssemblyTrademarkAttribute)nC.GetCustomAttributes(typeof(AssemblyTrademarkAttribute), false)[0]).Trademark, ((AssemblyTitleAttribute)nC.GetCustomAttributes(typeof(AssemblyTitleAttribute), false)[0]).Title, nC.GetName().Version.ToString());
 #endif
 
         }
@@ -315,7 +315,7 @@ namespace MainSpace
 
             foreach (string item in parent)
             {
-                contextMenu.Items.Add(item);
+                contextMenu.Items.Add(item).Name = item;
             }
 
             foreach (FileInfo item in child)
