@@ -144,7 +144,8 @@ namespace MainSpace
                 // cleared above, so the index is 0 every time: after two inserts Count is 2 and
                 // count is 2. Each new top-level menu therefore lands in front of the ones added
                 // before it.
-                barComIndex = menuStrip.Items.Insert(menuStrip.Items.Count - count, new ToolStripMenuItem(o.菜单名称));
+                barComIndex = menuStrip.Items.Count - count;
+                menuStrip.Items.Insert(barComIndex, new ToolStripMenuItem(o.菜单名称));
                 count++;
                 (menuStrip.Items[barComIndex] as ToolStripMenuItem).ForeColor = Control.DefaultForeColor;
                 // Child rows are keyed by "_" plus the parent's n_right_sn, the same form as the
@@ -520,8 +521,10 @@ namespace MainSpace
             {
                 //截取成1.8行的字数
                 str = 功能说明.Substring(0, (int)(内容长度 * 1.8)) + "...";
+                отменаToolStripMenuItem.Text = str;
                 return отменаToolStripMenuItem;
             }
+            отменаToolStripMenuItem.Text = str;
             return отменаToolStripMenuItem;
         }
         #endregion
