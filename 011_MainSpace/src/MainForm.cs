@@ -129,6 +129,8 @@ namespace MainSpace
                 // report each child window as it opens and closes.
                 if (control.GetType() == typeof(MdiClient))
                 {
+                    control.ControlAdded -= new ControlEventHandler(MDIClient_ControlAdded);
+                    control.ControlRemoved -= new ControlEventHandler(MDIClient_ControlRemoved);
                     control.ControlAdded += new ControlEventHandler(MDIClient_ControlAdded);
                     control.ControlRemoved += new ControlEventHandler(MDIClient_ControlRemoved);
                     break;
