@@ -101,7 +101,8 @@ namespace service_Manage
                             catch
                             {
                             }
-                            drow[M2000FieldName.服务器备注] = strs文件明细[3];
+                            if (strs文件明细.Count > 3)
+                                drow[M2000FieldName.服务器备注] = strs文件明细[3];
                             dt.Rows.Add(drow);
                         }
                     }
