@@ -105,8 +105,8 @@ namespace service_Manage
             {
                 for (int i = 0; i < dgv_Main.Rows.Count; i++)
                 {
-                    // A null cell in FindColumn throws here, and the whole sum then returns -1.
-                    if (dgv_Main.Rows[i].Cells[FindColumn].Value.ToString() != FindValue) continue;
+                    // A null cell in FindColumn reads as an empty string instead of throwing.
+                    if (Convert.ToString(dgv_Main.Rows[i].Cells[FindColumn].Value) != FindValue) continue;
 
                     result +=DataType.decimal_from_obj(dgv_Main.Rows[i].Cells[ColumnName].Value);
                 }
@@ -766,7 +766,12 @@ namespace service_Manage
             // when 1 then 'a' else 'b' end" becomes "iif(x = 1, 'a', 'b')".
             Regex r = new Regex(@"(?is)\b(?<key>case)\b\s*(?<expr>.*?)\s*(?=\bwhen\b)|\b(?<key>when)\b\s*(?<cnd>.+?)\s*\bthen\b\s*(?<val>.+?)\s*(?=\b(?:when|else|end)\b)|\b(?<key>else)\b\s*(?<val>.+?)\s*(?=\bend\b)|\b(?<key>end)\b");
 
-            return r.Replace((string)s, new MatchEvaluator(converter.ConvertCase));
+            string str = (string)s;
+            Match e = Regex.Match(str, @"(?is)\bend\b");
+            if (!e.Success) return r.Replace(str, new MatchEvaluator(converter.ConvertCase));
+
+            int n = e.Index + e.Length;
+            return r.Replace(str.Substring(0, n), new MatchEvaluator(converter.ConvertCase)) + str.Substring(n);
         }
 
         private static string SqlLite_函数转换by_sql(object sql)
