@@ -48,6 +48,14 @@ namespace service_Manage.Database
                 }
             }
 
+            if (dbConnectBase != null && dbCommandBase != null && conMsg != null
+                && dbConnectBase.State == ConnectionState.Open
+                && conMsg.getConnectString() == conMsg1.getConnectString())
+            {
+                sErrMsg = "";
+                return true;
+            }
+
             conMsg = (ConnectMsg)conMsg1.Copy(conMsg1);
             dbConnectBase = iMakeConnect();
 
@@ -209,7 +217,16 @@ namespace service_Manage.Database
                 else
                 {
                     //直接在SQL后添加";Select @@Identity" for SQLserver
-                    dbCommandBase.CommandText = dbCommandBase.CommandText + ";select @@Identity";
+                    if (global_Set.isAccessDatabase)
+                    {
+                        //Access不支持批语句，分两次在同一连接上执行
+                        irETurn = dbCommandBase.ExecuteNonQuery();
+                        dbCommandBase.CommandText = "select @@Identity";
+                    }
+                    else
+                    {
+                        dbCommandBase.CommandText = dbCommandBase.CommandText + ";select @@Identity";
+                    }
                     AutoID = Convert.ToInt32(dbCommandBase.ExecuteScalar());
                 }
             }
