@@ -100,6 +100,9 @@ namespace FileClient
                     rs.Write(buf, 0, contentLen);
                     contentLen = fs.Read(buf, 0, buffLength);
                 }
+                rs.Close();
+                rs = null;
+                ((FtpWebResponse)ftp.GetResponse()).Close();
             }
             catch (Exception ex)
             {
@@ -107,8 +110,8 @@ namespace FileClient
             }
             finally
             {
-                // The request stream is closed first, which finishes the upload. The upload's
-                // response is never read.
+                // The request stream is closed here only if the upload stopped early. A finished
+                // upload closes it above and reads the server's response.
                 if (rs != null)
                     rs.Close();
                 if (fs != null)
@@ -370,9 +373,12 @@ namespace FileClient
                 reqFTP.UseBinary = true;
                 reqFTP.Credentials = new NetworkCredential(ftpUser, ftpPassword);
                 reqFTP.Method = WebRequestMethods.Ftp.GetFileSize;
-                // The size is taken from the response's ContentLength. The response itself is
-                // never closed here.
-                return_文件大小 = reqFTP.GetResponse().ContentLength;
+                // The size is taken from the response's ContentLength. The response is closed
+                // once the size is read.
+                using (WebResponse sizeResponse = reqFTP.GetResponse())
+                {
+                    return_文件大小 = sizeResponse.ContentLength;
+                }
                 return "";
             }
             catch (Exception ex)
@@ -457,7 +463,7 @@ namespace FileClient
                     // Recurses into the subfolder, adding to the same ref total. A failed listing
                     // of a subfolder returns a message that is dropped here, so that folder just
                     // counts as empty.
-                    GetDirectorySize(ftpPath + ftpName, ref retrun_文件夹大小);
+                    GetDirectorySize(ftpPath + ftpName + "/", ref retrun_文件夹大小);
                     continue;
                 }
 
