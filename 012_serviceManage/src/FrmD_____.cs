@@ -51,7 +51,7 @@ namespace service_Manage
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            if (txt_新海卡号.Text.Contains("s"))
+            if (base_db.dbFunction.DbConnect1 == null)
             {
                 MessageBox.Show("数据库连接未连接成功");
                 this.DialogResult = DialogResult.None;
