@@ -52,12 +52,11 @@ namespace service_Manage
                 // checked.
                 string[] strArray = global_Set.str_新海账号.Split(new char[] { ',' });
                 string[] strArray2 = global_Set.str_新海密码.Split(new char[] { ',' });
-                // This indexes the password array with the same index, so it needs at least as
-                // many password entries as account entries. Otherwise it throws
-                // IndexOutOfRangeException.
+                // This indexes the password array with the same index. An account without a
+                // matching password entry is marked as wrongly filled.
                 for (int i = 0; i < (strArray.Length - 1); i++)
                 {
-                    str2 = this.Check_新海账号填写(strArray[i + 1], strArray2[i + 1]);
+                    str2 = ((i + 1) < strArray2.Length) ? this.Check_新海账号填写(strArray[i + 1], strArray2[i + 1]) : "填写有误";
                     if (str2 != "")
                     {
                         this.lb_说明_新海账号.ForeColor = Color.Red;
