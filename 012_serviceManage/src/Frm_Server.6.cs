@@ -133,11 +133,15 @@ namespace service_Manage
             {
                 str_IP_send = str_ip_外部;
             }
+            if (global_Set.sIP获取方式 >= 2 && global_Set.sIP获取方式 <= 4 && !Common.isIP(str_IP_send))
+            {
+                return;
+            }
             Common.Loginfo(txt_日志_动态IP, str_账号 + "发送:" + str_IP_send + "...", false);
 
             string str_返回 = "";
             // Mode 1 sends no IP of its own and uses SendIP_新海账号 instead, while modes 2 to 4 send
-            // the chosen local IP, which may be the invalid value from a failed lookup above.
+            // the chosen local IP, which has already been accepted by isIP above.
             if (global_Set.sIP获取方式 == 1)
             {
                 str_返回 = Common.SendIP_新海账号(str_新海账号, str_新海密码);
