@@ -91,23 +91,27 @@ namespace service_Manage
             _backgroundWorker_上传.DoWork -= new DoWorkEventHandler(_backgroundWorker_上传_DoWork);
             _backgroundWorker_上传.DoWork += new DoWorkEventHandler(_backgroundWorker_上传_DoWork);
 
-            _backgroundWorker_上传.RunWorkerAsync();
+            _backgroundWorker_上传.RunWorkerAsync(new string[] { _localPath, _localFileName, _ftpPath, _ftpFileName });
 
             return "";
         }
 
         /// <summary>
-        /// Runs on a worker thread and reads the shared path fields, so another Do_ call made
-        /// before this finishes can change what gets uploaded.
+        /// Runs on a worker thread and uploads using the paths passed in as the worker argument
+        /// when the worker was started.
         /// </summary>
         private void _backgroundWorker_上传_DoWork(object sender, DoWorkEventArgs e)
         {
-            client_上传 = new FtpClient(_ftpIP, _ftpUser, _ftpPassWord);
+            string[] args = (string[])e.Argument;
+            FtpClient client = new FtpClient(_ftpIP, _ftpUser, _ftpPassWord);
+            client_上传 = client;
 
-            client_上传.Set_BackgroundWorker(_backgroundWorker_上传);
-            // The result is stored only in _return_Err, so callers of the background overload read
-            // it after the worker completes, and any later call overwrites it.
-            _return_Err = client_上传.fileUpload(_localPath + _localFileName, _ftpPath, _ftpFileName);
+            client.Set_BackgroundWorker((BackgroundWorker)sender);
+            // The result is stored in _return_Err, which any later call overwrites, and also in
+            // e.Result for this run.
+            string err = client.fileUpload(args[0] + args[1], args[2], args[3]);
+            e.Result = err;
+            _return_Err = err;
         }
 
         public string Do_下载(string localPath, string localFileName, string ftpPath, string ftpFileName)
