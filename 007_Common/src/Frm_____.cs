@@ -49,8 +49,8 @@ namespace Common
                 // Numeric columns use the 等于_数值 and 不等于_数值 items rather than 等于 and 不等于. Their
                 // texts are the same, but they are separate objects from the string operators.
                 cb_符号.Items.AddRange(new object[] { 等于_数值, 大于, 大于等于, 小于, 小于等于, 不等于_数值});
-                // All three numeric types share the int32 input mode.
-                txt_条件值.InputType = TextNumBox.enumInputType.整数;
+                // Int32 columns take whole numbers; decimal and double columns take decimals.
+                txt_条件值.InputType = _DataType == typeof(System.Int32) ? TextNumBox.enumInputType.整数 : TextNumBox.enumInputType.小数;
             }
             else if (_DataType == typeof(System.String))
             {
