@@ -290,6 +290,7 @@ namespace Common
                 return;
 
             this.btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
             columnMsg tmpMsg;
             DataGridViewCellStyle tmpStyle;
             ToolStripMenuItem tmpItem;
