@@ -588,19 +588,19 @@ namespace Common
                 os_Reports osReports = _service.Get_Reports(enum_SoftType.enum_CommonReport, _type, ref OutMsg);
                 if (OutMsg != "")
                 {
-                    MessageBox.Show(OutMsg);
+                    this.Invoke(new Action(() => MessageBox.Show(OutMsg)));
                     return;
                 }
                 //弹出选择对话框
-                do_弹出选择窗口(osReports, _type);
+                this.Invoke(new Action(() => do_弹出选择窗口(osReports, _type)));
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message);
+                if (!this.IsDisposed) this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             finally
             {
-                this.btn_网络下载报表样式.Enabled = true;
+                if (!this.IsDisposed) this.Invoke(new Action(() => this.btn_网络下载报表样式.Enabled = true));
             }
         }
         /// <summary>
