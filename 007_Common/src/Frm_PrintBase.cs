@@ -596,11 +596,11 @@ namespace Common
             }
             catch (Exception ex)
             {
-                if (!this.IsDisposed) this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
+                if (this.IsHandleCreated) this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
             }
             finally
             {
-                if (!this.IsDisposed) this.Invoke(new Action(() => this.btn_网络下载报表样式.Enabled = true));
+                if (this.IsHandleCreated) this.Invoke(new Action(() => this.btn_网络下载报表样式.Enabled = true));
             }
         }
         /// <summary>
