@@ -416,6 +416,32 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void RightClickQueryOnAnAmountShownWithGroupSeparatorsUsesThePlainNumber()
+        {
+            using (new ModalDialogs(m => DialogResult.OK))
+            using (var host = new Form())
+            using (var q = new global::Common.MagicQuery())
+            {
+                var dgv = new DataGridView { AllowUserToAddRows = false };
+                var col = new DataGridViewTextBoxColumn { Name = "金额", DataPropertyName = "金额", ValueType = typeof(decimal) };
+                col.DefaultCellStyle.Format = "N2";
+                dgv.Columns.Add(col);
+                dgv.Rows.Add(1234.5m);
+                host.Controls.Add(dgv);
+                q.dgv_Using = dgv;
+                host.Show();
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                var dialog = NonPublic.Field<global::Common.Frm_添加条件>(q, "_Frm_新条件");
+                dialog._iDgv当前行 = 0;
+                dialog._iDgv当前列 = 0;
+                NonPublic.Call(q, "本列查询等于_Click", NonPublic.Field<ToolStripMenuItem>(q, "本列查询等于_数值"), EventArgs.Empty);
+
+                // "N2" shows 1,234.50; the condition takes the number without the separator.
+                Assert.Contains("金额 = '1234.50'", q.getWhere());
+            }
+        }
+
+        [Fact]
         public void WarehouseDialogEditsKeepTheWarehouseIdAndNeedAWarehouse()
         {
             var lib = new global::Parameters.o_Lib();
