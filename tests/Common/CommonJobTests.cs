@@ -282,5 +282,48 @@ namespace Tests.Common
                 Assert.NotEqual("", goods.拼音码);
             }
         }
+
+        [Fact]
+        public void AnAccountSetThatCannotConnectIsNotKeptAsTheDefault()
+        {
+            string oldDb = global_Set.sIniDataBase;
+            bool oldAccess = global_Set.isAccessDatabase;
+            global_Set.isAccessDatabase = false;
+            // The connection the program made at its start; the dialog reconnects through it.
+            var db = (global::Frame.Database.DBConnect)global::Frame.Database.base_db.dbFunction;
+            var oldMsg = db.conMsg;
+            FieldInfo[] kept = { typeof(global::Frame.Database.DBConnect).GetField("dbConnectBase", BindingFlags.Instance | BindingFlags.NonPublic),
+                typeof(global::Frame.Database.DBConnect).GetField("dbCommandBase", BindingFlags.Instance | BindingFlags.NonPublic),
+                typeof(global::Frame.Database.DBConnect).GetField("DbConnect1") };
+            object[] keptValues = Array.ConvertAll(kept, k => k.GetValue(db));
+            var msg = new global::Frame.Database.ConnectMsg { sServerName = "127.0.0.1", sLoginName = "sa", sPassword = "", sIniDataBase = oldDb };
+            Assert.False(db.IniConnect(msg));
+            try
+            {
+                using (new ModalDialogs())
+                using (var f = new global::Common.Frm_帐套 { _conMsg = msg })
+                {
+                    f.Show();
+                    var grid = Field<DataGridView>(f, "dgv_账套");
+                    var sets = new DataTable();
+                    sets.Columns.Add("帐套名称");
+                    sets.Rows.Add("另一帐套");
+                    grid.DataSource = sets;
+                    grid.CurrentCell = grid.Rows[0].Cells["帐套名称"];
+                    ((Button)Field<Control>(f, "btn_Ok")).PerformClick();
+                    f.Close();
+                }
+                // No server answers for the chosen set, so the set in use stays the default.
+                Assert.Equal(oldDb, global_Set.sIniDataBase);
+            }
+            finally
+            {
+                global_Set.sIniDataBase = oldDb;
+                db.conMsg = oldMsg;
+                for (int i = 0; i < kept.Length; i++)
+                    kept[i].SetValue(db, keptValues[i]);
+                global_Set.isAccessDatabase = oldAccess;
+            }
+        }
     }
 }
