@@ -77,6 +77,7 @@ namespace Tests.Common
             {
                 var rule = new Rule(选择.商品出库);
                 Assert.Equal("", rule.InitRule(0, 0));
+                Assert.Equal(7, rule.int_仓库ID);
             });
         }
 
