@@ -174,7 +174,8 @@ namespace Common
                 //或条件的分隔
                 if (tmpC.is_OR)
                 {
-                    if (!strSQL.EndsWith(" or "))
+                    // Written only after a condition already placed in this clause, or "1=1 or" would keep every row.
+                    if (strSQL != "1=1" && !strSQL.EndsWith(" or "))
                         strSQL = strSQL + " or ";
                     continue;
                 }
