@@ -417,6 +417,25 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void AnOrWithNoConditionBeforeItInTheClauseDoesNotWidenTheQuery()
+        {
+            using (var q = new global::Common.MagicQuery())
+            {
+                var or = new global::Common.MagicCond();
+                or.is_OR = true;
+                q.Panel_Conds.Controls.Add(or);
+                var c = new global::Common.MagicCond();
+                c.columnMsg = new global::Common.columnMsg { data_Type = typeof(string), db_name = "品名", other_name = "", format = "" };
+                c.cb_符号.Text = "包含";
+                c.txt_条件值.Text = "苹果";
+                q.Panel_Conds.Controls.Add(c);
+                c.BringToFront();
+
+                Assert.Equal(" where 1=1 and 品名 like '%苹果%' ", q.getWhere());
+            }
+        }
+
+        [Fact]
         public void RightClickQueryOnAnAmountShownWithGroupSeparatorsUsesThePlainNumber()
         {
             using (new ModalDialogs(m => DialogResult.OK))
