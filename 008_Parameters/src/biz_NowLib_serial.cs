@@ -48,7 +48,7 @@ namespace Parameters
             if (!db.Delete(str_序列号))
                 return false;
             int 商品ID = objs.objs[0].商品ID;
-            return ParamSql.ExecuteSQL("update 商品 set 启用序列号=0 where 商品ID=? and not exists (select 1 from Data_SerialNo where 商品ID=? and 状态_node=0)", 商品ID, 商品ID);
+            return ParamSql.ExecuteSQL("update 商品 set 启用序列号=0 where 商品ID=? and not exists (select 1 from Data_SerialNo where 商品ID=? and status_node=0)", 商品ID, 商品ID);
         }
 
         /// <summary>
