@@ -44,6 +44,32 @@ namespace Tests.Parameters
         }
 
         [Fact]
+        public void FirstInFirstOutMergesOnlyChangesOfTheSamePrice()
+        {
+            string old = global_Set.str_成本核算;
+            global_Set.str_成本核算 = Type_成本核算.先进先出法.ToString();
+            try
+            {
+                List<o_NowLib> merged = 库存管理.Do_处理进价相同的变更库存(new List<o_NowLib>
+                {
+                    Change(1, "B1", 2, 12.5m),
+                    Change(1, "B1", 3, 10),
+                    Change(1, "B1", 1, 10),
+                });
+
+                Assert.Equal(2, merged.Count);
+                Assert.Equal(4, merged[0].数量);
+                Assert.Equal(10m, merged[0].进价);
+                Assert.Equal(2, merged[1].数量);
+                Assert.Equal(12.5m, merged[1].进价);
+            }
+            finally
+            {
+                global_Set.str_成本核算 = old;
+            }
+        }
+
+        [Fact]
         public void WeightedAverageCostLeavesTheChangesAsTheyAre()
         {
             string old = global_Set.str_成本核算;
