@@ -80,6 +80,12 @@ namespace Tests.Parameters
         }
 
         [Fact]
+        public void PurchaseFilterEndsWithItsClosingParenthesis()
+        {
+            Assert.EndsWith(" = 0 ) ) \r\n", Biz_Common.get_采购入库过滤条件());
+        }
+
+        [Fact]
         public void GoodsLoadRefusesAFieldTheGoodsDoNotHave()
         {
             string msg = "";
