@@ -191,17 +191,16 @@ namespace Frame.Database
             string bakName = this._DBPath + @"\" + global_Set.sIniDataBase + ".mdb";
             try
             {
-                // Limits backups to one per day: if a file ending in today's yyyyMMdd date and
-                // ".bak" already exists, no copy is made and the call still reports success.
-                if (Directory.GetFiles(this._BackUpPath, global_Set.sIniDataBase + "_" + DateTime.Now.ToString("yyyyMMdd") + ".bak").Length > 0)
+                // Limits backups to one per day: if a file named with today's yyyyMMdd date and
+                // ending in ".bak" already exists, no copy is made and the call still reports success.
+                if (Directory.GetFiles(this._BackUpPath, global_Set.sIniDataBase + "_" + DateTime.Now.ToString("yyyyMMdd") + "*.bak").Length > 0)
                 {
                     flag = true;
                 }
                 else
                 {
                     // The new file carries a time stamp down to hundredths of a second, e.g.
-                    // Shop_2024010514302512.bak. That name does not match the day check above,
-                    // which looks for the name ending directly in the date.
+                    // Shop_2024010514302512.bak, which the day check above finds on a later call.
                     string[] textArray1 = new string[] { this._BackUpPath, global_Set.sIniDataBase, "_", DateTime.Now.ToString("yyyyMMddHHmmssff"), ".bak" };
                     string backUpFile = string.Concat(textArray1);
                     string results = DBCommonObject.BackupAccess(bakName, backUpFile);
