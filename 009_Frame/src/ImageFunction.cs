@@ -51,10 +51,12 @@ namespace Frame
             try
             {
                 ms.Seek(0, SeekOrigin.Begin);
-                Image newImage = new Bitmap(ms);
-                // Copying into a second Bitmap detaches the result from the MemoryStream, which
-                // GDI+ would otherwise need kept open for the image's lifetime.
-                return new Bitmap(newImage);
+                using (Image newImage = new Bitmap(ms))
+                {
+                    // Copying into a second Bitmap detaches the result from the MemoryStream, which
+                    // GDI+ would otherwise need kept open for the image's lifetime.
+                    return new Bitmap(newImage);
+                }
             }
             catch (ArgumentNullException) { return null; }
             catch (ArgumentException) { return null; }
