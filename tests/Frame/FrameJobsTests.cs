@@ -322,6 +322,19 @@ namespace Tests.Frame
         }
 
         [Fact]
+        public void GridExport_TextWithAnAmpersand_StillGivesAWorkbookThatOpens()
+        {
+            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            grid.Columns.Add("品名", "品名");
+            grid.Rows.Add("M&M 巧克力");
+            string file = Path.Combine(dir, "amp.xls");
+            Assert.True(dgvToExcel.writeExcelFile(grid, file, "", ""));
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(File.ReadAllText(file, System.Text.Encoding.Unicode));
+            Assert.Contains("M&M 巧克力", doc.InnerText);
+        }
+
+        [Fact]
         public void PortScan_AnAddressThatAnswers_CountsAsReachable()
         {
             Assert.True(FrmD_端口扫描.IsPingIP("127.0.0.1"));
