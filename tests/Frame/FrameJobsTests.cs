@@ -335,6 +335,14 @@ namespace Tests.Frame
         }
 
         [Fact]
+        public void DateBox_HandsBackTheDateItWasGiven()
+        {
+            MyDateBox box = new MyDateBox();
+            box.value = new DateTime(2024, 3, 5);
+            Assert.Equal(new DateTime(2024, 3, 5), box.value);
+        }
+
+        [Fact]
         public void PortScan_AnAddressThatAnswers_CountsAsReachable()
         {
             Assert.True(FrmD_端口扫描.IsPingIP("127.0.0.1"));
