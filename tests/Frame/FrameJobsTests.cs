@@ -343,6 +343,31 @@ namespace Tests.Frame
         }
 
         [Fact]
+        public void GuideSteps_AddedToAMenu_AreReadBackAndDeleted()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "AppCache", "bin", "Config"));
+            File.WriteAllText(Path.Combine(dir, "AppCache", "bin", "Config", "NativeConfig.xml"), "<menus/>");
+            FieldInfo single = typeof(NativeConfig).GetField("_nativeConfig", BindingFlags.Static | BindingFlags.NonPublic);
+            single.SetValue(null, null);
+            try
+            {
+                NativeConfig nc = NativeConfig.getInstance();
+                string key = nc.getkey("Frame.FrmX", "入库");
+                nc.createMoudle("Frame.FrmX", "入库", "新建");
+                Assert.True(nc.addStep("Frame.FrmX", "入库", "新建", new NativeVo { contrlName = "btn_Ok", type = "Frame.FrmX", formTitle = "入库", contrlType = "ButtonX", description_showMessage = "点确定", description_showTime = 2000 }));
+                NativeVo step = Assert.Single(nc.getNativeVoList(key, "新建"));
+                Assert.Equal("btn_Ok", step.contrlName);
+                Assert.Equal("点确定", step.description_showMessage);
+                Assert.True(nc.delStep("Frame.FrmX", "入库", "新建", step));
+                Assert.Empty(nc.getNativeVoList(key, "新建"));
+            }
+            finally
+            {
+                single.SetValue(null, null);
+            }
+        }
+
+        [Fact]
         public void PortScan_AnAddressThatAnswers_CountsAsReachable()
         {
             Assert.True(FrmD_端口扫描.IsPingIP("127.0.0.1"));
