@@ -43,5 +43,28 @@ namespace Tests.Finance
                 form.Close();
             }
         }
+
+        // Job: the payables check starts from the supplier number typed in; text that is no number is
+        // refused with the form's prompt and no check starts.
+        [Fact]
+        public void PayablesCheckRefusesASupplierNumberThatIsNoNumber()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (Form main = new Form { IsMdiContainer = true })
+            {
+                main.Show();
+                ICommand cmd = (ICommand)global::MainSpace.Functions.CreateInstance("Finance", "FrmQ_查询异常应付");
+                cmd.Execute(main, new ControlParameters());
+                Application.DoEvents();
+                Form form = (Form)cmd;
+                NonPublic.Field<Control>(form, "txt_供应商ID").Text = "abc";
+
+                NonPublic.Call(form, "btn_控制进度条_Click", null, System.EventArgs.Empty);
+
+                Assert.True(dialogs.SawMessage("请输入供应商编号"));
+                Assert.Equal("检索", NonPublic.Field<Control>(form, "btn_控制进度条").Text);
+                form.Close();
+            }
+        }
     }
 }
