@@ -85,7 +85,7 @@ namespace Finance
                     this.Add_异常应付(num3, num2);
                 }
                 this.progressBar.Value = num3 + 1;
-                this._当前数组下标 = num3;
+                this._当前数组下标 = num3 + 1;
             }
             if (this.progressBar.Value == this.progressBar.Maximum)
             {
