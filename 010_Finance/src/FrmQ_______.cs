@@ -75,6 +75,7 @@ namespace Finance
                 {
                     if (Frame.DataType.strToInt(this._dt_顾客应收.Rows[num3]["顾客ID"].ToString()) < num)
                     {
+                        this.progressBar.Value = num3 + 1;
                         continue;
                     }
                     this.progressBar.Value = num3;
