@@ -84,6 +84,7 @@ namespace Finance
                 {
                     if (DataType.int_from_obj(_dt_供应商预付.Rows[i]["供应商ID"]) < int_供应商ID)
                     {
+                        progressBar.Value = i + 1;
                         continue;
                     }
                     progressBar.Value = i;
