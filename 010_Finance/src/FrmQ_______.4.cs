@@ -94,6 +94,7 @@ namespace Finance
                 {
                     if (Convert.ToInt32(_dt_供应商应付.Rows[i_供应商编号]["供应商ID"]) < i_起始编号)
                     {
+                        progressBar.Value = i_供应商编号 + 1;
                         continue;
                     }
                     // Moves the bar to the skipped-to row so the progress shown stays in step with
