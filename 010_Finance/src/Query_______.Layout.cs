@@ -165,6 +165,7 @@ namespace Finance
             // 
             // tabControlPanel1
             // 
+            this.tabControlPanel1.Controls.Add(this.dgv_往来);
             this.tabControlPanel1.Controls.Add(this.dgv_应收差异);
             this.tabControlPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlPanel1.DockSide = DevComponents.DotNetBar.eDockSide.Document;
@@ -189,7 +190,7 @@ namespace Finance
             this.顾客名称,
             this.应收额,
             this.统计应收额});
-            this.dgv_应收差异.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgv_应收差异.Dock = System.Windows.Forms.DockStyle.Left;
             resources.ApplyResources(this.dgv_应收差异, "dgv_应收差异");
             this.dgv_应收差异.Name = "dgv_应收差异";
             this.dgv_应收差异.ReadOnly = true;
