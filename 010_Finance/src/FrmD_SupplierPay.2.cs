@@ -27,9 +27,9 @@ namespace Finance
                 优惠额 = DataType.strToDecimal(this.txt_优惠额.Text);
                 欠款额 = DataType.strToDecimal(txt_欠款额.Text);
 
-                // Only a negative discount is checked against the maximum discount, using its
+                // Any non-zero discount is checked against the maximum discount, using its
                 // absolute value.
-                if (优惠额 < 0)
+                if (优惠额 != 0)
                 {
                     if (Math.Abs(优惠额) > _JinE_最大优惠) { throw new Exception("优惠金额大于最大允许优惠金额"); }
                 }
