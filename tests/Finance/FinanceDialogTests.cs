@@ -248,5 +248,32 @@ namespace Tests.Finance
                 Assert.Equal(9, Assert.Single(f.stru_付款信息.票付款明细).票ID);
             }
         }
+
+        // A discount on a supplier payment is held to the operator's discount limit (0 here, where no
+        // database answers), as on the customer side.
+        [Fact]
+        public void SupplierPaymentRefusesADiscountAboveTheOperatorsLimit()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (FrmD_SupplierPay f = new FrmD_SupplierPay())
+            {
+                f._oSupplier = new global::Parameters.o_Supplier { 供应商ID = 4, 名称 = "华源" };
+                f._JinE_总应付金额 = 80m;
+                f._strPiaoIDs = "9";
+                Ctl<Control>(f, "txt_金额").Text = "80";
+                DataGridView dgv = Ctl<DataGridView>(f, "dgv_Main");
+                int i = dgv.Rows.Add();
+                dgv.Rows[i].Cells["入库票ID"].Value = "9";
+                dgv.Rows[i].Cells["票号"].Value = "CG9";
+                dgv.Rows[i].Cells["欠款额"].Value = "80";
+                dgv.Rows[i].Cells["付款额"].Value = "70";
+                dgv.Rows[i].Cells["优惠额"].Value = 10;
+                typeof(FrmD_SupplierPay).GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, System.EventArgs.Empty });
+
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.True(dialogs.SawMessage("优惠金额大于最大允许优惠金额"));
+            }
+        }
     }
 }
