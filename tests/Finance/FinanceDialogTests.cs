@@ -136,6 +136,21 @@ namespace Tests.Finance
             }
         }
 
+        // Job: an income is booked as a negative amount (FrmD_Finance_收入支出 for an income category);
+        // typed one key at a time, 12 reads -12.
+        [Fact]
+        public void IncomeAmountTypedKeyByKeyKeepsItsDigits()
+        {
+            using (FrmD_Finance_收入支出 f = new FrmD_Finance_收入支出 { _oJingYing = new global::Parameters.o_Finance_JingYing { 收入或支出 = "收入" } })
+            {
+                TextBox txt = Ctl<TextBox>(f, "txt_金额");
+                txt.SelectedText = "1";
+                txt.SelectedText = "2";
+
+                Assert.Equal("-12", txt.Text);
+            }
+        }
+
         [Theory]
         [InlineData("-600", false)]
         [InlineData("300", true)]
