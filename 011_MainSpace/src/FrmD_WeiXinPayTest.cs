@@ -65,7 +65,15 @@ namespace MainSpace
                 return;
             }
             string strMessage = "";
-            string strError = Frame.biz_移动支付.do_微信支付(this.txt_订单唯一编号.Text, decimal.Parse(this.txt_付款金额.Text), this.txt_手机支付授权码.Text, ref strMessage);
+            decimal dec付款金额;
+            if (!decimal.TryParse(this.txt_付款金额.Text, out dec付款金额))
+            {
+                MessageBox.Show("付款金额格式不正确");
+                this.DialogResult = DialogResult.None;
+                this.txt_付款金额.Focus();
+                return;
+            }
+            string strError = Frame.biz_移动支付.do_微信支付(this.txt_订单唯一编号.Text, dec付款金额, this.txt_手机支付授权码.Text, ref strMessage);
             if (strError != "")
             {
                 MessageBox.Show(strError);
