@@ -240,7 +240,7 @@ namespace MainSpace
                 _dec_差额 = new decimal(0);
                 // Up to three checks run per supplier, and each failed check adds one error. A
                 // single supplier can therefore add up to 3.
-                if (!Common.CheckData.Check_应付_By付款记录(_str_供应商编号, _dec_供应商余额, _dec_供应商预付款, ref _dec_差额))
+                if (!Common.CheckData.Check_应付_By付款记录(_str_供应商编号, _dec_供应商余额, _dec_供应商付款, ref _dec_差额))
                 {
                     _当前项错误++;
                     Refresh_界面错误数量(_str_执行, _当前项错误);
@@ -250,7 +250,7 @@ namespace MainSpace
                     _当前项错误++;
                     Refresh_界面错误数量(_str_执行, _当前项错误);
                 }
-                if (!Common.CheckData.Check_预付(_str_供应商编号, _dec_供应商付款, _dec_供应商预付余额, ref _dec_差额))
+                if (!Common.CheckData.Check_预付(_str_供应商编号, _dec_供应商预付款, _dec_供应商预付余额, ref _dec_差额))
                 {
                     _当前项错误++;
                     Refresh_界面错误数量(_str_执行, _当前项错误);
