@@ -61,6 +61,25 @@ namespace Tests.MainSpace
         }
 
         [Fact]
+        public void ASearchLooksUpTheWholeCodeEachTime()
+        {
+            os_Right old = biz_Right.os_NowOperatorRights;
+            FrmQ_查询商品信息 frm = OpenAsMainFormDoes(new os_Right());
+            try
+            {
+                frm.txt_编码.Text = " 6901 ";
+                Call(frm, "btn_查询_Click", frm, EventArgs.Empty);
+                Call(frm, "btn_查询_Click", frm, EventArgs.Empty);
+                Assert.Equal("6901", frm.txt_编码.Text);
+            }
+            finally
+            {
+                frm.Dispose();
+                biz_Right.os_NowOperatorRights = old;
+            }
+        }
+
+        [Fact]
         public void TheArrowKeysMoveTheCurrentRowOfTheListLastEnteredAndStopAtItsEnds()
         {
             os_Right old = biz_Right.os_NowOperatorRights;
