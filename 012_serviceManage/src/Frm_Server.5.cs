@@ -223,7 +223,7 @@ namespace service_Manage
                     string[] strArray2 = global_Set.str_新海密码.Split(new char[] { ',' });
                     for (int i = 0; i < (strArray.Length - 1); i++)
                     {
-                        text = this.Check_新海账号填写(strArray[i + 1], strArray2[i + 1]);
+                        text = this.Check_新海账号填写(strArray[i + 1], ((i + 1) < strArray2.Length) ? strArray2[i + 1] : "");
                         if (text != "")
                         {
                             // This repaints the labels red before the message box blocks, so the
