@@ -321,6 +321,19 @@ namespace Tests.serviceManage
             }
         }
 
+        [Fact]
+        public void RentedAccountWithoutPasswordIsMarkedWrong()
+        {
+            global_Set.is_租用服务器模式 = true;
+            global_Set.str_新海账号 = ",a@b.cn,c@d.cn";
+            global_Set.str_新海密码 = ",pw";
+            using (var frm = new Frm_Server())
+            {
+                Priv.Call(frm, "ChangeState_动态IP");
+                Assert.Equal("填写有误", Priv.Get<Label>(frm, "lb_说明_新海账号").Text);
+            }
+        }
+
         [Theory]
         [InlineData("E994: 账号已过期", true)]
         [InlineData("连接服务器失败 E998: 密码错误", true)]
