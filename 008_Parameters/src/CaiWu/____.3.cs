@@ -94,7 +94,7 @@ namespace Parameters.CaiWu
                 oRecord.作废人员 = Frame.global_Set.sNowOperatorName;
                 oRecord.作废时间 = System.DateTime.Now;
 
-                if (biz_YingSF_rec.Modify(oRecord, "付款记录ID") == false)
+                if (biz_YingSF_rec.Modify(oRecord, "已红冲,作废人员,作废时间") == false)
                     throw new Exception("红冲该付款记录失败");
 
                 // The linked finance entry is cancelled last. Any non-empty text it returns is
@@ -143,7 +143,7 @@ namespace Parameters.CaiWu
                 oRecord.作废人员 = Frame.global_Set.sNowOperatorName;
                 oRecord.作废时间 = System.DateTime.Now;
 
-                if (biz_YingSF_rec.Modify(oRecord, "付款记录ID") == false)
+                if (biz_YingSF_rec.Modify(oRecord, "已红冲,作废人员,作废时间") == false)
                     throw new Exception("红冲该付款记录失败");
 
                 sErr = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
@@ -271,7 +271,7 @@ namespace Parameters.CaiWu
                 oRecord.作废人员 = Frame.global_Set.sNowOperatorName;
                 oRecord.作废时间 = System.DateTime.Now;
 
-                if (biz_YingSF_rec.Modify(oRecord, "付款记录ID") == false)
+                if (biz_YingSF_rec.Modify(oRecord, "已红冲,作废人员,作废时间") == false)
                     throw new Exception("红冲该付款记录失败");
 
                 sErr = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
@@ -316,7 +316,7 @@ namespace Parameters.CaiWu
                 oRecord.作废人员 = Frame.global_Set.sNowOperatorName;
                 oRecord.作废时间 = System.DateTime.Now;
 
-                if (biz_YingSF_rec.Modify(oRecord, "付款记录ID") == false)
+                if (biz_YingSF_rec.Modify(oRecord, "已红冲,作废人员,作废时间") == false)
                     throw new Exception("红冲该付款记录失败");
 
                 sErr = Biz_Finance.Kill_FinanceRecord(oRecord.付款记录ID, oRecord.金额);
