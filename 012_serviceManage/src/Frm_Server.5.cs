@@ -280,7 +280,7 @@ namespace service_Manage
                         // The rented-mode card and password lists go through the same account
                         // check and comma layout as the dynamic IP accounts, with element 0
                         // skipped.
-                        str2 = this.Check_新海账号填写(strArray[i + 1], strArray2[i + 1]);
+                        str2 = this.Check_新海账号填写(strArray[i + 1], ((i + 1) < strArray2.Length) ? strArray2[i + 1] : "");
                         if (str2 != "")
                         {
                             this.ChangeState_云备份();
