@@ -142,11 +142,7 @@ namespace ItemsSetting
                     string str_企业代码 = Frame.global_Set.qydm_短信群发;
                     string str_用户账号 = Frame.global_Set.sn_短信群发;
 
-                    if (str_企业代码.StartsWith("9999"))
-                        str_企业代码 = str_企业代码.Substring("9999".Length);
-
-                    if (str_用户账号.StartsWith("zzc"))
-                        str_用户账号 = str_用户账号.Substring("zzc".Length);
+                    去掉接口账号前缀(ref str_企业代码, ref str_用户账号);
 
                     str_调用返回结果 = Wss.smsSend(str_企业代码, "", str_企业代码, Frame.global_Set.pw_短信群发, str_手机号码, str_发送内容, "", "", "");
                     if (Convert.ToInt32(str_调用返回结果) >= 0)
@@ -207,11 +203,7 @@ namespace ItemsSetting
                     string str_企业代码 = Frame.global_Set.qydm_短信群发;
                     string str_用户账号 = Frame.global_Set.sn_短信群发;
 
-                    if (str_企业代码.StartsWith("9999"))
-                        str_企业代码 = str_企业代码.Substring("9999".Length);
-
-                    if (str_用户账号.StartsWith("zzc"))
-                        str_用户账号 = str_用户账号.Substring("zzc".Length);
+                    去掉接口账号前缀(ref str_企业代码, ref str_用户账号);
 
                     str_调用结果 = Wss.account(str_企业代码, str_用户账号, Frame.global_Set.pw_短信群发);
                     if (Convert.ToInt32(str_调用结果) >= 0)
@@ -229,6 +221,18 @@ namespace ItemsSetting
         }
 
         /// <summary>
+        /// 企业代码去掉前缀“9999”、用户账号去掉前缀“zzc”，即短信接口的账号
+        /// </summary>
+        private static void 去掉接口账号前缀(ref string str_企业代码, ref string str_用户账号)
+        {
+            if (str_企业代码.StartsWith("9999"))
+                str_企业代码 = str_企业代码.Substring("9999".Length);
+
+            if (str_用户账号.StartsWith("zzc"))
+                str_用户账号 = str_用户账号.Substring("zzc".Length);
+        }
+
+        /// <summary>
         /// 账户密码修改
         /// </summary>
         /// <param name="str_新密码">账户新密码</param>
@@ -241,11 +245,7 @@ namespace ItemsSetting
                 string str_企业代码 = Frame.global_Set.qydm_短信群发;
                 string str_用户账号 = Frame.global_Set.sn_短信群发;
 
-                if (str_企业代码.StartsWith("9999"))
-                    str_企业代码 = str_企业代码.Substring("9999".Length);
-
-                if (str_用户账号.StartsWith("zzc"))
-                    str_用户账号 = str_用户账号.Substring("zzc".Length);
+                去掉接口账号前缀(ref str_企业代码, ref str_用户账号);
 
                 strResult = Wss.updatePassword(str_企业代码, str_用户账号, Frame.global_Set.pw_短信群发, str_新密码);
                 if (Convert.ToInt32(strResult) < 0)
@@ -291,11 +291,7 @@ namespace ItemsSetting
             {
                 try
                 {
-                    if (str_企业代码.StartsWith("9999"))
-                        str_企业代码 = str_企业代码.Substring("9999".Length);
-
-                    if (str_用户名.StartsWith("zzc"))
-                        str_用户名 = str_用户名.Substring("zzc".Length);
+                    去掉接口账号前缀(ref str_企业代码, ref str_用户名);
 
                     strResult = Wss.account(str_企业代码, str_用户名, str_密码);
                     if (Convert.ToInt32(strResult) >= 0)
