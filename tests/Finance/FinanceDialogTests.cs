@@ -233,9 +233,7 @@ namespace Tests.Finance
             using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
             using (FrmD_SupplierPay f = new FrmD_SupplierPay())
             {
-                f._oSupplier = new global::Parameters.o_Supplier { 供应商ID = 4, 名称 = "华源" };
-                f._JinE_总应付金额 = 80m;
-                f._strPiaoIDs = "9";
+                OneBillOf80(f, "80", 0);
                 System.Data.DataTable methods = new System.Data.DataTable();
                 methods.Columns.Add("资产分类ID", typeof(int));
                 methods.Columns.Add("名称", typeof(string));
@@ -245,14 +243,6 @@ namespace Tests.Finance
                 cb.DataSource = methods;
                 cb.DisplayMember = "名称";
                 cb.ValueMember = "资产分类ID";
-                Ctl<Control>(f, "txt_金额").Text = "80";
-                DataGridView dgv = Ctl<DataGridView>(f, "dgv_Main");
-                int i = dgv.Rows.Add();
-                dgv.Rows[i].Cells["入库票ID"].Value = "9";
-                dgv.Rows[i].Cells["票号"].Value = "CG9";
-                dgv.Rows[i].Cells["欠款额"].Value = "80";
-                dgv.Rows[i].Cells["付款额"].Value = "80";
-                dgv.Rows[i].Cells["优惠额"].Value = 0;
                 typeof(FrmD_SupplierPay).GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { null, System.EventArgs.Empty });
 
@@ -264,6 +254,22 @@ namespace Tests.Finance
             }
         }
 
+        // Supplier 4 pays 80 against its one purchase bill CG9 (ID 9, 80 owed), as paid plus discount.
+        static void OneBillOf80(FrmD_SupplierPay f, string paid, int discount)
+        {
+            f._oSupplier = new global::Parameters.o_Supplier { 供应商ID = 4, 名称 = "华源" };
+            f._JinE_总应付金额 = 80m;
+            f._strPiaoIDs = "9";
+            Ctl<Control>(f, "txt_金额").Text = "80";
+            DataGridView dgv = Ctl<DataGridView>(f, "dgv_Main");
+            int i = dgv.Rows.Add();
+            dgv.Rows[i].Cells["入库票ID"].Value = "9";
+            dgv.Rows[i].Cells["票号"].Value = "CG9";
+            dgv.Rows[i].Cells["欠款额"].Value = "80";
+            dgv.Rows[i].Cells["付款额"].Value = paid;
+            dgv.Rows[i].Cells["优惠额"].Value = discount;
+        }
+
         // A discount on a supplier payment is held to the operator's discount limit (0 here, where no
         // database answers), as on the customer side.
         [Fact]
@@ -272,17 +278,7 @@ namespace Tests.Finance
             using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
             using (FrmD_SupplierPay f = new FrmD_SupplierPay())
             {
-                f._oSupplier = new global::Parameters.o_Supplier { 供应商ID = 4, 名称 = "华源" };
-                f._JinE_总应付金额 = 80m;
-                f._strPiaoIDs = "9";
-                Ctl<Control>(f, "txt_金额").Text = "80";
-                DataGridView dgv = Ctl<DataGridView>(f, "dgv_Main");
-                int i = dgv.Rows.Add();
-                dgv.Rows[i].Cells["入库票ID"].Value = "9";
-                dgv.Rows[i].Cells["票号"].Value = "CG9";
-                dgv.Rows[i].Cells["欠款额"].Value = "80";
-                dgv.Rows[i].Cells["付款额"].Value = "70";
-                dgv.Rows[i].Cells["优惠额"].Value = 10;
+                OneBillOf80(f, "70", 10);
                 typeof(FrmD_SupplierPay).GetMethod("btn_Ok_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { null, System.EventArgs.Empty });
 
