@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_LoadExcel_采购入库商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
-    /// plain one written from the control fields Frm_LoadExcel_________.7.cs declares and the handlers .8
+    /// plain one written from the control fields Frm_LoadExcel_采购入库商品导入.7.cs declares and the handlers .8
     /// and Frm_LoadExcel_PurchaseIn.Match.cs hold (wired by name): step one picks the file and its sheet, step two the match.
     /// </summary>
     public partial class Frm_LoadExcel_采购入库商品导入

@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_LoadExcel_销售订单商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
-    /// plain one written from the control fields Frm_LoadExcel_________.4.cs declares and the handlers it holds
+    /// plain one written from the control fields Frm_LoadExcel_销售订单商品导入.4.cs declares and the handlers it holds
     /// (wired by name): step one picks the file and its sheet, step two shows the matched goods.
     /// </summary>
     public partial class Frm_LoadExcel_销售订单商品导入

@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_LoadExcel_销售出库商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
-    /// plain one written from the control fields Frm_LoadExcel_________.cs declares and the handlers .2/.3 hold
+    /// plain one written from the control fields Frm_LoadExcel_销售出库商品导入.cs declares and the handlers .2/.3 hold
     /// (wired by name): step one picks the file and its sheet, step two the warehouse, the match and the matched goods.
     /// </summary>
     public partial class Frm_LoadExcel_销售出库商品导入

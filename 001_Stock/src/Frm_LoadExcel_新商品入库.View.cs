@@ -2,7 +2,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_LoadExcel_新商品入库's view: no file of the first commit holds its InitializeComponent, so this is a
-    /// plain one written from the control fields Frm_LoadExcel______.cs declares and the handlers of
+    /// plain one written from the control fields Frm_LoadExcel_新商品入库.cs declares and the handlers of
     /// Frm_LoadExcel_新商品入库.Members.cs (wired by name): step one picks the file and its sheet, step two shows the
     /// sheet's goods, with the category tools below it.
     /// </summary>

@@ -4,7 +4,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_日报表's plain view: no file of the first commit holds its InitializeComponent (FrmQ____.4/.5 hold only the
-    /// designer's proxies), so the controls FrmQ____.cs declares are created here and its handlers wired by name;
+    /// designer's proxies), so the controls FrmQ_日报表.cs declares are created here and its handlers wired by name;
     /// InitWindows (called by its Load, held by no piece) is written from what its pieces read.
     /// </summary>
     partial class FrmQ_日报表

@@ -2,7 +2,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_网店销售查询's plain view: no file of the first commit holds its InitializeComponent, so the controls
-    /// FrmQ_______.15.cs declares are created here and the handlers of its pieces (.16/.17) wired by name.
+    /// FrmQ_网店销售查询.15.cs declares are created here and the handlers of its pieces (.16/.17) wired by name.
     /// </summary>
     partial class FrmQ_网店销售查询
     {
