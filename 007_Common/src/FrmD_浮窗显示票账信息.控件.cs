@@ -20,7 +20,7 @@ namespace Common
             base.Dispose(disposing);
         }
 
-#if false // 此窗口另一版设计（660x256）的 InitializeComponent；窗口用 FrmD_浮窗显示票账信息.2.Designer.cs 中较全的一版
+#if false // 此窗口另一版设计（660x256）的 InitializeComponent；窗口用 FrmD_浮窗显示票账信息.Designer.cs 中较全的一版
         #region 组件设计器生成的代码
 
         /// <summary>
