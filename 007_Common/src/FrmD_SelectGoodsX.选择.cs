@@ -10,7 +10,7 @@ namespace Common
     /// <summary>
     /// 商品选择窗口（通用）：按编码/名称/条码/拼音码查找，或按商品分类树列出商品，选中后交回商品
     /// (_oGoods) 与其库存批次 (_oNowLib)；允许多选时交回 _os_Goods多选。
-    /// The form's own pieces (FrmD_SelectGoodsX.cs … .9.cs and its designers) are held out: they are
+    /// The form's own pieces (FrmD_SelectGoodsX.另一版本*.cs) are held out: they are
     /// written against other programs' names. This piece is written from its callers (Stock bill
     /// forms, Query, MainSpace, which keeps one window and reuses it) and from those pieces' own
     /// rules where they name this project's classes: the document rule (Rule_公共付款) must be set

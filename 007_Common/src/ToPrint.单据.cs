@@ -10,7 +10,7 @@ namespace Common
 {
     /// <summary>
     /// 单据打印（入库单、销售单、销售订单、采购订单、调库单、销售单的收款单）。
-    /// ToPrint.cs … ToPrint.4.cs hold another program's bill prints and stay held out; these are
+    /// ToPrint.另一版本*.cs hold another program's bill prints and stay held out; these are
     /// written from their callers (Stock bill forms, Query) with this project's bills: the bill's
     /// own fields go to the layout's static boxes of the same name, its lines (every field of a
     /// line) to the layout's detail records, through Frm_PrintBase like the other prints.
