@@ -235,7 +235,7 @@ public class db_Piao_Change:base_db
     /// <returns></returns>
     public DataSet SelectPiao_ChaiFenByCond(string cond)
     {
-        string strSql = ts_1.ts(5) + cond;
+        string strSql = SqlText.GetString(5) + cond;
         return dbFunction.GetDataSet(strSql);
     }
     #endregion
@@ -248,7 +248,7 @@ public class db_Piao_Change:base_db
     /// <returns></returns>
     public DataSet SelectPiao_HeBingByCond(string cond)
     {
-        string strSql = ts_1.ts(6) + cond;
+        string strSql = SqlText.GetString(6) + cond;
         return dbFunction.GetDataSet(strSql);
     }
     #endregion
@@ -261,9 +261,9 @@ public class db_Piao_Change:base_db
     public DataSet SelectPiao_票信息(string cond, string top)
     {
         string strSql = "";
-        strSql = ts_1.ts(37);
-        strSql = strSql.Replace(ts_1.ts(4), top);
-        strSql = strSql.Replace(ts_1.ts(8), cond);
+        strSql = SqlText.GetString(37);
+        strSql = strSql.Replace(SqlText.GetString(4), top);
+        strSql = strSql.Replace(SqlText.GetString(8), cond);
 
         return dbFunction.GetDataSet(strSql);
     }
@@ -277,9 +277,9 @@ public class db_Piao_Change:base_db
     public DataSet SelectSoldalix_明细信息(string cond, string top)
     {
         string strSql = "";
-        strSql = ts_1.ts(70);
-        strSql = strSql.Replace(ts_1.ts(4), top);
-        strSql = strSql.Replace(ts_1.ts(8), cond);
+        strSql = SqlText.GetString(70);
+        strSql = strSql.Replace(SqlText.GetString(4), top);
+        strSql = strSql.Replace(SqlText.GetString(8), cond);
         return dbFunction.GetDataSet(strSql);
     }
     #endregion
@@ -287,9 +287,9 @@ public class db_Piao_Change:base_db
     #region 加工明细查询
     public DataSet SelectPiaoSoldalix_加工明细查询(string cond)
     {
-        string strSql = ts_1.ts(71);
+        string strSql = SqlText.GetString(71);
 
-        strSql = strSql.Replace(ts_1.ts(8), cond);
+        strSql = strSql.Replace(SqlText.GetString(8), cond);
         return dbFunction.GetDataSet(strSql);
     }
 
@@ -298,7 +298,7 @@ public class db_Piao_Change:base_db
     /// </summary>
     public DataSet SelectPiaoSoldalix_加工明细查询(string cond, params object[] values)
     {
-        return ParamSql.GetDataSet(ts_1.ts(71).Replace(ts_1.ts(8), cond), values);
+        return ParamSql.GetDataSet(SqlText.GetString(71).Replace(SqlText.GetString(8), cond), values);
     }
     #endregion
 
@@ -315,38 +315,38 @@ public class db_Piao_Change:base_db
     {
         string str_sql = "";
 
-        str_sql = ts_1.ts(72);
+        str_sql = SqlText.GetString(72);
 
         if (仓库ID != 0)
         {
-            string str_TEMP = ts_1.ts(14) + ID_商品.ToString();
-            str_sql = str_sql.Replace(ts_1.ts(9), str_TEMP + ts_1.ts(15) + 仓库ID.ToString());
-            str_sql = str_sql.Replace(ts_1.ts(11), str_TEMP + ts_1.ts(16) + 仓库ID.ToString());
-            str_sql = str_sql.Replace(ts_1.ts(8), ts_1.ts(18) + 仓库ID.ToString());
+            string str_TEMP = SqlText.GetString(14) + ID_商品.ToString();
+            str_sql = str_sql.Replace(SqlText.GetString(9), str_TEMP + SqlText.GetString(15) + 仓库ID.ToString());
+            str_sql = str_sql.Replace(SqlText.GetString(11), str_TEMP + SqlText.GetString(16) + 仓库ID.ToString());
+            str_sql = str_sql.Replace(SqlText.GetString(8), SqlText.GetString(18) + 仓库ID.ToString());
         }
         else
         {
-            str_sql = str_sql.Replace(ts_1.ts(9), ts_1.ts(10));
-            str_sql = str_sql.Replace(ts_1.ts(11), ts_1.ts(10));
-            str_sql = str_sql.Replace(ts_1.ts(8), ts_1.ts(13));
+            str_sql = str_sql.Replace(SqlText.GetString(9), SqlText.GetString(10));
+            str_sql = str_sql.Replace(SqlText.GetString(11), SqlText.GetString(10));
+            str_sql = str_sql.Replace(SqlText.GetString(8), SqlText.GetString(13));
         }
 
-        str_sql = str_sql.Replace(ts_1.ts(19), ts_1.ts(20) + ID_商品.ToString());
-        str_sql = str_sql.Replace(ts_1.ts(21), ts_1.ts(22) + ID_商品.ToString());
-        str_sql = str_sql.Replace(ts_1.ts(23), ts_1.ts(24) + ID_商品.ToString());
+        str_sql = str_sql.Replace(SqlText.GetString(19), SqlText.GetString(20) + ID_商品.ToString());
+        str_sql = str_sql.Replace(SqlText.GetString(21), SqlText.GetString(22) + ID_商品.ToString());
+        str_sql = str_sql.Replace(SqlText.GetString(23), SqlText.GetString(24) + ID_商品.ToString());
 
         if (str_批号 != "")
         {
             string str_批号值 = str_批号 == null ? null : str_批号.Replace("'", "''");
-            str_sql = str_sql.Replace(ts_1.ts(25), ts_1.ts(26) + str_批号值 + ts_1.ts(27));
-            str_sql = str_sql.Replace(ts_1.ts(28), ts_1.ts(29) + str_批号值 + ts_1.ts(27));
-            str_sql = str_sql.Replace(ts_1.ts(30), ts_1.ts(31) + str_批号值 + ts_1.ts(27));
+            str_sql = str_sql.Replace(SqlText.GetString(25), SqlText.GetString(26) + str_批号值 + SqlText.GetString(27));
+            str_sql = str_sql.Replace(SqlText.GetString(28), SqlText.GetString(29) + str_批号值 + SqlText.GetString(27));
+            str_sql = str_sql.Replace(SqlText.GetString(30), SqlText.GetString(31) + str_批号值 + SqlText.GetString(27));
         }
         else
         {
-            str_sql = str_sql.Replace(ts_1.ts(25), ts_1.ts(32));
-            str_sql = str_sql.Replace(ts_1.ts(28), ts_1.ts(32));
-            str_sql = str_sql.Replace(ts_1.ts(30), ts_1.ts(32));
+            str_sql = str_sql.Replace(SqlText.GetString(25), SqlText.GetString(32));
+            str_sql = str_sql.Replace(SqlText.GetString(28), SqlText.GetString(32));
+            str_sql = str_sql.Replace(SqlText.GetString(30), SqlText.GetString(32));
         }
 
 
@@ -358,7 +358,7 @@ public class db_Piao_Change:base_db
     #region  查询空票 <><><> OK
     public int Select_空票()
     {
-        string strSql = ts_1.ts(17);
+        string strSql = SqlText.GetString(17);
         return dbFunction.GetIntValue(strSql);
     }
     #endregion
@@ -370,9 +370,9 @@ public class db_Piao_Change:base_db
 /// The SQL texts db_Piao_Change reads by number. They stand in the obfuscator's string store, so
 /// this wrapper calls its stand-in, which decodes nothing.
 /// </summary>
-internal static class ts_1
+internal static class SqlText
 {
-    internal static string ts(int id)
+    internal static string GetString(int id)
     {
         return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
     }
