@@ -173,9 +173,9 @@ namespace Common
             this.panel_Max.Size = new System.Drawing.Size(800, 560);
             this.panel_Max.TabIndex = 10;
             this.panel_Max.DoubleClick += new System.EventHandler(this.FrmD_浮窗显示票账信息_DoubleClick);
-            this.panel_Max.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmD_商品图片_MouseDown);
-            this.panel_Max.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmD_商品图片_MouseMove);
-            this.panel_Max.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmD_商品图片_MouseUp);
+            this.panel_Max.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmD_浮窗显示票账信息_MouseDown);
+            this.panel_Max.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmD_浮窗显示票账信息_MouseMove);
+            this.panel_Max.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmD_浮窗显示票账信息_MouseUp);
             // 
             // btn_不透明
             // 
@@ -796,7 +796,7 @@ namespace Common
             this.Name = "FrmD_浮窗显示票账信息";
             this.ShowInTaskbar = false;
             this.Text = "浮窗显示票账明细";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmD_商品图片_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmD_浮窗显示票账信息_FormClosing);
             this.Load += new System.EventHandler(this.FrmD_浮窗显示票账信息_Load);
             this.panel_Top.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

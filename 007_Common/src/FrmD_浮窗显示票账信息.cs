@@ -131,14 +131,14 @@ namespace Common
             ReadFile(_groupName, "Form", "Opacity", (int)(this.Opacity * 10));
         }
 
-        private void FrmD_商品图片_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmD_浮窗显示票账信息_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The result of the save is ignored, so a failed write never stops the form from
             // closing.
             this.SaveSetting();
         }
 
-        private void FrmD_商品图片_MouseDown(object sender, MouseEventArgs e)
+        private void FrmD_浮窗显示票账信息_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -151,12 +151,12 @@ namespace Common
             mouseOffset = new Point(-e.X, -e.Y);
         }
 
-        private void FrmD_商品图片_MouseUp(object sender, MouseEventArgs e)
+        private void FrmD_浮窗显示票账信息_MouseUp(object sender, MouseEventArgs e)
         {
             IsMouseDown = false;
         }
 
-        private void FrmD_商品图片_MouseMove(object sender, MouseEventArgs e)
+        private void FrmD_浮窗显示票账信息_MouseMove(object sender, MouseEventArgs e)
         {
             if (IsMouseDown)
             {

@@ -727,12 +727,12 @@ namespace Common
             this.ShowInTaskbar = false;
             this.Text = "浮窗显示票账信息";
             this.TransparencyKey = System.Drawing.Color.Silver;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmD_商品图片_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmD_浮窗显示票账信息_FormClosing);
             this.Load += new System.EventHandler(this.FrmD_浮窗显示票账信息_Load);
             this.DoubleClick += new System.EventHandler(this.FrmD_浮窗显示票账信息_DoubleClick);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmD_商品图片_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmD_商品图片_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmD_商品图片_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrmD_浮窗显示票账信息_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmD_浮窗显示票账信息_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrmD_浮窗显示票账信息_MouseUp);
             this.panel_Max.ResumeLayout(false);
             this.panel_Full.ResumeLayout(false);
             this.panel_合计.ResumeLayout(false);
