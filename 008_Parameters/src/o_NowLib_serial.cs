@@ -57,7 +57,7 @@ namespace Parameters
 			this.商品ID = 0;
 			this.仓库ID = 0;
 			this.状态 = "";
-			this.进价 = (decimal)0;
+			this.进价 = 0;
 			this.备注 = "";
 		}
 		//*************************************
