@@ -8,7 +8,7 @@ namespace Stock
 {
     /// <summary>
     /// The match step the sales-order and purchase Excel imports share (their match files), after the sales-out
-    /// import's own (Frm_LoadExcel_销售出库商品导入.3.cs): the match method saved by FrmD_选择商品匹配方式, and the goods a
+    /// import's own (Frm_LoadExcel_销售出库商品导入.匹配.cs): the match method saved by FrmD_选择商品匹配方式, and the goods a
     /// sheet row names through the columns of that method, its values as parameters.
     /// </summary>
     internal static class Excel商品匹配

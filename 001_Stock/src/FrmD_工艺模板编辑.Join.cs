@@ -7,9 +7,9 @@ using Parameters;
 namespace Stock
 {
     /// <summary>
-    /// FrmD_工艺模板编辑's fields and the handlers its layout (FrmD_工艺模板编辑.3.cs) wires that no piece of the
+    /// FrmD_工艺模板编辑's fields and the handlers its layout (FrmD_工艺模板编辑.Designer.cs) wires that no piece of the
     /// first commit holds: the layout declares none of its controls, and the load and "add goods" handlers
-    /// are written here from the calls its proxies (FrmD_工艺模板编辑.4.cs) record (biz_Gongyi.Query_oByID,
+    /// are written here from the calls its proxies (FrmD_工艺模板编辑.辅助.cs) record (biz_Gongyi.Query_oByID,
     /// db_GongYi_Detail.Select_明细, the goods picker with 加工模板, biz_Lib.Query_oByID).
     /// </summary>
     public partial class FrmD_工艺模板编辑

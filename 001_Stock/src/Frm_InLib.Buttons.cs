@@ -6,8 +6,8 @@ using Parameters.CaiGou;
 namespace Stock
 {
     /// <summary>
-    /// Frm_InLib's whole-bill return, copy, order and query buttons. The pieces that hold them (.5, .6, .7) are
-    /// another program's, so these follow the sales list Stock.OutLib.Frm_OutLib's handlers and Frm_InLib.9's
+    /// Frm_InLib's whole-bill return, copy, order and query buttons. The pieces that hold them (Frm_InLib.另一版本.打开.cs, .关闭.cs, .查询.cs) are
+    /// another program's, so these follow the sales list Stock.OutLib.Frm_OutLib's handlers and Frm_InLib.数据辅助.cs's
     /// outlined calls, on the receipt chosen in the audited list, Parameters' 采购入库 and this form's editor.
     /// </summary>
     public partial class Frm_InLib

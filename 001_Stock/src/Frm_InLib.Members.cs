@@ -8,8 +8,8 @@ using Parameters.CaiGou;
 namespace Stock
 {
     /// <summary>
-    /// Frm_InLib's constructor, load, lists and the opening of its editor: the pieces that hold them (.2, .3, .5, .6,
-    /// .7) are other programs' rewrites of the form, so these are written after the purchase-order list Frm_InOrder,
+    /// Frm_InLib's constructor, load, lists and the opening of its editor: the pieces that hold them (Frm_InLib.另一版本.*.cs)
+    /// are other programs' rewrites of the form, so these are written after the purchase-order list Frm_InOrder,
     /// on o_Piao_In, biz_Piao_In and Parameters' 采购入库. A receipt stands as a draft (采购入库.票状态_新增票) until
     /// its audit books it into stock (票状态_已审核).
     /// </summary>
@@ -34,7 +34,7 @@ namespace Stock
             显示隐藏控件_样式();
             refresh_List草稿();
             refresh_List已入库();
-            //检测授权 (Frm_InLib.2's checks, on .8's CheckCode/GetTicketCount/IsCodeRight/IsOverMonthSix)
+            //检测授权 (Frm_InLib.另一版本.加载.cs's checks, on Frm_InLib.界面辅助.cs's CheckCode/GetTicketCount/IsCodeRight/IsOverMonthSix)
             if (!Frame.fenverel_Code._曾经测试)
             {
                 Frame.fenverel_Code._曾经测试 = true;
@@ -287,14 +287,14 @@ namespace Stock
             return result;
         }
 
-        /// <summary>Frm_InLib.4's busy test of a draft it would clear: whether another station holds it.</summary>
+        /// <summary>Frm_InLib.删除与新票.cs's busy test of a draft it would clear: whether another station holds it.</summary>
         private bool Test_票(int 入库票ID)
         {
             int userID = 0;
             return Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, 入库票ID, ref userID);
         }
 
-        /// <summary>Frm_InLib.4's check before a new-goods receipt: whether the goods table holds any goods yet.</summary>
+        /// <summary>Frm_InLib.删除与新票.cs's check before a new-goods receipt: whether the goods table holds any goods yet.</summary>
         private static class Goods_TopLib
         {
             public static bool MustInit(db_Goods db)

@@ -8,7 +8,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_InLib_Edit's buttons 新单, 调单, 打印, 打印价签, 更多功能 (反审核当前单据) and 从Excel导入, with the goods menu's 上移/下移:
-    /// the pieces that hold them (.5, .12, .13) are another rewrite of the form, so they are written after this
+    /// the pieces that hold them (Frm_InLib_Edit.另一版本.打印.cs, .按钮.cs, .上下移.cs) are another rewrite of the form, so they are written after this
     /// program's siblings (Frm_OutLib_EditX's 新单/调单/更多功能, Frm_InLib_INI_B's print and price tags, Frm_OutOrder_Edit's
     /// Excel import, Frm_InLib's 反审核), on the load, lines and save of Frm_InLib_Edit.Members.cs.
     /// </summary>

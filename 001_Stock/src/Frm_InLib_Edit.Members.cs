@@ -38,7 +38,7 @@ namespace Stock
             if (_oSupplier == null)
                 _oSupplier = biz_Supplier.GetDefaultSupplier() ?? new o_Supplier();
 
-            // The guards of the form's load (Frm_InLib_Edit.4's ReLoad), on this grid's columns.
+            // The guards of the form's load (Frm_InLib_Edit.另一版本.外观.cs's ReLoad), on this grid's columns.
             if (!Frame.fenverel_Code._testOk)
             {
                 dgv_Main.Columns["序号"].ReadOnly = true;
@@ -217,7 +217,7 @@ namespace Stock
             return cell == null || cell.Value == null ? "" : cell.Value.ToString();
         }
 
-        // The grid's columns as Frm_InLib_Edit.10 names them.
+        // The grid's columns as Frm_InLib_Edit.回收站.cs names them.
         private const string dgvcn_Code = "商品ID";
         private const string dgvcn_进价 = "进价";
         private const string dgvcn_编号 = "序列号";
@@ -239,7 +239,7 @@ namespace Stock
             return n == 0 ? "您的采购商品为空！" : "";
         }
 
-        /// <summary>Header first (Frm_InLib_Edit.10's check_PiaoInfo), then the lines.</summary>
+        /// <summary>Header first (Frm_InLib_Edit.回收站.cs's check_PiaoInfo), then the lines.</summary>
         private string check_保存()
         {
             string msg = check_PiaoInfo();

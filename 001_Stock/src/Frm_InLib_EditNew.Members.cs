@@ -9,7 +9,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_InLib_EditNew's constructor, load, audit, delete and the handlers its designer wires: the pieces that hold them
-    /// (.4, .5, .6, .9, .10) are other rewrites of the form, written against names no part holds, so these are written after
+    /// (Frm_InLib_EditNew.另一版本.*.cs) are other rewrites of the form, written against names no part holds, so these are written after
     /// Frm_InLib_Edit.Members on o_Piao_In / o_Soldalix_InNew and Parameters' 采购入库 (the new-goods / mode-A audit).
     /// Window states as Frm_InLib_INI hands them: 新增状态, 修改状态, 只读状态.
     /// </summary>
@@ -60,7 +60,7 @@ namespace Stock
             if (_oSupplier == null)
                 _oSupplier = biz_Supplier.GetDefaultSupplier() ?? new o_Supplier();
 
-            // The guards of the form's load (Frm_InLib_EditNew.4), on this grid's columns.
+            // The guards of the form's load (Frm_InLib_EditNew.另一版本.加载.cs), on this grid's columns.
             if (!Frame.fenverel_Code._testOk)
             {
                 dgv_Main.Columns["进价"].ReadOnly = dgv_Main.Columns["金额"].ReadOnly = true;
@@ -216,7 +216,7 @@ namespace Stock
             txt_供应商.Text = _oSupplier.名称;
         }
 
-        /// <summary>The recycle bin (as Frm_InLib_EditNew.10 has it): each deleted line is a menu item that puts it back.</summary>
+        /// <summary>The recycle bin (as Frm_InLib_EditNew.另一版本.回收站.cs has it): each deleted line is a menu item that puts it back.</summary>
         private void btn_回收站_Click(object sender, EventArgs e)
         {
             if (lst_回收项.Count < 1)
@@ -278,7 +278,7 @@ namespace Stock
         private static void Set_ControlEnabled(Control c) { c.Cursor = Cursors.Default; }
         private static void Show_ExceptionNotes(Control c, Exception ex) { c.Cursor = Cursors.Default; MessageBox.Show(ex.Message); }
 
-        // The obfuscator's proxies in .2, each a call of the project method it stands for.
+        // The obfuscator's proxies in Frm_InLib_EditNew.已有商品.cs, each a call of the project method it stands for.
         private static string pDDhvq14CrVvZYDBexx6(string s) { return s.Replace("'", "''"); }
         private string ClcEd314d9o684btQmY4() { return txt_重复检测.Text; }
         private static object sns22d147rdTXtWwpySi(string cond) { return biz_Goods.Query_oByCond(cond); }

@@ -12,7 +12,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_LoadExcel_新商品入库's constructor and handlers. No file of the first commit holds them for this form's grid
-    /// (its pieces .2-.5 are another program's), so they are written after this program's imports of the same kind:
+    /// (its held-out pieces are another program's), so they are written after this program's imports of the same kind:
     /// the wizard as in Frm_LoadExcel_销售出库商品导入/采购入库商品导入, the category tools as in ItemsSetting's
     /// Frm_LoadExcel_商品资料. The import hands Frm_InLib_EditNew one o_Soldalix_InNew per grid row, filled with the
     /// fields its Add_新增一行商品 reads.

@@ -3,11 +3,11 @@ using System.Windows.Forms;
 namespace Stock
 {
     /// <summary>
-    /// Frm_LoadExcel_销售订单商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
-    /// plain one written from the control fields Frm_LoadExcel_销售订单商品导入.4.cs declares and the handlers it holds
-    /// (wired by name): step one picks the file and its sheet, step two shows the matched goods.
+    /// Frm_LoadExcel_采购入库商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
+    /// plain one written from the control fields Frm_LoadExcel_采购入库商品导入.Designer.cs declares and the handlers Frm_LoadExcel_采购入库商品导入.cs
+    /// and Frm_LoadExcel_采购入库商品导入.匹配.cs hold (wired by name): step one picks the file and its sheet, step two the match.
     /// </summary>
-    public partial class Frm_LoadExcel_销售订单商品导入
+    public partial class Frm_LoadExcel_采购入库商品导入
     {
         private void InitializeComponent()
         {
@@ -43,9 +43,13 @@ namespace Stock
             this.品牌 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.商家编码 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.数量 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.单价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.进价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.金额 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.批号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.序列号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.有效期 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.备注 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
             this.btn_上一步 = new DevComponents.DotNetBar.ButtonX();
             this.btn_下一步 = new DevComponents.DotNetBar.ButtonX();
@@ -85,9 +89,10 @@ namespace Stock
             this.btn_导入说明.SetBounds(484, 4, 90, 30);
             this.lb_提示1.SetBounds(4, 38, 300, 20);
             this.lb_提示2.SetBounds(310, 38, 400, 20);
+            this.labelX1.SetBounds(4, 60, 500, 20);
             this.panel_匹配商品.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel_匹配商品.Height = 62;
-            this.panel_匹配商品.Controls.AddRange(new System.Windows.Forms.Control[] { this.lb_匹配商品方式, this.txt_匹配方式, this.btn_修改, this.btn_开始匹配, this.btn_导入说明, this.lb_提示1, this.lb_提示2 });
+            this.panel_匹配商品.Height = 82;
+            this.panel_匹配商品.Controls.AddRange(new System.Windows.Forms.Control[] { this.lb_匹配商品方式, this.txt_匹配方式, this.btn_修改, this.btn_开始匹配, this.btn_导入说明, this.lb_提示1, this.lb_提示2, this.labelX1 });
             this.商品ID.Name = this.商品ID.HeaderText = this.商品ID.DataPropertyName = "商品ID";
             this.匹配.Name = this.匹配.HeaderText = this.匹配.DataPropertyName = "匹配";
             this.分类.Name = this.分类.HeaderText = this.分类.DataPropertyName = "分类";
@@ -98,11 +103,14 @@ namespace Stock
             this.品牌.Name = this.品牌.HeaderText = this.品牌.DataPropertyName = "品牌";
             this.商家编码.Name = this.商家编码.HeaderText = this.商家编码.DataPropertyName = "商家编码";
             this.数量.Name = this.数量.HeaderText = this.数量.DataPropertyName = "数量";
-            this.单价.Name = this.单价.HeaderText = this.单价.DataPropertyName = "单价";
+            this.进价.Name = this.进价.HeaderText = this.进价.DataPropertyName = "进价";
             this.金额.Name = this.金额.HeaderText = this.金额.DataPropertyName = "金额";
             this.批号.Name = this.批号.HeaderText = this.批号.DataPropertyName = "批号";
+            this.序列号.Name = this.序列号.HeaderText = this.序列号.DataPropertyName = "序列号";
+            this.有效期.Name = this.有效期.HeaderText = this.有效期.DataPropertyName = "有效期";
+            this.备注.Name = this.备注.HeaderText = this.备注.DataPropertyName = "备注";
             this.商品ID.Visible = false;
-            this.dgv_Main.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.商品ID, this.匹配, this.分类, this.品名, this.规格, this.单位, this.条码, this.品牌, this.商家编码, this.数量, this.单价, this.金额, this.批号 });
+            this.dgv_Main.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.商品ID, this.匹配, this.分类, this.品名, this.品牌, this.规格, this.单位, this.条码, this.商家编码, this.数量, this.序列号, this.进价, this.金额, this.批号, this.有效期, this.备注 });
             this.dgv_Main.AllowUserToAddRows = false;
             this.dgv_Main.AllowUserToDeleteRows = false;
             this.dgv_Main.ReadOnly = true;
@@ -135,20 +143,20 @@ namespace Stock
             this.panelEx1.Controls.AddRange(new System.Windows.Forms.Control[] { this.btn_上一步, this.btn_下一步, this.btn_导入数据 });
             this.panel_Main.Controls.Add(this.tabControl1);
             this.panel_Main.Controls.Add(this.panelEx1);
-            this.lb_Caption.Text = "销售订单商品导入";
+            this.lb_Caption.Text = "采购入库商品导入";
             this.ClientSize = new System.Drawing.Size(700, 460);
-            this.Name = "Frm_LoadExcel_销售订单商品导入";
-            this.Text = "销售订单商品导入";
+            this.Name = "Frm_LoadExcel_采购入库商品导入";
+            this.Text = "采购入库商品导入";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
             this.btn_选择Excel文件位置.Click += new System.EventHandler(this.btn_选择Excel文件位置_Click);
-            this.btn_查看模板.Click += new System.EventHandler(this.btn_查看模板_Click);
             this.btn_上一步.Click += new System.EventHandler(this.btn_上一步_Click);
             this.btn_下一步.Click += new System.EventHandler(this.btn_下一步_Click);
-            this.btn_导入数据.Click += new System.EventHandler(this.btn_导入数据_Click);
+            this.btn_查看模板.Click += new System.EventHandler(this.btn_查看模板_Click);
             this.btn_修改.Click += new System.EventHandler(this.btn_修改_Click);
             this.btn_开始匹配.Click += new System.EventHandler(this.btn_开始匹配_Click);
             this.btn_导入说明.Click += new System.EventHandler(this.btn_导入说明_Click);
+            this.btn_导入数据.Click += new System.EventHandler(this.btn_导入数据_Click);
             this.ResumeLayout(false);
         }
 

@@ -10,8 +10,8 @@ using Parameters;
 namespace Stock
 {
     /// <summary>
-    /// Frm_LoadExcel_采购入库商品导入's match step and import: the pieces that hold them (.9, .10) are another program's,
-    /// so they are written after the sales-order import's (Frm_LoadExcel_SalesOrder.Match.cs) for what the receipt
+    /// Frm_LoadExcel_采购入库商品导入's match step and import: the pieces that hold them (Frm_LoadExcel_采购入库商品导入.另一版本.*.cs) are another program's,
+    /// so they are written after the sales-order import's (Frm_LoadExcel_销售订单商品导入.匹配.cs) for what the receipt
     /// editor's Excel button reads: each sheet line with a quantity and a purchase price (进价) becomes a grid line;
     /// 匹配 is true where the match method's fields find exactly one goods, whose 商品ID it carries; the import hands
     /// the editor one o_Soldalix_In per matched line in _oSoldalixIns.

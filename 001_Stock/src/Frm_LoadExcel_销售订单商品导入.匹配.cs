@@ -8,8 +8,8 @@ using Parameters;
 namespace Stock
 {
     /// <summary>
-    /// Frm_LoadExcel_销售订单商品导入's match step: the piece that holds it (.5) is another program's, so it is
-    /// written after the sales-out import's match (Frm_LoadExcel_销售出库商品导入.3.cs) for what this form's import
+    /// Frm_LoadExcel_销售订单商品导入's match step: the piece that holds it (Frm_LoadExcel_销售订单商品导入.另一版本.匹配.cs) is another program's, so it is
+    /// written after the sales-out import's match (Frm_LoadExcel_销售出库商品导入.匹配.cs) for what this form's import
     /// (btn_导入数据_Click) reads: each sheet line with a quantity and a unit price becomes a grid line; 匹配 is true
     /// where the match method's fields find exactly one goods, whose 商品ID it carries.
     /// </summary>

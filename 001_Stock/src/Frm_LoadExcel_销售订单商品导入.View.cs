@@ -3,11 +3,11 @@ using System.Windows.Forms;
 namespace Stock
 {
     /// <summary>
-    /// Frm_LoadExcel_销售出库商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
-    /// plain one written from the control fields Frm_LoadExcel_销售出库商品导入.cs declares and the handlers .2/.3 hold
-    /// (wired by name): step one picks the file and its sheet, step two the warehouse, the match and the matched goods.
+    /// Frm_LoadExcel_销售订单商品导入's view: no file of the first commit holds its InitializeComponent, so this is a
+    /// plain one written from the control fields Frm_LoadExcel_销售订单商品导入.cs declares and the handlers it holds
+    /// (wired by name): step one picks the file and its sheet, step two shows the matched goods.
     /// </summary>
-    public partial class Frm_LoadExcel_销售出库商品导入
+    public partial class Frm_LoadExcel_销售订单商品导入
     {
         private void InitializeComponent()
         {
@@ -46,11 +46,6 @@ namespace Stock
             this.单价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.金额 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.批号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.序列号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.备注 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.label1 = new System.Windows.Forms.Label();
-            this.cb_仓库 = new Common.MyComboBox();
-            this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
             this.btn_上一步 = new DevComponents.DotNetBar.ButtonX();
             this.btn_下一步 = new DevComponents.DotNetBar.ButtonX();
@@ -88,17 +83,11 @@ namespace Stock
             this.btn_开始匹配.SetBounds(388, 4, 90, 30);
             this.btn_导入说明.Text = "导入说明";
             this.btn_导入说明.SetBounds(484, 4, 90, 30);
-            this.label1.Text = "出库仓库:";
-            this.label1.SetBounds(580, 8, 66, 22);
-            this.cb_仓库.ContentType = Common.EnumContentType.Libs;
-            this.cb_仓库.SetBounds(646, 8, 120, 22);
             this.lb_提示1.SetBounds(4, 38, 300, 20);
             this.lb_提示2.SetBounds(310, 38, 400, 20);
-            this.labelX1.Text = "表中须有 数量、出库价 两列和匹配方式中的各列";
-            this.labelX1.SetBounds(4, 60, 500, 20);
             this.panel_匹配商品.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel_匹配商品.Height = 82;
-            this.panel_匹配商品.Controls.AddRange(new System.Windows.Forms.Control[] { this.lb_匹配商品方式, this.txt_匹配方式, this.btn_修改, this.btn_开始匹配, this.btn_导入说明, this.label1, this.cb_仓库, this.lb_提示1, this.lb_提示2, this.labelX1 });
+            this.panel_匹配商品.Height = 62;
+            this.panel_匹配商品.Controls.AddRange(new System.Windows.Forms.Control[] { this.lb_匹配商品方式, this.txt_匹配方式, this.btn_修改, this.btn_开始匹配, this.btn_导入说明, this.lb_提示1, this.lb_提示2 });
             this.商品ID.Name = this.商品ID.HeaderText = this.商品ID.DataPropertyName = "商品ID";
             this.匹配.Name = this.匹配.HeaderText = this.匹配.DataPropertyName = "匹配";
             this.分类.Name = this.分类.HeaderText = this.分类.DataPropertyName = "分类";
@@ -112,13 +101,8 @@ namespace Stock
             this.单价.Name = this.单价.HeaderText = this.单价.DataPropertyName = "单价";
             this.金额.Name = this.金额.HeaderText = this.金额.DataPropertyName = "金额";
             this.批号.Name = this.批号.HeaderText = this.批号.DataPropertyName = "批号";
-            this.序列号.Name = this.序列号.HeaderText = this.序列号.DataPropertyName = "序列号";
-            this.备注.Name = this.备注.HeaderText = this.备注.DataPropertyName = "备注";
             this.商品ID.Visible = false;
-            this.dgv_Main.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.商品ID, this.匹配, this.分类, this.品名, this.规格, this.单位, this.条码, this.品牌, this.商家编码, this.数量, this.单价, this.金额, this.批号, this.序列号, this.备注 });
-            // The match step (.3) also copies these optional columns of the sheet into the grid when the sheet has them.
-            foreach (string name in new string[] { "单据号码", "成本单价", "批准文号", "有效期至", "包装系数", "包装规格", "备用字符1", "备用数值1" })
-                this.dgv_Main.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn() { Name = name, HeaderText = name, Visible = false });
+            this.dgv_Main.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.商品ID, this.匹配, this.分类, this.品名, this.规格, this.单位, this.条码, this.品牌, this.商家编码, this.数量, this.单价, this.金额, this.批号 });
             this.dgv_Main.AllowUserToAddRows = false;
             this.dgv_Main.AllowUserToDeleteRows = false;
             this.dgv_Main.ReadOnly = true;
@@ -151,10 +135,10 @@ namespace Stock
             this.panelEx1.Controls.AddRange(new System.Windows.Forms.Control[] { this.btn_上一步, this.btn_下一步, this.btn_导入数据 });
             this.panel_Main.Controls.Add(this.tabControl1);
             this.panel_Main.Controls.Add(this.panelEx1);
-            this.lb_Caption.Text = "销售出库商品导入";
+            this.lb_Caption.Text = "销售订单商品导入";
             this.ClientSize = new System.Drawing.Size(700, 460);
-            this.Name = "Frm_LoadExcel_销售出库商品导入";
-            this.Text = "销售出库商品导入";
+            this.Name = "Frm_LoadExcel_销售订单商品导入";
+            this.Text = "销售订单商品导入";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Load += new System.EventHandler(this.Frm_LoadExcel_商品资料_Load);
             this.btn_选择Excel文件位置.Click += new System.EventHandler(this.btn_选择Excel文件位置_Click);
@@ -174,12 +158,6 @@ namespace Stock
         private static void DataGridView_CheckBox(DataGridView dgv, bool autoGenerateColumns)
         {
             dgv.AutoGenerateColumns = autoGenerateColumns;
-        }
-
-        /// <summary>The match step's messages (.3 calls this.ShowMsg): a toast that does not block.</summary>
-        private void ShowMsg(string msg)
-        {
-            new Frame.FrmD_CommonDialog().ShowMsg(msg);
         }
     }
 }
