@@ -279,14 +279,14 @@ namespace Stock
         private static void Show_ExceptionNotes(Control c, Exception ex) { c.Cursor = Cursors.Default; MessageBox.Show(ex.Message); }
 
         // The obfuscator's proxies in Frm_InLib_EditNew.已有商品.cs, each a call of the project method it stands for.
-        private static string pDDhvq14CrVvZYDBexx6(string s) { return s.Replace("'", "''"); }
-        private string ClcEd314d9o684btQmY4() { return txt_重复检测.Text; }
-        private static object sns22d147rdTXtWwpySi(string cond) { return biz_Goods.Query_oByCond(cond); }
-        private static object hM5x3p14kegkwZANrkj0(o_Goods g) { return g.商品ID; }
-        private static object eAXg4N14a4njBubOD9gP(o_Goods g) { return g.商家编码; }
-        private static object Jxuu12149dZKK1HxjDi6(o_Goods g) { return g.条码; }
-        private static int k5VIWY14ZhMjhT4QWy7H(object v) { return Convert.ToInt32(v); }
-        private static bool mVXr3T14Ft8EUXJvmJpd(string 入库帐ID) { return biz_Soldalix_InNew.Delete(入库帐ID); }
+        private static string EscapeSqlQuotes(string s) { return s.Replace("'", "''"); }
+        private string Get_重复检测项() { return txt_重复检测.Text; }
+        private static object Query_商品ByCond(string cond) { return biz_Goods.Query_oByCond(cond); }
+        private static object Get_商品ID(o_Goods g) { return g.商品ID; }
+        private static object Get_商家编码(o_Goods g) { return g.商家编码; }
+        private static object Get_条码(o_Goods g) { return g.条码; }
+        private static int ToInt32(object v) { return Convert.ToInt32(v); }
+        private static bool Delete_入库帐(string 入库帐ID) { return biz_Soldalix_InNew.Delete(入库帐ID); }
     }
 
     /// <summary>Members the pieces call on Frame's controls under the rewrite's names.</summary>

@@ -11,31 +11,31 @@ namespace Stock
     {
         void Get_已存在商品(DataGridViewRow row, DataTable dt_商品资料缓存)
         {
-            // The cell texts are passed through pDDhvq14CrVvZYDBexx6 before going into the filter,
+            // The cell texts are passed through EscapeSqlQuotes before going into the filter,
             // including the last cell.
-            String 条件 = mPDPOt1AnAlbYydYwb1o(37770) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2896)]))
-                + mPDPOt1AnAlbYydYwb1o(37782) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2932)]))
-                + mPDPOt1AnAlbYydYwb1o(37806) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2950)]))
-                + mPDPOt1AnAlbYydYwb1o(37830) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(2914)]))
-                + mPDPOt1AnAlbYydYwb1o(37854) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(37712)]))
-                + mPDPOt1AnAlbYydYwb1o(76);
+            String 条件 = GetString(37770) + EscapeSqlQuotes(getCellText(row.Cells[GetString(2896)]))
+                + GetString(37782) + EscapeSqlQuotes(getCellText(row.Cells[GetString(2932)]))
+                + GetString(37806) + EscapeSqlQuotes(getCellText(row.Cells[GetString(2950)]))
+                + GetString(37830) + EscapeSqlQuotes(getCellText(row.Cells[GetString(2914)]))
+                + GetString(37854) + EscapeSqlQuotes(getCellText(row.Cells[GetString(37712)]))
+                + GetString(76);
             o_Goods o_商品 =null;
             // For these two selectors the condition is replaced by a single-column lookup on that
             // column's cell, so the five-field match above is dropped.
-            if (ClcEd314d9o684btQmY4() == mPDPOt1AnAlbYydYwb1o(8662))
-                条件 = mPDPOt1AnAlbYydYwb1o(30884) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(8662)])) + mPDPOt1AnAlbYydYwb1o(76);
-            if (ClcEd314d9o684btQmY4() == mPDPOt1AnAlbYydYwb1o(8776))
-                条件 = mPDPOt1AnAlbYydYwb1o(37882) + pDDhvq14CrVvZYDBexx6(getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(8776)])) + mPDPOt1AnAlbYydYwb1o(76);
+            if (Get_重复检测项() == GetString(8662))
+                条件 = GetString(30884) + EscapeSqlQuotes(getCellText(row.Cells[GetString(8662)])) + GetString(76);
+            if (Get_重复检测项() == GetString(8776))
+                条件 = GetString(37882) + EscapeSqlQuotes(getCellText(row.Cells[GetString(8776)])) + GetString(76);
             if(dt_商品资料缓存==null)
             {
                 // With no cache, every row costs one product lookup. save_all_soldalix builds a cache
                 // only above 100 rows.
-                o_商品 = (o_Goods)sns22d147rdTXtWwpySi(条件 + mPDPOt1AnAlbYydYwb1o(37898));
+                o_商品 = (o_Goods)Query_商品ByCond(条件 + GetString(37898));
                 if(o_商品!=null)
                 {
-                    row.Cells[mPDPOt1AnAlbYydYwb1o(2874)].Value = hM5x3p14kegkwZANrkj0(o_商品);
-                    row.Cells[mPDPOt1AnAlbYydYwb1o(8662)].Value = eAXg4N14a4njBubOD9gP(o_商品);
-                    row.Cells[mPDPOt1AnAlbYydYwb1o(8566)].Value = Jxuu12149dZKK1HxjDi6(o_商品);
+                    row.Cells[GetString(2874)].Value = Get_商品ID(o_商品);
+                    row.Cells[GetString(8662)].Value = Get_商家编码(o_商品);
+                    row.Cells[GetString(8566)].Value = Get_条码(o_商品);
                     Draw_单元格(row, true);
                 }
                 else
@@ -46,14 +46,14 @@ namespace Stock
                 // The cache is queried twice with two different suffixes, and the second runs only
                 // when the first finds nothing. The first match wins, so changing the order
                 // changes which product is chosen.
-                DataRow[] p = dt_商品资料缓存.Select(条件 + mPDPOt1AnAlbYydYwb1o(16644));
+                DataRow[] p = dt_商品资料缓存.Select(条件 + GetString(16644));
                 if (p == null || p.Length == 0)
-                    p = dt_商品资料缓存.Select(条件 + mPDPOt1AnAlbYydYwb1o(37936));
+                    p = dt_商品资料缓存.Select(条件 + GetString(37936));
                 if(p!=null && p.Length!=0)
                 {
-                    row.Cells[mPDPOt1AnAlbYydYwb1o(2874)].Value = p[0][mPDPOt1AnAlbYydYwb1o(2874)];
-                    row.Cells[mPDPOt1AnAlbYydYwb1o(8662)].Value = p[0][mPDPOt1AnAlbYydYwb1o(8662)];
-                    row.Cells[mPDPOt1AnAlbYydYwb1o(8566)].Value = p[0][mPDPOt1AnAlbYydYwb1o(8566)];
+                    row.Cells[GetString(2874)].Value = p[0][GetString(2874)];
+                    row.Cells[GetString(8662)].Value = p[0][GetString(8662)];
+                    row.Cells[GetString(8566)].Value = p[0][GetString(8566)];
                     Draw_单元格(row, true);
                 }
                 else
@@ -70,41 +70,41 @@ namespace Stock
         {
             if (!bl_存在)
             {
-                row.Cells[mPDPOt1AnAlbYydYwb1o(37960)].Value = mPDPOt1AnAlbYydYwb1o(37986);
+                row.Cells[GetString(37960)].Value = GetString(37986);
                 return;
             }
             // This is light grey (224,224,224). Every locked cell gets the same colour, so the
             // colour alone shows which cells are locked.
             Color 灰色 = Color.FromArgb(224, 224, 224);
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8662)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8662)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8566)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8566)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2896)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2896)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2932)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2932)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2950)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2950)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2914)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(2914)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8776)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8776)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(37688)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(37688)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(37700)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(37700)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(16142)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(16142)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(16156)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(16156)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(16170)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(16170)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8712)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8712)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8690)].Style.BackColor = 灰色;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(8690)].ReadOnly = true;
-            row.Cells[mPDPOt1AnAlbYydYwb1o(37960)].Value = mPDPOt1AnAlbYydYwb1o(37972);
+            row.Cells[GetString(8662)].Style.BackColor = 灰色;
+            row.Cells[GetString(8662)].ReadOnly = true;
+            row.Cells[GetString(8566)].Style.BackColor = 灰色;
+            row.Cells[GetString(8566)].ReadOnly = true;
+            row.Cells[GetString(2896)].Style.BackColor = 灰色;
+            row.Cells[GetString(2896)].ReadOnly = true;
+            row.Cells[GetString(2932)].Style.BackColor = 灰色;
+            row.Cells[GetString(2932)].ReadOnly = true;
+            row.Cells[GetString(2950)].Style.BackColor = 灰色;
+            row.Cells[GetString(2950)].ReadOnly = true;
+            row.Cells[GetString(2914)].Style.BackColor = 灰色;
+            row.Cells[GetString(2914)].ReadOnly = true;
+            row.Cells[GetString(8776)].Style.BackColor = 灰色;
+            row.Cells[GetString(8776)].ReadOnly = true;
+            row.Cells[GetString(37688)].Style.BackColor = 灰色;
+            row.Cells[GetString(37688)].ReadOnly = true;
+            row.Cells[GetString(37700)].Style.BackColor = 灰色;
+            row.Cells[GetString(37700)].ReadOnly = true;
+            row.Cells[GetString(16142)].Style.BackColor = 灰色;
+            row.Cells[GetString(16142)].ReadOnly = true;
+            row.Cells[GetString(16156)].Style.BackColor = 灰色;
+            row.Cells[GetString(16156)].ReadOnly = true;
+            row.Cells[GetString(16170)].Style.BackColor = 灰色;
+            row.Cells[GetString(16170)].ReadOnly = true;
+            row.Cells[GetString(8712)].Style.BackColor = 灰色;
+            row.Cells[GetString(8712)].ReadOnly = true;
+            row.Cells[GetString(8690)].Style.BackColor = 灰色;
+            row.Cells[GetString(8690)].ReadOnly = true;
+            row.Cells[GetString(37960)].Value = GetString(37972);
         }
         
         /// <summary>
@@ -122,7 +122,7 @@ namespace Stock
                 if (dgv_Main.Rows.Count > 300)
                 {
                     frm_进度 = new Frm_进度条();
-                    frm_进度._str_标题 = mPDPOt1AnAlbYydYwb1o(37996);
+                    frm_进度._str_标题 = GetString(37996);
                     frm_进度.setJDT((long)dgv_Main.Rows.Count, 0);
                     frm_进度.Show();
                 }
@@ -148,34 +148,34 @@ namespace Stock
                     if(frm_进度!=null)
                         frm_进度.setJDT((long)dgv_Main.Rows.Count, i);
 
-                    String str_状态 = getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(8828)]);
-                    if (str_状态 == mPDPOt1AnAlbYydYwb1o(14228))
+                    String str_状态 = getCellText(row.Cells[GetString(8828)]);
+                    if (str_状态 == GetString(14228))
                     {
                         // An existing row is re-saved as new only when its status cell holds the
                         // not-found marker and its id is non-zero. Otherwise it is skipped, so the
                         // lookup below never runs on it.
-                        if (getCellText(row.Cells[mPDPOt1AnAlbYydYwb1o(37960)]) != mPDPOt1AnAlbYydYwb1o(37986) || k5VIWY14ZhMjhT4QWy7H(row.Cells[mPDPOt1AnAlbYydYwb1o(2874)].Value) == 0)
+                        if (getCellText(row.Cells[GetString(37960)]) != GetString(37986) || ToInt32(row.Cells[GetString(2874)].Value) == 0)
                             continue;
                         else
                         {
                             // Zeroing the id lets saveRow insert a fresh record instead of
                             // updating the old one.
-                            row.Cells[mPDPOt1AnAlbYydYwb1o(2874)].Value = 0;
-                            str_状态 = mPDPOt1AnAlbYydYwb1o(2692);
+                            row.Cells[GetString(2874)].Value = 0;
+                            str_状态 = GetString(2692);
                         }
                     }
                     Get_已存在商品(row,dt_商品资料缓存);
-                    if (str_状态 == mPDPOt1AnAlbYydYwb1o(2692))
+                    if (str_状态 == GetString(2692))
                     {
-                        if (!saveRow(row, mPDPOt1AnAlbYydYwb1o(2692)))
-                            throw new System.Exception(mPDPOt1AnAlbYydYwb1o(14640));
+                        if (!saveRow(row, GetString(2692)))
+                            throw new System.Exception(GetString(14640));
                     }
                     // An empty status is saved with the second mode; the other status is saved
                     // with its own mode. Any other status is only looked up and not saved.
                     if (str_状态 == "")
                     {
-                        if (!saveRow(row, mPDPOt1AnAlbYydYwb1o(2762)))
-                            throw new System.Exception(mPDPOt1AnAlbYydYwb1o(14654));
+                        if (!saveRow(row, GetString(2762)))
+                            throw new System.Exception(GetString(14654));
                     }
                 }
                 if(frm_进度!=null)
@@ -188,12 +188,12 @@ namespace Stock
                         String zhid = (String)deleted_帐[i];
                         // Stops at the first failed delete. The list is cleared only after every
                         // delete succeeds, so a failed run keeps its entries for the next save.
-                        if (!mVXr3T14Ft8EUXJvmJpd(zhid))
-                            throw new System.Exception(mPDPOt1AnAlbYydYwb1o(14668));
+                        if (!Delete_入库帐(zhid))
+                            throw new System.Exception(GetString(14668));
                     }
                     deleted_帐.Clear();
                 }
-                int icol = dgv_Main.Columns[mPDPOt1AnAlbYydYwb1o(8828)].Index;
+                int icol = dgv_Main.Columns[GetString(8828)].Index;
                 // After a successful save, the status of the rows in lst_回收项 is reset to empty,
                 // which makes them count as unchanged on the next save.
                 foreach (DataGridViewRow r in lst_回收项)
@@ -212,6 +212,6 @@ namespace Stock
         }
 
         // The hidden-string store's wrapper this piece calls (the obfuscator stand-in, stubs/Obfuscator).
-        private static string mPDPOt1AnAlbYydYwb1o(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+        private static string GetString(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
     }//end class
 }//end namespace
