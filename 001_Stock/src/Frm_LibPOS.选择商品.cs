@@ -14,7 +14,7 @@ namespace Stock
 {
     public partial class Frm_LibPOS : FrmBaseFrame
     {
-        private static string ckGk3QHFlRKHdQ9NS4sr(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
+        private static string GetString(int id) { return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id); }
 
         /// <summary>
         /// 查找符合的商品
@@ -64,20 +64,20 @@ namespace Stock
                 return;
             }
             dgv_Goods.DataSource = dsGoods.Tables[0];
-            dgv_Goods.CurrentCell = dgv_Goods.Rows[0].Cells[ckGk3QHFlRKHdQ9NS4sr(63276)];
+            dgv_Goods.CurrentCell = dgv_Goods.Rows[0].Cells[GetString(63276)];
             // The list is shown when several stock rows match or when the single row has a zero
             // price and the cashier may not edit prices, so a zero-priced item is never added
             // without choice.
             if (dgv_Goods.Rows.Count > 1
-                || (get_通过计算获取商品卖价(Convert.ToInt32(dgv_Goods.Rows[0].Cells[ckGk3QHFlRKHdQ9NS4sr(63238)].Value.ToString())) == 0 && !this._IsHave_修改销售价权))
+                || (get_通过计算获取商品卖价(Convert.ToInt32(dgv_Goods.Rows[0].Cells[GetString(63238)].Value.ToString())) == 0 && !this._IsHave_修改销售价权))
             {//如果有多条 或卖价为0且没有修改单价权限 则弹出列表
                 panel_GoodsList.Visible = true;
                 dgv_Goods.Focus();
                 return;
             }
             //如果只有1条 则不弹出列表
-            int ID_商品 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[ckGk3QHFlRKHdQ9NS4sr(63238)].Value);
-            int ID_库存 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[ckGk3QHFlRKHdQ9NS4sr(63224)].Value);
+            int ID_商品 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[GetString(63238)].Value);
+            int ID_库存 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[GetString(63224)].Value);
             ChooseCurrentGood_AddNewRow(ID_商品, ID_库存);
             set_刷新合计();
         }
@@ -101,7 +101,7 @@ namespace Stock
             o_Goods oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {//如果商品不存在
-                MessageBox.Show(string.Format(ckGk3QHFlRKHdQ9NS4sr(64580), (object)int_商品ID));
+                MessageBox.Show(string.Format(GetString(64580), (object)int_商品ID));
                 return;
             }
             o_NowLib oNowLib = null;
@@ -116,7 +116,7 @@ namespace Stock
                 oNowLib = (o_NowLib)Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
                 if (oNowLib == null)
                 {
-                    MessageBox.Show(ckGk3QHFlRKHdQ9NS4sr(64612));
+                    MessageBox.Show(GetString(64612));
                     return;
                 }
                 deci_库存单价 = oNowLib.进价;
@@ -140,7 +140,7 @@ namespace Stock
                 // A zero unit price would make the division below fail, so the add is refused.
                 if (deci_电子行单价 == 0)
                 {
-                    MessageBox.Show(ckGk3QHFlRKHdQ9NS4sr(64628));
+                    MessageBox.Show(GetString(64628));
                     return;
                 }
                 // For a scale barcode the row quantity is derived from total amount over unit
@@ -150,23 +150,23 @@ namespace Stock
             int int_行号 = FindSameGoodsRow(dgv_Main, oGoods.商品ID, int_单位, int_仓库ID, deci_库存单价, str_批号);
             // Merging is skipped when the add mode setting equals that value, so every scan then
             // gets its own row.
-            if (int_行号 >= 0 && Frame.global_Set.addGoodsType != ckGk3QHFlRKHdQ9NS4sr(43332))
+            if (int_行号 >= 0 && Frame.global_Set.addGoodsType != GetString(43332))
             {//已有相同商品行 则修改数量
                 // Scale rows are never merged because their quantity is a weight-derived amount,
                 // not a count.
                 if (this._is_电子秤商品_当前商品)
                 {
-                    MessageBox.Show(ckGk3QHFlRKHdQ9NS4sr(64662));
+                    MessageBox.Show(GetString(64662));
                     return;
                 }
-                decimal deci_原数量 = Convert.ToDecimal(dgv_Main.Rows[int_行号].Cells[ckGk3QHFlRKHdQ9NS4sr(2968)].Value.ToString());
+                decimal deci_原数量 = Convert.ToDecimal(dgv_Main.Rows[int_行号].Cells[GetString(2968)].Value.ToString());
                 // In the state this label text marks, each scan lowers the quantity by one instead
                 // of raising it.
-                ModifyAmount(int_行号, deci_原数量 + (lb_状态.Text == ckGk3QHFlRKHdQ9NS4sr(15302) ? -1 : 1));
+                ModifyAmount(int_行号, deci_原数量 + (lb_状态.Text == GetString(15302) ? -1 : 1));
             }
             else
             {
-                AddNewRow(oNowLib, oGoods, lb_状态.Text == ckGk3QHFlRKHdQ9NS4sr(15302) ? -1 : deci_电子称总金额_当前行, deci_电子行单价);
+                AddNewRow(oNowLib, oGoods, lb_状态.Text == GetString(15302) ? -1 : deci_电子称总金额_当前行, deci_电子行单价);
                 // The new row is assumed to be the last grid row, so the stock check below targets
                 // it.
                 int_行号 = dgv_Main.Rows.Count - 1;
@@ -221,17 +221,17 @@ namespace Stock
             // without one.
             if (this._oCustomer == null)
             {
-                MessageBox.Show(ckGk3QHFlRKHdQ9NS4sr(12000));
+                MessageBox.Show(GetString(12000));
                 return;
             }
-            decimal deci_卖价 = get_通过计算获取商品卖价(Convert.ToInt32(dgv_Goods.CurrentRow.Cells[ckGk3QHFlRKHdQ9NS4sr(63238)].Value.ToString()));
+            decimal deci_卖价 = get_通过计算获取商品卖价(Convert.ToInt32(dgv_Goods.CurrentRow.Cells[GetString(63238)].Value.ToString()));
             if (!this._IsHave_修改销售价权 && deci_卖价 == 0)
             {//如果卖价为0 且没有权限修改单价
-                MessageBox.Show(ckGk3QHFlRKHdQ9NS4sr(64704));
+                MessageBox.Show(GetString(64704));
                 return;
             }
-            int ID_商品 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[ckGk3QHFlRKHdQ9NS4sr(63238)].Value);
-            int ID_库存 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[ckGk3QHFlRKHdQ9NS4sr(63224)].Value);
+            int ID_商品 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[GetString(63238)].Value);
+            int ID_库存 = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[GetString(63224)].Value);
             ChooseCurrentGood_AddNewRow(ID_商品, ID_库存);
             set_刷新合计();
         }
@@ -250,11 +250,11 @@ namespace Stock
                 {
                     continue;
                 }
-                int int_商品id = Convert.ToInt32(dgvr.Cells[ckGk3QHFlRKHdQ9NS4sr(2874)].Value);
+                int int_商品id = Convert.ToInt32(dgvr.Cells[GetString(2874)].Value);
                 Parameters.o_Goods oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品id.ToString());
                 if (oGoods == null)
                 {
-                    return string.Format(ckGk3QHFlRKHdQ9NS4sr(64580), (object)int_商品id);
+                    return string.Format(GetString(64580), (object)int_商品id);
                 }
                 if (oGoods.启用序列号 != 1)
                 {
@@ -262,11 +262,11 @@ namespace Stock
                 }
                 string[] str_psc = new string[6];
                 str_psc[0] = oGoods.商家编码;
-                str_psc[1] = ckGk3QHFlRKHdQ9NS4sr(2208);
+                str_psc[1] = GetString(2208);
                 str_psc[2] = oGoods.品名;
-                str_psc[3] = ckGk3QHFlRKHdQ9NS4sr(2208);
+                str_psc[3] = GetString(2208);
                 str_psc[4] = oGoods.规格;
-                str_psc[5] = ckGk3QHFlRKHdQ9NS4sr(64746);
+                str_psc[5] = GetString(64746);
                 return string.Concat(str_psc);
             }
             return "";
