@@ -19,7 +19,7 @@ namespace Stock
         /// a stack trace.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UqKERYHK9CJJXuvawNVO(object o, object o_watey)
+        internal static void AddEditingControlShowing(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridView)o).EditingControlShowing += (System.Windows.Forms.DataGridViewEditingControlShowingEventHandler)o_watey;
         }
@@ -29,7 +29,7 @@ namespace Stock
         /// moved.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Kp00fsHKjOr0UEO51jW9(object o, object o_watey)
+        internal static void AddScroll(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridView)o).Scroll += (System.Windows.Forms.ScrollEventHandler)o_watey;
         }
@@ -39,13 +39,13 @@ namespace Stock
         /// nothing. A match binds the column even when it is hidden.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Obk4yoHK2avc3GoAOFjv(object o, object o_watey)
+        internal static void SetDataPropertyName(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridViewColumn)o).DataPropertyName = (string)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void J1tk3cHKt5N1EOdlkfwt(object o, object o_watey)
+        internal static void SetHeaderText(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridViewColumn)o).HeaderText = (string)o_watey;
         }
@@ -55,13 +55,13 @@ namespace Stock
         /// data source or from code are not cut to this length.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void yxnEA1HKKOQvZipVutSG(object o, int o_watey)
+        internal static void SetMaxInputLength(object o, int o_watey)
         {
             ((System.Windows.Forms.DataGridViewTextBoxColumn)o).MaxInputLength = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void NNLmUeHKJWmckd14xh96(object o, object o_watey)
+        internal static void SetName(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridViewColumn)o).Name = (string)o_watey;
         }
@@ -71,7 +71,7 @@ namespace Stock
         /// combination throws InvalidOperationException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void VqifeVHK8mSWs13pe5MA(object o, System.Windows.Forms.DataGridViewColumnSortMode o_watey)
+        internal static void SetSortMode(object o, System.Windows.Forms.DataGridViewColumnSortMode o_watey)
         {
             ((System.Windows.Forms.DataGridViewTextBoxColumn)o).SortMode = o_watey;
         }
@@ -82,19 +82,19 @@ namespace Stock
         /// column wider.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void JkuA9JHK5XdyNKCSIxA2(object o, int o_watey)
+        internal static void SetWidth(object o, int o_watey)
         {
             ((System.Windows.Forms.DataGridViewColumn)o).Width = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void kiOvTdHKhwKMuAh0Gr05(object o, object o_watey)
+        internal static void SetDefaultCellStyle(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridViewBand)o).DefaultCellStyle = (System.Windows.Forms.DataGridViewCellStyle)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PLAx8gHKSnknNd7rHmUD(object o, bool o_watey)
+        internal static void SetReadOnly(object o, bool o_watey)
         {
             ((System.Windows.Forms.DataGridViewBand)o).ReadOnly = o_watey;
         }
@@ -104,7 +104,7 @@ namespace Stock
         /// values.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ULoCFoHKZC0OwuJ4OXK3(object o, bool o_watey)
+        internal static void SetVisible(object o, bool o_watey)
         {
             ((System.Windows.Forms.DataGridViewBand)o).Visible = o_watey;
         }
@@ -113,7 +113,7 @@ namespace Stock
         /// MinimumWidth must be between 2 and 65536, or ArgumentOutOfRangeException is thrown.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void QIPPFsHKgIyaibEgdhJ2(object o, int o_watey)
+        internal static void SetMinimumWidth(object o, int o_watey)
         {
             ((System.Windows.Forms.DataGridViewColumn)o).MinimumWidth = o_watey;
         }
@@ -124,7 +124,7 @@ namespace Stock
         /// does not understand leaves the text unchanged or literal.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void K1U2TFHKNwKIBqjJfvt9(object o, object o_watey)
+        internal static void SetDataGridViewCellStyleFormat(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridViewCellStyle)o).Format = (string)o_watey;
         }
@@ -134,7 +134,7 @@ namespace Stock
         /// overrides a Width set earlier. Fill shares the spare space by FillWeight.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void qSaJJ4HKs9EpdUpH9PTa(object o, System.Windows.Forms.DataGridViewAutoSizeColumnMode o_watey)
+        internal static void SetDataGridViewColumnAutoSizeMode(object o, System.Windows.Forms.DataGridViewAutoSizeColumnMode o_watey)
         {
             ((System.Windows.Forms.DataGridViewColumn)o).AutoSizeMode = o_watey;
         }
@@ -144,13 +144,13 @@ namespace Stock
         /// either way.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void xA48I5HKF2poVakbkT1V(object o, System.Windows.Forms.DataGridViewTriState o_watey)
+        internal static void SetResizable(object o, System.Windows.Forms.DataGridViewTriState o_watey)
         {
             ((System.Windows.Forms.DataGridViewBand)o).Resizable = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void j9VZEnHKRu7tOM81LOJX(object o, object o_watey)
+        internal static void SetDataGridViewButtonColumnText(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridViewButtonColumn)o).Text = (string)o_watey;
         }
@@ -159,7 +159,7 @@ namespace Stock
         /// This text appears as the header's tooltip, and only while the grid shows cell tooltips.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void yptEh6HK6xoCuSDPsgeM(object o, object o_watey)
+        internal static void SetToolTipText(object o, object o_watey)
         {
             ((System.Windows.Forms.DataGridViewColumn)o).ToolTipText = (string)o_watey;
         }
@@ -169,25 +169,25 @@ namespace Stock
         /// false, each cell shows its own value, and an empty value gives a blank button.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void OrVLThHKp0nLb7L5rYhL(object o, bool o_watey)
+        internal static void SetUseColumnTextForButtonValue(object o, bool o_watey)
         {
             ((System.Windows.Forms.DataGridViewButtonColumn)o).UseColumnTextForButtonValue = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void wUjPC3HKI9FjO1wfsoEu(object o, eDotNetBarStyle o_watey)
+        internal static void SetPopupItemControlStyle(object o, eDotNetBarStyle o_watey)
         {
             ((DevComponents.DotNetBar.PopupItemControl)o).Style = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void l7exNJHKxnxsWQM1BUnO(object o, object o_watey)
+        internal static void SetTooltip(object o, object o_watey)
         {
             ((DevComponents.DotNetBar.ButtonX)o).Tooltip = (string)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object eknQ2gHKVbXNhiMTXVLg(object o)
+        internal static object GetToolStripItems(object o)
         {
             return ((System.Windows.Forms.ToolStrip)o).Items;
         }
@@ -198,13 +198,13 @@ namespace Stock
         /// moves it here. A null array throws ArgumentNullException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void n4qkIfHKDKoLGpwd1kH7(object o, object o_watey)
+        internal static void AddToolStripItems(object o, object o_watey)
         {
             ((System.Windows.Forms.ToolStripItemCollection)o).AddRange((System.Windows.Forms.ToolStripItem[])o_watey);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Fs84wiHKMNtABfBRy7a6(object o, object o_watey)
+        internal static void SetToolStripItemName(object o, object o_watey)
         {
             ((System.Windows.Forms.ToolStripItem)o).Name = (string)o_watey;
         }
@@ -214,13 +214,13 @@ namespace Stock
         /// hold.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void XBf69IHKrEPma2dUnnXg(object o, Size o_watey)
+        internal static void SetSize(object o, Size o_watey)
         {
             ((System.Windows.Forms.ToolStripItem)o).Size = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void VblTgjHKcp5YWFdCQ3LQ(object o, object o_watey)
+        internal static void SetToolStripItemText(object o, object o_watey)
         {
             ((System.Windows.Forms.ToolStripItem)o).Text = (string)o_watey;
         }
@@ -237,7 +237,7 @@ namespace Stock
         /// only works on such controls.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void OQWJdkHKvqG2Oxv7DCJZ(object o, Color o_watey)
+        internal static void SetBackColor(object o, Color o_watey)
         {
             ((System.Windows.Forms.Control)o).BackColor = o_watey;
         }
@@ -248,19 +248,19 @@ namespace Stock
         /// not an Image throws InvalidCastException in the next helper instead.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object A0ylJxHKid80sFvBNxDh(object o, object o_watey)
+        internal static object GetResourceObject(object o, object o_watey)
         {
             return ((System.Resources.ResourceManager)o).GetObject((string)o_watey);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void sIAh42HKY6r5501U7yZQ(object o, object o_watey)
+        internal static void SetBackgroundImage(object o, object o_watey)
         {
             ((System.Windows.Forms.Control)o).BackgroundImage = (System.Drawing.Image)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void yIqByqHKnlp0rw8p5wBC(object o, ImageLayout o_watey)
+        internal static void SetBackgroundImageLayout(object o, ImageLayout o_watey)
         {
             ((System.Windows.Forms.Control)o).BackgroundImageLayout = o_watey;
         }
@@ -270,37 +270,37 @@ namespace Stock
         /// get the other, or a hover effect can stay on.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void FtDLFaHKlrv4DclL3r8X(object o, object o_watey)
+        internal static void AddMouseLeave(object o, object o_watey)
         {
             ((System.Windows.Forms.Control)o).MouseLeave += (System.EventHandler)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Qr10B4HKuFCsnwVrGO42(object o, bool o_watey)
+        internal static void SetAdd_Space(object o, bool o_watey)
         {
             ((Common.MyComboBox)o).Add_Space = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void V6o2u8HKWk2wf18nRj4u(object o, bool o_watey)
+        internal static void SetAllowDown(object o, bool o_watey)
         {
             ((Common.MyComboBox)o).allowDown = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void M3V8nUHKGKZ6eU1V3par(object o, bool o_watey)
+        internal static void SetAllowEnter(object o, bool o_watey)
         {
             ((Common.MyComboBox)o).allowEnter = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void YdfmIiHKyqSW9Mkfjj3O(object o, bool o_watey)
+        internal static void SetAllowUp(object o, bool o_watey)
         {
             ((Common.MyComboBox)o).allowUp = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void mkIElPHKzh0ZekCbxdjB(object o, EnumContentType o_watey)
+        internal static void SetContentType(object o, EnumContentType o_watey)
         {
             ((Common.MyComboBox)o).ContentType = o_watey;
         }
@@ -310,7 +310,7 @@ namespace Stock
         /// must be paired with one.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void zpFyCjHJ0tKIDpLk6OTb(object o, System.Windows.Forms.DrawMode o_watey)
+        internal static void SetDrawMode(object o, System.Windows.Forms.DrawMode o_watey)
         {
             ((System.Windows.Forms.ComboBox)o).DrawMode = o_watey;
         }
@@ -320,25 +320,25 @@ namespace Stock
         /// displayed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void H6GsGOHJ1iKuGAHK37Md(object o, bool o_watey)
+        internal static void SetFormattingEnabled(object o, bool o_watey)
         {
             ((System.Windows.Forms.ListControl)o).FormattingEnabled = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void fSWpKhHJH0xJMKhXSmOf(object o, int o_watey)
+        internal static void SetItemHeight(object o, int o_watey)
         {
             ((System.Windows.Forms.ComboBox)o).ItemHeight = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void zNque4HJf2uJj8oP69kv(object o, object o_watey)
+        internal static void SetOption(object o, object o_watey)
         {
             ((Common.MyComboBox)o).option = (string)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void C6dy44HJqJ1BS9p8jaKP(object o, bool o_watey)
+        internal static void SetControlVisible(object o, bool o_watey)
         {
             ((System.Windows.Forms.Control)o).Visible = o_watey;
         }
@@ -348,43 +348,43 @@ namespace Stock
         /// when the user picks, so the handler runs while the form is still loading values.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void jh4wWjHJmNS90FULk1iw(object o, object o_watey)
+        internal static void AddSelectedIndexChanged(object o, object o_watey)
         {
             ((System.Windows.Forms.ComboBox)o).SelectedIndexChanged += (System.EventHandler)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void HCioo1HJTFKAdFPPld1s(object o, object o_watey)
+        internal static void AddKeyDown(object o, object o_watey)
         {
             ((System.Windows.Forms.Control)o).KeyDown += (System.Windows.Forms.KeyEventHandler)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void G9VfW6HJXsF9RqxpRvF3(object o, object o_watey)
+        internal static void AddLeave(object o, object o_watey)
         {
             ((System.Windows.Forms.Control)o).Leave += (System.EventHandler)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void vd7t4OHJEMG7K7AJC7vC(object o, bool o_watey)
+        internal static void SetTextNumBoxAllowDown(object o, bool o_watey)
         {
             ((Frame.TextNumBox)o).allowDown = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void qguDo9HJ3hwCJOsLT3sU(object o, bool o_watey)
+        internal static void SetTextNumBoxAllowEnter(object o, bool o_watey)
         {
             ((Frame.TextNumBox)o).allowEnter = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Epif31HJP69YSssPbRNi(object o, bool o_watey)
+        internal static void SetAllowNegative(object o, bool o_watey)
         {
             ((Frame.TextNumBox)o).AllowNegative = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UfBPvAHJbSVDZMrr0Q2I(object o, bool o_watey)
+        internal static void SetTextNumBoxAllowUp(object o, bool o_watey)
         {
             ((Frame.TextNumBox)o).allowUp = o_watey;
         }
@@ -394,37 +394,37 @@ namespace Stock
         /// it rather than replace it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object pOcTVHHJQq63Kl5iYM0J(object o)
+        internal static object GetBorder(object o)
         {
             return ((DevComponents.DotNetBar.Controls.TextBoxX)o).Border;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void eWGsxpHJO0MoHZtKhD47(object o, object o_watey)
+        internal static void SetClass(object o, object o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).Class = (string)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void W4HCCUHJoCvHNfZmAyN6(object o, int o_watey)
+        internal static void SetDecimalPlaces(object o, int o_watey)
         {
             ((Frame.TextNumBox)o).DecimalPlaces = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ff3e1nHJAYdnc1MnAAfQ(object o, bool o_watey)
+        internal static void SetFocusHighlightEnabled(object o, bool o_watey)
         {
             ((DevComponents.DotNetBar.Controls.TextBoxX)o).FocusHighlightEnabled = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void W3ODXaHJ4VhkkKpRAQUb(object o, Frame.TextNumBox.enum_字符输入控制 o_watey)
+        internal static void SetInput_字符输入控制(object o, Frame.TextNumBox.enum_字符输入控制 o_watey)
         {
             ((Frame.TextNumBox)o).Input_字符输入控制 = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Qr1ne9HJUMGtNaLnGQeI(object o, Frame.TextNumBox.enumInputType o_watey)
+        internal static void SetInputType(object o, Frame.TextNumBox.enumInputType o_watey)
         {
             ((Frame.TextNumBox)o).InputType = o_watey;
         }
@@ -434,7 +434,7 @@ namespace Stock
         /// throw ArgumentOutOfRangeException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void zgFsIkHJB4Xn3n9BdU9Y(object o, int o_watey)
+        internal static void SetMaxLength(object o, int o_watey)
         {
             ((System.Windows.Forms.TextBoxBase)o).MaxLength = o_watey;
         }
@@ -444,13 +444,13 @@ namespace Stock
         /// a saved receipt triggers this handler once per field.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void auR3UFHJCZLKJLtjVUIt(object o, object o_watey)
+        internal static void AddTextChanged(object o, object o_watey)
         {
             ((System.Windows.Forms.Control)o).TextChanged += (System.EventHandler)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ium8jsHJwkeRnajfQBim(object o, bool o_watey)
+        internal static void SetAutoSize(object o, bool o_watey)
         {
             ((System.Windows.Forms.Control)o).AutoSize = o_watey;
         }
@@ -460,7 +460,7 @@ namespace Stock
         /// afterwards show on this control.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object P1PG5OHJdaMCRFr8rItA(object o)
+        internal static object GetBackgroundStyle(object o)
         {
             return ((DevComponents.DotNetBar.BaseItemControl)o).BackgroundStyle;
         }
@@ -469,37 +469,37 @@ namespace Stock
         /// Color and width set after this are drawn only while the border type is not None.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void QGyvScHJeuWbTXOk8vTj(object o, eStyleBorderType o_watey)
+        internal static void SetBorderBottom(object o, eStyleBorderType o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BorderBottom = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Color hPuDoMHJ7k3kv27ZLP9e()
+        internal static Color GetBlueColor()
         {
             return Color.Blue;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void fODAKLHJky4eh64oWHdG(object o, Color o_watey)
+        internal static void SetBorderBottomColor(object o, Color o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BorderBottomColor = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void k8k3XHHJaEunj3bb7fu7(object o, int o_watey)
+        internal static void SetBorderBottomWidth(object o, int o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BorderBottomWidth = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void uUG5M4HJ97R7m1UonpYj(object o, Color o_watey)
+        internal static void SetLineColor(object o, Color o_watey)
         {
             ((Frame.MyControls.LableLine)o).LineColor = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void A3735YHJjBAD99hYHUaD(object o, object o_watey)
+        internal static void AddMouseEnter(object o, object o_watey)
         {
             ((System.Windows.Forms.Control)o).MouseEnter += (System.EventHandler)o_watey;
         }
@@ -509,13 +509,13 @@ namespace Stock
         /// has to handle the empty case.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void inqIAWHJ2SFtuaHifqII(object o, bool o_watey)
+        internal static void SetAllowEmptyState(object o, bool o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.DateTimeInput)o).AllowEmptyState = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object YdLrC0HJtKrZ5AVsQaBF(object o)
+        internal static object GetVisualControlBaseBackgroundStyle(object o)
         {
             return ((DevComponents.Editors.VisualControlBase)o).BackgroundStyle;
         }
@@ -527,7 +527,7 @@ namespace Stock
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GqohDpHJJMill9MCEHbw(object o)
+        internal static object GetButtonDropDown(object o)
         {
             // The returned settings object belongs to the picker, so changes made to it, such as
             // the shortcut below, apply to the live control.
@@ -535,7 +535,7 @@ namespace Stock
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void NxOMInHJ8UrmMnKy4ty9(object o, eShortcut o_watey)
+        internal static void SetShortcut(object o, eShortcut o_watey)
         {
             ((DevComponents.Editors.InputButtonSettings)o).Shortcut = o_watey;
         }
@@ -545,25 +545,25 @@ namespace Stock
         /// of the two setters does not matter.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void zZvJOjHJ5ZPKrJfoo2Pd(object o, object o_watey)
+        internal static void SetCustomFormat(object o, object o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.DateTimeInput)o).CustomFormat = (string)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void xpOc7JHJhlteIWeXVfPE(object o, bool o_watey)
+        internal static void SetVisualControlBaseFocusHighlightEnabled(object o, bool o_watey)
         {
             ((DevComponents.Editors.VisualControlBase)o).FocusHighlightEnabled = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void UNsWKcHJSaa6U7GgjpD3(object o, eDateTimePickerFormat o_watey)
+        internal static void SetDateTimeInputFormat(object o, eDateTimePickerFormat o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.DateTimeInput)o).Format = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object fNik4WHJZ8rN4QYmVHGv(object o)
+        internal static object GetMonthCalendar(object o)
         {
             return ((DevComponents.Editors.DateTimeAdv.DateTimeInput)o).MonthCalendar;
         }
@@ -573,31 +573,31 @@ namespace Stock
         /// year.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void qSctHyHJgxC8m58yLtEv(object o, object o_watey)
+        internal static void SetAnnuallyMarkedDates(object o, object o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).AnnuallyMarkedDates = (System.DateTime[])o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object VpgmhOHJNcvXACqSNZO4(object o)
+        internal static object GetCalendarBaseBackgroundStyle(object o)
         {
             return ((DevComponents.Editors.DateTimeAdv.CalendarBase)o).BackgroundStyle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static Color eP8l6GHJsKxDLumjbgwH()
+        internal static Color GetWindowColor()
         {
             return SystemColors.Window;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object G3jaAZHJFnSc6fQr7c4V(object o)
+        internal static object GetCommandsBackgroundStyle(object o)
         {
             return ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).CommandsBackgroundStyle;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void ukNrGdHJRawfN8C4lNG7(object o, eColorSchemePart o_watey)
+        internal static void SetBackColor2SchemePart(object o, eColorSchemePart o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BackColor2SchemePart = o_watey;
         }
@@ -606,43 +606,43 @@ namespace Stock
         /// The angle is in degrees.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void f5Il6RHJ64QD8IH8pMpA(object o, int o_watey)
+        internal static void SetBackColorGradientAngle(object o, int o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BackColorGradientAngle = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void rxlxLSHJptTRdBSuCi9J(object o, eColorSchemePart o_watey)
+        internal static void SetBackColorSchemePart(object o, eColorSchemePart o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BackColorSchemePart = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void BQAiVZHJIhSsSTQCrb1d(object o, eStyleBorderType o_watey)
+        internal static void SetBorderTop(object o, eStyleBorderType o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BorderTop = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void fX9Xc2HJxJbnv3YoOTJ5(object o, eColorSchemePart o_watey)
+        internal static void SetBorderTopColorSchemePart(object o, eColorSchemePart o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BorderTopColorSchemePart = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void G33qSTHJVjKeiRBTSgpY(object o, int o_watey)
+        internal static void SetBorderTopWidth(object o, int o_watey)
         {
             ((DevComponents.DotNetBar.ElementStyle)o).BorderTopWidth = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Gv2MWvHJD6bxZdXYc4SC(object o, System.DateTime o_watey)
+        internal static void SetDisplayMonth(object o, System.DateTime o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).DisplayMonth = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void dwgMkVHJMO31L55JMcBG(object o, object o_watey)
+        internal static void SetMarkedDates(object o, object o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).MarkedDates = (System.DateTime[])o_watey;
         }
@@ -651,13 +651,13 @@ namespace Stock
         /// Only the day of month is used, so the mark repeats in each month shown.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void WZqnxgHJr2lbK82iXmXI(object o, object o_watey)
+        internal static void SetMonthlyMarkedDates(object o, object o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).MonthlyMarkedDates = (System.DateTime[])o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object zr6141HJcnYNNJnkwqXN(object o)
+        internal static object GetNavigationBackgroundStyle(object o)
         {
             return ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).NavigationBackgroundStyle;
         }
@@ -667,13 +667,13 @@ namespace Stock
         /// then picked only by navigating.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void cuyQq1HJLXoLsIpcNugC(object o, bool o_watey)
+        internal static void SetTodayButtonVisible(object o, bool o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).TodayButtonVisible = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void q27divHJvPmoG9X4Tmlt(object o, object o_watey)
+        internal static void SetWeeklyMarkedDays(object o, object o_watey)
         {
             ((DevComponents.Editors.DateTimeAdv.MonthCalendarItem)o).WeeklyMarkedDays = (System.DayOfWeek[])o_watey;
         }
@@ -683,19 +683,19 @@ namespace Stock
         /// existing item.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GZyVOcHJiohn8e3HmyyY(object o, ComboBoxStyle o_watey)
+        internal static void SetDropDownStyle(object o, ComboBoxStyle o_watey)
         {
             ((System.Windows.Forms.ComboBox)o).DropDownStyle = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void uFot4KHJYcs9kNIf9WHx(object o, object o_watey)
+        internal static void SetSmallDoc绑定MyComboBox(object o, object o_watey)
         {
             ((Common.btn_SmallDoc)o).Set_绑定MyComboBox = (Common.MyComboBox)o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void HT7qP0HJnXClokWFOl6U(object o, Common.Small_Class o_watey)
+        internal static void SetSmallDoc资料分类(object o, Common.Small_Class o_watey)
         {
             ((Common.btn_SmallDoc)o).Set_资料分类 = o_watey;
         }
@@ -711,19 +711,19 @@ namespace Stock
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void A3BRFCHJuNZw6HlnEuLq(object o, int o_watey)
+        internal static void SetComboBoxMaxLength(object o, int o_watey)
         {
             ((System.Windows.Forms.ComboBox)o).MaxLength = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void oZLSQ9HJWoFtq7vUV0qx(object o, eDotNetBarStyle o_watey)
+        internal static void SetComboBoxExStyle(object o, eDotNetBarStyle o_watey)
         {
             ((DevComponents.DotNetBar.Controls.ComboBoxEx)o).Style = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void Kv5qIgHJGb5h8fOrgq3S(object o, bool o_watey)
+        internal static void SetAntiAlias(object o, bool o_watey)
         {
             ((DevComponents.DotNetBar.BalloonTip)o).AntiAlias = o_watey;
         }
@@ -732,13 +732,13 @@ namespace Stock
         /// The delay is in milliseconds before the balloon appears, so 500 means half a second.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void xDpF8MHJyluNEVNNSRoo(object o, int o_watey)
+        internal static void SetInitialDelay(object o, int o_watey)
         {
             ((DevComponents.DotNetBar.BalloonTip)o).InitialDelay = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void qXwBrTHJzfTqTakbTcf7(object o, bool o_watey)
+        internal static void SetShowCloseButton(object o, bool o_watey)
         {
             ((DevComponents.DotNetBar.BalloonTip)o).ShowCloseButton = o_watey;
         }
@@ -748,13 +748,13 @@ namespace Stock
         /// this size.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void oOpIeZH80JlxrMQqo5KJ(object o, Size o_watey)
+        internal static void SetClientSize(object o, Size o_watey)
         {
             ((System.Windows.Forms.Form)o).ClientSize = o_watey;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SV4wSHH81RCFqBBeNYoF(object o, FormBorderStyle o_watey)
+        internal static void SetFormBorderStyle(object o, FormBorderStyle o_watey)
         {
             ((System.Windows.Forms.Form)o).FormBorderStyle = o_watey;
         }
@@ -764,7 +764,7 @@ namespace Stock
         /// handler that marks the key handled keeps it from the control.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void OY6fCXH8HNcbGT15Eiuf(object o, bool o_watey)
+        internal static void SetKeyPreview(object o, bool o_watey)
         {
             ((System.Windows.Forms.Form)o).KeyPreview = o_watey;
         }
