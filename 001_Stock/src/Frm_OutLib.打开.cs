@@ -26,7 +26,7 @@ namespace Stock
             if (str_样式 == 详细信息ToolStripMenuItem.Text)
             {
                 if (dgv_审核.CurrentRow == null) return;
-                out_id = int.Parse(dgv_审核.CurrentRow.Cells[z6dku71MmnL0oMlTvt5P(50050)].Value.ToString());
+                out_id = int.Parse(dgv_审核.CurrentRow.Cells[GetString(50050)].Value.ToString());
                 _ClosePoint = dgv_审核.PointToScreen(_UserMousePostion);
             }
             else
@@ -48,7 +48,7 @@ namespace Stock
             _oPiaoOut = (Parameters.o_Piao_Out)DataQuery.DataQuery.o_Piao_Out_Load_by_ID(out_id.ToString());
             if (_oPiaoOut == null)
             {
-                Frm_Alert.Alert(z6dku71MmnL0oMlTvt5P(6790));
+                Frm_Alert.Alert(GetString(6790));
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -56,9 +56,9 @@ namespace Stock
 
             // Only tickets in the one status checked here open from this path. Otherwise both
             // lists are refreshed, because the list entry is out of date.
-            if (_oPiaoOut.out_bill_status != z6dku71MmnL0oMlTvt5P(12986))
+            if (_oPiaoOut.out_bill_status != GetString(12986))
             {
-                Frm_Alert.Alert(z6dku71MmnL0oMlTvt5P(1798) + _oPiaoOut.out_bill_status);
+                Frm_Alert.Alert(GetString(1798) + _oPiaoOut.out_bill_status);
                 refresh_List草稿();
                 refresh_List已入库();
                 return;
@@ -69,7 +69,7 @@ namespace Stock
             // receives the holder's id for the message.
             if (Parameters.My_System.忙状态控制.TestBusy_票(_myBusyState, _oPiaoOut.Id, ref busyUserId))
             {
-                Frm_Alert.Alert(string.Concat(z6dku71MmnL0oMlTvt5P(1806), busyUserId, z6dku71MmnL0oMlTvt5P(1828)));
+                Frm_Alert.Alert(string.Concat(GetString(1806), busyUserId, GetString(1828)));
                 return;
             }
 
@@ -86,7 +86,7 @@ namespace Stock
             int out_billID;
             if (state_窗口票状态 == State_窗口票状态.未设置)
             {
-                Frm_Alert.Alert(z6dku71MmnL0oMlTvt5P(6876));
+                Frm_Alert.Alert(GetString(6876));
                 return;
             }
             // Every state except 新增票 needs a loaded ticket.
@@ -100,7 +100,7 @@ namespace Stock
                 // before any panel or editor is built, so nothing needs undoing.
                 if (!_myBusyState.设置忙状态(_oPiaoOut.Id))
                 {
-                    Frm_Alert.Alert(z6dku71MmnL0oMlTvt5P(4798));
+                    Frm_Alert.Alert(GetString(4798));
                     return;
                 }
             }
@@ -185,7 +185,7 @@ namespace Stock
             // disabled and the open-ticket fields are kept, so closing can be tried again.
             if (!_myBusyState.解除忙状态())
             {
-                Frm_Alert.Alert(z6dku71MmnL0oMlTvt5P(50070));
+                Frm_Alert.Alert(GetString(50070));
                 return;
             }
 
@@ -250,19 +250,19 @@ namespace Stock
                 || _state_窗口票状态 == State_窗口票状态.新增整单退货票
                 || _state_窗口票状态 == State_窗口票状态.复制销售票)
             {
-                if (_oPiaoOut.out_bill_status != z6dku71MmnL0oMlTvt5P(12986) && _oPiaoOut.out_bill_id != "")
+                if (_oPiaoOut.out_bill_status != GetString(12986) && _oPiaoOut.out_bill_id != "")
                 {
                     refresh_List草稿();
                 }
             }
 
-            if (_state_窗口票状态 != State_窗口票状态.只读票 && _oPiaoOut.out_bill_status == z6dku71MmnL0oMlTvt5P(12986))
+            if (_state_窗口票状态 != State_窗口票状态.只读票 && _oPiaoOut.out_bill_status == GetString(12986))
             {
                 refresh_List草稿();
                 refresh_List已入库();
             }
 
-            if (is_关闭动画 && _oPiaoOut.out_bill_status != z6dku71MmnL0oMlTvt5P(12986))
+            if (is_关闭动画 && _oPiaoOut.out_bill_status != GetString(12986))
             {
                 item_草稿 = return_草稿项(_oPiaoOut.Id);
 
@@ -278,7 +278,7 @@ namespace Stock
                 }
             }
 
-            if (_oPiaoOut.out_bill_status == z6dku71MmnL0oMlTvt5P(12986) && _state_窗口票状态 != State_窗口票状态.只读票)
+            if (_oPiaoOut.out_bill_status == GetString(12986) && _state_窗口票状态 != State_窗口票状态.只读票)
             {
                 // For a ticket with the status matched here, the animation ends near the paid
                 // list's top-left item, offset by (14, 34) plus half the list size. This overrides
