@@ -94,7 +94,7 @@ namespace Stock
         {
             // Converts each quantity cell with Convert.ToDecimal; a null cell gives 0 and is
             // rejected as not greater than 0, while non-numeric text throws here.
-            decimal dec_用量零下差额 = (decimal)0;
+            decimal dec_用量零下差额 = 0M;
 
             foreach (DataGridViewRow dgvr in dgv.Rows)
             {

@@ -736,7 +736,7 @@ namespace Stock
 
             // Refreshes the calling simple-count form when one was passed in, so it shows the
             // updated counts and batch state.
-            if ((object)_FrmD盘点 != null)
+            if (_FrmD盘点 != null)
             {
                 _FrmD盘点.Refresh_盘点商品列表();
                 _FrmD盘点.set_简易盘点批状态();
@@ -770,13 +770,13 @@ namespace Stock
                 o_good = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByCond("货号='" + str_码 + "'");
             }
 
-            if ((object)o_good == null)
+            if (o_good == null)
             {
                 return "商品ID不存在商品记录";
             }
 
             Parameters.o_PanDianDetail o_detail = (Parameters.o_PanDianDetail)Parameters.biz_PanDianDetail.Query_oByCond("商品ID=" + o_good.商品ID + " and 盘点批ID=" + _oCurrentPanDianPi.盘点批ID);
-            if ((object)o_detail == null)
+            if (o_detail == null)
             {
                 return "";
             }
@@ -800,7 +800,7 @@ namespace Stock
             if (o_detail.批号 == "")
             {
                 Parameters.o_NowLib oLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByCond("商品ID=" + o_good.商品ID + " and 仓库ID=" + _oCurrentPanDianPi.仓库ID);
-                if ((object)oLib != null)
+                if (oLib != null)
                 {
                     o_detail.批号 = oLib.批号;
                 }

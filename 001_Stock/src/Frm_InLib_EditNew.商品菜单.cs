@@ -49,8 +49,8 @@ namespace Stock
             // rows between them take the same category and barcode id, not only the clicked row.
             for (int index1 = e.RowIndex; index1 > index; --index1)
             {
-                this.dgv_Main.Rows[index1].Cells["列_Table"].Value = (object)str1;
-                this.dgv_Main.Rows[index1].Cells["列_id化商品条码"].Value = (object)str2;
+                this.dgv_Main.Rows[index1].Cells["列_Table"].Value = str1;
+                this.dgv_Main.Rows[index1].Cells["列_id化商品条码"].Value = str2;
             }
         }
 
@@ -65,7 +65,7 @@ namespace Stock
                 return;
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             os_GoodsType goodsTypeDefine = biz_GoodsType.QueryAll();
-            if ((object)goodsTypeDefine != null && goodsTypeDefine.objs != null && goodsTypeDefine.objs.Length != 0)
+            if (goodsTypeDefine != null && goodsTypeDefine.objs != null && goodsTypeDefine.objs.Length != 0)
             {
                 foreach (o_GoodsType goodsType in goodsTypeDefine.objs)
                     dictionary.Add(goodsType.分类编号, goodsType.名称);
@@ -153,8 +153,8 @@ namespace Stock
                 // have a category. The other choices fill only rows whose barcode id is empty.
                 if (flag || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value == null || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value.ToString() == "")
                 {
-                    this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value = (object)goodsType.分类编号;
-                    this.dgv_Main.Rows[index].Cells["列_Table"].Value = (object)goodsType.名称;
+                    this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value = goodsType.分类编号;
+                    this.dgv_Main.Rows[index].Cells["列_Table"].Value = goodsType.名称;
                 }
             }
         }
@@ -179,7 +179,7 @@ namespace Stock
                 return;
             // The cell is updated only when the input dialog returns OK, so Cancel keeps the old
             // serial text.
-            this.dgv_Main.CurrentRow.Cells["列_是否启用序列号"].Value = (object)frmDInputSerial._str_序列号s;
+            this.dgv_Main.CurrentRow.Cells["列_是否启用序列号"].Value = frmDInputSerial._str_序列号s;
         }
 
         private void dgv_Main_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)

@@ -297,7 +297,7 @@ namespace Stock
             // Saving on close is skipped when there is no document, it is not pending, the form is
             // in the dependent frame state, or it was deleted; each of these lets the close
             // proceed.
-            if ((object)(_oPiaoIn) == null) return true;
+            if (_oPiaoIn == null) return true;
             if (_oPiaoIn.票状态 != Parameters.CaiGou.采购入库.票状态_新增票) return true;
             if (_WindowState.Equals("只读状态")) return true;
             if (_isDel) return true;

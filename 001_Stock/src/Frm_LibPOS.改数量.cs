@@ -18,7 +18,7 @@ namespace Stock
         /// </summary>
         private bool check_商品列表零售价检查()
         {
-            foreach (DataGridViewRow dataGridViewRow in (IEnumerable) this.dgv_Main.Rows)
+            foreach (DataGridViewRow dataGridViewRow in this.dgv_Main.Rows)
             {
                 if (dataGridViewRow.IsNewRow)
                     continue;
@@ -111,13 +111,13 @@ namespace Stock
             decimal num1 = dModifyAmount;
             decimal num2 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["单价"].Value);
             decimal num3 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["进价"].Value);
-            this.dgv_Main.Rows[iRowIndex].Cells["数量"].Value = (object) num1;
-            this.dgv_Main.Rows[iRowIndex].Cells["金额"].Value = (object) Math.Round(num1 * num2, 2);
-            this.dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value = (object) Math.Round(num1 * num3, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["数量"].Value = num1;
+            this.dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round(num1 * num2, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value = Math.Round(num1 * num3, 2);
             // Profit is rounded once from unrounded products, so it can differ by a cent from
             // 金额 minus 成本金额. Example: quantity 1.5 at price 3.333 and cost 1.111
             // gives 5.00, 1.67 and 3.33.
-            this.dgv_Main.Rows[iRowIndex].Cells["利润"].Value = (object) Math.Round(num1 * num2 - num1 * num3, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["利润"].Value = Math.Round(num1 * num2 - num1 * num3, 2);
             return true;
         }
 
