@@ -24,8 +24,8 @@ namespace Stock
                 return;
             if (this.dgv_Main.Rows[e.RowIndex].Cells["列_Table"].Value != null && this.dgv_Main.Rows[e.RowIndex].Cells["列_Table"].Value.ToString() != "")
                 return;
-            string str1 = "";
-            string str2 = "";
+            string s分类名称 = "";
+            string s分类编号 = "";
             int index = -1;
             // The search starts at the clicked row, but that row was checked empty above, so the
             // first hit is always a row above it. Row 0 is excluded earlier because nothing lies
@@ -34,10 +34,10 @@ namespace Stock
             {
                 if (this.dgv_Main.Rows[index1].Cells["列_Table"].Value != null && this.dgv_Main.Rows[index1].Cells["列_Table"].Value.ToString() != "")
                 {
-                    str1 = this.dgv_Main.Rows[index1].Cells["列_Table"].Value.ToString();
+                    s分类名称 = this.dgv_Main.Rows[index1].Cells["列_Table"].Value.ToString();
                     // Assumes a row with a category also has a non-null barcode id; ToString on a
                     // null cell throws.
-                    str2 = this.dgv_Main.Rows[index1].Cells["列_id化商品条码"].Value.ToString();
+                    s分类编号 = this.dgv_Main.Rows[index1].Cells["列_id化商品条码"].Value.ToString();
                     index = index1;
                     break;
                 }
@@ -49,8 +49,8 @@ namespace Stock
             // rows between them take the same category and barcode id, not only the clicked row.
             for (int index1 = e.RowIndex; index1 > index; --index1)
             {
-                this.dgv_Main.Rows[index1].Cells["列_Table"].Value = str1;
-                this.dgv_Main.Rows[index1].Cells["列_id化商品条码"].Value = str2;
+                this.dgv_Main.Rows[index1].Cells["列_Table"].Value = s分类名称;
+                this.dgv_Main.Rows[index1].Cells["列_id化商品条码"].Value = s分类编号;
             }
         }
 
@@ -111,47 +111,47 @@ namespace Stock
             if (inLibEditNewXuanZeFenLei.ShowDialog() != DialogResult.OK)
                 return;
             o_GoodsType goodsType = inLibEditNewXuanZeFenLei.goodsType;
-            int num1 = 0;
-            int num2 = 0;
-            bool flag = false;
+            int i起始行 = 0;
+            int i结束行 = 0;
+            bool is覆盖已有分类 = false;
             if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType-")
             {
-                num1 = 0;
-                num2 = this.dgv_Main.Rows.Count - 1;
-                flag = true;
+                i起始行 = 0;
+                i结束行 = this.dgv_Main.Rows.Count - 1;
+                is覆盖已有分类 = true;
             }
             if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType")
             {
-                num1 = 0;
-                num2 = this.dgv_Main.Rows.Count - 1;
-                flag = false;
+                i起始行 = 0;
+                i结束行 = this.dgv_Main.Rows.Count - 1;
+                is覆盖已有分类 = false;
             }
             // "上" fills from the top through the current row and "下" fills from the current row to
             // the end. Both include the current row itself.
             if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType-上")
             {
-                num1 = 0;
-                num2 = this.dgv_Main.CurrentRow.Index;
-                flag = false;
+                i起始行 = 0;
+                i结束行 = this.dgv_Main.CurrentRow.Index;
+                is覆盖已有分类 = false;
             }
             if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType-下")
             {
-                num1 = this.dgv_Main.CurrentRow.Index;
-                num2 = this.dgv_Main.Rows.Count - 1;
-                flag = false;
+                i起始行 = this.dgv_Main.CurrentRow.Index;
+                i结束行 = this.dgv_Main.Rows.Count - 1;
+                is覆盖已有分类 = false;
             }
             // Rows.Count - 1 can point at the uncommitted new row, which the IsNewRow check below
             // skips.
-            for (int index = num1; index <= num2; ++index)
+            for (int index = i起始行; index <= i结束行; ++index)
             {
                 if (this.dgv_Main.Rows[index].IsNewRow)
                     continue;
                 // Rows whose 列_is新增行 is above zero are never touched by the category fill.
                 if (Convert.ToInt32(this.dgv_Main.Rows[index].Cells["列_is新增行"].Value) > 0)
                     continue;
-                // Only the "o_GoodsType-" choice sets flag, which overwrites rows that already
+                // Only the "o_GoodsType-" choice sets is覆盖已有分类, which overwrites rows that already
                 // have a category. The other choices fill only rows whose barcode id is empty.
-                if (flag || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value == null || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value.ToString() == "")
+                if (is覆盖已有分类 || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value == null || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value.ToString() == "")
                 {
                     this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value = goodsType.分类编号;
                     this.dgv_Main.Rows[index].Cells["列_Table"].Value = goodsType.名称;
