@@ -24,8 +24,8 @@ namespace Stock
                     continue;
                 if (Convert.ToInt32(dataGridViewRow.Cells["商品ID"].Value) < 1)
                     continue;
-                decimal num1 = Convert.ToDecimal(dataGridViewRow.Cells["单价"].Value);
-                decimal num3 = Convert.ToDecimal(dataGridViewRow.Cells["进价"].Value);
+                decimal d单价 = Convert.ToDecimal(dataGridViewRow.Cells["单价"].Value);
+                decimal d进价 = Convert.ToDecimal(dataGridViewRow.Cells["进价"].Value);
                 string str = Convert.ToString(dataGridViewRow.Cells["品名"].Value);
                 // Appends the goods name again in 【】 brackets when it is not blank, so the message
                 // prefix carries the name twice; a null cell converts to an empty string and adds
@@ -33,13 +33,13 @@ namespace Stock
                 str = str + (Convert.ToString(dataGridViewRow.Cells["品名"].Value).Trim() != "" ? "【" + Convert.ToString(dataGridViewRow.Cells["品名"].Value) + "】" : "");
                 if (!this._IsHave_修改销售价权)
                 {
-                    if (num1 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
+                    if (d单价 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
                     {
                         MessageBox.Show(str + "销售价为0.00，没有修改销售价权限，不能销售");
                         return false;
                     }
                 }
-                else if (num1 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
+                else if (d单价 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
                 {
                     this.dgv_Main.CurrentCell = dataGridViewRow.Cells["品名"];
                     this.back_焦点返回编码输入框();
@@ -54,7 +54,7 @@ namespace Stock
                     continue;
                 // Zero prices are excluded here because they were already handled by the red-row
                 // checks above; a zero price on an unflagged row passes.
-                if (num1 < num3 && num1 != 0M)
+                if (d单价 < d进价 && d单价 != 0M)
                 {
                     this.dgv_Main.CurrentCell = dataGridViewRow.Cells["品名"];
                     this.back_焦点返回编码输入框();
@@ -78,19 +78,19 @@ namespace Stock
                 return;
             if (this.dgv_Main.SelectedRows.Count < 1)
                 return;
-            string str1 = this.dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
-            string str2 = this.dgv_Main.CurrentRow.Cells["规格"].Value.ToString();
-            string str3 = this.dgv_Main.CurrentRow.Cells["单位"].Value.ToString();
-            decimal num = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value.ToString());
-            string str4 = num.ToString("f2");
+            string s品名 = this.dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
+            string s规格 = this.dgv_Main.CurrentRow.Cells["规格"].Value.ToString();
+            string s单位 = this.dgv_Main.CurrentRow.Cells["单位"].Value.ToString();
+            decimal d数量 = Convert.ToDecimal(this.dgv_Main.CurrentRow.Cells["数量"].Value.ToString());
+            string s数量 = d数量.ToString("f2");
             FrmD_ModifyInf frmDmodifyInf = new FrmD_ModifyInf();
             frmDmodifyInf._IsInputDecimal = true;
             frmDmodifyInf._strInfName = "商品|规格|单位|数量";
-            frmDmodifyInf._strInfValue = string.Concat(new string[] { str1, "|", str2, "|", str3, "|", str4 });
+            frmDmodifyInf._strInfValue = string.Concat(new string[] { s品名, "|", s规格, "|", s单位, "|", s数量 });
             frmDmodifyInf._strName = "数量";
             frmDmodifyInf._strTitle = "修改数量";
             frmDmodifyInf._str_ModifyType = "colAmount";
-            frmDmodifyInf._sReturnText = str4;
+            frmDmodifyInf._sReturnText = s数量;
             // An empty status label means a sale; any other text is treated as a return.
             frmDmodifyInf._状态 = this.lb_状态.Text == "" ? "销售" : "退货";
             if (frmDmodifyInf.ShowDialog() == DialogResult.Cancel)
@@ -108,16 +108,15 @@ namespace Stock
 
         private bool ModifyAmount(int iRowIndex, decimal dModifyAmount)
         {
-            decimal num1 = dModifyAmount;
-            decimal num2 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["单价"].Value);
-            decimal num3 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["进价"].Value);
-            this.dgv_Main.Rows[iRowIndex].Cells["数量"].Value = num1;
-            this.dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round(num1 * num2, 2);
-            this.dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value = Math.Round(num1 * num3, 2);
+            decimal d单价 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["单价"].Value);
+            decimal d进价 = Convert.ToDecimal(this.dgv_Main.Rows[iRowIndex].Cells["进价"].Value);
+            this.dgv_Main.Rows[iRowIndex].Cells["数量"].Value = dModifyAmount;
+            this.dgv_Main.Rows[iRowIndex].Cells["金额"].Value = Math.Round(dModifyAmount * d单价, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value = Math.Round(dModifyAmount * d进价, 2);
             // Profit is rounded once from unrounded products, so it can differ by a cent from
             // 金额 minus 成本金额. Example: quantity 1.5 at price 3.333 and cost 1.111
             // gives 5.00, 1.67 and 3.33.
-            this.dgv_Main.Rows[iRowIndex].Cells["利润"].Value = Math.Round(num1 * num2 - num1 * num3, 2);
+            this.dgv_Main.Rows[iRowIndex].Cells["利润"].Value = Math.Round(dModifyAmount * d单价 - dModifyAmount * d进价, 2);
             return true;
         }
 
