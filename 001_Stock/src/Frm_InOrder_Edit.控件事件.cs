@@ -253,38 +253,27 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string check_SoldalixInfo()
         {
-            int num = 0;
-            int num1 = 0;
-            IEnumerator enum2 = ((IEnumerable)this.dgv_Main.Rows).GetEnumerator();
-            try
+            int i不完整行 = 0;
+            int i完整行 = 0;
+            foreach (DataGridViewRow dataGridViewRow1 in this.dgv_Main.Rows)
             {
-                while (enum2.MoveNext())
-                {
-                    DataGridViewRow dataGridViewRow1 = (DataGridViewRow)enum2.Current;
-                    // The grid's blank input row is ignored in both counts.
-                    if (dataGridViewRow1.IsNewRow)
-                        continue;
-                    if (this.getCellText(dataGridViewRow1.Cells["数量"]) == "")
-                        num++;
-                    else if (this.getCellText(dataGridViewRow1.Cells["进价"]) == "")
-                        num++;
-                    else if (this.getCellText(dataGridViewRow1.Cells["金额"]) == "")
-                        num++;
-                    else
-                        num1++;
-                }
-            }
-            finally
-            {
-                IDisposable disposable = enum2 as IDisposable;
-                if (disposable != null)
-                    disposable.Dispose();
+                // The grid's blank input row is ignored in both counts.
+                if (dataGridViewRow1.IsNewRow)
+                    continue;
+                if (this.getCellText(dataGridViewRow1.Cells["数量"]) == "")
+                    i不完整行++;
+                else if (this.getCellText(dataGridViewRow1.Cells["进价"]) == "")
+                    i不完整行++;
+                else if (this.getCellText(dataGridViewRow1.Cells["金额"]) == "")
+                    i不完整行++;
+                else
+                    i完整行++;
             }
             // Example: 3 complete rows and 0 incomplete give "完整"; 2 complete and 1 incomplete
             // give "存在不完整的行"; 0 complete gives "没有完整的行" whatever the other count.
-            if (num == 0 && num1 > 0)
+            if (i不完整行 == 0 && i完整行 > 0)
                 return "完整";
-            if (num1 != 0)
+            if (i完整行 != 0)
                 return "存在不完整的行";
             return "没有完整的行";
         }
