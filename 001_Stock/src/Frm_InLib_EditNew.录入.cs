@@ -26,7 +26,7 @@ namespace Stock
 				return;
 			DataGridViewRow row = this.dgv_Main.Rows[e.RowIndex];
 			// A unit of "0" on any edited row is replaced with the default unit text.
-			if (getCellText((DataGridViewCell)row.Cells["单位"]) == "0")
+			if (getCellText(row.Cells["单位"]) == "0")
 				row.Cells["单位"].Value = "件";
 			if (columnName != "数量")
 				return;
