@@ -10,7 +10,7 @@ namespace MainSpace
     /// <summary>
     /// The goods quick look-up's own members, written from their callers (the main window's quick search
     /// Frm_AllButtons.show_商品速查 and the rights row FrmQ_查询商品信息, the key and search handlers of
-    /// FrmQ_查询商品信息.2.cs): the pharmacy program's body FrmQ_查询商品信息.cs that held them is another program's.
+    /// FrmQ_查询商品信息.Search.cs): the pharmacy program's body FrmQ_查询商品信息.另一版本.cs that held them is another program's.
     /// </summary>
     public partial class FrmQ_查询商品信息
     {
@@ -116,7 +116,7 @@ namespace MainSpace
         }
 
         /// <summary>
-        /// Empties a grid (FrmQ_查询商品信息.2.cs calls this helper of the pharmacy program; no part holds it). Both
+        /// Empties a grid (FrmQ_查询商品信息.Search.cs calls this helper of the pharmacy program; no part holds it). Both
         /// calls pass false, and the form needs no more than the emptying, so the flag changes nothing.
         /// </summary>
         private static class DgvDataSourceData

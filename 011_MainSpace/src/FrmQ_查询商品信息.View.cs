@@ -2,8 +2,8 @@ namespace MainSpace
 {
     /// <summary>
     /// FrmQ_查询商品信息's plain view: no file of the first commit holds the form's InitializeComponent, so the
-    /// controls FrmL__________.cs declares are created here (search bar on top, goods list, stock detail below)
-    /// and the handlers of FrmQ_查询商品信息.2.cs and FrmQ_查询商品信息.Members.cs are wired by name.
+    /// controls FrmQ_查询商品信息.Fields.cs declares are created here (search bar on top, goods list, stock detail below)
+    /// and the handlers of FrmQ_查询商品信息.Search.cs and FrmQ_查询商品信息.Members.cs are wired by name.
     /// </summary>
     partial class FrmQ_查询商品信息
     {
