@@ -407,20 +407,20 @@ namespace MainSpace
 
             if (this.sOfficeID.Trim() != "")
             {
-                osOperator = (os_Operator)Parameters.biz_Operator.QueryAllByOfficeID(this.sOfficeID);
+                osOperator = Parameters.biz_Operator.QueryAllByOfficeID(this.sOfficeID);
             }
             else
             {
                 if (Frame.global_Set.str_本机操作员ID != "" &&
                     Frame.global_Set.is_连锁模式 == true)
                 {
-                    osOperator = (os_Operator)Parameters.biz_Operator.QueryAllByCond
+                    osOperator = Parameters.biz_Operator.QueryAllByCond
                         ("is_仓库操作员=1 and (" + global_Set.str_本机操作员ID + ")");
                 }
 
                 if (osOperator == null)
                 {
-                    osOperator = (os_Operator)Parameters.biz_Operator.QueryAllByCond("is_仓库操作员=1");
+                    osOperator = Parameters.biz_Operator.QueryAllByCond("is_仓库操作员=1");
                 }
             }
 
@@ -700,9 +700,9 @@ namespace MainSpace
 
             this.cb_UserName.DataSource = null;
 
-            ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).conMsg.sIniDataBase = "master";
-            bool isok = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction)
-                .IniConnect(((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).conMsg);
+            Frame.Database.base_db.dbFunction.conMsg.sIniDataBase = "master";
+            bool isok = Frame.Database.base_db.dbFunction
+                .IniConnect(Frame.Database.base_db.dbFunction.conMsg);
             if (isok == false)
             {
                 MessageBox.Show("连接不到数据库测试。或者密码错误。把数据库的账户重新修改为sa并修改密码为master。重新运行该功能。");
@@ -717,9 +717,9 @@ namespace MainSpace
             Frame.Database.SG_Manager frmAcc = new Frame.Database.SG_Manager();
             frmAcc.ShowDialog();
 
-            ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).conMsg.sIniDataBase = Frame.global_Set.sIniDataBase;
-            isok = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction)
-                .IniConnect(((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).conMsg);
+            Frame.Database.base_db.dbFunction.conMsg.sIniDataBase = Frame.global_Set.sIniDataBase;
+            isok = Frame.Database.base_db.dbFunction
+                .IniConnect(Frame.Database.base_db.dbFunction.conMsg);
             if (isok == false)
             {
                 MessageBox.Show("连接不到数据库测试。或者密码错误。把数据库的账户重新修改为sa并修改密码为master。重新运行该功能。");
@@ -813,7 +813,7 @@ namespace MainSpace
         private void lb_帐套_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Common.Frm_帐套 frm = new Common.Frm_帐套();
-            frm._conMsg = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction)
+            frm._conMsg = Frame.Database.base_db.dbFunction
                 .conMsg;
 
             if (frm.ShowDialog() == DialogResult.OK)

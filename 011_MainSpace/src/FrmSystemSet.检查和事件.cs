@@ -21,10 +21,10 @@ namespace MainSpace {
             string[] temStrArr;
             int j;
 
-            gs = (os_Goods)biz_Goods.QueryAll();
+            gs = biz_Goods.QueryAll();
             if (gs != null) {
                 for (i=0;i<gs.objs.Length;i++) {
-                    temStr = (string)gs.objs[i].条码;
+                    temStr = gs.objs[i].条码;
                     if (temStr != null) {
                         if (!temStr.Equals("") && temStr.Contains(","))
                         {
@@ -53,7 +53,7 @@ namespace MainSpace {
         private string check_切换为非连锁模式() {
             Parameters.os_Piao_To pt;
             string re="";
-            pt = (os_Piao_To)biz_Piao_To.Query_osByCond("");
+            pt = biz_Piao_To.Query_osByCond("");
             if (pt != null) {
                 re = "存在[商品库存变更单]，继续操作可能导致库存混乱！";
             }
@@ -120,7 +120,7 @@ namespace MainSpace {
             // A non-empty result is the message shown.
             if (!global_Set.str_商品重复检测.Equals(cb_重复检测.Text))
             {
-                re = (string)new Parameters.db_Goods().check_切换商品重复规则的下拉框(cb_重复检测.Text);
+                re = new Parameters.db_Goods().check_切换商品重复规则的下拉框(cb_重复检测.Text);
                 if (!re.Equals(""))
                 {
                     MessageBox.Show(re);
@@ -180,7 +180,7 @@ namespace MainSpace {
             tabItem_高级设置.Visible = chk_高级设置.Checked;
         }
         private void cb_售价方案_SelectedIndexChanged(object sender, EventArgs e) {
-            Change_售价方案相关((string)cb_售价方案.Text, (string)cb_折扣规则.Text);
+            Change_售价方案相关(cb_售价方案.Text, cb_折扣规则.Text);
         }
         private void Init_售价相关方案(string str_售价方案, string str_折扣规则) {
             cb_售价方案.Items.AddRange(new object[] { "全部方案", "使用批发/零售价" });
@@ -234,11 +234,11 @@ namespace MainSpace {
             {
                 if (cb_成本核算方式.Text.Equals(Type_成本核算.先进先出法.ToString()))
                 {
-                    ds_dt = (DataSet)new Parameters.db_Goods().Select_负进价及无数量存金额();
+                    ds_dt = new Parameters.db_Goods().Select_负进价及无数量存金额();
                     if (ds_dt != null)
                     {
                         Common.FrmQ_负进价及余库存金额 fal = new Common.FrmQ_负进价及余库存金额();
-                        fal._dt = (DataTable)ds_dt.Tables[0];
+                        fal._dt = ds_dt.Tables[0];
                         if (fal.ShowDialog() == DialogResult.Cancel)
                         {
                             cb_成本核算方式.Text = Type_成本核算.不核算成本.ToString();

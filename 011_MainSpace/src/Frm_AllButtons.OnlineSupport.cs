@@ -27,7 +27,7 @@ namespace MainSpace
                 return;
             }
             // A local agent file, when present, takes priority and the web service is never asked.
-            filePath = (string)global_Set.AppStartPath + Frame.global_Set.file_AgentService;
+            filePath = global_Set.AppStartPath + Frame.global_Set.file_AgentService;
             if (System.IO.File.Exists(filePath))
             {
                 this.InitQQLink_代理商服务(filePath);

@@ -439,7 +439,7 @@ namespace MainSpace
                 }
                 TimeSpan timeSpan = _endTime - _statTime;
                 // The cast truncates to whole seconds. For example, 83.7 s is sent as 83.
-                _data.扫描时长 = (decimal)(int)timeSpan.TotalSeconds;
+                _data.扫描时长 = (int)timeSpan.TotalSeconds;
                 // An unset Tag is "" from the designer, and it is read here through int_from_obj.
                 _data.供应商错误数 = Frame.DataType.int_from_obj(lb_供应商.Tag);
                 _data.顾客错误数 = Frame.DataType.int_from_obj(lb_顾客.Tag);

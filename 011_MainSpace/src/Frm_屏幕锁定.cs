@@ -41,7 +41,7 @@ namespace MainSpace
             this.txt_Old.Select();
 
             Parameters.o_Operator o;
-            o = (Parameters.o_Operator)Parameters.biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
+            o = Parameters.biz_Operator.Query_oByID(Frame.global_Set.sNowOperatorID);
 
             this._Mima = o.密码;
         }

@@ -193,7 +193,7 @@ namespace MainSpace
             _conMsg.sIniDataBase = "master";
             if (Check_Connect())
             {
-                ds = (DataSet)DBCommonObject.SQLDatabaseList(_conMsg);
+                ds = DBCommonObject.SQLDatabaseList(_conMsg);
                 if (ds != null)
                 {
                     dgv_账套.DataSource = ds.Tables[0];

@@ -112,7 +112,7 @@ namespace MainSpace
             {
                 id = ids_array[id__];
                 right = getRightByID(id);
-                item_new = new ToolStripMenuItem((string)right.菜单标题, null, new EventHandler(menuItem_Click));
+                item_new = new ToolStripMenuItem(right.菜单标题, null, new EventHandler(menuItem_Click));
                 item_new.Enabled = checkRight(right.权限ID);
                 item_new.ForeColor = Color.Black;
                 item_new.Tag = right.权限ID;
@@ -129,7 +129,7 @@ namespace MainSpace
             Parameters.o_Right[] objs;
             Parameters.o_Right tmp;
             blcheck = false;
-            right = (os_Right)Parameters.biz_Right.os_NowOperatorRights;
+            right = Parameters.biz_Right.os_NowOperatorRights;
             objs = right.objs;
             // Linear scan; no match, or an empty rights array, yields false.
             for (i = 0; i < objs.Length; i++)
@@ -159,14 +159,14 @@ namespace MainSpace
                 return "";
             if (right.关联功能ID == null)
                 return "";
-            return (string)right.关联功能ID;
+            return right.关联功能ID;
         }
         public Parameters.o_Right getRightByID(string rightid)
         {
             DataSet ds;
             os_Right right;
             Parameters.o_Right[] objs;
-            ds = (DataSet)dbright.Select_oByID(rightid);
+            ds = dbright.Select_oByID(rightid);
             right = new os_Right();
             right.Mapping(ds);
             objs = right.objs;

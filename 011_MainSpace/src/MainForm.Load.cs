@@ -97,7 +97,7 @@ namespace MainSpace
 
             // Server name and instance or port are added only when each is non-empty, each
             // followed by a backslash, e.g. "srv\inst\db(acct)".
-            Frame.Database.DBConnect dbConnect = (Frame.Database.DBConnect)Frame.Database.base_db.dbFunction;
+            Frame.Database.DBConnect dbConnect = Frame.Database.base_db.dbFunction;
             if (global_Set.str_IP获取方式 == Type_IP获取方式.通过主机名称.ToString())
             {
                 if (dbConnect.conMsg.sServerName.Length > 0)

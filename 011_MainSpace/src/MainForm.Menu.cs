@@ -220,7 +220,7 @@ namespace MainSpace
                 tmpmenu = new System.Windows.Forms.ToolStripMenuItem(menuName, null,
                                         new EventHandler(menuItem_Click));
                 tmpmenu.Tag = menuData.权限ID;
-                if (menuData.程序访问名称 != null && (string)menuData.程序访问名称 != "")
+                if (menuData.程序访问名称 != null && menuData.程序访问名称 != "")
                 {
                     interact_text = menuData.功能说明;
                     img_color = menuData.按钮样式;

@@ -144,7 +144,7 @@ namespace MainSpace
             {
                 thumbs = System.IO.Path.Combine("Images", "Default.png");
             }
-            System.Drawing.Image image = (Image)new Bitmap(thumbs);
+            System.Drawing.Image image = new Bitmap(thumbs);
             if (image != null)
             {
                 tabItem.Image = image.GetThumbnailImage(48, 48, callback, IntPtr.Zero);
