@@ -234,7 +234,7 @@ namespace MainExe
                 First_直接进入设置窗口();
                 return false;
             }
-            if (((DBConnect)base_db.dbFunction).IniConnect(cm_服务器端) == false)
+            if (base_db.dbFunction.IniConnect(cm_服务器端) == false)
             {
                 do_处理连接失败();
                 return false;
@@ -352,7 +352,7 @@ namespace MainExe
                 sSql = "select convert(varchar(10),cast('" + dTest.ToString("yyyy-MM-dd HH:mm:ss") + "' as datetime),120)";
             try
             {
-                sResult = ((DBConnect)base_db.dbFunction).GetStringValue(sSql, false);
+                sResult = base_db.dbFunction.GetStringValue(sSql, false);
                 if (sResult == "")
                     return sErr_时间格式;
             }
@@ -572,7 +572,7 @@ namespace MainExe
             FrmD_InputPath frm1 = null;
             SG_Manager f = null;
             Face_Close();
-            ShowMessage("连接数据库服务器失败，请检查配置文件中的配置是否正确。\r" + ((DBConnect)base_db.dbFunction).sErrMsg);
+            ShowMessage("连接数据库服务器失败，请检查配置文件中的配置是否正确。\r" + base_db.dbFunction.sErrMsg);
             if (global_Set.isAccessDatabase)
                 return;
             if (MessageBox.Show("请输入管理员密码!", "系统信息", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
