@@ -134,7 +134,7 @@ namespace service_Manage
 
             // ftpInfos must be an os_CloudServer whose objs holds an o_CloudServer array. Any
             // other shape throws here.
-            o_CloudServer[] cloudInfos = (o_CloudServer[])((os_CloudServer)ftpInfos).objs;
+            o_CloudServer[] cloudInfos = ((os_CloudServer)ftpInfos).objs;
             string file_压缩文件名;
             string ftp_文件名;
             string ftp_相对文件夹名称;
@@ -226,7 +226,7 @@ namespace service_Manage
                 }
                 ftpWareHouse = dic_ftp详情[info.备份方案ID];
 
-                cloudInfos = (o_CloudServer[])ftpWareHouse.objs;
+                cloudInfos = ftpWareHouse.objs;
 
                 for (k = 0; k < cloudInfos.Length; k++)
                 {

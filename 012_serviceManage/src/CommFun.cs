@@ -338,7 +338,7 @@ namespace service_Manage
                 // handled on its own.
                 if (source[i] >= '\xFF01' && source[i] <= '\xFF5D')
                 {
-                    sb.Append((char)((int)source[i] - 65248));
+                    sb.Append((char)(source[i] - 65248));
                 }
 
                 else if (source[i] == '\x3000')
@@ -409,7 +409,7 @@ namespace service_Manage
             int ChineseStrCount = NvStrDataInput.Length;
             while (ChineseStrCount > 0)
             {
-                reString += ChineseCountArray[(int)Convert.ToInt16(NvStrDataInput[NvStrDataInput.Length - ChineseStrCount].ToString())];
+                reString += ChineseCountArray[Convert.ToInt16(NvStrDataInput[NvStrDataInput.Length - ChineseStrCount].ToString())];
                 // The units are read from the right: index 0 is 分 and 2 is 元. Example: 160.23
                 // gives the digits "16023", so the first digit "1" takes index 4 (佰). The array
                 // ends at 仟 above 兆, so more than 18 digits, counting the two decimals, index past

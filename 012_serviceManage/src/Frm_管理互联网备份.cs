@@ -114,10 +114,10 @@ namespace service_Manage
 
 
 
-            str_数据库名称 = get_卡号对应的数据库名称((String)cb_卡号列表_备份.Text);
-            String str_卡号 = get_卡号((String)cb_卡号列表_备份.Text);
+            str_数据库名称 = get_卡号对应的数据库名称(cb_卡号列表_备份.Text);
+            String str_卡号 = get_卡号(cb_卡号列表_备份.Text);
 
-            String str_密码 = get_卡号对应的密码((String)cb_卡号列表_备份.Text);
+            String str_密码 = get_卡号对应的密码(cb_卡号列表_备份.Text);
 
             // A backup needs both card and password from the selected entry. An early return still
             // lets RunWorkerCompleted re-enable the button.
@@ -194,8 +194,8 @@ namespace service_Manage
                 return;
             }
 
-            str_卡号 = get_卡号((String)cb_卡号列表_还原.Text);
-            str_密码 = get_卡号对应的密码((String)cb_卡号列表_还原.Text);
+            str_卡号 = get_卡号(cb_卡号列表_还原.Text);
+            str_密码 = get_卡号对应的密码(cb_卡号列表_还原.Text);
 
             err = "";
             // A non-empty err means the server info could not be obtained, so ws must not be used.
@@ -348,7 +348,7 @@ namespace service_Manage
 
 
 
-            str_卡号 = get_卡号((String)cb_卡号列表_还原.Text);
+            str_卡号 = get_卡号(cb_卡号列表_还原.Text);
             bak_服务器Id = DataType.int_from_obj(dgv_云文件列表.CurrentRow.Cells["备份服务器ID"].Value);
 
             // An ID below 1 means the row has no usable server ID, so nothing is sent to the
@@ -375,7 +375,7 @@ namespace service_Manage
 
 
 
-                str_保存文件名 = (String)SaveFileDialog1.FileName;
+                str_保存文件名 = SaveFileDialog1.FileName;
 
 
             }
@@ -397,7 +397,7 @@ namespace service_Manage
                 this._backWork_下载进度.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this._backWork_下载进度_RunWorkerCompleted);
             }
 
-            str_密码 = get_卡号对应的密码((String)cb_卡号列表_还原.Text);
+            str_密码 = get_卡号对应的密码(cb_卡号列表_还原.Text);
 
             err = "";
             ws = Class_云备份功能函数.GetFtp信息By_卡号密码(str_卡号, str_密码, ref err);
@@ -479,9 +479,9 @@ namespace service_Manage
 
             str_文件名 = DataType.string_from_obj(dgv_云文件列表.CurrentRow.Cells["文件名"].Value);
 
-            str_卡号 = get_卡号((String)cb_卡号列表_还原.Text);
+            str_卡号 = get_卡号(cb_卡号列表_还原.Text);
 
-            str_数据库名称 = get_卡号对应的数据库名称((String)cb_卡号列表_还原.Text);
+            str_数据库名称 = get_卡号对应的数据库名称(cb_卡号列表_还原.Text);
 
             bak_服务器Id = DataType.int_from_obj(dgv_云文件列表.CurrentRow.Cells["备份服务器ID"].Value);
 
@@ -508,7 +508,7 @@ namespace service_Manage
                 this._backWorker_还原.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this._backWorker_还原_RunWorkerCompleted);
             }
 
-            str_密码 = get_卡号对应的密码((String)cb_卡号列表_还原.Text);
+            str_密码 = get_卡号对应的密码(cb_卡号列表_还原.Text);
 
             err = "";
             ws = Class_云备份功能函数.GetFtp信息By_卡号密码(str_卡号, str_密码, ref err);
@@ -620,7 +620,7 @@ namespace service_Manage
 
             str_文件名 = DataType.string_from_obj(dgv_云文件列表.CurrentRow.Cells["文件名"].Value);
 
-            str_卡号 = get_卡号((String)cb_卡号列表_还原.Text);
+            str_卡号 = get_卡号(cb_卡号列表_还原.Text);
 
 
 
@@ -650,7 +650,7 @@ namespace service_Manage
 
             btn_删除备份.Enabled = false;
 
-            str_密码 = get_卡号对应的密码((String)cb_卡号列表_还原.Text);
+            str_密码 = get_卡号对应的密码(cb_卡号列表_还原.Text);
 
             str_返回值 = "";
 
@@ -696,7 +696,7 @@ namespace service_Manage
 
             // The combo item and dictionary key have the form "卡号;数据库名". get_卡号 and get_卡号对应的数据库名称
             // split it on ';'. For example, "A;B" gives card A and database B.
-            str_数据库名称 = ((String)global_Set.Cloud_卡号) + ";" + global_Set.sIniDataBase;
+            str_数据库名称 = global_Set.Cloud_卡号 + ";" + global_Set.sIniDataBase;
             // Dictionary.Add throws on a duplicate key, so this only works while the method runs
             // once per form instance.
             this._list_卡号数据库名称_密码.Add(str_数据库名称, global_Set.Cloud_密码);
@@ -806,7 +806,7 @@ namespace service_Manage
                 return;
             }
 
-            str_数据库名称 = get_卡号对应的数据库名称((String)cb_卡号列表_还原.Text);
+            str_数据库名称 = get_卡号对应的数据库名称(cb_卡号列表_还原.Text);
 
 
             // The server name and the instance or port are joined directly into one server string.

@@ -78,7 +78,7 @@ namespace service_Manage
             string objName = obj.GetType().Name.ToString();
             if(objName == "ComboBox")
             {
-                os_Enum myEnums = (os_Enum)QueryAll(myType);
+                os_Enum myEnums = QueryAll(myType);
                 // An empty enum clears the list instead of binding nothing.
                 if (myEnums == null)
                 {

@@ -56,7 +56,7 @@ namespace service_Manage.Database
                 return true;
             }
 
-            conMsg = (ConnectMsg)conMsg1.Copy(conMsg1);
+            conMsg = conMsg1.Copy(conMsg1);
             dbConnectBase = iMakeConnect();
 
             dbConnectBase.ConnectionString = conMsg.getConnectString();
@@ -153,7 +153,7 @@ namespace service_Manage.Database
             {
                 dbConnectBase.Open();
             }
-            dbTransactionBase = (IDbTransaction)dbConnectBase.BeginTransaction();
+            dbTransactionBase = dbConnectBase.BeginTransaction();
             dbCommandBase.Transaction = dbTransactionBase;
         }
         public void Commit()
@@ -199,7 +199,7 @@ namespace service_Manage.Database
             isSucceed = true;
             isModiZero = false;
 
-            dbCommandBase.CommandText = (string)CommFun.AutoConvertSql(strSql);
+            dbCommandBase.CommandText = CommFun.AutoConvertSql(strSql);
             dbCommandBase.CommandType = CommandType.Text;
             dbCommandBase.Connection = dbConnectBase;
             irETurn = 0;
@@ -338,7 +338,7 @@ namespace service_Manage.Database
                 return null;
             }
 
-            strSql = (string)CommFun.AutoConvertSql(strSql);
+            strSql = CommFun.AutoConvertSql(strSql);
              
             dbCommandBase.CommandText = strSql;
             dbCommandBase.CommandType = CommandType.Text;
@@ -399,7 +399,7 @@ namespace service_Manage.Database
             {
                 return 0;
             }
-            strSql = (string)CommFun.AutoConvertSql(strSql);
+            strSql = CommFun.AutoConvertSql(strSql);
             dbCommandBase.CommandText = strSql;
             dbCommandBase.CommandType = CommandType.Text;
             dbCommandBase.Connection = dbConnectBase;
@@ -445,7 +445,7 @@ namespace service_Manage.Database
             {
                 return 0;
             }
-            strSql = (string)CommFun.AutoConvertSql(strSql);
+            strSql = CommFun.AutoConvertSql(strSql);
             dbCommandBase.CommandText = strSql;
             dbCommandBase.CommandType = CommandType.Text;
             dbCommandBase.Connection = dbConnectBase;
@@ -493,7 +493,7 @@ namespace service_Manage.Database
             }
             else
             {
-                strSql = (string)CommFun.AutoConvertSql(strSql);
+                strSql = CommFun.AutoConvertSql(strSql);
                 dbCommandBase.CommandText = strSql;
                 dbCommandBase.CommandType = CommandType.Text;
                 dbCommandBase.Connection = dbConnectBase;
@@ -541,7 +541,7 @@ namespace service_Manage.Database
             {
                 return 0;
             }
-            strSql = (string)CommFun.AutoConvertSql(strSql);
+            strSql = CommFun.AutoConvertSql(strSql);
             dbCommandBase.CommandText = strSql;
             dbCommandBase.CommandType = CommandType.Text;
             dbCommandBase.Connection = dbConnectBase;
@@ -588,7 +588,7 @@ namespace service_Manage.Database
             {
                 return DateTime.MinValue;
             }
-            strSql = (string)CommFun.AutoConvertSql(strSql);
+            strSql = CommFun.AutoConvertSql(strSql);
             dbCommandBase.CommandText = strSql;
             dbCommandBase.CommandType = CommandType.Text;
             dbCommandBase.Connection = dbConnectBase;
