@@ -179,7 +179,7 @@ namespace MainSpace
         /// </summary>
         private void Check_票帐正确性()
         {
-            int 错误条数 = default(int);
+            int 错误条数 = 0;
             progressBar_票帐.Minimum = 0;
             progressBar_票帐.Maximum = 9;
             progressBar_票帐.Step = 1;
@@ -507,7 +507,7 @@ namespace MainSpace
         /// <param name="url"></param>
         private static bool CheckActiveWebService(object url)
         {
-            bool _Bl_Active = default(bool);
+            bool _Bl_Active = false;
             try
             {
                 string str = (string)url + Message.服务地址后缀;
