@@ -255,8 +255,7 @@ namespace service_Manage
             {
                 try
                 {
-                    object obj = sInstance.GetValue(ClassInstance);
-                    return obj;
+                    return sInstance.GetValue(ClassInstance);
                 }
                 catch { }
             }
