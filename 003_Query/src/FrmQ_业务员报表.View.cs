@@ -2,7 +2,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_业务员报表's plain view: no file of the first commit holds its InitializeComponent or its field list
-    /// (FrmSaleDateInq.cs holds only the designer's proxies), so the controls its pieces use are created here, the
+    /// (FrmQ_业务员报表.DesignerProxies.cs holds only the designer's proxies), so the controls its pieces use are created here, the
     /// grids with the columns the code reads by name, and the handlers wired by name.
     /// </summary>
     partial class FrmQ_业务员报表

@@ -2,7 +2,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_单品流通表's plain view: no file of the first commit holds its InitializeComponent, so the controls
-    /// FrmQ_单品流通表.14.cs declares are created here and its handlers wired by name.
+    /// FrmQ_单品流通表.cs declares are created here and its handlers wired by name.
     /// </summary>
     partial class FrmQ_单品流通表
     {

@@ -3,7 +3,7 @@ using System;
 namespace Query
 {
     /// <summary>
-    /// FrmQ_日报表's plain view: no file of the first commit holds its InitializeComponent (FrmQ____.4/.5 hold only the
+    /// FrmQ_日报表's plain view: no file of the first commit holds its InitializeComponent (FrmQ_日报表.Proxies.cs and .DesignerProxies.cs hold only the
     /// designer's proxies), so the controls FrmQ_日报表.cs declares are created here and its handlers wired by name;
     /// InitWindows (called by its Load, held by no piece) is written from what its pieces read.
     /// </summary>
@@ -307,7 +307,7 @@ namespace Query
             this.收付款合计.DataPropertyName = "收付款合计";
             this.收付款合计.HeaderText = "收付款合计";
             this.dgv_收付款统计.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.日期_收付款, this.付款方式_收付款, this.收款合计, this.付款合计, this.预收合计, this.预付合计, this.收款减付款, this.收付款合计 });
-            // The quantity columns the categories show or hide (FrmQ_日报表.2), and the store number
+            // The quantity columns the categories show or hide (FrmQ_日报表.收付款.cs), and the store number
             // whose 999 rows are hidden in the summary.
             foreach (string sCol in new string[] { "门店编号", "代铺数量", "结算数量", "厂家销售数量", "厂家盘点数量", "门店销售数量", "厂家落实数量" })
                 this.dgv_收付款统计.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = sCol, DataPropertyName = sCol, HeaderText = sCol, Visible = false });

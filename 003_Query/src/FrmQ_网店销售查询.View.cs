@@ -2,7 +2,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_网店销售查询's plain view: no file of the first commit holds its InitializeComponent, so the controls
-    /// FrmQ_网店销售查询.15.cs declares are created here and the handlers of its pieces (.16/.17) wired by name.
+    /// FrmQ_网店销售查询.控件.cs declares are created here and the handlers of its pieces (FrmQ_网店销售查询.cs, FrmQ_网店销售查询.明细.cs) wired by name.
     /// </summary>
     partial class FrmQ_网店销售查询
     {

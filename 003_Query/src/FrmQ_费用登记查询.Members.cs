@@ -10,7 +10,7 @@ using Parameters;
 namespace Query
 {
     /// <summary>
-    /// FrmQ_费用登记查询's members. The first commit's code for this form (FrmQ_费用登记查询.11.cs, Query_______.cs) is
+    /// FrmQ_费用登记查询's members. The first commit's code for this form (FrmQ_费用登记查询.另一版本.日记账.cs, FrmQ_费用登记查询.另一版本.cs) is
     /// another program's asset journal and stays out, so these are written for this program's 财务记录 the way
     /// Finance's Frm_FinanceRecord fills its 查账 side: the asset tree groups the 资产分类 under their 资产类别, the
     /// business tree groups the 经营分类 in use under 收入/支出, and each tab's grid lists the records of the picked
@@ -110,7 +110,7 @@ namespace Query
         }
 
         /// <summary>
-        /// Refreshes the tab shown (the query box's handler in FrmQ_费用登记查询.12.cs calls it).
+        /// Refreshes the tab shown (the query box's handler in FrmQ_费用登记查询.经营分类.cs calls it).
         /// </summary>
         private void RefreshData()
         {

@@ -4,7 +4,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_费用登记查询's plain view: no file of the first commit holds the form's InitializeComponent
-    /// (FrmQ_费用登记查询.10.cs holds only its field list), so the controls that list declares are created here,
+    /// (FrmQ_费用登记查询.控件.cs holds only its field list), so the controls that list declares are created here,
     /// in a simple Dock layout, with the handlers of FrmQ_费用登记查询.Members.cs wired by name. Each tab holds
     /// its category tree beside a bar (日期, 显示作废项), the query box, the grid and the total.
     /// </summary>

@@ -2,7 +2,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_采购排行榜's plain view: no file of the first commit holds its InitializeComponent or its field list, so the
-    /// controls its pieces (FrmQ_采购排行榜.23.cs, Q______.2.cs) use are created here, the grids with the columns the code reads
+    /// controls its pieces (FrmQ_采购排行榜.cs, FrmQ_采购排行榜.供应商排行.cs) use are created here, the grids with the columns the code reads
     /// by name, and the handlers wired by name.
     /// </summary>
     partial class FrmQ_采购排行榜

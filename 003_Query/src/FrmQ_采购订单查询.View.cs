@@ -1,7 +1,7 @@
 namespace Query
 {
     /// <summary>
-    /// FrmQ_采购订单查询's plain view: no file of the first commit holds its InitializeComponent (FrmQ_采购订单查询.4.cs holds
+    /// FrmQ_采购订单查询's plain view: no file of the first commit holds its InitializeComponent (FrmQ_采购订单查询.DesignerProxies.cs holds
     /// only the designer's proxies), so the controls FrmQ_采购订单查询.cs declares are created here and its handlers wired by name.
     /// </summary>
     partial class FrmQ_采购订单查询

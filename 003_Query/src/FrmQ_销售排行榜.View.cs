@@ -1,8 +1,8 @@
 namespace Query
 {
     /// <summary>
-    /// FrmQ_销售排行榜's plain view: no file of the first commit holds its InitializeComponent (FrmQ______.3.Designer/.21/.22
-    /// hold only the designer's proxies), so the controls Q______.cs declares are created here and its handlers wired by name;
+    /// FrmQ_销售排行榜's plain view: no file of the first commit holds its InitializeComponent (FrmQ_销售排行榜.DesignerProxies.cs, .Proxies.cs, .LayoutProxies.cs
+    /// hold only the designer's proxies), so the controls FrmQ_销售排行榜.cs declares are created here and its handlers wired by name;
     /// InitWindow (called by its Load, held by no piece) is written from what its pieces read.
     /// </summary>
     partial class FrmQ_销售排行榜

@@ -2,7 +2,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_销售查询's plain view: no file of the first commit holds its InitializeComponent or its field list,
-    /// so the controls its pieces (.5–.7) use are created here, with their handlers wired by name.
+    /// so the controls its pieces (FrmQ_销售查询.cs, .查询.cs, .按钮.cs) use are created here, with their handlers wired by name.
     /// </summary>
     partial class FrmQ_销售查询
     {

@@ -2,7 +2,7 @@ namespace Query
 {
     /// <summary>
     /// FrmQ_销售订单查询's plain view: no file of the first commit holds its InitializeComponent or its field list,
-    /// so the controls its pieces (.19–.20) use are created here, with their handlers wired by name.
+    /// so the controls its pieces (FrmQ_销售订单查询.cs, .事件.cs) use are created here, with their handlers wired by name.
     /// </summary>
     partial class FrmQ_销售订单查询
     {
