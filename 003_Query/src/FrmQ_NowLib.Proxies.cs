@@ -11,17 +11,17 @@ namespace Query
         /// InvalidCastException at the cast rather than at the caller.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object vUK3C0Y1h4finqHyBrxh(object e, object i, object o, object u, bool v, bool w, object x, object y){
+        internal static object GetNowLibByCond(object e, object i, object o, object u, bool v, bool w, object x, object y){
             // Casting a null object to string yields null, so null conditions reach
             // GetNowLibByCond unchanged. The two bools keep the order in which they are passed.
             return ((Parameters.db_NowLib)e).GetNowLibByCond((string)i, (string)o, (string)u, v, w, (string)x, (string)y);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object sdwUumY1BPGrhGnbdwOn(object e){
+        internal static object GetTables(object e){
             return ((System.Data.DataSet)e).Tables;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object ajnpaIY1oo2xQRqDtEDv(object e, int i){
+        internal static object GetTable(object e, int i){
             // An index at or beyond the number of tables throws, so a result with no tables fails
             // at index 0.
             return ((System.Data.DataTableCollection)e)[i];
@@ -30,195 +30,195 @@ namespace Query
         /// Assigning null to DataSource clears the rows bound to the grid.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void S2Ea4VY16iQ0RUu11Y9A(object e, object i){
+        internal static void SetDataSource(object e, object i){
             ((System.Windows.Forms.DataGridView)e).DataSource = i;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int N4ThJCY11mAL9OD2lAX8(object e){
+        internal static int GetRowCount(object e){
             // RowCount includes the new-row placeholder when AllowUserToAddRows is true, so a grid
             // with no data rows can report 1.
             return ((System.Windows.Forms.DataGridView)e).RowCount;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object PWTEnQY1ThtLOfM2OAm3(object e, object i, object o){
+        internal static object ConcatThree(object e, object i, object o){
             // string.Concat treats null arguments as empty, so joining null, "a" and null gives
             // "a".
             return string.Concat(e, i, o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object w0t7oZY1Kb4sXUaK8aEm(object e, object i){
+        internal static object GetColumn(object e, object i){
             return ((System.Windows.Forms.DataGridViewColumnCollection)e)[(string)i];
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool qQdlW5Y1bQX5B5WGAaLc(object e){
+        internal static bool IsBandVisible(object e){
             return ((System.Windows.Forms.DataGridViewBand)e).Visible;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static decimal fMxoZuY19V3BuH6tfDhZ(object e, object i, object o){
+        internal static decimal GetSumFromGrid(object e, object i, object o){
             return Frame.CommFun.GetSumFrom_Dgv((System.Windows.Forms.DataGridView)e, (string)i, (string)o);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object RZbqeFY1FuwSoK5SxIwK(object e){
+        internal static object GetStripSelectedTab(object e){
             return ((DevComponents.DotNetBar.TabStrip)e).SelectedTab;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object xM2AJ9Y18E4CJYpi1VTS(object e){
+        internal static object GetTabItemTag(object e){
             return ((DevComponents.DotNetBar.TabItem)e).Tag;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object OyBgNTY17fSpkTCyHHQ8(object e){
+        internal static object GetCodeCondition(object e){
             return Common.CommonFunction.sBianMa_Cond((string)e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object A59tcwY1aVL0qZxpkT8o(object e, object i, object o, object u){
+        internal static object ConcatFour(object e, object i, object o, object u){
             // Null strings are treated as empty here too, so four nulls give an empty string
             // rather than null.
             return string.Concat((string)e, (string)i, (string)o, (string)u);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int ySPxXGY1O4LwakD4kS3v(object e){
+        internal static int GetLibId(object e){
             return ((Parameters.o_Lib)e).仓库ID;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object EdqapRY10xwNYWHYcKAp(object e){
+        internal static object GetSelectedNode(object e){
             // SelectedNode is null when nothing is selected, and reading Level or Tag on it then
             // throws.
             return ((System.Windows.Forms.TreeView)e).SelectedNode;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int QqW7unY1pYb4q8sb4cuI(object e){
+        internal static int GetNodeLevel(object e){
             // Level is zero for a root node and grows by one for each step down the tree.
             return ((System.Windows.Forms.TreeNode)e).Level;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object aWw4OfY1yU4Sq6KBRoly(object e){
+        internal static object GetNodeTag(object e){
             return ((System.Windows.Forms.TreeNode)e).Tag;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object k1Z4bTY1XsyscTdUadJA(object e){
+        internal static object GetGoodsTypeCode(object e){
             return ((Parameters.o_GoodsType)e).分类编号;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int JXwuuxY1Jcti61TyET6l(object e){
+        internal static int GetSplitterDistance(object e){
             // SplitterDistance is measured in pixels from the left or top edge, depending on the
             // splitter's orientation.
             return ((System.Windows.Forms.SplitContainer)e).SplitterDistance;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool GECJaUY1G4ZRuUkQvhMm(object e, object i, object o, int u){
+        internal static bool SaveRegInt(object e, object i, object o, int u){
             return Frame.CommonX.SaveReg((string)e, (string)i, (string)o, u);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int YLLSyfY1xx2sGovWyYwt(object e, object i, object o, int u){
+        internal static int LoadRegInt(object e, object i, object o, int u){
             return Frame.CommonX.LoadReg((string)e, (string)i, (string)o, u);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object y3sQRBY1eWteo0sTUMLJ(object e){
+        internal static object FilterSpecialChars(object e){
             return Common.CommonBiz.To_过滤特殊字符((string)e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int F0OX8yY1s0tNcE2sFxtZ(object e){
+        internal static int StrToInt(object e){
             return Frame.DataType.strToInt((string)e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.DateTime Fh8j6MY1LAAv0waf0by6(){
+        internal static System.DateTime GetNow(){
             // This returns local time, not UTC.
             return System.DateTime.Now;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DyTrtGY1DyJ7Gyf3Sc9q(object e){
+        internal static object GetSelectedValue(object e){
             // SelectedValue is null when the list has no selection.
             return ((System.Windows.Forms.ListControl)e).SelectedValue;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int yY2vXgY1H4YgtevI2tAZ(object e){
+        internal static int IntFromObject(object e){
             return Frame.DataType.int_from_obj(e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object nCXUwoY1rKXgu8ougAQQ(object e, object i){
+        internal static object GetNowLibByCond(object e, object i){
             return ((Parameters.db_NowLib)e).GetNowLibByCond((string)i);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object QAKGciY1dq3kyt5H3pEk(object e){
+        internal static object GetRows(object e){
             return ((System.Windows.Forms.DataGridView)e).Rows;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int JxfDUlY1ArQpoxL9xWvO(object e){
+        internal static int GetRowCollectionCount(object e){
             // Rows.Count gives the same count as RowCount, including any new-row placeholder.
             return ((System.Windows.Forms.DataGridViewRowCollection)e).Count;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object mtss6oY1ZKiIvwbKuMvg(object e, int i){
+        internal static object GetColumnAt(object e, int i){
             return ((System.Windows.Forms.DataGridViewColumnCollection)e)[i];
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object I1nGYxY1lLP1aMImWu7j(object e){
+        internal static object GetHeaderCell(object e){
             return ((System.Windows.Forms.DataGridViewColumn)e).HeaderCell;
         }
         /// <summary>
         /// Setting the header cell's Value changes the text shown in the column header.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void wRR8BiY1tLKRSqCDNaPV(object e, object i){
+        internal static void SetCellValue(object e, object i){
             ((System.Windows.Forms.DataGridViewCell)e).Value = i;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object MvhnH2Y1vdpCIBG0O2EJ(object e){
+        internal static object GetCategoryGroups(object e){
             return Parameters.biz_NowLib.Get_分类分组((string)e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object nCxYTcY14KcJtKry0INN(object e, object i){
+        internal static object SelectLibGroups(object e, object i){
             return ((Parameters.db_NowLib)e).Select_仓库分组((string)i);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void GJ3mx4Y1Wvj9wjsYSjPn(object e, object i){
+        internal static void DrawSalesRatio(object e, object i){
             Frame.CommFun.Set_绘制dgv单元格销量比例((System.Windows.Forms.DataGridView)e, (string)i);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object L3vYtpY1wvKtkbj7OmUD(object e){
+        internal static object GetSelectedTab(object e){
             return ((DevComponents.DotNetBar.TabControl)e).SelectedTab;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool tyq61MY1IahNEEW8LwWe(object e){
+        internal static bool FocusControl(object e){
             // Focus returns false when the control cannot take focus, for example while it is
             // hidden or disabled.
             return ((System.Windows.Forms.Control)e).Focus();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object g7iAQyY1kr5hqrDyRfWi(object e){
+        internal static object GetCurrentRow(object e){
             // CurrentRow is null when the grid has no current cell, so reading its Cells then
             // throws NullReferenceException.
             return ((System.Windows.Forms.DataGridView)e).CurrentRow;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object AF7Mb6Y1UnwfMdIw5GhF(object e){
+        internal static object GetCells(object e){
             return ((System.Windows.Forms.DataGridViewRow)e).Cells;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object tgleEAY1CB7DLDn4hMAp(object e, object i){
+        internal static object GetCell(object e, object i){
             // The cell indexer by column name throws ArgumentException when no column has that
             // name, so a renamed grid column fails here.
             return ((System.Windows.Forms.DataGridViewCellCollection)e)[(string)i];
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object KU1hOxY1E90w2WeQCqC7(object e){
+        internal static object GetCellValue(object e){
             return ((System.Windows.Forms.DataGridViewCell)e).Value;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CtEON6Y1VfbswGjTfgGP(object e){
+        internal static object QuerySerialsByCond(object e){
             return Parameters.biz_NowLib_serial.Query_osByCond((string)e);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object NtutgMY1NX6p7xm8xGFK(object e){
+        internal static object GetSerialNumber(object e){
             return ((Parameters.o_NowLib_serial)e).序列号;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static System.Windows.Forms.DialogResult K4J8LtY15ybyTZtrVj85(object e){
+        internal static System.Windows.Forms.DialogResult ShowFormDialog(object e){
             // ShowDialog blocks until the dialog closes, then returns how it was closed.
             return ((System.Windows.Forms.Form)e).ShowDialog();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object qm9p4VY1gWA7HM8Ubss5(object e){
+        internal static object FindFormOf(object e){
             // FindForm returns null when the control is not placed on a form.
             return ((System.Windows.Forms.Control)e).FindForm();
         }
@@ -226,22 +226,22 @@ namespace Query
         /// An owned form stays above its owner and is minimized and closed along with it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PmatdpY1fUhpZrhBoMVO(object e, object i){
+        internal static void AddOwnedFormTo(object e, object i){
             ((System.Windows.Forms.Form)e).AddOwnedForm((System.Windows.Forms.Form)i);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void oB7kZsY1SH0rcKDRisNR(object e, object i){
+        internal static void ShowImage(object e, object i){
             ((Common.FrmD_商品图片)e).Show_图片((string)i);
         }
         /// <summary>
         /// Activate brings the form to the front and gives it focus when the application is active.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void E1KBTnY1QsBD7tt0ZMj1(object e){
+        internal static void ActivateForm(object e){
             ((System.Windows.Forms.Form)e).Activate();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool yhTqTEY13HHi8KYVmVRf(object e){
+        internal static bool IsVisible(object e){
             // Visible on a control reads false whenever a parent is hidden, even if the control's
             // own flag is set.
             return ((System.Windows.Forms.Control)e).Visible;
@@ -250,7 +250,7 @@ namespace Query
         /// PerformClick raises the item's click as though the user had clicked it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void fT1j7VY1j1y1gCMRWnf5(object e){
+        internal static void PerformClick(object e){
             ((DevComponents.DotNetBar.PopupItemControl)e).PerformClick();
         }
     }
