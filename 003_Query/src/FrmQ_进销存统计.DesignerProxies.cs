@@ -18,7 +18,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void p0cjiOYycJdvcIgIOHxc(object e, System.Windows.Forms.Padding i)
+    	internal static void SetPadding(object e, System.Windows.Forms.Padding i)
     	{
     		((Control)e).Padding = i;
     	}
@@ -30,7 +30,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void JBAaJEYyqvWpvRqa1fn5(object e, DevComponents.DotNetBar.eBorderType i)
+    	internal static void SetItemStyleBorder(object e, DevComponents.DotNetBar.eBorderType i)
     	{
     		((DevComponents.DotNetBar.ItemStyle)e).Border = i;
     	}
@@ -42,7 +42,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void ewuDJ2YyP81YjE3OreSC(object e, DevComponents.DotNetBar.eBorderSide i)
+    	internal static void SetItemStyleBorderSide(object e, DevComponents.DotNetBar.eBorderSide i)
     	{
     		((DevComponents.DotNetBar.ItemStyle)e).BorderSide = i;
     	}
@@ -54,7 +54,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void AIjYu6YymR5YqlolSQ2U(object e, object i)
+    	internal static void SetPanelTabItem(object e, object i)
     	{
     		((DevComponents.DotNetBar.TabControlPanel)e).TabItem = (DevComponents.DotNetBar.TabItem)i;
     	}
@@ -66,7 +66,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void kkPO6bYyRU4qNSKTZNfw(object e, bool i)
+    	internal static void SetNumBoxAllowDown(object e, bool i)
     	{
     		((TextNumBox)e).allowDown = i;
     	}
@@ -78,7 +78,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void cNZA4dYynq27tbItt1nB(object e, bool i)
+    	internal static void SetNumBoxAllowEnter(object e, bool i)
     	{
     		((TextNumBox)e).allowEnter = i;
     	}
@@ -90,7 +90,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void W9qnvKYyi09pLncYc2pe(object e, bool i)
+    	internal static void SetNumBoxAllowNegative(object e, bool i)
     	{
     		((TextNumBox)e).AllowNegative = i;
     	}
@@ -102,7 +102,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void va9MaxYyzSO9HTltFZEi(object e, bool i)
+    	internal static void SetNumBoxAllowUp(object e, bool i)
     	{
     		((TextNumBox)e).allowUp = i;
     	}
@@ -114,7 +114,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <returns>System.Object</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static object MgAlEAYX2xtZlaRHn8HA(object e)
+    	internal static object GetTextBoxBorder(object e)
     	{
     		// The result comes back typed as object, so a caller has to cast it to the DotNetBar
     		// style type before handing it to the ElementStyle setters in this class, such as the
@@ -135,7 +135,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void WUsv5EYXYvwwG8gxxeRZ(object e, object i)
+    	internal static void SetStyleClass(object e, object i)
     	{
     		((DevComponents.DotNetBar.ElementStyle)e).Class = (string)i;
     	}
@@ -147,7 +147,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void fHkLFJYXMuLoQlckbX9l(object e, int i)
+    	internal static void SetNumBoxDecimalPlaces(object e, int i)
     	{
     		((TextNumBox)e).DecimalPlaces = i;
     	}
@@ -159,7 +159,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void K4aQJiYXhsJO3CWYaVMI(object e, TextNumBox.enum_字符输入控制 i)
+    	internal static void SetNumBoxCharInput(object e, TextNumBox.enum_字符输入控制 i)
     	{
     		((TextNumBox)e).Input_字符输入控制 = i;
     	}
@@ -171,7 +171,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void SphXpiYXBVlWkBeymmgr(object e, TextNumBox.enumInputType i)
+    	internal static void SetNumBoxInputType(object e, TextNumBox.enumInputType i)
     	{
     		((TextNumBox)e).InputType = i;
     	}
@@ -183,7 +183,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void gTRT3kYXobSTo3p11ikq(object e, object i)
+    	internal static void AddKeyDown(object e, object i)
     	{
     		((Control)e).KeyDown += (KeyEventHandler)i;
     	}
@@ -195,7 +195,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void EQBE3jYX6mWYX5oU5G6t(object e, bool i)
+    	internal static void SetAutoSize(object e, bool i)
     	{
     		((Control)e).AutoSize = i;
     	}
@@ -207,7 +207,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <returns>System.Object</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static object xABHlpYX1UwO2gKxyP4r(object e)
+    	internal static object GetBackgroundStyle(object e)
     	{
     		// e must derive from BaseItemControl, not just from Control; the cast is to that base
     		// class, so any DotNetBar item control works but a standard Windows Forms control
@@ -224,7 +224,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color nQi6jyYXTkIK7GDJ1hCo()
+    	internal static System.Drawing.Color GetBlackColor()
     	{
     		// This is a fixed colour and does not follow the Windows colour scheme, unlike the
     		// SystemColors getters further down. Text set to it stays black under a high-contrast
@@ -239,7 +239,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void juKwVCYXKL5pcuHHpYQZ(object e, System.Drawing.Color i)
+    	internal static void SetForeColor(object e, System.Drawing.Color i)
     	{
     		((Control)e).ForeColor = i;
     	}
@@ -251,7 +251,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void T3Vt5QYXbTRqrJGsR0IP(object e, bool i)
+    	internal static void SetComboAddSpace(object e, bool i)
     	{
     		((MyComboBox)e).Add_Space = i;
     	}
@@ -263,7 +263,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void hVrvBuYX9c73WLYxFW5B(object e, bool i)
+    	internal static void SetComboAllowDown(object e, bool i)
     	{
     		((MyComboBox)e).allowDown = i;
     	}
@@ -275,7 +275,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void PD08ySYXFPmUTBfkqsW2(object e, bool i)
+    	internal static void SetComboAllowEnter(object e, bool i)
     	{
     		((MyComboBox)e).allowEnter = i;
     	}
@@ -287,7 +287,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void HVVwpOYX8LV112QY3C41(object e, bool i)
+    	internal static void SetComboAllowUp(object e, bool i)
     	{
     		((MyComboBox)e).allowUp = i;
     	}
@@ -299,7 +299,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void DC6iqfYX7xcO2IGdoUmT(object e, EnumContentType i)
+    	internal static void SetComboContentType(object e, EnumContentType i)
     	{
     		((MyComboBox)e).ContentType = i;
     	}
@@ -311,7 +311,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void sTnvNeYXaf9mYqHGe3RZ(object e, DrawMode i)
+    	internal static void SetDrawMode(object e, DrawMode i)
     	{
     		((ComboBox)e).DrawMode = i;
     	}
@@ -323,7 +323,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void H2Z6vgYXOqEHfisZgqgo(object e, ComboBoxStyle i)
+    	internal static void SetDropDownStyle(object e, ComboBoxStyle i)
     	{
     		((ComboBox)e).DropDownStyle = i;
     	}
@@ -335,7 +335,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void yaB76nYX0PBmRdF02Aqx(object e, bool i)
+    	internal static void SetFormattingEnabled(object e, bool i)
     	{
     		((ListControl)e).FormattingEnabled = i;
     	}
@@ -347,7 +347,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void neIOXSYXpU4NolBGLJ7L(object e, int i)
+    	internal static void SetComboItemHeight(object e, int i)
     	{
     		((ComboBox)e).ItemHeight = i;
     	}
@@ -359,7 +359,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void qH0MtAYXy2sIPsc41Xji(object e, object i)
+    	internal static void SetComboOption(object e, object i)
     	{
     		((MyComboBox)e).option = (string)i;
     	}
@@ -371,7 +371,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void YWF7U8YXXvqoILx9k5b0(object e, AnchorStyles i)
+    	internal static void SetAnchor(object e, AnchorStyles i)
     	{
     		((Control)e).Anchor = i;
     	}
@@ -383,7 +383,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void XH4OIFYXJRSZXQ0U8sHP(object e, int i)
+    	internal static void SetSplitterDistance(object e, int i)
     	{
     		((SplitContainer)e).SplitterDistance = i;
     	}
@@ -395,7 +395,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void nROh3PYXG5NnQAepTcGX(object e, int i)
+    	internal static void SetSplitterWidth(object e, int i)
     	{
     		((SplitContainer)e).SplitterWidth = i;
     	}
@@ -407,7 +407,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void XH81ytYXxlBIAjNPvQAf(object e, bool i)
+    	internal static void SetSplitterTabStop(object e, bool i)
     	{
     		((Splitter)e).TabStop = i;
     	}
@@ -419,7 +419,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void uey6nfYXevYxNxK8OwId(object e, bool i)
+    	internal static void SetVisible(object e, bool i)
     	{
     		((Control)e).Visible = i;
     	}
@@ -431,7 +431,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void L8Sig5YXsbxD0FIDFobw(object e, bool i)
+    	internal static void SetAllowUserToAddRows(object e, bool i)
     	{
     		((DataGridView)e).AllowUserToAddRows = i;
     	}
@@ -443,7 +443,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void yYQ10xYXLxHVNhRGpTWs(object e, bool i)
+    	internal static void SetAllowUserToDeleteRows(object e, bool i)
     	{
     		((DataGridView)e).AllowUserToDeleteRows = i;
     	}
@@ -455,7 +455,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void NcGZpQYXDIhRQCM4ryvK(object e, System.Drawing.Color i)
+    	internal static void SetCellStyleBackColor(object e, System.Drawing.Color i)
     	{
     		((DataGridViewCellStyle)e).BackColor = i;
     	}
@@ -467,7 +467,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void sxNAEcYXH8BGJuM2v8M2(object e, object i)
+    	internal static void SetAlternatingRowsDefaultCellStyle(object e, object i)
     	{
     		((DataGridView)e).AlternatingRowsDefaultCellStyle = (DataGridViewCellStyle)i;
     	}
@@ -479,7 +479,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void EBAireYXriFXjV2Tk9il(object e, DataGridViewContentAlignment i)
+    	internal static void SetCellStyleAlignment(object e, DataGridViewContentAlignment i)
     	{
     		((DataGridViewCellStyle)e).Alignment = i;
     	}
@@ -490,7 +490,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color nZV4GaYXdvyGcMdhlxrU()
+    	internal static System.Drawing.Color GetControlColor()
     	{
     		// This returns a system colour, so the value follows the user's Windows colour scheme
     		// instead of being a fixed ARGB value. It takes no argument and cannot fail. It is the
@@ -506,7 +506,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void QuWkKrYXA3mY7XVNIQGH(object e, object i)
+    	internal static void SetCellStyleFont(object e, object i)
     	{
     		((DataGridViewCellStyle)e).Font = (System.Drawing.Font)i;
     	}
@@ -517,7 +517,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color bTVTuvYXZH7ItSwbSL69()
+    	internal static System.Drawing.Color GetWindowTextColor()
     	{
     		// This is the system text colour for window content, and it is meant to be paired with
     		// the Window background returned further down. If a cell style uses this colour for
@@ -533,7 +533,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void X3o6MhYXlys0qAKSQFpM(object e, System.Drawing.Color i)
+    	internal static void SetCellStyleForeColor(object e, System.Drawing.Color i)
     	{
     		((DataGridViewCellStyle)e).ForeColor = i;
     	}
@@ -544,7 +544,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color rqT8QcYXt7SSJMvBDfmi()
+    	internal static System.Drawing.Color GetHighlightColor()
     	{
     		// This is the system selection background. It is meant to be paired with HighlightText
     		// for the foreground, so that selected cells stay readable under every colour scheme.
@@ -560,7 +560,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void VHWeykYXvRTPXW33YFTQ(object e, System.Drawing.Color i)
+    	internal static void SetCellStyleSelectionBackColor(object e, System.Drawing.Color i)
     	{
     		((DataGridViewCellStyle)e).SelectionBackColor = i;
     	}
@@ -571,7 +571,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color GYlJ7JYX4xg0dbd5ZnaV()
+    	internal static System.Drawing.Color GetHighlightTextColor()
     	{
     		// This is the foreground that goes with the Highlight background above. Both are read
     		// from the current system scheme rather than stored as fixed numbers, so they keep
@@ -586,7 +586,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void TnZXnMYXWfKbkNVZItY8(object e, System.Drawing.Color i)
+    	internal static void SetCellStyleSelectionForeColor(object e, System.Drawing.Color i)
     	{
     		((DataGridViewCellStyle)e).SelectionForeColor = i;
     	}
@@ -598,7 +598,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void i1MayjYXwkMpVagBeZ7V(object e, DataGridViewTriState i)
+    	internal static void SetCellStyleWrapMode(object e, DataGridViewTriState i)
     	{
     		((DataGridViewCellStyle)e).WrapMode = i;
     	}
@@ -610,7 +610,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void L6oWOfYXIMPhLsYpA9CP(object e, object i)
+    	internal static void SetColumnHeadersDefaultCellStyle(object e, object i)
     	{
     		((DataGridView)e).ColumnHeadersDefaultCellStyle = (DataGridViewCellStyle)i;
     	}
@@ -622,7 +622,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void BLLWc6YXkvWt8J7HUq4S(object e, DataGridViewColumnHeadersHeightSizeMode i)
+    	internal static void SetColumnHeadersHeightSizeMode(object e, DataGridViewColumnHeadersHeightSizeMode i)
     	{
     		((DataGridView)e).ColumnHeadersHeightSizeMode = i;
     	}
@@ -634,7 +634,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <returns>System.Object</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static object kyJcLyYXUYb99rikDDaq(object e)
+    	internal static object GetColumns(object e)
     	{
     		// The collection comes back as object and is meant to be cast and passed to the
     		// AddRange helper. DataGridView rejects a null array there and also rejects a column
@@ -653,7 +653,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void KHMoKlYXCjHuv3DJYdpV(object e, object i)
+    	internal static void AddColumnRange(object e, object i)
     	{
     		((DataGridViewColumnCollection)e).AddRange((DataGridViewColumn[])i);
     	}
@@ -664,7 +664,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color jcFOCoYXEn9vkt6oFXIH()
+    	internal static System.Drawing.Color GetWindowColor()
     	{
     		// This is the system background for window content. It is the counterpart of
     		// WindowText; a default cell style built from these two keeps its contrast under any
@@ -678,7 +678,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color waWjMiYXVEGmZl8mAs8L()
+    	internal static System.Drawing.Color GetControlTextColor()
     	{
     		// This is the system text colour for controls, the foreground that goes with the
     		// Control background above. Pairing it with the Window background instead still reads
@@ -693,7 +693,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void TEOWBJYXNBuI3VFve98n(object e, object i)
+    	internal static void SetGridDefaultCellStyle(object e, object i)
     	{
     		((DataGridView)e).DefaultCellStyle = (DataGridViewCellStyle)i;
     	}
@@ -705,7 +705,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void OJ5S1OYX5YweEwXMOWrZ(object e, System.Drawing.Color i)
+    	internal static void SetGridColor(object e, System.Drawing.Color i)
     	{
     		((DataGridView)e).GridColor = i;
     	}
@@ -717,7 +717,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void H1cAACYXgB3wyk2DCdgF(object e, bool i)
+    	internal static void SetMultiSelect(object e, bool i)
     	{
     		((DataGridView)e).MultiSelect = i;
     	}
@@ -729,7 +729,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void iwwsxDYXfbQ3FnYoSdHM(object e, bool i)
+    	internal static void SetGridReadOnly(object e, bool i)
     	{
     		((DataGridView)e).ReadOnly = i;
     	}
@@ -741,7 +741,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void E3QcloYXSqnCyf9bam9e(object e, bool i)
+    	internal static void SetRowHeadersVisible(object e, bool i)
     	{
     		((DataGridView)e).RowHeadersVisible = i;
     	}
@@ -753,7 +753,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void GInbTbYXQuUpOJKXnWlN(object e, int i)
+    	internal static void SetRowHeadersWidth(object e, int i)
     	{
     		((DataGridView)e).RowHeadersWidth = i;
     	}
@@ -765,7 +765,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <returns>System.Object</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static object MihTA8YX3eL2txmLXcoi(object e)
+    	internal static object GetRowTemplate(object e)
     	{
     		// The row template is a DataGridViewRow returned as object. Its Height, set through
     		// the helper that casts to DataGridViewRow, applies to rows the grid creates after the
@@ -781,7 +781,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void DExtMTYXjMO8CIXn8WXF(object e, int i)
+    	internal static void SetRowHeight(object e, int i)
     	{
     		((DataGridViewRow)e).Height = i;
     	}
@@ -793,7 +793,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void M6dqwvYXuant29olxqhO(object e, DataGridViewSelectionMode i)
+    	internal static void SetSelectionMode(object e, DataGridViewSelectionMode i)
     	{
     		((DataGridView)e).SelectionMode = i;
     	}
@@ -805,7 +805,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void RqPbtKYXck8jjMUVd6nR(object e, object i)
+    	internal static void AddCurrentCellChanged(object e, object i)
     	{
     		((DataGridView)e).CurrentCellChanged += (EventHandler)i;
     	}
@@ -817,7 +817,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void onG3DxYXqoSLwQLeYK0w(object e, object i)
+    	internal static void SetDataPropertyName(object e, object i)
     	{
     		((DataGridViewColumn)e).DataPropertyName = (string)i;
     	}
@@ -829,7 +829,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void PWTGypYXPuIhyfxs5ES1(object e, object i)
+    	internal static void SetHeaderText(object e, object i)
     	{
     		((DataGridViewColumn)e).HeaderText = (string)i;
     	}
@@ -841,7 +841,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void zhRhwrYXmlNO6cKpanI0(object e, object i)
+    	internal static void SetColumnName(object e, object i)
     	{
     		((DataGridViewColumn)e).Name = (string)i;
     	}
@@ -853,7 +853,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void aTFjOeYXR0kRfjAtjPk4(object e, bool i)
+    	internal static void SetBandReadOnly(object e, bool i)
     	{
     		((DataGridViewBand)e).ReadOnly = i;
     	}
@@ -865,7 +865,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void bPNSJLYXnqd6lx9BC5Jo(object e, bool i)
+    	internal static void SetBandVisible(object e, bool i)
     	{
     		((DataGridViewBand)e).Visible = i;
     	}
@@ -877,7 +877,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void gq4mTSYXiqf5xBZG0Msr(object e, DataGridViewAutoSizeColumnMode i)
+    	internal static void SetAutoSizeMode(object e, DataGridViewAutoSizeColumnMode i)
     	{
     		((DataGridViewColumn)e).AutoSizeMode = i;
     	}
@@ -889,7 +889,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void U0JHfwYXzXo4A0Lx7LKv(object e, float i)
+    	internal static void SetFillWeight(object e, float i)
     	{
     		((DataGridViewColumn)e).FillWeight = i;
     	}
@@ -901,7 +901,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void GuGqSAYJ276gIak0oV9p(object e, bool i)
+    	internal static void SetUseVisualStyleBackColor(object e, bool i)
     	{
     		((ButtonBase)e).UseVisualStyleBackColor = i;
     	}
@@ -913,7 +913,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void kWr5fnYJYWG2CU5IagqY(object e, object i)
+    	internal static void AddCheckedChanged(object e, object i)
     	{
     		((RadioButton)e).CheckedChanged += (EventHandler)i;
     	}
@@ -925,7 +925,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void ShSAANYJMCnIgugcBIKa(object e, bool i)
+    	internal static void SetRadioChecked(object e, bool i)
     	{
     		((RadioButton)e).Checked = i;
     	}
@@ -937,7 +937,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void yjdlbMYJhtGbQ5LqxJsI(object e, bool i)
+    	internal static void SetRadioTabStop(object e, bool i)
     	{
     		((RadioButton)e).TabStop = i;
     	}
@@ -949,7 +949,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void fqOvd2YJBIeduejDd6bE(object e, bool i)
+    	internal static void SetHideSelection(object e, bool i)
     	{
     		((TreeView)e).HideSelection = i;
     	}
@@ -961,7 +961,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void MsTDrAYJop9N4cBN5wES(object e, int i)
+    	internal static void SetTreeItemHeight(object e, int i)
     	{
     		((TreeView)e).ItemHeight = i;
     	}
@@ -973,7 +973,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void iEf7GgYJ6qPaPV9pFONk(object e, object i)
+    	internal static void AddAfterSelect(object e, object i)
     	{
     		((TreeView)e).AfterSelect += (TreeViewEventHandler)i;
     	}
@@ -985,7 +985,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void MhtYBwYJ12smnpA3xd9D(object e, int i)
+    	internal static void SetColumnHeadersHeight(object e, int i)
     	{
     		((DataGridView)e).ColumnHeadersHeight = i;
     	}
@@ -997,7 +997,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <returns>System.Object</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static object DRWIOhYJTGlSE6EFM3R0(object e)
+    	internal static object GetBandDefaultCellStyle(object e)
     	{
     		// e may be a column or a row, because the cast is to their common base,
     		// DataGridViewBand. When a band has no style yet, reading this property creates one,
@@ -1013,7 +1013,7 @@ namespace Query
     	/// </summary>
     	/// <returns>System.Drawing.Color</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static System.Drawing.Color pdhSJ5YJKMckUjEMuyZs()
+    	internal static System.Drawing.Color GetGradientActiveCaptionColor()
     	{
     		// This is the system gradient colour for an active title bar. It follows the user's
     		// colour scheme, so a border or background built from it changes along with the window
@@ -1028,7 +1028,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void Sq0wlRYJboqUwU3nh25u(object e, DevComponents.DotNetBar.eStyleBorderType i)
+    	internal static void SetBorderBottom(object e, DevComponents.DotNetBar.eStyleBorderType i)
     	{
     		((DevComponents.DotNetBar.ElementStyle)e).BorderBottom = i;
     	}
@@ -1040,7 +1040,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void mU2TD8YJ9fvYl0sRiQrn(object e, System.Drawing.Color i)
+    	internal static void SetBorderBottomColor(object e, System.Drawing.Color i)
     	{
     		((DevComponents.DotNetBar.ElementStyle)e).BorderBottomColor = i;
     	}
@@ -1052,7 +1052,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void CtJXKTYJFYDyw0JKiJoM(object e, int i)
+    	internal static void SetBorderBottomWidth(object e, int i)
     	{
     		((DevComponents.DotNetBar.ElementStyle)e).BorderBottomWidth = i;
     	}
@@ -1064,7 +1064,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void Wdfjc3YJ8W1q0EJsZuXn(object e, System.Drawing.Color i)
+    	internal static void SetLineColor(object e, System.Drawing.Color i)
     	{
     		((TextBoxLine)e).LineColor = i;
     	}
@@ -1076,7 +1076,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void x3AiwQYJ7UPny4oHuEqX(object e, System.Windows.Forms.AccessibleRole i)
+    	internal static void SetAccessibleRole(object e, System.Windows.Forms.AccessibleRole i)
     	{
     		((Control)e).AccessibleRole = i;
     	}
@@ -1088,7 +1088,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void XqFEcgYJay8gR8d3R5kO(object e, DevComponents.DotNetBar.eButtonColor i)
+    	internal static void SetButtonColorTable(object e, DevComponents.DotNetBar.eButtonColor i)
     	{
     		((DevComponents.DotNetBar.ButtonX)e).ColorTable = i;
     	}
@@ -1100,7 +1100,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void ThCbfvYJOZ3OMH3UG93i(object e, object i)
+    	internal static void SetToolButtonGrid(object e, object i)
     	{
     		((Frame.MyControls.dgvToolButton)e).dgv_Using = (DataGridView)i;
     	}
@@ -1112,7 +1112,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void HMqPLmYJ05CZAgXaxrPi(object e, object i)
+    	internal static void SetToolButtonExcelCaption(object e, object i)
     	{
     		((Frame.MyControls.dgvToolButton)e).ExcelCaption = (string)i;
     	}
@@ -1124,7 +1124,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void fbKXAUYJpSuwn78Y5NvB(object e, bool i)
+    	internal static void SetToolButtonExcelAndPrint(object e, bool i)
     	{
     		((Frame.MyControls.dgvToolButton)e).isToExcelAndPrint = i;
     	}
@@ -1136,7 +1136,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void QT7pVYYJyucMQsoWG3qC(object e, System.Windows.Forms.ToolStripDropDownDirection i)
+    	internal static void SetToolButtonMenuLocation(object e, System.Windows.Forms.ToolStripDropDownDirection i)
     	{
     		((Frame.MyControls.dgvToolButton)e).menuLocation = i;
     	}
@@ -1148,7 +1148,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void gIOL1LYJXtsV1dJXrktt(object e, object i)
+    	internal static void SetToolButtonNoShowColumns(object e, object i)
     	{
     		((Frame.MyControls.dgvToolButton)e).NoShowColumns = (string)i;
     	}
@@ -1160,7 +1160,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void R9aNitYJJPf49ffn976b(object e, DevComponents.DotNetBar.eDotNetBarStyle i)
+    	internal static void SetPopupStyle(object e, DevComponents.DotNetBar.eDotNetBarStyle i)
     	{
     		((DevComponents.DotNetBar.PopupItemControl)e).Style = i;
     	}
@@ -1172,7 +1172,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void Xj0TubYJGQw6CKiSBEnH(object e, object i)
+    	internal static void SetToolButtonEndText(object e, object i)
     	{
     		((Frame.MyControls.dgvToolButton)e).TheEndText = (string)i;
     	}
@@ -1184,7 +1184,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void n1ipNSYJxRuMb3L0BPun(object e, object i)
+    	internal static void SetToolButtonHeaderText(object e, object i)
     	{
     		((Frame.MyControls.dgvToolButton)e).TheHeaderText = (string)i;
     	}
@@ -1196,7 +1196,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void AGu64rYJePuEewwYRQP2(object e, object i)
+    	internal static void AddClick(object e, object i)
     	{
     		((Control)e).Click += (EventHandler)i;
     	}
@@ -1208,7 +1208,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void irfMmyYJsrXQlnc7fbMr(object e, System.DateTime i)
+    	internal static void SetBeginDate(object e, System.DateTime i)
     	{
     		((DateInterval)e)._BeginDate = i;
     	}
@@ -1220,7 +1220,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void MNAv4bYJLrCYfe52An2P(object e, System.DateTime i)
+    	internal static void SetCurrentDate(object e, System.DateTime i)
     	{
     		((DateInterval)e)._CurrentDate = i;
     	}
@@ -1232,7 +1232,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void GeRpOIYJDl8ouCoSgrgw(object e, System.DateTime i)
+    	internal static void SetEndDate(object e, System.DateTime i)
     	{
     		((DateInterval)e)._EndDate = i;
     	}
@@ -1244,7 +1244,7 @@ namespace Query
     	/// <param name="e">参数 e</param>
     	/// <param name="i">参数 i</param>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void FAdxlpYJH0cQW8oaksem(object e, bool i)
+    	internal static void SetIsHorizontal(object e, bool i)
     	{
     		((DateInterval)e)._IsHorizontal = i;
     	}
@@ -1257,7 +1257,7 @@ namespace Query
     	/// <param name="e">System.Windows.Forms.Control</param>
     	/// <returns>System.Void</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void WDcco9YJrWypaCBocvGB(object e, object i)
+    	internal static void SetFont(object e, object i)
     	{
     		((Control)e).Font = (System.Drawing.Font)i;
     	}
@@ -1270,7 +1270,7 @@ namespace Query
     	/// <param name="e">System.Windows.Forms.Control</param>
     	/// <returns>System.Void</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void uoNeC7YJd5ZY345196u0(object e, System.Drawing.Size i)
+    	internal static void SetMaximumSize(object e, System.Drawing.Size i)
     	{
     		((Control)e).MaximumSize = i;
     	}
@@ -1283,7 +1283,7 @@ namespace Query
     	/// <param name="e">System.Windows.Forms.Control</param>
     	/// <returns>System.Void</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void B0GKMaYJA9ALsnH8dsNV(object e, System.Drawing.Size i)
+    	internal static void SetMinimumSize(object e, System.Drawing.Size i)
     	{
     		((Control)e).MinimumSize = i;
     	}
@@ -1296,7 +1296,7 @@ namespace Query
     	/// <param name="e">DevComponents.DotNetBar.TabItem</param>
     	/// <returns>System.Void</returns>
     	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    	internal static void pWjvEwYJZ9gP0SCIoNIW(object e, object i)
+    	internal static void SetAttachedControl(object e, object i)
     	{
     		((DevComponents.DotNetBar.TabItem)e).AttachedControl = (Control)i;
     	}
