@@ -542,7 +542,7 @@ namespace Query
             this.cb_票状态.Items.AddRange(new object[] { this.cbi_全部, this.cbi_草稿, this.cbi_已审核, this.cbi_已收款, this.cbi_已完成 });
             this.cb_票明细状态.Items.AddRange(new object[] { this.comboItem1, this.comboItem2, this.comboItem3 });
             this.cb_按赠品查询.Items.AddRange(new object[] { "全部", "只查询赠品", "不要查询赠品" });
-            this.Load += new System.EventHandler(this.FrmQ_销售查询_Load);
+            this.Load += new System.EventHandler(this.FrmQ_网店销售查询_Load);
             this.dgv_票.SelectionChanged += new System.EventHandler(this.dgv_票_SelectionChanged);
             this.txt_拼音码.TextChanged += new System.EventHandler(this.txt_拼音码_TextChanged);
             this.txt_拼音码_销售明细.TextChanged += new System.EventHandler(this.txt_拼音码_销售明细_TextChanged);

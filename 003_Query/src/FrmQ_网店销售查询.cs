@@ -17,7 +17,7 @@ namespace Query
             InitializeComponent();
         }
 
-        private void FrmQ_销售查询_Load(object sender, EventArgs e)
+        private void FrmQ_网店销售查询_Load(object sender, EventArgs e)
         {
             dtp_日期1._BeginDate = dtp_日期_采购明细._BeginDate = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
             dtp_日期1._EndDate = dtp_日期_采购明细._EndDate = DateTime.Now;

@@ -439,7 +439,7 @@ namespace Query
             this.cbi_已完成.Text = this.cbi_已完成2.Text = "已完成";
             this.cb_票状态.Items.AddRange(new object[] { this.cbi_全部, this.cbi_草稿, this.cbi_已审核, this.cbi_已完成 });
             this.cb_票状态明细.Items.AddRange(new object[] { this.cbi_全部2, this.cbi_草稿2, this.cbi_已审核2, this.cbi_已完成2 });
-            this.Load += new System.EventHandler(this.FrmQ_采购查询_Load);
+            this.Load += new System.EventHandler(this.FrmQ_采购订单查询_Load);
             this.txt_拼音码明细.TextChanged += new System.EventHandler(this.txt_拼音码_明细_TextChanged);
             this.btn_供应商.Click += new System.EventHandler(this.btn_供应商_Click);
             this.dgv_票.SelectionChanged += new System.EventHandler(this.dgv_票_SelectionChanged);

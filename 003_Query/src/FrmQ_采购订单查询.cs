@@ -120,7 +120,7 @@ namespace Query
         {
             InitializeComponent();
         }
-        private void FrmQ_采购查询_Load(object sender, EventArgs e)
+        private void FrmQ_采购订单查询_Load(object sender, EventArgs e)
         {
             _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
             _ISHave_全仓库查询权 = global_Set.LimitLibID == 0;

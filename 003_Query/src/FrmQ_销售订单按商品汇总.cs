@@ -28,7 +28,7 @@ namespace Query
 
         bool _Isinit = false;
 
-        private void FrmD_订单缺货汇总_Load(object sender, EventArgs e)
+        private void FrmQ_销售订单按商品汇总_Load(object sender, EventArgs e)
         {
             dgv_汇总.AutoGenerateColumns = false;
             dgv_票.AutoGenerateColumns = false;
@@ -869,7 +869,7 @@ namespace Query
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "FrmQ_销售订单按商品汇总";
             this.Text = "销售订单按商品汇总";
-            this.Load += new System.EventHandler(this.FrmD_订单缺货汇总_Load);
+            this.Load += new System.EventHandler(this.FrmQ_销售订单按商品汇总_Load);
             this.panel_Top.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

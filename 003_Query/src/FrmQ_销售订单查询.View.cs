@@ -366,7 +366,7 @@ namespace Query
             this.tab_Main.SelectedTabIndex = 0;
             this.cb_票状态.Items.AddRange(new object[] { "已审核", "草稿", "已完成" });
             this.cb_票状态明细.Items.AddRange(new object[] { "已审核", "草稿", "已完成" });
-            this.Load += new System.EventHandler(this.FrmQ_销售查询_Load);
+            this.Load += new System.EventHandler(this.FrmQ_销售订单查询_Load);
             this.btn_供应商.Click += new System.EventHandler(this.btn_供应商_Click);
             this.dgv_票.SelectionChanged += new System.EventHandler(this.dgv_票_SelectionChanged);
             this.btn_顾客_采购明细.Click += new System.EventHandler(this.btn_顾客_采购明细_Click);

@@ -19,7 +19,7 @@ namespace Query
             InitializeComponent();
         }
 
-        private void FrmQ_销售查询_Load(object sender, EventArgs e)
+        private void FrmQ_销售订单查询_Load(object sender, EventArgs e)
         {
             _IsHave_进价利润查看权 = biz_Right.os_NowOperatorRights.HaveRight("4830", "基础资料查询-进价利润查看权");
             _ISHave_全仓库查询权 = global_Set.LimitLibID == 0;

@@ -537,7 +537,7 @@ namespace Query
 			this.Font = new Font(LoadString(34), 10.5f);
 			this.Name = LoadString(54740);
 			this.Text = LoadString(54506);
-			this.Load += new EventHandler(this.FrmD_订单缺货汇总_Load);
+			this.Load += new EventHandler(this.FrmQ_销售订单缺货汇总_Load);
 			this.panel_Top.ResumeLayout(false);
 			this.panel_Close.ResumeLayout(false);
 			this.panel_Main.ResumeLayout(false);
@@ -548,7 +548,7 @@ namespace Query
 			((System.ComponentModel.ISupportInitialize)this.dgv_票).EndInit();
 			this.ResumeLayout(false);
 		}
-		private void FrmD_订单缺货汇总_Load(object sender, EventArgs e)
+		private void FrmQ_销售订单缺货汇总_Load(object sender, EventArgs e)
 		{
 			// Columns are bound through DataPropertyName only; turning auto-generation back on
 			// would append every query column to both grids.
