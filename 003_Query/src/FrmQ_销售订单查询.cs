@@ -223,7 +223,7 @@ namespace Query
 
             frm._Allow_添加顾客 = false;
             frm.ShowDialog();
-            if ((object)frm.oCustomer != null)
+            if (frm.oCustomer != null)
             {
                 _oCustomer = frm.oCustomer;
                 txt_顾客.Text = _oCustomer.顾客名称;
@@ -243,7 +243,7 @@ namespace Query
             FrmD_ChooseCustomer frm = new FrmD_ChooseCustomer();
             frm._Allow_添加顾客 = false;
             frm.ShowDialog();
-            if ((object)frm.oCustomer != null)
+            if (frm.oCustomer != null)
             {
                 _oCustomer = frm.oCustomer;
                 txt_顾客_采购明细.Text = _oCustomer.顾客名称;
