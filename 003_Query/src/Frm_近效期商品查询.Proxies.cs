@@ -31,15 +31,13 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ReturnTrue()
         {
-            bool RetSub = true;
-            return RetSub;
+            return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ReturnFalse()
         {
-            bool RetSub = false;
-            return RetSub;
+            return false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -58,8 +56,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetExStyle(object e)
         {
-            int RetSub = ((System.Windows.Forms.CreateParams)e).ExStyle;
-            return RetSub;
+            return ((System.Windows.Forms.CreateParams)e).ExStyle;
 
         }
 
@@ -87,8 +84,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HaveRight(object e, object i, object o)
         {
-          bool RetSub = ((os_Right)e).HaveRight((string)i, (string)o);
-          return RetSub;
+          return ((os_Right)e).HaveRight((string)i, (string)o);
 
         }
 
@@ -188,8 +184,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int LoadRegInt(object e, object i, object o, int u)
         {
-            int RetSub = CommonX.LoadReg((string)e, (string)i, (string)o, u);
-            return RetSub;
+            return CommonX.LoadReg((string)e, (string)i, (string)o, u);
 
         }
 
@@ -202,8 +197,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadRegString(object e, object i, object o, object u)
         {
-            object RetSub = CommonX.LoadReg((string)e, (string)i, (string)o, (string)u);
-            return RetSub;
+            return CommonX.LoadReg((string)e, (string)i, (string)o, (string)u);
 
         }
 
@@ -216,8 +210,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsExpiryEnabled()
         {
-            bool RetSub = global_Set.Is_启用有效期;
-            return RetSub;
+            return global_Set.Is_启用有效期;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -235,8 +228,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetRowCollectionCount(object e)
         {
-            int RetSub = ((System.Windows.Forms.DataGridViewRowCollection)e).Count;
-            return RetSub;
+            return ((System.Windows.Forms.DataGridViewRowCollection)e).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -254,8 +246,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsRadioChecked(object e)
         {
-            bool RetSub = ((System.Windows.Forms.RadioButton)e).Checked;
-            return RetSub;
+            return ((System.Windows.Forms.RadioButton)e).Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -270,22 +261,19 @@ namespace Query
             // int.Parse throws FormatException for non-numeric text and ArgumentNullException for
             // null. It throws OverflowException outside the Int32 range, for example for
             // "2147483648".
-            int RetSub = int.Parse((string)e);
-            return RetSub;
+            return int.Parse((string)e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetBeginDate(object e)
         {
-            DateTime RetSub = ((Common.DateInterval)e)._BeginDate;
-            return RetSub;
+            return ((Common.DateInterval)e)._BeginDate;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetEndDate(object e)
         {
-            DateTime RetSub = ((Common.DateInterval)e)._EndDate;
-            return RetSub;
+            return ((Common.DateInterval)e)._EndDate;
 
         }
 
@@ -421,8 +409,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetNodeLevel(object e)
         {
-            int RetSub = ((System.Windows.Forms.TreeNode)e).Level;
-            return RetSub;
+            return ((System.Windows.Forms.TreeNode)e).Level;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -511,15 +498,13 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int StrToInt(object e)
         {
-            int RetSub = DataType.strToInt((string)e);
-            return RetSub;
+            return DataType.strToInt((string)e);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveRegInt(object e, object i, object o, int u)
         {
-            bool RetSub = CommonX.SaveReg((string)e, (string)i, (string)o, u);
-            return RetSub;
+            return CommonX.SaveReg((string)e, (string)i, (string)o, u);
 
         }
 
@@ -532,8 +517,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveRegString(object e, object i, object o, object u)
         {
-            bool RetSub = CommonX.SaveReg((string)e, (string)i, (string)o, (string)u);
-            return RetSub;
+            return CommonX.SaveReg((string)e, (string)i, (string)o, (string)u);
 
         }
 
@@ -631,8 +615,7 @@ namespace Query
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int IntFromObject(object e)
         {
-            int RetSub = DataType.int_from_obj(e);
-            return RetSub;
+            return DataType.int_from_obj(e);
         }
 
         /// <summary>
