@@ -5,13 +5,13 @@ using Parameters;
 namespace Stock
 {
     /// <summary>
-    /// The calls Frm_OutLib_EditX___.cs (the sale's payment, btn_销售收款_Click, and its line check) and
-    /// Frm_OutLIb_EditX.6.cs make by names no file declares: the hidden-string wrapper getText (the obfuscator
+    /// The calls Frm_OutLib_EditX.收款.cs (the sale's payment, btn_销售收款_Click, and its line check) and
+    /// Frm_OutLib_EditX.控件事件.cs make by names no file declares: the hidden-string wrapper getText (the obfuscator
     /// stand-in) and one-line members, each the project's own call the name stands for.
     /// </summary>
     public partial class Frm_OutLib_EditX
     {
-        /// <summary>Frm_OutLIb_EditX.6.cs shows a header field's editor over its label while the mouse is on it (and hides it
+        /// <summary>Frm_OutLib_EditX.控件事件.cs shows a header field's editor over its label while the mouse is on it (and hides it
         /// after), as the sibling bill editors do inline (Frm_InOrder_Edit: cb_仓库.Visible = true / false).</summary>
         private void SetBtnEditImage(Control ctl, bool isShow) { ctl.Visible = isShow; }
 

@@ -8,7 +8,7 @@ namespace Stock
 {
     /// <summary>
     /// Two members of the sales-order list that its pieces call and no file of the first commit holds for this
-    /// program (Frm_OutOrder.9.cs holds another program's refresh_List已审核 over ZZYS tables and cls_Pub), written
+    /// program (Frm_OutOrder.另一版本.刷新已审核.cs holds another program's refresh_List已审核 over ZZYS tables and cls_Pub), written
     /// from their callers after refresh_List草稿 and the order editor's audit checks.
     /// </summary>
     public partial class Frm_OutOrder

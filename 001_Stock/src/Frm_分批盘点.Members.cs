@@ -9,7 +9,7 @@ namespace Stock
 {
     /// <summary>
     /// Members the joined pieces of Frm_分批盘点 call and that only its held-out pieces hold, in another program's
-    /// vocabulary and tables (Frm_____.15-.17.cs, frm________.Primary.cs): written from their callers over this
+    /// vocabulary and tables (Frm_分批盘点.另一版本.汇总.cs, .另一版本.全部明细.cs, .另一版本.批明细.cs, .另一版本.合计.cs): written from their callers over this
     /// program's count tables (PanDian, PanDianPi, PanDianDetail), reusing Parameters.KuCun.盘点. A batch's
     /// 盘点进度 is its step: 1 count, 2 recount, 3 correct stock, 4 done.
     /// </summary>

@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_分批盘点's view: no file of the first commit holds its InitializeComponent, so this is a plain one
-    /// written from the control fields Frm_CheckLib_Edit.cs declares and the handlers its pieces hold (wired by
+    /// written from the control fields Frm_分批盘点.cs declares and the handlers its pieces hold (wired by
     /// name): the store tabs on top; the batch page (the store's batch bar, the steps, the batch's count grid with
     /// its totals), the summary page (each store's progress bars and the batch list) and the all-lines page.
     /// </summary>

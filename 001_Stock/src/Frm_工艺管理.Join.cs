@@ -8,10 +8,10 @@ using Parameters;
 namespace Stock
 {
     /// <summary>
-    /// Frm_工艺管理's members that no piece of this program holds: its pieces Frm_工艺管理.21.cs (constructor,
-    /// load, template lists) and Frm_工艺管理.24.cs (record search) are another program's (held out), so the
+    /// Frm_工艺管理's members that no piece of this program holds: its pieces Frm_工艺管理.另一版本.加载.cs (constructor,
+    /// load, template lists) and Frm_工艺管理.另一版本.查找.cs (record search) are another program's (held out), so the
     /// constructor, the load, the two template lists (db_Gongyi) and the processing-record search are
-    /// written here from their callers: the layout's handlers, the record helpers of Frm_工艺管理.25.cs
+    /// written here from their callers: the layout's handlers, the record helpers of Frm_工艺管理.加工记录.cs
     /// (Clear_数组, Set_赋值_数组, Set_赋值_Dgv, set_加工记录_背景色) and db_Piao_Change's processing-record
     /// query that nothing else calls.
     /// </summary>

@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_智能采购计划's view: no file of the first commit holds its InitializeComponent, so this is a plain one
-    /// written from the control fields Frm_智能采购计划.cs and .3.cs declare, the grid columns the pieces read and the
+    /// written from the control fields Frm_智能采购计划.cs and Frm_智能采购计划.采购订单.cs declare, the grid columns the pieces read and the
     /// handlers they hold (wired by name): the conditions on top, the plan grid with its totals, the history of
     /// the current goods' purchase prices beside it, and the explanation shown before the first query.
     /// </summary>

@@ -10,7 +10,7 @@ namespace Stock
     /// Members the pieces of Frm_简易盘点 call on the form and no file of the first commit holds, written
     /// from their callers: the window states Frm_CheckLib hands in, the store limit, the loss-column setting,
     /// the count cell's difference, the stock reload before a correction and the list of the batch's lines
-    /// (the list piece Frm_简易盘点.5.cs is another grid design and stays out).
+    /// (the list piece Frm_简易盘点.另一版本.列表.cs is another grid design and stays out).
     /// </summary>
     public partial class Frm_简易盘点
     {
