@@ -51,7 +51,7 @@ namespace Stock
                 if (__iMegID < 1)
                     continue;
 
-                Parameters.o_Goods __oGoodsBase = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(__iMegID.ToString());
+                Parameters.o_Goods __oGoodsBase = Parameters.biz_Goods.Query_oByID(__iMegID.ToString());
                 if (__oGoodsBase == null)
                     continue;
 
@@ -105,7 +105,7 @@ namespace Stock
             {
                 __oItem = __o出票;
                 int __iMegId = __oItem.商品ID;
-                Parameters.o_Goods __oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(__iMegId.ToString());
+                Parameters.o_Goods __oGoods = Parameters.biz_Goods.Query_oByID(__iMegId.ToString());
 
                 Parameters.o_NowLib __oLib = null;
                 // Only goods with 少量帐标记 0 are matched to a stock lot; other goods are added with a
@@ -192,7 +192,7 @@ namespace Stock
                 __Row.DefaultCellStyle.BackColor = Color.White;
             }
 
-            __dsSet = (System.Data.DataSet)new db_Soldalix_Out_Order().GetList(__ID.ToString(), ""); 
+            __dsSet = new db_Soldalix_Out_Order().GetList(__ID.ToString(), ""); 
             if (__dsSet != null)
             {
                 foreach(System.Data.DataRow __row in __dsSet.Tables[0].Rows)

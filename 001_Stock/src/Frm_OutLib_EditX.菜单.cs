@@ -90,7 +90,7 @@ namespace Stock
             {
                 return;
             }
-            o_Goods goods = (o_Goods)biz_Goods.Query_oByID(num.ToString());
+            o_Goods goods = biz_Goods.Query_oByID(num.ToString());
             if (goods == null)
             {
                 return;
@@ -158,7 +158,7 @@ namespace Stock
                 return;
             }
             int num2 = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
-            o_Goods goods = (o_Goods)biz_Goods.Query_oByID(num2.ToString());
+            o_Goods goods = biz_Goods.Query_oByID(num2.ToString());
             if (goods == null)
             {
                 MessageBox.Show("没有找到该商品的资料");

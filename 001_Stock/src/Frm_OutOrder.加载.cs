@@ -198,7 +198,7 @@ namespace Stock
 
                 str_票号ID = dgv_订单草稿.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString();
             }
-            myObj = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(str_票号ID);
+            myObj = biz_Piao_Out_Order.Query_oByID(str_票号ID);
 
             // The order may have been deleted or moved since the lists were filled. Reloading all
             // three lists keeps the screen in step with the store.

@@ -65,7 +65,7 @@ namespace Stock
             Parameters.o_Piao_Out_Order iPiaoIn_Order;
             // The order is looked up again by id, so an order removed since the list was filled
             // gives null here rather than a stale object.
-            iPiaoIn_Order = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(o票状态.ToString());
+            iPiaoIn_Order = biz_Piao_Out_Order.Query_oByID(o票状态.ToString());
             if (iPiaoIn_Order == null)
             {
                 MessageBox.Show("请先选择审核订单，再进行操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -129,7 +129,7 @@ namespace Stock
                     break;
             }
 
-            p票号 = (Parameters.o_Piao_Out)biz_Piao_Out.Query_oByID(o.ToString());
+            p票号 = biz_Piao_Out.Query_oByID(o.ToString());
 
             // A missing ticket means the list is out of date, so it is reloaded before returning.
             if (p票号 == null)
@@ -195,7 +195,7 @@ namespace Stock
                 return;
             }
             int o票状态 = Convert.ToInt32(obj.Tag);
-            Parameters.o_Piao_Out_Order o = (Parameters.o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(o票状态.ToString());
+            Parameters.o_Piao_Out_Order o = biz_Piao_Out_Order.Query_oByID(o票状态.ToString());
 
             if (o == null)
             {

@@ -56,7 +56,7 @@ namespace Stock
                     break;
             }
 
-            oPiaoOutOrder = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(orderId.ToString());
+            oPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(orderId.ToString());
             // The order may have been deleted or changed by someone else since the lists were
             // filled. All three lists are reloaded so the stale entry goes away.
             if (oPiaoOutOrder == null)
@@ -133,7 +133,7 @@ namespace Stock
                 return;
             }
 
-            po = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(frm._strPiaoID);
+            po = biz_Piao_Out_Order.Query_oByID(frm._strPiaoID);
             if (po == null)
             {
                 MessageBoxEx.Show("找不到要复制的订单", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);

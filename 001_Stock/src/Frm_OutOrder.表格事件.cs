@@ -182,16 +182,16 @@ namespace Stock
                 result = Convert.ToInt32(dgv_订单审核.SelectedRows[0].Cells["订单审核_订单票ID"].Value.ToString());
             }
             Parameters.o_Piao_Out_Order vo_Piao_Out_Order = null;
-            vo_Piao_Out_Order = (Parameters.o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.Query_oByID(result.ToString());
+            vo_Piao_Out_Order = Parameters.biz_Piao_Out_Order.Query_oByID(result.ToString());
             if (vo_Piao_Out_Order == null)
                 return;
             Parameters.o_Customer vo_Customer = null;
             // The customer is looked up only for a positive serial. Otherwise it stays null and
             // the address below becomes an empty string.
             if (vo_Piao_Out_Order.顾客ID > 0)
-                vo_Customer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID(vo_Piao_Out_Order.顾客ID.ToString());
+                vo_Customer = Parameters.biz_Customer.Query_oByID(vo_Piao_Out_Order.顾客ID.ToString());
             System.Data.DataSet ds = null;
-            ds = (System.Data.DataSet)new Parameters.db_Soldalix_Out_Order().GetList(result.ToString(), "");
+            ds = new Parameters.db_Soldalix_Out_Order().GetList(result.ToString(), "");
             // With no item list, the panel is hidden rather than left showing another order's
             // lines.
             if (ds == null)

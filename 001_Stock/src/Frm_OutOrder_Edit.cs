@@ -44,7 +44,7 @@ namespace Stock
             if (outOrderPiaoID < 1)
                 return true;
 
-            ds = (DataSet)new db_Soldalix_Out_Order().GetList(outOrderPiaoID.ToString(), "");
+            ds = new db_Soldalix_Out_Order().GetList(outOrderPiaoID.ToString(), "");
             // A missing result is reported as a load failure. An empty table adds no rows and
             // returns true.
             if (ds == null || ds.Tables.Count < 1)
@@ -78,7 +78,7 @@ namespace Stock
             dgv_newRow.Cells["条码"].Value = DataRow["条码"];
 
 
-            oGood = (o_Goods)biz_Goods.Query_oByID(DataRow["商品ID"].ToString());
+            oGood = biz_Goods.Query_oByID(DataRow["商品ID"].ToString());
             if (oGood != null)
             {
                 // Single quotes are doubled because the category name is placed inside a quoted

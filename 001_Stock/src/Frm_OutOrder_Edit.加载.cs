@@ -154,7 +154,7 @@ namespace Stock
             // Shown handler close the form.
             if (_WindowState == "修改" || _WindowState == "只读")
             {
-                _oPiaoOutOrder = (o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.Query_oByID(_PiaoOutID);
+                _oPiaoOutOrder = Parameters.biz_Piao_Out_Order.Query_oByID(_PiaoOutID);
                 if (_oPiaoOutOrder == null)
                 {
                     MessageBoxEx.Show("没有找到该出货单。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -179,7 +179,7 @@ namespace Stock
             // never null after this; Add_一行商品 relies on that for pricing.
             if (_oPiaoOutOrder.顾客ID > 0)
             {
-                _oCustomer = (o_Customer)Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
+                _oCustomer = Parameters.biz_Customer.Query_oByID(_oPiaoOutOrder.顾客ID.ToString());
             }
 
             if (_oCustomer == null)
@@ -197,7 +197,7 @@ namespace Stock
 
             if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)Parameters.biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
+                _oCustomerType = Parameters.biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
             }
             else
             {

@@ -150,7 +150,7 @@ namespace Stock
 
             // The order is read back from the server after saving, and later steps work on this
             // copy rather than on the edited object.
-            Parameters.o_Piao_Out_Order o_销售单printSet = (Parameters.o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
+            Parameters.o_Piao_Out_Order o_销售单printSet = Parameters.biz_Piao_Out_Order.Query_oByID(_oPiaoOutOrder.订单票ID.ToString());
 
             if (o_销售单printSet == null)
             {
@@ -167,7 +167,7 @@ namespace Stock
 
             _oPiaoOutOrder = o_销售单printSet;
 
-            System.Data.DataSet ds = (DataSet)Parameters.biz_Soldalix_Out_Order.Query_重复商品(_oPiaoOutOrder.订单票ID);
+            System.Data.DataSet ds = Parameters.biz_Soldalix_Out_Order.Query_重复商品(_oPiaoOutOrder.订单票ID);
 
             // Any row returned here blocks the audit. The order has already been saved at this
             // point, but it stays unaudited.

@@ -156,7 +156,7 @@ namespace Stock
             Parameters.o_Soldalix_Out_Order[] o_s = frm._oSoldalixOutOrders;
             foreach (Parameters.o_Soldalix_Out_Order o_q in o_s)
             {
-                Parameters.o_Goods o_g = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(o_q.商品ID.ToString());
+                Parameters.o_Goods o_g = Parameters.biz_Goods.Query_oByID(o_q.商品ID.ToString());
 
                 Add_一行商品(o_g);
 
@@ -201,7 +201,7 @@ namespace Stock
                 return;
             }
 
-            o_Customer o = (o_Customer)biz_Customer.Query_oByID(_oCustomer.顾客ID.ToString());
+            o_Customer o = biz_Customer.Query_oByID(_oCustomer.顾客ID.ToString());
             if (o == null)
             {
                 MessageBox.Show("没有查找到顾客。");

@@ -64,7 +64,7 @@ namespace Stock
 
             // The order is reloaded through the locking call. If that returns null, the current
             // order object and the fields stay as they were.
-            Parameters.o_Piao_Out_Order oInfoPiaoOutOrder = (Parameters.o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(i.ToString());
+            Parameters.o_Piao_Out_Order oInfoPiaoOutOrder = biz_Piao_Out_Order.Query_oByID(i.ToString());
 
             if (oInfoPiaoOutOrder == null)
             {
@@ -113,7 +113,7 @@ namespace Stock
             // a previously chosen customer's type does not carry over.
             if (_oCustomer.顾客类型ID > 0)
             {
-                _oCustomerType = (o_CustomerType)biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
+                _oCustomerType = biz_CustomerType.Query_oByID(_oCustomer.顾客类型ID.ToString());
             }
             else
             {
@@ -169,7 +169,7 @@ namespace Stock
                     continue;
                 }
 
-                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
+                o_Goods oGoods = biz_Goods.Query_oByID(dgv_Main.Rows[i].Cells["商品ID"].Value.ToString());
 
                 decimal dZhe;
 

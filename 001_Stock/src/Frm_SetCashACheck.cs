@@ -64,7 +64,7 @@ namespace Stock
             string strID = dgv_Main.SelectedRows[0].Cells["设置ID"].Value.ToString();           
             FrmD_InputJiFen frmProF = new FrmD_InputJiFen();
             frmProF._strOperatorType = "修改";
-            frmProF._oSetJiFen = (o_SetJiFen)biz_SetJiFen.Query_oByID(strID);
+            frmProF._oSetJiFen = biz_SetJiFen.Query_oByID(strID);
             if (frmProF.ShowDialog() == DialogResult.Cancel)
                 return;
 

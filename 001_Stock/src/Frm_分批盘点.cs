@@ -174,7 +174,7 @@ namespace Stock
             }
             else if (_WindowState == "修改票")
             {
-                _oPanDian = (o_PanDian)biz_PanDian.Query_oByID(_oPanDianID);
+                _oPanDian = biz_PanDian.Query_oByID(_oPanDianID);
                 // On a failed fetch the method returns before the tabs are built, so the form
                 // stays open with empty pages.
                 if ((_oPanDian == null))

@@ -51,7 +51,7 @@ namespace Stock
                 return;
             }
 
-            _oCurrentLib = (o_Lib)Parameters.biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = Parameters.biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
             _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
             if (_区分供应商 == 1 || _区分批号 == 1)
                 btn_盘点机导入.Visible = false;
@@ -141,7 +141,7 @@ namespace Stock
                     }
                 case WindowState_修改:
                     {
-                        oPanDian = (o_PanDian)biz_PanDian.Query_oByID(_oPanDianID);
+                        oPanDian = biz_PanDian.Query_oByID(_oPanDianID);
                         if (oPanDian == null)
                         {
                             MessageBox.Show("当前盘点不存在！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -274,7 +274,7 @@ namespace Stock
             // Saving has to come before _oCurrentPanDianPi is replaced. Otherwise the edits made
             // on the old tab would be written against the new tab's batch.
             Save_盘点商品列表(null);
-            _oCurrentLib = (o_Lib)Parameters.biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
+            _oCurrentLib = Parameters.biz_Lib.Query_oByID(tab_Libs.SelectedTab.Tag.ToString());
             _oCurrentPanDianPi = set_当前盘点批(_oCurrentPanDian.盘点ID, _oCurrentLib.仓库ID);
             Refresh_盘点商品列表();
             set_简易盘点批状态();

@@ -42,7 +42,7 @@ namespace Stock
             o_Soldalix_In oSoldalixIn = null;
             db_Soldalix_In_Order dzio = new db_Soldalix_In_Order();
             int o订单票ID = oPiaoInOrder.订单票ID;
-            DataSet ds = (DataSet)dzio.SelectBy_InPiaoID2(o订单票ID.ToString(), "采购入库订单");
+            DataSet ds = dzio.SelectBy_InPiaoID2(o订单票ID.ToString(), "采购入库订单");
             if (ds == null || ds.Tables[0] == null || ds.Tables[0].Rows.Count < 1)
             {
                 MessageBox.Show("采购入库订单有问题，请检查！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -131,7 +131,7 @@ namespace Stock
 
             List<o_Soldalix_Out> oSoldalixOuts = new List<o_Soldalix_Out>();
             db_Soldalix_Out_Order db帐Out = new db_Soldalix_Out_Order();
-            DataSet ds帐Out = (DataSet)db帐Out.SelectBy_OutPiaoID2(oPiaoOutOrder.订单票ID.ToString(), "销售出库订单");
+            DataSet ds帐Out = db帐Out.SelectBy_OutPiaoID2(oPiaoOutOrder.订单票ID.ToString(), "销售出库订单");
             int 商品种数 = new db_Soldalix_Out_Order().Select_非不计库存商品种数(oPiaoOutOrder.订单票ID);
             if (ds帐Out == null || ds帐Out.Tables[0] == null || ds帐Out.Tables[0].Rows.Count < 1)
             {
@@ -149,7 +149,7 @@ namespace Stock
             // One query loads every positive stock row for all the order's products across the
             // chosen warehouses; each order line then filters this shared table instead of
             // querying again.
-            DataSet dsNL = (DataSet)new db_NowLib().SelectByCond(" 商品ID in (select 商品ID from 帐销售订单 where 订单票ID = " + oPiaoOutOrder.订单票ID + ") and 仓库ID in (" + strIOKId + ") and 数量 > 0");
+            DataSet dsNL = new db_NowLib().SelectByCond(" 商品ID in (select 商品ID from 帐销售订单 where 订单票ID = " + oPiaoOutOrder.订单票ID + ") and 仓库ID in (" + strIOKId + ") and 数量 > 0");
             // An empty stock result is only fatal when the order holds stock-tracked products;
             // orders made only of non-stock products may carry on with no stock rows.
             if (商品种数 != 0)
@@ -169,7 +169,7 @@ namespace Stock
                 decimal o折扣 = Frame.DataType.decimal_from_obj(dr["折扣"]);
                 string o帐备注 = dr["帐备注"].ToString();
                 string o仓库ID = dr["仓库ID"].ToString();
-                o_Goods goods = (o_Goods)biz_Goods.Query_oByID(o商品ID.ToString());
+                o_Goods goods = biz_Goods.Query_oByID(o商品ID.ToString());
                 if (goods == null)
                 {
                     // A missing product only shows a message; its line is skipped and the loop

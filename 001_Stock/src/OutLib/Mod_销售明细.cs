@@ -758,7 +758,7 @@ namespace Stock.OutLib
                 return "销售行为新增到新行时，序列号不能为空";
             }
 
-            o_Goods o_goods = (o_Goods)biz_Goods.Query_oByID(str_商品ID);
+            o_Goods o_goods = biz_Goods.Query_oByID(str_商品ID);
             if (o_goods == null)
             {
                 return "序列号‘" + str_商品ID + "’不存在商品";

@@ -168,7 +168,7 @@ namespace Stock.OutLib
             {
                 temp = "";
                 Parameters.db_Soldalix_Out_Order soldalix = new db_Soldalix_Out_Order();
-                DataSet os_dt = (DataSet)soldalix.Select_销售订单无库存商品(o.订单票ID.ToString(), temp);
+                DataSet os_dt = soldalix.Select_销售订单无库存商品(o.订单票ID.ToString(), temp);
                 if (os_dt != null && os_dt.Tables[0] != null && os_dt.Tables[0].Rows.Count > 0)
                 {
                     frm.btnI_订单未采购商品.Visible = true;
@@ -254,14 +254,14 @@ namespace Stock.OutLib
 
             if (!is_已审核)
             {
-                frm._o数据层.oPiao = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
+                frm._o数据层.oPiao = Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
 
                 if (frm._o数据层.oPiao == null)
                     throw new Exception("没有这个销售单" + int_销售票ID.ToString());
             }
             else
             {
-                o_cpoy = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
+                o_cpoy = Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
 
                 if (o_cpoy == null)
                 {

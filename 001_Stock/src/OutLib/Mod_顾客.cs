@@ -148,7 +148,7 @@ namespace Stock.OutLib
             int int_数据层_顾客ID = frm._o数据层.oPiao.顾客ID;
             if( int_数据层_顾客ID > 0 )
             {
-                frm._o数据层.oCustomer = (o_Customer)biz_Customer.Query_oByID( int_数据层_顾客ID.ToString() );
+                frm._o数据层.oCustomer = biz_Customer.Query_oByID( int_数据层_顾客ID.ToString() );
             }
 
             // Falls back to the default customer when the ticket has no customer or the lookup
