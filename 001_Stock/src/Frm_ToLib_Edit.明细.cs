@@ -203,8 +203,7 @@ namespace Stock
                 // an empty string as success and any other text as the error.
                 Frame.SaveLog.Write_App(oPiaoTo.票号 + " " + em.Message);
 
-                string Msg = em.Message.ToString();
-                return Msg;
+                return em.Message;
             }
         }
         /// <summary>
