@@ -129,13 +129,13 @@ namespace Stock
                     __str = __str + " and key1 > 0";
                     // The lot found by the query replaces the one built above, so the row gets an
                     // existing stock lot with 票ID and key1 above zero, or null when none matches.
-                    __oLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByCond(__str);
+                    __oLib = Parameters.biz_NowLib.Query_oByCond(__str);
                 }
 
                 Stock.OutLib.para_添加商品 __para = new para_添加商品();
                 __para.o常规.单价 = __oItem.卖价;
                 __para.o常规.数量 = __oItem.数量;
-                __para.o常规.帐备注 = (string)__oItem.帐备注; 
+                __para.o常规.帐备注 = __oItem.帐备注; 
                 
                 int __iRow_NewAdd = 0;
                 mod_销售明细.Add_一行商品或修改商品(enum_销售行编辑方式.新增到新行, __oGoods, __oLib, __para, ref __iRow_NewAdd);
@@ -217,7 +217,7 @@ namespace Stock
         /// </summary>
         private void btnI_反审核当前单据_Click(object sender, EventArgs e)
         {
-            OutLib.Frm_OutLib.result_反审核检查 __Result = (OutLib.Frm_OutLib.result_反审核检查)OutLib.Frm_OutLib.do_检查是否允许执行反审核(_state.PiaoID);
+            OutLib.Frm_OutLib.result_反审核检查 __Result = OutLib.Frm_OutLib.do_检查是否允许执行反审核(_state.PiaoID);
             if (__Result.result == OutLib.Frm_OutLib.result_反审核检查结果.取消检查)
                 return;
 
@@ -230,7 +230,7 @@ namespace Stock
                 return;
             }
 
-            string __re = (string)Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(_state.PiaoID.ToString());
+            string __re = Parameters.XiaoShou.销售出库.Auditing_Trans_销售反审核(_state.PiaoID.ToString());
             if (__re != "")
             {
                 MessageBox.Show(__re, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

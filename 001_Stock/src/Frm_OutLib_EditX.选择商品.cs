@@ -86,12 +86,12 @@ namespace Stock
                 }
                 else
                 {
-                    dvr = (DataGridViewRow)this.dgv_Main.CurrentRow;
+                    dvr = this.dgv_Main.CurrentRow;
                     // Adding a goods row can leave the cursor on the grid's new-row placeholder.
                     // Stepping back one row lands on the row just filled, so with rows 0 to 2
                     // filled and the cursor on 3, focus goes to row 2.
                     if (dvr.IsNewRow && dvr.Index > 0)
-                        dvr = (DataGridViewRow)this.dgv_Main.Rows[dvr.Index - 1];
+                        dvr = this.dgv_Main.Rows[dvr.Index - 1];
                     if (dvr.Cells["数量"].Visible)
                         dgv_Main.CurrentCell = dvr.Cells["数量"];
                 }
@@ -116,11 +116,11 @@ namespace Stock
                 {
                     MessageBox.Show(strE);
                 }
-                dvr = (DataGridViewRow)this.dgv_Main.CurrentRow;
+                dvr = this.dgv_Main.CurrentRow;
                 // This uses the same step-back as the single-pick branch: after a batch add, the
                 // quantity cell of the last added row gets focus.
                 if (dvr.IsNewRow && dvr.Index > 0)
-                    dvr = (DataGridViewRow)this.dgv_Main.Rows[dvr.Index - 1];
+                    dvr = this.dgv_Main.Rows[dvr.Index - 1];
                 if (dvr.Cells["数量"].Visible)
                     dgv_Main.CurrentCell = dvr.Cells["数量"];
             }

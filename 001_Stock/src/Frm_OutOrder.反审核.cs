@@ -252,7 +252,7 @@ namespace Stock
             // The source key is the text "出库订单" followed by the order ID, for example ID 57 gives
             // "出库订单57"; a delivery note found under this key blocks the step back to draft.
             string_来源票号 = "出库订单" + oPiaoOutOrder.订单票ID.ToString();
-            c = (Parameters.os_Piao_Out)biz_Piao_Out.Query_osByCond("where 订单票ID=" + oPiaoOutOrder.订单票ID.ToString());
+            c = biz_Piao_Out.Query_osByCond("where 订单票ID=" + oPiaoOutOrder.订单票ID.ToString());
             if (c != null)
             {
                 // Returned before any state change, so an order that already has a delivery note

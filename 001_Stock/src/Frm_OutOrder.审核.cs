@@ -57,7 +57,7 @@ namespace Stock
                 i最新单ID = Convert.ToInt32(this.dgv_订单对应的销售单.SelectedRows[0].Cells["订单对应的销售单_销售票ID"].Value.ToString());
             }
 
-            p出库票 = (Parameters.o_Piao_Out)(biz_Piao_Out.Query_oByID(i最新单ID.ToString()));
+            p出库票 = biz_Piao_Out.Query_oByID(i最新单ID.ToString());
             // A missing ticket means the list is stale, so it is reloaded.
             if (p出库票 == null)
             {
@@ -164,7 +164,7 @@ namespace Stock
                 s订单票ID = dgv_订单草稿.SelectedRows[0].Cells["订单草稿_订单票ID"].Value.ToString();
             }
 
-            p订单票 = (Parameters.o_Piao_Out_Order)(biz_Piao_Out_Order.Query_oByID(s订单票ID));
+            p订单票 = biz_Piao_Out_Order.Query_oByID(s订单票ID);
             if (p订单票 == null)
             {
                 MessageBox.Show("未找到订单：" + s订单票ID);
@@ -213,7 +213,7 @@ namespace Stock
         {
             // The order is read again by ID rather than taken from the caller, so the checks see
             // its current stored state and not the copy loaded before the dialog.
-            Parameters.o_Piao_Out_Order p订单票 = (Parameters.o_Piao_Out_Order)(biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString()));
+            Parameters.o_Piao_Out_Order p订单票 = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             if (p订单票 == null)
             {
                 // If the order is gone, all three lists are reloaded so the stale row disappears
@@ -313,7 +313,7 @@ namespace Stock
             }
             // ******************** 安全性检查 结束
 
-            p出库订单票 = (Parameters.o_Piao_Out_Order)(biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString()));
+            p出库订单票 = biz_Piao_Out_Order.Query_oByID(int_订单票ID.ToString());
             if (p出库订单票 == null)
             {
                 MessageBox.Show("未找到订单：" + int_订单票ID);

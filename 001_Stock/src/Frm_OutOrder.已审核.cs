@@ -232,7 +232,7 @@ namespace Stock
                 return;
             }
             string sErr;
-            sErr = (string)Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(o票状态.ToString());
+            sErr = Parameters.XiaoShou.销售订单.Delete_PiaoSoldalix_销售订单(o票状态.ToString());
             // An empty string from the delete call means success; any other text is shown as the
             // error and the list is left as it is.
             if (sErr != "")

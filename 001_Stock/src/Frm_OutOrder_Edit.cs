@@ -65,7 +65,7 @@ namespace Stock
             // The last grid row is the empty new-row placeholder, so the row just added sits at
             // Count - 2. For example, after adding the first line Count is 2 and the line is at
             // index 0. This only holds while the grid shows its new row.
-            DataGridViewRow dgv_newRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            DataGridViewRow dgv_newRow = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgv_newRow.Cells["订单票ID"].Value = DataRow["订单票ID"]; //0 票ID
             dgv_newRow.Cells["订单帐ID"].Value = DataRow["订单帐ID"];
@@ -83,7 +83,7 @@ namespace Stock
             {
                 // Single quotes are doubled because the category name is placed inside a quoted
                 // filter string. A null category becomes an empty name.
-                oGoodsType = (o_GoodsType)biz_GoodsType.Query_oByCond("商品类别名称='" + ("" + oGood.分类编号).Replace("'", "''") + "'");
+                oGoodsType = biz_GoodsType.Query_oByCond("商品类别名称='" + ("" + oGood.分类编号).Replace("'", "''") + "'");
                 if (oGoodsType != null)
                     dgv_newRow.Cells["分类"].Value = oGoodsType.名称;
             }

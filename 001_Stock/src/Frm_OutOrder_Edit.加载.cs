@@ -133,7 +133,7 @@ namespace Stock
 
             // Single quotes in the type ID are doubled before being placed in the quoted filter
             // text.
-            o_GoodsType oGoodsType = (o_GoodsType)Parameters.biz_GoodsType.Query_oByCond(" GoodsTypeID='" + (oGoods.分类编号 + "").Replace("'", "''") + "'");
+            o_GoodsType oGoodsType = Parameters.biz_GoodsType.Query_oByCond(" GoodsTypeID='" + (oGoods.分类编号 + "").Replace("'", "''") + "'");
             if (oGoodsType != null)
             {
                 row.Cells["分类"].Value = oGoodsType.名称;
@@ -184,7 +184,7 @@ namespace Stock
 
             if (_oCustomer == null)
             {
-                o_Customer oCustomer = (o_Customer)Parameters.biz_Customer.Query_oByCond(" 是否默认顾客=1");
+                o_Customer oCustomer = Parameters.biz_Customer.Query_oByCond(" 是否默认顾客=1");
                 if (oCustomer != null)
                 {
                     _oCustomer = oCustomer;

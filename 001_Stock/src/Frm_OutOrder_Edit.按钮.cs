@@ -35,7 +35,7 @@ namespace Stock
 
             // The order is reloaded from storage so the print and later edits use the saved state,
             // not the in-memory object.
-            o_Piao_Out_Order oPiaoOutOrder = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByCond("OutOrderID=" + _oPiaoOutOrder.订单票ID.ToString());
+            o_Piao_Out_Order oPiaoOutOrder = biz_Piao_Out_Order.Query_oByCond("OutOrderID=" + _oPiaoOutOrder.订单票ID.ToString());
             if (oPiaoOutOrder == null)
             {
                 MessageBox.Show("出货单数据有错误，无法打印，请退出重新操作！", "信息提示：", MessageBoxButtons.OK, MessageBoxIcon.Hand);

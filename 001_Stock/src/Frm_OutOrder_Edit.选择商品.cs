@@ -250,7 +250,7 @@ namespace Stock
             // Pending cell edits are committed before the dialog receives the grid by reference.
             dgv_Main.EndEdit();
 
-            FrmD_SelectGoodsX frm = (FrmD_SelectGoodsX)CommonBiz.GetWindows_SelectGoods();
+            FrmD_SelectGoodsX frm = CommonBiz.GetWindows_SelectGoods();
 
             frm.set_批量添加(ref dgv_Main, "销售单");
 

@@ -85,7 +85,7 @@ namespace Stock
                 // The row ID is read as text and turned back into an int here, since the delete
                 // call takes an int while the lookup in Modification takes the string.
                 int iID = Frame.DataType.strToInt(Frame.DataType.string_from_obj(strID));
-                string strResult = (string)biz_SetJiFen.删除积分兑现商品(iID);
+                string strResult = biz_SetJiFen.删除积分兑现商品(iID);
                 // The delete call reports failure by returning a message. An empty string means
                 // success. On failure the grid is left as it was, so the deleted row still shows
                 // until the next refresh.
@@ -111,7 +111,7 @@ namespace Stock
         void RefreshData()
         {
 
-            os_SetJiFen os = (os_SetJiFen)biz_SetJiFen.QueryAll();
+            os_SetJiFen os = biz_SetJiFen.QueryAll();
             if (os == null)
             {
                 dgv_Main.DataSource = null;

@@ -78,7 +78,7 @@ namespace Stock
             _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("菜单项", "进价利润查看权");
             // Two days before the server date. It is set before the ValueChanged handler is
             // attached, so this first assignment does not fire that handler.
-            dtp_日期.Value = DateTime.Now.AddDays((double)(-2)).Date; //日调库时间锁定为前一天之前一天
+            dtp_日期.Value = DateTime.Now.AddDays(-2).Date; //日调库时间锁定为前一天之前一天
             InitImageList();
             refresh_List草稿();
             refresh_List已入库();

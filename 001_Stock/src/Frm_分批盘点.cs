@@ -219,7 +219,7 @@ namespace Stock
                 sSql = sSql + " where UserID = " + Constant.CurUserID.ToString();
             }
             sSql = sSql + " order by ID";
-            oLibs = (os_Lib)biz_Lib.GetList(sSql);
+            oLibs = biz_Lib.GetList(sSql);
             callback = new Image.GetThumbnailImageAbort(this.ThumbnailCallback);
             // An empty or null warehouse list adds no warehouse tabs, but the summary and
             // full-detail tabs are still added below.
@@ -235,7 +235,7 @@ namespace Stock
                     // warehouse up again. Two warehouses with the same name would resolve to
                     // whichever row the query returns.
                     ti_仓库.Name = oLib.仓库名称;
-                    image1 = (Image)Constant.GetImage(oLib.图片编号);
+                    image1 = Constant.GetImage(oLib.图片编号);
                     if (image1 != null)
                     {
                         // Shrinks the icon to 30x30 for the tab strip. A missing image just leaves
@@ -256,7 +256,7 @@ namespace Stock
             // The names "ti_汇总" and "ti_总明细" are matched literally in tab_Libs_SelectedTabChanged,
             // so they must stay in step with that switch.
             ti_汇总.Name = "ti_汇总";
-            image1 = (Image)Constant.GetImage("mark.jpg");
+            image1 = Constant.GetImage("mark.jpg");
             if (image1 != null)
             {
                 ti_汇总.Image = image1.GetThumbnailImage(30, 30, callback, IntPtr.Zero);
@@ -269,7 +269,7 @@ namespace Stock
             ti_总明细 = new DevComponents.DotNetBar.TabItem();
             ti_总明细.Text = "总盘点明细";
             ti_总明细.Name = "ti_总明细";
-            image1 = (Image)Constant.GetImage("mark.jpg");
+            image1 = Constant.GetImage("mark.jpg");
             if (image1 != null)
             {
                 ti_总明细.Image = image1.GetThumbnailImage(30, 30, callback, IntPtr.Zero);

@@ -19,7 +19,7 @@ namespace Stock
 		/// </summary>
 		private bool IsComplete(o_PanDianPi _oPanDianPi)
         {
-            os_Lib oLib = (os_Lib)m_Lib.GetAllInitLibByWhere("1=1");
+            os_Lib oLib = m_Lib.GetAllInitLibByWhere("1=1");
 
             if (oLib == null || oLib.objs == null || oLib.objs.Length <= 0)
             {
@@ -40,7 +40,7 @@ namespace Stock
                     continue;
                 }
 
-                os_PanDianPi oPanDianPi = (os_PanDianPi)m_PanDianPi.GetPanDianPiByWhere("" + _oPanDianPi.盘点ID + "" + lib.仓库ID + "");
+                os_PanDianPi oPanDianPi = m_PanDianPi.GetPanDianPiByWhere("" + _oPanDianPi.盘点ID + "" + lib.仓库ID + "");
 
 				if (oPanDianPi == null || oPanDianPi.objs == null || oPanDianPi.objs.Length < 1)
 				{

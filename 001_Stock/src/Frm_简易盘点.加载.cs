@@ -166,7 +166,7 @@ namespace Stock
             // A count has at most one batch per warehouse. An existing one is reused, so opening
             // the form again never duplicates batches.
             string strSql = "SELECT * FROM " + ConstSpace.PanDianPi_TableName + " WHERE ID_盘点 = " + ID_盘点.ToString() + " AND ID_仓库 = " + ID_仓库.ToString() + " ORDER BY ID_盘点批";
-            oPanDianPi = (o_PanDianPi)biz_PanDianPi.GetByMatStateByIngstate(strSql);
+            oPanDianPi = biz_PanDianPi.GetByMatStateByIngstate(strSql);
             if (oPanDianPi != null)
             {
                 return oPanDianPi;
@@ -201,7 +201,7 @@ namespace Stock
                 strSQL = strSQL + " AND ID_仓库 = " + _ID_当前仓库.ToString();
             }
             strSQL = strSQL + " ORDER BY ID_仓库";
-            os_Lib oLib = (os_Lib)Parameters.biz_Lib.GetList(strSQL);
+            os_Lib oLib = Parameters.biz_Lib.GetList(strSQL);
             System.Drawing.Image.GetThumbnailImageAbort myCallback = ThumbnailCallback;
             if (oLib == null) { return; }
             if (oLib.objs != null)
@@ -216,12 +216,12 @@ namespace Stock
                         add.Text = o_LibS[i].仓库名称;
                         add.Tag = o_LibS[i].仓库ID;
 
-                        Image img_old = (Image)CommonBiz.GetImageResource(o_LibS[i].图片编号);
+                        Image img_old = CommonBiz.GetImageResource(o_LibS[i].图片编号);
                         if (img_old != null)
                         {
                             // Icons are shrunk to 30x30 for the tab strip. ThumbnailCallback
                             // always returns false, so the thumbnail is never aborted.
-                            Image img_new = (Image)img_old.GetThumbnailImage(30, 30, myCallback, IntPtr.Zero);
+                            Image img_new = img_old.GetThumbnailImage(30, 30, myCallback, IntPtr.Zero);
                             add.Image = img_new;
                         }
 

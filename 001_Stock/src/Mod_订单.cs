@@ -26,7 +26,7 @@ namespace Stock
             }
             oPiaoInNew.操作员 = Frame.global_Set.sNowOperatorName;
             oPiaoInNew.供应商ID = oPiaoInOrder.供应商ID;
-            oPiaoInNew.票号 = (string)Parameters.Biz_Common.SelectMaxNum("采购入库", DateTime.Now);
+            oPiaoInNew.票号 = Parameters.Biz_Common.SelectMaxNum("采购入库", DateTime.Now);
             oPiaoInNew.票状态 = "入库登记";
             oPiaoInNew.品种数 = oPiaoInOrder.品种数;
             oPiaoInNew.日期 = DateTime.Now.Date;
@@ -59,12 +59,12 @@ namespace Stock
                 // The line amount is built again from price times quantity rather than read from
                 // the order row.
                 oSoldalixIn.金额 = oSoldalixIn.进价 * oSoldalixIn.数量;
-                oSoldalixIn.帐备注 = (string)Frame.DataType.string_from_obj(dr1["帐备注"]);
+                oSoldalixIn.帐备注 = Frame.DataType.string_from_obj(dr1["帐备注"]);
                 oSoldalixIns.Add(oSoldalixIn);
             }
             // An empty return string means success; any other text is the error message shown to
             // the user.
-            string o票号 = (string)Parameters.CaiGou.采购订单.New_采购入库单(oPiaoInNew, oSoldalixIns.ToArray());
+            string o票号 = Parameters.CaiGou.采购订单.New_采购入库单(oPiaoInNew, oSoldalixIns.ToArray());
             if (o票号 != "")
             {
                 MessageBox.Show(o票号, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -72,7 +72,7 @@ namespace Stock
             }
             // The saved document is read back by its new 票号 so the caller gets the stored record,
             // not the object built here.
-            oPiaoInNew = (o_Piao_In)biz_Piao_In.Query_oByCond("票号 = '" + oPiaoInNew.票号 + "'");
+            oPiaoInNew = biz_Piao_In.Query_oByCond("票号 = '" + oPiaoInNew.票号 + "'");
             if (oPiaoInNew != null)
             {
                 return true;
@@ -109,7 +109,7 @@ namespace Stock
             oPiaoOutNew.备注 = oPiaoOutOrder.备注;
             oPiaoOutNew.操作员 = Frame.global_Set.sNowOperatorName;
             oPiaoOutNew.顾客ID = oPiaoOutOrder.顾客ID;
-            oPiaoOutNew.票号 = (string)Parameters.Biz_Common.SelectMaxNum("销售出库", DateTime.Now);
+            oPiaoOutNew.票号 = Parameters.Biz_Common.SelectMaxNum("销售出库", DateTime.Now);
             oPiaoOutNew.单据号 = oPiaoOutOrder.单据号;
             oPiaoOutNew.票状态 = "入库登记";
             oPiaoOutNew.品种数 = 0;
@@ -309,13 +309,13 @@ namespace Stock
                 }
             }
             // An empty return string means success; any other text is the error shown to the user.
-            string O票号 = (string)Parameters.XiaoShou.销售订单.Create销售出库单(oPiaoOutNew, oSoldalixOuts.ToArray());
+            string O票号 = Parameters.XiaoShou.销售订单.Create销售出库单(oPiaoOutNew, oSoldalixOuts.ToArray());
             if (O票号 != "")
             {
                 MessageBox.Show(O票号, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            oPiaoOutNew = (o_Piao_Out)biz_Piao_Out.Query_oByCond("票号 = '" + oPiaoOutNew.票号 + "'");
+            oPiaoOutNew = biz_Piao_Out.Query_oByCond("票号 = '" + oPiaoOutNew.票号 + "'");
             if (oPiaoOutNew != null)
             {
                 return true;

@@ -582,7 +582,7 @@ namespace Stock.OutLib
                     frm.btn_回收站.Tooltip = "回收站";
                 }
                 this._lst_回收项.Add(
-                    (DataGridViewRow)frm.dgv_Main.Rows[index]);
+                    frm.dgv_Main.Rows[index]);
             }
 
             // 若为非新增保存状态
@@ -988,7 +988,7 @@ namespace Stock.OutLib
         {
             do_数据关联运算(rowData);//关联计算
 
-            this.do_把数据显示到界面((DataGridViewRow)frm.dgv_Main.Rows[rowIndex], rowData, rowIndex, enum_添加商品_特定功能.无);
+            this.do_把数据显示到界面(frm.dgv_Main.Rows[rowIndex], rowData, rowIndex, enum_添加商品_特定功能.无);
 
         }
 
@@ -1025,7 +1025,7 @@ namespace Stock.OutLib
             rowData.oNowLib.批号 = oNowLib.批号;
             rowData.oNowLib.有效期 = oNowLib.有效期;
             rowData.oNowLib.进价 = oNowLib.进价;
-            rowData.oNowLib.仓库 = (string)frm.get_仓库名称byID(oNowLib.仓库ID);
+            rowData.oNowLib.仓库 = frm.get_仓库名称byID(oNowLib.仓库ID);
             rowData.oZhang信息.帐供应商ID = oNowLib.供应商ID;
 
             rowData.str_商品分类 = new Parameters.db_GoodsType().return_商品的分类名称((oGoods.商品ID));

@@ -224,7 +224,7 @@ namespace Stock.OutLib
             {
                 id = o.销售票ID;
 
-                o_copy = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_PiaoByID(id.ToString());
+                o_copy = Parameters.biz_Piao_Out.Query_PiaoByID(id.ToString());
                 if (o_copy == null)
                 {
                     throw new Exception("没有找到这个销售单");

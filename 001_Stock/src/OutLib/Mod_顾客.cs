@@ -71,7 +71,7 @@ namespace Stock.OutLib
             // customer is loaded by do_读数据到数据层.
             if( "" == piaoID )
             {
-                frm._o数据层.oCustomer = (o_Customer)biz_Customer.GetDefaultCustomer();
+                frm._o数据层.oCustomer = biz_Customer.GetDefaultCustomer();
                 if( frm._o数据层.oCustomer == null )
                 {
                     SaveLog.Write_App( "Mod顾客  do_初始化_窗口恢复默认状态" );
@@ -86,7 +86,7 @@ namespace Stock.OutLib
                 if( frm._o数据层.oCustomer.顾客类型ID > 0 )
                 {
                     // Without this branch oCustomerType stays null.
-                    frm._o数据层.oCustomerType = (o_CustomerType)ComRefresh_小资料仓库.Get_顾客类型( frm._o数据层.oCustomer.顾客类型ID );
+                    frm._o数据层.oCustomerType = ComRefresh_小资料仓库.Get_顾客类型( frm._o数据层.oCustomer.顾客类型ID );
                 }
                 frm.txt_顾客.Text = frm._o数据层.oCustomer.顾客名称 + Get_顾客_折扣( frm._o数据层.oCustomer, frm._o数据层.oCustomerType );
 
@@ -155,7 +155,7 @@ namespace Stock.OutLib
             // returns null; an empty o_Customer keeps later reads of oCustomer from hitting null.
             if( int_数据层_顾客ID <= 0 || null == frm._o数据层.oCustomer )
             {
-                customer = (o_Customer)biz_Customer.GetDefaultCustomer();
+                customer = biz_Customer.GetDefaultCustomer();
                 if( null == customer )
                     frm._o数据层.oCustomer = new o_Customer();
                 else
@@ -167,7 +167,7 @@ namespace Stock.OutLib
             frm._o数据层.oCustomerType = null;
 
             if( frm._o数据层.oCustomer.顾客类型ID > 0 )
-                frm._o数据层.oCustomerType = (o_CustomerType)ComRefresh_小资料仓库.Get_顾客类型( frm._o数据层.oCustomer.顾客类型ID );
+                frm._o数据层.oCustomerType = ComRefresh_小资料仓库.Get_顾客类型( frm._o数据层.oCustomer.顾客类型ID );
         }
 
 
@@ -195,7 +195,7 @@ namespace Stock.OutLib
             frm._o数据层.oCustomerType = null;
 
             if( frm._o数据层.oCustomer.顾客类型ID > 0 )
-                frm._o数据层.oCustomerType = (o_CustomerType)ComRefresh_小资料仓库.Get_顾客类型( frm._o数据层.oCustomer.顾客类型ID );
+                frm._o数据层.oCustomerType = ComRefresh_小资料仓库.Get_顾客类型( frm._o数据层.oCustomer.顾客类型ID );
 
 
 
