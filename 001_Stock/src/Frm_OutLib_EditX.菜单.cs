@@ -85,12 +85,12 @@ namespace Stock
                 return;
             }
             // Negative IDs are skipped here, but ID 0 still goes on to the goods lookup.
-            int num = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
-            if (num < 0)
+            int int_商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
+            if (int_商品ID < 0)
             {
                 return;
             }
-            o_Goods goods = biz_Goods.Query_oByID(num.ToString());
+            o_Goods goods = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (goods == null)
             {
                 return;
@@ -157,8 +157,8 @@ namespace Stock
             {
                 return;
             }
-            int num2 = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
-            o_Goods goods = biz_Goods.Query_oByID(num2.ToString());
+            int int_商品ID = Convert.ToInt32(this.dgv_Main.CurrentRow.Cells["商品ID"].Value);
+            o_Goods goods = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (goods == null)
             {
                 MessageBox.Show("没有找到该商品的资料");
@@ -187,9 +187,9 @@ namespace Stock
             }
             // Moving up swaps the row above (Index - 1) with the current row. The swap routine
             // rejects -1.
-            int o = this.dgv_Main.CurrentRow.Index - 1;
-            int num2 = this.dgv_Main.CurrentRow.Index;
-            this.do_上下行整行交换_只有序号不换(o, num2, "上移");
+            int index_上 = this.dgv_Main.CurrentRow.Index - 1;
+            int index_下 = this.dgv_Main.CurrentRow.Index;
+            this.do_上下行整行交换_只有序号不换(index_上, index_下, "上移");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -205,9 +205,9 @@ namespace Stock
             }
             // Moving down swaps the current row with the row below (Index + 1). The swap routine
             // rejects an index past the end.
-            int o = this.dgv_Main.CurrentRow.Index;
-            int num2 = this.dgv_Main.CurrentRow.Index + 1;
-            this.do_上下行整行交换_只有序号不换(o, num2, "下移");
+            int index_上 = this.dgv_Main.CurrentRow.Index;
+            int index_下 = this.dgv_Main.CurrentRow.Index + 1;
+            this.do_上下行整行交换_只有序号不换(index_上, index_下, "下移");
         }
 
         /// <summary>
@@ -241,54 +241,54 @@ namespace Stock
 
             // Both rows must be bound to a Row_Data, because the sequence number lives in o系统标记,
             // not in the grid.
-            Row_Data row_Data2 = (Row_Data)this.dgv_Main.Rows[index_上].DataBoundItem;
-            Row_Data row_Data = (Row_Data)this.dgv_Main.Rows[index_下].DataBoundItem;
-            if (row_Data2 == null)
+            Row_Data rowData_上 = (Row_Data)this.dgv_Main.Rows[index_上].DataBoundItem;
+            Row_Data rowData_下 = (Row_Data)this.dgv_Main.Rows[index_下].DataBoundItem;
+            if (rowData_上 == null)
             {
                 return;
             }
-            if (row_Data == null)
+            if (rowData_下 == null)
             {
                 return;
             }
 
             // Remember the current column before the move, so the cursor can stay in the same
             // column on the moved row.
-            int p = this.dgv_Main.CurrentCell.ColumnIndex;
-            int num = row_Data2.o系统标记.序号;
-            int num4 = row_Data.o系统标记.序号;
+            int columnIndex = this.dgv_Main.CurrentCell.ColumnIndex;
+            int orderNo_上 = rowData_上.o系统标记.序号;
+            int orderNo_下 = rowData_下.o系统标记.序号;
 
             // Take the lower row out and reinsert it at the upper index, so the two rows trade
             // places. Removing first keeps index_上 valid, because it is always smaller than
             // index_下.
-            DataGridViewRow local = this.dgv_Main.Rows[index_下];
+            DataGridViewRow rowtmp = this.dgv_Main.Rows[index_下];
             this.dgv_Main.Rows.RemoveAt(index_下);
-            this.dgv_Main.Rows.Insert(index_上, local);
+            this.dgv_Main.Rows.Insert(index_上, rowtmp);
 
             // Swap the sequence numbers back after the move, so each position keeps its original
             // number and only the row contents change places. Because rows are ordered by sequence
             // number, skipping this would undo the move on the next sort.
-            row_Data2.o系统标记.序号 = num4;
-            row_Data.o系统标记.序号 = num;
+            rowData_上.o系统标记.序号 = orderNo_下;
+            rowData_下.o系统标记.序号 = orderNo_上;
 
-            if (row_Data2.o系统标记.要保存吗 == "要保存")
+            if (rowData_上.o系统标记.要保存吗 == "要保存")
             {
-                row_Data2.o系统标记.要保存吗 = "要保存";
+                rowData_上.o系统标记.要保存吗 = "要保存";
             }
-            if (row_Data.o系统标记.要保存吗 == "要保存")
+            if (rowData_下.o系统标记.要保存吗 == "要保存")
             {
-                row_Data.o系统标记.要保存吗 = "要保存";
+                rowData_下.o系统标记.要保存吗 = "要保存";
             }
 
             // Put the cursor on the row the user moved. After a move up it sits at index_上, and
             // after a move down at index_下.
             if (str_上移or下移 == "上移")
             {
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[index_上].Cells[p];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[index_上].Cells[columnIndex];
             }
             if (str_上移or下移 == "下移")
             {
-                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[index_下].Cells[p];
+                this.dgv_Main.CurrentCell = this.dgv_Main.Rows[index_下].Cells[columnIndex];
             }
         }
 

@@ -23,20 +23,20 @@ namespace Stock
       this.dgv_订单完成.DataSource = null;
       // Status IDs 1 and 2 count as finished here. The joined line table is an inner join, so an
       // order with no lines never appears.
-      string text = " select a.int_订单票ID, a.str_运输方式, a.str_物流单号,a.str_目的地,a.str_IssuePlace,a.datetime_订单时间, isnull(b.str_客商名称,'') as str_客户, x.str_交货期限,max(f.str_称呼) as str_联系人,a.str_经手人, sum(j.dec_数量) as dec_数量, sum(j.dec_金额) as dec_合计金额  from Piao_Out_Order as a left join Basic_CustomerSupplier as b on a.int_客商ID = b.int_客商ID   join Piao_Out_Order_ as j on j.int_订单票ID=a.int_订单票ID  left join Basic_Base_DeliveryTime as x on j.int_交货期限ID = x.int_交货期限ID  left join Basic_CustomerSupplier_Contacter as f on a.int_联系人ID=f.int_联系人ID  where a.int_销售状态ID in(1,2) ";
+      string strSql = " select a.int_订单票ID, a.str_运输方式, a.str_物流单号,a.str_目的地,a.str_IssuePlace,a.datetime_订单时间, isnull(b.str_客商名称,'') as str_客户, x.str_交货期限,max(f.str_称呼) as str_联系人,a.str_经手人, sum(j.dec_数量) as dec_数量, sum(j.dec_金额) as dec_合计金额  from Piao_Out_Order as a left join Basic_CustomerSupplier as b on a.int_客商ID = b.int_客商ID   join Piao_Out_Order_ as j on j.int_订单票ID=a.int_订单票ID  left join Basic_Base_DeliveryTime as x on j.int_交货期限ID = x.int_交货期限ID  left join Basic_CustomerSupplier_Contacter as f on a.int_联系人ID=f.int_联系人ID  where a.int_销售状态ID in(1,2) ";
       // The date bounds go into the SQL as text from the picker values. Their format therefore has
       // to be one the database accepts as a date.
-      text = text + " and a.datetime_订单时间 >= '" + this.dtp_日期._BeginDate + "' and a.datetime_订单时间 <= '" + this.dtp_日期._EndDate + "'";
+      strSql = strSql + " and a.datetime_订单时间 >= '" + this.dtp_日期._BeginDate + "' and a.datetime_订单时间 <= '" + this.dtp_日期._EndDate + "'";
       // The owner filter applies only with a nonzero user ID and the "own documents only" flag
       // both set.
       if (Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID) != 0 && !biz_Right.os_NowOperatorRights.HaveRight("o_Piao_Out", "超级管理权"))
       {
-        text = text + " and a.int_经手人ID=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
+        strSql = strSql + " and a.int_经手人ID=" + Frame.DataType.strToInt(Frame.global_Set.sNowOperatorID).ToString();
       }
       // The GROUP BY must list every non-aggregated column in the select. Adding a column above
       // means adding it here too.
-      text = text + "  group by a.int_订单票ID, a.str_运输方式, a.str_物流单号, a.str_目的地,a.str_IssuePlace,a.datetime_订单时间, isnull(b.str_客商名称,'') , x.str_交货期限,a.str_经手人";
-      DataSet dataSet = Frame.Database.base_db.dbFunction.GetDataSet(text);
+      strSql = strSql + "  group by a.int_订单票ID, a.str_运输方式, a.str_物流单号, a.str_目的地,a.str_IssuePlace,a.datetime_订单时间, isnull(b.str_客商名称,'') , x.str_交货期限,a.str_经手人";
+      DataSet dataSet = Frame.Database.base_db.dbFunction.GetDataSet(strSql);
       if (dataSet == null)
       {
         return;
@@ -48,22 +48,22 @@ namespace Stock
       this.dgv_订单完成.DataSource = dataSet.Tables[0];
       foreach (DataRow item in dataSet.Tables[0].Rows)
       {
-        string text2 = "";
+        string str_客户 = "";
         // An empty customer name leaves the title blank. The isnull in the query turns a missing
         // customer into an empty string.
         if (item["str_客户"].ToString() != "")
         {
-          text2 = item["str_客户"].ToString();
+          str_客户 = item["str_客户"].ToString();
         }
-        string[] array = new string[]
+        string[] items = new string[]
         {
-          text2,
+          str_客户,
           "",
           "联系人: " + item["str_联系人"],
           "交货期限: " + item["str_交货期限"].ToString(),
           "数量: " + Convert.ToDecimal(item["dec_数量"]).ToString() + "    合计金额: " + Convert.ToDecimal(item["dec_合计金额"]).ToString("#,##0.00")
         };
-        ListViewItem listViewItem = new ListViewItem(array);
+        ListViewItem listViewItem = new ListViewItem(items);
         // The tag holds the order ID. The detail refresh reads it back with Convert.ToInt32.
         listViewItem.Tag = item["int_订单票ID"];
         listViewItem.ImageKey = "汇总出库单";
@@ -88,9 +88,9 @@ namespace Stock
         this.dgv_订单对应的销售单.DataSource = null;
       }
       lstv_出库单.Items.Clear();
-      string text = " a.int_订单票ID=" + int_订单票ID.ToString();
-      text = text + " order by a.int_出库单ID";
-      DataSet dataSet = new db_Piao_Out().SelectByCond(" where " + text);
+      string strWhere = " a.int_订单票ID=" + int_订单票ID.ToString();
+      strWhere = strWhere + " order by a.int_出库单ID";
+      DataSet dataSet = new db_Piao_Out().SelectByCond(" where " + strWhere);
       if (dataSet == null)
       {
         return;
@@ -111,14 +111,14 @@ namespace Stock
       }
       foreach (DataRow dataRow in dataSet.Tables[0].Rows)
       {
-        string text2 = "";
+        string str_客户 = "";
         if (dataRow["str_客户"].ToString() != "")
         {
-          text2 = dataRow["str_客户"].ToString();
+          str_客户 = dataRow["str_客户"].ToString();
         }
         string[] items = new string[]
         {
-          text2,
+          str_客户,
           "",
           "联系人: " + dataRow["str_联系人"].ToString(),
           "交货期限: " + dataRow["str_交货期限"].ToString(),

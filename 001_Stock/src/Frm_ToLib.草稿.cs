@@ -121,7 +121,7 @@ namespace Stock
                 return;
             }
 
-            int num2 = 0;
+            int num_已删除 = 0;
             foreach (ListViewItem lvitem in this.lstv_草稿.CheckedItems)
             {
                 if (lvitem.Tag == null)
@@ -156,11 +156,11 @@ namespace Stock
                     MessageBox.Show(msg, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     continue;
                 }
-                num2++;
+                num_已删除++;
             }
 
             // The list is only refreshed when at least one checked slip passed every check.
-            if (num2 > 0)
+            if (num_已删除 > 0)
             {
                 this.refresh_List草稿();
             }
@@ -188,10 +188,10 @@ namespace Stock
                 return;
             }
 
-            int num = 0;
+            int num_已删除 = 0;
             // The total is taken before the loop because the loop only counts passes and submitted
             // items.
-            int num3 = this.lstv_草稿.Items.Count;
+            int num_总数 = this.lstv_草稿.Items.Count;
             int num_已提交 = 0;
             foreach (ListViewItem item in this.lstv_草稿.Items)
             {
@@ -228,11 +228,11 @@ namespace Stock
                     MessageBox.Show(msg2, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     continue;
                 }
-                num++;
+                num_已删除++;
             }
 
             // When nothing passes, the message is shown and the list is not refreshed.
-            if (num < 1)
+            if (num_已删除 < 1)
             {
                 MessageBox.Show("草稿列表没有任何内容,请重试");
                 return;
@@ -241,7 +241,7 @@ namespace Stock
             // Items skipped for a null Tag, busy state, backup or a failed re-read count as
             // undeletable, but submitted ones do not. For example, 10 items with 6 passing and 2
             // submitted gives 2.
-            int num_无法删除 = num3 - num - num_已提交;
+            int num_无法删除 = num_总数 - num_已删除 - num_已提交;
             if (num_无法删除 > 0)
             {
                 MessageBox.Show("共" + num_无法删除.ToString() + "张票据无法删除");

@@ -131,11 +131,11 @@ namespace Stock
                 frm1.ShowDialog();
                 if (frm1.DialogResult == DialogResult.OK)
                 {
-                    int num = _oPiaoTo.调库票ID;
-                    string text = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(num.ToString());
-                    if (text != "")
+                    int int_调库票ID = _oPiaoTo.调库票ID;
+                    string msg = Parameters.KuCun.调库管理.DelToLib_PiaoSoldalix(int_调库票ID.ToString());
+                    if (msg != "")
                     {
-                        MessageBox.Show(text);
+                        MessageBox.Show(msg);
                     }
                     // Cleared whether or not the delete reported an error.
                     _oPiaoTo = null;
