@@ -152,7 +152,7 @@ namespace Stock.OutLib {
             帐备注 = "";
             // A selling price of -1 is the unset marker, so a real price of zero stays distinct
             // from one the user never entered.
-            卖价 = new decimal(-1);
+            卖价 = -1m;
         }
     }
     public class o_Zhang信息 {
@@ -186,8 +186,8 @@ namespace Stock.OutLib {
     }
     /// <summary>What the user gives for a line being added: a negative 单价 means none was given (the price is computed), 0 marks a gift.</summary>
     public class o_添加商品常规 {
-        public decimal 单价 = new decimal(-1);
-        public decimal 数量 = new decimal(1);
+        public decimal 单价 = -1m;
+        public decimal 数量 = 1m;
         public string 序列号 = "";
         public string 帐备注 = "";
     }

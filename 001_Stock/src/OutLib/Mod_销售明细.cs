@@ -374,7 +374,7 @@ namespace Stock.OutLib
                 }
 
                 // 卖价为0且不是赠品时提示
-                if (DataType.decimal_from_obj(dgvr.Cells[Row_Data.Str_商品_卖价].Value) != new decimal(0))
+                if (DataType.decimal_from_obj(dgvr.Cells[Row_Data.Str_商品_卖价].Value) != 0m)
                 {
                     continue;
                 }
