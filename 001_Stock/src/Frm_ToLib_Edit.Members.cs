@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Members the pieces of Frm_ToLib_Edit call on the form and no file of the first commit holds, written
-    /// from their callers: the grid's column names (the columns of Frm_ToLib_Edit.designer.cs), the
+    /// from their callers: the grid's column names (the columns of Frm_ToLib_Edit.Designer.cs), the
     /// hidden-string wrapper, the cell moves of the arrow and Enter keys, the grid's look, and the audit.
     /// </summary>
     public partial class Frm_ToLib_Edit

@@ -4,7 +4,7 @@ namespace Stock
 {
     /// <summary>
     /// Frm_ToLib_Edit's view: no file of the first commit holds its InitializeComponent, so this is a plain one
-    /// written from the control fields Frm_ToLib_Edit.designer.cs declares and the handlers its pieces hold (wired by name).
+    /// written from the control fields Frm_ToLib_Edit.Designer.cs declares and the handlers its pieces hold (wired by name).
     /// </summary>
     public partial class Frm_ToLib_Edit
     {
