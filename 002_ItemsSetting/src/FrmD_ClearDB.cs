@@ -132,8 +132,7 @@ namespace ItemsSetting
                     }
                 }
             }
-            string[] abc = arrrr.Trim('_').Split('_');
-            return abc;
+            return arrrr.Trim('_').Split('_');
         }
 
         private void btn_Delete_Click(object sender, EventArgs e)

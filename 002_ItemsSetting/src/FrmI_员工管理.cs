@@ -85,8 +85,7 @@ namespace ItemsSetting
         {
             string strSQL = cond_条件();
             db_Employee dbEmployee = new db_Employee();
-            DataSet ds = dbEmployee.Get_Info(strSQL);
-            return ds;
+            return dbEmployee.Get_Info(strSQL);
         }
 
         private void RefreshData(DataSet ds)

@@ -38,8 +38,7 @@ namespace ItemsSetting
             {
                 count = 1000;
             }
-            DataSet ds = db_Supplier.dbFunction.GetDataSet(count > 0 ? sql.Replace(" select * ", " select top " + count + " * ") : sql);
-            return ds;
+            return db_Supplier.dbFunction.GetDataSet(count > 0 ? sql.Replace(" select * ", " select top " + count + " * ") : sql);
         }
 
         private string getSQL()

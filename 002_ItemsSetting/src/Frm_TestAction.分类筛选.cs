@@ -77,8 +77,7 @@ namespace ItemsSetting
             // PrintlnLog[wc_a.cs]" gives "wc_a.cs"). If the line has no "PrintlnLog[", IndexOf
             // returns -1 and the start becomes 10. If the first "]" comes before that start, the
             // length goes negative and Substring throws.
-            string s = log.Substring(log.IndexOf("PrintlnLog[") + 11, log.IndexOf("]") - log.IndexOf("PrintlnLog[") - 11);
-            return s;
+            return log.Substring(log.IndexOf("PrintlnLog[") + 11, log.IndexOf("]") - log.IndexOf("PrintlnLog[") - 11);
         }
         private void btn_读全部_Click(object sender, EventArgs e)
         {
