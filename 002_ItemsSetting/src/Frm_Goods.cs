@@ -211,8 +211,8 @@ namespace ItemsSetting
 
         private void btn_删除_Click(object sender, EventArgs e)
         {
-            string sValue = default(string);
-            Parameters.o_Goods oGoods = default(o_Goods);
+            string sValue = null;
+            Parameters.o_Goods oGoods = null;
             
             // Delete works on the first selected row, while edit and copy use the current row.
             if (dgv_Main.RowCount < 1)

@@ -191,7 +191,7 @@ namespace ItemsSetting
         private void btn_更多功能_Click(object sender, EventArgs e)
         {
             // Opens the function menu at the button's top-left corner, unfolding to the left.
-            Menu_功能.Show(btn_更多功能, default(Point), ToolStripDropDownDirection.Left);
+            Menu_功能.Show(btn_更多功能, Point.Empty, ToolStripDropDownDirection.Left);
         }
 
         #endregion

@@ -78,7 +78,7 @@ namespace ItemsSetting
 				return;
 			}
 			string text = frm_InputDialog.returnText;
-			decimal d = default(decimal);
+			decimal d = 0m;
 			try
 			{
 				// Any text decimal.Parse rejects, including empty input, is reported and the edit
