@@ -15,111 +15,111 @@ namespace ItemsSetting
         private DataTable ReadXml_供应商资料(string str_XmlFilePath)
         {
             XmlDocument document;
-            MemoryStream outStream;
-            DataSet dataSet;
+            MemoryStream stream;
+            DataSet ds;
+            DataTable dt_明细;
             DataTable table;
-            DataTable table2;
-            string str3;
-            string str;
-            string str2;
-            string str4;
+            string str_Id;
+            string str_Index;
+            string str_Name;
+            string str_Value;
             DataRow row;
             object[] values;
-            ArrayList list;
-            int num;
-            int num2;
-            string str5;
-            string str6;
-            DataRow[] rowArray;
-            int num3;
+            ArrayList arr值;
+            int n组号;
+            int x;
+            string str_模板行;
+            string str_信息行;
+            DataRow[] childRows;
+            int i;
             document = new XmlDocument();
             document.Load(str_XmlFilePath);
-            outStream = new MemoryStream();
-            document.Save(outStream);
+            stream = new MemoryStream();
+            document.Save(stream);
             // Rewinds so ReadXml reads the saved document from the start instead of from the end
             // of the stream.
-            outStream.Position = 0L;
-            dataSet = new DataSet();
-            dataSet.ReadXml(outStream);
-            dataSet.Relations.Clear();
+            stream.Position = 0L;
+            ds = new DataSet();
+            ds.ReadXml(stream);
+            ds.Relations.Clear();
             // Joins each Row to its Cell children on Row_Id. This requires ReadXml to have
             // inferred tables named "Row" and "Cell" with a Row_Id column, or it throws.
-            dataSet.Relations.Add("Row_Cell", dataSet.Tables["Row"].Columns["Row_Id"], dataSet.Tables["Cell"].Columns["Row_Id"]);
-            table = new DataTable("ITEM_SUPPLIER");
-            table.Columns.Add("Row_Id");
-            table.Columns.Add("模板行");
-            table.Columns.Add("供应商代码");
-            table.Columns.Add("信息行");
-            foreach (DataRow row2 in dataSet.Relations["Row_Cell"].ParentTable.Rows)
+            ds.Relations.Add("Row_Cell", ds.Tables["Row"].Columns["Row_Id"], ds.Tables["Cell"].Columns["Row_Id"]);
+            dt_明细 = new DataTable("ITEM_SUPPLIER");
+            dt_明细.Columns.Add("Row_Id");
+            dt_明细.Columns.Add("模板行");
+            dt_明细.Columns.Add("供应商代码");
+            dt_明细.Columns.Add("信息行");
+            foreach (DataRow row2 in ds.Relations["Row_Cell"].ParentTable.Rows)
             {
-                str3 = row2[0].ToString();
-                str = row2[1].ToString();
-                str2 = "";
-                str4 = "";
-                rowArray = row2.GetChildRows("Row_Cell");
-                // Each pass overwrites str2 and str4, so only the last Cell of a Row is kept.
-                for (num3 = 0; num3 < rowArray.Length; num3++)
+                str_Id = row2[0].ToString();
+                str_Index = row2[1].ToString();
+                str_Name = "";
+                str_Value = "";
+                childRows = row2.GetChildRows("Row_Cell");
+                // Each pass overwrites str_Name and str_Value, so only the last Cell of a Row is kept.
+                for (i = 0; i < childRows.Length; i++)
                 {
-                    row = rowArray[num3];
-                    str2 = row[0].ToString();
-                    str4 = row[1].ToString();
+                    row = childRows[i];
+                    str_Name = row[0].ToString();
+                    str_Value = row[1].ToString();
                 }
                 values = new object[4];
-                values[0] = str3;
-                values[1] = str;
-                values[2] = str2;
-                values[3] = str4;
-                table.Rows.Add(values);
+                values[0] = str_Id;
+                values[1] = str_Index;
+                values[2] = str_Name;
+                values[3] = str_Value;
+                dt_明细.Rows.Add(values);
             }
-            list = new ArrayList();
-            table2 = new DataTable();
-            num = 0;
-            for (num2 = 0; num2 < table.Rows.Count; num2++)
+            arr值 = new ArrayList();
+            table = new DataTable();
+            n组号 = 0;
+            for (x = 0; x < dt_明细.Rows.Count; x++)
             {
-                str5 = table.Rows[num2][1].ToString();
-                str6 = table.Rows[num2][3].ToString();
-                // Groups consecutive rows by 模板行, which must match the counter num and parse as an
+                str_模板行 = dt_明细.Rows[x][1].ToString();
+                str_信息行 = dt_明细.Rows[x][3].ToString();
+                // Groups consecutive rows by 模板行, which must match the counter n组号 and parse as an
                 // integer, or Convert throws. For 模板行 values 0,0,1,1,2, the two 0 rows become
                 // headers, and the 1 rows become a data row once the 2 arrives.
-                if (num == Convert.ToInt32(str5))
+                if (n组号 == Convert.ToInt32(str_模板行))
                 {
-                    list.Add(str6);
+                    arr值.Add(str_信息行);
                     continue;
                 }
                 // Group 0 supplies the column names. Duplicate names make Columns.Add throw.
-                if (num == 0)
+                if (n组号 == 0)
                 {
-                    for (num3 = 0; num3 < list.Count; num3++)
+                    for (i = 0; i < arr值.Count; i++)
                     {
-                        table2.Columns.Add(list[num3].ToString());
+                        table.Columns.Add(arr值[i].ToString());
                     }
                 }
                 else
                 {
                     // A group with more values than there are header columns makes Rows.Add throw.
-                    table2.Rows.Add(list.ToArray());
+                    table.Rows.Add(arr值.ToArray());
                 }
                 // The row that closed the group starts the next one.
-                list.Clear();
-                num++;
-                list.Add(str6);
+                arr值.Clear();
+                n组号++;
+                arr值.Add(str_信息行);
             }
             // The last group has no following row to close it, so it is added here.
-            if (list.Count > 0)
+            if (arr值.Count > 0)
             {
-                if (num == 0)
+                if (n组号 == 0)
                 {
-                    for (num3 = 0; num3 < list.Count; num3++)
+                    for (i = 0; i < arr值.Count; i++)
                     {
-                        table2.Columns.Add(list[num3].ToString());
+                        table.Columns.Add(arr值[i].ToString());
                     }
                 }
                 else
                 {
-                    table2.Rows.Add(list.ToArray());
+                    table.Rows.Add(arr值.ToArray());
                 }
             }
-            return table2;
+            return table;
         }
 
         private void btn_查看模板_Click(object sender, EventArgs e)
