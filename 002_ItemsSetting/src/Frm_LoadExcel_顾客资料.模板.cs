@@ -19,10 +19,10 @@ namespace ItemsSetting
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool Check_条码唯一性及名称重复()
         {
-            string str2 = "";
-            string str4 = "";
-            string str3 = "";
-            int num = 0;
+            string str_名称 = "";
+            string str_已有重名 = "";
+            string str_文件内重名 = "";
+            int n重复编号 = 0;
             DataTable table = null;
             DataSet set = (DataSet)new db_Customer().SelectAll();
             if (set != null)
@@ -38,74 +38,74 @@ namespace ItemsSetting
                 _frm_进度条.Show();
                 _frm_进度条.Refresh();
             }
-            Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            for (int num2 = 0; num2 < dgv_Main.Rows.Count; num2++)
+            Dictionary<string, string> dic_名称 = new Dictionary<string, string>();
+            Dictionary<string, string> dic_编号 = new Dictionary<string, string>();
+            for (int i = 0; i < dgv_Main.Rows.Count; i++)
             {
                 // Code and name are read with Value.ToString(), so an empty cell holding null
                 // throws here. Only the code is trimmed before it is compared.
-                string key = dgv_Main.Rows[num2].Cells[GetString(111946)].Value.ToString().Trim();
-                str2 = dgv_Main.Rows[num2].Cells[GetString(96002)].Value.ToString();
+                string key = dgv_Main.Rows[i].Cells[GetString(111946)].Value.ToString().Trim();
+                str_名称 = dgv_Main.Rows[i].Cells[GetString(96002)].Value.ToString();
                 if (table != null)
                 {
                     DataRow[] rowArray = table.Select(GetString(112522) + key.Replace("'", "''") + GetString(97084));
                     if (rowArray != null && rowArray.Length != 0)
                     {
-                        // A code already stored adds one to num for every matching stored row.
+                        // A code already stored adds one to n重复编号 for every matching stored row.
                         // These rows are not rejected here; they lead to the OK/Cancel prompt at
                         // the end.
-                        num += rowArray.Length;
+                        n重复编号 += rowArray.Length;
                     }
                     else
                     {
                         string str1 = "";
                         // A code that repeats within the file counts once for each repeat after
                         // the first, but only if it is not already stored.
-                        if (dictionary.TryGetValue(key, out str1))
+                        if (dic_编号.TryGetValue(key, out str1))
                         {
-                            num++;
+                            n重复编号++;
                         }
                         else
                         {
-                            dictionary.Add(key, "");
+                            dic_编号.Add(key, "");
                         }
                     }
                 }
                 // An empty name skips the name checks and also the progress update for that row.
-                if (str2 == "")
+                if (str_名称 == "")
                 {
                     continue;
                 }
                 if (table != null)
                 {
-                    DataRow[] rowArray2 = table.Select(GetString(112540) + str2.Replace("'", "''") + GetString(97084));
+                    DataRow[] rowArray2 = table.Select(GetString(112540) + str_名称.Replace("'", "''") + GetString(97084));
                     if (rowArray2 != null && rowArray2.Length != 0)
                     {
-                        string str5 = str4;
+                        string str5 = str_已有重名;
                         string[] strArray = new string[6];
                         strArray[0] = str5;
                         strArray[1] = GetString(97090);
-                        // num2 + 2 turns the zero-based grid index into a spreadsheet row number.
+                        // i + 2 turns the zero-based grid index into a spreadsheet row number.
                         // This assumes one header row, so grid row 0 is reported as row 2.
-                        strArray[2] = (num2 + 2).ToString();
+                        strArray[2] = (i + 2).ToString();
                         strArray[3] = GetString(112552);
-                        strArray[4] = str2;
+                        strArray[4] = str_名称;
                         strArray[5] = GetString(107910);
-                        str4 = string.Concat(strArray);
+                        str_已有重名 = string.Concat(strArray);
                     }
                 }
                 string str6 = "";
-                if (dictionary2.TryGetValue(str2, out str6))
+                if (dic_名称.TryGetValue(str_名称, out str6))
                 {
-                    str3 = str3 + GetString(97120) + (num2 + 2).ToString() + GetString(112552);
+                    str_文件内重名 = str_文件内重名 + GetString(97120) + (i + 2).ToString() + GetString(112552);
                 }
                 else
                 {
-                    dictionary2.Add(str2, "");
+                    dic_名称.Add(str_名称, "");
                 }
                 if (_frm_进度条 != null)
                 {
-                    _frm_进度条.AddValue(dgv_Main.Rows.Count, num2);
+                    _frm_进度条.AddValue(dgv_Main.Rows.Count, i);
                 }
             }
             if (_frm_进度条 != null)
@@ -114,13 +114,13 @@ namespace ItemsSetting
                 _frm_进度条 = null;
             }
             string message = "";
-            if (str4 != "")
+            if (str_已有重名 != "")
             {
-                message = str4 + GetString(112558);
+                message = str_已有重名 + GetString(112558);
             }
-            if (str3 != "")
+            if (str_文件内重名 != "")
             {
-                message = message + str3 + GetString(112584);
+                message = message + str_文件内重名 + GetString(112584);
             }
             // A name clash, either with a stored customer or inside the file, blocks the import
             // outright, even before duplicate codes are asked about.
@@ -129,7 +129,7 @@ namespace ItemsSetting
                 MessageBox.Show(message, GetString(2882), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            if (num != 0 && MessageBox.Show(GetString(112604) + num.ToString() + GetString(112628), GetString(105270), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+            if (n重复编号 != 0 && MessageBox.Show(GetString(112604) + n重复编号.ToString() + GetString(112628), GetString(105270), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return false;
             }
@@ -146,88 +146,88 @@ namespace ItemsSetting
             document.Load(str_XmlFilePath);
             // The document is saved to memory and read back so that DataSet.ReadXml infers its
             // tables from the parsed XML rather than from the raw file.
-            MemoryStream w = new MemoryStream();
-            document.Save(w);
-            w.Position = 0L;
+            MemoryStream stream = new MemoryStream();
+            document.Save(stream);
+            stream.Position = 0L;
             DataSet ds = new DataSet();
-            ds.ReadXml(w);
+            ds.ReadXml(stream);
             // Relations inferred by ReadXml are dropped and replaced by a single relation on the
             // shared key column, which drives the grouping below.
             ds.Relations.Clear();
             ds.Relations.Add(GetString(97426), ds.Tables[GetString(97448)].Columns[GetString(97460)], ds.Tables[GetString(97478)].Columns[GetString(97460)]);
-            DataTable table = new DataTable(GetString(97490));
-            table.Columns.Add(GetString(97460));
-            table.Columns.Add(GetString(97510));
-            table.Columns.Add(GetString(97526));
-            table.Columns.Add(GetString(97538));
+            DataTable dt_明细 = new DataTable(GetString(97490));
+            dt_明细.Columns.Add(GetString(97460));
+            dt_明细.Columns.Add(GetString(97510));
+            dt_明细.Columns.Add(GetString(97526));
+            dt_明细.Columns.Add(GetString(97538));
             foreach (DataRow row in ds.Relations[GetString(97426)].ParentTable.Rows)
             {
-                string str = row[0].ToString();
-                string str2 = row[1].ToString();
-                string str3 = "";
-                string str4 = "";
+                string str_Id = row[0].ToString();
+                string str_Index = row[1].ToString();
+                string str_Name = "";
+                string str_Value = "";
                 DataRow[] childRows = row.GetChildRows(GetString(97426));
                 // When a parent row has several child rows, only the last child's two values are
                 // kept.
                 foreach (DataRow childRow in childRows)
                 {
-                    str3 = childRow[0].ToString();
-                    str4 = childRow[1].ToString();
+                    str_Name = childRow[0].ToString();
+                    str_Value = childRow[1].ToString();
                 }
                 object[] values = new object[4];
-                values[0] = str;
-                values[1] = str2;
-                values[2] = str3;
-                values[3] = str4;
-                table.Rows.Add(values);
+                values[0] = str_Id;
+                values[1] = str_Index;
+                values[2] = str_Name;
+                values[3] = str_Value;
+                dt_明细.Rows.Add(values);
             }
-            ArrayList list = new ArrayList();
-            DataTable table2 = new DataTable();
-            int num = 0;
-            for (int num2 = 0; num2 < table.Rows.Count; num2++)
+            ArrayList arr值 = new ArrayList();
+            DataTable table = new DataTable();
+            int n组号 = 0;
+            for (int x = 0; x < dt_明细.Rows.Count; x++)
             {
-                string str = table.Rows[num2][1].ToString();
-                string str5 = table.Rows[num2][3].ToString();
+                string str_Index = dt_明细.Rows[x][1].ToString();
+                string str_Value = dt_明细.Rows[x][3].ToString();
                 // Rows arrive ordered by row index, so a change of index ends the current row. The
                 // row still open when the loop ends is written after the loop.
-                if (num == Convert.ToInt32(str))
+                if (n组号 == Convert.ToInt32(str_Index))
                 {
-                    list.Add(str5);
+                    arr值.Add(str_Value);
                     continue;
                 }
                 // The first completed group in the sheet is taken as the column headers. Every
                 // later group becomes a data row, so a row with more cells than there are headers
                 // fails in Rows.Add.
-                if (num == 0)
+                if (n组号 == 0)
                 {
-                    for (int i = 0; i < list.Count; i++)
+                    for (int i = 0; i < arr值.Count; i++)
                     {
-                        table2.Columns.Add(list[i].ToString());
+                        table.Columns.Add(arr值[i].ToString());
                     }
                 }
                 else
                 {
-                    table2.Rows.Add(list.ToArray());
+                    table.Rows.Add(arr值.ToArray());
                 }
-                list.Clear();
-                num++;
-                list.Add(str5);
+                arr值.Clear();
+                n组号++;
+                arr值.Add(str_Value);
             }
-            if (list.Count > 0)
+            if (arr值.Count > 0)
             {
-                if (num == 0)
+                if (n组号 == 0)
                 {
-                    for (int i = 0; i < list.Count; i++)
+                    for (int i = 0; i < arr值.Count; i++)
                     {
-                        table2.Columns.Add(list[i].ToString());
+                        table.Columns.Add(arr值[i].ToString());
                     }
                 }
                 else
                 {
-                    table2.Rows.Add(list.ToArray());
+                    table.Rows.Add(arr值.ToArray());
                 }
             }
-            return table2;
+            return table;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
