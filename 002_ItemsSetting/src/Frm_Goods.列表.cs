@@ -78,7 +78,7 @@ namespace ItemsSetting
                 return;
             }
             dgv_Main.DataSource = ds.Tables[0];
-            this.txt_合计.Text = "合计：" + ((DataTable)ds.Tables[0]).Rows.Count;
+            this.txt_合计.Text = "合计：" + ds.Tables[0].Rows.Count;
             dgvToolButton1.RefreshSort_dgv();
             CommFun.SelectEditRow(dgv_Main, "商品ID", _商品ID.ToString());
             _商品ID = 0;

@@ -482,7 +482,7 @@ namespace ItemsSetting
             }
             DataSet dRoot = null;
             db_Finance_JingYing param = new db_Finance_JingYing();
-            dRoot = (DataSet)param.SelectByConds(str);
+            dRoot = param.SelectByConds(str);
             // A null DataSet or a null first table clears the grid instead of leaving old rows on
             // screen.
             if ((dRoot == null) || (dRoot.Tables[0] == null))

@@ -24,7 +24,7 @@ namespace ItemsSetting
             string str_文件内重名 = "";
             int n重复编号 = 0;
             DataTable table = null;
-            DataSet set = (DataSet)new db_Customer().SelectAll();
+            DataSet set = new db_Customer().SelectAll();
             if (set != null)
             {
                 table = set.Tables[0];

@@ -316,14 +316,14 @@ namespace ItemsSetting
 
             int xkid = xkgoodsType.分类ID;
 
-            o_GoodsType xkdbgoodstype = (o_GoodsType)Parameters.biz_GoodsType.Query_oByID(xkid.ToString());
+            o_GoodsType xkdbgoodstype = Parameters.biz_GoodsType.Query_oByID(xkid.ToString());
             if (xkdbgoodstype == null)
             {
                 MessageBox.Show("所选的商品分类不存在", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
-            o_GoodsType t_goodstype = (o_GoodsType)Parameters.biz_GoodsType.Query_oByID(t_nodegoodstype.分类ID.ToString());
+            o_GoodsType t_goodstype = Parameters.biz_GoodsType.Query_oByID(t_nodegoodstype.分类ID.ToString());
             if (t_goodstype == null)
             {
                 MessageBox.Show("所选的商品分类,不能上移", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
