@@ -42,7 +42,7 @@ namespace ItemsSetting
             string st_path = "";
             // An empty result is the "not found" default, so any stored non-empty value makes the
             // name count as taken and nothing is overwritten.
-            st_path = (string)Frame.CommonX.LoadReg("Setting", "Path", txt_文件名.Text, "");
+            st_path = Frame.CommonX.LoadReg("Setting", "Path", txt_文件名.Text, "");
             if (st_path != "")
             {
                 MessageBox.Show(txt_文件名.Text + "已存在！");

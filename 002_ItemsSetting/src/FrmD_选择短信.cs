@@ -319,7 +319,7 @@ namespace ItemsSetting
             }
 
             // A name with no stored text loads as "", which OK then refuses.
-            txt_短信内容.Text = (string)CommonX.LoadReg(Res.短信模板项目, Res.短信模板内容,
+            txt_短信内容.Text = CommonX.LoadReg(Res.短信模板项目, Res.短信模板内容,
                 dgv_Main.CurrentRow.Cells[Res.Name].Value.ToString(), "");
         }
     }

@@ -451,7 +451,7 @@ namespace ItemsSetting
             {
                 // The hidden ID column is read as text and turned into an int for the delete call.
                 int nPointer = Frame.DataType.strToInt(Frame.DataType.string_from_obj(this.dgv_Main.SelectedRows[0].Cells["经营分类ID"].Value.ToString()));
-                str = (string)biz_Finance_JingYing.删除经营分类(nPointer);
+                str = biz_Finance_JingYing.删除经营分类(nPointer);
                 // An empty string returned from the delete means it worked. Any other text is
                 // shown as the error, and the list is left as it was.
                 if (str != "")

@@ -292,7 +292,7 @@ namespace ItemsSetting {
 				_ss = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString(); 
 				// A non-empty string is the reason the warehouse cannot be deleted, such as still
 				// being in use. An empty string means deletion may go ahead.
-				_s1 = (string)Parameters.biz_Lib.is_删除仓库(Frame.DataType.strToInt(_ss));
+				_s1 = Parameters.biz_Lib.is_删除仓库(Frame.DataType.strToInt(_ss));
 				if (_s1 != "") {
 					MessageBox.Show(_s1);
 					return;
