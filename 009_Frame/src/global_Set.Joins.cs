@@ -46,7 +46,7 @@ namespace Frame
         public static string UserSetIni => AppStartPath + "UserSet.ini";
 
         /// <summary>程序开始路径的起点（AppStartPath 由它与隐藏字符串拼成）。</summary>
-        internal static object ndR31vXq3CN8vWGR2xL() => System.Windows.Forms.Application.StartupPath;
+        internal static object GetStartupPath() => System.Windows.Forms.Application.StartupPath;
 
         #region SaveAll_ServerSetting / SaveAll_PayMent 的调用
         internal static bool WriteSetting(object c, object e, object g) => SaveIniString(c, e, g);
@@ -60,15 +60,15 @@ namespace Frame
         internal static object SettingText05() => GetIs售价方案();
         internal static object SettingText06() => GetStr折扣规则();
         internal static object SettingText07() => GetStr成本核算();
-        internal static object SettingText08() => H4Juy8qqLHLinYO4maP();
-        internal static object SettingText09() => WZbDmrqTbSMDGAkqdLY();
-        internal static object SettingText10() => iRjqiwqXdtcrgifoojP();
-        internal static object SettingText11() => FVaXh3qLu7m1ujPR4yF();
-        internal static object SettingText12() => iYRb5QqSn7JfvHuUdZs();
-        internal static object SettingText13() => LswNwhq6ffKEPmcg6AO();
-        internal static object SettingText14() => XWeBTfqHwtt8TnDNDSg();
-        internal static object SettingText15() => lD0F7SqtDTwUjp071NI();
-        internal static object SettingText16() => JbWiwmqZEAocLFRNqDL();
+        internal static object SettingText08() => GetDate最后上传日期();
+        internal static object SettingText09() => GetUsed用户号();
+        internal static object SettingText10() => GetStr每日一报手机号();
+        internal static object SettingText11() => GetStr商品条码生成规则();
+        internal static object SettingText12() => GetStr售价取整单位();
+        internal static object SettingText13() => GetStr售价进位规则();
+        internal static object SettingText14() => GetStr商品重复检测();
+        internal static object SettingText15() => GetStr用户卡号();
+        internal static object SettingText16() => GetStr用户密码();
 
         internal static int SettingNumber01() => GetJiFenJinE();
         internal static int SettingNumber02() => GetJiFenZheXian();
@@ -76,7 +76,7 @@ namespace Frame
         internal static int SettingNumber04() => GetUseMultiCode();
         internal static int SettingNumber05() => GetI几天后清空0库存();
         internal static int SettingNumber06() => GetI商品近效期天数();
-        internal static int SettingNumber07() => kduQoDqyVYOWJUySR5W();
+        internal static int SettingNumber07() => GetI销售几天后不能退货();
 
         internal static bool SettingFlag01() => GetAllow特价商品积分();
         internal static bool SettingFlag02() => GetAllow产生负库存();
@@ -87,25 +87,25 @@ namespace Frame
         internal static bool SettingFlag07() => GetIs强制刷卡选顾客();
         internal static bool SettingFlag08() => GetIs入库窗口禁止修改成本价();
         internal static bool SettingFlag09() => GetIs连锁模式();
-        internal static bool SettingFlag10() => iU8Rluq9f31fATwGKIc();
-        internal static bool SettingFlag11() => LVF01Aq7A1a4CbSf8Wf();
-        internal static bool SettingFlag12() => U7vhktqukry77rtlIhk();
-        internal static bool SettingFlag13() => pKg5eCqaTDn64TqlNcu();
-        internal static bool SettingFlag14() => flhfx1qYjx3sowWc1JZ();
-        internal static bool SettingFlag15() => AoJjLdqpsZCAX4gMWvA();
+        internal static bool SettingFlag10() => GetIs启用有效期();
+        internal static bool SettingFlag11() => GetIs启用库存区分供应商();
+        internal static bool SettingFlag12() => GetIs商品条码生成();
+        internal static bool SettingFlag13() => GetIs启用顾客积分自定义();
+        internal static bool SettingFlag14() => GetIs显示期初建账页();
+        internal static bool SettingFlag15() => GetIs检测数值过大的错误();
 
-        internal static object PayMentText01(object c) => Jc7lyCqvfHT2DHoR4nQ(c);
-        internal static object PayMentText02(object c) => wM7aMQqbsektyBY93Et(c);
-        internal static object PayMentText03(object c) => fdEbtyqjlOLyvqdS4Aw(c);
-        internal static object PayMentText04(object c) => gktvnNqwAnEWDP4myTL(c);
-        internal static object PayMentText05(object c) => RUO0FQqm5mL3IGFbphn(c);
-        internal static object PayMentText06(object c) => vW1PD2qnpOc5unquOpl(c);
-        internal static object PayMentText07(object c) => h7jFO8qRl7H2hfl7iOt(c);
-        internal static object PayMentText08(object c) => O8vexiqfqwxhWRO9Nes(c);
-        internal static object PayMentText09(object c) => QLYX2GqCmldfSI9UnB5(c);
-        internal static object PayMentText10(object c) => oWPvl1q3SNeL86I787q(c);
-        internal static bool PayMentFlag01(object c) => cWCM4yqFsFkHJfYFEm6(c);
-        internal static bool PayMentFlag02(object c) => F4LV6xqVjtTnIRpjNhh(c);
+        internal static object PayMentText01(object c) => GetAli开发者AppID(c);
+        internal static object PayMentText02(object c) => GetAli开发者PID(c);
+        internal static object PayMentText03(object c) => GetAli开发者私钥(c);
+        internal static object PayMentText04(object c) => GetAli应用授权令牌(c);
+        internal static object PayMentText05(object c) => GetAli支付宝公钥(c);
+        internal static object PayMentText06(object c) => GetAli子商户PID(c);
+        internal static object PayMentText07(object c) => GetWx开发者AppID(c);
+        internal static object PayMentText08(object c) => GetWx开发者商户号(c);
+        internal static object PayMentText09(object c) => GetWx开发者支付秘钥(c);
+        internal static object PayMentText10(object c) => GetWx子商户商户号(c);
+        internal static bool PayMentFlag01(object c) => GetAli启用支付宝支付(c);
+        internal static bool PayMentFlag02(object c) => GetWx启用微信支付(c);
         #endregion
 
         /// <summary>
@@ -221,10 +221,10 @@ namespace Frame
     /// <summary>LoadAll_ServerSetting 读取服务器参数表 tbl_sys_setting 的调用（IniSetting 与 global_Set 的属性）。</summary>
     internal static class t_Set_ServerSetting
     {
-        internal static System.Data.DataTable GetAll() => (System.Data.DataTable)global_Set.GFOx6iqWy7l0aMx3tyL();
-        internal static void Prepare(System.Data.DataTable dt) => global_Set.ggMc6XqKFlbyMWugAWC(dt);
-        internal static string GetValue(string sGroup, string sName, string sDefault, System.Data.DataTable dt) => (string)global_Set.ybFG5tqN1L7n3DGoivS(sGroup, sName, sDefault, dt);
-        internal static decimal GetValue(string sGroup, string sName, decimal dDefault, System.Data.DataTable dt) => global_Set.LYlB4Xqskexl1beUOrS(sGroup, sName, dDefault, dt);
+        internal static System.Data.DataTable GetAll() => (System.Data.DataTable)global_Set.SelectAllSettings();
+        internal static void Prepare(System.Data.DataTable dt) => global_Set.SelectAllRows(dt);
+        internal static string GetValue(string sGroup, string sName, string sDefault, System.Data.DataTable dt) => (string)global_Set.LoadIniString(sGroup, sName, sDefault, dt);
+        internal static decimal GetValue(string sGroup, string sName, decimal dDefault, System.Data.DataTable dt) => global_Set.LoadIniDecimal(sGroup, sName, dDefault, dt);
         internal static string GetDefaultText() => global_Set.str_商品条码生成规则;
 
         internal static string s_文本参数1 { set => global_Set.printCompanyName = value; }

@@ -152,7 +152,7 @@ namespace Frame
             int_间隔N秒抓包 = 3600;
             int_间隔N秒同步 = 3600;
             // This field takes the full time of day at type initialisation, unlike CurrentDate.
-            dt_最后抓包时间 = GSTn7rTSlylFfQBZrjk();
+            dt_最后抓包时间 = GetNow();
             is_找零自动变成预收款 = false;
             isAccessDatabase = true;
             str_单机数据库类型 = (string)LoadString(6364);
@@ -175,19 +175,19 @@ namespace Frame
             _ComputerNum = 1;
             en_版本名称 = en_软件版本.ver_标准版;
             //程序开始路径
-            AppStartPath = (string)RyqfHbTrZFP0nlY8Dfd(ndR31vXq3CN8vWGR2xL(), LoadString(6380));
+            AppStartPath = (string)Concat2(GetStartupPath(), LoadString(6380));
             // This is derived from AppStartPath. Moving this line above the AppStartPath
             // assignment would pass null instead.
-            xmlFileName = (string)RyqfHbTrZFP0nlY8Dfd(AppStartPath, LoadString(6386));
+            xmlFileName = (string)Concat2(AppStartPath, LoadString(6386));
             _xml_RightFile = "";
             ConnectString = "";
             //本机是否已注册
             isRegistered = false;
             willThrowSqlError = true;
-            ReportPath = (string)RyqfHbTrZFP0nlY8Dfd(AppStartPath, LoadString(6436));
+            ReportPath = (string)Concat2(AppStartPath, LoadString(6436));
             // CurrentDate keeps only the date part of the value. For example, 14:35 on a given day
             // becomes 00:00 of that same day. dt_最后抓包时间 above keeps the full time of day.
-            CurrentDate = GSTn7rTSlylFfQBZrjk().Date;
+            CurrentDate = GetNow().Date;
             sSoftVersion = (string)LoadString(6454);
             sSoftSource = "";
             // This uses the same resource id as _Is_启用副单位, so both start equal.
@@ -201,7 +201,7 @@ namespace Frame
             sNowOfficeName = "";
             sCurrentWindowName = "";
             //字符串LOG打印路径
-            save_log_Path = (string)RyqfHbTrZFP0nlY8Dfd(AppStartPath, LoadString(6484));
+            save_log_Path = (string)Concat2(AppStartPath, LoadString(6484));
             // default(Rectangle) is at 0,0 with zero width and height, so it reads as empty until
             // it is set.
             MainFormContent = default(Rectangle);
