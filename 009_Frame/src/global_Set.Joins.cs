@@ -7,8 +7,8 @@ using System.Xml;
 namespace Frame
 {
     /// <summary>
-    /// global_Set 的文件调用而未声明的成员：隐藏字符串取值、SaveAll_ServerSetting 使用的写入与取值调用
-    /// （各指向 .5/.6 中已有的对应方法与属性），以及本地配置文件（xmlFileName）的保存与载入。
+    /// global_Set 的文件调用而未声明的成员：隐藏字符串取值、SaveAll_ServerSetting 使用的写入调用
+    /// （各指向 global_Set.初始化.cs 中已有的对应方法），以及本地配置文件（xmlFileName）的保存与载入。
     /// </summary>
     public partial class global_Set
     {
@@ -52,60 +52,6 @@ namespace Frame
         internal static bool WriteSetting(object c, object e, object g) => SaveIniString(c, e, g);
         internal static bool WriteSettingValue(object c, object e, decimal dVal) => SaveIniDecimal(c, e, dVal);
         internal static decimal ToSettingValue(int c) => IntToDecimal(c);
-
-        internal static object SettingText01() => GetPrintCompanyName();
-        internal static object SettingText02() => GetIs启用副单位();
-        internal static object SettingText03() => GetDate已处理日期();
-        internal static object SettingText04() => GetDB备份路径();
-        internal static object SettingText05() => GetIs售价方案();
-        internal static object SettingText06() => GetStr折扣规则();
-        internal static object SettingText07() => GetStr成本核算();
-        internal static object SettingText08() => GetDate最后上传日期();
-        internal static object SettingText09() => GetUsed用户号();
-        internal static object SettingText10() => GetStr每日一报手机号();
-        internal static object SettingText11() => GetStr商品条码生成规则();
-        internal static object SettingText12() => GetStr售价取整单位();
-        internal static object SettingText13() => GetStr售价进位规则();
-        internal static object SettingText14() => GetStr商品重复检测();
-        internal static object SettingText15() => GetStr用户卡号();
-        internal static object SettingText16() => GetStr用户密码();
-
-        internal static int SettingNumber01() => GetJiFenJinE();
-        internal static int SettingNumber02() => GetJiFenZheXian();
-        internal static int SettingNumber03() => GetJiFenXiaoShu();
-        internal static int SettingNumber04() => GetUseMultiCode();
-        internal static int SettingNumber05() => GetI几天后清空0库存();
-        internal static int SettingNumber06() => GetI商品近效期天数();
-        internal static int SettingNumber07() => GetI销售几天后不能退货();
-
-        internal static bool SettingFlag01() => GetAllow特价商品积分();
-        internal static bool SettingFlag02() => GetAllow产生负库存();
-        internal static bool SettingFlag03() => GetIs启用条码包含功能();
-        internal static bool SettingFlag04() => GetIs自动计算主单位数量();
-        internal static bool SettingFlag05() => GetIsPrintMustCheck();
-        internal static bool SettingFlag06() => GetIsSelectSellPrice();
-        internal static bool SettingFlag07() => GetIs强制刷卡选顾客();
-        internal static bool SettingFlag08() => GetIs入库窗口禁止修改成本价();
-        internal static bool SettingFlag09() => GetIs连锁模式();
-        internal static bool SettingFlag10() => GetIs启用有效期();
-        internal static bool SettingFlag11() => GetIs启用库存区分供应商();
-        internal static bool SettingFlag12() => GetIs商品条码生成();
-        internal static bool SettingFlag13() => GetIs启用顾客积分自定义();
-        internal static bool SettingFlag14() => GetIs显示期初建账页();
-        internal static bool SettingFlag15() => GetIs检测数值过大的错误();
-
-        internal static object PayMentText01(object c) => GetAli开发者AppID(c);
-        internal static object PayMentText02(object c) => GetAli开发者PID(c);
-        internal static object PayMentText03(object c) => GetAli开发者私钥(c);
-        internal static object PayMentText04(object c) => GetAli应用授权令牌(c);
-        internal static object PayMentText05(object c) => GetAli支付宝公钥(c);
-        internal static object PayMentText06(object c) => GetAli子商户PID(c);
-        internal static object PayMentText07(object c) => GetWx开发者AppID(c);
-        internal static object PayMentText08(object c) => GetWx开发者商户号(c);
-        internal static object PayMentText09(object c) => GetWx开发者支付秘钥(c);
-        internal static object PayMentText10(object c) => GetWx子商户商户号(c);
-        internal static bool PayMentFlag01(object c) => GetAli启用支付宝支付(c);
-        internal static bool PayMentFlag02(object c) => GetWx启用微信支付(c);
         #endregion
 
         /// <summary>
