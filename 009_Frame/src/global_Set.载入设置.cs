@@ -28,51 +28,51 @@ namespace Frame
             string sectionC = StringTable.Get(2942);
             string sectionD = StringTable.Get(3096);
 
-            t_Set_ServerSetting.s_文本参数1 = t_Set_ServerSetting.GetValue(sectionA, StringTable.Get(2374), "", dt);
+            t_Set_ServerSetting.printCompanyName = t_Set_ServerSetting.GetValue(sectionA, StringTable.Get(2374), "", dt);
             // Numeric settings come back as decimal and are narrowed with Convert.ToInt32, which
             // rounds half to even, so a stored 10.5 becomes 10 and 11.5 becomes 12. A value
             // outside the Int32 range throws.
-            t_Set_ServerSetting.s_数值参数1 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2398), 10m, dt));
-            t_Set_ServerSetting.s_数值参数2 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2410), 10m, dt));
-            t_Set_ServerSetting.s_数值参数3 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2422), 0m, dt));
-            t_Set_ServerSetting.s_数值参数4 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2488), 0m, dt));
+            t_Set_ServerSetting.JiFen_JinE = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2398), 10m, dt));
+            t_Set_ServerSetting.JiFen_ZheXian = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2410), 10m, dt));
+            t_Set_ServerSetting.JiFen_XiaoShu = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2422), 0m, dt));
+            t_Set_ServerSetting.UseMultiCode = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2488), 0m, dt));
             // Switches count as on only when the value equals exactly 1, so any other number, such
             // as 2, reads as off.
-            t_Set_ServerSetting.s_开关参数1 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2506), 0m, dt)) == 1;
-            t_Set_ServerSetting.s_文本参数2 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2536), StringTable.Get(3450), dt);
-            t_Set_ServerSetting.s_开关参数2 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2554), 1m, dt) == 1m;
-            t_Set_ServerSetting.s_开关参数3 = t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2438), 1m, dt) == 1m;
-            t_Set_ServerSetting.s_开关参数4 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2470), 0m, dt) == 1m;
-            t_Set_ServerSetting.s_开关参数5 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2580), 1m, dt) == 1m;
-            t_Set_ServerSetting.s_开关参数6 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2598), 0m, dt) == 1m;
-            t_Set_ServerSetting.s_文本参数3 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2618), "", dt);
-            t_Set_ServerSetting.s_文本参数4 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2722), StringTable.Get(3456), dt);
-            t_Set_ServerSetting.s_数值参数5 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2632), 30m, dt));
-            t_Set_ServerSetting.s_数值参数6 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2652), 30m, dt));
-            t_Set_ServerSetting.s_开关参数7 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2670), 0m, dt)) == 1;
-            t_Set_ServerSetting.s_开关参数8 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2692), 0m, dt)) == 1;
-            t_Set_ServerSetting.s_开关参数9 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2734), 0m, dt)) == 1;
-            t_Set_ServerSetting.s_文本参数5 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2750), StringTable.Get(3484), dt);
-            t_Set_ServerSetting.s_文本参数6 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2762), StringTable.Get(3496), dt);
+            t_Set_ServerSetting.is_启用条码包含功能 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2506), 0m, dt)) == 1;
+            t_Set_ServerSetting.Is_启用副单位 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2536), StringTable.Get(3450), dt);
+            t_Set_ServerSetting.Is_自动计算主单位数量 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2554), 1m, dt) == 1m;
+            t_Set_ServerSetting.Allow特价商品积分 = t_Set_ServerSetting.GetValue(sectionB, StringTable.Get(2438), 1m, dt) == 1m;
+            t_Set_ServerSetting.Allow产生负库存 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2470), 0m, dt) == 1m;
+            t_Set_ServerSetting.isPrintMustCheck = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2580), 1m, dt) == 1m;
+            t_Set_ServerSetting.isSelectSellPrice = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2598), 0m, dt) == 1m;
+            t_Set_ServerSetting.date已处理日期 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2618), "", dt);
+            t_Set_ServerSetting.DB_备份路径 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2722), StringTable.Get(3456), dt);
+            t_Set_ServerSetting.i几天后清空0库存 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2632), 30m, dt));
+            t_Set_ServerSetting.i商品近效期天数 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2652), 30m, dt));
+            t_Set_ServerSetting.Is_强制刷卡选顾客 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2670), 0m, dt)) == 1;
+            t_Set_ServerSetting.Is_入库窗口禁止修改成本价 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2692), 0m, dt)) == 1;
+            t_Set_ServerSetting.is_连锁模式 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2734), 0m, dt)) == 1;
+            t_Set_ServerSetting.is_售价方案 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2750), StringTable.Get(3484), dt);
+            t_Set_ServerSetting.str_折扣规则 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2762), StringTable.Get(3496), dt);
             // The default is the enum member's name as text, so the stored value is compared as a
             // string, and 移动加权平均法 applies whenever the row is missing.
-            t_Set_ServerSetting.s_成本核算方式 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2774), Type_成本核算.移动加权平均法.ToString(), dt);
-            t_Set_ServerSetting.s_开关参数10 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2786), 0m, dt)) == 1;
-            t_Set_ServerSetting.s_开关参数11 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2804), 1m, dt)) == 1;
-            t_Set_ServerSetting.s_文本参数7 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2826), StringTable.Get(3514), dt);
-            t_Set_ServerSetting.s_文本参数8 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2842), "", dt);
-            t_Set_ServerSetting.s_文本参数9 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2858), "", dt);
+            t_Set_ServerSetting.str_成本核算 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2774), Type_成本核算.移动加权平均法.ToString(), dt);
+            t_Set_ServerSetting.Is_启用有效期 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2786), 0m, dt)) == 1;
+            t_Set_ServerSetting.Is_启用库存区分供应商 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2804), 1m, dt)) == 1;
+            t_Set_ServerSetting.date最后上传日期 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2826), StringTable.Get(3514), dt);
+            t_Set_ServerSetting.Used_用户号 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2842), "", dt);
+            t_Set_ServerSetting.str_每日一报手机号 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2858), "", dt);
             // This default comes from GetDefaultText, which is evaluated on every load even when a
             // stored value exists.
-            t_Set_ServerSetting.s_文本参数10 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2876), t_Set_ServerSetting.GetDefaultText(), dt);
-            t_Set_ServerSetting.s_开关参数12 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2896), 0m, dt)) == 1;
-            t_Set_ServerSetting.s_开关参数13 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3026), 1m, dt)) == 1;
-            t_Set_ServerSetting.s_开关参数14 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3008), 1m, dt)) == 1;
-            t_Set_ServerSetting.s_开关参数15 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2920), 0m, dt)) == 1;
-            t_Set_ServerSetting.s_文本参数11 = t_Set_ServerSetting.GetValue(sectionC, StringTable.Get(2954), StringTable.Get(3532), dt);
-            t_Set_ServerSetting.s_文本参数12 = t_Set_ServerSetting.GetValue(sectionC, StringTable.Get(2970), StringTable.Get(3538), dt);
-            t_Set_ServerSetting.s_数值参数7 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2986), 30m, dt));
-            t_Set_ServerSetting.s_文本参数13 = t_Set_ServerSetting.GetValue(sectionD, StringTable.Get(3110), StringTable.Get(3550), dt);
+            t_Set_ServerSetting.str_商品条码生成规则 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2876), t_Set_ServerSetting.GetDefaultText(), dt);
+            t_Set_ServerSetting.is_商品条码生成 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2896), 0m, dt)) == 1;
+            t_Set_ServerSetting.is_检测数值过大的错误 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3026), 1m, dt)) == 1;
+            t_Set_ServerSetting.is_显示期初建账页 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3008), 1m, dt)) == 1;
+            t_Set_ServerSetting.is_启用顾客积分自定义 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2920), 0m, dt)) == 1;
+            t_Set_ServerSetting.str_售价取整单位 = t_Set_ServerSetting.GetValue(sectionC, StringTable.Get(2954), StringTable.Get(3532), dt);
+            t_Set_ServerSetting.str_售价进位规则 = t_Set_ServerSetting.GetValue(sectionC, StringTable.Get(2970), StringTable.Get(3538), dt);
+            t_Set_ServerSetting.i销售几天后不能退货 = Convert.ToInt32(t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(2986), 30m, dt));
+            t_Set_ServerSetting.str_商品重复检测 = t_Set_ServerSetting.GetValue(sectionD, StringTable.Get(3110), StringTable.Get(3550), dt);
 
             // The online shop switch is kept in a global_Set field, while the other settings are
             // stored on t_Set_ServerSetting.
@@ -92,8 +92,8 @@ namespace Frame
             }
             dt_最后抓包时间 = now;
 
-            t_Set_ServerSetting.s_文本参数14 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3124), "", dt);
-            t_Set_ServerSetting.s_文本参数15 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3136), "", dt);
+            t_Set_ServerSetting.str_用户卡号 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3124), "", dt);
+            t_Set_ServerSetting.str_用户密码 = t_Set_ServerSetting.GetValue(sectionMain, StringTable.Get(3136), "", dt);
 
             // The already fetched and prepared table is passed on, so the payment section reads
             // the same snapshot and the settings table is not queried a second time. A payment
