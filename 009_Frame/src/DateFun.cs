@@ -45,8 +45,7 @@ namespace Frame {
         /// <param name="dtTmp">Date类型</param>
         /// <returns></returns>
         public static DateTime getFirstDate(DateTime dtTmp) {
-            DateTime dt = new DateTime(dtTmp.Year, dtTmp.Month, 1, 0, 0, 0, 0);
-            return dt;
+            return new DateTime(dtTmp.Year, dtTmp.Month, 1, 0, 0, 0, 0);
         }
 
         /// <summary>

@@ -156,8 +156,7 @@ namespace Frame
         public static Image Get_缩略图(Image imgSource, Size outSize)
         {
             // No proportion check here; the caller's size is used as given.
-            Image imgRtn = imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, IntPtr.Zero);
-            return imgRtn;
+            return imgSource.GetThumbnailImage(outSize.Width, outSize.Height, null, IntPtr.Zero);
         }
 
         /// <summary>

@@ -66,15 +66,13 @@ namespace Frame
                     //给下层对象设置属性
                     if (!CommonX.SetControlProperty(object_To, FieldName_From.Trim('_'), NewValue))
                     {
-                        string Str_ErrorInfo = "对象赋值异常:" + FieldName_From + "不存在";
-                        return Str_ErrorInfo;
+                        return "对象赋值异常:" + FieldName_From + "不存在";
                     }
                 }
             }
             catch (Exception ex)
             {
-                string Str_ErrorInfo = ex.Message;
-                return Str_ErrorInfo;
+                return ex.Message;
             }
             // An empty string means success; any other result is the error text.
             return "";

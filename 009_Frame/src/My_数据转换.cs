@@ -539,8 +539,7 @@ namespace Frame
             if (isReturnFirst)
             {
                 // With isReturnFirst, only the code of the first recognised character is kept.
-                string pystr = sb.ToString().Substring(0, 1);
-                return pystr;
+                return sb.ToString().Substring(0, 1);
             }
             else
             {

@@ -440,8 +440,7 @@ namespace Frame
         {
             // The key is type and form title joined by a hyphen, for example "Frame.FrmOrder-Order
             // entry".
-            string rs = type + "-" + formTitle;
-            return rs;
+            return type + "-" + formTitle;
         }
         /// <summary>
         /// 获取对应菜单所有窗口项
@@ -576,20 +575,19 @@ namespace Frame
         {
 
             Dictionary<string, XmlNode> itemMap = this.menu_dictonary[key];
-            XmlNode rs = itemMap[title];
-            return rs;
+            return itemMap[title];
         }
 
         public string getStepControlName(XmlNode xmlNode)
         {
-            return (string)(xmlNode.Attributes["contrlName"].Value);
+            return xmlNode.Attributes["contrlName"].Value;
         }
 
         public string getStepColName(XmlNode xmlNode)
         {
             if (xmlNode.Attributes["colName"] == null)
             { return null; }
-            return (string)(xmlNode.Attributes["colName"].Value);
+            return xmlNode.Attributes["colName"].Value;
         }
 
         public int getDescriptionShowTime(XmlNode xmlNode)
@@ -632,7 +630,7 @@ namespace Frame
         public string getStepDescription(XmlNode xmlNode)
         {
             if (xmlNode.SelectNodes("description").Count == 0) { return ""; }
-            return (string)(xmlNode.SelectNodes("description").Item(0).InnerText);
+            return xmlNode.SelectNodes("description").Item(0).InnerText;
         }
         public bool isSetValue(XmlNode xmlNode)
         {
@@ -653,8 +651,7 @@ namespace Frame
         public string getEventType(XmlNode xmlNode)
         {
             if (xmlNode.SelectNodes("event").Count == 0) { return ""; }
-            string rs = (string)(xmlNode.SelectNodes("event").Item(0).Attributes["eventType"].Value);
-            return rs;
+            return xmlNode.SelectNodes("event").Item(0).Attributes["eventType"].Value;
         }
         public bool getIsEndEvent(XmlNode xmlNode)
         {
@@ -664,28 +661,25 @@ namespace Frame
             {
                 return false;
             }
-            return Boolean.Parse((string)(xmlNode.SelectNodes("event").Item(0).Attributes["isEndEvent"].Value));
+            return Boolean.Parse(xmlNode.SelectNodes("event").Item(0).Attributes["isEndEvent"].Value);
         }
 
         public string getSetValueProperty(XmlNode xmlNode)
         {
             if (xmlNode.SelectNodes("setValue").Count == 0) { return ""; }
-            String rs = (string)(xmlNode.SelectNodes("setValue").Item(0).Attributes["property"].Value);
-            return rs;
+            return xmlNode.SelectNodes("setValue").Item(0).Attributes["property"].Value;
         }
         public string getSetValueValue(XmlNode xmlNode)
         {
             if (xmlNode.SelectNodes("setValue").Count == 0) { return ""; }
-            String rs = (string)(xmlNode.SelectNodes("setValue").Item(0).Attributes["value"].Value);
-            return rs;
+            return xmlNode.SelectNodes("setValue").Item(0).Attributes["value"].Value;
         }
         /// <summary>
         /// 获取当前窗体
         /// </summary>
         public static Control getCurrentForm(Control c)
         {
-            Control rs = c.FindForm();
-            return rs;
+            return c.FindForm();
         }
 
         /// <summary>
@@ -697,13 +691,13 @@ namespace Frame
             // form hosted two levels inside a container. With no grandparent the title is "".
             if (formControl.Text != "")
             {
-                return (string)(formControl.Text);
+                return formControl.Text;
             }
             if (formControl.Parent == null || formControl.Parent.Parent == null)
             {
                 return "";
             }
-            return (string)(formControl.Parent.Parent.Text);
+            return formControl.Parent.Parent.Text;
         }
         /// <summary>
         /// 获取窗体的唯一标识符

@@ -136,8 +136,7 @@ namespace Frame
             converter.varr = string.Empty;
             converter.count = 0;
             converter.flag = false;
-            string str2 = regex.Replace((string)s, new MatchEvaluator(converter.Evaluate));
-            return str2;
+            return regex.Replace((string)s, new MatchEvaluator(converter.Evaluate));
         }
 
         //开始-------------Sqlite to Access的函数实现过程------------------//

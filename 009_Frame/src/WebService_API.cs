@@ -202,8 +202,7 @@ namespace Frame
             {
                 // The service's own error text passes straight through in str_Err. A null result
                 // is possible without any exception.
-                ServerRent.Web1.o_WEBJxcInfo WEB = myServerRent1.get_WebJxcInfo(str_卡号, str_密码, ref str_Err);
-                return WEB;
+                return myServerRent1.get_WebJxcInfo(str_卡号, str_密码, ref str_Err);
             }
             catch (Exception er)
             {

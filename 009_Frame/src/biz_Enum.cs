@@ -34,8 +34,7 @@ namespace Frame
 		
 		
 		public static int GetCount(Type myType){
-			int count=System.Enum.GetValues(myType).Length;
-			return count;
+			return System.Enum.GetValues(myType).Length;
 		}
 		
 		/// <summary>

@@ -86,8 +86,7 @@ namespace Frame
 
             alipay.Parameter_SysInfo obj_SysInfo = new alipay.Parameter_SysInfo(ali_支付宝公钥);
             alipay.Parameter_IsvInfo obj_IsvInfo = new alipay.Parameter_IsvInfo(global_Set.payment.ali_开发者AppID, ali_开发者私钥, global_Set.payment.ali_开发者PID, global_Set.payment.ali_子商户PID, ali_应用授权令牌);
-            alipay.API_alipay Api_alipay = new alipay.API_alipay(obj_SysInfo, obj_IsvInfo);
-            return Api_alipay;
+            return new alipay.API_alipay(obj_SysInfo, obj_IsvInfo);
         }
 
         //7.5 实例化微信付款系统
@@ -98,8 +97,7 @@ namespace Frame
             // Only the pay key is stored encrypted; AppID and merchant numbers are read as plain
             // settings.
             string wx_开发者支付秘钥 = new SymmetryCrypt().DecryptString(global_Set.payment.wx_开发者支付秘钥);
-            API_WxPay Api_WxPay = new API_WxPay(global_Set.payment.wx_开发者AppID, global_Set.payment.wx_开发者商户号, wx_开发者支付秘钥, global_Set.payment.wx_子商户商户号);
-            return Api_WxPay;
+            return new API_WxPay(global_Set.payment.wx_开发者AppID, global_Set.payment.wx_开发者商户号, wx_开发者支付秘钥, global_Set.payment.wx_子商户商户号);
         }
     }
 

@@ -122,8 +122,7 @@ namespace Parameters
             sb.AddField("备注",obj1.备注);
             sb.AddField("reportIDs",obj1.reportIDs);
             sb.SetUpdateWhere("操作员ID",obj1.操作员ID);
-            string sql = sb.GetSql_Update();
-            return sql;
+            return sb.GetSql_Update();
         }
 
         /// <summary>

@@ -494,8 +494,7 @@ namespace Parameters
         public System.Data.DataSet SelectOperatorRightByCond(string strOperatorID,bool is每次加载文件=false)
         {
             System.Data.DataSet dsMenuID = SelectAllMenuID(strOperatorID);
-            System.Data.DataSet ds = CreateFullMenu(dsMenuID, "", is每次加载文件);
-            return ds;
+            return CreateFullMenu(dsMenuID, "", is每次加载文件);
         }
         /// <summary>
         /// These two fields cache the full menu of the last operator across all instances. Another

@@ -144,7 +144,7 @@ namespace Frame.MyControls
             {
                 // Items are column Names, not header text, so whoever reads the result looks
                 // columns up by Name.
-                string strValue = (string)dgv_Main.Columns[intTemp].Name;
+                string strValue = dgv_Main.Columns[intTemp].Name;
                 if (IsCanEditColumn(strValue))
                 {
                     // The box starts ticked when the column is hidden now, so ticks mean "hide"
