@@ -144,7 +144,7 @@ namespace Frame.Database
             if (!global_Set.isAccessDatabase)
             {
                 this.tab_数据库管理.Visible = false;
-                MessageBox.Show(string.Concat(new object[] { "您的帐套[", this.FunctionName, "]不支持备份和还原功能\r\n单用户SQL数据库不支持备份还原功能\r\n如果当前帐套是单用户SQL数据库，设置->基本设置，选官Access帐套之后再还原数据库文件" }));
+                MessageBox.Show("您的帐套[" + this.FunctionName + "]不支持备份和还原功能\r\n单用户SQL数据库不支持备份还原功能\r\n如果当前帐套是单用户SQL数据库，设置->基本设置，选官Access帐套之后再还原数据库文件");
             }
         }
 
@@ -201,8 +201,7 @@ namespace Frame.Database
                 {
                     // The new file carries a time stamp down to hundredths of a second, e.g.
                     // Shop_2024010514302512.bak, which the day check above finds on a later call.
-                    string[] textArray1 = new string[] { this._BackUpPath, global_Set.sIniDataBase, "_", DateTime.Now.ToString("yyyyMMddHHmmssff"), ".bak" };
-                    string backUpFile = string.Concat(textArray1);
+                    string backUpFile = this._BackUpPath + global_Set.sIniDataBase + "_" + DateTime.Now.ToString("yyyyMMddHHmmssff") + ".bak";
                     string results = DBCommonObject.BackupAccess(bakName, backUpFile);
                     // BackupAccess signals success with an empty string; any other text counts as
                     // failure.

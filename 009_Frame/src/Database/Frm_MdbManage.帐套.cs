@@ -205,7 +205,7 @@ namespace Frame.Database
             // Backup names are "<name>_<yyyyMMddHHmmss>.mdb"; for example data set "A" backed up
             // at 2:05:09 PM on 3 March 2024 gives "A_20240303140509.mdb". Two backups within the
             // same second share a name, hence the overwrite prompt below.
-            string destFileName = string.Concat(new string[] { this._BackUpPath, this.cb_数据库_备份还原.Text, "_", DateTime.Now.ToString("yyyyMMddHHmmss"), ".mdb" });
+            string destFileName = this._BackUpPath + this.cb_数据库_备份还原.Text + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb";
             if (MessageBox.Show("请保证该帐套未被登录!", "确认备份帐套", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
             {
                 return;
