@@ -48,7 +48,7 @@ namespace Frame
         private System.Windows.Forms.Label label6;
 
         //初始加载界面
-        private void Frm_InputDialog_Load(object sender, System.EventArgs e)
+        private void FrmD_打印设置_Load(object sender, System.EventArgs e)
         {
             //默认的表头文字
             this.txt_窗口标题.Text = this.TheTitleText;            
@@ -340,7 +340,7 @@ namespace Frame
             this.ClientSize = new System.Drawing.Size(402, 261);
             this.Name = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(11442);
             this.Text = "";
-            this.Load += new System.EventHandler(this.Frm_InputDialog_Load);
+            this.Load += new System.EventHandler(this.FrmD_打印设置_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);

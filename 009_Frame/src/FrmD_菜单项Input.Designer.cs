@@ -124,7 +124,7 @@ namespace Frame
             // 
             this.ClientSize = new System.Drawing.Size(402, 184);
             this.Name = "Frm_InputDialog";
-            this.Load += new System.EventHandler(this.Frm_InputDialog_Load);
+            this.Load += new System.EventHandler(this.FrmD_菜单项Input_Load);
             this.panel_Close.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Bottom.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace Frame
             InitializeComponent();
         }
 
-        private void Frm_InputDialog_Load(object sender, EventArgs e)
+        private void FrmD_菜单项Input_Load(object sender, EventArgs e)
         {
             this.Text = CaptionText;
             lb_Caption.Text = CaptionText;

@@ -16,7 +16,7 @@ namespace Frame.Database
         private System.Windows.Forms.Label lb_Name2;
         private DevComponents.DotNetBar.Controls.TextBoxX txt_Name2;
 
-        private void FrmD_InputPath_Load(object sender, EventArgs e)
+        private void FrmD_修改密码_Load(object sender, EventArgs e)
         {
             this.lb_提示信息.Text = "";
         }
@@ -205,7 +205,7 @@ namespace Frame.Database
             this.Name = "FrmD_PopupAction";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_InputPath_Load);
+            this.Load += new System.EventHandler(this.FrmD_修改密码_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
