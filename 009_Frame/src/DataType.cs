@@ -28,7 +28,7 @@ namespace Frame
             }
             if (((string)GetString(10688)) == (string)obj_type)
             {
-                if (((string)"") == obj1.ToString())
+                if ("" == obj1.ToString())
                 {
                     return new decimal(0);
                 }
@@ -37,7 +37,7 @@ namespace Frame
             decimal con;
             try
             {
-                if (((string)"") == obj_type)
+                if ("" == obj_type)
                 {
                     con = new decimal(0);
                 }
@@ -74,7 +74,7 @@ namespace Frame
             }
             if (((string)GetString(10688)) == (string)obj_type)
             {
-                if (((string)"") == obj1.ToString())
+                if ("" == obj1.ToString())
                 {
                     return 0;
                 }
@@ -83,7 +83,7 @@ namespace Frame
             int con;
             try
             {
-                if (((string)"") == obj1.ToString())
+                if ("" == obj1.ToString())
                 {
                     con = 0;
                 }
@@ -180,7 +180,7 @@ namespace Frame
 
             // A null argument is not caught by this check, but Parse throws on null and the catch
             // leaves 0.
-            if (((string)"") == strSource)
+            if ("" == strSource)
             {
                 return 0;
             }
@@ -205,7 +205,7 @@ namespace Frame
         {
             bool bResult;
 
-            if (((string)"") == strSource)
+            if ("" == strSource)
             {
                 return false;
             }
@@ -242,7 +242,7 @@ namespace Frame
         {
             int iResult;
 
-            if (((string)"") == strSource)
+            if ("" == strSource)
             {
                 return 0;
             }
@@ -267,7 +267,7 @@ namespace Frame
         {
             long lResult;
 
-            if (((string)"") == strSource)
+            if ("" == strSource)
             {
                 return 0;
             }
@@ -292,7 +292,7 @@ namespace Frame
         {
             decimal lResult;
 
-            if (((string)"") == strSource)
+            if ("" == strSource)
             {
                 return new decimal(0);
             }
@@ -316,7 +316,7 @@ namespace Frame
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string decimalFormat(string sDecimal, string sFormat)
         {
-            if (((string)"") == sDecimal)
+            if ("" == sDecimal)
             {
                 return "";
             }
@@ -475,7 +475,7 @@ namespace Frame
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime ToDateTime(string str_DateTime)
         {
-            if (((string)"") == str_DateTime)
+            if ("" == str_DateTime)
             {
                 // DateTime.MinValue is the "no date" result; callers should compare against it
                 // rather than expect an exception.

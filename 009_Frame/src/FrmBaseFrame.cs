@@ -505,7 +505,7 @@ namespace Frame
                 }
                 else
                 {
-                    Control c1 = (Control)NativeConfig.GetFocusedControl();
+                    Control c1 = NativeConfig.GetFocusedControl();
                     // Without a focused control there is no form to edit, so the user is told and
                     // nothing opens.
                     if(c1==null)
@@ -514,16 +514,16 @@ namespace Frame
                         return;
                     }
 
-                    Ctl = (Control)c1.FindForm();
+                    Ctl = c1.FindForm();
                     moudle_type = Ctl.GetType().ToString();
-                    moudle_formTitle = (String)NativeConfig.getFormTitle(Ctl);
+                    moudle_formTitle = NativeConfig.getFormTitle(Ctl);
 
                     NativeConfig.moudle_type = moudle_type;
                     NativeConfig.moudle_formTitle = moudle_formTitle;
                     NativeConfig.currentFormControl = Ctl;
                 }
 
-                FrmD_NativeBuilder frm_自建菜单 = (FrmD_NativeBuilder)FrmD_NativeBuilder.getInstance(moudle_formTitle, moudle_type, Ctl);
+                FrmD_NativeBuilder frm_自建菜单 = FrmD_NativeBuilder.getInstance(moudle_formTitle, moudle_type, Ctl);
                 frm_自建菜单.TopMost = true;
                 frm_自建菜单.Show();
             }
@@ -545,7 +545,7 @@ namespace Frame
         {
             if (NativeConfig.is_确定菜单)
             {
-                Control c1 = (Control)NativeConfig.GetFocusedControl();
+                Control c1 = NativeConfig.GetFocusedControl();
                 FrmD_NativeBuilder.getInsance().setFoucus(c1);
             }
         }
@@ -578,12 +578,12 @@ namespace Frame
             if (!NativeConfig.is_启用)
                 return;
 
-            NativeConfig.getFormTitle((Control)this);
+            NativeConfig.getFormTitle(this);
 
-            Control c = (Control)NativeConfig.getCurrentForm((Control)btn_Close);
+            Control c = NativeConfig.getCurrentForm(btn_Close);
             if (c != null)
             {
-                String key = (String)NativeConfig.getKey(c);
+                String key = NativeConfig.getKey(c);
 
                 if (NativeConfig.getInstance().isHaveMenu(key))
                 {
@@ -606,7 +606,7 @@ namespace Frame
                 }
             }
 
-            Native.getInstance().startNewForm((String)NativeConfig.getKey((Control)NativeConfig.getCurrentForm((Control)btn_Close)), (String)NativeConfig.getFormTitle((Control)this), (Control)NativeConfig.getCurrentForm((Control)btn_Close));
+            Native.getInstance().startNewForm(NativeConfig.getKey(NativeConfig.getCurrentForm(btn_Close)), NativeConfig.getFormTitle(this), NativeConfig.getCurrentForm(btn_Close));
 
             // The navigation editor opens automatically only when is_确定菜单 is set. The navigation
             // form and the MDI main form never trigger it.
@@ -625,11 +625,11 @@ namespace Frame
         void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)sender;
-            native = (Native)Native.getInstance();
+            native = Native.getInstance();
             // The callback is replaced on every start, so only the form that started the last run
             // gets notified.
             native.callBack=new finishCallBack(this.finishCallBack);
-            native.start((String)NativeConfig.getKey((Control)NativeConfig.getCurrentForm((Control)btn_Close)), toolStripMenuItem.Text, (Control)NativeConfig.getCurrentForm((Control)btn_Close));
+            native.start(NativeConfig.getKey(NativeConfig.getCurrentForm(btn_Close)), toolStripMenuItem.Text, NativeConfig.getCurrentForm(btn_Close));
             // This text is reset by finishCallBack or by the next click on the button.
             btn_导航.Text = "确定";
         }
@@ -645,7 +645,7 @@ namespace Frame
             {
                 // The closing form is found through the focused control. If nothing has focus, no
                 // close is reported.
-                Control c = (Control)NativeConfig.GetFocusedControl();
+                Control c = NativeConfig.GetFocusedControl();
                 if (c == null)
                     return;
                 Native.getInstance().set_突然关闭窗口(c.FindForm());

@@ -122,7 +122,7 @@ namespace Frame
 			frmD_NativeBuilder = null;
 			if (frmD_NativeInput != null)
 			{
-				((Form)frmD_NativeInput).Close();
+				frmD_NativeInput.Close();
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace Frame
 		private void refresh_MenuItem()
 		{
 			cb_menu.Items.Clear();
-			List<string> list = ((NativeConfig)NativeConfig.getInstance()).getMenutItems(getKey());
+			List<string> list = NativeConfig.getInstance().getMenutItems(getKey());
 			if (list != null)
 			{
 				foreach (string item in list)
@@ -197,9 +197,9 @@ namespace Frame
 				return;
 			}
 			string text = cb_menu.Text;
-			List<NativeVo> nativeVoList = ((NativeConfig)NativeConfig.getInstance()).getNativeVoList(getKey(), text);
+			List<NativeVo> nativeVoList = NativeConfig.getInstance().getNativeVoList(getKey(), text);
 			// The count below is the number of steps returned, as users cannot add rows.
-			dgv_step.DataSource = new BindingList<NativeVo>((IList<NativeVo>)nativeVoList);
+			dgv_step.DataSource = new BindingList<NativeVo>(nativeVoList);
 			lb_统计.Text = "共有配置步骤项" + dgv_step.Rows.Count + "项";
 		}
 
@@ -212,7 +212,7 @@ namespace Frame
 			if (MessageBox.Show("【你确定要删除吗？】", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.Cancel)
 			{
 				NativeVo nativeVo = (NativeVo)dgv_step.CurrentRow.DataBoundItem;
-				if (((NativeConfig)NativeConfig.getInstance()).delStep(moudle_type, moudle_formTitle, cb_menu.Text, nativeVo))
+				if (NativeConfig.getInstance().delStep(moudle_type, moudle_formTitle, cb_menu.Text, nativeVo))
 				{
 					refresh_step();
 					MessageBox.Show("【请注意，删除的步骤项，将不能恢复，请慎重删除】");
@@ -268,7 +268,7 @@ namespace Frame
 
 		private string getKey()
 		{
-			return ((NativeConfig)NativeConfig.getInstance()).getkey(moudle_type, moudle_formTitle);
+			return NativeConfig.getInstance().getkey(moudle_type, moudle_formTitle);
 		}
 	}
 }

@@ -486,11 +486,11 @@ namespace Frame
             if (dgv_帐套_服务器.Rows.Count < 1) {
                 return;
             }
-            string sDatabase = (string)DataType.string_from_obj(dgv_帐套_服务器.CurrentRow.Cells["帐套名称"].Value);
+            string sDatabase = DataType.string_from_obj(dgv_帐套_服务器.CurrentRow.Cells["帐套名称"].Value);
             if (sDatabase.Trim() == "") {
                 return;
             }
-            DBConnect db = (DBConnect)base_db.dbFunction;
+            DBConnect db = base_db.dbFunction;
             db.conMsg.sIniDataBase = sDatabase;
             // The new database is connected before the session switches to master. Both must
             // succeed before the choice is stored globally. A failure of either leaves global_Set
@@ -517,7 +517,7 @@ namespace Frame
         /// <param name="e"></param>
         private void btn_版本升级_Click(object sender, EventArgs e) {
             this.fun_升级();
-            DBConnect db = (DBConnect)base_db.dbFunction;
+            DBConnect db = base_db.dbFunction;
             // After any upgrade attempt, including an aborted one, the shared connection is
             // pointed back at master.
             db.conMsg.sIniDataBase = "master";                  //升级后重新连接master数据库
@@ -537,7 +537,7 @@ namespace Frame
             }
             string dBaseName = dgv_帐套_服务器.CurrentRow.Cells["帐套名称"].Value.ToString();      //当前行的帐套名称
             _conMsg.sIniDataBase = dBaseName;
-            DBConnect db = (DBConnect)base_db.dbFunction;
+            DBConnect db = base_db.dbFunction;
             // The open connection is closed first, so IniConnect rebuilds it against the selected
             // database, and the upgrade SQL runs there.
             db.DbConnect1.Close();                                     //先关闭当前数据库的连接
@@ -750,7 +750,7 @@ namespace Frame
                 }
             }
 
-            DBConnect db = (DBConnect)base_db.dbFunction;
+            DBConnect db = base_db.dbFunction;
             // IniConnect is called on the shared connection object, which is opened first if it is
             // closed. The restore then runs from master, so the target database is not the one in
             // use by this connection.
@@ -830,11 +830,11 @@ namespace Frame
                 _Closing_Err = "删除所有帐套,大师将无法使用!";
             } else {                                       //有帐套时,才检查是否有开启的帐套
                 for (int x = 0; x < dgv_帐套_服务器.Rows.Count; x++) {
-                    if ((string)DataType.string_from_obj(dgv_帐套_服务器.Rows[x].Cells["当前帐套_服务器"].Value) == "true") {
+                    if (DataType.string_from_obj(dgv_帐套_服务器.Rows[x].Cells["当前帐套_服务器"].Value) == "true") {
                         isFound = true;
                         // The local settings file is backed up only when a current database
                         // exists, and only once per close.
-                        string sBackupErr = (string)global_Set.do_备份本地配置文件();     //备份本地配置文件
+                        string sBackupErr = global_Set.do_备份本地配置文件();     //备份本地配置文件
                         if (sBackupErr != "") {
                             MessageBox.Show(sBackupErr);
                         }
@@ -890,7 +890,7 @@ namespace Frame
                 }
             }
 
-            DBConnect db = (DBConnect)base_db.dbFunction;
+            DBConnect db = base_db.dbFunction;
             if (db.DbConnect1.State == ConnectionState.Closed) {
                 db.DbConnect1.Open();
             }
@@ -955,7 +955,7 @@ namespace Frame
         public DataSet SQLDatabaseList(ConnectMsg connectMsg) {
             string strSQL = "";   //sql查询语句
             DataSet ds = null;   //返回值
-            DBConnect db = (DBConnect)base_db.dbFunction;
+            DBConnect db = base_db.dbFunction;
             try {
                 if (connectMsg.type_IP获取方式 == Type_IP获取方式.通过新海账号
                     || connectMsg.type_IP获取方式 == Type_IP获取方式.租用服务器) {
@@ -991,14 +991,14 @@ namespace Frame
             ConnectMsg conMsg = new ConnectMsg();         //备份登录对象
             conMsg.Read_XML_File();
             conMsg.sIniDataBase = strDBName;
-            DBConnect db = (DBConnect)base_db.dbFunction;
+            DBConnect db = base_db.dbFunction;
             if (!db.IniConnect(conMsg)) {
                 return "连接帐套失败!";
             }
             //从参数表中判断是否只有本机登录
             string strSQL = "select isnull(cast(登录计算机数 as int),1) 登录计算机数 from zt软件信息表 where AutoID=0 and isnull(cast(登录计算机数 as int),1)>cast(" + global_Set.ComputerNum.ToString() + " as int)";
             try {
-                DataSet ds = (DataSet)db.GetDataSet_throw(strSQL);   //执行查询
+                DataSet ds = db.GetDataSet_throw(strSQL);   //执行查询
                 // A null DataSet is taken to mean no other workstation is online. Any other result
                 // blocks the operation.
                 if (ds == null) {

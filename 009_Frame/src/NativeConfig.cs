@@ -563,7 +563,7 @@ namespace Frame
         {
             // XPath "//menus" finds the first menus element anywhere in the document. It yields
             // null when there is none.
-            return (XmlNode)this.configXml.SelectNodes("//menus").Item(0);
+            return this.configXml.SelectNodes("//menus").Item(0);
         }
         /// <summary>
         /// 获取某一步逇XML节点数据

@@ -141,8 +141,8 @@ namespace Frame
             if (e.KeyCode == Keys.Return)
             {
                 if (_allowEnter) {
-                    cTemp = (Control)this.Parent;
-                    contol = (Control)cTemp.GetNextControl(this, true);
+                    cTemp = this.Parent;
+                    contol = cTemp.GetNextControl(this, true);
                     if (contol != null && contol.TabStop)
                     {
                         contol.Select();
@@ -156,8 +156,8 @@ namespace Frame
             {
                 if (_allowDown == true)
                 {
-                    cTemp = (Control)this.Parent;
-                    contol = (Control)cTemp.GetNextControl(this, true);
+                    cTemp = this.Parent;
+                    contol = cTemp.GetNextControl(this, true);
                     if (contol != null && contol.TabStop)
                     {
                         contol.Select();
@@ -169,8 +169,8 @@ namespace Frame
             {
                 if (_allowUp == true)
                 {
-                    cTemp = (Control)this.Parent;
-                    contol = (Control)cTemp.GetNextControl(this, false);
+                    cTemp = this.Parent;
+                    contol = cTemp.GetNextControl(this, false);
                     if (contol != null && contol.TabStop)
                     {
                         contol.Select();

@@ -75,7 +75,7 @@ namespace Frame.Database
                 return true;
             }
 
-            conMsg = (ConnectMsg)conMsg1.Copy(conMsg1);
+            conMsg = conMsg1.Copy(conMsg1);
 
             string msg = "";
 

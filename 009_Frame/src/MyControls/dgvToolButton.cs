@@ -240,7 +240,7 @@ namespace Frame.MyControls
                     int isAsc = CommonX.LoadReg(FunctionName, "IsAscendingOfHeaderText", str_itemName[i], 0);
                     if (isAsc == 0)
                         continue;
-                    DataGridViewColumn dgvc = (DataGridViewColumn)this.dgv_Using.Columns[str_itemName[i]];
+                    DataGridViewColumn dgvc = this.dgv_Using.Columns[str_itemName[i]];
                     this.dgv_Using.Sort(dgvc, (isAsc == 1 ? ListSortDirection.Ascending : ListSortDirection.Descending));
                     // Only the first column with a stored direction is applied. SaveSetting writes
                     // a nonzero value for at most one column, the grid's SortedColumn.
