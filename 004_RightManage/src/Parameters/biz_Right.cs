@@ -42,7 +42,7 @@ namespace Parameters
                     // iRightCache is set to null by the static constructor; in app mode it must be
                     // assigned before this getter is read, or the call throws
                     // NullReferenceException.
-                    return (os_Right)iRightCache.GetRights();
+                    return iRightCache.GetRights();
                 }
                 //如果是web
                 else

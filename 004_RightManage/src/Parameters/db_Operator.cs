@@ -33,7 +33,7 @@ namespace Parameters
             sb.AddField("备注",obj1.备注);
             sb.AddField("reportIDs",obj1.reportIDs);
             string sql = sb.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
         }
       
         public string GetSQL_Insert(o_Operator obj1)
@@ -77,7 +77,7 @@ namespace Parameters
             sb.AddField("备注",obj1.备注);
             sb.AddField("reportIDs",obj1.reportIDs);
             string sql = sb.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(sql, ref autoID);
+            return dbFunction.ExecuteSQL(sql, ref autoID);
         }
         /// <summary>
         /// 更新记录
@@ -102,7 +102,7 @@ namespace Parameters
             sb.AddField("reportIDs",obj1.reportIDs);
             sb.SetUpdateWhere("操作员ID", obj1.操作员ID);
             string sql = sb.GetSql_Update();
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
         }
 
         public string GetSQL_Update(o_Operator obj1)
@@ -147,7 +147,7 @@ namespace Parameters
 
             sb.SetUpdateWhere("操作员ID", obj1.操作员ID);
             string sql = sb.GetSql_Update();
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace Parameters
             string sql = "delete from U_操作员";
             sql = sql + " where 1=1 ";
             sql = sql + " and 操作员ID=" + ToSqlNumber(str_操作员ID);
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Parameters
             string sql = "select 	     操作员ID 			,科室ID 			,输入码 			,权限类别 			,姓名 			,性别 			,有效日期 			,联系方式 			,密码 			,是否停用 			,销售优惠限额 			,备注 			,reportIDs  ";
             sql=sql+"From U_操作员 ";
             sql=sql+" Where bug = 0";
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Parameters
         {
             string sql = "Select * from v_操作员 Where 1=1";
             sql = sql + " and 操作员ID=" + ToSqlNumber(str_操作员ID);
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>
@@ -209,13 +209,13 @@ namespace Parameters
         /// </summary>
         public DataSet db_查询数据集(string sql)
         {
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         public DataSet SelectByCond(string cond)
         {
             string sql = "select * from v_操作员 Where 1=1" + cond;
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         /// <summary>
         /// 按角色ID获取操作员选择集
@@ -236,7 +236,7 @@ namespace Parameters
             sql = sql + " and 操作员ID " + strYesNo + " in";
             sql = sql + " (select 操作员ID from webpos_OperatorRole where 角色ID=" + ToSqlNumber(strRoleID) + ")";
             sql = sql + " and 1=1";
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         /// <summary>
         /// 选择符合条件的记录
@@ -246,7 +246,7 @@ namespace Parameters
         {
             string sql = "Select * from v_操作员 Where 1=1";
             sql = sql + cond;
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
 
         /// <summary>
@@ -256,14 +256,14 @@ namespace Parameters
         public DataSet SelectAllByCond(string cond)
         {
             string sql = "select * from 操作员 where 1=1" + cond;
-            return ((DBConnect)dbFunction).GetDataSet(sql);
+            return dbFunction.GetDataSet(sql);
         }
         /// <summary>
         /// 按 where 子句（"where …"）获取启用/全部操作员
         /// </summary>
         public DataSet SelectByWhere(string strWhere, bool is_全部 = false)
         {
-            return ((DBConnect)dbFunction).GetDataSet((is_全部 ? "select * from 操作员 " : "select * from v_操作员 ") + strWhere);
+            return dbFunction.GetDataSet((is_全部 ? "select * from 操作员 " : "select * from v_操作员 ") + strWhere);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace Parameters
         public DataSet getOperatorIDAndNameByOfficeName(String OfficeName)
         {
             String sql = "Select 操作员ID,姓名 from v_操作员 where 科室名称='" + ToSqlText(OfficeName) + "'";
-           return  ((DBConnect)dbFunction).GetDataSet(sql);
+           return  dbFunction.GetDataSet(sql);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace Parameters
         public bool ChangePassword(string str_id, string str_password)
         {
             String sql = "update U_操作员 set 密码='" + ToSqlText(str_password)+"'"+" Where 操作员ID=" + ToSqlNumber(str_id);
-            return ((DBConnect)dbFunction).ExecuteSQL(sql);
+            return dbFunction.ExecuteSQL(sql);
             
         }
 
@@ -292,7 +292,7 @@ namespace Parameters
         /// </summary>
         public DateTime getServerDateTime()
         {
-            return ((DBConnect)dbFunction).GetDateTimeValue("select GetDate()");
+            return dbFunction.GetDateTimeValue("select GetDate()");
         }
 
        
@@ -305,7 +305,7 @@ namespace Parameters
         {
             string strSql1 = "select * from v_操作员 where 1=1";
             strSql1 +=" and 科室ID="+ ToSqlNumber(sOfficeID) ;
-            return ((DBConnect)dbFunction).GetDataSet(strSql1); 
+            return dbFunction.GetDataSet(strSql1); 
         }
 
         public DataSet SelectByJobOffice(string sJob,string sOfficeID)
@@ -321,7 +321,7 @@ namespace Parameters
                 strSql1 += " and 科室ID=" + ToSqlNumber(sOfficeID);
             }
 
-            return ((DBConnect)dbFunction).GetDataSet(strSql1);
+            return dbFunction.GetDataSet(strSql1);
 
         }
 
@@ -332,7 +332,7 @@ namespace Parameters
         public decimal GetMaxYouHuiJinE(string OperatorID)
         {
             string str = "select 销售优惠限额 from U_操作员 where 操作员ID = " + ToSqlNumber(OperatorID);
-            return ((DBConnect)dbFunction).GetDecimalValue(str);
+            return dbFunction.GetDecimalValue(str);
         }
 
         private static string ToSqlNumber(string value)

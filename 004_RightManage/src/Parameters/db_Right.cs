@@ -27,7 +27,7 @@ namespace Parameters
         /// </summary>
         private bool WriteRight(System.Xml.XmlDocument tmp)
         {
-            string strFileName = (string)Frame.global_Set.xml_RightFile;
+            string strFileName = Frame.global_Set.xml_RightFile;
             try
             {
                 System.Xml.XmlDocument doc=new System.Xml.XmlDocument();
@@ -60,7 +60,7 @@ namespace Parameters
             if (is每次加载文件 || DocRight == null)
             {
                 DocRight = new System.Xml.XmlDocument();
-                string strFileName = (string)Frame.global_Set.xml_RightFile;
+                string strFileName = Frame.global_Set.xml_RightFile;
                 // The configured name is the whole path, as in WriteRight and ReadRight_重新读文件.
                 DocRight.Load(strFileName);
                 DocRight.DocumentElement.InnerXml = Dec_Pass(DocRight.DocumentElement.InnerXml);
@@ -74,7 +74,7 @@ namespace Parameters
         public System.Xml.XmlDocument ReadRight_重新读文件()
         {
             DocRight = new System.Xml.XmlDocument();
-            string strFileName = (string)Frame.global_Set.xml_RightFile;
+            string strFileName = Frame.global_Set.xml_RightFile;
             DocRight.Load(strFileName);
             DocRight.DocumentElement.InnerXml = Dec_Pass(DocRight.DocumentElement.InnerXml);
 
@@ -682,7 +682,7 @@ namespace Parameters
             {
                 return "";
             }
-            return ((System.Data.DataRowCollection)(dsRight.Tables[0].Rows))[0]["界面限制"].ToString();
+            return dsRight.Tables[0].Rows[0]["界面限制"].ToString();
         }
 
         /// <summary>
@@ -769,7 +769,7 @@ namespace Parameters
             for (int i = 0; i < drRight.Length; i++)
             {
                 dr1 = dt1.NewRow();
-                dr1.ItemArray = ((System.Data.DataRow)drRight[i]).ItemArray;
+                dr1.ItemArray = drRight[i].ItemArray;
                 dt1.Rows.Add(dr1);
             }
             System.Data.DataSet ds1 = new System.Data.DataSet();

@@ -52,7 +52,7 @@ namespace RightManage
 
             //获取所有业务权限
             Parameters.db_Right l_db_Right = new db_Right();
-            Parameters.os_Right l_os_Right = (Parameters.os_Right)(Parameters.biz_Right.QueryByCondition(strWhere));
+            Parameters.os_Right l_os_Right = Parameters.biz_Right.QueryByCondition(strWhere);
             // On a null or invalid result the grid stays empty, and OK returns at once.
             if (l_os_Right == null) return;
             if (!l_os_Right.isValid) return;
@@ -93,7 +93,7 @@ namespace RightManage
 
             // Checks that the ticked IDs still exist. Only an empty result blocks closing; a
             // partial match is still accepted.
-            Parameters.os_Right l_os_Right = (Parameters.os_Right)(Parameters.biz_Right.QueryByCondition("权限ID in (" + _strRightIDs + ")"));
+            Parameters.os_Right l_os_Right = Parameters.biz_Right.QueryByCondition("权限ID in (" + _strRightIDs + ")");
             
             if (l_os_Right == null)
             {

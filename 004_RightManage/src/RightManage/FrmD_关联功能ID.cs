@@ -181,7 +181,7 @@ namespace RightManage
 		{
 			string		ids = "" ;
 
-			CheckChild( (TreeNode)tree_Menu.Nodes[0], ref ids ) ;
+			CheckChild( tree_Menu.Nodes[0], ref ids ) ;
 
 			// When nothing is checked, DialogResult is not set to OK and ids keeps its old value.
 			if (ids.Length != 0)

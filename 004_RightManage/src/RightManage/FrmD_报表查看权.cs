@@ -239,7 +239,7 @@ namespace RightManage
             this.dgv_Main.AutoGenerateColumns = false;
 
             string sqlTmp = "select t.* from os_CustomReport t";
-            Parameters.os_CustomReport osTmp = (Parameters.os_CustomReport)Parameters.biz_CustomReport.Query_osByCond(sqlTmp);
+            Parameters.os_CustomReport osTmp = Parameters.biz_CustomReport.Query_osByCond(sqlTmp);
             if (osTmp != null)
             {
                 this.dgv_Main.DataSource = osTmp.objs;
@@ -252,7 +252,7 @@ namespace RightManage
             {
                 sqlTmp = "select t.* from os_CustomReport t where t.ReportID in(" + toSafeIdList(_reportIDs) + ")";
             }
-            Parameters.os_CustomReport osTmp1 = (Parameters.os_CustomReport)Parameters.biz_CustomReport.Query_osByCond(sqlTmp);
+            Parameters.os_CustomReport osTmp1 = Parameters.biz_CustomReport.Query_osByCond(sqlTmp);
 
             if (osTmp1 == null)
                 return;
@@ -384,7 +384,7 @@ namespace RightManage
             // Query_osByCond takes the condition only and selects every column of the reports.
             string _reportIDs = "ReportID in(" + toSafeIdList(reportIDs) + ")";
 
-            Parameters.os_CustomReport osTmp = (Parameters.os_CustomReport)Parameters.biz_CustomReport.Query_osByCond(_reportIDs);
+            Parameters.os_CustomReport osTmp = Parameters.biz_CustomReport.Query_osByCond(_reportIDs);
             if (osTmp != null)
             {
                 _reportIDs = "";

@@ -43,7 +43,7 @@ namespace RightManage
                     // The list is passed by ref and matched IDs are removed from it. A right that
                     // has already ticked one node is not used to tick another node with the same
                     // Tag later in the walk.
-                    FindNodeExt_New((System.Windows.Forms.TreeNode)(tree_Menu.Nodes[0]), ref alRightID, "组装权限");
+                    FindNodeExt_New(tree_Menu.Nodes[0], ref alRightID, "组装权限");
                 }
 
                 // This runs after the ticking pass and only changes ForeColor, so it leaves the
@@ -72,7 +72,7 @@ namespace RightManage
             rows = drv;
             for(i = 0; i < rows.Length; i++)
             {
-                dataRowView = (System.Data.DataRowView)rows[i];
+                dataRowView = rows[i];
                 // These filters apply only to this level. A skipped row's whole subtree is never
                 // built, because CreateTreeNodeBy is not called for it. Rows added deeper by
                 // CreateTreeNodeBy are not filtered.
@@ -107,7 +107,7 @@ namespace RightManage
                         continue;
                 }
 
-                tn = (System.Windows.Forms.TreeNode)(tnParent.Nodes.Add(dataRowView.Row["菜单名称"].ToString()));
+                tn = tnParent.Nodes.Add(dataRowView.Row["菜单名称"].ToString());
                 // The menu code becomes the Tag. Later it is both the parent key for children and
                 // the value converted to an int right ID.
                 tn.Tag = dataRowView.Row["菜单栏编码"].ToString();
@@ -128,19 +128,19 @@ namespace RightManage
             if(ds.Tables[0] == null)
                 return;
 
-            System.Data.DataView dv = (System.Data.DataView)(ds.Tables[0].DefaultView);
+            System.Data.DataView dv = ds.Tables[0].DefaultView;
             // FindRows needs Sort set to the parent-code column before lookup by the parent's Tag.
             dv.Sort = "父级编码";
 
-            System.Data.DataRowView[] drv = (System.Data.DataRowView[])(dv.FindRows(tnParent.Tag));
+            System.Data.DataRowView[] drv = dv.FindRows(tnParent.Tag);
             if(drv.Length == 0)
                 return;
 
             for(int i = 0; i < drv.Length; i++)
             {
-                System.Data.DataRowView drvTemp = (System.Data.DataRowView)drv[i];
+                System.Data.DataRowView drvTemp = drv[i];
 
-                System.Windows.Forms.TreeNode tn = (System.Windows.Forms.TreeNode)(tnParent.Nodes.Add(drvTemp.Row["菜单名称"].ToString()));
+                System.Windows.Forms.TreeNode tn = tnParent.Nodes.Add(drvTemp.Row["菜单名称"].ToString());
                 tn.Tag = drvTemp.Row["菜单栏编码"].ToString();
 
                 tn.Checked = false;
@@ -316,7 +316,7 @@ namespace RightManage
                 R = osRight.objs[i].权限ID;
 
                 // One full tree search runs per right, so the cost grows with rights × nodes.
-                FindNodeExt((System.Windows.Forms.TreeNode)(tree_Menu.Nodes[0]), R, "控件按钮");
+                FindNodeExt(tree_Menu.Nodes[0], R, "控件按钮");
             }
         }
         private void tab_Right_SelectedIndexChanged(object sender, EventArgs e)

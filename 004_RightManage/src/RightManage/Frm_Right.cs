@@ -110,7 +110,7 @@ namespace RightManage
                 int i = tnParent.Nodes.Count-1;
                 do
                 {
-                    TreeNode tntmp = (TreeNode)tnParent.Nodes[i];
+                    TreeNode tntmp = tnParent.Nodes[i];
                     DeleteAllTree(tntmp);
                     i--;
                 } while (i >= 0);
@@ -127,7 +127,7 @@ namespace RightManage
         {
             // The root node survives because DeleteAllTree only removes nodes whose text lacks
             // "所有"; its children are cleared before the tree is rebuilt.
-            DeleteAllTree((TreeNode)tree_菜单.Nodes[0]);
+            DeleteAllTree(tree_菜单.Nodes[0]);
 
             db_Right db1 = new db_Right();
             DataSet ds1 = db1.SelectByType("菜单");
@@ -146,7 +146,7 @@ namespace RightManage
                 TreeNode tntmp = null;
                 foreach (DataRowView drvItem in drvParentArray)
                 {
-                    tntmp = (TreeNode)tree_菜单.Nodes[0].Nodes.Add(drvItem.Row["菜单标题"].ToString());
+                    tntmp = tree_菜单.Nodes[0].Nodes.Add(drvItem.Row["菜单标题"].ToString());
                     tntmp.Tag = drvItem.Row["权限ID"].ToString();
                     CreateTreeNode(dvparent, tntmp);
                 }
@@ -164,7 +164,7 @@ namespace RightManage
                 TreeNode tmp;
                 foreach (DataRowView drvItem in drvParentArray)
                 {
-                    tmp = (TreeNode)tnParent.Nodes.Add(drvItem.Row["菜单标题"].ToString());
+                    tmp = tnParent.Nodes.Add(drvItem.Row["菜单标题"].ToString());
                     tmp.Tag = drvItem.Row["权限ID"].ToString();
                     CreateTreeNodeBy(tmp);
                 }
@@ -189,7 +189,7 @@ namespace RightManage
             {
                 foreach (DataRowView drvItem in drvParentArray)
                 {
-                    TreeNode tmp = (TreeNode)tnParent.Nodes.Add(drvItem.Row["业务权限名称"].ToString());
+                    TreeNode tmp = tnParent.Nodes.Add(drvItem.Row["业务权限名称"].ToString());
                     tmp.Tag = drvItem.Row["权限ID"].ToString();
                 }
             }

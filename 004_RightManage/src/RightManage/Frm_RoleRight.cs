@@ -581,7 +581,7 @@ namespace RightManage
 		#region 读取所有的角色
 		private void ReadAll_Roles()
 		{
-			os_Roles1		= (os_Role)global::Parameters.biz_Role.QueryAll();
+			os_Roles1		= global::Parameters.biz_Role.QueryAll();
 
 			if (NoAnyRole())
 				return;
@@ -597,7 +597,7 @@ namespace RightManage
 		#region 读取所有的权限
 		private void ReadAll_BizRights()
 		{
-			Parameters.os_Right	objRight	= (Parameters.os_Right)biz_Right.QueryByCond("SourceName","");
+			Parameters.os_Right	objRight	= biz_Right.QueryByCond("SourceName","");
 
 			if (objRight == null)
 			{
@@ -624,7 +624,7 @@ namespace RightManage
 
 			// 获取所有的菜单项目
 
-			objDataSet		= (DataSet)objDBRight.SelectByCond("owner","");
+			objDataSet		= objDBRight.SelectByCond("owner","");
 
 			if (objDataSet == null)
 				return;
@@ -632,7 +632,7 @@ namespace RightManage
 			if (objDataSet.Tables[0] == null)
 				return;
 
-			dvData			= (DataView)objDataSet.Tables[0].DefaultView;
+			dvData			= objDataSet.Tables[0].DefaultView;
 			// FindRows searches the sort column. FindRows(0) returns the top-level rows, and
 			// CreateTreeNode hangs each row under the node whose 权限ID equals its 菜单ID. Those links
 			// must not form a cycle, or the recursion never ends.
@@ -641,7 +641,7 @@ namespace RightManage
 
 			// 生成所有的树
 
-			DataRowView[]	dDataRows	= (DataRowView[])dvData.FindRows(0);
+			DataRowView[]	dDataRows	= dvData.FindRows(0);
 			DataRowView		dDataRow;
 			TreeNode		tnMenu;
 			if (dDataRows.Length == 0)
@@ -654,7 +654,7 @@ namespace RightManage
  
 				// Tags hold 权限ID as a string; SaveTreeAll and FindNodeExt parse them back with
 				// int.Parse.
-				tnMenu			= (TreeNode)tree_Menu.Nodes[0].Nodes.Add(dDataRow.Row["标题"].ToString());
+				tnMenu			= tree_Menu.Nodes[0].Nodes.Add(dDataRow.Row["标题"].ToString());
 				tnMenu.Tag		= dDataRow.Row["权限ID"].ToString();
 				tnMenu.Checked	= false;
 
@@ -666,7 +666,7 @@ namespace RightManage
 		#region 生成所有的树节点
 		private void CreateTreeNode(DataView dv,TreeNode tnParent)
 		{
-			DataRowView[]	dDataRows	= (DataRowView[])dv.FindRows(tnParent.Tag);
+			DataRowView[]	dDataRows	= dv.FindRows(tnParent.Tag);
 			DataRowView		dDataRow;
 			TreeNode		tnMenu;
 
@@ -678,7 +678,7 @@ namespace RightManage
 				tnMenu			= null;
 				dDataRow		= dDataRows[i];
 
-				tnMenu			= (TreeNode)tnParent.Nodes.Add(dDataRow.Row["标题"].ToString());
+				tnMenu			= tnParent.Nodes.Add(dDataRow.Row["标题"].ToString());
 				tnMenu.Tag		= dDataRow.Row["权限ID"].ToString();
 				tnMenu.Checked	= false;
 				CreateTreeNode(dv,tnMenu);
@@ -768,7 +768,7 @@ namespace RightManage
 		/// <param name="RoleID"></param>
 		private void ShowTab_RoleOperationRight(string	RoleID)
 		{
-			os_BizRight	= (os_Right)biz_Right.QueryByCond("SourceName", RoleID);
+			os_BizRight	= biz_Right.QueryByCond("SourceName", RoleID);
 
 			if (os_BizRight == null)
 			{
@@ -792,13 +792,13 @@ namespace RightManage
 		private void ShowTab_RoleRight(int iRoleID)
 		{
 			// 检索出所有拥有的菜单权限
-			os_MenuRight= (os_Right)biz_Right.QueryByCond("owner",iRoleID.ToString());
+			os_MenuRight= biz_Right.QueryByCond("owner",iRoleID.ToString());
 
 			// 检索出角色拥有的业务操作权限
-			os_BizRight	= (os_Right)biz_Right.QueryByCond("SourceName",iRoleID.ToString());
+			os_BizRight	= biz_Right.QueryByCond("SourceName",iRoleID.ToString());
 
 			// 先设置所有的都为未选择
-			SetTreeAll((TreeNode)tree_Menu.Nodes[0],false);
+			SetTreeAll(tree_Menu.Nodes[0],false);
 
 			// 选中拥有权限的节点
 			if (os_MenuRight != null && os_MenuRight.isValid)
@@ -806,9 +806,9 @@ namespace RightManage
 				int	iRightID;
 				for (int i=0;i < os_MenuRight.objs.Length;i ++)
 				{
-					iRightID		= ((o_Right)os_MenuRight.objs[i]).权限ID;
+					iRightID		= os_MenuRight.objs[i].权限ID;
 
-					FindNodeExt((TreeNode)tree_Menu.Nodes[0],iRightID);
+					FindNodeExt(tree_Menu.Nodes[0],iRightID);
 				}
 			}
 
@@ -868,10 +868,10 @@ namespace RightManage
 		private void ShowTab_RoleOperator(int iRoleID)
 		{
 			// 检索没有包含的操作员
-			os_Operator1= (os_Operator)biz_Operator.QueryByRoleID(iRoleID.ToString(),"");
+			os_Operator1= biz_Operator.QueryByRoleID(iRoleID.ToString(),"");
 
 			// 检索角色包含的所有操作员
-			os_Operator2	= (os_Operator)biz_Operator.QueryByRoleID(iRoleID.ToString(),"solidified");
+			os_Operator2	= biz_Operator.QueryByRoleID(iRoleID.ToString(),"solidified");
 
 			if (os_Operator1 == null || !os_Operator1.isValid)
 			{
@@ -927,8 +927,8 @@ namespace RightManage
 				if (!dg_Operator2.IsSelected(i))
 					continue;
 
-				objOpRole.操作员ID	= ((o_Operator)os_Operator2.objs[i]).操作员ID;
-				strOp				= ((o_Operator)os_Operator2.objs[i]).姓名;
+				objOpRole.操作员ID	= os_Operator2.objs[i].操作员ID;
+				strOp				= os_Operator2.objs[i].姓名;
 
 				// A failed add is reported and the loop goes on with the remaining rows. The view
 				// is reloaded once at the end.
@@ -966,7 +966,7 @@ namespace RightManage
 				if (dg_Operator1.IsSelected(i) == false)
 					continue;
 
-				strOpID	= ((o_Operator)os_Operator1.objs[i]).操作员ID.ToString();
+				strOpID	= os_Operator1.objs[i].操作员ID.ToString();
 
 				if (Parameters.biz_OperatorRole.Delete(strRightID,strOpID))
 				{
@@ -1036,7 +1036,7 @@ namespace RightManage
 
 			// CurrentRowIndex indexes os_BizRight.objs. This holds because every path that fills
 			// dg_BizRight assigns os_BizRight at the same time.
-			sRightID = ((int)((o_Right)os_BizRight.objs[dg_BizRight.CurrentRowIndex]).权限ID).ToString();
+			sRightID = os_BizRight.objs[dg_BizRight.CurrentRowIndex].权限ID.ToString();
 
 			int iRoles = os_Roles1.objs[iNowPoint].角色ID;
 
