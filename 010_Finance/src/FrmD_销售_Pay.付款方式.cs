@@ -112,7 +112,7 @@ namespace Finance
         }
 
         // The obfuscator's proxies of this part's calls, each one line (PLAN): the hidden-string wrapper and
-        // the helpers of FrmD_销售_Pay.7.cs they stand for.
+        // the helpers of FrmD_销售_Pay.Calls.cs they stand for.
         static string Ri1dXxDd0casCQxoJiH(int id) => GetString(id);
         static bool lap7vumwjIaFwIkYPhn(object control) => FocusControl(control);
         static decimal Vgc0A7m8iAeQ6BibC1k(decimal a, decimal b) => DecimalDivide(a, b);
