@@ -1,7 +1,7 @@
 namespace Finance
 {
-    // The first commit holds FrmQ_查询异常应收's fields (Query_______.designer.cs) and code but not its
-    // InitializeComponent: this one is its twin FrmQ_查询异常应付's (FrmQ_查询异常应付.2.Designer.cs) with the
+    // The first commit holds FrmQ_查询异常应收's fields (FrmQ_查询异常应收.Designer.cs) and code but not its
+    // InitializeComponent: this one is its twin FrmQ_查询异常应付's (FrmQ_查询异常应付.Designer.cs) with the
     // customer-side names, plus the wiring of the second tab's handlers that the code holds.
     partial class FrmQ_查询异常应收
     {
