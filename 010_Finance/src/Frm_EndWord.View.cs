@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Finance
 {
     /// <summary>
-    /// Frm_EndWord's view: no file of the first commit holds its InitializeComponent (Frm_EndWord.2.cs holds only
+    /// Frm_EndWord's view: no file of the first commit holds its InitializeComponent (Frm_EndWord.LayoutCalls.cs holds only
     /// the outlined setters such a designer calls), so this is a plain one written from the control fields
     /// Frm_EndWord.cs declares and the handlers it holds, wired by name. The payment-method grid's amount column is
     /// named 收款金额, the name ShowText sums it by.

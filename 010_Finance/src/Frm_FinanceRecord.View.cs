@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Finance
 {
     /// <summary>
-    /// Frm_FinanceRecord's view: no file of the first commit holds its InitializeComponent (Frm_FinanceRecord.6.cs
+    /// Frm_FinanceRecord's view: no file of the first commit holds its InitializeComponent (Frm_FinanceRecord.LayoutCalls.cs
     /// holds only the outlined setters such a designer calls), so this is a plain one written from the control
     /// fields Frm_FinanceRecord.cs declares and the handlers its pieces hold, wired by name. The grids also carry
     /// the hidden columns the code reads by name: &lt;kind&gt;_PrintState (the record's 已作废) and &lt;kind&gt;_PrintID
