@@ -15,10 +15,10 @@ namespace Finance
 			{
 				// Any field that is blank or not a number makes Parse throw, and the catch below
 				// reports it as a failed check.
-				decimal num = decimal.Parse(this.txt_金额.Text);
-				decimal num2 = decimal.Parse(this.txt_实际付款.Text);
-				decimal num3 = decimal.Parse(this.txt_优惠额.Text);
-				decimal num4 = decimal.Parse(this.txt_欠款额.Text);
+				decimal deci_金额 = decimal.Parse(this.txt_金额.Text);
+				decimal deci_实际付款 = decimal.Parse(this.txt_实际付款.Text);
+				decimal deci_优惠额 = decimal.Parse(this.txt_优惠额.Text);
+				decimal deci_欠款额 = decimal.Parse(this.txt_欠款额.Text);
 				if (this._JinE_最大优惠 == -1)
 				{
 					throw new Exception("优惠额必须大于0");
@@ -33,23 +33,23 @@ namespace Finance
 				}
 				// For a positive amount, payment plus discount must lie between 0 and the amount;
 				// for a negative amount the range is mirrored.
-				if (num > 0)
+				if (deci_金额 > 0)
 				{
-					if (num2 + num3 < 0 || num2 + num3 > num)
+					if (deci_实际付款 + deci_优惠额 < 0 || deci_实际付款 + deci_优惠额 > deci_金额)
 					{
 						throw new Exception("实际付款额不能大于优惠额及欠款额之和");
 					}
 				}
-				if (num < 0)
+				if (deci_金额 < 0)
 				{
-					if (num2 + num3 > 0 || num2 + num3 < num)
+					if (deci_实际付款 + deci_优惠额 > 0 || deci_实际付款 + deci_优惠额 < deci_金额)
 					{
 						throw new Exception("实际付款额不能大于优惠额及欠款额之和");
 					}
 				}
 				// The owed total must equal payment plus discount plus remaining debt, e.g. 500 =
 				// 300 + 50 + 150, or the dialog refuses to close.
-				if (num != num2 + num3 + num4)
+				if (deci_金额 != deci_实际付款 + deci_优惠额 + deci_欠款额)
 				{
 					throw new Exception("计算欠款额不正确");
 				}
@@ -113,28 +113,28 @@ namespace Finance
 
 		private bool IsRight_CurrentCellValue(int iColumnIndex)
 		{
-			bool flag = false;
+			bool is欠款为负 = false;
 			if (this.dgv_票.CurrentCell.Value == null)
 			{
 				this.dgv_票.CurrentCell.Value = 0;
 			}
-			decimal num = decimal.Parse(this.dgv_票.CurrentRow.Cells["欠款额"].Value.ToString());
-			decimal num2 = decimal.Parse(this.dgv_票.CurrentRow.Cells["收款额"].Value.ToString());
-			decimal num3 = decimal.Parse(this.dgv_票.CurrentRow.Cells["优惠额"].Value.ToString());
+			decimal deci_欠款额 = decimal.Parse(this.dgv_票.CurrentRow.Cells["欠款额"].Value.ToString());
+			decimal deci_收款额 = decimal.Parse(this.dgv_票.CurrentRow.Cells["收款额"].Value.ToString());
+			decimal deci_优惠额 = decimal.Parse(this.dgv_票.CurrentRow.Cells["优惠额"].Value.ToString());
 			string name = this.dgv_票.Columns[iColumnIndex].Name;
 			// A negative amount owed (a credit) marks the row so that a payment filled in later
 			// keeps the negative sign.
-			if (num < 0)
+			if (deci_欠款额 < 0)
 			{
-				flag = true;
-				if (name == "收款额" && num2 > 0)
+				is欠款为负 = true;
+				if (name == "收款额" && deci_收款额 > 0)
 				{
 					MessageBox.Show("欠款额不足付款额");
 					this.dgv_票.CurrentCell.Value = 0;
 					return false;
 				}
 			}
-			if (num > 0 && name == "收款额" && num2 < 0)
+			if (deci_欠款额 > 0 && name == "收款额" && deci_收款额 < 0)
 			{
 				MessageBox.Show("欠款额不足付款额");
 				this.dgv_票.CurrentCell.Value = 0;
@@ -142,11 +142,11 @@ namespace Finance
 			}
 			// Sign checks are done above; the limits below compare magnitudes, so a payment of -30
 			// against -100 owed counts as 30 against 100.
-			num2 = Math.Abs(num2);
-			num = Math.Abs(num);
+			deci_收款额 = Math.Abs(deci_收款额);
+			deci_欠款额 = Math.Abs(deci_欠款额);
 			if (name == "收款额")
 			{
-				if (num2 + num3 > num || num == 0)
+				if (deci_收款额 + deci_优惠额 > deci_欠款额 || deci_欠款额 == 0)
 				{
 					this.dgv_票.CurrentCell.Value = 0;
 					return false;
@@ -154,21 +154,21 @@ namespace Finance
 			}
 			else if (name == "优惠额")
 			{
-				if (num3 > num)
+				if (deci_优惠额 > deci_欠款额)
 				{
 					this.dgv_票.CurrentCell.Value = 0;
 					return false;
 				}
 				// When payment plus discount exceeds what is owed, the payment is cut to owed
 				// minus discount, e.g. owed 100 with discount 30 leaves payment 70.
-				if (num == 0 || num < num2 + num3)
+				if (deci_欠款额 == 0 || deci_欠款额 < deci_收款额 + deci_优惠额)
 				{
-					if (num != 0)
+					if (deci_欠款额 != 0)
 					{
 						MessageBox.Show("欠款额不足付款额");
 					}
-					num2 = num - num3;
-					this.dgv_票.CurrentRow.Cells["收款额"].Value = (flag ? -num2 : num2);
+					deci_收款额 = deci_欠款额 - deci_优惠额;
+					this.dgv_票.CurrentRow.Cells["收款额"].Value = (is欠款为负 ? -deci_收款额 : deci_收款额);
 					return false;
 				}
 			}
@@ -234,9 +234,7 @@ namespace Finance
 			}
 			else
 			{
-				Label obj = this.lb_预付金额;
-				bool flag = this.txt_预付金额.Visible = false;
-				obj.Visible = flag;
+				this.lb_预付金额.Visible = (this.txt_预付金额.Visible = false);
 				this.txt_预付金额.Text = "";
 			}
 		}

@@ -600,7 +600,7 @@ namespace Finance
             rec.备注 = "转账[-]" + this.txt_备注.Text;
             rec.自动记录 = 1;
             rec.资产分类ID = o_从资产.资产分类ID;
-            rec.金额 = Frame.DataType.decimal_from_obj(this.txt_金额.Text) * (decimal)-1;
+            rec.金额 = Frame.DataType.decimal_from_obj(this.txt_金额.Text) * -1;
 
             // Incoming half on the target category, with the amount as entered.
             Parameters.o_FinanceRecord o_FinanceRecord = new Parameters.o_FinanceRecord();
@@ -614,12 +614,12 @@ namespace Finance
             o_FinanceRecord.资产分类ID = o_到资产.资产分类ID;
             o_FinanceRecord.金额 = Frame.DataType.decimal_from_obj(this.txt_金额.Text);
 
-            string obj2;
+            string str_错误;
             // An empty string means both records were saved. Any other value is shown to the user
             // as the error, and the dialog stays open.
-            if ((obj2 = Parameters.Biz_Finance.Save_FinanceRecord_流转(rec, o_FinanceRecord)) != "")
+            if ((str_错误 = Parameters.Biz_Finance.Save_FinanceRecord_流转(rec, o_FinanceRecord)) != "")
             {
-                MessageBox.Show(obj2, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(str_错误, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             this.DialogResult = DialogResult.OK;

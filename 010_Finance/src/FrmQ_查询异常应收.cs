@@ -58,35 +58,35 @@ namespace Finance
 
         private void Check_应付与统计应付()
         {
-            int num = Frame.DataType.strToInt(this.txt_顾客ID.Text.Trim());
-            decimal num2 = 0M;
+            int int_起始顾客ID = Frame.DataType.strToInt(this.txt_顾客ID.Text.Trim());
+            decimal deci_统计应收 = 0M;
             if (this._dt_顾客应收 == null)
             {
                 return;
             }
-            for (int num3 = this._当前数组下标; num3 < this._dt_顾客应收.Rows.Count; num3++)
+            for (int i = this._当前数组下标; i < this._dt_顾客应收.Rows.Count; i++)
             {
                 Application.DoEvents();
                 if (!this._bl_执行)
                 {
                     break;
                 }
-                if ((num > 0) && (this._当前数组下标 < 1))
+                if ((int_起始顾客ID > 0) && (this._当前数组下标 < 1))
                 {
-                    if (Frame.DataType.strToInt(this._dt_顾客应收.Rows[num3]["顾客ID"].ToString()) < num)
+                    if (Frame.DataType.strToInt(this._dt_顾客应收.Rows[i]["顾客ID"].ToString()) < int_起始顾客ID)
                     {
-                        this.progressBar.Value = num3 + 1;
+                        this.progressBar.Value = i + 1;
                         continue;
                     }
-                    this.progressBar.Value = num3;
+                    this.progressBar.Value = i;
                 }
-                this.lb_检索位置.Text = "分析顾客ID: " + this._dt_顾客应收.Rows[num3]["顾客ID"].ToString();
-                if (!Common.CheckData.Check_应收_By收款记录(this._dt_顾客应收.Rows[num3]["顾客ID"].ToString(), Convert.ToDecimal(this._dt_顾客应收.Rows[num3]["应收额"]), Convert.ToDecimal(this._dt_顾客应收.Rows[num3]["收款ID"]), ref num2))
+                this.lb_检索位置.Text = "分析顾客ID: " + this._dt_顾客应收.Rows[i]["顾客ID"].ToString();
+                if (!Common.CheckData.Check_应收_By收款记录(this._dt_顾客应收.Rows[i]["顾客ID"].ToString(), Convert.ToDecimal(this._dt_顾客应收.Rows[i]["应收额"]), Convert.ToDecimal(this._dt_顾客应收.Rows[i]["收款ID"]), ref deci_统计应收))
                 {
-                    this.Add_异常应付(num3, num2);
+                    this.Add_异常应付(i, deci_统计应收);
                 }
-                this.progressBar.Value = num3 + 1;
-                this._当前数组下标 = num3 + 1;
+                this.progressBar.Value = i + 1;
+                this._当前数组下标 = i + 1;
             }
             if (this.progressBar.Value == this.progressBar.Maximum)
             {
