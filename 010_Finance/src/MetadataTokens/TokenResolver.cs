@@ -22,7 +22,7 @@ namespace MetadataTokens
 			return TokenResolver.moduleHandle.GetRuntimeFieldHandleFromMetadataToken(token);
 		}
 
-		// The obfuscator runtime's instance hook; under the stand-in (PLAN) it does nothing.
+		// The obfuscator runtime's instance hook; under the stand-in it does nothing.
 		private void InitializeInstance(object instance) { }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -13,7 +13,7 @@ namespace ModuleInit
 		{
 		}
 
-		// The obfuscator runtime's instance hook; under the stand-in (PLAN) it does nothing.
+		// The obfuscator runtime's instance hook; under the stand-in it does nothing.
 		private void InitializeInstance(object instance) { }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
