@@ -553,7 +553,7 @@ namespace Finance
 
             // An empty string means the save succeeded; any other text is the message to show and
             // keeps the dialog open.
-            string s = (string)Parameters.Biz_Finance.Save_FinanceRecord_收支(oFee);
+            string s = Parameters.Biz_Finance.Save_FinanceRecord_收支(oFee);
             if (s != "")
             {
                 MessageBox.Show(s, "提醒", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -24,7 +24,7 @@ namespace Finance
             _FrmD_两个值输入._Lb_名称 = "预收款金额:";
             _FrmD_两个值输入._int_名称_小数位数 = 2;
             // A zero or empty prepayment opens the input empty rather than showing 0.
-            if (Frame.DataType.strToDecimal(txt_进预收款.Text) != new decimal(0.0))
+            if (Frame.DataType.strToDecimal(txt_进预收款.Text) != 0M)
             {
                 _FrmD_两个值输入.Value_名称 = txt_进预收款.Text;
             }
@@ -304,13 +304,13 @@ namespace Finance
                     return false;
                 }
 
-                 decimal _decimal_欠款 = new decimal(0.0);
-                decimal _decimal_找零 = new decimal(0.0);
+                 decimal _decimal_欠款 = 0M;
+                decimal _decimal_找零 = 0M;
                 decimal _decimal_用顾客预收款 = return_用顾客预收款();
 
                 // Using customer prepayment needs a customer object and enough balance; a zero
                 // amount skips both checks.
-                if (_decimal_用顾客预收款 != new decimal(0.0))
+                if (_decimal_用顾客预收款 != 0M)
                 {
                     if (_oCustomer == null)
                     {
@@ -329,7 +329,7 @@ namespace Finance
 
                 // Any nonzero debt, including a negative one, is allowed only for customers allowed
                 // to owe. This reads _oCustomer without the null check used for prepayment.
-                if (_decimal_欠款 != new decimal(0.0))
+                if (_decimal_欠款 != 0M)
                 {
                     if (_oCustomer.是否允许欠款 == 0)
                     {
@@ -340,7 +340,7 @@ namespace Finance
 
                 // The two other-unit bill types may not end with a positive debt, and below they
                 // may not take any cash amount either.
-                if (_decimal_欠款 > new decimal(0))
+                if (_decimal_欠款 > 0M)
                 {
                     if (_PiaoType == "其他单位款单" || _PiaoType == "其他单位付款单")
                     {
@@ -352,7 +352,7 @@ namespace Finance
                 //收款
                 if (_PiaoType == "其他单位款单" || _PiaoType == "其他单位付款单")
                 {
-                    if (return_收银金额() > new decimal(0.0))
+                    if (return_收银金额() > 0M)
                     {
                         MessageBox.Show( "其他单位款单,本次操作不能有收款！");
                         return false;
@@ -374,7 +374,7 @@ namespace Finance
 
                 // Change is checked only when it is positive; zero change, or an owed amount shown
                 // in the change box, skips this check.
-                if (_decimal_找零 > new decimal(0.0))
+                if (_decimal_找零 > 0M)
                 {
                     if (!Check_找零是否正确(_decimal_找零))
                     {

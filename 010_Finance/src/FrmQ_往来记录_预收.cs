@@ -162,7 +162,7 @@ namespace Finance
 
             Parameters.db_YingSF_rec db = new Parameters.db_YingSF_rec();
 
-            DataSet ds = (DataSet)db.Select_预收往来记录(strSQL);
+            DataSet ds = db.Select_预收往来记录(strSQL);
 
             txt_往来.Text = "";
 

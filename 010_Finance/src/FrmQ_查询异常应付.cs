@@ -206,7 +206,7 @@ namespace Finance
                 this.dgv_往来.DataSource = null;
                 return;
             }
-            DataTable dataTable = (DataTable)dataSet.Tables[0];
+            DataTable dataTable = dataSet.Tables[0];
 
             decimal deci_结余金额=0;
             // Keeps a running balance in row order. Example: 期初 100, 入库 50, 付款 30, 优惠 0 gives 120.

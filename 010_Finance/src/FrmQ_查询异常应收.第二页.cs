@@ -153,7 +153,7 @@ namespace Finance
             }
             else
             {
-                DataTable dt = (DataTable)ds1.Tables[0];
+                DataTable dt = ds1.Tables[0];
 
                 dgv_往来2.DataSource = dt;
             }
@@ -178,7 +178,7 @@ namespace Finance
             Common.FrmD_整单提示 f = new FrmD_整单提示();
             f._str_提示 = "确认要进行检查吗";
             f._is_询问 = false;
-            f._dt = (DataTable)ds.Tables[0];
+            f._dt = ds.Tables[0];
             f.ShowDialog();
             return;
         }

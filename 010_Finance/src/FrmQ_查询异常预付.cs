@@ -210,14 +210,14 @@ namespace Finance
             int int_供应商ID = DataType.strToInt(str_供应商ID);
             // The ID is parsed to int before being joined into the WHERE clause, so only a number
             // reaches the query text.
-            DataSet ds = (DataSet)new Parameters.db_YingSF_rec().Select_预付往来记录
+            DataSet ds = new Parameters.db_YingSF_rec().Select_预付往来记录
                 ("Where rec_Rec.[供应商ID] = " + int_供应商ID);
             if (ds == null)
             {
                 dgv_往来.DataSource = null;
                 return;
             }
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
 
             dgv_往来.DataSource = dt;
 

@@ -198,7 +198,7 @@ namespace Finance {
                 dgv_往来.DataSource = null;
                 return;
             }
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
             dgv_往来.DataSource = dt;
         }
 

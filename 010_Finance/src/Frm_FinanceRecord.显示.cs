@@ -15,7 +15,7 @@ namespace Finance
         void Refresh_财务费用统计显示()
         {
             Parameters.o_Finance_ZiChan _Finance_ZiChan = null;
-            decimal _现金 = new decimal(0), _固定资产 = 0, _银行 = 0, _应收款 = 0, _应付款 = 0, _预收款 = 0, _预付款 = 0, _总库存 = 0, _总资产 = 0;
+            decimal _现金 = 0, _固定资产 = 0, _银行 = 0, _应收款 = 0, _应付款 = 0, _预收款 = 0, _预付款 = 0, _总库存 = 0, _总资产 = 0;
             _Finance_ZiChan = Parameters.db_Finance_ZiChan.Get_FinaneceTotalByKind(Parameters.EnumValue.EnumFinance.现金);
             if (_Finance_ZiChan != null)
                 _现金 = _Finance_ZiChan.金额;

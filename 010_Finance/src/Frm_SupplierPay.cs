@@ -145,7 +145,7 @@ namespace Finance
                 return;
 
             panel_Top.Visible = true;
-            if ((object)_FrmPay != null && _FrmPay._Is_已经收款)
+            if (_FrmPay != null && _FrmPay._Is_已经收款)
             {
                 RefreshData();
             }
@@ -236,7 +236,7 @@ namespace Finance
         private void Frm_SupplierPay_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (panel_编辑窗口容器.Visible
-                && (object)_FrmPay != null)
+                && _FrmPay != null)
             {
                 _FrmPay.Close();
                 if (panel_编辑窗口容器.Visible)

@@ -110,11 +110,11 @@ namespace Finance
             }
             // A top value of 0 means no row limit and is used for "show all".
             int top = 0;
-            if (cb_数量显示类型.SelectedItem == (object)ci_前100名)
+            if (cb_数量显示类型.SelectedItem == ci_前100名)
             {
                 top = 100;
             }
-            if (cb_数量显示类型.SelectedItem == (object)ci_前1000名)
+            if (cb_数量显示类型.SelectedItem == ci_前1000名)
             {
                 top = 1000;
             }
@@ -170,7 +170,7 @@ namespace Finance
                 }
             }
             // The dialog starts with an amount of zero; the user enters it there.
-            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, null, oCustomer, new decimal(0));
+            FrmD_公共付款对话框 frm = new FrmD_公共付款对话框(Parameters.enumFinanceRec.顾客_预收, null, oCustomer, 0M);
             frm._日期 = DateTime.Now.Date;
             // Every path past this point ends in the finally block, which releases the busy state,
             // including the Cancel return.
