@@ -77,18 +77,18 @@ namespace Finance
 			DataSet dataBase = db_Piao_Out.SelectPiaoInfoByCond(" where PiaoID in " + this._strPiaoIDs + " ");
 			if (dataBase != null && dataBase.Tables != null && dataBase.Tables[0].Rows.Count > 0)
 			{
-				int num = 0;
+				int i = 0;
 				// Binding the grid creates its rows, so the loop can address them by the same
 				// index as the table rows.
 				this.dgv_票.DataSource = dataBase.Tables[0];
 				foreach (DataRow dataRow in dataBase.Tables[0].Rows)
 				{
-					this.dgv_票["销售金额", num].Value = decimal.Parse(dataRow["销售金额"].ToString()).ToString("0.00");
+					this.dgv_票["销售金额", i].Value = decimal.Parse(dataRow["销售金额"].ToString()).ToString("0.00");
 					// Each bill starts fully received with no discount.
-					this.dgv_票["收款额", num].Value = dataRow["欠款额"].ToString();
-					this.dgv_票["优惠额", num].Value = 0;
-					this.dgv_票["票号", num].Value = dataRow["票号"].ToString();
-					num++;
+					this.dgv_票["收款额", i].Value = dataRow["欠款额"].ToString();
+					this.dgv_票["优惠额", i].Value = 0;
+					this.dgv_票["票号", i].Value = dataRow["票号"].ToString();
+					i++;
 				}
 			}
 		}

@@ -114,8 +114,8 @@ namespace Finance
             {
                 return;
             }
-            string str = this.dgv_应收差异.CurrentRow.Cells["顾客ID"].Value.ToString();
-            this.ReFresh_顾客应收明细(str);
+            string str_顾客ID = this.dgv_应收差异.CurrentRow.Cells["顾客ID"].Value.ToString();
+            this.ReFresh_顾客应收明细(str_顾客ID);
         }
 
         private void FrmQ_查询异常应收_Load(object sender, EventArgs e)
@@ -131,11 +131,11 @@ namespace Finance
                 if (set != null)
                 {
                     DataTable table = set.Tables[0];
-                    decimal num = 0M;
+                    decimal deci_余额 = 0M;
                     foreach (DataRow row in table.Rows)
                     {
-                        num = num + (((Convert.ToDecimal(row["增加额"]) + Convert.ToDecimal(row["收款额"])) - Convert.ToDecimal(row["累计坏账额"])) - Convert.ToDecimal(row["不用收款额"]));
-                        row["余额"] = num;
+                        deci_余额 = deci_余额 + (((Convert.ToDecimal(row["增加额"]) + Convert.ToDecimal(row["收款额"])) - Convert.ToDecimal(row["累计坏账额"])) - Convert.ToDecimal(row["不用收款额"]));
+                        row["余额"] = deci_余额;
                     }
                     this.dgv_往来.DataSource = table;
                 }
