@@ -18,7 +18,7 @@ namespace Finance
         public string _付款记录ID;
         public string _收款或付款;
         /// <summary>
-        /// The date format of the date conditions Query builds for these records (its FrmQ______.3 reads it).
+        /// The date format of the date conditions Query builds for these records (its FrmQ_业务员报表 reads it).
         /// </summary>
         public const string Cond_FmtDateString = "yyyy-MM-dd";
 
