@@ -206,7 +206,7 @@ namespace Finance
 
 		private void btn_银行设置_Click(object sender, EventArgs e)
 		{
-			string text = this.cb_付款方式.Text;
+			string str_付款方式 = this.cb_付款方式.Text;
 			if (!Parameters.biz_Right.os_NowOperatorRights.HaveRight("银行账户设置", "basicItems_zhichangSet"))
 			{
 				MessageBox.Show("您尚未设置有支出账户，请先设置");
@@ -217,7 +217,7 @@ namespace Finance
 			// The account setup may change the payment methods, so the previous choice is put back
 			// after that dialog closes.
 			this.cb_付款方式.Invalidate();
-			this.cb_付款方式.Text = text;
+			this.cb_付款方式.Text = str_付款方式;
 		}
 
 		private void cb_付款方式_SelectedIndexChanged(object sender, EventArgs e)
