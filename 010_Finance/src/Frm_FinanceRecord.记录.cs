@@ -10,9 +10,9 @@ using Finance.Properties;
 namespace Finance
 {
     /// <summary>
-    /// Frm_FinanceRecord's trees and record list. The first commit's pieces that held them (Frm_FinanceRecord.另一程序.树.cs: trees built from
+    /// Frm_FinanceRecord's trees and record list. The first commit's pieces that held them (Frm_FinanceRecord.另一版本.树.cs: trees built from
     /// another program's payment-account list, global_Set.payment as o_PaymentList, o_Finance_ZiChan.payment/
-    /// QueryZiChan, os_Finance_JingYing.Query_经营; Frm_FinanceRecord.另一程序.查询.cs: a query over another program's columns ifixcard/
+    /// QueryZiChan, os_Finance_JingYing.Query_经营; Frm_FinanceRecord.另一版本.查询.cs: a query over another program's columns ifixcard/
     /// isfloatorder/OrientDATE with another company's tree tags) are held out, so these are written from the
     /// form's callers with this program's 资产分类, 经营分类 and 财务记录: the asset tree groups the asset
     /// categories under their 资产类别 (ShowContent picks those nodes by kind), the business tree groups the
