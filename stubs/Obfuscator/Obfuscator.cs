@@ -37,7 +37,7 @@ namespace JIeEb4un8IMKPGyRAi
     }
 }
 
-/// <summary>The runtime's start call under a readable name (Stock Frm_InOrder.14.cs); it does nothing here.</summary>
+/// <summary>The runtime's start call under a readable name (Stock Frm_InOrder.列表辅助.cs); it does nothing here.</summary>
 public static class RuntimeLoader
 {
     public static class Guard
