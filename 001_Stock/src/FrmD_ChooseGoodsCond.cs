@@ -738,7 +738,7 @@ namespace Stock
             sCond = "and exists(select * from 盘点拟盘数据库 where PanDianID ='" + SqlText(_sPanDianID) + "' and LibID='" + SqlText(_sLibID) + "' and 盘点拟盘数据库.GoodsID=库存总数库.GoodsID) and LibID ='" + SqlText(_sLibID) + "'";
 
             Parameters.db_NowLib db = new Parameters.db_NowLib();
-            System.Data.DataSet ds = (DataSet)db.SelectInfByCond(sCond);
+            System.Data.DataSet ds = db.SelectInfByCond(sCond);
             
             // A null DataSet clears the grid. Otherwise only the first table is shown.
             dgv_Second.DataSource = (ds == null) ? null : ds.Tables[0];
@@ -799,7 +799,7 @@ namespace Stock
             sCond = GetCond();
             System.Data.DataSet ds = null;
             if (sCond != "")
-                ds = (DataSet)new Parameters.db_NowLib().SelectInfByCond(sCond);
+                ds = new Parameters.db_NowLib().SelectInfByCond(sCond);
             
            dgv_Main.DataSource = (ds == null) ? null : ds.Tables[0];
            // The total is summed over the grid column 库存数量, which is bound to the data field of

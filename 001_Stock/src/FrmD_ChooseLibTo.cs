@@ -36,11 +36,11 @@ namespace Stock
             // keep whatever the caller assigned.
             if (cb_调出仓库.Text.Trim() != "")
             {
-                _oLibFrom = (o_Lib)Parameters.biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString());//重置调出仓库
+                _oLibFrom = Parameters.biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString());//重置调出仓库
             }
             if (cb_调入仓库.Text.Trim() != "")
             {
-                _oLibTo = (o_Lib)Parameters.biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString());//重置调入仓库
+                _oLibTo = Parameters.biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString());//重置调入仓库
             }
             cb_调出仓库.Select();
         }
@@ -55,7 +55,7 @@ namespace Stock
             this.imageListMain.ColorDepth = ColorDepth.Depth32Bit;
             for (int i = 1; i <= 6; i++)
             {
-                Image img = (Image)CommonBiz.GetImageResource("仓库" + i);
+                Image img = CommonBiz.GetImageResource("仓库" + i);
                 imageListMain.Images.Add("仓库" + i, img);
             }
         }
@@ -66,7 +66,7 @@ namespace Stock
         private void InitList()
         {
             listView_Lib.Items.Clear();
-            var os_lib = (os_Lib)Parameters.biz_Lib.Query_osByCond("");
+            var os_lib = Parameters.biz_Lib.Query_osByCond("");
             // With no warehouses the list stays empty and both selections stay null.
             if (os_lib == null || os_lib.objs == null || os_lib.objs.Length < 1)
             {
@@ -126,7 +126,7 @@ namespace Stock
             lb_ErrMsg.Text = "";//消除错误提示
             if (cb_调出仓库.Text.Trim() != "")
             {
-                this._oLibFrom = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString());
+                this._oLibFrom = Parameters.biz_Lib.Query_oByID(cb_调出仓库.SelectedValue.ToString());
             };
         }
 
@@ -138,7 +138,7 @@ namespace Stock
             lb_ErrMsg.Text = "";//消除错误提示
             if (cb_调入仓库.Text.Trim() != "")
             {
-                this._oLibTo = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString());
+                this._oLibTo = Parameters.biz_Lib.Query_oByID(cb_调入仓库.SelectedValue.ToString());
             };
         }
 
@@ -170,17 +170,17 @@ namespace Stock
             // The focused item supplies the source warehouse and the item under the pointer
             // supplies the destination. A single click on one icon sets only the destination and
             // keeps the source already chosen.
-            var item1 = (ListViewItem)sender1.FocusedItem;
+            var item1 = sender1.FocusedItem;
             if (item1 != null && item1 != this.listView_Lib.GetItemAt(e.X, e.Y))
             {
-                this._oLibFrom = (o_Lib)Parameters.biz_Lib.Query_oByID((item1.Tag.ToString()));
+                this._oLibFrom = Parameters.biz_Lib.Query_oByID((item1.Tag.ToString()));
                 this.cb_调出仓库.SelectedValue = this._oLibFrom.仓库ID;
             }
             //选定项目所指定的仓库
-            var item = this.listView_Lib.GetItemAt(e.X, e.Y) as ListViewItem;
+            var item = this.listView_Lib.GetItemAt(e.X, e.Y);
             if (item != null)
             {
-                this._oLibTo = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(item.Tag.ToString());
+                this._oLibTo = Parameters.biz_Lib.Query_oByID(item.Tag.ToString());
                 this.cb_调入仓库.SelectedValue = this._oLibTo.仓库ID;
             }
             // Each mouse-up confirms at once. The OK button's DialogResult is None, so the dialog

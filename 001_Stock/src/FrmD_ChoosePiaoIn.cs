@@ -145,7 +145,7 @@ namespace Stock
             if (dgv_Main.SelectedRows.Count < 1) return;
             // The hidden 入库票ID column is bound by DataPropertyName, so the query result must
             // contain that column or this lookup fails.
-            _oPiaoIn = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(dgv_Main.SelectedRows[0].Cells["入库票ID"].Value.ToString());
+            _oPiaoIn = Parameters.biz_Piao_In.Query_oByID(dgv_Main.SelectedRows[0].Cells["入库票ID"].Value.ToString());
             if (_oPiaoIn == null)
             {
                 MessageBox.Show("加载" + _sPiaoType + "错误！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);

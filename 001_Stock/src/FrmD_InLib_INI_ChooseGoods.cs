@@ -39,7 +39,7 @@ namespace Stock
             // Builds " WHERE ( (LEIBIE LIKE 'A.%') OR (LEIBIE LIKE 'B.%') OR  1<>1 ) )" for codes
             // A,B; the trailing 1<>1 absorbs the last OR without changing the result.
             cond = cond + " WHERE (";
-            string text = (string) this.tree_分类.GetSelectSQL("Text");
+            string text = this.tree_分类.GetSelectSQL("Text");
             if (text != "")
             {
                 // Quotes are stripped so each code can be wrapped in its own LIKE literal.
@@ -65,7 +65,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            string text = (string) this.tree_分类.GetSelectSQL("Text");
+            string text = this.tree_分类.GetSelectSQL("Text");
             // btn_Ok.DialogResult is None, so the dialog stays open on every early return here.
             if (text == "")
             {

@@ -35,7 +35,7 @@ namespace Stock
             {
                 // Each pending line is shown only if its goods record still exists; a null lookup
                 // skips that line.
-                o_Goods oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(e.商品ID.ToString());
+                o_Goods oGoods = Parameters.biz_Goods.Query_oByID(e.商品ID.ToString());
                 if (oGoods == null)
                     continue;
                 int i = dgv_Main.Rows.Add();

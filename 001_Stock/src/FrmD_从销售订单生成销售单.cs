@@ -72,7 +72,7 @@ namespace Stock
             {
                 str_region = str_region + " and 职员ID = '" + (global_Set.str_本机业务员ID ?? "").Replace("'", "''") + "'";
             }
-            Parameters.os_Employee dsEmployee = (Parameters.os_Employee)Parameters.biz_Employee.Query_osByCond(str_region);
+            Parameters.os_Employee dsEmployee = Parameters.biz_Employee.Query_osByCond(str_region);
             this.Menu_业务员.Items.Clear();
             if (dsEmployee != null)
             {
@@ -80,7 +80,7 @@ namespace Stock
                 for (int n = 0; n < dsEmployee.objs.Length; n++)
                 {
                     ToolStripMenuItem mItem_Employee = new ToolStripMenuItem();
-                    mItem_Employee.Text = ((Parameters.o_Employee)dsEmployee.objs[n]).姓名;
+                    mItem_Employee.Text = dsEmployee.objs[n].姓名;
                     mItem_Employee.Tag = dsEmployee.objs[n];
                     mItem_Employee.Click += new EventHandler(toolStripMenuItem_Click);
                     // Slot 0 is kept for the "所有业务员" entry, so employee n goes to slot n+1.

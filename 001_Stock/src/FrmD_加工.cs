@@ -29,7 +29,7 @@ namespace Stock
         private void FrmD_加工_Load(object sender, EventArgs e)
         {
             dgv_产品.ReadOnly = false;
-            _oGongyi = (Parameters.o_Gongyi)Parameters.biz_Gongyi.Query_oByID(_int_工艺ID.ToString());
+            _oGongyi = Parameters.biz_Gongyi.Query_oByID(_int_工艺ID.ToString());
             //只有绑定了工艺模板才能加工
             if (_oGongyi == null)
             {
@@ -133,7 +133,7 @@ namespace Stock
                 _i库存ID = Frame.DataType.int_from_obj(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2976)]);
                 _i商品ID = Frame.DataType.int_from_obj(_dr原料[btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(57626)]);
                 //通过商品ID获取商品
-                _oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(_i商品ID.ToString());
+                _oGoods = Parameters.biz_Goods.Query_oByID(_i商品ID.ToString());
                 // An unknown goods ID clears everything gathered so far for this fetch.
                 if (_oGoods == null)
                 {

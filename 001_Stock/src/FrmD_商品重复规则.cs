@@ -43,7 +43,7 @@ namespace Stock
             if (Frame.global_Set.str_商品重复检测 != cb_重复检测.Text)
             {
                 Parameters.db_Goods goods = new  Parameters.db_Goods();
-                string str_cn=(string)goods.check_切换商品重复规则的下拉框(cb_重复检测.Text);
+                string str_cn=goods.check_切换商品重复规则的下拉框(cb_重复检测.Text);
 
                 // An empty string means the switch is allowed. Any other text is the reason for
                 // refusing it, shown as is.

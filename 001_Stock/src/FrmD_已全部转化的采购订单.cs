@@ -115,7 +115,7 @@ namespace Stock
                 if (txt_供应商.Text.Trim() == "")
                 {
                     int gysId = lst_oPiao_In_Order[i].供应商ID;
-                    供应商 = Parameters.biz_Supplier.Query_oByID(gysId.ToString()) as Parameters.o_Supplier;
+                    供应商 = Parameters.biz_Supplier.Query_oByID(gysId.ToString());
                 }
                 else
                 {
@@ -167,7 +167,7 @@ namespace Stock
             {
                 // The order is read again from the store so the status and lock checks use current
                 // data, not the grid copy.
-                ows = Parameters.biz_Piao_In_Order.Query_oByID(dgv_已全部转化订单.SelectedRows[i - 1].Cells["订单票ID"].Value.ToString()) as o_Piao_In_Order;
+                ows = Parameters.biz_Piao_In_Order.Query_oByID(dgv_已全部转化订单.SelectedRows[i - 1].Cells["订单票ID"].Value.ToString());
                 if (ows == null)
                 {
                     MessageBox.Show("此订单不存在！");

@@ -144,7 +144,7 @@ namespace Stock
             for (int int_i = this.dgv_已全部转化订单.SelectedRows.Count; int_i > 0; int_i--)
             {
                 string str_订单票ID = this.dgv_已全部转化订单.SelectedRows[int_i - 1].Cells["订单票ID"].Value.ToString();
-                o_Piao_Out_Order oPiao_Out_Order = (o_Piao_Out_Order)Parameters.biz_Piao_Out_Order.Query_oByID(str_订单票ID);
+                o_Piao_Out_Order oPiao_Out_Order = Parameters.biz_Piao_Out_Order.Query_oByID(str_订单票ID);
                 // Each order is read again from the database instead of trusting the grid, since
                 // another user may have changed or deleted it since the list was loaded.
                 if (oPiao_Out_Order == null)

@@ -170,7 +170,7 @@ namespace Stock
             }
             // The serial is looked up again on OK because the text may have changed since the grid
             // was filled.
-            Parameters.o_NowLib_serial oNowLib_serial = (Parameters.o_NowLib_serial)Parameters.biz_NowLib_serial.Query_oByCond(Str_过滤语句);
+            Parameters.o_NowLib_serial oNowLib_serial = Parameters.biz_NowLib_serial.Query_oByCond(Str_过滤语句);
             if (oNowLib_serial == null)
             {
                 txt_序列号.SelectAll();
@@ -183,7 +183,7 @@ namespace Stock
                 return;
             }
             #endregion
-            Parameters.o_NowLib oNowLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByID(dgv_库存信息.CurrentRow.Cells["库存ID"].Value.ToString());
+            Parameters.o_NowLib oNowLib = Parameters.biz_NowLib.Query_oByID(dgv_库存信息.CurrentRow.Cells["库存ID"].Value.ToString());
 
             // The callback returns "" on success and an error text otherwise, which drives the
             // branch below.
@@ -232,7 +232,7 @@ namespace Stock
             }
             #endregion
 
-            o_NowLib_serial = (Parameters.o_NowLib_serial)Parameters.biz_NowLib_serial.Query_oByCond(Str_序列号条件);
+            o_NowLib_serial = Parameters.biz_NowLib_serial.Query_oByCond(Str_序列号条件);
             if (o_NowLib_serial == null)
             {
                 MessageBox.Show("序列号 " + txt_序列号.Text + " 无库存,不允许添加");

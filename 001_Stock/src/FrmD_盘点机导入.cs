@@ -644,11 +644,11 @@ namespace Stock
                 ds = null;
                 if (Frame.global_Set.UseMultiCode == 1)
                 {
-                    ds = (DataSet)new Parameters.db_Goods().QueryBy条码("商品ID in (select 商品ID from 多码表 where 多码ID='" + str_条码 + "')");
+                    ds = new Parameters.db_Goods().QueryBy条码("商品ID in (select 商品ID from 多码表 where 多码ID='" + str_条码 + "')");
                 }
                 else
                 {
-                    ds = (DataSet)new Parameters.db_Goods().QueryBy条码("货号='" + str_条码 + "'");
+                    ds = new Parameters.db_Goods().QueryBy条码("货号='" + str_条码 + "'");
                 }
 
                 if (ds == null || ds.Tables[0] == null || ds.Tables[0].Rows.Count < 1)
@@ -763,11 +763,11 @@ namespace Stock
             string str_码 = str_条码.Replace("'", "''");
             if (Frame.global_Set.UseMultiCode == 1)
             {
-                o_good = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByCond("商品ID in (select 商品ID from 多码表 where 多码ID='" + str_码 + "')");
+                o_good = Parameters.biz_Goods.Query_oByCond("商品ID in (select 商品ID from 多码表 where 多码ID='" + str_码 + "')");
             }
             else
             {
-                o_good = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByCond("货号='" + str_码 + "'");
+                o_good = Parameters.biz_Goods.Query_oByCond("货号='" + str_码 + "'");
             }
 
             if (o_good == null)
@@ -775,7 +775,7 @@ namespace Stock
                 return "商品ID不存在商品记录";
             }
 
-            Parameters.o_PanDianDetail o_detail = (Parameters.o_PanDianDetail)Parameters.biz_PanDianDetail.Query_oByCond("商品ID=" + o_good.商品ID + " and 盘点批ID=" + _oCurrentPanDianPi.盘点批ID);
+            Parameters.o_PanDianDetail o_detail = Parameters.biz_PanDianDetail.Query_oByCond("商品ID=" + o_good.商品ID + " and 盘点批ID=" + _oCurrentPanDianPi.盘点批ID);
             if (o_detail == null)
             {
                 return "";
@@ -799,7 +799,7 @@ namespace Stock
             // the batch's warehouse. A batch number that is already set is never overwritten.
             if (o_detail.批号 == "")
             {
-                Parameters.o_NowLib oLib = (Parameters.o_NowLib)Parameters.biz_NowLib.Query_oByCond("商品ID=" + o_good.商品ID + " and 仓库ID=" + _oCurrentPanDianPi.仓库ID);
+                Parameters.o_NowLib oLib = Parameters.biz_NowLib.Query_oByCond("商品ID=" + o_good.商品ID + " and 仓库ID=" + _oCurrentPanDianPi.仓库ID);
                 if (oLib != null)
                 {
                     o_detail.批号 = oLib.批号;

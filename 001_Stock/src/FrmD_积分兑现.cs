@@ -287,7 +287,7 @@ namespace Stock
             //剩余积分
             txt_顾客积分.Text = _oCustomer == null? "" : _oCustomer.积分.ToString("0.00");
             
-            Parameters.os_SetJiFen os = Parameters.biz_SetJiFen.QueryAll() as Parameters.os_SetJiFen;
+            Parameters.os_SetJiFen os = Parameters.biz_SetJiFen.QueryAll();
             if (os == null)
             {
                 MessageBox.Show("暂无积分兑现商品");
@@ -300,7 +300,7 @@ namespace Stock
             // Selecting index 0 assumes the list has at least one item.
             cb_兑现商品.SelectedIndex = 0;
            
-            _oSetJiFen =  Parameters.biz_SetJiFen.Query_oByID(Frame.DataType.int_from_obj(cb_兑现商品.SelectedValue).ToString()) as Parameters.o_SetJiFen;
+            _oSetJiFen =  Parameters.biz_SetJiFen.Query_oByID(Frame.DataType.int_from_obj(cb_兑现商品.SelectedValue).ToString());
             if (_oSetJiFen == null)
             {
                 return;
@@ -317,7 +317,7 @@ namespace Stock
         private void cb_兑现商品_SelectedIndexChanged(object sender, EventArgs e)
         {
             _oSetJiFen = Parameters.biz_SetJiFen.Query_oByID(
-               Frame.DataType.int_from_obj(cb_兑现商品.SelectedValue).ToString()) as Parameters.o_SetJiFen;
+               Frame.DataType.int_from_obj(cb_兑现商品.SelectedValue).ToString());
             // With no item found the cost falls back to 0, so the used-points box shows 0.00
             // rather than failing.
             decimal aa  =  _oSetJiFen == null ? 0:_oSetJiFen.消耗积分;
@@ -361,7 +361,7 @@ namespace Stock
             // The item is looked up again from the current selection, so the cost saved is always
             // read at save time, not taken from the cached field.
             _oSetJiFen = Parameters.biz_SetJiFen.Query_oByID(
-               Frame.DataType.int_from_obj(cb_兑现商品.SelectedValue).ToString()) as Parameters.o_SetJiFen;
+               Frame.DataType.int_from_obj(cb_兑现商品.SelectedValue).ToString());
             if (_oSetJiFen != null)
                 b1 = _oSetJiFen.消耗积分;
             else

@@ -25,7 +25,7 @@ namespace Stock
         }
         private void RefreshData()
         {
-            DataSet ds = (DataSet)new db_Lib().SelectAll();
+            DataSet ds = new db_Lib().SelectAll();
             // A null result leaves the grid empty.
             if (ds == null) { dgv_仓库.Rows.Clear(); return; }
             this.dgv_仓库.DataSource = ds.Tables[0];
@@ -39,7 +39,7 @@ namespace Stock
                 if (this.dgv_仓库.CurrentRow != null)
                 {
                     id = this.dgv_仓库.CurrentRow.Cells["仓库ID"].Value.ToString();
-                    _o_Lib = (o_Lib)biz_Lib.Query_oByID(id);
+                    _o_Lib = biz_Lib.Query_oByID(id);
                 }
             }
         }

@@ -282,7 +282,7 @@ namespace Stock
             _ClosePoint = new System.Drawing.Point(lstv_历史盘点.SelectedItems[0].Position.X + lstv_历史盘点.TileSize.Width / 2, lstv_历史盘点.SelectedItems[0].Position.Y + lstv_历史盘点.TileSize.Height / 2);
             _ClosePoint = lstv_历史盘点.PointToScreen(_ClosePoint);
 
-            _oPanDian = (o_PanDian)Parameters.biz_PanDian.Query_oByID(lstv_历史盘点.SelectedItems[0].Tag.ToString());
+            _oPanDian = Parameters.biz_PanDian.Query_oByID(lstv_历史盘点.SelectedItems[0].Tag.ToString());
             if (_oPanDian == null)
             {
                 MessageBox.Show("该盘点票不存在，可能已被删除！");
@@ -405,9 +405,9 @@ namespace Stock
             // Takes the ticket back from whichever editor was open, so the refresh and the
             // animation target reflect what the editor saved rather than what was opened.
             if (_type_盘点方式 != "简易全盘" && _FrmCheckLibEdit != null)
-                _oPanDian = (o_PanDian)_FrmCheckLibEdit._oPanDianA;
+                _oPanDian = _FrmCheckLibEdit._oPanDianA;
             if (_type_盘点方式 == "简易全盘" && _Frm简易盘点 != null)
-                _oPanDian = (o_PanDian)_Frm简易盘点._oPanDianA;
+                _oPanDian = _Frm简易盘点._oPanDianA;
 
             refresh_List历史盘点();
 

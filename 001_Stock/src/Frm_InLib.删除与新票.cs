@@ -47,7 +47,7 @@ namespace Stock {
                     // The ticket is read again from the service by its number, so the checks below
                     // use the stored state rather than the copy held in the list item.
                     int n = ((o_Piao_In)item.Tag).入库票ID;//唯一标识
-                    o_Piao_In o_Piao = (o_Piao_In)biz_Piao_In.Query_oByID( n.ToString() );
+                    o_Piao_In o_Piao = biz_Piao_In.Query_oByID( n.ToString() );
                     if (o_Piao == null) {
                         MessageBox.Show( "采购票已验收,不可强制删除!\r\n请用反审!" );
                         continue;
@@ -99,7 +99,7 @@ namespace Stock {
                 // Only the first selected row is acted on, even when several rows are selected in
                 // the detail view.
                 int n = Convert.ToInt32( dgv_草稿.SelectedRows[0].Cells["草稿_入库票ID"].Value.ToString() );//唯一标识
-                o_Piao_In o_Piao = (o_Piao_In)biz_Piao_In.Query_oByID( n.ToString() );
+                o_Piao_In o_Piao = biz_Piao_In.Query_oByID( n.ToString() );
                 // A ticket that is gone or not in the "通过" state stops the whole action here
                 // rather than being skipped.
                 if (o_Piao == null || o_Piao.票状态 != Parameters.CaiGou.采购入库.票状态_新增票) {
@@ -156,7 +156,7 @@ namespace Stock {
                 }
 
                 intCode = ((o_Piao_In)item.Tag).入库票ID;//唯一标识
-                o_Piao_In x = (o_Piao_In)biz_Piao_In.Query_oByID( intCode.ToString() );
+                o_Piao_In x = biz_Piao_In.Query_oByID( intCode.ToString() );
                 // Only tickets whose state reads exactly "通过" go on to deletion. The other tickets
                 // cause both lists to be reloaded from the service before the loop moves on.
                 if (x == null || x.票状态 != Parameters.CaiGou.采购入库.票状态_新增票) {

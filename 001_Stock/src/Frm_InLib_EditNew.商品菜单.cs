@@ -74,10 +74,10 @@ namespace Stock
                 this.Add_新增一行商品(soldalixInNews, dictionary);
             // Runs after all imported rows are added, so every grid row, old and new, is matched
             // against the goods master table.
-            DataSet dataSet = (DataSet)new db_Goods().SelectAll();
+            DataSet dataSet = new db_Goods().SelectAll();
             if (dataSet != null)
             {
-                DataTable dtMain = (DataTable)dataSet.Tables[0];
+                DataTable dtMain = dataSet.Tables[0];
                 for (int index = 0; index < this.dgv_Main.Rows.Count; ++index)
                 {
                     DataGridViewRow row = this.dgv_Main.Rows[index];

@@ -123,7 +123,7 @@ namespace Stock
                 {
                     frm_进度 = new Frm_进度条();
                     frm_进度._str_标题 = GetString(37996);
-                    frm_进度.setJDT((long)dgv_Main.Rows.Count, 0);
+                    frm_进度.setJDT(dgv_Main.Rows.Count, 0);
                     frm_进度.Show();
                 }
                 DataGridViewRow row = null;
@@ -133,20 +133,20 @@ namespace Stock
                 // lookup path is used.
                 if (dgv_Main.Rows.Count > 100)
                 {
-                    DataSet ds = (DataSet)new db_Goods().SelectAll();
+                    DataSet ds = new db_Goods().SelectAll();
                     if(ds!=null)
-                        dt_商品资料缓存 = (DataTable)ds.Tables[0];
+                        dt_商品资料缓存 = ds.Tables[0];
                 }
 
                 for (int i = 0; i < dgv_Main.Rows.Count; ++i)
                 {
-                    row = (DataGridViewRow)dgv_Main.Rows[i];
+                    row = dgv_Main.Rows[i];
                     if (rowIsEmpty(row)) 
                         continue;
                     // The progress value is the row index, so empty rows that are skipped still
                     // count toward the bar.
                     if(frm_进度!=null)
-                        frm_进度.setJDT((long)dgv_Main.Rows.Count, i);
+                        frm_进度.setJDT(dgv_Main.Rows.Count, i);
 
                     String str_状态 = getCellText(row.Cells[GetString(8828)]);
                     if (str_状态 == GetString(14228))

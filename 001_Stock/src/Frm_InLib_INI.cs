@@ -56,9 +56,9 @@ namespace Stock
         private void Frm_InLib_Load(object sender, EventArgs e)
         {
             imageListMain.ColorDepth = ColorDepth.Depth32Bit;
-            Image image = (Image)CommonBiz.GetImageResource("Pic_入库票.png");
+            Image image = CommonBiz.GetImageResource("Pic_入库票.png");
             imageListMain.Images.Add(Parameters.CaiGou.采购入库.票状态_新增票, image);
-            image = (Image)CommonBiz.GetImageResource("Pic_入库票1.png");
+            image = CommonBiz.GetImageResource("Pic_入库票1.png");
             imageListMain.Images.Add(Parameters.CaiGou.采购入库.票状态_已审核, image);
 
             // The un-audit right is read once, when the form loads. Changes to the operator's
@@ -110,7 +110,7 @@ namespace Stock
             sql += " order by 入库票ID";
 
             // A null query result leaves the list empty, because it was cleared above.
-            Parameters.os_Piao_In os_piao_In = (Parameters.os_Piao_In)Parameters.biz_Piao_In.Query_osByCond(sql);
+            Parameters.os_Piao_In os_piao_In = Parameters.biz_Piao_In.Query_osByCond(sql);
             if (os_piao_In == null)
             {
                 return;
@@ -129,7 +129,7 @@ namespace Stock
             Parameters.o_Lib o;
             // If no warehouse matches the ticket's 仓库ID, the row gets the batch-setup label
             // instead of a warehouse name.
-            o = (Parameters.o_Lib)Parameters.biz_Lib.Query_oByID(仓库ID.ToString());
+            o = Parameters.biz_Lib.Query_oByID(仓库ID.ToString());
             if (o != null)
             {
                 group = "仓库：" + o.仓库名称;
@@ -200,7 +200,7 @@ namespace Stock
             // the row's Tag may be stale. If the fresh read returns null, deletion still goes
             // ahead using the ID from the row.
             tmp_入库票ID = ((Parameters.o_Piao_In)tmpItem.Tag).入库票ID;
-            tmp_oPiao_In = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(tmp_入库票ID.ToString());
+            tmp_oPiao_In = Parameters.biz_Piao_In.Query_oByID(tmp_入库票ID.ToString());
             if (tmp_oPiao_In != null && tmp_oPiao_In.票状态 != Parameters.CaiGou.采购入库.票状态_新增票)
             {
                 MessageBox.Show("票据已经审核不能删除", "操作取消",
@@ -284,7 +284,7 @@ namespace Stock
             // and its existence are current, not what they were when the list was filled.
             oPiaoIn = (Parameters.o_Piao_In)lstv.SelectedItems[0].Tag;
             int tmp_入库票ID = oPiaoIn.入库票ID;
-            oPiaoIn = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(tmp_入库票ID.ToString());
+            oPiaoIn = Parameters.biz_Piao_In.Query_oByID(tmp_入库票ID.ToString());
             if (oPiaoIn == null)
             {
                 MessageBox.Show("该行数据已经损坏.");
@@ -359,7 +359,7 @@ namespace Stock
                 if (enum_库库存初始化方式 == Parameters.Enum_库存初始化方式.库存初始化方式B)
                 {
                     int tmp_PiaoInID = 0;
-                    Parameters.os_GoodsType o = (Parameters.os_GoodsType)Parameters.biz_GoodsType.QueryAll();
+                    Parameters.os_GoodsType o = Parameters.biz_GoodsType.QueryAll();
                     if (o != null)
                     {
                         FrmD_InLib_INI_ChooseGoods frmD_商品分类选择窗口 = new FrmD_InLib_INI_ChooseGoods();
@@ -388,7 +388,7 @@ namespace Stock
                             return;
                         }
                     }
-                    tmp_PiaoIn = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(tmp_PiaoInID.ToString());
+                    tmp_PiaoIn = Parameters.biz_Piao_In.Query_oByID(tmp_PiaoInID.ToString());
                     if (tmp_PiaoIn == null)
                     {
                         MessageBox.Show("未找到新建的票据，ID=" + tmp_PiaoInID);
@@ -589,7 +589,7 @@ namespace Stock
             // is audited can be un-audited.
             tmp_oPiaoIn = (Parameters.o_Piao_In)lstv.SelectedItems[0].Tag;
             int tmp_入库票ID = tmp_oPiaoIn.入库票ID;
-            tmp_oPiaoIn = (Parameters.o_Piao_In)Parameters.biz_Piao_In.Query_oByID(tmp_入库票ID.ToString());
+            tmp_oPiaoIn = Parameters.biz_Piao_In.Query_oByID(tmp_入库票ID.ToString());
 
             if (tmp_oPiaoIn == null)
             {

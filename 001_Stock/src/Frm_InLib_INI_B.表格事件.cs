@@ -192,14 +192,14 @@ namespace Stock
                 return;
             }
 
-            string columnName = (string)dgv_Main.Columns[e.ColumnIndex].Name;
+            string columnName = dgv_Main.Columns[e.ColumnIndex].Name;
             // The status column is excluded because writing "已修改" below raises this event again.
             if (columnName == "品名" || columnName == "要保存吗")
             {
                 return;
             }
 
-            string cellText = getCellText((DataGridViewCell)dgv_Main.Rows[e.RowIndex].Cells["要保存吗"]);
+            string cellText = getCellText(dgv_Main.Rows[e.RowIndex].Cells["要保存吗"]);
             // Only saved rows are marked as changed; new rows keep their own status.
             if (cellText == "否")
             {

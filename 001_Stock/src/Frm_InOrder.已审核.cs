@@ -187,7 +187,7 @@ namespace Stock
 
             if (MessageBox.Show("确认反审核！", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
 
-            ListViewItem h = (ListViewItem)lstv_已审核.SelectedItems[0];
+            ListViewItem h = lstv_已审核.SelectedItems[0];
             if (h.Tag == null)
             {
                 MessageBox.Show("采购票" + h.Text + "数据无效！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);

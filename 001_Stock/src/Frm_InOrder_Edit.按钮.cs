@@ -127,7 +127,7 @@ namespace Stock
             if (_oPiaoInOrder.订单票ID != 0)
             {
                 id = _oPiaoInOrder.订单票ID;
-                sMsg = (string)Parameters.CaiGou.采购订单.Delete_采购订单(id.ToString());
+                sMsg = Parameters.CaiGou.采购订单.Delete_采购订单(id.ToString());
 
                 if (sMsg != "")
                 {

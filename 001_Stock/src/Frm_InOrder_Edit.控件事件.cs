@@ -221,7 +221,7 @@ namespace Stock
                     return;
                 }
                 int reValue = _oPiaoInOrder.订单票ID;
-                string reString = (string)Parameters.CaiGou.采购订单.Delete_采购订单(reValue.ToString());
+                string reString = Parameters.CaiGou.采购订单.Delete_采购订单(reValue.ToString());
                 if (reString != "")
                 {
                     MessageBox.Show(reString);

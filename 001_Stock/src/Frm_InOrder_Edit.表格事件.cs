@@ -239,7 +239,7 @@ namespace Stock
                     break;
 
                 case Keys.Down:
-                    ((MyComboBox)this.cb_经办人).Focus();
+                    this.cb_经办人.Focus();
                     break;
             }
         }
@@ -271,7 +271,7 @@ namespace Stock
                     break;
 
                 case Keys.Up:
-                    ((MyComboBox)this.cb_经办人).Focus();
+                    this.cb_经办人.Focus();
                     break;
             }
         }
@@ -293,12 +293,12 @@ namespace Stock
                     else
                     {
                         this.cb_仓库.Visible = true;
-                        ((MyComboBox)this.cb_仓库).Focus();
+                        this.cb_仓库.Focus();
                     }
                     break;
 
                 case Keys.Left:
-                    ((MyComboBox)this.cb_经办人).Focus();
+                    this.cb_经办人.Focus();
                     break;
             }
         }
@@ -334,7 +334,7 @@ namespace Stock
 
         private void cb_采购员_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.txt_经办人.Text = ((MyComboBox)this.cb_经办人).Text;
+            this.txt_经办人.Text = this.cb_经办人.Text;
         }
 
         private void cb_经办人_Leave(object sender, EventArgs e)
@@ -346,7 +346,7 @@ namespace Stock
                 this.cb_经办人.Visible = false;
                 // The chosen text is copied back to the text box that stands in for the hidden
                 // combo.
-                this.txt_经办人.Text = ((MyComboBox)this.cb_经办人).Text;
+                this.txt_经办人.Text = this.cb_经办人.Text;
             }
         }
         #endregion

@@ -38,7 +38,7 @@ namespace Stock
         private void ShowText()
         {
             // If the record is gone, the fields keep the previous customer's values.
-            o_Customer oTemp = (o_Customer)biz_Customer.Query_oByID(_strCustomerID);
+            o_Customer oTemp = biz_Customer.Query_oByID(_strCustomerID);
             if ( oTemp == null )
             {
                 return;
@@ -48,7 +48,7 @@ namespace Stock
             txt_拼音码.Text = oTemp.拼音码.ToString();
             txt_条码.Text = oTemp.条码.ToString();;
             txt_证件号码.Text = oTemp.证件号码.ToString();
-            o_CustomerType odd =  (o_CustomerType)Parameters.biz_CustomerType.Query_oByID(oTemp.顾客类型ID.ToString());
+            o_CustomerType odd =  Parameters.biz_CustomerType.Query_oByID(oTemp.顾客类型ID.ToString());
             cb_顾客类型.Text = odd != null ? odd.类型名称 : "";
             txt_所属区域.Text  = oTemp.所属区域.ToString();
             dtp_开户日期.Text = oTemp.开户日期.ToString();
@@ -159,7 +159,7 @@ namespace Stock
 
             // The record is read again so the dialog gets the current balance, not the one loaded
             // earlier.
-            oCusomer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID( _strCustomerID );
+            oCusomer = Parameters.biz_Customer.Query_oByID( _strCustomerID );
 
             if (oCusomer == null)
             {
@@ -187,7 +187,7 @@ namespace Stock
                 return;
             }
 
-            oCusomer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID( _strCustomerID );
+            oCusomer = Parameters.biz_Customer.Query_oByID( _strCustomerID );
 
             if ( oCusomer == null )
             {

@@ -158,27 +158,27 @@ namespace Stock
             // column of the source row.
             System.Windows.Forms.DataGridViewRow tPubRow;
             dgv_Main.Rows.Add();
-            tPubRow = ((DataGridViewRow)(dgv_Main.Rows[((dgv_Main.Rows.Count) - (1))]));
-            ((DataGridViewCell)(tPubRow.Cells["销售帐ID"])).Value = DataRow["销售帐ID"];
-            ((DataGridViewCell)(tPubRow.Cells["销售票ID"])).Value = DataRow["销售票ID"];
-            ((DataGridViewCell)(tPubRow.Cells["商品ID"])).Value = DataRow["商品ID"];
-            ((DataGridViewCell)(tPubRow.Cells["仓库ID"])).Value = DataRow["仓库ID"];
-            ((DataGridViewCell)(tPubRow.Cells["品名"])).Value = DataRow["品名"];
-            ((DataGridViewCell)(tPubRow.Cells["规格"])).Value = DataRow["规格"];
-            ((DataGridViewCell)(tPubRow.Cells["单位"])).Value = DataRow["单位"];
-            ((DataGridViewCell)(tPubRow.Cells["单价"])).Value = DataRow["单价"];
-            ((DataGridViewCell)(tPubRow.Cells["零售价"])).Value = DataRow["零售价"];
-            ((DataGridViewCell)(tPubRow.Cells["数量"])).Value = DataRow["数量"];
-            ((DataGridViewCell)(tPubRow.Cells["金额"])).Value = DataRow["金额"];
-            ((DataGridViewCell)(tPubRow.Cells["进价"])).Value = DataRow["进价"];
-            ((DataGridViewCell)(tPubRow.Cells["批号"])).Value = DataRow["批号"];
-            ((DataGridViewCell)(tPubRow.Cells["有效期"])).Value = DataRow["有效期"];
-            ((DataGridViewCell)(tPubRow.Cells["成本金额"])).Value = DataRow["成本金额"];
-            ((DataGridViewCell)(tPubRow.Cells["赠品标志"])).Value = DataRow["赠品标志"];
-            ((DataGridViewCell)(tPubRow.Cells["利润"])).Value = DataRow["利润"];
-            ((DataGridViewCell)(tPubRow.Cells["不计算库存"])).Value = DataRow["不计算库存"];
-            ((DataGridViewCell)(tPubRow.Cells["帐供应商ID"])).Value = DataRow["帐供应商ID"];
-            ((DataGridViewCell)(tPubRow.Cells["要保存吗"])).Value = "否";
+            tPubRow = dgv_Main.Rows[((dgv_Main.Rows.Count) - (1))];
+            tPubRow.Cells["销售帐ID"].Value = DataRow["销售帐ID"];
+            tPubRow.Cells["销售票ID"].Value = DataRow["销售票ID"];
+            tPubRow.Cells["商品ID"].Value = DataRow["商品ID"];
+            tPubRow.Cells["仓库ID"].Value = DataRow["仓库ID"];
+            tPubRow.Cells["品名"].Value = DataRow["品名"];
+            tPubRow.Cells["规格"].Value = DataRow["规格"];
+            tPubRow.Cells["单位"].Value = DataRow["单位"];
+            tPubRow.Cells["单价"].Value = DataRow["单价"];
+            tPubRow.Cells["零售价"].Value = DataRow["零售价"];
+            tPubRow.Cells["数量"].Value = DataRow["数量"];
+            tPubRow.Cells["金额"].Value = DataRow["金额"];
+            tPubRow.Cells["进价"].Value = DataRow["进价"];
+            tPubRow.Cells["批号"].Value = DataRow["批号"];
+            tPubRow.Cells["有效期"].Value = DataRow["有效期"];
+            tPubRow.Cells["成本金额"].Value = DataRow["成本金额"];
+            tPubRow.Cells["赠品标志"].Value = DataRow["赠品标志"];
+            tPubRow.Cells["利润"].Value = DataRow["利润"];
+            tPubRow.Cells["不计算库存"].Value = DataRow["不计算库存"];
+            tPubRow.Cells["帐供应商ID"].Value = DataRow["帐供应商ID"];
+            tPubRow.Cells["要保存吗"].Value = "否";
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace Stock
                     // The stored ticket is looked up by the _oPiaoOut field's id and not the
                     // parameter's, so the two must refer to the same ticket for this check to mean
                     // anything.
-                    tClass票据 = ((o_Piao_Out)(biz_Piao_Out.Query_PiaoByID((_oPiaoOut.销售票ID).ToString())));
+                    tClass票据 = biz_Piao_Out.Query_PiaoByID((_oPiaoOut.销售票ID).ToString());
                     if ((tClass票据 == null))
                     {
                         throw new System.Exception("在保存销售出库票时，取票据数据不成功！");
@@ -270,7 +270,7 @@ namespace Stock
                         continue;
                     }
 
-                    ((DataGridViewCell)(tPubRow.Cells["销售票ID"])).Value = oPiaoOut.销售票ID;
+                    tPubRow.Cells["销售票ID"].Value = oPiaoOut.销售票ID;
                 }
 
                 // Lines are saved only after the ticket has been added or modified. A line failure
@@ -327,7 +327,7 @@ namespace Stock
                     }
 
                     // 如果要保存为否 则继续下循环
-                    tSaveState = getCellText(((DataGridViewCell)(tPubRow.Cells["要保存吗"])));
+                    tSaveState = getCellText(tPubRow.Cells["要保存吗"]);
                     // Each line's "要保存吗" cell decides its action: "否" is skipped, "修改" updates,
                     // "新增" inserts, and any other value, including an empty cell, is silently
                     // ignored.

@@ -76,7 +76,7 @@ namespace Stock
             }
 
             // A sale starts against the walk-in customer until another customer is chosen.
-            _oCustomer = (o_Customer)biz_Customer.GetDefaultCustomer();
+            _oCustomer = biz_Customer.GetDefaultCustomer();
 
             Init初始化通用外观();
 

@@ -167,7 +167,7 @@ namespace Stock
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_查询_Click(object sender, EventArgs e)
         {
-            this.SelectGoods((string)this.txt_商品编码.Text);
+            this.SelectGoods(this.txt_商品编码.Text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SelectGoods(string strCode)

@@ -192,7 +192,7 @@ namespace Stock
                 #region *****整单提示*****
                 if (lb_状态.Text != "")
                 {
-                    DataTable dt_整单 = new Parameters.db_Soldalix_Out().SelectBy_OutPiaoID(_oPiaoOut.销售票ID.ToString())?.Tables[0] as DataTable;
+                    DataTable dt_整单 = new Parameters.db_Soldalix_Out().SelectBy_OutPiaoID(_oPiaoOut.销售票ID.ToString())?.Tables[0];
                     if (dt_整单 != null && dt_整单.Rows.Count != 0)
                     {
                         Common.FrmD_整单提示 frm = new Common.FrmD_整单提示();

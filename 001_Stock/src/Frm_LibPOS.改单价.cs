@@ -33,7 +33,7 @@ namespace Stock
             // are skipped.
             if (iID < 1)
                 return;
-            Parameters.o_Goods _oGoods = (Parameters.o_Goods)(Parameters.biz_Goods.Query_oByID(iID.ToString()));
+            Parameters.o_Goods _oGoods = Parameters.biz_Goods.Query_oByID(iID.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show("找不到货品，ID：" + iID.ToString());
@@ -72,7 +72,7 @@ namespace Stock
             _frm修改._d_最低限价 = _oGoods.最低限价;
             _frm修改._d_普通限价 = _oGoods.普通限价;
             //库存商品不计成本的
-            _frm修改._is_不计算库存 = (int)(_oGoods.不计算库存) == 1;
+            _frm修改._is_不计算库存 = _oGoods.不计算库存 == 1;
             if (_frm修改.ShowDialog() == DialogResult.Cancel)
                 return;
             // Quantity and discount are read only after the dialog closes, and the amounts are
@@ -248,7 +248,7 @@ namespace Stock
                 Parameters.o_Goods _oGoods;
                 int iID;
                 iID = int.Parse(dgv_Main.CurrentRow.Cells[this.商品ID.Name].Value.ToString());
-                _oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(iID.ToString());
+                _oGoods = Parameters.biz_Goods.Query_oByID(iID.ToString());
                 // Un-marking restores category pricing only when a customer is chosen; with no
                 // customer the row keeps its current price and base price.
                 if (_oCustomer != null)

@@ -15,7 +15,7 @@ namespace Stock
          _WindowState = "新增";
          // The sales ticket always starts on the customer with 顾客ID 1; ReCompute prices every
          // line for this customer.
-         _oCustomer = (o_Customer)biz_Customer.Query_oByID("1");
+         _oCustomer = biz_Customer.Query_oByID("1");
          ShowCustomerInf(false);
 
          txt_单号.Text = Parameters.Biz_Common.SelectMaxNum("XS", DateTime.Now);
@@ -66,7 +66,7 @@ namespace Stock
          if (iGoodsId < 1)
             return false;
 
-         o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(iGoodsId.ToString());
+         o_Goods oGoods = biz_Goods.Query_oByID(iGoodsId.ToString());
          decimal dPrice = new decimal(0);
          decimal dNum = Frame.DataType.decimal_from_obj(dgv_Main.Rows[iRowIndex].Cells["数量"].Value);
          decimal dChengBen = Frame.DataType.decimal_from_obj(dgv_Main.Rows[iRowIndex].Cells["成本金额"].Value);
@@ -156,7 +156,7 @@ namespace Stock
          this._WindowState = "修改";
 
          // The ticket is reloaded to pick up the number the save assigned.
-         o_Piao_Out oPiaoOut_Saved = (o_Piao_Out)biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
+         o_Piao_Out oPiaoOut_Saved = biz_Piao_Out.Query_oByID(_oPiaoOut.销售票ID.ToString());
          if (oPiaoOut_Saved != null)
          {
             _oPiaoOut = oPiaoOut_Saved;

@@ -44,7 +44,7 @@ namespace Stock
             // A slip found busy is only logged. Loading still goes on.
             if (!Parameters.My_System.忙状态控制.SetBusy_票(Parameters.My_System.BusyState_功能.销售出库, intBusyState))
                 Frame.SaveLog.Write_App("单据占用状态:" + intBusyState.ToString(), true);
-            _oPiaoOut = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(frm_ChoosePiaoOut._strPiaoID);
+            _oPiaoOut = Parameters.biz_Piao_Out.Query_oByID(frm_ChoosePiaoOut._strPiaoID);
 
             if (_oPiaoOut != null)
             {
@@ -59,7 +59,7 @@ namespace Stock
                     // A member code of zero or below means the slip has no customer. The previous
                     // _oCustomer is then kept.
                     if (_oPiaoOut.顾客ID > 0)
-                        _oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID(_oPiaoOut.顾客ID.ToString());
+                        _oCustomer = Parameters.biz_Customer.Query_oByID(_oPiaoOut.顾客ID.ToString());
                     ShowCustomerInf(false);
                     txt_单号.Text = _oPiaoOut.票号;
                     cb_业务员.Text = _oPiaoOut.业务员;
@@ -224,7 +224,7 @@ namespace Stock
 
             if (frm_ChoosePiaoOut.ShowDialog() == DialogResult.Cancel)
                 return;
-            Parameters.o_Piao_Out _O_PiaoOut = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(frm_ChoosePiaoOut._strPiaoID);
+            Parameters.o_Piao_Out _O_PiaoOut = Parameters.biz_Piao_Out.Query_oByID(frm_ChoosePiaoOut._strPiaoID);
             // Reprints pass true, so the cash drawer is not opened again.
             Print(_O_PiaoOut.销售票ID.ToString(), true);
         }

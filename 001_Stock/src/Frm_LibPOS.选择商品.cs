@@ -98,7 +98,7 @@ namespace Stock
         /// <param name="int_库存ID"></param>
         private void ChooseCurrentGood_AddNewRow(int int_商品ID, int int_库存ID)
         {
-            o_Goods oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
+            o_Goods oGoods = Parameters.biz_Goods.Query_oByID(int_商品ID.ToString());
             if (oGoods == null)
             {//如果商品不存在
                 MessageBox.Show(string.Format(GetString(64580), (object)int_商品ID));
@@ -113,7 +113,7 @@ namespace Stock
             // defaults for other types and the row match uses those defaults.
             if (oGoods.不计算库存 == 0)
             {
-                oNowLib = (o_NowLib)Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
+                oNowLib = Parameters.biz_NowLib.Query_oByID(int_库存ID.ToString());
                 if (oNowLib == null)
                 {
                     MessageBox.Show(GetString(64612));
@@ -251,7 +251,7 @@ namespace Stock
                     continue;
                 }
                 int int_商品id = Convert.ToInt32(dgvr.Cells[GetString(2874)].Value);
-                Parameters.o_Goods oGoods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_商品id.ToString());
+                Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(int_商品id.ToString());
                 if (oGoods == null)
                 {
                     return string.Format(GetString(64580), (object)int_商品id);

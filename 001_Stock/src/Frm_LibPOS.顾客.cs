@@ -68,7 +68,7 @@ namespace Stock
                 txt_顾客.Text = _oCustomer.顾客名称;
                 txt_积分.Text = _oCustomer.积分.ToString("f0");
                 int type = _oCustomer.顾客类型ID;
-                o_CustomerType val = (o_CustomerType)biz_CustomerType.Query_oByID(type.ToString());
+                o_CustomerType val = biz_CustomerType.Query_oByID(type.ToString());
                 if (val != null)
                 {
                     // The stored discount is a fraction, so 0.95 shows as "95折".

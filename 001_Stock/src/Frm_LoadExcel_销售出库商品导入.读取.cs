@@ -255,7 +255,7 @@ namespace Stock
                 {
                     continue;
                 }
-                var goods = (o_Goods)biz_Goods.Query_oByID(goodsId.ToString());
+                var goods = biz_Goods.Query_oByID(goodsId.ToString());
                 if (goods == null)
                 {
                     continue;

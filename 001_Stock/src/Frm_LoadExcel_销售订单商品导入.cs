@@ -378,7 +378,7 @@ namespace Stock
                     if (int_Gid < 1)
                         continue;
 
-                    Parameters.o_Goods gds = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(int_Gid.ToString());
+                    Parameters.o_Goods gds = Parameters.biz_Goods.Query_oByID(int_Gid.ToString());
                     if (gds == null)
                         continue;
 

@@ -187,7 +187,7 @@ namespace Stock.OutLib
             }
             add = add + " and 状态='草稿'";
 
-            DataSet ds = (DataSet)new db_Piao_Out().SelectByCond(" where " + add);
+            DataSet ds = new db_Piao_Out().SelectByCond(" where " + add);
             // On null or no rows, the method returns with both views empty. Only Tables[0] is
             // read.
             if (ds == null ||ds.Tables[0].Rows.Count ==0) { return; }

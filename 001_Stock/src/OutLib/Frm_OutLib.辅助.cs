@@ -479,7 +479,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Subtract(decimal left, decimal right)
         {
-            return (((decimal)left-right));
+            return ((left-right));
         }
         /// <summary>
         /// The quantity is written as given, with no check against zero or negative values.
@@ -606,7 +606,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Divide(decimal left, decimal right)
         {
-            return (((decimal)left/right));
+            return ((left/right));
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐卖价(object soldalix, decimal value)
@@ -636,7 +636,7 @@ namespace Stock.OutLib
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal Multiply(decimal left, decimal right)
         {
-            return (((decimal)left*right));
+            return ((left*right));
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Set_出库帐成本金额(object soldalix, decimal value)

@@ -24,7 +24,7 @@ namespace Stock.OutLib
 
             // The ticket is reloaded by ID. If it is missing, is_需刷新票列表 is set so the caller can
             // drop the stale row from the list.
-            Parameters.o_Piao_Out _oPiao_Out = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
+            Parameters.o_Piao_Out _oPiao_Out = Parameters.biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
             if (_oPiao_Out == null)
             {
                 _result_反审核检查 = new result_反审核检查();
@@ -46,7 +46,7 @@ namespace Stock.OutLib
                 _result_反审核检查3.err = "错误，该销售票缺少凭证字号，请与财务人员联系。";
                 return _result_反审核检查3;
             }
-            Parameters.o_JiFen_DuiXian _oJiFen_DuiXian = (Parameters.o_JiFen_DuiXian)Parameters.biz_JiFen_DuiXian.Query_oByCond("where int_销售票id=" + _oPiao_Out.销售票ID);
+            Parameters.o_JiFen_DuiXian _oJiFen_DuiXian = Parameters.biz_JiFen_DuiXian.Query_oByCond("where int_销售票id=" + _oPiao_Out.销售票ID);
             // An unpaid ticket is blocked only when it has a points-exchange record. A paid ticket
             // instead needs the user's confirmation.
             if (_oPiao_Out.收款额 == 0)
@@ -89,7 +89,7 @@ namespace Stock.OutLib
 
         private static string 反审核_创建假单(Parameters.o_Piao_Out _oPiao_要反审核, string sTitle)
         {
-            Parameters.o_Piao_Out _oPiao_Out = (Parameters.o_Piao_Out)_oPiao_要反审核;
+            Parameters.o_Piao_Out _oPiao_Out = _oPiao_要反审核;
             // Only paid tickets (收款额 not 0) have a linked receipt. For the others this returns "".
             if (_oPiao_Out.收款额 != 0)
             {//如果有关联收款票
@@ -167,7 +167,7 @@ namespace Stock.OutLib
         private void Close_销售票(State_Piao myState)
         {
 
-            Parameters.o_Piao_Out oPiao = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(myState.PiaoID.ToString());
+            Parameters.o_Piao_Out oPiao = Parameters.biz_Piao_Out.Query_oByID(myState.PiaoID.ToString());
 
             if (myState.is_审核过单据)
             {
