@@ -47,7 +47,7 @@ namespace Query
             // xtype 'U' restricts the list to user tables, and distinct keeps each name once even
             // if sysobjects returns it more than once.
             string TableName_SqlServer = "select distinct d.name from sysobjects d where d.xtype='U' and d.status>=0";
-            return (System.Data.DataSet)((Frame.Database.DBConnect)dbSqlserver).GetDataSet(TableName_SqlServer);
+            return ((Frame.Database.DBConnect)dbSqlserver).GetDataSet(TableName_SqlServer);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Query
             // Each single quote in the name is doubled so the name stays one string literal; for
             // example O'Brien becomes 'O''Brien'. Leading and trailing spaces are trimmed first.
             string TableStruct_SqlServer = "Execute sp_fieldIntroduces_select '" + TableName.Trim().Replace("'", "''") + "'";
-            return (System.Data.DataSet)((Frame.Database.DBConnect)dbSqlserver).GetDataSet(TableStruct_SqlServer);
+            return ((Frame.Database.DBConnect)dbSqlserver).GetDataSet(TableStruct_SqlServer);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Query
         private void FrmD_选择经营分类_Load(object sender, EventArgs e)
         {
             db_Finance_JingYing a = new db_Finance_JingYing();
-            DataSet d = (DataSet)a.SelectAll() ;
+            DataSet d = a.SelectAll() ;
             if (d == null)
             {
                 // With no data, only the two fixed items are shown, and nothing is ticked.

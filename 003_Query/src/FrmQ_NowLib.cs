@@ -127,7 +127,7 @@ namespace Query
             {
                 return;
             }
-            foreach (o_Lib lib in (o_Lib[])os_lib2.objs)
+            foreach (o_Lib lib in os_lib2.objs)
             {
                 DevComponents.DotNetBar.TabItem tabItem_Lib = new DevComponents.DotNetBar.TabItem();
                 Image image = CommonBiz.GetImageResource(lib.图片编号);

@@ -135,7 +135,7 @@ namespace Query
             strFilter = string.Concat(aryFilter);
             strFilter = strFilter + " order by tab_Label_时间";
             db_Piao_Out db = new db_Piao_Out();
-            System.Data.DataSet ds = (System.Data.DataSet)db.SelectTiChengByCond(strFilter);
+            System.Data.DataSet ds = db.SelectTiChengByCond(strFilter);
             // A null data set clears the grid and total instead of keeping stale rows from the
             // previous query.
             if (ds == null)
@@ -163,7 +163,7 @@ namespace Query
             aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
-            System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员销售(strFilter);
+            System.Data.DataSet ds = db.Select_业务员销售(strFilter);
             // The sales-ticket text is also cleared here, but the commission computation below
             // still runs on the empty grid.
             if (ds == null)
@@ -199,7 +199,7 @@ namespace Query
             aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
-            System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员普通限价(strFilter);
+            System.Data.DataSet ds = db.Select_业务员普通限价(strFilter);
             if (ds == null)
             {
                 dgv_销售提成.DataSource = null;
@@ -232,7 +232,7 @@ namespace Query
             aryFilter[4] = "' and " + BasicInfo.数据库中不存在单据状态;
             strFilter = string.Concat(aryFilter);
             db_Piao_Out db = new db_Piao_Out();
-            System.Data.DataSet ds = (System.Data.DataSet)db.Select_业务员销售已收款(strFilter);
+            System.Data.DataSet ds = db.Select_业务员销售已收款(strFilter);
             if (ds == null)
             {
                 dgv_收款提成.DataSource = null;

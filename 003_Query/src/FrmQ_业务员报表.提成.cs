@@ -33,7 +33,7 @@ namespace Query
             condjoin[7] = dtp_日期1._EndDate.ToString("yyyy-MM-dd");
             condjoin[8] = @"'";
             cond1 = String.Concat(condjoin);
-            ds = (DataSet)new db_Piao_Out().Select_按收款后单据的利润(cond1);
+            ds = new db_Piao_Out().Select_按收款后单据的利润(cond1);
 
             // On a failed query the grid and totals are cleared, and the compute still runs over
             // the now empty grid.
@@ -115,7 +115,7 @@ namespace Query
 
             db_Piao_Out _db = new db_Piao_Out();
 
-            DataSet ds = (DataSet)_db.Select_业务员销售(getCond_销售票());
+            DataSet ds = _db.Select_业务员销售(getCond_销售票());
             if (ds == null)
             {
                 dgv_销售票.DataSource = null;
@@ -179,7 +179,7 @@ namespace Query
             cond = cond + @" and p.条码='" + dgv_单品提成.CurrentRow.Cells["条码"].Value.ToString().Replace("'", "''") + @"'";
             cond = cond + @" order by w.日期";
 
-            DataSet ds = (DataSet)new db_TiCheng_Setting().Select(cond);
+            DataSet ds = new db_TiCheng_Setting().Select(cond);
             if (ds == null)
             {
                 dgv_单品提成明细.DataSource = null;

@@ -124,7 +124,7 @@ namespace Query
                 + " left join 资产分类 B on J.资产分类ID=B.资产分类ID left join 经营分类 C on J.经营分类ID=C.经营分类ID) T"
                 + GetCond(is资产, values);
             DataSet ds = ParamSql.GetDataSet(sql, values.ToArray());
-            DataGridView dgv = is资产 ? (DataGridView)dgv_资产 : dgv_经营;
+            DataGridView dgv = is资产 ? dgv_资产 : dgv_经营;
             TextBoxLine total = is资产 ? txt_资产合计 : txt_经营合计;
             dgv.DataSource = ds == null ? null : ds.Tables[0];
             total.Text = dgv.Rows.Count.ToString();

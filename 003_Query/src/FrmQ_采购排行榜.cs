@@ -177,7 +177,7 @@ namespace Query
                 b_供应商汇总 = true;
             }
 
-            DataSet ds = (DataSet)new Parameters.db_Piao_In().Select_分类排行(str_cond, cond_sql_分类, b_供应商汇总);
+            DataSet ds = new Parameters.db_Piao_In().Select_分类排行(str_cond, cond_sql_分类, b_供应商汇总);
 
             if (ds == null)
             {
@@ -222,7 +222,7 @@ namespace Query
 
                 db_Piao_In db_详细流水 = new db_Piao_In();
 
-                DataSet ds = (DataSet)db_详细流水.SelectInfoByCond(str_cond);
+                DataSet ds = db_详细流水.SelectInfoByCond(str_cond);
 
                 if (ds == null)
                 {

@@ -149,7 +149,7 @@ namespace Query
                 }
             }
 
-            ds = (DataSet)base_db.dbFunction.GetDataSet(getQueryStr(), "", false);
+            ds = base_db.dbFunction.GetDataSet(getQueryStr(), "", false);
 
             if (ds != null && ds.Tables != null)
             {

@@ -49,7 +49,7 @@ namespace Query
                 // rate falls back to dividing by 1.
                 if (ds_含退 != null)
                 {
-                    DataView dv = (DataView)ds_含退.Tables[0].DefaultView;
+                    DataView dv = ds_含退.Tables[0].DefaultView;
                     dv.RowFilter = 查询语句;
                     DataTable dt = dv.ToTable();
 

@@ -140,7 +140,7 @@ namespace Query {
 			}
 			#endregion
 			#region    获得Gridreport 数据
-			ds = (System.Data.DataSet)Frame.Database.base_db.dbFunction.GetDataSet(getQueryStr(), "", false);
+			ds = Frame.Database.base_db.dbFunction.GetDataSet(getQueryStr(), "", false);
 			#endregion
 			#region    图表选项 ActiveX
 			// Grouping by row: each row is one group on the X axis.

@@ -572,7 +572,7 @@ namespace Query
 			{
 				text = text + LoadString(54770) + this.oGoods.商品ID.ToString();
 			}
-			DataSet dataSet = (DataSet)new Parameters.db_Soldalix_Out_Order().Query_缺货汇总(text);
+			DataSet dataSet = new Parameters.db_Soldalix_Out_Order().Query_缺货汇总(text);
 			// A null result clears the grid and the footer instead of leaving the previous figures
 			// on screen.
 			if (dataSet == null)
@@ -622,7 +622,7 @@ namespace Query
 			this.lb_票标题.Text = LoadString(36032) + this.dgv_汇总.CurrentRow.Cells[LoadString(450)].Value.ToString() + LoadString(36042);
 			this.lb_数量说明.Text = LoadString(36054) + this.dgv_汇总.CurrentRow.Cells[LoadString(450)].Value.ToString() + LoadString(36070);
 			Parameters.db_Piao_Out_Order db_Piao_Out_Order = new Parameters.db_Piao_Out_Order();
-			DataSet dataSet = (DataSet)db_Piao_Out_Order.SelectPiaoInfoByCond商品ID(goodsId, "");
+			DataSet dataSet = db_Piao_Out_Order.SelectPiaoInfoByCond商品ID(goodsId, "");
 			// Only the first table of the returned set is shown.
 			this.dgv_票.DataSource = dataSet.Tables[0];
 		}
