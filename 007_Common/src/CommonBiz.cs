@@ -106,12 +106,12 @@ namespace Common
                     {
                         // The category row is looked up by its fixed id, so the returned value is
                         // that id as stored.
-                        o_Finance_JingYing y_JinYing = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("经营分类ID = 2");
+                        o_Finance_JingYing y_JinYing = biz_Finance_JingYing.Query_oByCond("经营分类ID = 2");
                         return y_JinYing.经营分类ID;
                     }
                 case Type_JingYing.支出_采购支出:
                     {
-                        o_Finance_JingYing y_JinYing = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("经营分类ID = 6");
+                        o_Finance_JingYing y_JinYing = biz_Finance_JingYing.Query_oByCond("经营分类ID = 6");
                         return y_JinYing.经营分类ID;
                     }
             }

@@ -388,7 +388,7 @@ namespace Common
 
                 // The node is built from a fresh read by the new ID, so its Tag holds what the
                 // database stored and not what was entered in the dialog.
-                o_GoodsType = (Parameters.o_GoodsType)Parameters.biz_GoodsType.Query_oByID(addID.ToString());
+                o_GoodsType = Parameters.biz_GoodsType.Query_oByID(addID.ToString());
 
                 TreeNode treeNode = new TreeNode(o_GoodsType.名称);
                 treeNode.Tag = o_GoodsType;
@@ -508,9 +508,9 @@ namespace Common
                 {
                     strInfo = new String[5];
                     strInfo[0] = "商品”";
-                    strInfo[1] = (string)oGoods.objs[i].品名;
+                    strInfo[1] = oGoods.objs[i].品名;
                     strInfo[2] = " ";
-                    strInfo[3] = (string)oGoods.objs[i].规格;
+                    strInfo[3] = oGoods.objs[i].规格;
                     strInfo[4] = "”已被使用，该分类无法删除！";
                     System.Windows.Forms.MessageBox.Show(String.Concat(strInfo));
                     return false;

@@ -189,7 +189,7 @@ namespace Common
             }
             if (tnNow.Parent == null || tnNow.Parent.Level == 0)
             {
-                return ((string)tnNow.Text);
+                return tnNow.Text;
             }
             else
             {
@@ -277,7 +277,7 @@ namespace Common
             TreeNode tn;
             Parameters.o_CustomerTree oCustomerTree;
 
-            Parameters.os_CustomerTree os = (Parameters.os_CustomerTree)biz_CustomerTree.Query_osByDataView(dv);
+            Parameters.os_CustomerTree os = biz_CustomerTree.Query_osByDataView(dv);
 
             if (os == null) { return; }
             if (os.objs == null) { return; }
@@ -581,7 +581,7 @@ namespace Common
                 MessageBox.Show("对不起,该分类下分类编号已经重复,请重新设置", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            _o_CustomerTree = (Parameters.o_CustomerTree)Parameters.biz_CustomerTree.Query_oByID(id.ToString());
+            _o_CustomerTree = Parameters.biz_CustomerTree.Query_oByID(id.ToString());
             newNode = new TreeNode(_o_CustomerTree.名称);
             newNode.Tag = _o_CustomerTree;
             ((TreeView)tree_Main).SelectedNode.Nodes.Add(newNode);
@@ -635,7 +635,7 @@ namespace Common
                 return false;
             }
             // Customers are looked up by comparing 分类ID with this category's 分类编号.
-            Parameters.os_Customer os = (Parameters.os_Customer)biz_Customer.Query_osByCond("分类ID='" + (oTree.分类编号 ?? "").Replace("'", "''") + "'");
+            Parameters.os_Customer os = biz_Customer.Query_osByCond("分类ID='" + (oTree.分类编号 ?? "").Replace("'", "''") + "'");
             if (os != null && os.objs.Length > 0)
             {
                 if (MessageBox.Show("对不起,该分类下有客户信息,删除该分类则所有信息会一并删除,是否继续?", "信息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
@@ -704,7 +704,7 @@ namespace Common
             int iOrder;
             string sResult;
 
-            tnNow = (TreeNode)this.SelectedNode;
+            tnNow = this.SelectedNode;
             if (tnNow == null)
             {
                 return;
@@ -731,7 +731,7 @@ namespace Common
                 return;
             }
             GoodsType_Cur_ID = ((Parameters.o_CustomerTree)tnNow.Tag).分类ID;
-            oGoodsType_Cur = (Parameters.o_CustomerTree)biz_CustomerTree.Query_oByID(GoodsType_Cur_ID.ToString());
+            oGoodsType_Cur = biz_CustomerTree.Query_oByID(GoodsType_Cur_ID.ToString());
             if (oGoodsType_Cur == null)
             {
                 MessageBox.Show("对不起,只有子类分类才能移动.", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -739,7 +739,7 @@ namespace Common
             }
 
             GoodsType_Prev_ID = ((Parameters.o_CustomerTree)tnPrev.Tag).分类ID;
-            oGoodsType_Prev = (Parameters.o_CustomerTree)biz_CustomerTree.Query_oByID(GoodsType_Prev_ID.ToString());
+            oGoodsType_Prev = biz_CustomerTree.Query_oByID(GoodsType_Prev_ID.ToString());
             if (oGoodsType_Prev == null)
             {
                 MessageBox.Show("对不起,您无权移动该分类", "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);

@@ -27,14 +27,14 @@ namespace Common
         {
             // Setting the picker raises its ValueChanged, which fires this control's ValueChanged.
             set { dtp_From.Value = this.BeginDate = value; }
-            get { return (DateTime)dtp_From.Value; }
+            get { return dtp_From.Value; }
         }
 
         [Description("返回值：结束日期")]
         public DateTime _EndDate
         {
             set { dtp_To.Value = this.EndDate = value; }
-            get { return (DateTime)dtp_To.Value; }
+            get { return dtp_To.Value; }
         }
 
         [Description("可传入参数：当前日期")]
@@ -66,7 +66,7 @@ namespace Common
         {
             get
             {
-                return ((DateTime)dtp_From.Value).ToString("yyyy年M月d日");
+                return dtp_From.Value.ToString("yyyy年M月d日");
             }
         }
         /// <summary>
@@ -76,7 +76,7 @@ namespace Common
         {
             get
             {
-                return ((DateTime)dtp_To.Value).ToString("yyyy年M月d日");
+                return dtp_To.Value.ToString("yyyy年M月d日");
             }
         }
 
@@ -221,8 +221,8 @@ namespace Common
 
             // Keeps the backing fields in step with the pickers. The public getters read the
             // pickers, not these fields.
-            this.BeginDate = (DateTime)dtp_From.Value;
-            this.EndDate = (DateTime)dtp_To.Value;
+            this.BeginDate = dtp_From.Value;
+            this.EndDate = dtp_To.Value;
         }
         private void DateInterval_SizeChanged(object sender, EventArgs e)
         {
@@ -239,11 +239,11 @@ namespace Common
             DateTime.Parse(sShortDate);
 
             // 开始日期不早于五个月前且结束日期不晚于当前时间时，才带入当前区间
-            if ((DateTime)dtp_From.Value >= DateTime.Parse(DateTime.Now.AddMonths(-5).ToString("yyyy年MM月dd日 HH:mm:ss"))
-                && (DateTime)dtp_To.Value <= DateTime.Now)
+            if (dtp_From.Value >= DateTime.Parse(DateTime.Now.AddMonths(-5).ToString("yyyy年MM月dd日 HH:mm:ss"))
+                && dtp_To.Value <= DateTime.Now)
             {
-                ss._dtFrom = (DateTime)dtp_From.Value;
-                ss._dtTo = (DateTime)dtp_To.Value;
+                ss._dtFrom = dtp_From.Value;
+                ss._dtTo = dtp_To.Value;
             }
 
             // Cancel leaves both pickers unchanged. Any other result copies the dialog's range.

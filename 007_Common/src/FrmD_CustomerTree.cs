@@ -42,7 +42,7 @@ namespace Common
 			{
 				// In edit mode the record is loaded by ID. If none is found, both boxes stay
 				// empty.
-				oType = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+				oType = biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
 				if(oType!=null)
 				{
 					txt_名称.Text = oType.名称;
@@ -78,7 +78,7 @@ namespace Common
 				}
 				// The record is reloaded and only its name is changed. All other fields keep their
 				// stored values.
-				_oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+				_oCustomerTree = biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
 				_oCustomerTree.名称 = txt_名称.Text;
 			}
 			else
@@ -109,7 +109,7 @@ namespace Common
 				_oCustomerTree.名称 = txt_名称.Text;
 				_oCustomerTree.分类编号= new db_CustomerTree().Get新编号(_ParentType);
 
-                oTypeTemp = (o_CustomerTree)biz_CustomerTree.Query_oByCond("分类编号 like '" + thisCode + "' and 序号=(select MAX(序号) from CustomerTree where 分类编号 like '" + thisCode + "')");
+                oTypeTemp = biz_CustomerTree.Query_oByCond("分类编号 like '" + thisCode + "' and 序号=(select MAX(序号) from CustomerTree where 分类编号 like '" + thisCode + "')");
 
                 if (oTypeTemp != null)
                 {

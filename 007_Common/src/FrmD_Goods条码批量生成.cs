@@ -98,7 +98,7 @@ namespace Common
 
             db_Goods _db_Goods = new db_Goods();
 
-            DataSet _ds =(DataSet) _db_Goods.SelectByCond(_str_Sql);
+            DataSet _ds = _db_Goods.SelectByCond(_str_Sql);
 
             // With no result set, numbering starts at 1.
             if ( _ds == null)
@@ -146,12 +146,12 @@ namespace Common
                 _ls = "";
                 if (chk_条码.Checked)
                 {
-                    _os_Goods = (os_Goods)Parameters.biz_Goods.QueryBy条码(_ls);
+                    _os_Goods = Parameters.biz_Goods.QueryBy条码(_ls);
                 }
                 else
                 {
                     _ls = "SELECT * FROM T_Goods WHERE [条码] is null or [条码]=''";
-                    _os_Goods = (os_Goods)Parameters.biz_Goods.QueryBy条码(_ls);
+                    _os_Goods = Parameters.biz_Goods.QueryBy条码(_ls);
                 }
 
 

@@ -263,7 +263,7 @@ namespace Common
             // Every mode except "修改" ends here.
             if (_strOperatorType != "修改") return b;
 
-            Parameters.o_Employee oOld = (Parameters.o_Employee)Parameters.biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
+            Parameters.o_Employee oOld = Parameters.biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
             if (oOld == null)
             {
                 MessageBox.Show("找不到要修改的员工！");
@@ -277,7 +277,7 @@ namespace Common
             {
                 // The rename dialog appears only when at least one outgoing ticket still uses the
                 // old name. Cancelling it aborts the save.
-                Parameters.o_Piao_Out o = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByCond("业务员='" + SqlText(oOld.姓名) + "'");
+                Parameters.o_Piao_Out o = Parameters.biz_Piao_Out.Query_oByCond("业务员='" + SqlText(oOld.姓名) + "'");
 
                 if (o != null)
                 {

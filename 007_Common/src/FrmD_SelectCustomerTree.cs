@@ -62,7 +62,7 @@ namespace Common
                     return;
                 }
                 this._oCustomerTree = (o_CustomerTree)this.tree_Menu.SelectedNode.Tag;
-                this._CustomerTreeName = (string)this.tree_Menu.getFullPathName(this.tree_Menu.SelectedNode);
+                this._CustomerTreeName = this.tree_Menu.getFullPathName(this.tree_Menu.SelectedNode);
             }
             // In event mode the dialog stays open after a valid choice, so a listener can take
             // several picks in a row; DialogResult is never set here.

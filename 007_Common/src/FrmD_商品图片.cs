@@ -60,11 +60,11 @@ namespace Common
             }
 
             //加载pid对应的图片
-            os_Picture os = (os_Picture)biz_Picture.Query_osByGroupAndName(ConstInfo.Table_Picture, _Current商品ID);
+            os_Picture os = biz_Picture.Query_osByGroupAndName(ConstInfo.Table_Picture, _Current商品ID);
             if (os != null)
             {
                 // Only the first result object is used as the background image.
-                this.BackgroundImage = ((o_Picture)os.objs[0]).数据;
+                this.BackgroundImage = os.objs[0].数据;
                 lb_无图.Visible = false;
             }
             else

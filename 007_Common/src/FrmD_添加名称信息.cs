@@ -200,7 +200,7 @@ namespace Common
             //顾客
             if (OperatType.Type_顾客新增详细信息 == _OperatType || OperatType.Type_顾客修改详细信息 == _OperatType)
             {
-                oscCustomerAppend = (os_CustomerAppend)biz_CustomerAppend.Query_osByCond(sql_条件);
+                oscCustomerAppend = biz_CustomerAppend.Query_osByCond(sql_条件);
                 if (null != oscCustomerAppend && null != oscCustomerAppend.objs && oscCustomerAppend.objs.Length > 0)
                 {
                     MessageBox.Show("名称已存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -221,7 +221,7 @@ namespace Common
             //供应商
             if (OperatType.Type_供应商修改详细信息 == _OperatType || OperatType.Type_供应商新增详细信息 == _OperatType)
             {
-                ossSupplierAppend = (os_SupplierAppend)biz_SupplierAppend.Query_osByCond(sql_条件);
+                ossSupplierAppend = biz_SupplierAppend.Query_osByCond(sql_条件);
                 if (null != ossSupplierAppend && null != ossSupplierAppend.objs && ossSupplierAppend.objs.Length > 0)
                 {
                     MessageBox.Show("名称已存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -126,7 +126,7 @@ namespace Common
                 strKey = string.Concat(strValues);
             }
 
-            objs = (os_doc_small_items)biz_doc_small_items.Query_osByCond(strKey);
+            objs = biz_doc_small_items.Query_osByCond(strKey);
 
             // Any match from the query counts as a duplicate, except on edit the entry's own MainID.
             bool blDup = false;

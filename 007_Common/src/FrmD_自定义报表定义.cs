@@ -339,16 +339,16 @@ namespace Common
                 // For a new report, fields stay empty and the type box stays editable.
                 return;
             }
-            txt_报表名称.Text = (string)_oReport.报表名称;
+            txt_报表名称.Text = _oReport.报表名称;
 
-            txt_备注.Text = (string)_oReport.备注;
-            txt_参数SQL.Text = (string)_oReport.参数sql;
-            txt_明细网格SQL.Text = (string)_oReport.明细网格sql;
+            txt_备注.Text = _oReport.备注;
+            txt_参数SQL.Text = _oReport.参数sql;
+            txt_明细网格SQL.Text = _oReport.明细网格sql;
 
             // Only a stored 1 checks the box. Any other value shows the report as active.
             chk_已停用.Checked = _oReport.已停用 == 1 ? true : false;
 
-            cb_报表类型.Text = (string)_oReport.报表类型;
+            cb_报表类型.Text = _oReport.报表类型;
             // Type is locked when editing because the template file folder was chosen from the
             // type when the report was created.
             cb_报表类型.Enabled = false;
@@ -423,7 +423,7 @@ namespace Common
         {
             String strBasePath = global_Set.ReportPath;
             // Only "表格报表" uses TableReports. Every other type, charts included, uses ExcelCharts.
-            if ((String)oReport.报表类型 == "表格报表")
+            if (oReport.报表类型 == "表格报表")
             {
                 strBasePath = strBasePath + @"\TableReports";
             }
@@ -454,7 +454,7 @@ namespace Common
                 }
                 o_Files oFiles = new o_Files();
                 oFiles.关联类型 = "自定义报表";
-                oFiles.文件名称 = (string)oReport.报表名称;
+                oFiles.文件名称 = oReport.报表名称;
                 //文件内容保存到数据库
                 oFiles.数据 = System.IO.File.ReadAllBytes(strBasePath);
                 oFiles.文件格式 = "rpt";
@@ -495,7 +495,7 @@ namespace Common
         private void btn_明细网格SQL_Click(object sender, System.EventArgs e)
         {
             FrmD_录入SQL dlf = new FrmD_录入SQL();
-            dlf._str_SQL = (string)this.txt_明细网格SQL.Text;
+            dlf._str_SQL = this.txt_明细网格SQL.Text;
             // Cancelling the SQL editor leaves the current text unchanged.
             if (dlf.ShowDialog() == DialogResult.OK)
             {
@@ -513,7 +513,7 @@ namespace Common
         private void btn_参数SQL_Click(object sender, System.EventArgs e)
         {
             FrmD_录入SQL dlf = new FrmD_录入SQL();
-            dlf._str_SQL = (string)this.txt_参数SQL.Text;
+            dlf._str_SQL = this.txt_参数SQL.Text;
             if (dlf.ShowDialog() == DialogResult.OK)
             {
                 this.txt_参数SQL.Text = dlf._str_SQL;

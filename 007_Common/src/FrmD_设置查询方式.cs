@@ -32,7 +32,7 @@ namespace Common
                 rbt_立即查询.Checked = false;
             }
 
-            var txt查询方式 = (string)Frame.CommonX.LoadReg("Setting", "QueryApplication", "模式", "查询方式：表中任意位置");
+            var txt查询方式 = Frame.CommonX.LoadReg("Setting", "QueryApplication", "模式", "查询方式：表中任意位置");
             cb_查询方式.Text = txt查询方式;
 
             // When the stored mode text matches no list item, the drop-down list shows nothing, so
@@ -46,7 +46,7 @@ namespace Common
 
             // The comparison ignores case because the save writes "true"/"false" in lower case
             // while the default is "True".
-            if (string.Equals((string)Frame.CommonX.LoadReg("Setting", "QueryApplication", "IsHighLight", "True"), "True", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(Frame.CommonX.LoadReg("Setting", "QueryApplication", "IsHighLight", "True"), "True", StringComparison.OrdinalIgnoreCase))
                 chk_启用红色匹配渲染.Checked = true;
             else chk_启用红色匹配渲染.Checked = false;
         }

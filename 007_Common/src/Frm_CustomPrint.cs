@@ -192,8 +192,8 @@ namespace Common
 		private void ReportFetchRecord()
 		{
 			//先取出查询的条件
-			string str_Where = (string)this.magicQuery1.getWhere();
-			string str_Having = (string)this.magicQuery1.getHaving();
+			string str_Where = this.magicQuery1.getWhere();
+			string str_Having = this.magicQuery1.getHaving();
 
 			string strSQL = "";
 			strSQL = _oCustomReport.明细网格sql;
@@ -256,13 +256,13 @@ namespace Common
 		public DataSet fill_From_SQL(string SQL)
 		{
 			DataSet dataset;
-			dataset = (DataSet)base_db.dbFunction.GetDataSet(SQL );
+			dataset = base_db.dbFunction.GetDataSet(SQL );
 			if (dataset == null)
 			{
 				_ReportDetailGridData = null;
 				return null;
 			}
-			_ReportDetailGridData = (DataTable)dataset.Tables[0];
+			_ReportDetailGridData = dataset.Tables[0];
 			return dataset;
 		}
 		/// <summary>
@@ -277,12 +277,12 @@ namespace Common
 		public void FillParameters_From_SQL(string SQL)
 		{
 			DataSet dataset;
-			dataset = (DataSet)base_db.dbFunction.GetDataSet(SQL);
+			dataset = base_db.dbFunction.GetDataSet(SQL);
 			if (dataset == null)
 			{
 				return;
 			}
-			this._ParametersData = (DataTable)dataset.Tables[0];
+			this._ParametersData = dataset.Tables[0];
 		}
 
 		public grproLib.GridppReport GridppReport

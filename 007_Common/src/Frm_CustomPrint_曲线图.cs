@@ -180,8 +180,8 @@ namespace Common
             p = new Point();
             p.X = _LocationX;
             p.Y = _LocationY;
-            grid_view.Height = (int)(this.Height - _LocationY);
-            grid_view.Width = (int)(this.Width);
+            grid_view.Height = this.Height - _LocationY;
+            grid_view.Width = this.Width;
             grid_view.Location = p;
         }
         #endregion

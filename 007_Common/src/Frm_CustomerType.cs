@@ -219,7 +219,7 @@ namespace Common
                 // column's Name "顾客类型ID"; renaming either field or column breaks every lookup
                 // here.
                 string strTemp = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
-                _o = (o_CustomerType)biz_CustomerType.Query_oByID(strTemp);
+                _o = biz_CustomerType.Query_oByID(strTemp);
                 if (_o == null)
                 {
                     MessageBox.Show("未找到所选" + _strObjectName + "！");
@@ -253,7 +253,7 @@ namespace Common
                 return;
             }
             string strTemp = dgv_Main.SelectedRows[0].Cells[_strObjectName + "ID"].Value.ToString();
-            o_CustomerType _o = (o_CustomerType)biz_CustomerType.Query_oByID(strTemp);
+            o_CustomerType _o = biz_CustomerType.Query_oByID(strTemp);
             if (_o == null)
             {
                 MessageBox.Show("未找到所选" + _strObjectName + "！");

@@ -288,7 +288,7 @@ namespace Common
                 return;
             }
 
-            Parameters.o_Files o = (Parameters.o_Files)Parameters.biz_Files.Query_oByCond(
+            Parameters.o_Files o = Parameters.biz_Files.Query_oByCond(
                 string.Format("关联类型='开发文件名' AND 文件名称='{0}' LIMIT 1", key.Replace("'", "''")));
 
             if (o == null)

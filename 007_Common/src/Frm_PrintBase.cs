@@ -194,7 +194,7 @@ namespace Common
             // then keeps its own layout.
             try
             {
-                ((IGRSubReport)this._GridppReport.ControlByName(str_子报表名称).AsSubReport).Report= frm_SubReport._GridppReport;
+                this._GridppReport.ControlByName(str_子报表名称).AsSubReport.Report= frm_SubReport._GridppReport;
             }
             catch (Exception)
             {
@@ -303,7 +303,7 @@ namespace Common
                     // Names not found in the layout are skipped silently, one by one.
                     try
                     {
-                        ((IGRColumn)(this._GridppReport.ColumnByName(item.Key))).Visible = item.Value;
+                        this._GridppReport.ColumnByName(item.Key).Visible = item.Value;
                     }
                     catch
                     {
@@ -317,7 +317,7 @@ namespace Common
                 {
                     try
                     {
-                        ((IGRControl)(this._GridppReport.ControlByName(item.Key))).Visible = item.Value;
+                        this._GridppReport.ControlByName(item.Key).Visible = item.Value;
                     }
                     catch
                     {

@@ -33,7 +33,7 @@ namespace Common
             while (this.Check_Connect())
             {
                 //由服务器获取系统账套名称列表
-                dsTemp = (System.Data.DataSet)new FrmD_帐套管理().SQLDatabaseList(this._conMsg);
+                dsTemp = new FrmD_帐套管理().SQLDatabaseList(this._conMsg);
 
                 if (dsTemp != null)
                 {

@@ -67,7 +67,7 @@ namespace Common
             int int_ReportID = Frame.DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells["ReportID"].Value);    //获取内码
             // Reloaded from the server rather than read from the grid, so the dialog edits current
             // data even if the list is stale.
-            o_CustomReport o_CustomReport = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());//查询出对象
+            o_CustomReport o_CustomReport = biz_CustomReport.Query_oByID(int_ReportID.ToString());//查询出对象
             if (o_CustomReport == null)
             {
                 MessageBox.Show("不存在ReportID =  " + int_ReportID);
@@ -93,7 +93,7 @@ namespace Common
                 return;
             }
             int int_ReportID = Frame.DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells["ReportID"].Value);  //获取内码
-            o_CustomReport o_CustomReport = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());  //查询出对象
+            o_CustomReport o_CustomReport = biz_CustomReport.Query_oByID(int_ReportID.ToString());  //查询出对象
             if (o_CustomReport == null)
             {
                 MessageBox.Show("不存在ReportID =  " + int_ReportID);
@@ -171,12 +171,12 @@ namespace Common
         /// <returns></returns>
         public static string do_下载报表到本地(int int_ReportID)
         {
-            o_CustomReport o_CustomReport = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
+            o_CustomReport o_CustomReport = biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (o_CustomReport == null)
             {
                 return "下载报表到本地 - 不存在ReportID =  " + int_ReportID;
             }
-            o_Files o_Files = (o_Files)biz_Files.Query_oByID(o_CustomReport.FileID.ToString());
+            o_Files o_Files = biz_Files.Query_oByID(o_CustomReport.FileID.ToString());
             if (o_Files == null)
             {
                 return "下载报表到本地 -  不存在 数据文件的数据" + o_CustomReport.FileID;
@@ -204,7 +204,7 @@ namespace Common
         /// <returns></returns>
         private string do_上传报表到服务器(int int_ReportID)
         {
-            o_CustomReport o_CustomReport = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
+            o_CustomReport o_CustomReport = biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (o_CustomReport == null)
             {
                 return "下载报表到本地 - 不存在ReportID =  " + int_ReportID;
@@ -264,7 +264,7 @@ namespace Common
             {
                 strSql = strSql + "_仅限启用";
             }
-            os_CustomReport oS_CustomReport = (os_CustomReport)biz_CustomReport.Query_osByCond(strSql);    //按条件查询自定义报表
+            os_CustomReport oS_CustomReport = biz_CustomReport.Query_osByCond(strSql);    //按条件查询自定义报表
             if (oS_CustomReport == null)
             {
                 return;
@@ -285,7 +285,7 @@ namespace Common
                 return;
             }
             int int_ReportID = Frame.DataType.int_from_obj(this.dgv_Main.CurrentRow.Cells["ReportID"].Value);
-            o_CustomReport o_CustomReport = (o_CustomReport)biz_CustomReport.Query_oByID(int_ReportID.ToString());
+            o_CustomReport o_CustomReport = biz_CustomReport.Query_oByID(int_ReportID.ToString());
             if (o_CustomReport == null)
             {
                 MessageBox.Show("下载报表到本地 - 不存在ReportID =  " + int_ReportID);

@@ -303,7 +303,7 @@ namespace Common
         {
             if (this.DesignMode)
                 return;
-            System.Data.DataSet ds = (System.Data.DataSet)new Parameters.db_GoodsType().SelectByCond("isuse='1'");
+            System.Data.DataSet ds = new Parameters.db_GoodsType().SelectByCond("isuse='1'");
             // With no data the tree is left holding only the root.
             if (ds == null || ds.Tables[0] == null)
             {
@@ -330,7 +330,7 @@ namespace Common
             dv.RowFilter = String.Concat("isuse='1' and parentid=", sTypeID);
             // Siblings are shown in 序号 order, and the move commands rely on this.
             dv.Sort = "序号";
-            os_GoodsType os = (os_GoodsType)Parameters.biz_GoodsType.Query_osByDataView(dv);
+            os_GoodsType os = Parameters.biz_GoodsType.Query_osByDataView(dv);
             if (os == null || os.objs == null)
                 return;
             if (!(os.objs.Length < 1))
@@ -619,7 +619,7 @@ namespace Common
             int nPrevSerialNumber;
             string sResult;
 
-            tn_Cur = (TreeNode)this.SelectedNode;
+            tn_Cur = this.SelectedNode;
             if (tn_Cur == null)
                 return;
 
@@ -632,16 +632,16 @@ namespace Common
             switch (Direction)
             {
                 case "上移":
-                    tn_Prev = (TreeNode)tn_Cur.PrevNode;
+                    tn_Prev = tn_Cur.PrevNode;
                     break;
                 case "下移":
-                    tn_Prev = (TreeNode)tn_Cur.NextNode;
+                    tn_Prev = tn_Cur.NextNode;
                     break;
                 case "上移到顶":
-                    tn_Prev = (TreeNode)tn_Cur.Parent.FirstNode;
+                    tn_Prev = tn_Cur.Parent.FirstNode;
                     break;
                 default:
-                    tn_Prev = (TreeNode)tn_Cur.Parent.LastNode;
+                    tn_Prev = tn_Cur.Parent.LastNode;
                     break;
             }
             // The node is already first or last among its siblings, so there is nothing to move.
@@ -652,14 +652,14 @@ namespace Common
             obj_Prev = (o_GoodsType)tn_Prev.Tag;
 
             //重新从数据库读取两个分类
-            o_Cur = (o_GoodsType)Parameters.biz_GoodsType.Query_oByID(obj_Cur.分类ID.ToString());
+            o_Cur = Parameters.biz_GoodsType.Query_oByID(obj_Cur.分类ID.ToString());
             if (o_Cur == null)
             {
                 MessageBox.Show("错误：无法获取当前节点！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            o_Prev = (o_GoodsType)Parameters.biz_GoodsType.Query_oByID(obj_Prev.分类ID.ToString());
+            o_Prev = Parameters.biz_GoodsType.Query_oByID(obj_Prev.分类ID.ToString());
             if (o_Prev == null)
             {
                 MessageBox.Show("错误：无法获取相邻节点！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

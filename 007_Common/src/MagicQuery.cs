@@ -628,10 +628,10 @@ namespace Common
             columnMsg tmpMsg = new columnMsg();
             tmpMsg.data_Type = dgvCol.ValueType;
             tmpMsg.is_HavingSql = dgvCol.ToolTipText.StartsWith(Frm_添加条件.const_HavingSql);
-            tmpMsg.other_name = (string)dgvCol.ToolTipText;
-            tmpMsg.show_name = (string)dgvCol.HeaderText;
-            tmpMsg.format = (string)dgvCol.DefaultCellStyle.Format;
-            tmpMsg.db_name = (string)dgvCol.DataPropertyName;
+            tmpMsg.other_name = dgvCol.ToolTipText;
+            tmpMsg.show_name = dgvCol.HeaderText;
+            tmpMsg.format = dgvCol.DefaultCellStyle.Format;
+            tmpMsg.db_name = dgvCol.DataPropertyName;
             return tmpMsg;
         }
         #endregion

@@ -304,7 +304,7 @@ namespace Common
             {
                 try
                 {
-                    grproLib.IGRColumn tmpColumn = (grproLib.IGRColumn)this._GridppReport_Using.DetailGrid.Columns[i];
+                    grproLib.IGRColumn tmpColumn = this._GridppReport_Using.DetailGrid.Columns[i];
 
                     if (!tmpColumn.Visible)
                         continue;
@@ -522,11 +522,11 @@ namespace Common
                 return;
 
             ToolStripMenuItem tmpItem = (ToolStripMenuItem)sender;
-            string keystr = (string)tmpItem.Text;
+            string keystr = tmpItem.Text;
 
             // All the right-click menu items share this handler. The operator comes from the
             // clicked item's text.
-            grproLib.IGRColumn selColumn = (grproLib.IGRColumn)this._GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName); //获得选中的列
+            grproLib.IGRColumn selColumn = this._GridppReport_Using.ColumnByName(_DisplayViewer_Using.SelColumnName); //获得选中的列
             if (selColumn == null)
                 return;
             grproLib.IGRField tmpField = this._GridppReport_Using.FieldByName(_DisplayViewer_Using.SelColumnName);
@@ -534,7 +534,7 @@ namespace Common
             //不可查询的列 或 没有值的列 给出提示
             if ((selColumn.Tag != null && ((string)selColumn.Tag).Contains("|")) || tmpField == null || tmpField.Value == null)
             {
-                string columnName = (string)selColumn.Name == "" ? "此列" : (string)selColumn.Name;
+                string columnName = selColumn.Name == "" ? "此列" : selColumn.Name;
                 MessageBox.Show(columnName + " 不能作为查询条件!");
                 return;
             }
@@ -542,8 +542,8 @@ namespace Common
             this._Frm_新条件.DataType = tmpField.FieldType;
             // Takes the text after the first space, so "本列查询 >=" gives ">=".
             this._Frm_新条件.cb_符号.Text = keystr.Substring( keystr.IndexOf(" ") + 1);
-            this._Frm_新条件.lb_列名.Text = (string)selColumn.Name;
-            this._Frm_新条件.txt_dgv列名.Text = (string)selColumn.Name;
+            this._Frm_新条件.lb_列名.Text = selColumn.Name;
+            this._Frm_新条件.txt_dgv列名.Text = selColumn.Name;
 
             if (tmpField.Value != null)
             {

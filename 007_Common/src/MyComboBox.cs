@@ -191,7 +191,7 @@ namespace Common
                 {
                     // This assumes the control has a parent. GetNextControl returns null at the
                     // end of the order, and then focus stays here.
-                    Control control = (Control)this.Parent;
+                    Control control = this.Parent;
                     Control control1 = control.GetNextControl(this, true);
                     if (control1 != null)
                     {
@@ -206,7 +206,7 @@ namespace Common
             {
                 if (_allowDown)
                 {
-                    Control control = (Control)this.Parent;
+                    Control control = this.Parent;
                     Control control1 = control.GetNextControl(this, true);
                     if (control1 != null)
                     {
@@ -219,7 +219,7 @@ namespace Common
             {
                 if (_allowUp)
                 {
-                    Control control = (Control)this.Parent;
+                    Control control = this.Parent;
                     Control control1 = control.GetNextControl(this, false);
                     if (control1 != null)
                     {
@@ -298,7 +298,7 @@ namespace Common
                             // RowFilter and Sort are set on the shared table's default view.
                             // ToTable copies just the matching rows, so the mapped objects don't
                             // depend on later filters.
-                            dv = (DataView)(_ds_小资料.Tables[0].DefaultView);
+                            dv = _ds_小资料.Tables[0].DefaultView;
                             dv.RowFilter = "类别" + "='" + _option + "'";
                             dv.Sort = "<small item sort>";
                             ds = new DataSet();
@@ -354,14 +354,14 @@ namespace Common
                     os_Supplier os11sup;
                     // Suppliers, customers and customer types are queried on every load and are
                     // not cached in a static DataSet.
-                    os11sup = (os_Supplier)biz_Supplier.QueryAll();
+                    os11sup = biz_Supplier.QueryAll();
                     this.DataSource = os11sup.objs;
                     this.DisplayMember = "<display member>";
                     this.ValueMember = "<supplier value member>";
                     break;
                 case EnumContentType.Customer:
                     os_Customer os11cust;
-                    os11cust = (os_Customer)biz_Customer.QueryAll();
+                    os11cust = biz_Customer.QueryAll();
                     this.DataSource = os11cust.objs;
                     this.DisplayMember = "<customer display member>";
                     this.ValueMember = "<customer value member>";
@@ -369,7 +369,7 @@ namespace Common
 
                 case EnumContentType.CustomerType:
                     os_CustomerType os11custType;
-                    os11custType = (os_CustomerType)biz_CustomerType.QueryAll();
+                    os11custType = biz_CustomerType.QueryAll();
                     this.DataSource = os11custType.objs;
                     this.DisplayMember = "<customer type display member>";
                     this.ValueMember = "<customer type value member>";
@@ -412,7 +412,7 @@ namespace Common
                     os_Employee os121 = new os_Employee();
                     if (_ds_员工 != null && !isName)
                     {
-                        DataView dv15 = (DataView)(_ds_员工.Tables[0].DefaultView);
+                        DataView dv15 = _ds_员工.Tables[0].DefaultView;
                         dv15.RowFilter = whereOption;
                         ds = new DataSet();
                         ds.Tables.Add(dv15.ToTable());
@@ -464,7 +464,7 @@ namespace Common
                         whereStr = whereStr + "<finance filter 2>";
                     if (_ds_付款方式 != null)
                     {
-                        dv1 = (DataView)(_ds_付款方式.Tables[0].DefaultView);
+                        dv1 = _ds_付款方式.Tables[0].DefaultView;
                         dv1.RowFilter = whereStr;
                         // The bound source is a filtered copy, not the shared view, so a later
                         // reload's filter can't change this list.

@@ -40,7 +40,7 @@ namespace Common {
             if (_myComboBox_Using != null) {
                 string caption = getSmall_CalssName(_showSmall_Class);
                 // Save the text before the dialog opens, since the list is reloaded afterwards.
-                string strComboxBoxText = (string)_myComboBox_Using.Text;
+                string strComboxBoxText = _myComboBox_Using.Text;
                 Frm_小资料 frm_小资料 = new Frm_小资料();
                 frm_小资料._strSmallClass = caption;
                 frm_小资料._strCaptionName = caption;
