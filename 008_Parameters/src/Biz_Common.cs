@@ -224,7 +224,7 @@ namespace Parameters
         {
             // When no goods row matches the ID, the placeholder is replaced with a note naming the
             // missing ID instead.
-            o_Goods goodsModel = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+            o_Goods goodsModel = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (goodsModel != null)
                 return msg.Replace("#--商品信息--#", goodsModel.品名 + ",规格:" + goodsModel.规格 + "\r\n");
             return msg.Replace("#--商品信息--#", "指向了不存在的商品ID:" + int_商品ID.ToString());

@@ -15,7 +15,7 @@ namespace Parameters
         /// </summary>
         static DBConnect Sys
         {
-            get { return (DBConnect)base_db.dbFunction; }
+            get { return base_db.dbFunction; }
         }
 
         #region "静态帮助方法"
@@ -25,7 +25,7 @@ namespace Parameters
         /// </summary>
         static o_Finance_ZiChan make_oZiChan(Int32 i资产分类ID) 
         {
-            o_Finance_ZiChan o_近代资产 = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
+            o_Finance_ZiChan o_近代资产 = biz_Finance_ZiChan.Query_oByID(i资产分类ID.ToString());
 
             if (o_近代资产 == null)
                 throw new Exception("所需资产分类不存在，调用时出现错误。");
@@ -140,9 +140,9 @@ namespace Parameters
             o_Finance_JingYing o经营分类 = null;
 
             if ((string)str顾客_供应商 == "顾客")
-                o经营分类 = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("[经营分类]='顾客'");
+                o经营分类 = biz_Finance_JingYing.Query_oByCond("[经营分类]='顾客'");
             if ((string)str顾客_供应商 == "供应商")
-                o经营分类 = (o_Finance_JingYing)biz_Finance_JingYing.Query_oByCond("[经营分类]='供应商'");
+                o经营分类 = biz_Finance_JingYing.Query_oByCond("[经营分类]='供应商'");
 
             if (o经营分类 == null)
                 return -1;    //没有该类经营分类
@@ -209,11 +209,11 @@ namespace Parameters
             if (deci_作废金额 == 0)
                 return "";
 
-            o_FinanceRecord o财务记录 =  (o_FinanceRecord)biz_FinanceRecord.Query_oByCond((string.Concat("[付款记录ID]=",int_付款记录ID.ToString())));
+            o_FinanceRecord o财务记录 =  biz_FinanceRecord.Query_oByCond((string.Concat("[付款记录ID]=",int_付款记录ID.ToString())));
             if (o财务记录 == null)
                 return "所该编号的记录已经被人修改或记录不存在，请先刷新后再进行操作";
 
-            o_Finance_ZiChan o近代资产 = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(o财务记录.资产分类ID.ToString());
+            o_Finance_ZiChan o近代资产 = biz_Finance_ZiChan.Query_oByID(o财务记录.资产分类ID.ToString());
             if (o近代资产 == null)
                 return "当前资产与当前流水帐不相符";
 
@@ -286,7 +286,7 @@ namespace Parameters
             if (oKillRecord == null)
                 return "记录过时";
 
-            o_Finance_ZiChan oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID((oKillRecord.资产分类ID).ToString());
+            o_Finance_ZiChan oZiChan = biz_Finance_ZiChan.Query_oByID((oKillRecord.资产分类ID).ToString());
 
             if(oZiChan == null)
                 return "当前资产与当前流水帐不相符";

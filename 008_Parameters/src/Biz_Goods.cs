@@ -32,7 +32,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.SelectAll();
+      DataSet rDS = db.SelectAll();
 
       os_Goods os = new os_Goods();
 
@@ -58,7 +58,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.SelectByID(str_商品ID);
+      DataSet rDS = db.SelectByID(str_商品ID);
 
       os_Goods os = new os_Goods();
 
@@ -79,7 +79,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.SelectByCond(cond);
+      DataSet rDS = db.SelectByCond(cond);
 
       os_Goods os = new os_Goods();
 
@@ -100,7 +100,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.SelectByCond(cond);
+      DataSet rDS = db.SelectByCond(cond);
 
       os_Goods os = new os_Goods();
 
@@ -222,7 +222,7 @@ namespace Parameters
       vary[4] = "'  ";
       string v1 = string.Concat(vary);
 
-      DataSet rDS = (DataSet)db.SelectByCond(v1);
+      DataSet rDS = db.SelectByCond(v1);
 
       os_Goods os = new os_Goods();
 
@@ -248,7 +248,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.SelectTopLimit_ByCond(cond, topCount);
+      DataSet rDS = db.SelectTopLimit_ByCond(cond, topCount);
 
       os_Goods os = new os_Goods();
 
@@ -274,7 +274,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.SelectLibLimit_ByGoodsType(topCount.ToString(), cond, sumCond);
+      DataSet rDS = db.SelectLibLimit_ByGoodsType(topCount.ToString(), cond, sumCond);
 
       os_Goods os = new os_Goods();
 
@@ -320,7 +320,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.QueryBy条码(cond);
+      DataSet rDS = db.QueryBy条码(cond);
 
       os_Goods os = new os_Goods();
 
@@ -388,7 +388,7 @@ namespace Parameters
     {
       db_Goods db = new db_Goods();
 
-      DataSet rDS = (DataSet)db.Query_支持分类名称(cond);
+      DataSet rDS = db.Query_支持分类名称(cond);
 
       os_Goods os = new os_Goods();
 
@@ -412,7 +412,7 @@ namespace Parameters
     /// <returns></returns>
     public static decimal Get_商品副数量(int 商品ID, decimal 数量)
     {
-      o_Goods obj = (o_Goods)biz_Goods.Query_oByID(商品ID.ToString());
+      o_Goods obj = biz_Goods.Query_oByID(商品ID.ToString());
       decimal r_副数量 = 0;
       if (obj != null)
       {
@@ -437,33 +437,33 @@ namespace Parameters
     /// <returns></returns>
     public static string is允许删除商品(int 商品ID)
     {
-      os_NowLib osLib = (os_NowLib)biz_NowLib.Query_osByCond("商品ID=" + 商品ID);
+      os_NowLib osLib = biz_NowLib.Query_osByCond("商品ID=" + 商品ID);
       if (osLib != null && osLib.objs != null && osLib.objs.Length > 0)
       {
         return "当前有库存,无法删除";
       }
 
-      os_Soldalix_In osInMaster = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond("商品ID=" + 商品ID);
+      os_Soldalix_In osInMaster = biz_Soldalix_In.Query_osByCond("商品ID=" + 商品ID);
 
       if (osInMaster != null && osInMaster.objs != null && osInMaster.objs.Length > 0)
       {
         return "已经与入库主单结合,无法删除";
       }
 
-      os_Soldalix_Out osOutMaster = (os_Soldalix_Out)biz_Soldalix_Out.Query_osByCond("商品ID=" + 商品ID);
+      os_Soldalix_Out osOutMaster = biz_Soldalix_Out.Query_osByCond("商品ID=" + 商品ID);
 
       if (osOutMaster != null && osOutMaster.objs != null && osOutMaster.objs.Length > 0)
       {
         return "已经与出库主单结合,无法删除";
       }
 
-      os_Soldalix_In_Order osIn = (os_Soldalix_In_Order)biz_Soldalix_In_Order.Query_osByCond("商品ID=" + 商品ID);
+      os_Soldalix_In_Order osIn = biz_Soldalix_In_Order.Query_osByCond("商品ID=" + 商品ID);
       if (osIn != null && osIn.objs != null && osIn.objs.Length > 0)
       {
         return "已经与入库子单结合,无法删除";
       }
 
-      os_Soldalix_Out_Order osOut = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("商品ID=" + 商品ID);
+      os_Soldalix_Out_Order osOut = biz_Soldalix_Out_Order.Query_osByCond("商品ID=" + 商品ID);
 
       if (osOut != null && osOut.objs != null && osOut.objs.Length > 0)
       {

@@ -112,7 +112,7 @@ namespace Parameters
             db_CustomerAppend dbObj = new db_CustomerAppend();
 			// A query that returns no rows gives null here, not an empty os_CustomerAppend, so
 			// callers must check for null.
-			DataSet ds = (DataSet)dbObj.SelectAll();
+			DataSet ds = dbObj.SelectAll();
 			os_CustomerAppend obj=new os_CustomerAppend();
 			bool binOk=obj.Mapping(ds);
 			if (binOk)
@@ -130,7 +130,7 @@ namespace Parameters
             db_CustomerAppend dbObj = new db_CustomerAppend();
 			// When the lookup matches several rows, only the first is returned; with no match the
 			// result is null.
-			DataSet ds = (DataSet)dbObj.SelectByID(str_信息ID);
+			DataSet ds = dbObj.SelectByID(str_信息ID);
 			os_CustomerAppend obj=new os_CustomerAppend();
 			bool binOk=obj.Mapping(ds);
 
@@ -149,7 +149,7 @@ namespace Parameters
             db_CustomerAppend dbObj = new db_CustomerAppend();
 			// Only the first matching row is returned even if cond matches many; use
 			// Query_osByCond to get them all.
-			DataSet ds = (DataSet)dbObj.SelectByCond(cond);
+			DataSet ds = dbObj.SelectByCond(cond);
 			os_CustomerAppend obj=new os_CustomerAppend();
 			bool binOk=obj.Mapping(ds);
 
@@ -167,7 +167,7 @@ namespace Parameters
         {
             // Null is returned when nothing matches, the same as QueryAll.
             db_CustomerAppend dbObj = new db_CustomerAppend();
-            DataSet ds = (DataSet)dbObj.SelectByCond(cond);
+            DataSet ds = dbObj.SelectByCond(cond);
             os_CustomerAppend obj = new os_CustomerAppend();
             bool binOk = obj.Mapping(ds);
 

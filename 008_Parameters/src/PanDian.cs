@@ -161,7 +161,7 @@ namespace Parameters
             isValid = true;
 
             // Only the first table is read; any further tables in the set are ignored.
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
 
             // One record per row, in row order, so objs[i] matches dt.Rows[i].
             objs = new o_PanDian[dt.Rows.Count];

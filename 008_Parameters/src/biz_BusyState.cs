@@ -71,7 +71,7 @@ namespace Parameters
         public static os_BusyState QueryAll()
         {
             db_BusyState dbBusyState = new db_BusyState();
-            DataSet dstBusyState = (DataSet)dbBusyState.SelectAll();
+            DataSet dstBusyState = dbBusyState.SelectAll();
             os_BusyState osBusyState = new os_BusyState();
             // A false result from Mapping gives null, so callers must check for null before using
             // the collection.
@@ -94,7 +94,7 @@ namespace Parameters
         public static o_BusyState Query_oByID(string str_本机号,string str_功能)
         {
             db_BusyState dbBusyState = new db_BusyState();
-            DataSet dstBusyState = (DataSet)dbBusyState.SelectByID(str_本机号, str_功能);
+            DataSet dstBusyState = dbBusyState.SelectByID(str_本机号, str_功能);
             os_BusyState osBusyState = new os_BusyState();
             if (osBusyState.Mapping(dstBusyState))
             {
@@ -114,7 +114,7 @@ namespace Parameters
         public static o_BusyState Query_oByCond(string cond)
         {
             db_BusyState dbBusyState = new db_BusyState();
-            DataSet dstBusyState = (DataSet)dbBusyState.SelectByCond(cond);
+            DataSet dstBusyState = dbBusyState.SelectByCond(cond);
             os_BusyState osBusyState = new os_BusyState();
             if (osBusyState.Mapping(dstBusyState))
             {
@@ -135,7 +135,7 @@ namespace Parameters
         public static os_BusyState Query_osByCond(string cond)
         {
             db_BusyState dbBusyState = new db_BusyState();
-            DataSet dstBusyState = (DataSet)dbBusyState.SelectByCond(cond);
+            DataSet dstBusyState = dbBusyState.SelectByCond(cond);
             os_BusyState osBusyState = new os_BusyState();
             if (osBusyState.Mapping(dstBusyState))
             {
@@ -225,7 +225,7 @@ namespace Parameters
         {
             // GetDataSet_throw lets database errors propagate to the caller, which SetBusy_票
             // relies on to tell a failed query apart from an empty result.
-            DataSet dstDepartment = (DataSet)base_db.dbFunction.GetDataSet_throw((string)sql);
+            DataSet dstDepartment = base_db.dbFunction.GetDataSet_throw((string)sql);
             os_BusyState osDepartment = new os_BusyState();
             if (osDepartment.Mapping(dstDepartment))
             {

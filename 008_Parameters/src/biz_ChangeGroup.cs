@@ -53,7 +53,7 @@ namespace Parameters
             bool ret = false;
             db_ChangeGroup db = new db_ChangeGroup();
 
-            System.Data.DataSet ds = (System.Data.DataSet)db.SelectAll();
+            System.Data.DataSet ds = db.SelectAll();
 
             os_ChangeGroup os = new os_ChangeGroup();
             ret = os.Mapping(ds);
@@ -69,7 +69,7 @@ namespace Parameters
         {
             db_ChangeGroup db = new db_ChangeGroup();
 
-            System.Data.DataSet ds = (System.Data.DataSet)db.SelectByID(str_班组ID);
+            System.Data.DataSet ds = db.SelectByID(str_班组ID);
 
             os_ChangeGroup os = new os_ChangeGroup();
             bool ret = os.Mapping(ds);
@@ -84,7 +84,7 @@ namespace Parameters
         {
             db_ChangeGroup db = new db_ChangeGroup();
 
-            System.Data.DataSet ds = (System.Data.DataSet)db.SelectByCond(cond);
+            System.Data.DataSet ds = db.SelectByCond(cond);
 
             os_ChangeGroup os = new os_ChangeGroup();
             bool ret = os.Mapping(ds);
@@ -99,7 +99,7 @@ namespace Parameters
         {
             db_ChangeGroup db = new db_ChangeGroup();
 
-            System.Data.DataSet ds = (System.Data.DataSet)db.SelectByCond(cond);
+            System.Data.DataSet ds = db.SelectByCond(cond);
 
             os_ChangeGroup os = new os_ChangeGroup();
             bool ret = os.Mapping(ds);

@@ -51,7 +51,7 @@ namespace Parameters
 		{
 			db_CustomReport obj1 = new db_CustomReport();
 			if(true) { os_CustomReport o = new os_CustomReport();
-			DataSet ds = (DataSet)obj1.SelectAll();
+			DataSet ds = obj1.SelectAll();
 			// Null means Mapping reported failure, not merely that the table holds no reports.
 			if(o.Mapping(ds)) { return o; }}
 			return null;
@@ -63,7 +63,7 @@ namespace Parameters
 			DataSet ds;
 			// A successful Mapping is taken to yield at least one row; objs[0] is returned without
 			// a count check.
-			if(true) { os_CustomReport o = new os_CustomReport();  ds = (DataSet)obj1.SelectByID(str_ReportID);
+			if(true) { os_CustomReport o = new os_CustomReport();  ds = obj1.SelectByID(str_ReportID);
 			if(o.Mapping(ds)) { return o.objs[0]; }}
 			return null;
 		}
@@ -74,7 +74,7 @@ namespace Parameters
 			DataSet ds;
 			// Only the first mapped row is returned even when the condition matches several; use
 			// Query_osByCond for all of them.
-			if(true) { os_CustomReport o = new os_CustomReport();   ds = (DataSet)obj1.SelectByCond(cond);
+			if(true) { os_CustomReport o = new os_CustomReport();   ds = obj1.SelectByCond(cond);
 			if(o.Mapping(ds)) { return o.objs[0]; }}
 			return null;
 		}
@@ -82,7 +82,7 @@ namespace Parameters
 		{
 			db_CustomReport obj1 = new db_CustomReport();
 			DataSet ds;
-			if(true) { os_CustomReport o = new os_CustomReport();  ds = (DataSet)obj1.SelectByCond(cond);
+			if(true) { os_CustomReport o = new os_CustomReport();  ds = obj1.SelectByCond(cond);
 			if(o.Mapping(ds)) { return o; }}
 			return null;
 		}

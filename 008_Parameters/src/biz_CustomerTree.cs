@@ -69,7 +69,7 @@ namespace Parameters
           // code means it is new.
           if (!String.IsNullOrEmpty(customerTree.分类编号))//修改
           {
-              o_CustomerTree o = (o_CustomerTree)biz_CustomerTree.Query_oByCond("分类编号='" + ToSqlText(customerTree.分类编号) + "'");
+              o_CustomerTree o = biz_CustomerTree.Query_oByCond("分类编号='" + ToSqlText(customerTree.分类编号) + "'");
               if (o == null)
               {
                   msg = "不存在该编号的分类!";
@@ -213,7 +213,7 @@ namespace Parameters
       public static os_CustomerTree QueryAll()
       {
           db_CustomerTree dbo = new db_CustomerTree();
-          DataSet ds = (DataSet)dbo.SelectAll();
+          DataSet ds = dbo.SelectAll();
           os_CustomerTree objs = new os_CustomerTree();
           if (!objs.Mapping(ds))
               return null;
@@ -227,7 +227,7 @@ namespace Parameters
       public static o_CustomerTree Query_oByID(string str_分类ID)
       {
           db_CustomerTree dbo = new db_CustomerTree();
-          DataSet ds = (DataSet)dbo.SelectByID(str_分类ID);
+          DataSet ds = dbo.SelectByID(str_分类ID);
           os_CustomerTree objs = new os_CustomerTree();
           if (!objs.Mapping(ds))
               return null;
@@ -241,7 +241,7 @@ namespace Parameters
       public static o_CustomerTree Query_oByCond(string cond)
       {
           db_CustomerTree dbo = new db_CustomerTree();
-          DataSet ds = (DataSet)dbo.SelectByCond(cond);
+          DataSet ds = dbo.SelectByCond(cond);
           os_CustomerTree objs = new os_CustomerTree();
           if (!objs.Mapping(ds))
               return null;
@@ -256,7 +256,7 @@ namespace Parameters
       public static os_CustomerTree Query_osByCond(string cond)
       {
           db_CustomerTree dbo = new db_CustomerTree();
-          DataSet ds = (DataSet)dbo.SelectByCond(cond);
+          DataSet ds = dbo.SelectByCond(cond);
           os_CustomerTree objs = new os_CustomerTree();
           if (!objs.Mapping(ds))
               return null;

@@ -22,7 +22,7 @@ namespace Parameters
             }
             else
             {
-                zc = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByID(ZiChanID.ToString());
+                zc = biz_Finance_ZiChan.Query_oByID(ZiChanID.ToString());
             }
 
             // An ID with no matching asset gets a refusal message, not an empty string.
@@ -91,7 +91,7 @@ namespace Parameters
             os_FinanceRecord S = null;
 
             T = new db_FinanceRecord();
-            ds = (DataSet)T.SelectAll();
+            ds = T.SelectAll();
             S = new os_FinanceRecord();
             if (S.Mapping(ds))
             {
@@ -111,7 +111,7 @@ namespace Parameters
             os_FinanceRecord S = null;
 
             T = new db_FinanceRecord();
-            ds = (DataSet)T.SelectByID(str_费用记录ID);
+            ds = T.SelectByID(str_费用记录ID);
             S = new os_FinanceRecord();
             if (S.Mapping(ds))
             {
@@ -131,7 +131,7 @@ namespace Parameters
             os_FinanceRecord S = null;
 
             T = new db_FinanceRecord();
-            ds = (DataSet)T.SelectByCond(cond);
+            ds = T.SelectByCond(cond);
             S = new os_FinanceRecord();
             if (S.Mapping(ds))
             {
@@ -160,7 +160,7 @@ namespace Parameters
             os_FinanceRecord S = null;
 
             T = new db_FinanceRecord();
-            ds = (DataSet)T.SelectByCond(cond);
+            ds = T.SelectByCond(cond);
             S = new os_FinanceRecord();
             if (S.Mapping(ds))
             {

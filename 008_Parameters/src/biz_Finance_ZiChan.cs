@@ -62,7 +62,7 @@ namespace Parameters
         public static os_Finance_ZiChan QueryAll()
         {
             db_Finance_ZiChan dbObj = new db_Finance_ZiChan();
-            DataSet dsBase = (DataSet)dbObj.SelectAll();
+            DataSet dsBase = dbObj.SelectAll();
             os_Finance_ZiChan objs = new os_Finance_ZiChan();
             if (!objs.Mapping(dsBase))
             {
@@ -80,7 +80,7 @@ namespace Parameters
         public static o_Finance_ZiChan Query_oByID(string str_资产分类ID)
         {
             db_Finance_ZiChan dbObj = new db_Finance_ZiChan();
-            DataSet dsBase = (DataSet)dbObj.SelectByID(str_资产分类ID);
+            DataSet dsBase = dbObj.SelectByID(str_资产分类ID);
             os_Finance_ZiChan objs = new os_Finance_ZiChan();
             if (!objs.Mapping(dsBase))
             {
@@ -101,7 +101,7 @@ namespace Parameters
         public static o_Finance_ZiChan Query_oByCond(string cond)
         {
             db_Finance_ZiChan dbObj = new db_Finance_ZiChan();
-            DataSet dsBase = (DataSet)dbObj.SelectByCond(cond);
+            DataSet dsBase = dbObj.SelectByCond(cond);
             os_Finance_ZiChan objs = new os_Finance_ZiChan();
             if (!objs.Mapping(dsBase))
             {
@@ -120,7 +120,7 @@ namespace Parameters
         public static os_Finance_ZiChan Query_osByCond(string cond)
         {
             db_Finance_ZiChan dbObj = new db_Finance_ZiChan();
-            DataSet dsBase = (DataSet)dbObj.SelectByCond(cond);
+            DataSet dsBase = dbObj.SelectByCond(cond);
             os_Finance_ZiChan objs = new os_Finance_ZiChan();
             if (!objs.Mapping(dsBase))
             {

@@ -93,7 +93,7 @@ namespace Parameters
             os_GoodsType objs;
 
             DB = new db_GoodsType();
-            dataSetTemp = (DataSet)DB.SelectAll();
+            dataSetTemp = DB.SelectAll();
             objs = new os_GoodsType();
             if (!objs.Mapping(dataSetTemp))
             {
@@ -114,7 +114,7 @@ namespace Parameters
             os_GoodsType objs;
 
             DB = new db_GoodsType();
-            dataSetTemp = (DataSet)DB.SelectByID(str_分类ID);
+            dataSetTemp = DB.SelectByID(str_分类ID);
             objs = new os_GoodsType();
             if (!objs.Mapping(dataSetTemp))
             {
@@ -136,7 +136,7 @@ namespace Parameters
             os_GoodsType objs;
 
             DB = new db_GoodsType();
-            dataSetTemp = (DataSet)DB.SelectByCond(cond);
+            dataSetTemp = DB.SelectByCond(cond);
             objs = new os_GoodsType();
             if (!objs.Mapping(dataSetTemp))
             {
@@ -157,7 +157,7 @@ namespace Parameters
             os_GoodsType objs;
 
             DB = new db_GoodsType();
-            dataSetTemp = (DataSet)DB.SelectByCond(cond);
+            dataSetTemp = DB.SelectByCond(cond);
             objs = new os_GoodsType();
             if (!objs.Mapping(dataSetTemp))
             {

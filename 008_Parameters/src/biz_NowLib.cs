@@ -32,7 +32,7 @@ namespace Parameters
             os_NowLib objs=null;
             bool bl;
             db = new db_NowLib();
-            ds = (DataSet)db.SelectAll();
+            ds = db.SelectAll();
             objs = new os_NowLib();
             bl = objs.Mapping(ds);
             if (bl==false)
@@ -51,7 +51,7 @@ namespace Parameters
             os_NowLib objs=null;
             bool bl;
             db = new db_NowLib();
-            ds = (DataSet)db.SelectByID(str_库存ID);
+            ds = db.SelectByID(str_库存ID);
             objs = new os_NowLib();
             bl = objs.Mapping(ds);
             if (bl==false)
@@ -70,7 +70,7 @@ namespace Parameters
             os_NowLib objs=null;
             bool bl;
             db = new db_NowLib();
-            ds = (DataSet)db.SelectByCond(cond);
+            ds = db.SelectByCond(cond);
             objs = new os_NowLib();
             bl = objs.Mapping(ds);
             if (bl==false)
@@ -89,7 +89,7 @@ namespace Parameters
             os_NowLib objs=null;
             bool bl;
             db = new db_NowLib();
-            ds = (DataSet)db.SelectByCond(cond);
+            ds = db.SelectByCond(cond);
             objs = new os_NowLib();
             bl = objs.Mapping(ds);
             if (bl==false)
@@ -219,7 +219,7 @@ namespace Parameters
             os_NowLib objs=null;
             bool bl;
             db = new db_NowLib();
-            ds = (DataSet)db.Query_库存批次重复(bl_进价区分,bl_供应商区分);
+            ds = db.Query_库存批次重复(bl_进价区分,bl_供应商区分);
             objs = new os_NowLib();
             bl = objs.Mapping(ds);
             if (bl==false)

@@ -66,7 +66,7 @@ namespace Parameters
 
             obj2 = new db_Picture();
 
-            objDS = (DataSet)obj2.SelectAll();
+            objDS = obj2.SelectAll();
 
             o_Result = new os_Picture();
 
@@ -95,7 +95,7 @@ namespace Parameters
 
             obj2 = new db_Picture();
 
-            objDS = (DataSet)obj2.SelectByID(str_PIC_ID);
+            objDS = obj2.SelectByID(str_PIC_ID);
 
             o_Result = new os_Picture();
 
@@ -122,7 +122,7 @@ namespace Parameters
             bool Succ;
 
             obj2 = new db_Picture();
-            objDS = (DataSet)obj2.SelectByCond(cond);
+            objDS = obj2.SelectByCond(cond);
             o_Result = new os_Picture();
             Succ = o_Result.Mapping(objDS);
 
@@ -148,7 +148,7 @@ namespace Parameters
             bool Succ;
 
             obj2 = new db_Picture();
-            objDS = (DataSet)obj2.SelectByCond(cond);
+            objDS = obj2.SelectByCond(cond);
 
             o_Result = new os_Picture();
             Succ = o_Result.Mapping(objDS);
@@ -175,7 +175,7 @@ namespace Parameters
             bool Succ;
 
             obj2 = new db_Picture();
-            objDS = (DataSet)obj2.SelectByGroupAndName(group, name);
+            objDS = obj2.SelectByGroupAndName(group, name);
 
             o_Result = new os_Picture();
             Succ = o_Result.Mapping(objDS);
@@ -202,7 +202,7 @@ namespace Parameters
             bool Succ;
 
             obj2 = new db_Picture();
-            objDS = (DataSet)obj2.Select_No数量ByCond(cond);
+            objDS = obj2.Select_No数量ByCond(cond);
             o_Result = new os_Picture();
             Succ = o_Result.Mapping(objDS);
 

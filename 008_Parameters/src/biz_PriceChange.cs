@@ -92,7 +92,7 @@ namespace Parameters
 
             obj2 = new db_PriceChange();
 
-            objDS = (DataSet)obj2.SelectAll();
+            objDS = obj2.SelectAll();
 
             o_Result = new os_PriceChange();
 
@@ -121,7 +121,7 @@ namespace Parameters
 
             obj2 = new db_PriceChange();
 
-            objDS = (DataSet)obj2.SelectByID(str_调价记录ID);
+            objDS = obj2.SelectByID(str_调价记录ID);
 
             o_Result = new os_PriceChange();
 
@@ -148,7 +148,7 @@ namespace Parameters
             bool Succ;
 
             obj2 = new db_PriceChange();
-            objDS = (DataSet)obj2.SelectByCond(cond);
+            objDS = obj2.SelectByCond(cond);
             o_Result = new os_PriceChange();
             Succ = o_Result.Mapping(objDS);
 
@@ -174,7 +174,7 @@ namespace Parameters
             bool Succ;
 
             obj2 = new db_PriceChange();
-            objDS = (DataSet)obj2.SelectByCond(cond);
+            objDS = obj2.SelectByCond(cond);
 
             o_Result = new os_PriceChange();
             Succ = o_Result.Mapping(objDS);

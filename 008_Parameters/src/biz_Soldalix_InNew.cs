@@ -104,7 +104,7 @@ namespace Parameters
 			db_Soldalix_InNew biz1;
 			
 			biz1=new db_Soldalix_InNew();			
-			DataSet ds=(DataSet)biz1.SelectAll();       //调一全查方法，返回DataSet
+			DataSet ds=biz1.SelectAll();       //调一全查方法，返回DataSet
 			os_Soldalix_InNew objs1 = new os_Soldalix_InNew();//实例化集合对象
 			if (objs1.Mapping(ds))				    //把DataSet转入集合类的列集
 			{				
@@ -125,7 +125,7 @@ namespace Parameters
 			db_Soldalix_InNew biz1;
 			
 			biz1=new db_Soldalix_InNew();			
-			DataSet ds=(DataSet)biz1.SelectByID(str_入库帐ID);       //调按ID查询方法，返回DataSet
+			DataSet ds=biz1.SelectByID(str_入库帐ID);       //调按ID查询方法，返回DataSet
 			os_Soldalix_InNew objs1 = new os_Soldalix_InNew();//实例化集合对象
 			if (objs1.Mapping(ds))				    //把DataSet转入集合类的列集
 			{				
@@ -146,7 +146,7 @@ namespace Parameters
 			db_Soldalix_InNew biz1;
 			
 			biz1=new db_Soldalix_InNew();			
-			DataSet ds=(DataSet)biz1.SelectByCond(cond);       //调条件查询方法，返回DataSet
+			DataSet ds=biz1.SelectByCond(cond);       //调条件查询方法，返回DataSet
 			os_Soldalix_InNew objs1 = new os_Soldalix_InNew();//实例化集合对象
 			if (objs1.Mapping(ds))				    //把DataSet转入集合类的列集
 			{				
@@ -166,7 +166,7 @@ namespace Parameters
 		public static os_Soldalix_InNew Query_osByCond(string cond)
 		{    			
 			db_Soldalix_InNew biz1=new db_Soldalix_InNew();			
-			DataSet ds=(DataSet)biz1.SelectByCond(cond);       //调条件查询方法，返回DataSet
+			DataSet ds=biz1.SelectByCond(cond);       //调条件查询方法，返回DataSet
 			os_Soldalix_InNew objs1 = new os_Soldalix_InNew();//实例化集合对象
 
 			if (objs1.Mapping(ds))				    //把DataSet转入集合类的列集

@@ -14,7 +14,7 @@ namespace Parameters{
 		public static o_Supplier GetDefaultSupplier()
 		{
 			db_Supplier db = new db_Supplier();
-			o_Supplier os= (o_Supplier)Query_oByCond("鍚岰ital.鎵€灞炰緵搴斿晢ID鎬诲簱鐨勯粯璁ょ粺璁offヽ111");
+			o_Supplier os= Query_oByCond("鍚岰ital.鎵€灞炰緵搴斿晢ID鎬诲簱鐨勯粯璁ょ粺璁offヽ111");
 			return os;
 		}
 		public static string getSupplierType()
@@ -52,7 +52,7 @@ namespace Parameters{
 				{
 					return "采购折扣出错! 为0.01-99.99之间.";
 				}
-				o_Supplier o = (o_Supplier)Query_oByCond(string.Concat(new object[] { "[鍚嶇О]='", saveSupplier.名称.Replace("'", "''"), "' and [内沝?<> ", saveSupplier.供应商ID }));
+				o_Supplier o = Query_oByCond(string.Concat(new object[] { "[鍚嶇О]='", saveSupplier.名称.Replace("'", "''"), "' and [内沝?<> ", saveSupplier.供应商ID }));
 
 				if (o != null)
 				{

@@ -74,7 +74,7 @@ namespace Parameters
             db_SupplierAppend obj = new db_SupplierAppend();
             // SelectAll returns its result as an object; the cast assumes it is a DataSet and
             // throws if it is not.
-            DataSet ds = (DataSet)obj.SelectAll(); 
+            DataSet ds = obj.SelectAll(); 
             os_SupplierAppend os = new os_SupplierAppend();
             // A mapping failure gives null rather than an empty list, so callers must check for
             // null before use.
@@ -89,7 +89,7 @@ namespace Parameters
         public static o_SupplierAppend Query_oByID(string str_信息ID)
         {
             db_SupplierAppend obj = new db_SupplierAppend();
-            DataSet ds = (DataSet)obj.SelectByID(str_信息ID);
+            DataSet ds = obj.SelectByID(str_信息ID);
             os_SupplierAppend os = new os_SupplierAppend();
             if (!os.Mapping(ds)) return null;
             // Returns only the first mapped record and assumes Mapping leaves at least one in
@@ -104,7 +104,7 @@ namespace Parameters
         public static o_SupplierAppend Query_oByCond(string cond)
         {
             db_SupplierAppend obj = new db_SupplierAppend();
-            DataSet ds = (DataSet)obj.SelectByCond(cond);
+            DataSet ds = obj.SelectByCond(cond);
             os_SupplierAppend os = new os_SupplierAppend();
             if (!os.Mapping(ds)) return null;
             // Only the first match for the condition is returned, so callers expecting a unique
@@ -119,7 +119,7 @@ namespace Parameters
         public static os_SupplierAppend Query_osByCond(string cond)
         {
             db_SupplierAppend obj = new db_SupplierAppend();
-            DataSet ds = (DataSet)obj.SelectByCond(cond);
+            DataSet ds = obj.SelectByCond(cond);
             os_SupplierAppend os = new os_SupplierAppend();
             if (!os.Mapping(ds)) return null;
             return os;

@@ -191,7 +191,7 @@ namespace Parameters
 			}
 			#endregion
 			//将数据存到数据库
-			System.Data.IDbCommand cmd1 = (System.Data.IDbCommand)Frame.Database.base_db.dbFunction.dbCommand1;
+			System.Data.IDbCommand cmd1 = Frame.Database.base_db.dbFunction.dbCommand1;
 			if (Frame.global_Set.isAccessDatabase)
 			{
 				cmd1.CommandText = sql;
@@ -200,7 +200,7 @@ namespace Parameters
 			{
 				cmd1.CommandText = sql + ";SELECT @@IDENTITY";
 			}
-			cmd1.Connection = (System.Data.IDbConnection)Frame.Database.base_db.dbFunction.DbConnect1;
+			cmd1.Connection = Frame.Database.base_db.dbFunction.DbConnect1;
 			System.Data.IDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter();
 			if (enum_数据连接 == enum_连接方式.OleDb)
 			{

@@ -289,7 +289,7 @@ namespace Parameters
             string str = sqlBuilder.GetSql_Insert();
 
             //执行数据库 操作 
-           return ((DBConnect)dbFunction).ExecuteSQL(str, ref autoID);
+           return dbFunction.ExecuteSQL(str, ref autoID);
         }
 
         /// <summary>

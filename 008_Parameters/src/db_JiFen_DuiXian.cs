@@ -125,7 +125,7 @@ public class db_JiFen_DuiXian : base_db
 		string str_sql;
 		str_sql= iSqlBuilder.GetSql_Insert();
  		bool ifok;
-		ifok = ((DBConnect)dbFunction).ExecuteSQL(str_sql, ref autoID);
+		ifok = dbFunction.ExecuteSQL(str_sql, ref autoID);
 		return ifok;
 	}	
 

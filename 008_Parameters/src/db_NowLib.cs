@@ -38,7 +38,7 @@ namespace Parameters
             string SQL = basSQL.stc商品编辑_库存;
             SQL = SQL.Replace("{0}", cond);
 
-            return (DataSet) dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         public DataSet GetNowLibByCond(string str_top, string str_cond, string str_Having,
@@ -116,7 +116,7 @@ namespace Parameters
 
             SQL = SQL.Replace("{1}", string.IsNullOrEmpty(str_cond2) ? " " : str_cond2);
 
-            return (DataSet) dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
 
         }
 
@@ -127,7 +127,7 @@ namespace Parameters
 
             SQL = basSQL.stc当前库存表_查询_批次库存 + cond;
 
-            return (DataSet) dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
 
@@ -143,7 +143,7 @@ namespace Parameters
         public DataSet GetNowLibMessage_ByCond(string cond)
         {
             string SQL = basSQL.stc当前库存提醒表_查询_By_And + cond + basSQL.stc当前库存提醒表_查询_By_单数;
-            return (DataSet) dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
 
@@ -157,13 +157,13 @@ namespace Parameters
         {
             string SQL = basSQL.stc净利润_按分类分组;
             SQL = SQL.Replace("[and_cond]", str_cond);
-            return  (DataSet)dbFunction.GetDataSet(SQL);
+            return  dbFunction.GetDataSet(SQL);
         }
         public DataSet Select_仓库分组(string str_cond)
         {
             string SQL = basSQL.stc净利润_按仓库分组;
             SQL = SQL.Replace("[and_cond]", str_cond);
-            return (DataSet) dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
 
@@ -701,7 +701,7 @@ namespace Parameters
 
             decimal deci = 0;
 
-            DataSet ds = (DataSet)dbFunction.GetDataSet(SQL);
+            DataSet ds = dbFunction.GetDataSet(SQL);
 
             if (ds == null)
             {
@@ -733,7 +733,7 @@ namespace Parameters
 
             decimal deci = 0;
 
-            DataSet ds = (DataSet)dbFunction.GetDataSet(SQL);
+            DataSet ds = dbFunction.GetDataSet(SQL);
 
             if (ds == null)
             {
@@ -770,14 +770,14 @@ namespace Parameters
 
             SQL = basSQL.stc当前库存表_查询_By_And + cond;
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
         public DataSet SelectSumInfByCond(string cond)
         {
 
             string SQL = basSQL.stc当前库存表_查询_汇总;
             SQL = SQL.Replace("{0}", cond);
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
 
@@ -787,13 +787,13 @@ namespace Parameters
             string SQL;
             SQL = basSQL.stc当前库存表_查询_汇总1 + cond;
             SQL = SQL.Replace("[top]", topCount == 0 ? "" : "top " + topCount);
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         public DataSet Select_商品库存(string cond)
         {
             string SQL = basSQL.stc当前库存表_查询_汇总1 + cond;
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         public decimal Select商品库存总值()
@@ -815,7 +815,7 @@ namespace Parameters
 
             SQL = basSQL.stc销售采购统计;
             SQL = SQL.Replace("{0}", cond);
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         public DataSet Get_商品销售数量()
@@ -835,7 +835,7 @@ namespace Parameters
             dtFrom = dt30.ToString("yyyyMMdd");
             SQL = SQL.Replace("[销售日期30]", dtFrom);
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
 
         }
 
@@ -855,7 +855,7 @@ namespace Parameters
 
             SQL = SQL.Replace("[and_库存]", str_库存条件 == "" ? " " : str_库存条件);
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
 
         }
 
@@ -876,7 +876,7 @@ namespace Parameters
             SQL = SQL.Replace("[销售日期1]", dtFrom);
             SQL = SQL.Replace("[销售日期2]", dtTo);
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
 
         }
 
@@ -906,7 +906,7 @@ namespace Parameters
             SQL = SQL.Replace("[销售日期1]", Date_Begion);
             SQL = SQL.Replace("[销售日期2]", Date_End);
             SQL = SQL.Replace("{0}", cond == "" ? " " : cond);
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
 
         }
 
@@ -1010,7 +1010,7 @@ namespace Parameters
             }
 
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
 
 
         }
@@ -1089,7 +1089,7 @@ namespace Parameters
         {
             string SQL = basSQL.T_StoreLib_Query + cond;
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
 
@@ -1204,7 +1204,7 @@ namespace Parameters
             SQL = SQL.Replace("{1}", str_销售条件);  // 销售条件
             SQL = SQL.Replace("{0}", str_商品条件);  // 商品条件
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         #endregion
@@ -1220,7 +1220,7 @@ namespace Parameters
 
             SQL = SQL.Replace("{0}", cond);
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
 
@@ -1350,7 +1350,7 @@ namespace Parameters
             SQL = SQL + " from t_StoreLib ";
             SQL = SQL + " order by 库存ID ";
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         public DataSet SelectByID(string str_库存ID)
@@ -1358,14 +1358,14 @@ namespace Parameters
             string SQL = "select * from t_StoreLib ";
             SQL = SQL + " where 库存ID = " + str_库存ID;
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         public DataSet SelectByCond(string cond)
         {
             string SQL = "select * from t_StoreLib where 1 = 1 " + cond;
 
-            return (DataSet)dbFunction.GetDataSet(SQL);
+            return dbFunction.GetDataSet(SQL);
         }
 
         #endregion

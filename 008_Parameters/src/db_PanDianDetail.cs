@@ -27,7 +27,7 @@ namespace Parameters
 			objSql.AddField( "CaoZuoYuan", obj1.操作员);
 			objSql.AddField( "GongYingShangID", obj1.供应商ID);
 
-			string strSql = (string) objSql.GetSql_Insert();
+			string strSql = objSql.GetSql_Insert();
 	
 			return dbFunction.ExecuteSQL(strSql);
 		}
@@ -45,7 +45,7 @@ namespace Parameters
 			objSql.AddField( "CaoZuoYuan", obj1.操作员);
 			objSql.AddField( "GongYingShangID", obj1.供应商ID);
 
-			return (string) objSql.GetSql_Insert();
+			return objSql.GetSql_Insert();
 	
 		}
 
@@ -63,9 +63,9 @@ namespace Parameters
 			objSql.AddField( "CaoZuoYuan", obj1.操作员);
 			objSql.AddField( "GongYingShangID", obj1.供应商ID);
 
-			string strSql = (string) objSql.GetSql_Insert();
+			string strSql = objSql.GetSql_Insert();
 	
-			return ((DBConnect)dbFunction).ExecuteSQL(strSql,ref autoID);
+			return dbFunction.ExecuteSQL(strSql,ref autoID);
 		}	
 		#endregion
 
@@ -86,7 +86,7 @@ namespace Parameters
 
 			objSql.SetUpdateWhere( "PanDianDetailID", obj1.盘点明细ID);
 
-			string strSql = (string) objSql.GetSql_Update();
+			string strSql = objSql.GetSql_Update();
 	
 			return dbFunction.ExecuteSQL(strSql);
 		}
@@ -107,7 +107,7 @@ namespace Parameters
 
 			objSql.SetUpdateWhere( "PanDianDetailID", obj1.盘点明细ID);
 
-			return (string) objSql.GetSql_Update();
+			return objSql.GetSql_Update();
 		}
 		public bool Update(o_PanDianDetail obj1,string fieldList)
 		{
@@ -127,7 +127,7 @@ namespace Parameters
 
 			objSql.SetUpdateWhere( "PanDianDetailID", obj1.盘点明细ID);
 
-			string strSql = (string) objSql.GetSql_Update();
+			string strSql = objSql.GetSql_Update();
 	
 			return dbFunction.ExecuteSQL(strSql);
 		}

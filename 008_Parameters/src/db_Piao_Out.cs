@@ -540,7 +540,7 @@ namespace Parameters
             DataSet ds;
             o_Piao_Out obj_Piao;
 
-            obj_Piao = (o_Piao_Out)biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
+            obj_Piao = biz_Piao_Out.Query_oByID(int_销售票ID.ToString());
             if (obj_Piao == null)
             {
                 return "销售票已被删除:" + int_销售票ID;

@@ -275,7 +275,7 @@ namespace Parameters
                 + " (SELECT SUM(调库成本) FROM tb_boPiaoDiaoDetail WHERE tb_boPiaoDiaoDetail.调库票ID = tb_boPiaoDiao.调库票ID) AS 细表金额数"
                 + " FROM tb_boPiaoDiao WHERE tb_boPiaoDiao.调库票ID =" + ID_调库票 + " and tb_boPiaoDiao.调库票ID<>0";
 
-            dstemp = (System.Data.DataSet)dbFunction.GetDataSet(str_sql);
+            dstemp = dbFunction.GetDataSet(str_sql);
             if (dstemp != null)
             {
                 int_主表品种数 = Frame.DataType.strToInt(dstemp.Tables[0].Rows[0]["主表品种数"].ToString());

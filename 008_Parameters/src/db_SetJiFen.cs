@@ -76,7 +76,7 @@ namespace Parameters
             string s = "SELECT * ";
             s += " FROM " + Parameters.DefineTableNames.SetJiFen;
             s += ";";
-            return (System.Data.DataSet)base_db.dbFunction.GetDataSet(s);
+            return base_db.dbFunction.GetDataSet(s);
         }
 
         public DataSet SelectByID(string str_设置ID)
@@ -86,14 +86,14 @@ namespace Parameters
 
             string strSql = "SELECT * FROM " + Parameters.DefineTableNames.SetJiFen;
             strSql += " WHERE 设置ID=" + i设置ID;
-            return (System.Data.DataSet)base_db.dbFunction.GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
 
         public DataSet SelectByCond(string cond)
         {
             string strSql = "SELECT * FROM " + Parameters.DefineTableNames.SetJiFen
                 + " WHERE " + cond;
-            return (System.Data.DataSet)base_db.dbFunction.GetDataSet(strSql);
+            return base_db.dbFunction.GetDataSet(strSql);
         }
         #endregion
     }

@@ -32,7 +32,7 @@ namespace Parameters
             useSql.AddField("金额", obj1.金额);
             useSql.AddField("批号", obj1.批号);
             useSql.AddField("帐供应商ID", obj1.帐供应商ID);
-            string str_sql = (string)useSql.GetSql_Insert();
+            string str_sql = useSql.GetSql_Insert();
             return dbFunction.ExecuteSQL(str_sql);
         }
         #endregion
@@ -53,8 +53,8 @@ namespace Parameters
             useSql.AddField("金额", obj1.金额);
             useSql.AddField("批号", obj1.批号);
             useSql.AddField("帐供应商ID", obj1.帐供应商ID);
-            string str_sql = (string)useSql.GetSql_Insert();
-            return ((DBConnect)dbFunction).ExecuteSQL(str_sql, ref autoID);
+            string str_sql = useSql.GetSql_Insert();
+            return dbFunction.ExecuteSQL(str_sql, ref autoID);
         }
         #endregion
 
@@ -75,7 +75,7 @@ namespace Parameters
             useSql.AddField("批号", obj1.批号);
             useSql.AddField("帐供应商ID", obj1.帐供应商ID);
             useSql.SetUpdateWhere("转换帐ID", obj1.转换帐ID);
-            string sql_str = (string)useSql.GetSql_Update();
+            string sql_str = useSql.GetSql_Update();
             return dbFunction.ExecuteSQL(sql_str);
         }
         #endregion
@@ -95,7 +95,7 @@ namespace Parameters
                     return false;
             }
             useSql.SetUpdateWhere("转换帐ID", obj1.转换帐ID);
-            string ss_sql = (string)useSql.GetSql_Update();
+            string ss_sql = useSql.GetSql_Update();
             return dbFunction.ExecuteSQL(ss_sql);
         }
         #endregion
@@ -123,7 +123,7 @@ namespace Parameters
             string str = "select * from ";
             str = str + "Soldalix_Change ";
             str = str + " ";
-            return (DataSet)dbFunction.GetDataSet(str);
+            return dbFunction.GetDataSet(str);
         }
         #endregion
 
@@ -137,7 +137,7 @@ namespace Parameters
             string str = "";
             str = "select * from Soldalix_Change ";
             str = str + " where  转换帐ID=" + DataType.int_from_obj(str_转换帐ID);
-            return (DataSet)dbFunction.GetDataSet(str);
+            return dbFunction.GetDataSet(str);
         }
         #endregion
 
@@ -148,7 +148,7 @@ namespace Parameters
         {
             string str = "select * from Soldalix_Change where ";
             str = str + cond;
-            return (DataSet)dbFunction.GetDataSet(str);
+            return dbFunction.GetDataSet(str);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Parameters
         {
             string str = "select Soldalix_Change.* from Soldalix_Change where ";
             str = str + cond;
-            return (DataSet)dbFunction.GetDataSet(str);
+            return dbFunction.GetDataSet(str);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace Parameters
              select Soldalix_Change.*,Soldalix_Change.转换帐ID [转换帐附ID],Soldalix_Change.转换票ID [转换票附ID]
              from Soldalix_Change where {0}";
             str = str.Replace("{0}", cond);
-            return (DataSet)dbFunction.GetDataSet(str);
+            return dbFunction.GetDataSet(str);
         }
         /// <summary>
         /// 作用 按条件查询
@@ -181,7 +181,7 @@ namespace Parameters
             str = "select * from Soldalix_Change where  转换票ID=@转换票ID";
             str = str.Replace("@转换票ID", DataType.int_from_obj(str_转换票ID).ToString());
 
-            DataSet dsInfo = (DataSet)dbFunction.GetDataSet(str);
+            DataSet dsInfo = dbFunction.GetDataSet(str);
 
             if (dsInfo == null || dsInfo.Tables[0].Rows.Count == 0)
                 return 0;
@@ -202,7 +202,7 @@ namespace Parameters
                 inner join dbo.标准商品 on dbo.标准商品.标准商品ID = dbo.Soldalix_Change.商品ID
                 where ";
             str = str + cond;
-            return (DataSet)dbFunction.GetDataSet(str);
+            return dbFunction.GetDataSet(str);
         }
     }
 }

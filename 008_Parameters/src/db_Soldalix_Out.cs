@@ -316,7 +316,7 @@ namespace Parameters
 			sb.AddField("折扣",obj1.折扣);
 
 			string str_sql = sb.GetSql_Insert();
-			return ((DBConnect)dbFunction).ExecuteSQL(str_sql, ref autoID);
+			return dbFunction.ExecuteSQL(str_sql, ref autoID);
 		}
 		
 		/// <summary>

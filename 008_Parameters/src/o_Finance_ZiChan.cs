@@ -42,37 +42,37 @@ namespace Parameters
         {
             int index;
             index = dr.Table.Columns.IndexOf("资产分类ID");
-            if (index >= 0 && dr["资产分类ID"] != (Object)System.DBNull.Value) {
+            if (index >= 0 && dr["资产分类ID"] != System.DBNull.Value) {
                 // Parses the text form of the value, so a non-numeric string throws a
                 // FormatException rather than being skipped.
                 _资产分类ID = int.Parse(dr["资产分类ID"].ToString());
             }
             index = dr.Table.Columns.IndexOf("资产类别");
-            if (index >= 0 && dr["资产类别"] != (Object)System.DBNull.Value) {
+            if (index >= 0 && dr["资产类别"] != System.DBNull.Value) {
                 _资产类别 = dr["资产类别"].ToString();
             }
             index = dr.Table.Columns.IndexOf("名称");
-            if (index >= 0 && dr["名称"] != (Object)System.DBNull.Value) {
+            if (index >= 0 && dr["名称"] != System.DBNull.Value) {
                 _名称 = dr["名称"].ToString();
             }
             // The amount is read from the column "增加金额", not "金额"; a result set that only has "金额"
             // leaves the amount at zero.
             index = dr.Table.Columns.IndexOf("增加金额");
-            if (index >= 0 && dr["增加金额"] != (Object)System.DBNull.Value) {
+            if (index >= 0 && dr["增加金额"] != System.DBNull.Value) {
                 // decimal.Parse uses the current culture, so the decimal separator in the text
                 // must match it.
                 _金额 = decimal.Parse(dr["增加金额"].ToString());
             }
             index = dr.Table.Columns.IndexOf("图片编号");
-            if (index >= 0 && dr["图片编号"] != (Object)System.DBNull.Value) {
+            if (index >= 0 && dr["图片编号"] != System.DBNull.Value) {
                 _图片编号 = dr["图片编号"].ToString();
             }
             index = dr.Table.Columns.IndexOf("备注");
-            if (index >= 0 && dr["备注"] != (Object)System.DBNull.Value) {
+            if (index >= 0 && dr["备注"] != System.DBNull.Value) {
                 _备注 = dr["备注"].ToString();
             }
             index = dr.Table.Columns.IndexOf("停用");
-            if (index >= 0 && dr["停用"] != (Object)System.DBNull.Value) {
+            if (index >= 0 && dr["停用"] != System.DBNull.Value) {
                 _停用 = int.Parse(dr["停用"].ToString());
             }
         }

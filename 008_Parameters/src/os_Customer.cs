@@ -41,7 +41,7 @@ namespace Parameters
             // clear objs.
             isValid = true;
 
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
             objs = new o_Customer[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {

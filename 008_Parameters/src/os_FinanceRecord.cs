@@ -29,7 +29,7 @@ namespace Parameters
                 if (ds.Tables[0].Rows.Count >= 1)
                 {
                     this.isValid = true;
-                    DataTable table = (DataTable)ds.Tables[0];
+                    DataTable table = ds.Tables[0];
                     this.objs = new o_FinanceRecord[table.Rows.Count];
                     int index = 0;
                     while (index < table.Rows.Count)

@@ -33,7 +33,7 @@ public class os_JiFen_DuiXian
             return false;
         }
         isValid=true;
-        dt =(System.Data.DataTable ) ds.Tables[0];
+        dt = ds.Tables[0];
         objs=new o_JiFen_DuiXian[dt.Rows.Count];
         int i=0;
         while(i<dt.Rows.Count)

@@ -29,7 +29,7 @@ namespace Parameters
             // objs untouched.
             if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count < 1) return false;
             isValid = true;
-            dt = (DataTable)ds.Tables[0];
+            dt = ds.Tables[0];
 
             // One record per row of the first table only; other tables are ignored.
             objs = new o_Lib[dt.Rows.Count];

@@ -33,7 +33,7 @@ namespace Parameters
             isValid = true;
 
             //第一步，找到DataSet里面相对应的DataTable
-            dt = (DataTable)ds.Tables[0];
+            dt = ds.Tables[0];
             //第二步，创建一个对象的数组，数组长度就是DataTable里面
             //Rows的数量
             objs = new o_NowLib[dt.Rows.Count];

@@ -29,7 +29,7 @@ namespace Parameters
 
             DataTable dt;
 
-            dt = (DataTable)ds.Tables[0];
+            dt = ds.Tables[0];
 
             if (dt.Rows.Count < 1)
                 return false;

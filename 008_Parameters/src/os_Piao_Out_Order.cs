@@ -39,7 +39,7 @@ namespace Parameters
             {
                 return false;
             }
-            DataTable dt = (DataTable)ds.Tables[0];
+            DataTable dt = ds.Tables[0];
             this.objs = new o_Piao_Out_Order[dt.Rows.Count];
             for (int i = 0; i < dt.Rows.Count; i++)
             {

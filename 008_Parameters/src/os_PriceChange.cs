@@ -29,7 +29,7 @@ namespace Parameters
 			if (ds.Tables.Count == 0) { return false; }
 
 
-			dataTable = (System.Data.DataTable) ds.Tables[0];
+			dataTable = ds.Tables[0];
 			if (dataTable.Rows.Count < 1)
 			{
 				return false;

@@ -27,7 +27,7 @@ namespace Parameters
             if (ds.Tables[0].Rows.Count >= 1)
             {
                 this.isValid = true;
-                DataTable table = (DataTable)ds.Tables[0];
+                DataTable table = ds.Tables[0];
                 // The array length equals the row count, so objs[i] always matches Rows[i].
                 this.objs = new o_SetJiFen[table.Rows.Count];
                 for (int i = 0; i < table.Rows.Count; i++)

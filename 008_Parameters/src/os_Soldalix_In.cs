@@ -36,7 +36,7 @@ namespace Parameters
             }
             // Set before the rows are mapped, so it is already true if a row's Mapping throws.
             isValid = true;//等同于,只要取到数据则该对象有效
-            System.Data.DataTable dt = (DataTable)ds.Tables[0];
+            System.Data.DataTable dt = ds.Tables[0];
             // Replaces any earlier array. Its length always equals the row count, which is at
             // least 1 here.
             objs = new o_Soldalix_In[dt.Rows.Count];

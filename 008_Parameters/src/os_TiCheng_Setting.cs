@@ -77,7 +77,7 @@ namespace Parameters
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 objs[i] = new o_TiCheng_Setting();
-                objs[i].Mapping((DataRow)dt.Rows[i]);
+                objs[i].Mapping(dt.Rows[i]);
             }
             isValid = true;
             return true;

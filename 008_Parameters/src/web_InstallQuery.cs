@@ -46,7 +46,7 @@ namespace Parameters
             if (1 != 0)
             {
                 /// 看一看，是否已经上传过？
-                string str_已上传 = (string)IniSetting.LoadGlobalSet("www_myOwn_com", "web_InstallQuery", "");
+                string str_已上传 = IniSetting.LoadGlobalSet("www_myOwn_com", "web_InstallQuery", "");
 
                 // The "ok" marker under web_InstallQuery makes this a once-per-machine upload;
                 // clearing it causes a resend.

@@ -28,7 +28,7 @@ namespace Parameters.CaiGou
             Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oPiaoByID(str票ID);             // 查询入库单
+                o_Piao_In oPiaoIn = biz_Piao_In.Query_oPiaoByID(str票ID);             // 查询入库单
 
                 // 0 检测票数据
                 if (oPiaoIn == null)
@@ -199,7 +199,7 @@ namespace Parameters.CaiGou
                     str条件 = GetText(103220) + EscapeSql(oSoldalixInNew.商家编码) + GetText(11528);
                 }
 
-                oGoodsExist = (o_Goods)biz_Goods.Query_oByCond(str条件);
+                oGoodsExist = biz_Goods.Query_oByCond(str条件);
                 int商品ID = 0;
                 // An existing matching product is reused rather than added a second time.
                 if (oGoodsExist != null)
@@ -366,7 +366,7 @@ namespace Parameters.CaiGou
                 if (stru付款.金额 != 0 || stru付款.优惠额 != 0)
                 {
                     // 1. 保存应付记录和相应明细
-                    oYSrec = (o_YingSF_rec)Parameters.KuCun.库存管理.get_YingSF_rec(stru付款);
+                    oYSrec = Parameters.KuCun.库存管理.get_YingSF_rec(stru付款);
                     if (biz_YingSF_rec.Add(oYSrec, ref i付款记录ID) == false)
                         throw new Exception(GetText(61782));
 
@@ -390,7 +390,7 @@ namespace Parameters.CaiGou
 
                 if (stru付款.使用预付款)
                 {
-                    oSupplier = (o_Supplier)biz_Supplier.Query_oByID(stru付款.顾客或供应商ID.ToString());
+                    oSupplier = biz_Supplier.Query_oByID(stru付款.顾客或供应商ID.ToString());
                     if (oSupplier == null)
                         throw new Exception(GetText(345650));
 
@@ -437,7 +437,7 @@ namespace Parameters.CaiGou
             Frame.Database.base_db.dbFunction.BeginTransaction();
             try
             {
-                o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oPiaoByID(str票ID);
+                o_Piao_In oPiaoIn = biz_Piao_In.Query_oPiaoByID(str票ID);
                 if (oPiaoIn == null)
                     throw new System.Exception(GetText(345158));
                 if (oPiaoIn.票状态 != GetText(332858))
@@ -515,7 +515,7 @@ namespace Parameters.CaiGou
             Frame.Database.base_db.dbFunction.BeginTransaction();// 启动事务
             try
             {
-                o_Piao_In oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(oPiaoInID);
+                o_Piao_In oPiaoIn = biz_Piao_In.Query_oByID(oPiaoInID);
                 if (oPiaoIn == null)
                     throw new Frame.NoSendMessageException(GetText(101218) + oPiaoInID + GetText(346080));
                 // An audited receipt cannot be deleted. It must be unaudited first.
@@ -628,7 +628,7 @@ namespace Parameters.CaiGou
         {
             o_Piao_In oPiaoIn;
             // 查询报损报溢单
-            oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
+            oPiaoIn = biz_Piao_In.Query_oByID(str票ID);
 
             // These checks run before the transaction starts, so a missing or already audited slip
             // returns a message without opening one.
@@ -666,7 +666,7 @@ namespace Parameters.CaiGou
             o_Piao_In oPiaoIn;
             string strRet;
 
-            oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
+            oPiaoIn = biz_Piao_In.Query_oByID(str票ID);
             if (oPiaoIn == null)
                 return GetText(345158);
             if (oPiaoIn.票状态 != GetText(332858))
@@ -693,7 +693,7 @@ namespace Parameters.CaiGou
 
                 // The slip is read again after the stock loop so that the status check sees the
                 // current stored state.
-                oPiaoIn = (o_Piao_In)biz_Piao_In.Query_oByID(str票ID);
+                oPiaoIn = biz_Piao_In.Query_oByID(str票ID);
                 if (oPiaoIn.票状态 != GetText(332858))
                     throw new System.Exception(GetText(345812));
 

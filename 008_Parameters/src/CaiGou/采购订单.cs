@@ -135,7 +135,7 @@ namespace Parameters.CaiGou
         }						  //订单
         public static string Check_销售订单单品唯一性(string str_订单票ID)
         {
-            os_Soldalix_Out_Order os = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("订单票ID=" + Frame.DataType.int_from_obj(str_订单票ID));
+            os_Soldalix_Out_Order os = biz_Soldalix_Out_Order.Query_osByCond("订单票ID=" + Frame.DataType.int_from_obj(str_订单票ID));
             if (os == null || os.objs.Length < 1) return "订单没有商品";
             // This compares every pair of rows and stops at the first match. The message reports
             // the product ID, not the row position.

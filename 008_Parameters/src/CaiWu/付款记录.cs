@@ -51,12 +51,12 @@ namespace Parameters.CaiWu
                 // Re-reads the record from the database so the 已红冲 check sees the stored state
                 // rather than the caller's copy. A record voided by another session is then
                 // refused inside this transaction.
-                o_应收应付 = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(ID.ToString());
+                o_应收应付 = biz_YingSF_rec.Query_oByID(ID.ToString());
                 if (o_应收应付.已红冲 == 1) throw new Exception("该付款记录已经被红冲");
 
                 // Every detail row that applied this payment to an invoice is loaded. Each one
                 // must be undone before the record is marked void.
-                os_值表明细 = (os_YingSF_rec_detail)biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + oRecord.付款记录ID);
+                os_值表明细 = biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + oRecord.付款记录ID);
                 if (os_值表明细 == null || os_值表明细.objs == null) throw new Exception("读取该付款记录的值表明细失败");
                 // An empty detail set is treated as a read failure, so a record with no applied
                 // invoices can never be voided here.
@@ -64,8 +64,8 @@ namespace Parameters.CaiWu
 
                 for (int i = 0; i < os_值表明细.objs.Length; i++)
                 {
-                    o_值表明细 = (o_YingSF_rec_detail)os_值表明细.objs[i];
-                    o_票 = (o_Piao_In)biz_Piao_In.Query_oByID(o_值表明细.关联票ID.ToString());
+                    o_值表明细 = os_值表明细.objs[i];
+                    o_票 = biz_Piao_In.Query_oByID(o_值表明细.关联票ID.ToString());
                     if (o_票 == null) throw new Exception("读取票信息失败");
                     // Reverses what this payment applied to the invoice. The paid amount and
                     // discount drop by the detail's amounts, and the debt rises by their sum. For
@@ -174,7 +174,7 @@ namespace Parameters.CaiWu
             {
                 int ID = oRecord.付款记录ID;
 
-                o_应收应付 = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(ID.ToString());
+                o_应收应付 = biz_YingSF_rec.Query_oByID(ID.ToString());
                 if (o_应收应付.已红冲 == 1) throw new Exception("该付款记录已经被红冲");
 
                 // Voiding a prepayment reduces the supplier's prepaid balance. The balance must
@@ -235,17 +235,17 @@ namespace Parameters.CaiWu
 
                 // Same guard as for payments. The stored flag is checked so that an already-voided
                 // receipt is refused inside the transaction.
-                o_应收应付 = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(ID.ToString());
+                o_应收应付 = biz_YingSF_rec.Query_oByID(ID.ToString());
                 if (o_应收应付.已红冲 == 1) throw new Exception("该付款记录已经被红冲");
 
-                os_值表明细 = (os_YingSF_rec_detail)biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + oRecord.付款记录ID);
+                os_值表明细 = biz_YingSF_rec_detail.Query_osByCond("付款记录ID=" + oRecord.付款记录ID);
                 if (os_值表明细 == null || os_值表明细.objs == null) throw new Exception("读取该付款记录的值表明细失败");
                 if (os_值表明细.objs.Length < 1) throw new Exception("读取该付款记录的值表明细失败");
 
                 for (int i = 0; i < os_值表明细.objs.Length; i++)
                 {
-                    o_值表明细 = (o_YingSF_rec_detail)os_值表明细.objs[i];
-                    o_票 = (o_Piao_Out)biz_Piao_Out.Query_oByID(o_值表明细.关联票ID.ToString());
+                    o_值表明细 = os_值表明细.objs[i];
+                    o_票 = biz_Piao_Out.Query_oByID(o_值表明细.关联票ID.ToString());
                     if (o_票 == null) throw new Exception("读取票信息失败");
                     // This mirrors the payment reversal on outgoing invoices, with 收款额 taking the
                     // place of 付款额. The debt grows by the amount plus the discount.
@@ -347,7 +347,7 @@ namespace Parameters.CaiWu
             {
                 int ID = oRecord.付款记录ID;
 
-                o_应收应付 = (o_YingSF_rec)biz_YingSF_rec.Query_oByID(ID.ToString());
+                o_应收应付 = biz_YingSF_rec.Query_oByID(ID.ToString());
                 if (o_应收应付.已红冲 == 1) throw new Exception("该付款记录已经被红冲");
 
                 // The customer's prepaid balance must cover the amount being voided. Only positive

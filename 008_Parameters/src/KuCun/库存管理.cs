@@ -109,7 +109,7 @@ namespace Parameters.KuCun
             // The average cost is only recalculated in 等于平均采购价 mode.
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
-                string str_成本核算 = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), deci_减少金额);
+                string str_成本核算 = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), deci_减少金额);
                 if (str_成本核算.Trim() != "")
                 {
                     return str_成本核算;
@@ -149,7 +149,7 @@ namespace Parameters.KuCun
             //最后，要把金额分摊到每个入库品名上去。
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.加权平均法.ToString())
             {
-                string str_成本核算 = (string)Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), deci_总金额);
+                string str_成本核算 = Parameters.ShangPin.成本核算.ComputeAndRefresh_成本核算(int_商品ID.ToString(), deci_总金额);
                 if (str_成本核算.Trim() != "")
                 {
                     return str_成本核算;
@@ -339,12 +339,12 @@ namespace Parameters.KuCun
             // -10 and then -5.
             str_SQL = str_SQL + " and 数量 > 0  order by 数量 desc, 批号 ";
 
-            os_NowLib os_现有批次库存 = (os_NowLib)biz_NowLib.Query_osByCond(str_SQL);
+            os_NowLib os_现有批次库存 = biz_NowLib.Query_osByCond(str_SQL);
             // A null result means no batch has positive stock for this product in the chosen
             // warehouse, or in any warehouse when 仓库ID is 0.
             if (os_现有批次库存 == null)
             {
-                o_Goods o_商品 = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                o_Goods o_商品 = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (o_商品 != null)
                 {
                     return get_商品信息(o_商品) + " 没有库存!";
@@ -389,7 +389,7 @@ namespace Parameters.KuCun
             // that case the list keeps the partial batches.
             if (deci_剩余库存量 != 0)
             {
-                o_Goods o_商品 = (o_Goods)biz_Goods.Query_oByID(int_商品ID.ToString());
+                o_Goods o_商品 = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (o_商品 != null)
                 {
                     return get_商品信息(o_商品) + " 库存不足!";
@@ -479,7 +479,7 @@ namespace Parameters.KuCun
                 return "库存信息为空!";
             }
 
-            o_Goods oGoods = (o_Goods)Parameters.biz_Goods.Query_oByID(oNowLib.商品ID.ToString());
+            o_Goods oGoods = Parameters.biz_Goods.Query_oByID(oNowLib.商品ID.ToString());
             if (oGoods == null)
             {
                 string[] msg = { "找不到商品! 进价:", oNowLib.进价.ToString(), " 数量:", oNowLib.数量.ToString(), " 商品ID:", oNowLib.商品ID.ToString(), "" };
@@ -585,9 +585,9 @@ namespace Parameters.KuCun
             }
 
             //数量为0但副数量不为0时提示
-            if (o_已保存库存.数量 == 0 && o_已保存库存.副数量 != 0 && (string)Frame.global_Set.Is_启用副单位 == "是")
+            if (o_已保存库存.数量 == 0 && o_已保存库存.副数量 != 0 && Frame.global_Set.Is_启用副单位 == "是")
             {
-                o_Goods oGoods0 = (o_Goods)Parameters.biz_Goods.Query_oByID(o_已保存库存.商品ID.ToString());
+                o_Goods oGoods0 = Parameters.biz_Goods.Query_oByID(o_已保存库存.商品ID.ToString());
                 if (oGoods0 == null)
                 {
                     return "商品ID=" + o_已保存库存.商品ID.ToString() + " 找不到商品!";
@@ -609,7 +609,7 @@ namespace Parameters.KuCun
              string str_mesg = "";
              o_NowLib o_库存 = (o_NowLib)oNowLib;
 
-             o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(o_库存.商品ID.ToString());
+             o_Goods oGoods = biz_Goods.Query_oByID(o_库存.商品ID.ToString());
              if (oGoods == null)
              {
                  str_mesg = str_mesg + "商品ID:" + o_库存.商品ID.ToString();
@@ -620,7 +620,7 @@ namespace Parameters.KuCun
                  str_mesg = string.Concat(msg);
              }
 
-             o_Lib o_仓库 = (o_Lib)biz_Lib.Query_oByID(o_库存.仓库ID.ToString());
+             o_Lib o_仓库 = biz_Lib.Query_oByID(o_库存.仓库ID.ToString());
              if (o_仓库 == null)
              {
                  str_mesg = str_mesg + "\r\n仓库ID:" + o_库存.仓库ID.ToString();
@@ -638,7 +638,7 @@ namespace Parameters.KuCun
 
              if (Frame.global_Set.Is_启用库存区分供应商)
              {
-                 o_Supplier o_供应商 = (o_Supplier)biz_Supplier.Query_oByID(o_库存.供应商ID.ToString());
+                 o_Supplier o_供应商 = biz_Supplier.Query_oByID(o_库存.供应商ID.ToString());
                  if (o_供应商 == null)
                  {
                      str_mesg = str_mesg + "\r\n供应商ID:" + o_库存.供应商ID.ToString();
@@ -671,7 +671,7 @@ namespace Parameters.KuCun
             string str_today = dat_今日.ToString("yyyy年MM月dd日 ");
             string str_SQL = "";
 
-            Frame.Database.DBConnect dbConnect1 = (DBConnect)Frame.Database.base_db.dbFunction;
+            Frame.Database.DBConnect dbConnect1 = Frame.Database.base_db.dbFunction;
             dbConnect1.BeginTransaction();
 
             try

@@ -272,14 +272,14 @@ namespace Parameters.KuCun
         {
             // When the goods are missing, the message returned is only the ID text. Nothing has
             // been written yet.
-            o_Goods oGoods_拆前 = (o_Goods)biz_Goods.Query_oByID(int_商品ID_拆前.ToString());
+            o_Goods oGoods_拆前 = biz_Goods.Query_oByID(int_商品ID_拆前.ToString());
             if (oGoods_拆前 == null)
             {
                 return "商品ID=" + int_商品ID_拆前.ToString();
             }
 
             //查拆分比例表
-            os_GoodsBili os_Deci = (os_GoodsBili)biz_GoodsBili.Query_osByCond("商品ID=" + int_商品ID_拆前.ToString());
+            os_GoodsBili os_Deci = biz_GoodsBili.Query_osByCond("商品ID=" + int_商品ID_拆前.ToString());
             if (os_Deci == null || os_Deci.objs.Length < 1)
             {
                 return "拆分商品没有拆分比例";
@@ -300,7 +300,7 @@ namespace Parameters.KuCun
                 return "拆分比例不能小于等于0";
             }
 
-            o_Goods oGoods_拆后 = (o_Goods)biz_Goods.Query_oByID(int_商品ID_拆后.ToString());
+            o_Goods oGoods_拆后 = biz_Goods.Query_oByID(int_商品ID_拆后.ToString());
             if (oGoods_拆后 == null)
             {
                 return "商品ID=" + int_商品ID_拆后.ToString();
@@ -312,7 +312,7 @@ namespace Parameters.KuCun
             // stock in the warehouse.
             if (int库存ID != 0)//按库存跟踪拆分单个
             {
-                os_NowLib_ = (os_NowLib)biz_NowLib.Query_osByCond("库存ID = " + int库存ID.ToString());
+                os_NowLib_ = biz_NowLib.Query_osByCond("库存ID = " + int库存ID.ToString());
                 if (os_NowLib_ != null)
                 {
                     if (os_NowLib_.objs.Length == 0)
@@ -327,7 +327,7 @@ namespace Parameters.KuCun
             else//按商品拆分
             {
                 deci_库存数量 = new db_NowLib().SelectByID_库存数量(int_商品ID_拆前, int_仓库ID);
-                os_NowLib_ = (os_NowLib)biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_拆前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
+                os_NowLib_ = biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_拆前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
             }
 
             // The stock check happens before the transaction, so too little stock returns a
@@ -374,7 +374,7 @@ namespace Parameters.KuCun
                 }
                 else
                 {
-                    o_NowLib oNowLib_ = (o_NowLib)biz_NowLib.Query_oByID(int库存ID.ToString());
+                    o_NowLib oNowLib_ = biz_NowLib.Query_oByID(int库存ID.ToString());
                     if (oNowLib_ == null)
                     {
                         throw new Exception("不存在库存ID=" + int库存ID);
@@ -476,13 +476,13 @@ namespace Parameters.KuCun
         /// <returns></returns>
         public static string Do_商品合并(int int_仓库ID, int int_商品ID_合并前, decimal deci_合并前数量, int 库存ID)
         {
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(int_商品ID_合并前.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(int_商品ID_合并前.ToString());
             if (oGoods == null)
             {
                 return "商品ID=" + int_商品ID_合并前.ToString();
             }
 
-            os_GoodsBili os_Deci = (os_GoodsBili)biz_GoodsBili.Query_osByCond("下级ID=" + int_商品ID_合并前.ToString());
+            os_GoodsBili os_Deci = biz_GoodsBili.Query_osByCond("下级ID=" + int_商品ID_合并前.ToString());
             if (os_Deci == null || os_Deci.objs.Length < 1)
             {
                 return "拆分商品没有拆分比例";
@@ -500,7 +500,7 @@ namespace Parameters.KuCun
             }
 
             int int_商品ID_下级 = oGoodsBili.下级ID;
-            o_Goods oGoods_下级 = (o_Goods)biz_Goods.Query_oByID(int_商品ID_下级.ToString());
+            o_Goods oGoods_下级 = biz_Goods.Query_oByID(int_商品ID_下级.ToString());
             if (oGoods_下级 == null)
             {
                 return "商品ID=" + int_商品ID_下级.ToString();
@@ -512,7 +512,7 @@ namespace Parameters.KuCun
             // This happens outside the try, so the exception reaches the caller.
             if (库存ID != 0)//按库存跟踪合并
             {
-                os_NowLib_ = (os_NowLib)biz_NowLib.Query_osByCond("库存ID = " + 库存ID.ToString());
+                os_NowLib_ = biz_NowLib.Query_osByCond("库存ID = " + 库存ID.ToString());
                 if (os_NowLib_ == null)
                 {
                     throw new Exception("不存在库存ID=" + 库存ID);
@@ -538,7 +538,7 @@ namespace Parameters.KuCun
 
             if (库存ID == 0)
             {
-                os_NowLib_ = (os_NowLib)biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_合并前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
+                os_NowLib_ = biz_NowLib.Query_osByCond("商品ID=" + int_商品ID_合并前.ToString() + " and 仓库ID=" + int_仓库ID.ToString());
                 if (os_NowLib_ == null)
                 {
                     return "不存在库存，商品ID=" + int_商品ID_合并前.ToString();
@@ -573,7 +573,7 @@ namespace Parameters.KuCun
                 }
                 else
                 {
-                    o_NowLib oNowLib_ = (o_NowLib)biz_NowLib.Query_oByID(库存ID.ToString());
+                    o_NowLib oNowLib_ = biz_NowLib.Query_oByID(库存ID.ToString());
                     if (oNowLib_ == null)
                     {
                         throw new Exception("不存在库存ID=" + 库存ID);
@@ -715,7 +715,7 @@ namespace Parameters.KuCun
                 {
                     //先判断该加工材料是否记库存
                     int int_材料商品ID = list_原料[i][0].商品ID;
-                    o_Goods oGoods_材料 = (o_Goods)biz_Goods.Query_oByID(int_材料商品ID.ToString());
+                    o_Goods oGoods_材料 = biz_Goods.Query_oByID(int_材料商品ID.ToString());
                     if (oGoods_材料 == null)
                     {
                         throw new Exception("查找不到材料商品ID=" + int_材料商品ID.ToString());
@@ -782,7 +782,7 @@ namespace Parameters.KuCun
                     }
 
                     // The error text says material, but this lookup is for the product goods.
-                    o_Goods oGoods_产品 = (o_Goods)biz_Goods.Query_oByID(Int_商品ID.ToString());
+                    o_Goods oGoods_产品 = biz_Goods.Query_oByID(Int_商品ID.ToString());
                     if (oGoods_产品 == null)
                     {
                         throw new Exception("查找不到材料商品ID=" + Int_商品ID.ToString());

@@ -20,7 +20,7 @@ namespace Parameters.KuCun
         /// <param name="s调库方式"></param>
         public static string AuditingPiaoTo(string s调库票ID, string s调库方式)
         {
-            o_Piao_To o = (o_Piao_To)biz_Piao_To.Query_oByID(s调库票ID);
+            o_Piao_To o = biz_Piao_To.Query_oByID(s调库票ID);
             if (o == null)
             {
                 return "此单据在系统内已经不存在。";
@@ -37,7 +37,7 @@ namespace Parameters.KuCun
             }
             
             //取得帐
-            os_Soldalix_To objs = (os_Soldalix_To)biz_Soldalix_To.Query_osByCond("调库票ID=" + o.调库票ID.ToString());
+            os_Soldalix_To objs = biz_Soldalix_To.Query_osByCond("调库票ID=" + o.调库票ID.ToString());
             // A slip with no ledger lines is refused before the transaction starts, so nothing
             // needs rolling back.
             if (objs == null || objs.objs == null || objs.objs.Length < 1)
@@ -155,8 +155,8 @@ namespace Parameters.KuCun
             o.批号 =  oSoldalixTo.批号;
             // When negation is requested, quantity and secondary quantity change sign, which turns
             // the same ledger line into a removal from stock.
-            o.数量 =  oSoldalixTo.数量 * (decimal)(bl_数量成本取反 ? -1 : 1);
-            o.副数量 = oSoldalixTo.副数量 * (decimal)(bl_数量成本取反 ? -1 : 1);
+            o.数量 =  oSoldalixTo.数量 * (bl_数量成本取反 ? -1 : 1);
+            o.副数量 = oSoldalixTo.副数量 * (bl_数量成本取反 ? -1 : 1);
             o.供应商ID = oSoldalixTo.帐供应商ID;
             return o;
         }
@@ -182,7 +182,7 @@ namespace Parameters.KuCun
                 int int商品ID = ((o_Soldalix_To)oSoldalixTo).商品ID;
                 // The moving-average cost is updated with the line amount, negated on the removal
                 // side.
-                string s金额 = 成本核算.ComputeAndRefresh_成本核算(int商品ID.ToString(), ((o_Soldalix_To)oSoldalixTo).金额 * (decimal)(bl_数量成本取反 ? -1 : 1));
+                string s金额 = 成本核算.ComputeAndRefresh_成本核算(int商品ID.ToString(), ((o_Soldalix_To)oSoldalixTo).金额 * (bl_数量成本取反 ? -1 : 1));
                 if (s金额.Trim() != "")
                     return s金额;
             }
@@ -200,7 +200,7 @@ namespace Parameters.KuCun
             try
             {
                 
-                o_Piao_To pt = (o_Piao_To)biz_Piao_To.Query_oByID(oPiaoToID);
+                o_Piao_To pt = biz_Piao_To.Query_oByID(oPiaoToID);
                 if (pt == null)
                 {
                     throw new Exception("无法获取数据"+oPiaoToID+"的对象");         

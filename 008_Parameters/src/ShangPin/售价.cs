@@ -34,7 +34,7 @@ namespace Parameters.ShangPin
 
             if (oCustomer != null && oCustomer.顾客类型ID > 0)
             {
-                o_CustomerType oCustomerType = (o_CustomerType)biz_CustomerType.Query_oByID(oCustomer.顾客类型ID.ToString());
+                o_CustomerType oCustomerType = biz_CustomerType.Query_oByID(oCustomer.顾客类型ID.ToString());
                 if (oCustomerType != null)
                 {
                     decRule = oCustomerType.折扣;
@@ -93,7 +93,7 @@ namespace Parameters.ShangPin
         /// </summary>
         public static decimal Compute_销售价格(string sCustomerID,string sGoodsID)
         {
-            o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID(sGoodsID);
+            o_Goods oGoods = biz_Goods.Query_oByID(sGoodsID);
 
             if (oGoods == null)
             {
@@ -138,7 +138,7 @@ namespace Parameters.ShangPin
                     if (oCustomer.是否默认顾客 != 1)
                     {
 
-                        o_HistoryPrice his = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond(" a.客户ID=" + oCustomer.顾客ID.ToString() + " and a.商品ID=" + oGoods.商品ID.ToString());
+                        o_HistoryPrice his = biz_HistoryPrice.Query_oByCond(" a.客户ID=" + oCustomer.顾客ID.ToString() + " and a.商品ID=" + oGoods.商品ID.ToString());
 
                         if (his != null)
                         {
@@ -188,7 +188,7 @@ namespace Parameters.ShangPin
             //顾客类型折扣
             if ((oCustomer != null) && (((o_Customer)oCustomer).顾客类型ID > 0))
             {
-                o_CustomerType oCustomerType = (o_CustomerType)biz_CustomerType.Query_oByID(((o_Customer)oCustomer).顾客类型ID.ToString());
+                o_CustomerType oCustomerType = biz_CustomerType.Query_oByID(((o_Customer)oCustomer).顾客类型ID.ToString());
 
                 if (oCustomerType != null)
                 {

@@ -148,7 +148,7 @@ namespace Parameters.ShangPin
         public static string Check_InLib_序列号(int int_入库票ID, string str入库方式, bool is_反审核)
         {
             List<stru_多序列号检查> lst_多序列号 = new List<stru_多序列号检查>();
-            os_Soldalix_In os入库 = (os_Soldalix_In)biz_Soldalix_In.Query_osByCond("入库票ID=" + int_入库票ID);
+            os_Soldalix_In os入库 = biz_Soldalix_In.Query_osByCond("入库票ID=" + int_入库票ID);
             // A receipt with no lines is treated as nothing to check, unlike the sales and
             // transfer checks, which report a lookup failure.
             if (os入库 == null || os入库.objs == null || os入库.objs.Length < 1)
@@ -258,7 +258,7 @@ namespace Parameters.ShangPin
         public static string Check_OutLib_序列号(int int销售票ID, string str_增加或删除)
         {
             List<stru_多序列号检查> lst_多序列号 = new List<stru_多序列号检查>();
-            os_Soldalix_Out os销售 = (os_Soldalix_Out)biz_Soldalix_Out.Query_osByCond("出库票ID=" + int销售票ID);
+            os_Soldalix_Out os销售 = biz_Soldalix_Out.Query_osByCond("出库票ID=" + int销售票ID);
             // Only a null result is reported; an empty result with null objs would throw in the
             // loop below.
             if (os销售 == null)
@@ -332,7 +332,7 @@ namespace Parameters.ShangPin
         public static string Check_ToLib_序列号(int int调库票ID, String s调库方式, int 从仓库ID, int 到仓库ID)
         {
             List<stru_多序列号检查> lst_多序列号 = new List<stru_多序列号检查>();
-            os_Soldalix_To os调拨 = (os_Soldalix_To)biz_Soldalix_To.Query_osByCond("调库票ID=" + int调库票ID);
+            os_Soldalix_To os调拨 = biz_Soldalix_To.Query_osByCond("调库票ID=" + int调库票ID);
             if (os调拨 == null || os调拨.objs == null || os调拨.objs.Length < 1)
             {
                 return "调拨查询失败";

@@ -10,7 +10,7 @@ namespace Parameters.ShangPin
         public static decimal Get_平均成本价(string str_商品ID)
         {
             decimal num = 0;
-            o_Goods o_Goods = (o_Goods)biz_Goods.Query_oByID(str_商品ID);
+            o_Goods o_Goods = biz_Goods.Query_oByID(str_商品ID);
             if (o_Goods == null)
             {
                 return 0;
@@ -24,7 +24,7 @@ namespace Parameters.ShangPin
             }
             else
             {
-                o_NowLib o_NowLib = (o_NowLib)biz_NowLib.Query_oByCond("商品ID=" + str_商品ID);
+                o_NowLib o_NowLib = biz_NowLib.Query_oByCond("商品ID=" + str_商品ID);
                 if (o_NowLib != null)
                 {
                     num = o_NowLib.进价;
@@ -35,7 +35,7 @@ namespace Parameters.ShangPin
 
         public static string ComputeAndRefresh_成本核算(string str_商品Id, decimal deci_增减金额)
         {
-            o_Goods o_Goods = (o_Goods)biz_Goods.Query_oByID(str_商品Id);
+            o_Goods o_Goods = biz_Goods.Query_oByID(str_商品Id);
             // Goods marked as not tracked in stock are skipped and treated as success.
             if (o_Goods.不计算库存 == 1)
             {
@@ -79,7 +79,7 @@ namespace Parameters.ShangPin
             string result;
             try
             {
-                o_Goods o_Goods = (o_Goods)biz_Goods.Query_oByID(num.ToString());
+                o_Goods o_Goods = biz_Goods.Query_oByID(num.ToString());
                 oPriceChange.当时金额 = o_Goods.库存总金额;
                 oPriceChange.时间 = DateTime.Now;
                 // Price before the change is the total value divided by the current quantity. For
@@ -165,7 +165,7 @@ namespace Parameters.ShangPin
         /// </summary>
         private static string Deal_批次合并(bool bl_进价区分, bool bl_供应商区分)
         {
-            os_NowLib os_NowLib = (os_NowLib)biz_NowLib.Query_库存批次重复(bl_进价区分, bl_供应商区分);
+            os_NowLib os_NowLib = biz_NowLib.Query_库存批次重复(bl_进价区分, bl_供应商区分);
             int num = 0;
             bool flag = false;
             // With no result or a single record, there is nothing to merge and the method returns

@@ -26,7 +26,7 @@ namespace Parameters.XiaoShou
                 return Frame.global_Set.ERROR;
             }
 
-            m_oCustomer = (o_Customer)biz_Customer.Query_oByID(sCustomerID);
+            m_oCustomer = biz_Customer.Query_oByID(sCustomerID);
             if (m_oCustomer == null)
             {
                 return Frame.global_Set.ERROR;
@@ -91,7 +91,7 @@ namespace Parameters.XiaoShou
                 }
                 // The balance is re-read after the update so the recorded balance is the one the
                 // database holds, not a value computed in memory.
-                m_oCustomer = (o_Customer)biz_Customer.Query_oByID(sCustomerID);
+                m_oCustomer = biz_Customer.Query_oByID(sCustomerID);
 
                 m_oIncomming.积分余额 = m_oCustomer.积分;
                 if (m_oIncomming.积分余额 < 0)
@@ -133,7 +133,7 @@ namespace Parameters.XiaoShou
                 return Frame.global_Set.ERROR;
           }
             
-            m_CustomerInfo = (o_Customer)biz_Customer.Query_oByID (int_CustomerID.ToString ());
+            m_CustomerInfo = biz_Customer.Query_oByID (int_CustomerID.ToString ());
 
             if (m_CustomerInfo == null)
             {
@@ -168,7 +168,7 @@ namespace Parameters.XiaoShou
             {
                 throw new System.Exception("更新客户积分失败!");
             }
-            m_CustomerInfo = (o_Customer)biz_Customer.Query_oByID(int_CustomerID.ToString());
+            m_CustomerInfo = biz_Customer.Query_oByID(int_CustomerID.ToString());
 
             p.积分余额 = m_CustomerInfo.积分;
             if (p.积分余额 < 0)

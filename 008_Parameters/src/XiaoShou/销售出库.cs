@@ -22,7 +22,7 @@ namespace Parameters.XiaoShou
             base_db.dbFunction.BeginTransaction();
             try
             {
-                o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_oByID(oPiaoOutID);
+                o_Piao_Out oPiaoOut = biz_Piao_Out.Query_oByID(oPiaoOutID);
 
                 if (oPiaoOut == null)
                     throw new NoSendMessageException("没找到该票！票ID:" + oPiaoOutID + "");
@@ -73,7 +73,7 @@ namespace Parameters.XiaoShou
                 auditing_销售审核_直接抛出异常(stru_销售收款, ref 付款记录ID_微信支付, ref 付款记录ID_支付宝支付);
 
 
-                o_Piao_Out o = (o_Piao_Out)biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
+                o_Piao_Out o = biz_Piao_Out.Query_oByID(stru_销售收款.Int_票ID.ToString());
                 if (o == null)
                     throw new NoSendMessageException("在[销售审核_直接抛出异常]函数中，查找单据失败！");
 
@@ -121,7 +121,7 @@ namespace Parameters.XiaoShou
             #region 1 读取数据 和 数据验证
 
             //读销售票
-            o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_PiaoByID(stru_销售收款.Int_票ID.ToString());
+            o_Piao_Out oPiaoOut = biz_Piao_Out.Query_PiaoByID(stru_销售收款.Int_票ID.ToString());
 
             if (oPiaoOut == null)
                 throw new System.Exception("在函数Selet_Soldalix_Out(ID上没找到数据!)");
@@ -129,12 +129,12 @@ namespace Parameters.XiaoShou
             if (oPiaoOut.票状态 != "未审核")
                 throw new System.Exception("该票不是未审核票,审核失败！");
 
-            o_Customer oCustomer = (o_Customer)biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
+            o_Customer oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
             if (oCustomer == null)
                 throw new System.Exception("没找到该顾客！ID：" + oPiaoOut.顾客ID.ToString());
 
             //读出库帐
-            os_Soldalix_Out oOut = (os_Soldalix_Out)biz_Soldalix_Out.Query_osByCond("SELECT * FROM 表_账_销售出库帐 WHERE  销售票ID=" + oPiaoOut.销售票ID.ToString());
+            os_Soldalix_Out oOut = biz_Soldalix_Out.Query_osByCond("SELECT * FROM 表_账_销售出库帐 WHERE  销售票ID=" + oPiaoOut.销售票ID.ToString());
 
             if (oOut == null || oOut.objs == null || oOut.objs.Length < 1)
                 throw new System.Exception("该票没有明细帐,没发现数据出错！");
@@ -324,7 +324,7 @@ namespace Parameters.XiaoShou
                 stru.优惠额 = 0;
 
                 // The asset category is the one flagged 是否默认=1.
-                o_Finance_ZiChan oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("SELECT * FROM dbo.表_财务_资产分类 WHERE 是否默认=1");
+                o_Finance_ZiChan oZiChan = biz_Finance_ZiChan.Query_oByCond("SELECT * FROM dbo.表_财务_资产分类 WHERE 是否默认=1");
 
                 stru.资产分类ID = oZiChan.资产分类ID;
 
@@ -526,7 +526,7 @@ namespace Parameters.XiaoShou
                 {
                     int_微信次数--;
 
-                    o_FinanceRecord o_wx = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond("SELECT * FROM dbo.表_财务_资金往来记账 WHERE  ID=" + int_付款记录ID_微信支付交易号 + "");
+                    o_FinanceRecord o_wx = biz_FinanceRecord.Query_oByCond("SELECT * FROM dbo.表_财务_资金往来记账 WHERE  ID=" + int_付款记录ID_微信支付交易号 + "");
 
                     if (o_wx == null)
                         continue;
@@ -546,7 +546,7 @@ namespace Parameters.XiaoShou
                 {
                     int_支付宝次数--;
 
-                    o_FinanceRecord o_ZFB = (o_FinanceRecord)biz_FinanceRecord.Query_oByCond("SELECT * FROM dbo.表_财务_资金往来记账 WHERE  ID=" + int_付款记录ID_支付宝支付交易号 + "");
+                    o_FinanceRecord o_ZFB = biz_FinanceRecord.Query_oByCond("SELECT * FROM dbo.表_财务_资金往来记账 WHERE  ID=" + int_付款记录ID_支付宝支付交易号 + "");
 
                     if (o_ZFB == null)
                         continue;
@@ -631,7 +631,7 @@ namespace Parameters.XiaoShou
                 return "";
 
 
-            oHP = (o_HistoryPrice)biz_HistoryPrice.Query_oByCond(strSql);
+            oHP = biz_HistoryPrice.Query_oByCond(strSql);
 
             if (oHP == null)
             {
@@ -779,7 +779,7 @@ namespace Parameters.XiaoShou
                 #region  1数据读取
 
                 #region 1.1获取票信息
-                o_Piao_Out oPiaoOut = (o_Piao_Out)biz_Piao_Out.Query_PiaoByID(str_票ID);
+                o_Piao_Out oPiaoOut = biz_Piao_Out.Query_PiaoByID(str_票ID);
 
                 if (oPiaoOut == null)
                     throw new NoSendMessageException("在函数Selet_Soldalix_Out(ID上没找到数据!)");
@@ -798,7 +798,7 @@ namespace Parameters.XiaoShou
                 #endregion
 
                 #region 1.2读取所有帐信息
-                os_Soldalix_Out oOut = (os_Soldalix_Out)biz_Soldalix_Out.Query_osByCond("SELECT * FROM 表_账_销售出库帐 WHERE  销售票ID=" + oPiaoOut.销售票ID.ToString());
+                os_Soldalix_Out oOut = biz_Soldalix_Out.Query_osByCond("SELECT * FROM 表_账_销售出库帐 WHERE  销售票ID=" + oPiaoOut.销售票ID.ToString());
 
                 if (oOut == null || oOut.objs == null || oOut.objs.Length < 1)
                     throw new NoSendMessageException("该票没有明细帐,没发现数据出错！");
@@ -848,7 +848,7 @@ namespace Parameters.XiaoShou
 
                 #region 3顾客积分和付款
 
-                o_Customer oCustomer = (o_Customer)biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
+                o_Customer oCustomer = biz_Customer.Query_oByID(oPiaoOut.顾客ID.ToString());
 
                 if (oCustomer == null)
                     throw new System.Exception("没找到该顾客！ID：" + oPiaoOut.顾客ID.ToString());
@@ -861,7 +861,7 @@ namespace Parameters.XiaoShou
                     // redemption record for the ticket and throws without one.
                     if (oPiaoOut.付款说明.Contains("预付") == true)
                     {
-                        o_JiFen_DuiXian oJiFenDuiXian = (o_JiFen_DuiXian)biz_JiFen_DuiXian.Query_oByCond("SELECT *  FROM [表_顾客积分兑现] WHERE 销售票ID=" + oPiaoOut.销售票ID.ToString());
+                        o_JiFen_DuiXian oJiFenDuiXian = biz_JiFen_DuiXian.Query_oByCond("SELECT *  FROM [表_顾客积分兑现] WHERE 销售票ID=" + oPiaoOut.销售票ID.ToString());
 
                         if (oJiFenDuiXian == null)
                             throw new System.Exception("没找到该票的积分兑现记录！");
@@ -930,7 +930,7 @@ namespace Parameters.XiaoShou
             string str_return = "";
 
             // All receivable records linked to the ticket are loaded. A null result skips voiding.
-            os_YingSF_rec oyingfu = (os_YingSF_rec)biz_YingSF_rec.Query_应收付记录("SELECT * FROM dbo.表_财务_应收付款记账 WHERE 关联票ID=" + (string)str_票ID);
+            os_YingSF_rec oyingfu = biz_YingSF_rec.Query_应收付记录("SELECT * FROM dbo.表_财务_应收付款记账 WHERE 关联票ID=" + (string)str_票ID);
 
             o_YingSF_rec o = null;
 
@@ -1075,7 +1075,7 @@ namespace Parameters.XiaoShou
             // overdue.
             if (deci_销售数量 <= 0)
             {
-                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID((string)str_商品ID);
+                o_Goods oGoods = biz_Goods.Query_oByID((string)str_商品ID);
 
                 string[] dd1 = new string[6];
                 dd1[0] = str_return;
@@ -1093,7 +1093,7 @@ namespace Parameters.XiaoShou
             // returning -5 gives 3 < 5, which is flagged.
             if (deci_销售数量 < -deci_总数量)
             {
-                o_Goods oGoods = (o_Goods)biz_Goods.Query_oByID((string)str_商品ID);
+                o_Goods oGoods = biz_Goods.Query_oByID((string)str_商品ID);
 
                 str_return = str_return + " " + oGoods.品名 + " 退货数量大于销售数量！";
 

@@ -18,11 +18,11 @@ namespace Parameters.XiaoShou
             db_conn.BeginTransaction();
             try
             {
-                o_Piao_Out_Order o_Piao_Out_Order = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(str_订单票ID);//销售订单票
+                o_Piao_Out_Order o_Piao_Out_Order = biz_Piao_Out_Order.Query_oByID(str_订单票ID);//销售订单票
                 if (o_Piao_Out_Order == null)
                     throw new System.Exception("Create_PiaoSoldalix_采购订单:销售订单【ID=" + str_订单票ID + "】为空");
 
-                os_Soldalix_Out_Order os_Soldalix_Out_Order = (os_Soldalix_Out_Order)biz_Soldalix_Out_Order.Query_osByCond("where 订单票ID=" + o_Piao_Out_Order.订单票ID.ToString());
+                os_Soldalix_Out_Order os_Soldalix_Out_Order = biz_Soldalix_Out_Order.Query_osByCond("where 订单票ID=" + o_Piao_Out_Order.订单票ID.ToString());
 
                 if (os_Soldalix_Out_Order == null || os_Soldalix_Out_Order.objs == null || os_Soldalix_Out_Order.objs.Length < 1)//销售订单帐必须有记录，才能为它生成采购订单
                     throw new System.Exception("Create_PiaoSoldalix_采购订单:销售订单帐为空");
@@ -30,7 +30,7 @@ namespace Parameters.XiaoShou
                 o_Piao_In_Order o_Piao_In_Order = new o_Piao_In_Order();//采购订单票
 
                 // If no supplier with this name exists, 供应商ID keeps its default.
-                o_Supplier o_Supplier = (o_Supplier)biz_Supplier.Query_oByCond("where 供应商名称='无供应商'");//供应商:无供应商
+                o_Supplier o_Supplier = biz_Supplier.Query_oByCond("where 供应商名称='无供应商'");//供应商:无供应商
                 if (o_Supplier != null)
                     o_Piao_In_Order.供应商ID = o_Supplier.供应商ID;
 
@@ -42,7 +42,7 @@ namespace Parameters.XiaoShou
 
                 // Appends the source order's details after its existing note. A "|" separator is
                 // added only when that note is non-empty.
-                o_Piao_In_Order.备注 =((string)( o_Piao_Out_Order.备注) + (string.IsNullOrEmpty(o_Piao_Out_Order.备注)?"":"|") + "[销售订单票] " + o_Piao_Out_Order.票号 + " 出票" + o_Piao_Out_Order.经办人);
+                o_Piao_In_Order.备注 =(o_Piao_Out_Order.备注 + (string.IsNullOrEmpty(o_Piao_Out_Order.备注)?"":"|") + "[销售订单票] " + o_Piao_Out_Order.票号 + " 出票" + o_Piao_Out_Order.经办人);
 
                 // The warehouse is fixed only in chain mode with a restricted warehouse. Otherwise
                 // 仓库ID keeps its default.
@@ -57,7 +57,7 @@ namespace Parameters.XiaoShou
                 decimal decTotal金额 = 0;
                 foreach (o_Soldalix_Out_Order o_Soldalix_Out_Order in os_Soldalix_Out_Order.objs)
                 {
-                    o_Goods o_Goods = (o_Goods)biz_Goods.Query_oByID(o_Soldalix_Out_Order.商品ID.ToString());
+                    o_Goods o_Goods = biz_Goods.Query_oByID(o_Soldalix_Out_Order.商品ID.ToString());
                     if (o_Goods == null)
                         throw new System.Exception("Create_PiaoSoldalix_采购订单:商品id【" + o_Soldalix_Out_Order.商品ID.ToString() + "】，不存在");
                     // Goods flagged as not tracked in stock get no purchase line and do not count
@@ -155,7 +155,7 @@ namespace Parameters.XiaoShou
             db_conn.BeginTransaction();
             try
             {
-                o_Piao_Out_Order o_Piao_Out_Order = (o_Piao_Out_Order)biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID);//销售订单
+                o_Piao_Out_Order o_Piao_Out_Order = biz_Piao_Out_Order.Query_oByID(oPiaoOutOrderID);//销售订单
 
                 if (o_Piao_Out_Order == null)
                     throw new System.Exception("Delete_PiaoSoldalix_销售订单:销售订单【ID=" + oPiaoOutOrderID + "】不存在，Delete失败");
@@ -167,7 +167,7 @@ namespace Parameters.XiaoShou
 
                 if (o_Piao_Out_Order.状态 == "核准")
                 {
-                    os_Piao_Out os_Piao_Out = (os_Piao_Out)biz_Piao_Out.Query_osByCond("where 订单票ID=" + o_Piao_Out_Order.订单票ID.ToString());//用于查销售票
+                    os_Piao_Out os_Piao_Out = biz_Piao_Out.Query_osByCond("where 订单票ID=" + o_Piao_Out_Order.订单票ID.ToString());//用于查销售票
                     if (os_Piao_Out != null && os_Piao_Out.objs.Length > 0)
                         throw new System.Exception("Delete_PiaoSoldalix_销售订单:根据本销售订单生成的销售票单不为空，不能删除");
                 }
