@@ -25,8 +25,8 @@ namespace ItemsSetting
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            dec_单品提成 = txt_单品提成.Text.Trim() == "" ? (decimal?)null : DataType.strToDecimal(txt_单品提成.Text);
-            dec_百分批提成 = txt_百分批提成.Text.Trim() == "" ? (decimal?)null : DataType.strToDecimal(txt_百分批提成.Text);
+            dec_单品提成 = txt_单品提成.Text.Trim() == "" ? null : DataType.strToDecimal(txt_单品提成.Text);
+            dec_百分批提成 = txt_百分批提成.Text.Trim() == "" ? null : DataType.strToDecimal(txt_百分批提成.Text);
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -361,7 +361,7 @@ namespace ItemsSetting
                 {
                     for (int i = 0; i < par.objs.Length; i++)
                     {
-                        int iID = ((o_CustomerAppend)par.objs[i]).信息ID;
+                        int iID = par.objs[i].信息ID;
 
                         // Each extra record is passed to the data layer one at a time by its ID;
                         // an empty result (null) skips the loop entirely.

@@ -228,7 +228,7 @@ namespace ItemsSetting
             f._strOperatorType = "Edit";
             f._CustomerTreeNumber = cus0.分类编号;
             Parameters.o_CustomerTree o_ct = (Parameters.o_CustomerTree)getCustomerTree("SELECT * FROM tb_CustomerTree WHERE ID=" + (cus0.分类编号 ?? "").Replace("'", "''") + "");
-            f._CustomerTreeText = (string)((o_ct == null) ? "" : o_ct.名称);
+            f._CustomerTreeText = (o_ct == null) ? "" : o_ct.名称;
             // Only Cancel skips the refresh, so any other dialog result reloads the list.
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {

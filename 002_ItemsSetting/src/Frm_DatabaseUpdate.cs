@@ -19,7 +19,7 @@ namespace ItemsSetting
         }
         private void Frm_DatabaseUpdate_Load(object sender, EventArgs e)
         {
-            this.lb_DbPath.Text = "正在使用的数据库：" + ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).conMsg.sIniDataBase;
+            this.lb_DbPath.Text = "正在使用的数据库：" + Frame.Database.base_db.dbFunction.conMsg.sIniDataBase;
 
             this.refresh_version();
         }
@@ -83,7 +83,7 @@ namespace ItemsSetting
                 if (new_ver == "1.2")
                     old_ver = "1.10";
 
-                bool fal = ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).ExecuteUpdateSQL(sql, old_ver, new_ver);
+                bool fal = Frame.Database.base_db.dbFunction.ExecuteUpdateSQL(sql, old_ver, new_ver);
                 if (fal)
                 {
                     this._is_强制关闭程序 = true;
@@ -233,12 +233,12 @@ namespace ItemsSetting
 
             string mdbPath = Frame.global_Set.AppStartPath + "\\MSADict\\" + Frame.global_Set.sIniDataBase + "\\BELVIMEX.mdb";
 
-            ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).DbConnect1.Close();
+            Frame.Database.base_db.dbFunction.DbConnect1.Close();
             Frame.Database.DBCommonObject.CompactAccess(mdbPath);
 
             Frame.Database.ConnectMsg conMsg = new Frame.Database.ConnectMsg();
             conMsg.Read_XML_File();
-            ((Frame.Database.DBConnect)Frame.Database.base_db.dbFunction).IniConnect(conMsg);
+            Frame.Database.base_db.dbFunction.IniConnect(conMsg);
 
             MessageBox.Show("压缩数据库【完成】！");
         }

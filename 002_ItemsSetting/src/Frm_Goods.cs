@@ -135,8 +135,8 @@ namespace ItemsSetting
                     // top level the category is left empty for the user to choose.
                     if (GoodsTypeTree.SelectedNode.Level >= 1)
                     {
-                        frmAdd._GoodsTypeNumber = (string)((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
-                        frmAdd._GoodsTypeName = (string)GoodsTypeTree.SelectedNode.Text;
+                        frmAdd._GoodsTypeNumber = ((o_GoodsType)GoodsTypeTree.SelectedNode.Tag).分类编号;
+                        frmAdd._GoodsTypeName = GoodsTypeTree.SelectedNode.Text;
                     }
                 }
 

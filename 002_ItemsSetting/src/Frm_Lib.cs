@@ -310,7 +310,7 @@ namespace ItemsSetting {
 		/// A null result, a null array and an empty array all leave the grid empty.
 		/// </summary>
 		private void RefreshData() { 
-			Parameters.os_Lib os = (Parameters.os_Lib)Parameters.biz_Lib.QueryAll(); 
+			Parameters.os_Lib os = Parameters.biz_Lib.QueryAll(); 
 			if (os == null) {
 				dgv_Main.Rows.Clear();
 				return;

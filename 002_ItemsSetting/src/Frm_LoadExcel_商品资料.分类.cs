@@ -243,7 +243,7 @@ namespace ItemsSetting
 
             for (int i = 0; i < dgv_Main.SelectedRows.Count; i++)
             {
-                DataGridViewRow dgvr = (DataGridViewRow)dgv_Main.Rows[dgv_Main.SelectedRows[i].Index];
+                DataGridViewRow dgvr = dgv_Main.Rows[dgv_Main.SelectedRows[i].Index];
                 dgvr.Cells[(int)Enum_商品资料导入.商品分类名称].Value = oGoodsType.名称;
                 dgvr.Cells[(int)Enum_商品资料导入.商品分类ID].Value = oGoodsType.分类ID;
                 dgvr.Cells[(int)Enum_商品资料导入.商品分类编号].Value = oGoodsType.分类编号;

@@ -65,7 +65,7 @@ namespace ItemsSetting
         {
             if (File.Exists(txt_Excel文件路径.Text))
             {
-                do_读取excel((String)txt_Excel文件路径.Text);
+                do_读取excel(txt_Excel文件路径.Text);
             }
             else
             {
