@@ -586,9 +586,9 @@ namespace Frame
             {
                 e.KeyChar = (' ');
             }
-            else if ((int)e.KeyChar >= 65280 && (int)e.KeyChar <= 65375)
+            else if (e.KeyChar >= 65280 && e.KeyChar <= 65375)
             {
-                e.KeyChar = (char)((int)e.KeyChar - 65248);
+                e.KeyChar = (char)(e.KeyChar - 65248);
             }
             if (dgv_Main.CurrentRow == null)
                 return;

@@ -637,7 +637,7 @@ namespace Frame
             int ascValue = 0;
             for (int i = 0; i < words.Length; i++)
             {
-                ascValue = (int)words[i];
+                ascValue = words[i];
                 if (ascValue <= 0xff)
                 {
                     length = length + 1;
