@@ -163,7 +163,7 @@ namespace Finance
             if (dgv_票.CurrentCell == null)
                 return;
 
-            string ColumnName = (string)dgv_票.Columns[dgv_票.CurrentCell.ColumnIndex].Name;
+            string ColumnName = dgv_票.Columns[dgv_票.CurrentCell.ColumnIndex].Name;
 
             if (ColumnName == 收款额.Name
                 || ColumnName == 优惠额.Name)

@@ -455,7 +455,7 @@ namespace Finance
         /// </summary>
         void Init资产分类()
         {
-            os_Finance_ZiChan os = (os_Finance_ZiChan)biz_Finance_ZiChan.Query_osByCond(" true order by 编号;");
+            os_Finance_ZiChan os = biz_Finance_ZiChan.Query_osByCond(" true order by 编号;");
             
             if (os != null && os.objs != null)
                 for (int i = 0; i < os.objs.Length; i++)
@@ -487,7 +487,7 @@ namespace Finance
 
             // Single quotes are doubled so a category name containing ' stays inside the SQL
             // string literal.
-            o_Finance_ZiChan oZiChan = (o_Finance_ZiChan)biz_Finance_ZiChan.Query_oByCond("名称='" + cb_资产分类.Text.Replace("'", "''") + "'");
+            o_Finance_ZiChan oZiChan = biz_Finance_ZiChan.Query_oByCond("名称='" + cb_资产分类.Text.Replace("'", "''") + "'");
             if (oZiChan == null)
             {
                 MessageBox.Show("该资产分类不存在", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -413,7 +413,7 @@ namespace Finance
             // Without the "更改日期" right the date input is disabled, so the saved date is always the
             // current business date.
             this._IsHave_日期修改权 = Parameters.biz_Right.os_NowOperatorRights.HaveRight("财务-台账", "更改日期");
-            this.img_Big.Image = (System.Drawing.Image)Common.CommonBiz.GetImageResource("btn_小资料32");
+            this.img_Big.Image = Common.CommonBiz.GetImageResource("btn_小资料32");
             this.dateInput_日期.Value = Parameters.Biz_Common.CurrentDate();
             this.dateInput_日期.Enabled = this._IsHave_日期修改权;
             // This overrides the designer's item height of 17 so each entry's image fits in the
@@ -432,7 +432,7 @@ namespace Finance
 
         private void Init_资产分类()
         {
-            Parameters.os_Finance_ZiChan os_资产 = (Parameters.os_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_osByCond("1=1");
+            Parameters.os_Finance_ZiChan os_资产 = Parameters.biz_Finance_ZiChan.Query_osByCond("1=1");
             if (os_资产 != null && os_资产.objs != null && os_资产.objs.Length > 0)
             {
                 DevComponents.Editors.ComboItem item;
@@ -446,7 +446,7 @@ namespace Finance
                     temp = os_资产.objs[i];
                     item = new DevComponents.Editors.ComboItem();
                     item.Text = temp.名称;
-                    item.Image = (System.Drawing.Image)Common.CommonBiz.GetImageResource(temp.图片编号);
+                    item.Image = Common.CommonBiz.GetImageResource(temp.图片编号);
                     item.TextLineAlignment = System.Drawing.StringAlignment.Center;
                     this.cb_从资产分类.Items.Add(item);
                     this.cb_到资产分类.Items.Add(item);
@@ -555,14 +555,14 @@ namespace Finance
                 return;
             }
 
-            Parameters.o_Finance_ZiChan o_从资产 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("[名称] = '" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
+            Parameters.o_Finance_ZiChan o_从资产 = Parameters.biz_Finance_ZiChan.Query_oByCond("[名称] = '" + this.cb_从资产分类.Text.Replace("'", "''") + "'");
             if (o_从资产 == null)
             {
                 MessageBox.Show("找不到从资产分类.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.cb_从资产分类.Focus();
                 return;
             }
-            Parameters.o_Finance_ZiChan o_到资产 = (Parameters.o_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_oByCond("[名称] = '" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
+            Parameters.o_Finance_ZiChan o_到资产 = Parameters.biz_Finance_ZiChan.Query_oByCond("[名称] = '" + this.cb_到资产分类.Text.Replace("'", "''") + "'");
             if (o_到资产 == null)
             {
                 MessageBox.Show("找不到到资产分类.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -132,8 +132,8 @@ public class FrmD_两个值输入 : Frame.FrmBaseDialog {private System.Componen
             {lb_Msg.Visible = true; 
                 lb_Msg.Text = "已经超过最大值"; 
                 lb_Msg.ForeColor = Color.Red;return;}}
-     Value_名称 = (string)txt_名称.Text; 
-     Value_信息 = (string)txt_信息.Text; 
+     Value_名称 = txt_名称.Text; 
+     Value_信息 = txt_信息.Text; 
     // Outputs are written only after the limit check passes; the OK button's own DialogResult is
     // None, so the dialog stays open on a rejected amount.
     this.DialogResult = DialogResult.OK;}}

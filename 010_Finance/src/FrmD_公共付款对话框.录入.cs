@@ -28,7 +28,7 @@ namespace Finance
                 txt_收付款对象.Text = this._oSupplier.名称;
 
                 // A zero balance hides the label rather than showing 0.00.
-                if ((decimal)(this._oSupplier.应付额) != 0)
+                if (this._oSupplier.应付额 != 0)
                 { lb_以往欠款额.Text = "欠款以往：" + this._oSupplier.应付额.ToString("#,0.00") + "元"; }
                 else { lb_以往欠款额.Visible = false; }
 

@@ -105,7 +105,7 @@ namespace Finance
 
             // An empty or all-blank message means success; any other text is the reason the void
             // failed.
-            string Memo = (string)Parameters.CaiWu.付款记录.KillRecord_收款_预收预付(o记录);
+            string Memo = Parameters.CaiWu.付款记录.KillRecord_收款_预收预付(o记录);
 
             if (Memo.Trim() != "")
             {

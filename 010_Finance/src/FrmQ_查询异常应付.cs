@@ -127,7 +127,7 @@ namespace Finance
         private void Add_异常应付(int i, decimal deci_统计应付额)
         {
             DataRow dr;
-            dr = (DataRow)_dt_应付差异.NewRow();
+            dr = _dt_应付差异.NewRow();
             dr["供应商ID"] = _dt_供应商应付.Rows[i]["供应商ID"];
             dr["供应商名称"] = _dt_供应商应付.Rows[i]["供应商名称"].ToString();
             dr["应付额"] = Convert.ToDecimal(_dt_供应商应付.Rows[i]["应付额"]);

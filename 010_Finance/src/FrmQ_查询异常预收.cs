@@ -50,7 +50,7 @@ namespace Finance {
             // Locked during the scan because each resume reads the start code again; Clear_变量
             // unlocks it.
             txt_顾客ID.Enabled = false;
-            _dt_顾客预收 = (DataTable)Common.CheckData.Get_全部顾客();
+            _dt_顾客预收 = Common.CheckData.Get_全部顾客();
             if (_dt_顾客预收 == null) {
                 return;
             }

@@ -108,7 +108,7 @@ namespace Finance
             txt_优惠额.Text = "优惠额：" + change.GetDiscountAmount().ToString("0.00") + "元";
 
             Parameters.os_Operator para;
-            para = (Parameters.os_Operator)Parameters.biz_Operator.QueryAll();
+            para = Parameters.biz_Operator.QueryAll();
 
             // With no operators to choose from, the list is left unbound and the handover can only
             // go to a name typed by hand.

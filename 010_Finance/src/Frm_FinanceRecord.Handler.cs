@@ -48,7 +48,7 @@ namespace Finance
             }
             // The object looked up from the category cell carries the entry's state; Level 1 means
             // it is already voided, so it is rejected before the user is asked to confirm.
-            os0 = (o_FinanceRecord)biz_FinanceRecord.Query_oByID(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString());
+            os0 = biz_FinanceRecord.Query_oByID(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString());
             if (os0 == null)
             {
                 MessageBox.Show("内部数据错误：没有状态值！");
@@ -65,7 +65,7 @@ namespace Finance
             }
             // The object is fetched again after confirmation rather than reusing os0, so a null
             // here is reported separately from the earlier state check.
-            os1 = (o_FinanceRecord)biz_FinanceRecord.Query_oByID(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString());
+            os1 = biz_FinanceRecord.Query_oByID(dgv.CurrentRow.Cells[s经营或资产 + "费用记录ID"].Value.ToString());
             if (os1 == null)
             {
                 MessageBox.Show("您没有损耗记帐的权限，请先『修复』后再作废这条记帐！");
@@ -73,7 +73,7 @@ namespace Finance
             }
             // Kill returns an empty string on success; any other text is shown as the failure
             // reason and nothing is refreshed.
-            s错误原因 = (string)Biz_Finance.Kill_FinanceRecord(os1);
+            s错误原因 = Biz_Finance.Kill_FinanceRecord(os1);
             if (s错误原因 != "")
             {
                 MessageBox.Show("作废记账操作失败！错误原因为：" + s错误原因);
@@ -97,7 +97,7 @@ namespace Finance
             }
             // The selected node is saved before the void because InitTree资产 rebuilds the tree, and
             // its Tag is needed afterwards to show the same content again.
-            tn = (TreeNode)tree_资产.SelectedNode;
+            tn = tree_资产.SelectedNode;
                       
             // The tree is rebuilt only when the void succeeded.
             if (KillRecord("资产", dgv_资产) == false)  return;
@@ -270,7 +270,7 @@ namespace Finance
                 Refresh_财务费用统计显示();
                 if (tabControl_查账.SelectedTab == tabItem_资产)
                 {
-                    tn = (TreeNode)tree_资产.SelectedNode;
+                    tn = tree_资产.SelectedNode;
                     InitTree资产();
                     if (tn != null)
                         ShowContent(tn.Tag.ToString());

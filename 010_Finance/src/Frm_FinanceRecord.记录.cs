@@ -96,7 +96,7 @@ namespace Finance
         private void RefreshData()
         {
             bool is资产 = this.tabControl_查账.SelectedTab != this.tabItem_经营;
-            DataGridView dgv = is资产 ? (DataGridView)this.dgv_资产 : this.dgv_经营;
+            DataGridView dgv = is资产 ? this.dgv_资产 : this.dgv_经营;
             TreeNode node = is资产 ? this.tree_资产.SelectedNode : this.tree_经营.SelectedNode;
             DateInterval date = is资产 ? this.date_日期资产 : this.date_日期经营;
             List<object> values = new List<object>();

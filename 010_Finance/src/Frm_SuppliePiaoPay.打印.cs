@@ -68,7 +68,7 @@ namespace Finance
             // only after the dialog is accepted leaves the grid unchanged on cancel.
             this.dgv_明细Excel.DataSource = DatSal_Cost.Tables[0];
 
-            文件路径 = (string)this.saveFileDialog.FileName;
+            文件路径 = this.saveFileDialog.FileName;
 
             Excel文件名 = (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(5528);
 

@@ -68,7 +68,7 @@ namespace Finance
             if (cb_应付额条件.Text != ">")
                 s_条件 += " and 已停用=0";
 
-            System.Data.DataSet ds_往来单位 = (System.Data.DataSet)new db_Supplier().SelectByCond(s_条件);
+            System.Data.DataSet ds_往来单位 = new db_Supplier().SelectByCond(s_条件);
 
             if (ds_往来单位 != null &&
                 ds_往来单位.Tables.Count > 0 &&
@@ -104,7 +104,7 @@ namespace Finance
             if (s_供应商ID.Trim() == "")
                 return;
 
-            o_Supplier o_供应商 = (o_Supplier)biz_Supplier.Query_oByID(s_供应商ID);
+            o_Supplier o_供应商 = biz_Supplier.Query_oByID(s_供应商ID);
             if (o_供应商 == null)
                 return;
 

@@ -153,7 +153,7 @@ namespace Finance
                 return;
             // When no customer is found for the ID, no busy lock is taken and the dialog still
             // opens with a null customer.
-            oCustomer = (Parameters.o_Customer)Parameters.biz_Customer.Query_oByID(s_Temp);
+            oCustomer = Parameters.biz_Customer.Query_oByID(s_Temp);
             if (oCustomer != null)
             {
                 // Stops a second payment window for the same customer: the lock is tested first so
@@ -193,7 +193,7 @@ namespace Finance
                     }
                 }
 
-                Parameters.stru_付款返回 stru_返回 = (Parameters.stru_付款返回)Parameters.CaiWu.预收预付.Save_Transact_顾客_预收款(stru_付款参数集);
+                Parameters.stru_付款返回 stru_返回 = Parameters.CaiWu.预收预付.Save_Transact_顾客_预收款(stru_付款参数集);
                 // Any non-empty message from the save counts as a failure, and the list is not
                 // refreshed.
                 if (stru_返回.strMsg.Trim() != "")
@@ -208,7 +208,7 @@ namespace Finance
                     + Math.Abs(frm._stru_返回参数.金额).ToString("F2"));
                 if (frm._IsPrint)
                 {
-                    Parameters.o_YingSF_rec _O = (Parameters.o_YingSF_rec)Parameters.biz_YingSF_rec.Query_oByID(stru_返回.Int_付款记录ID.ToString());
+                    Parameters.o_YingSF_rec _O = Parameters.biz_YingSF_rec.Query_oByID(stru_返回.Int_付款记录ID.ToString());
                     Common.ToPrint.print_收付款(_O, Common.printType.prType_预览_打印);
                 }
                 this.Activate();
