@@ -290,7 +290,7 @@ namespace Tests.Common
             bool oldAccess = global_Set.isAccessDatabase;
             global_Set.isAccessDatabase = false;
             // The connection the program made at its start; the dialog reconnects through it.
-            var db = (global::Frame.Database.DBConnect)global::Frame.Database.base_db.dbFunction;
+            var db = global::Frame.Database.base_db.dbFunction;
             var oldMsg = db.conMsg;
             FieldInfo[] kept = { typeof(global::Frame.Database.DBConnect).GetField("dbConnectBase", BindingFlags.Instance | BindingFlags.NonPublic),
                 typeof(global::Frame.Database.DBConnect).GetField("dbCommandBase", BindingFlags.Instance | BindingFlags.NonPublic),

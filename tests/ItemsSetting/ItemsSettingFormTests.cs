@@ -52,7 +52,7 @@ namespace Tests.ItemsSetting
         {
             // The main program opens this form after login, with a connection made and the
             // software version loaded; both are set here as the program would.
-            var db = (global::Frame.Database.DBConnect)global::Frame.Database.base_db.dbFunction;
+            var db = global::Frame.Database.base_db.dbFunction;
             var conMsg = db.conMsg;
             string version = global_Set.sSoftVersion;
             db.conMsg = new global::Frame.Database.ConnectMsg { sIniDataBase = "jxc" };

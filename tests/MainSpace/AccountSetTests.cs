@@ -24,7 +24,7 @@ namespace Tests.MainSpace
             bool oldAccess = global_Set.isAccessDatabase;
             global_Set.isAccessDatabase = false;
             // The connection the program made at its start, to this machine where no server listens.
-            global::Frame.Database.DBConnect db = (global::Frame.Database.DBConnect)global::Frame.Database.base_db.dbFunction;
+            global::Frame.Database.DBConnect db = global::Frame.Database.base_db.dbFunction;
             global::Frame.Database.ConnectMsg oldMsg = db.conMsg;
             FieldInfo[] kept = { typeof(global::Frame.Database.DBConnect).GetField("dbConnectBase", BindingFlags.Instance | BindingFlags.NonPublic),
                 typeof(global::Frame.Database.DBConnect).GetField("dbCommandBase", BindingFlags.Instance | BindingFlags.NonPublic),
