@@ -27,7 +27,7 @@ namespace Tests.Frame
             Assert.Equal("d", IniSetting.LoadGlobalSet("积分", "O'Brien", "d", dt));
             Assert.Equal(12.5m, IniSetting.LoadGlobalSet("积分", "JiFen_JinE", 10m, dt));
             Assert.Equal(10m, IniSetting.LoadGlobalSet("积分", "missing", 10m, dt));
-            Assert.Equal("d", IniSetting.LoadGlobalSet("积分", "JiFen_JinE", "d", (DataTable)null));
+            Assert.Equal("d", IniSetting.LoadGlobalSet("积分", "JiFen_JinE", "d", null));
         }
 
         [Fact]

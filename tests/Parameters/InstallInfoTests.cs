@@ -36,7 +36,7 @@ namespace Tests.Parameters
         {
             web_InstallQuery.UpLoad_首次安装信息("软件", "24010509301512342", new string('x', 300));
             // Nothing was sent, so the once-per-machine marker is not set and a later start tries again.
-            Assert.NotEqual("ok", (string)IniSetting.LoadGlobalSet("www_myOwn_com", "web_InstallQuery", ""));
+            Assert.NotEqual("ok", IniSetting.LoadGlobalSet("www_myOwn_com", "web_InstallQuery", ""));
         }
     }
 }

@@ -170,7 +170,7 @@ namespace Tests.StockPurchase
                 dgv.CurrentCell = dgv.Rows[1].Cells["品名"];
 
                 Call(f, "btn_勾选同供应商商品_Click", null, EventArgs.Empty);
-                Assert.NotEqual((object)1, dgv.Rows[0].Cells["选择"].Value);
+                Assert.NotEqual(1, dgv.Rows[0].Cells["选择"].Value);
                 f.Close();
             }
         }
