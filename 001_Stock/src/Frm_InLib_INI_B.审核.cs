@@ -92,12 +92,12 @@ namespace Stock
             // Reads the document back after saving so the posting step below works on the stored
             // record, not on the form's copy.
             o_Piao_In oPiao = biz_Piao_In.Query_oByID(_oPiaoIn.入库票ID.ToString());
-            oPiao.日期 = oPiao.日期.Date;
             if (oPiao == null)
             {
                 MessageBox.Show("保存失败", _oPiaoIn.票号, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
+            oPiao.日期 = oPiao.日期.Date;
             _oPiaoIn = oPiao;
 
             // If the stored warehouse no longer exists, the warehouse list is reloaded and the
