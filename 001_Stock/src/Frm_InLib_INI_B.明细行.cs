@@ -48,6 +48,10 @@ namespace Stock
             if (editType == "修改单据")
             {
                 bRet = Parameters.biz_Soldalix_In.Modify(o, "序号,数量,进价,金额,副数量,帐备注");
+                if (!bRet)
+                {
+                    return "修改失败";
+                }
             }
             return "";
         }

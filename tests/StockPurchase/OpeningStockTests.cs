@@ -199,6 +199,30 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Error path (opening stock, mode B): a changed line that cannot be written (no database answers here) makes
+        // the lines' save report the failure instead of success.
+        [Fact]
+        public void OpeningStockB_ChangedLineNotWritten_IsReported()
+        {
+            biz_Right.os_NowOperatorRights = new os_Right();
+            using (new ModalDialogs(f => DialogResult.OK))
+            using (Frm_InLib_INI_B f = new Frm_InLib_INI_B())
+            {
+                f.Show();
+                Application.DoEvents();
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                System.Data.DataTable t = new System.Data.DataTable();
+                foreach (string c in new[] { "入库帐ID", "入库票ID", "商品ID", "商家编码", "品名", "分类", "规格", "数量", "单位", "进价", "金额", "副数量", "副单位", "品牌", "条码", "商品备注", "备注", "序号" })
+                    t.Columns.Add(c);
+                t.Rows.Add(t.NewRow());
+                t.Rows[0]["入库帐ID"] = 31; t.Rows[0]["入库票ID"] = 6; t.Rows[0]["商品ID"] = 4; t.Rows[0]["数量"] = 0; t.Rows[0]["进价"] = 0; t.Rows[0]["序号"] = 1;
+                Invoke(f, "Add_NewRow", t.Rows[0]);
+                dgv.Rows[0].Cells["数量"].Value = 3m;
+                Assert.Equal("修改单据", dgv.Rows[0].Cells["要保存吗"].Value);
+                Assert.Equal("保存发生错误修改失败", Invoke(f, "save_all_soldalix"));
+            }
+        }
+
         // Job (opening stock, mode A): 新票 opens the mode-A editor in the list's edit panel (at the list's own small
         // size, where Mono used to lay the bordered editor out without end), the list's buttons wait while it is open,
         // no modal window is left open, and the list still closes, taking the editor with it.
