@@ -22,7 +22,7 @@ namespace Stock
         private void btnI_统一设定价格_Click(object sender, EventArgs e)
         {
             if (dgv_Main.CurrentRow == null) return;
-            // The button does nothing unless the current row has an 订单_票id of at least 1.
+            // The button does nothing unless the current row has a 商品ID of at least 1.
             if (Convert.ToInt32(dgv_Main.CurrentRow.Cells["商品ID"].Value) < 1) return;
 
             Common.FrmD_SetType __d = new Common.FrmD_SetType();
@@ -45,8 +45,7 @@ namespace Stock
                 if (__oGoods.o系统标记.赠品标记 == 1)
                     continue;
 
-                // The 订单_票id cell value is also used as the goods ID for the lookup, so rows below
-                // 1 are skipped.
+                // The goods record is looked up by the row's 商品ID, so rows below 1 are skipped.
                 int __iMegID = Convert.ToInt32(dgv_Main.Rows[__iCount].Cells["商品ID"].Value);
                 if (__iMegID < 1)
                     continue;
@@ -201,7 +200,7 @@ namespace Stock
                     foreach (DataGridViewRow __Row in dgv_Main.Rows)
                     {
                         if (__Row.IsNewRow) continue;
-                        // Rows are compared by the text of 订单_票id, so a row whose cell value is
+                        // Rows are compared by the text of 商品ID, so a row whose cell value is
                         // null would throw here.
                         if (__Row.Cells["商品ID"].Value.ToString() == __str_订单票ID)
                         {
