@@ -275,7 +275,7 @@ namespace Stock
             {
                 // The caller receives these exact strings, so the text must stay in step with
                 // whatever compares it; a change here silently changes the caller's branch.
-                this.str_可填充商品 = "选择的商品及以后分类的商品";
+                this.str_可填充商品 = "选择的商品及以上分类的商品";
             }
             else if (this.rb_以下.Checked)
             {

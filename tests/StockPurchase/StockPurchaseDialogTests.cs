@@ -112,5 +112,21 @@ namespace Tests.StockPurchase
                 Assert.Equal(0, f._区分供应商);
             }
         }
+
+        // Job (new-goods receipt, 填充分类): Frm_InLib_EditNew asks FrmD_InLib_EditNew_选择分类 which lines take
+        // the chosen category; OK on the "above" choice hands back the above range, named as its "below"
+        // sibling names the below range (选择的商品及以下分类的商品).
+        [Fact]
+        public void CategoryFill_AboveChoice_ReturnsTheAboveRange()
+        {
+            using (FrmD_InLib_EditNew_选择分类 f = new FrmD_InLib_EditNew_选择分类())
+            {
+                f.goodsType = new global::Parameters.o_GoodsType();
+                Field<RadioButton>(f, "rb_以上").Checked = true;
+                Call(f, "btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("选择的商品及以上分类的商品", f.str_可填充商品);
+            }
+        }
     }
 }
