@@ -53,10 +53,9 @@ namespace Stock
                 return;
             }
 
-            // check_SoldalixInfo signals success with "OK", not an empty string like the other
-            // checks.
+            // check_SoldalixInfo signals success with an empty string, like the other checks.
             string strSoldalix = check_SoldalixInfo();
-            if (strSoldalix != "OK")
+            if (strSoldalix != "")
             {
                 MyMessageBox.ShowError("商品明细有误,请检查", _oPiaoIn.单号);
                 dgv_Main.Focus();
