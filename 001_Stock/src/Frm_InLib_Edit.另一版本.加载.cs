@@ -47,7 +47,7 @@ namespace Stock
             }
 
             bool flag = false;
-            if (editType == "品种编辑")
+            if (editType == "新增")
             {
                 int W_Fat_ID = 0;
                 // Add returns the new key through W_Fat_ID.
@@ -60,11 +60,14 @@ namespace Stock
                     return "保存失败!";
                 }
             }
-            if (editType == "企业调品种")
+            else if (editType == "修改")
             {
                 flag = biz_Soldalix_In.Update(ms);
             }
-            row.Cells["Status"].Value = "无效的编辑类型!";
+            else
+            {
+                row.Cells["Status"].Value = "无效的编辑类型!";
+            }
             return "";
         }
 
