@@ -114,27 +114,27 @@ namespace Stock
             int i起始行 = 0;
             int i结束行 = 0;
             bool is覆盖已有分类 = false;
-            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType-")
+            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "所有商品")
             {
                 i起始行 = 0;
                 i结束行 = this.dgv_Main.Rows.Count - 1;
                 is覆盖已有分类 = true;
             }
-            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType")
+            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "没有分类商品")
             {
                 i起始行 = 0;
                 i结束行 = this.dgv_Main.Rows.Count - 1;
                 is覆盖已有分类 = false;
             }
-            // "上" fills from the top through the current row and "下" fills from the current row to
+            // "以上" fills from the top through the current row and "以下" fills from the current row to
             // the end. Both include the current row itself.
-            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType-上")
+            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "选择的商品及以上分类的商品")
             {
                 i起始行 = 0;
                 i结束行 = this.dgv_Main.CurrentRow.Index;
                 is覆盖已有分类 = false;
             }
-            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "o_GoodsType-下")
+            if (inLibEditNewXuanZeFenLei.str_可填充商品 == "选择的商品及以下分类的商品")
             {
                 i起始行 = this.dgv_Main.CurrentRow.Index;
                 i结束行 = this.dgv_Main.Rows.Count - 1;
@@ -149,7 +149,7 @@ namespace Stock
                 // Rows whose 列_is新增行 is above zero are never touched by the category fill.
                 if (Convert.ToInt32(this.dgv_Main.Rows[index].Cells["列_is新增行"].Value) > 0)
                     continue;
-                // Only the "o_GoodsType-" choice sets is覆盖已有分类, which overwrites rows that already
+                // Only the "所有商品" choice sets is覆盖已有分类, which overwrites rows that already
                 // have a category. The other choices fill only rows whose barcode id is empty.
                 if (is覆盖已有分类 || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value == null || this.dgv_Main.Rows[index].Cells["列_id化商品条码"].Value.ToString() == "")
                 {
