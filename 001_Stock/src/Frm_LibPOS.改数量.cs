@@ -33,13 +33,13 @@ namespace Stock
                 str = str + (Convert.ToString(dataGridViewRow.Cells["品名"].Value).Trim() != "" ? "【" + Convert.ToString(dataGridViewRow.Cells["品名"].Value) + "】" : "");
                 if (!this._IsHave_修改销售价权)
                 {
-                    if (d单价 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
+                    if (d单价 == 0M && dataGridViewRow.DefaultCellStyle.BackColor != Color.Red)
                     {
                         MessageBox.Show(str + "销售价为0.00，没有修改销售价权限，不能销售");
                         return false;
                     }
                 }
-                else if (d单价 == 0M && dataGridViewRow.DefaultCellStyle.BackColor == Color.Red)
+                else if (d单价 == 0M && dataGridViewRow.DefaultCellStyle.BackColor != Color.Red)
                 {
                     this.dgv_Main.CurrentCell = dataGridViewRow.Cells["品名"];
                     this.back_焦点返回编码输入框();
@@ -52,8 +52,8 @@ namespace Stock
                     continue;
                 if (this._IsHave_低于进价销售权)
                     continue;
-                // Zero prices are excluded here because they were already handled by the red-row
-                // checks above; a zero price on an unflagged row passes.
+                // Zero prices are excluded here because they were already handled by the checks
+                // above, which refuse a zero price on any row but a gift (red) row.
                 if (d单价 < d进价 && d单价 != 0M)
                 {
                     this.dgv_Main.CurrentCell = dataGridViewRow.Cells["品名"];

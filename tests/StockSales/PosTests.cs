@@ -111,5 +111,33 @@ namespace Tests.StockSales
                 global::Frame.global_Set.isAccessDatabase = access;
             }
         }
+        // Job (park or check out): a gift line is priced at zero on purpose, so it passes the
+        // zero-price check; a plain line at zero is still refused.
+        [Fact]
+        public void PriceCheck_GiftLineAtZero_Passes_PlainLineAtZero_IsRefused()
+        {
+            using (Form f = new global::Stock.Frm_LibPOS())
+            {
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                int r = dgv.Rows.Add();
+                dgv.Rows[r].Cells["商品ID"].Value = 7;
+                dgv.Rows[r].Cells["品名"].Value = "苹果";
+                dgv.Rows[r].Cells["单价"].Value = 0m;
+                dgv.Rows[r].Cells["进价"].Value = 2m;
+                dgv.Rows[r].Cells["赠品标志"].Value = 1;
+                Call(f, "setRedColorRow_赠品");
+
+                using (Tests.MainExe.ModalDialogs dialogs = new Tests.MainExe.ModalDialogs(d => DialogResult.OK))
+                {
+                    Assert.True((bool)Call(f, "check_商品列表零售价检查"));
+                    Assert.False(dialogs.SawMessage("销售价为0.00"));
+
+                    dgv.Rows[r].Cells["赠品标志"].Value = 0;
+                    Call(f, "setRedColorRow_赠品");
+                    Assert.False((bool)Call(f, "check_商品列表零售价检查"));
+                    Assert.True(dialogs.SawMessage("销售价为0.00"));
+                }
+            }
+        }
     }
 }
