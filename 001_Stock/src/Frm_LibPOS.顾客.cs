@@ -21,6 +21,8 @@ namespace Stock
             // The old ID is taken before any dialog so the code can tell whether the customer
             // really changed; 0 stands for no customer.
             int intOldCustomerID = _oCustomer == null ? 0 : _oCustomer.顾客ID;
+            o_Customer oOldCustomer = _oCustomer;
+            int intOld业务员Index = cb_业务员.SelectedIndex;
             // An existing customer is kept unless a re-choice is asked for.
             if (IsReChooseCustomer || _oCustomer == null)
             {
@@ -44,10 +46,15 @@ namespace Stock
                 return true;
             if (dgv_Main.RowCount == 0)
                 return true;
-            // Cancelling still returns true: the new customer stays selected, and only the
-            // recompute of scanned rows is skipped.
+            // Cancelling keeps the customer the scanned rows were priced for: the old customer and
+            // salesperson are shown again and false is returned, as when the picker is cancelled.
             if (MessageBox.Show("切换客户将会清除所有已扫描过的商品，是否继续？", Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
-                return true;
+            {
+                _oCustomer = oOldCustomer;
+                ShowCustomerInf();
+                cb_业务员.SelectedIndex = intOld业务员Index;
+                return false;
+            }
             for (int i = 0; i < dgv_Main.RowCount; i++)
             {
                 ReCompute(i);
