@@ -88,9 +88,8 @@ namespace Stock
             {
                 return;
             }
-            // The ticket is chosen before the confirmation prompt, and the receivable/payable rows
-            // for it are removed here, before the user confirms; a true result is treated as
-            // failure and stops the undo.
+            // The ticket's receivable/payable rows are only read here, before the confirmation
+            // prompt: a ticket paid by mobile payment gives true, which stops the undo.
             hasYingSF = new db_YingSF_rec().is_移动支付销售票(Convert.ToInt32(frmChoose._strPiaoID));
             if (hasYingSF)
             {
