@@ -121,35 +121,35 @@ namespace Tests.StockSales
             global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
             try
             {
-            using (Form f = new global::Stock.Frm_LibPOS())
-            {
-                global::Parameters.o_Customer oldCustomer = new global::Parameters.o_Customer { 顾客ID = 1, 顾客名称 = "零售顾客" };
-                global::Parameters.o_Customer newCustomer = new global::Parameters.o_Customer { 顾客ID = 2, 顾客名称 = "会员甲" };
-                FieldInfo customer = f.GetType().GetField("_oCustomer", BindingFlags.Instance | BindingFlags.NonPublic);
-                customer.SetValue(f, oldCustomer);
-                // Selling mode, as the cashier's load leaves it.
-                Field<Control>(f, "lb_状态").Text = "";
-                Call(f, "ShowCustomerInf", false);
-                global::Parameters.o_Goods goods = new global::Parameters.o_Goods { 商品ID = 7, 品名 = "苹果", 单位 = "斤", 零售价 = 4m, 不计算库存 = 1 };
-                Call(f, "Add_一行商品", goods, null, 2m, 4m);
+                using (Form f = new global::Stock.Frm_LibPOS())
+                {
+                    global::Parameters.o_Customer oldCustomer = new global::Parameters.o_Customer { 顾客ID = 1, 顾客名称 = "零售顾客" };
+                    global::Parameters.o_Customer newCustomer = new global::Parameters.o_Customer { 顾客ID = 2, 顾客名称 = "会员甲" };
+                    FieldInfo customer = f.GetType().GetField("_oCustomer", BindingFlags.Instance | BindingFlags.NonPublic);
+                    customer.SetValue(f, oldCustomer);
+                    // Selling mode, as the cashier's load leaves it.
+                    Field<Control>(f, "lb_状态").Text = "";
+                    Call(f, "ShowCustomerInf", false);
+                    global::Parameters.o_Goods goods = new global::Parameters.o_Goods { 商品ID = 7, 品名 = "苹果", 单位 = "斤", 零售价 = 4m, 不计算库存 = 1 };
+                    Call(f, "Add_一行商品", goods, null, 2m, 4m);
 
-                // The customer picker answers with the new customer; the prompt that follows is cancelled.
-                using (Tests.MainExe.ModalDialogs dialogs = new Tests.MainExe.ModalDialogs(d =>
-                {
-                    if (d is global::Common.FrmD_ChooseCustomer choose)
+                    // The customer picker answers with the new customer; the prompt that follows is cancelled.
+                    using (Tests.MainExe.ModalDialogs dialogs = new Tests.MainExe.ModalDialogs(d =>
                     {
-                        choose.oCustomer = newCustomer;
-                        return DialogResult.OK;
+                        if (d is global::Common.FrmD_ChooseCustomer choose)
+                        {
+                            choose.oCustomer = newCustomer;
+                            return DialogResult.OK;
+                        }
+                        return DialogResult.Cancel;
+                    }))
+                    {
+                        Call(f, "ChooseCustomer", true);
+                        Assert.True(dialogs.SawMessage("切换客户"));
                     }
-                    return DialogResult.Cancel;
-                }))
-                {
-                    Call(f, "ChooseCustomer", true);
-                    Assert.True(dialogs.SawMessage("切换客户"));
+                    Assert.Same(oldCustomer, customer.GetValue(f));
+                    Assert.Equal("零售顾客", Field<Control>(f, "txt_顾客").Text);
                 }
-                Assert.Same(oldCustomer, customer.GetValue(f));
-                Assert.Equal("零售顾客", Field<Control>(f, "txt_顾客").Text);
-            }
             }
             finally
             {
