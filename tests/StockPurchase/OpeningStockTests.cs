@@ -23,6 +23,18 @@ namespace Tests.StockPurchase
         }
 
 
+        // Loads one saved line (入库帐ID 31 of bill 6, goods 4, nothing entered yet) as the mode-B editor loads a bill's lines.
+        static DataGridViewRow AddSavedLine(Frm_InLib_INI_B f, DataGridView dgv)
+        {
+            System.Data.DataTable t = new System.Data.DataTable();
+            foreach (string c in new[] { "入库帐ID", "入库票ID", "商品ID", "商家编码", "品名", "分类", "规格", "数量", "单位", "进价", "金额", "副数量", "副单位", "品牌", "条码", "商品备注", "备注", "序号" })
+                t.Columns.Add(c);
+            t.Rows.Add(t.NewRow());
+            t.Rows[0]["入库帐ID"] = 31; t.Rows[0]["入库票ID"] = 6; t.Rows[0]["商品ID"] = 4; t.Rows[0]["数量"] = 0; t.Rows[0]["进价"] = 0; t.Rows[0]["副数量"] = 0; t.Rows[0]["序号"] = 1;
+            Invoke(f, "Add_NewRow", t.Rows[0]);
+            return dgv.Rows[0];
+        }
+
         static Form OpenAsMainFormDoes(Form main, string className, string functionName)
         {
             ICommand cmd = (ICommand)global::MainSpace.Functions.CreateInstance("Stock", className);
@@ -179,13 +191,7 @@ namespace Tests.StockPurchase
                 f.Show();
                 Application.DoEvents();
                 DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
-                System.Data.DataTable t = new System.Data.DataTable();
-                foreach (string c in new[] { "入库帐ID", "入库票ID", "商品ID", "商家编码", "品名", "分类", "规格", "数量", "单位", "进价", "金额", "副数量", "副单位", "品牌", "条码", "商品备注", "备注", "序号" })
-                    t.Columns.Add(c);
-                t.Rows.Add(t.NewRow());
-                t.Rows[0]["入库帐ID"] = 31; t.Rows[0]["商品ID"] = 4; t.Rows[0]["数量"] = 0; t.Rows[0]["进价"] = 0; t.Rows[0]["副数量"] = 0; t.Rows[0]["序号"] = 1;
-                Invoke(f, "Add_NewRow", t.Rows[0]);
-                DataGridViewRow line = dgv.Rows[0];
+                DataGridViewRow line = AddSavedLine(f, dgv);
                 Assert.Equal("否", line.Cells["要保存吗"].Value);
                 dgv.CurrentCell = line.Cells["数量"];
                 line.Cells["数量"].Value = 3m;
@@ -211,12 +217,7 @@ namespace Tests.StockPurchase
                 f.Show();
                 Application.DoEvents();
                 DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
-                System.Data.DataTable t = new System.Data.DataTable();
-                foreach (string c in new[] { "入库帐ID", "入库票ID", "商品ID", "商家编码", "品名", "分类", "规格", "数量", "单位", "进价", "金额", "副数量", "副单位", "品牌", "条码", "商品备注", "备注", "序号" })
-                    t.Columns.Add(c);
-                t.Rows.Add(t.NewRow());
-                t.Rows[0]["入库帐ID"] = 31; t.Rows[0]["入库票ID"] = 6; t.Rows[0]["商品ID"] = 4; t.Rows[0]["数量"] = 0; t.Rows[0]["进价"] = 0; t.Rows[0]["序号"] = 1;
-                Invoke(f, "Add_NewRow", t.Rows[0]);
+                AddSavedLine(f, dgv);
                 dgv.Rows[0].Cells["数量"].Value = 3m;
                 Assert.Equal("修改单据", dgv.Rows[0].Cells["要保存吗"].Value);
                 Assert.Equal("保存发生错误修改失败", Invoke(f, "save_all_soldalix"));

@@ -111,6 +111,7 @@ namespace Tests.StockSales
                 global::Frame.global_Set.isAccessDatabase = access;
             }
         }
+
         // Job (switch customer): cancelling the prompt about the scanned goods keeps the customer the
         // goods were priced for, instead of showing the new one over the old prices.
         [Fact]
