@@ -29,8 +29,8 @@ namespace MainSpace
             if ((int)util.GetParameterValue("基础", "WMS", "上架待理货超时预警", 1) == 1)
             {
                 DataSet ds1;
-                // The cutoff is the current time moved by the configured number of months.
-                str_date = System.DateTime.Now.AddMonths(int_上架超时次数).ToString("yyyy-MM-dd HH:mm:ss");
+                // The cutoff is the current time moved back by the configured number of months.
+                str_date = System.DateTime.Now.AddMonths(-int_上架超时次数).ToString("yyyy-MM-dd HH:mm:ss");
                 str_sql = "select * from pro_kucun where SL>0 and  不动库存=0 and 上架日期<'" + str_date + "'";
                 ds1 = cls.QueryForDataSet(str_sql);
                 if (ds1 != null) num_total += int.Parse(ds1.Tables[0].Rows.Count.ToString());
