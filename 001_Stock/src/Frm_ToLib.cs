@@ -128,7 +128,7 @@ namespace Stock
 
             lstv_草稿.Items.Clear();
             //变量赋初值
-            strSql = "select * from Piao_To where 状态 = '草稿' and 居间关系 = '调库' and 制单日期 = '' and 制单人ID = ''";
+            strSql = "select * from Piao_To where 状态 = '草稿' and 居间关系 = '调库' and 制单日期 = '" + DateTime.Now.Date.ToString("yyyy-MM-dd") + "' and 制单人ID = '" + global_Set.sNowOperatorID + "'";
             iStoreID = global_Set._LimitLibID;
             strStoreID = iStoreID.ToString();
             //连锁门店只看与本店相关的票
