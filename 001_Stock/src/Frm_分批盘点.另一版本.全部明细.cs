@@ -20,16 +20,16 @@ namespace Stock
             // only the selected batch keeps its highlighted style.
             foreach (Control item in panel_Libs.Controls)
             {
-                // Only MyCountBar controls carry a batch label in Tag; other children of the panel
-                // are skipped.
+                // Only MyCountBar controls hold a selected batch label (Lb_Cur; their Tag is the
+                // location id); other children of the panel are skipped.
                 if (item.GetType() != typeof(MyCountBar))
                     continue;
                 MyCountBar bar = (MyCountBar)item;
-                if (bar.Tag == null)
+                if (bar.Lb_Cur == null)
                     continue;
-                if (bar.Tag == _lb_Cur)
+                if (bar.Lb_Cur == _lb_Cur)
                     continue;
-                Label lb = (Label)bar.Tag;
+                Label lb = bar.Lb_Cur;
                 lb.BorderStyle = BorderStyle.None;
                 // Charset 134 selects the GB2312 character set so the Chinese font name and text
                 // render correctly.
