@@ -214,7 +214,7 @@ namespace Query
                 cond = cond + " " + "";
             }
             cond = cond + " and t_budget_contract_income.ddate>='" + this.dtp_曲线图._BeginDate.ToString("yyyy-MM-dd");
-            cond = cond + "' and t_budget_contract_income.ddate<='" + this.dtp_曲线图._EndDate.ToString("yyyy-MM-dd");
+            cond = cond + "' and t_budget_contract_income.ddate<='" + this.dtp_曲线图._EndDate.ToString("yyyy-MM-dd") + "'";
             return cond;
         }
         #region 数据转换

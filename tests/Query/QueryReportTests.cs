@@ -186,6 +186,22 @@ namespace Tests.Query
             }
         }
 
+        /// <summary>
+        /// The chart condition closes the end date's literal, so the query compares both ends of
+        /// the chosen range as dates.
+        /// </summary>
+        [Fact]
+        public void ExpenseQueriesQuoteBothEndsOfTheDateRange()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_费用曲线图"))
+            {
+                global::Common.DateInterval range = Field<global::Common.DateInterval>(form, "dtp_曲线图");
+                range._BeginDate = new DateTime(2024, 1, 5);
+                range._EndDate = new DateTime(2024, 2, 10);
+                Assert.EndsWith(" and t_budget_contract_income.ddate>='2024-01-05' and t_budget_contract_income.ddate<='2024-02-10'", (string)Call(form, "getCond_曲线图"));
+            }
+        }
+
         [Fact]
         public void ExpenseFundQueryWithoutDatabaseLeavesGridEmpty()
         {
