@@ -35,11 +35,11 @@ namespace Query
 		private void btn_查询_资金流动表_Click(object sender, EventArgs e)
 		{
 			string[] array = new string[5];
-			array[0] = " and t1.发生日期 between ";
+			array[0] = " and t1.发生日期 between '";
 			array[1] = this.dtp_资金流动表._BeginDate.ToString("yyyy-MM-dd");
-			array[2] = " and ";
+			array[2] = "' and '";
 			array[3] = this.dtp_资金流动表._EndDate.ToString("yyyy-MM-dd");
-			array[4] = " order by t1.发生日期";
+			array[4] = "' order by t1.发生日期";
 			string text = string.Concat(array);
 			// A null result clears the grid but leaves the previous summary text in place.
 			DataSet dataSet = new db_FinanceRecord().SelectByCond_资金流动表(text);
@@ -107,8 +107,8 @@ namespace Query
 			{
 				text = text + " " + "";
 			}
-			text = text + " and t1.发生日期 between " + this.dtp_资金使用统计._BeginDate.ToString("yyyy-MM-dd");
-			text = text + " and " + this.dtp_资金使用统计._EndDate.ToString("yyyy-MM-dd");
+			text = text + " and t1.发生日期 between '" + this.dtp_资金使用统计._BeginDate.ToString("yyyy-MM-dd");
+			text = text + "' and '" + this.dtp_资金使用统计._EndDate.ToString("yyyy-MM-dd") + "'";
 			return text;
 		}
 
@@ -148,8 +148,8 @@ namespace Query
 			{
 				text = text + " " + "";
 			}
-			text = text + " and t1.发生日期 between " + this.dtp_资金使用统计._BeginDate.ToString("yyyy-MM-dd");
-			text = text + " and " + this.dtp_资金使用统计._EndDate.ToString("yyyy-MM-dd");
+			text = text + " and t1.发生日期 between '" + this.dtp_资金使用统计._BeginDate.ToString("yyyy-MM-dd");
+			text = text + "' and '" + this.dtp_资金使用统计._EndDate.ToString("yyyy-MM-dd") + "'";
 			return text;
 		}
 

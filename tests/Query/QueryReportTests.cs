@@ -187,18 +187,23 @@ namespace Tests.Query
         }
 
         /// <summary>
-        /// The chart condition closes the end date's literal, so the query compares both ends of
-        /// the chosen range as dates.
+        /// The chart and fund-use conditions quote both ends of the chosen date range, so the
+        /// database compares dates, not the numbers 2024-1-5 and 2024-2-10 worked out.
         /// </summary>
         [Fact]
         public void ExpenseQueriesQuoteBothEndsOfTheDateRange()
         {
             using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_费用曲线图"))
             {
-                global::Common.DateInterval range = Field<global::Common.DateInterval>(form, "dtp_曲线图");
-                range._BeginDate = new DateTime(2024, 1, 5);
-                range._EndDate = new DateTime(2024, 2, 10);
+                foreach (string dtp in new[] { "dtp_曲线图", "dtp_资金使用统计" })
+                {
+                    global::Common.DateInterval range = Field<global::Common.DateInterval>(form, dtp);
+                    range._BeginDate = new DateTime(2024, 1, 5);
+                    range._EndDate = new DateTime(2024, 2, 10);
+                }
                 Assert.EndsWith(" and t_budget_contract_income.ddate>='2024-01-05' and t_budget_contract_income.ddate<='2024-02-10'", (string)Call(form, "getCond_曲线图"));
+                Assert.EndsWith(" and t1.发生日期 between '2024-01-05' and '2024-02-10'", (string)Call(form, "getCond_资金统计表_按月统计"));
+                Assert.EndsWith(" and t1.发生日期 between '2024-01-05' and '2024-02-10'", (string)Call(form, "getCond_资金统计表_按经营分类统计"));
             }
         }
 
