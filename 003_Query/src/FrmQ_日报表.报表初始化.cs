@@ -63,7 +63,7 @@ namespace Query
 
             for (i = 0; i < count; i++)
             {
-                val = aa.Rows[i]["净利润"].ToString();
+                val = aa.Rows[i]["日期"].ToString();
                 gReport.ControlByName("cht1").AsChart[i] = val;
             }
 
