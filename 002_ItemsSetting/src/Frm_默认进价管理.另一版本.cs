@@ -269,7 +269,7 @@ namespace ItemsSetting
         public void save_售价和质量上限()
         {
             db_Provider为空时返回上期价格.Insert(Convert.ToInt32(DataType.double_from_obj(
-                    dt_商品默认价格_cur.Rows[0]["供应商编号"])),
+                    dt_商品默认价格_cur.Rows.Count > 0 ? dt_商品默认价格_cur.Rows[0]["供应商编号"] : null)),
                 FrameAbout.DateTimeToSqlShortDate(DateTime.Now),
                 Convert.ToInt32(dgv_售价.CurrentRow.Cells["条件编码"].Value),
                 Convert.ToDouble(txb_默认进价.Text));
