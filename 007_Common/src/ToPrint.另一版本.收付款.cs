@@ -209,7 +209,7 @@ namespace Common
                     // The bill slip takes its dates, amounts and totals from the linked
                     // receipt/payment record, so that record is loaded first.
                     recid = oPiaoOut.GroupPiao_RECID_YSF;
-                    oRec = (o_YingSF_rec)ClsWebRef.myLogic.OptOne(recid.ToString());
+                    oRec = biz_YingSF_rec.Query_oByID(recid.ToString());
                     // Without the linked record nothing is printed, because every amount below
                     // reads from oRec.
                     if (oRec == null)
