@@ -31,8 +31,8 @@ namespace Common
             set { _DataType = value; set控件数据类型(); }
         }
         /// <summary>
-        /// Compared against the operator texts "包含", "开头" and "等于" in the OK check; the caller
-        /// supplies it.
+        /// The column's display format (e.g. "yyyy-MM-dd"), supplied by the caller; for a date column
+        /// the OK check picks the allowed pattern from it as MagicQuery's query check does.
         /// </summary>
         public string format;
 
@@ -383,11 +383,12 @@ namespace Common
                 #region 检查数据的合理性
                 try
                 {
-                    string pattern = @"^[0-9]+$";
-                    // The allowed pattern and the later symbol check both depend on format.
-                    if (format == "包含" || format == "开头" || format == "等于")
+                    string pattern = @"\d{4}-\d{2}-\d{2}";
+                    // A date shown as year, year-month or day needs only its year; the value must
+                    // also parse as a date and carry no comparison sign of its own.
+                    if (format == "yyyy-MM-dd" || format == "yyyy-MM" || format == "yyyy")
                     {
-                        pattern = @"^[-+]?[0-9]+(\.[0-9]+)?$";
+                        pattern = @"\d{4}";
                     }
                     if (!Regex.IsMatch(this.txt_条件值.Text, pattern))
                     {
@@ -396,12 +397,12 @@ namespace Common
                     DateTime dt = DateTime.Parse(this.txt_条件值.Text);
                     if (format == "包含" || format == "开头" || format == "等于")
                     {
-                        if (!this.txt_条件值.Text.Contains("="))
+                        if (this.txt_条件值.Text.Contains("="))
                         {
                             throw new Exception("数值类型不正确！");
                         }
                     }
-                    else if (!this.txt_条件值.Text.Contains("<") || this.txt_条件值.Text.Contains(">"))
+                    else if (this.txt_条件值.Text.Contains("<") || this.txt_条件值.Text.Contains(">"))
                     {
                         throw new Exception("数值类型不正确！");
                     }

@@ -462,6 +462,27 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void DateConditionIsAcceptedAsADate()
+        {
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
+            {
+                foreach (var input in new[] { new[] { "", "2024-03-05 10:30:00" }, new[] { "yyyy-MM", "2024-03" } })
+                {
+                    using (var dialog = new global::Common.Frm_添加条件())
+                    {
+                        dialog.DataType = typeof(DateTime);
+                        dialog.format = input[0];
+                        dialog.txt_条件值.Text = input[1];
+                        dialog.Show();
+                        NonPublic.Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                    }
+                }
+                Assert.Empty(boxes.Texts);
+            }
+        }
+
+        [Fact]
         public void WarehouseDialogEditsKeepTheWarehouseIdAndNeedAWarehouse()
         {
             var lib = new global::Parameters.o_Lib();
