@@ -231,7 +231,7 @@ namespace ItemsSetting
         // name box adds no filter and lists all employees.
         sql = sql + " and 姓名 like '%" + txt_姓名.Text.Trim().Replace("'", "''") + "%' ";
       }
-      ds = new db_Employee().SelectByCond("where 1=1" + sql);
+      ds = new db_Employee().Get_Info("where 1=1" + sql);
       dgv_业务员.Rows.Clear();
       if (ds == null)
       {
@@ -244,11 +244,11 @@ namespace ItemsSetting
         {
           dgv_业务员.Rows.Add();
           row = dgv_业务员.Rows[dgv_业务员.RowCount - 1];
-          row.Cells["编码"].Value = ds.Tables[0].Rows[i]["编码"];
+          row.Cells["编码"].Value = ds.Tables[0].Rows[i]["员工ID"];
           row.Cells["姓名"].Value = ds.Tables[0].Rows[i]["姓名"];
-          row.Cells["销售提成"].Value = ds.Tables[0].Rows[i]["销售提成"];
+          row.Cells["销售提成"].Value = ds.Tables[0].Rows[i]["提成比例"];
           row.Cells["职务"].Value = ds.Tables[0].Rows[i]["职务"];
-          row.Cells["部门"].Value = ds.Tables[0].Rows[i]["部门"];
+          row.Cells["部门"].Value = ds.Tables[0].Columns.Contains("部门") ? ds.Tables[0].Rows[i]["部门"] : null;
           row.Cells["是否修改"].Value = "";
         }
         txt_业务员合计.Text = "共" + ds.Tables[0].Rows.Count.ToString() + "条记录";
