@@ -26,10 +26,10 @@ namespace ItemsSetting
             if (_dt_价签 == null)
                 _dt_价签 = Create_价签表();
 
-            string R_str = dgv_Main.CurrentRow.Cells["SPM"].Value.ToString();
+            string R_str = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
             if (R_str.Contains(","))
             {
-                // A comma-holding SPM is taken to carry one wrapper character at each end, and
+                // A comma-holding 条码 is taken to carry one wrapper character at each end, and
                 // those two characters are cut off. For example ",111,222," becomes "111,222". A
                 // value without a comma is used whole.
                 R_str = R_str.Substring(1, R_str.Length - 2);
@@ -41,16 +41,16 @@ namespace ItemsSetting
             for (int i = 0; i < strs.Length; i++)
             {
                 DataRow dr = _dt_价签.NewRow();
-                dr["SPID"] = dgv_Main.CurrentRow.Cells["SPID"].Value.ToString();
-                dr["JC"] = dgv_Main.CurrentRow.Cells["JC"].Value.ToString();
-                dr["GGXH"] = dgv_Main.CurrentRow.Cells["GGXH"].Value.ToString();
+                dr["SPID"] = dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+                dr["JC"] = dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
+                dr["GGXH"] = dgv_Main.CurrentRow.Cells["规格"].Value.ToString();
                 dr["SPM"] = strs[i];
-                dr["DWMC"] = dgv_Main.CurrentRow.Cells["DWMC"].Value.ToString();
-                dr["ID"] = dgv_Main.CurrentRow.Cells["ID"].Value.ToString();
-                dr["LSJ"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["LSJ"].Value);
-                dr["YHJ1"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["YHJ1"].Value);
-                dr["YHJ2"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["YHJ2"].Value);
-                dr["CD"] = dgv_Main.CurrentRow.Cells["CD"].Value.ToString();
+                dr["DWMC"] = dgv_Main.CurrentRow.Cells["单位"].Value.ToString();
+                dr["ID"] = dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+                dr["LSJ"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["零售价"].Value);
+                dr["YHJ1"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["参考售价1"].Value);
+                dr["YHJ2"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["参考售价2"].Value);
+                dr["CD"] = "";
                 _dt_价签.Rows.Add(dr);
             }
             // Shows the running total of tags in the list, not just the number added by this
@@ -79,7 +79,7 @@ namespace ItemsSetting
 
             // Only the current row is printed, whichever other rows are selected.
             dt_价签 = Create_价签表();
-            R_str = dgv_Main.CurrentRow.Cells["SPM"].Value.ToString();
+            R_str = dgv_Main.CurrentRow.Cells["条码"].Value.ToString();
             if (R_str.Contains(","))
             {
                 R_str = R_str.Substring(1, R_str.Length - 2);
@@ -88,15 +88,15 @@ namespace ItemsSetting
             for (int i = 0; i < strs.Length; i++)
             {
                 DataRow dr = dt_价签.NewRow();
-                dr["JC"] = dgv_Main.CurrentRow.Cells["JC"].Value.ToString();
-                dr["GGXH"] = dgv_Main.CurrentRow.Cells["GGXH"].Value.ToString();
+                dr["JC"] = dgv_Main.CurrentRow.Cells["品名"].Value.ToString();
+                dr["GGXH"] = dgv_Main.CurrentRow.Cells["规格"].Value.ToString();
                 dr["SPM"] = strs[i];
-                dr["DWMC"] = dgv_Main.CurrentRow.Cells["DWMC"].Value.ToString();
-                dr["ID"] = dgv_Main.CurrentRow.Cells["ID"].Value.ToString();
-                dr["LSJ"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["LSJ"].Value);
-                dr["YHJ1"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["YHJ1"].Value);
-                dr["YHJ2"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["YHJ2"].Value);
-                dr["CD"] = dgv_Main.CurrentRow.Cells["CD"].Value.ToString();
+                dr["DWMC"] = dgv_Main.CurrentRow.Cells["单位"].Value.ToString();
+                dr["ID"] = dgv_Main.CurrentRow.Cells["商品ID"].Value.ToString();
+                dr["LSJ"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["零售价"].Value);
+                dr["YHJ1"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["参考售价1"].Value);
+                dr["YHJ2"] = Convert.ToDecimal(dgv_Main.CurrentRow.Cells["参考售价2"].Value);
+                dr["CD"] = "";
                 dt_价签.Rows.Add(dr);
             }
             if (dt_价签.Rows.Count < 1)
@@ -122,12 +122,12 @@ namespace ItemsSetting
             }
 
             // Built fresh on every click. Each selected row contributes one tag per barcode, using
-            // the same SPM split as the single-product print.
+            // the same 条码 split as the single-product print.
             dt_价签 = Create_价签表();
             foreach (DataGridViewRow dgvRow in dgv_Main.SelectedRows)
             {
                 #region 生成价签打印数据
-                R_str = dgvRow.Cells["SPM"].Value.ToString();
+                R_str = dgvRow.Cells["条码"].Value.ToString();
                 if (R_str.Contains(","))
                 {
                     R_str = R_str.Substring(1, R_str.Length - 2);
@@ -136,15 +136,15 @@ namespace ItemsSetting
                 for (int i = 0; i < strS.Length; i++)
                 {
                     DataRow dr = dt_价签.NewRow();
-                    dr["JC"] = dgvRow.Cells["JC"].Value.ToString();
-                    dr["GGXH"] = dgvRow.Cells["GGXH"].Value.ToString();
-                    dr["DWMC"] = dgvRow.Cells["DWMC"].Value.ToString();
+                    dr["JC"] = dgvRow.Cells["品名"].Value.ToString();
+                    dr["GGXH"] = dgvRow.Cells["规格"].Value.ToString();
+                    dr["DWMC"] = dgvRow.Cells["单位"].Value.ToString();
                     dr["SPM"] = strS[i]; //条码
-                    dr["ID"] = dgvRow.Cells["ID"].Value.ToString();
-                    dr["LSJ"] = Convert.ToDecimal(dgvRow.Cells["LSJ"].Value);
-                    dr["YHJ1"] = Convert.ToDecimal(dgvRow.Cells["YHJ1"].Value);
-                    dr["YHJ2"] = Convert.ToDecimal(dgvRow.Cells["YHJ2"].Value);
-                    dr["CD"] = dgvRow.Cells["CD"].Value.ToString();
+                    dr["ID"] = dgvRow.Cells["商品ID"].Value.ToString();
+                    dr["LSJ"] = Convert.ToDecimal(dgvRow.Cells["零售价"].Value);
+                    dr["YHJ1"] = Convert.ToDecimal(dgvRow.Cells["参考售价1"].Value);
+                    dr["YHJ2"] = Convert.ToDecimal(dgvRow.Cells["参考售价2"].Value);
+                    dr["CD"] = "";
                     dt_价签.Rows.Add(dr);
                 }
                 #endregion

@@ -219,6 +219,17 @@ namespace ItemsSetting
             d.Columns.Add("折扣");
             d.Columns.Add("折扣起始时间");
             d.Columns.Add("折扣截止时间");
+            // The fields the tag rows write: 商品ID, 品名, 规格, 条码, 单位, prices, and CD, left empty
+            // as 商品资料 holds no 产地.
+            d.Columns.Add("SPID");
+            d.Columns.Add("JC");
+            d.Columns.Add("GGXH");
+            d.Columns.Add("SPM");
+            d.Columns.Add("DWMC");
+            d.Columns.Add("LSJ");
+            d.Columns.Add("YHJ1");
+            d.Columns.Add("YHJ2");
+            d.Columns.Add("CD");
             return d;
         }
     }

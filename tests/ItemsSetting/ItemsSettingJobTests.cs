@@ -232,6 +232,34 @@ namespace Tests.ItemsSetting
             }
         }
         [Fact]
+        public void AddingTheCurrentGoodsToTheTagListGivesOneTagPerBarcode()
+        {
+            using (var form = new global::ItemsSetting.Frm_Goods())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = new System.Data.DataTable();
+                foreach (var name in new[] { "商品ID", "品名", "规格", "条码", "单位" })
+                    table.Columns.Add(name);
+                table.Columns.Add("零售价", typeof(decimal));
+                table.Rows.Add("5", "可乐", "500ml", ",111,222,", "瓶", 3.5m);
+                var grid = Field<DataGridView>(form, "dgv_Main");
+                grid.DataSource = table;
+                grid.CurrentCell = grid.Rows[0].Cells["品名"];
+                using (var dialogs = new ModalDialogs(dialog => DialogResult.OK))
+                {
+                    Call(form, "MenuItem_添加到价签打印列表_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "打印价签数2张" }, dialogs.Texts.ToArray());
+                }
+                var tags = Field<System.Data.DataTable>(form, "_dt_价签");
+                Assert.Equal(new[] { "111", "222" }, tags.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["SPM"]).ToArray());
+                Assert.Equal("可乐", tags.Rows[0]["JC"]);
+                Assert.Equal("5", tags.Rows[0]["SPID"]);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void GoodsImportReadsASavedSheetWithTheFirstRowAsHeaders()
         {
             string path = System.IO.Path.GetTempFileName();
