@@ -69,6 +69,23 @@ namespace Tests.WxZhiFu
         }
 
         [Fact]
+        public void Refund_MerchantWithoutKey_FailsAndLogsTheServiceMessage()
+        {
+            string msg = "", logged = "";
+            Log.Write_Log write = Log.write;
+            Log.write = m => logged += m;
+            try
+            {
+                Assert.False(new global::Frame.API_WxPay("wxapp1", "1900000001", "", "").refund("", NewOrder(), NewOrder(), 100, 100, ref msg));
+                Assert.Contains("错误__：商户号", logged);
+            }
+            finally
+            {
+                Log.write = write;
+            }
+        }
+
+        [Fact]
         public void Query_TellsPaidUnpaidAndUnknownOrdersApart()
         {
             string paidCode = NewCode(), paid = NewOrder(), unpaid = NewOrder(), tid = "";

@@ -228,7 +228,7 @@ namespace WeiXinZhiFu
                 {
                     msg = "";
                 }
-                Log.Error("错误__", result.GetValue("err_msg").ToString());
+                Log.Error("错误__", result.IsSet("return_msg") ? result.GetValue("return_msg").ToString() : "");
                 return false;
             }
             if (result.GetValue("result_code").ToString() == "SUCCESS")
