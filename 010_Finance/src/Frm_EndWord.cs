@@ -232,10 +232,10 @@ namespace Finance
 
             string str;
             db_ChangeGroup change = new db_ChangeGroup();
-            // Convert.ToDecimal throws on empty or non-numeric text, so both the handed-over
-            // amount and the takings total must hold a number here. The takings come from the
+            // An empty handed-over amount reads as 0. Convert.ToDecimal throws on empty or
+            // non-numeric text, so the takings total must hold a number here; it comes from the
             // display string set in ShowText, formatted to two decimals.
-            str = biz_ChangeGroup.EndWork(cb_接班操作员.Text, Convert.ToDecimal(txt_交班金额.Text), txt_备注.Text, Convert.ToDecimal(txt_收款金额.Text));
+            str = biz_ChangeGroup.EndWork(cb_接班操作员.Text, DataType.strToDecimal(txt_交班金额.Text), txt_备注.Text, Convert.ToDecimal(txt_收款金额.Text));
 
             // UpdateStock reports failure by returning a non-empty message. An empty or blank
             // string means the handover was recorded and the dialog closes with OK.

@@ -48,5 +48,24 @@ namespace Tests.Finance
                 global_Set.sNowOperatorName = operatorName;
             }
         }
+
+        // An empty handed-over amount goes on as nothing handed over; here the save then fails, as no database answers.
+        [Fact]
+        public void HandoverWithAnEmptyAmountReachesTheSave()
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (global::Finance.Frm_EndWord f = new global::Finance.Frm_EndWord())
+            {
+                f.Show();
+                Application.DoEvents();
+                Field<Control>(f, "txt_交班金额").Text = "";
+                Field<Control>(f, "cb_接班操作员").Text = "李四";
+                Field<Button>(f, "btn_Ok").PerformClick();
+                Application.DoEvents();
+
+                Assert.Contains(dialogs.Seen, s => s.Contains("交接班失败"));
+                f.Close();
+            }
+        }
     }
 }
