@@ -33,19 +33,19 @@ namespace Parameters
         /// </summary>
         public  void Mapping(DataRow dr)
         {
-            if (dr["抄单ID"] != System.DBNull.Value)
+            if (dr["订单票ID"] != System.DBNull.Value)
             {
                 // Values go through ToString and then Parse, so a non-numeric or out-of-range
                 // value throws FormatException or OverflowException and stops the mapping partway.
-                this._订单票ID=int.Parse(dr["抄单ID"].ToString());
+                this._订单票ID=int.Parse(dr["订单票ID"].ToString());
             }
-            if (dr["制单客户ID"] != System.DBNull.Value)
+            if (dr["顾客ID"] != System.DBNull.Value)
             {
-                this._顾客ID = int.Parse(dr["制单客户ID"].ToString());
+                this._顾客ID = int.Parse(dr["顾客ID"].ToString());
             }
-            if (dr["制单号"] != System.DBNull.Value)
+            if (dr["票号"] != System.DBNull.Value)
             {
-                this._票号 = dr["制单号"].ToString();
+                this._票号 = dr["票号"].ToString();
             }
             if (dr["交货日期"] != System.DBNull.Value)
             {
@@ -53,43 +53,43 @@ namespace Parameters
                 // match that culture's date format.
                 this._交货日期 = DateTime.Parse(dr["交货日期"].ToString());
             }
-            if (dr["抄单日期"] != System.DBNull.Value)
+            if (dr["录入日期"] != System.DBNull.Value)
             {
-                this._录入日期=DateTime.Parse(dr["抄单日期"].ToString());
+                this._录入日期=DateTime.Parse(dr["录入日期"].ToString());
             }
-            if (dr["制单人"] != System.DBNull.Value)
+            if (dr["经办人"] != System.DBNull.Value)
             {
-                this._经办人 = dr["制单人"].ToString();
+                this._经办人 = dr["经办人"].ToString();
             }
-            if (dr["待出仓库ID"]!=System.DBNull.Value)
+            if (dr["强制仓库ID"]!=System.DBNull.Value)
             {
-                this._强制仓库ID = int.Parse(dr["待出仓库ID"].ToString());
+                this._强制仓库ID = int.Parse(dr["强制仓库ID"].ToString());
             }
-            if (dr["抄单品种"] != System.DBNull.Value)
+            if (dr["品种数"] != System.DBNull.Value)
             {
-                this._品种数 = int.Parse(dr["抄单品种"].ToString());
+                this._品种数 = int.Parse(dr["品种数"].ToString());
             }
-            if (dr["抄单金额"] != System.DBNull.Value)
+            if (dr["订单金额"] != System.DBNull.Value)
             {
                 // decimal.Parse also uses the current culture's separators, so "12.50" can fail or
                 // misread where the decimal mark is a comma.
-                this._订单金额 = decimal.Parse(dr["抄单金额"].ToString());
+                this._订单金额 = decimal.Parse(dr["订单金额"].ToString());
             }
-            if (dr["审批人"] != System.DBNull.Value)
+            if (dr["操作员"] != System.DBNull.Value)
             {
-                this._操作员=dr["审批人"].ToString(); 
+                this._操作员=dr["操作员"].ToString(); 
             }
             if (dr["备注"] != System.DBNull.Value)
             {
                 this._备注 = dr["备注"].ToString();
             }
-            if (dr["抄单标志"] != System.DBNull.Value)
+            if (dr["状态"] != System.DBNull.Value)
             {
-                this._状态 = dr["抄单标志"].ToString();
+                this._状态 = dr["状态"].ToString();
             }
-            if (dr["检验日期"] != System.DBNull.Value)
+            if (dr["单据号"] != System.DBNull.Value)
             {
-                this._单据号 = dr["检验日期"].ToString();
+                this._单据号 = dr["单据号"].ToString();
             }
         }
         private int _订单票ID ;

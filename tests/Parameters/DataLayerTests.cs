@@ -35,6 +35,23 @@ namespace Tests.Parameters
         }
 
         [Fact]
+        public void SalesOrderMappingReadsTheColumnsTheOrderIsSavedUnder()
+        {
+            DataTable dt = new DataTable();
+            foreach (string c in new[] { "订单票ID", "顾客ID", "票号", "交货日期", "录入日期", "经办人", "强制仓库ID", "品种数", "订单金额", "操作员", "备注", "状态", "单据号" })
+                dt.Columns.Add(c);
+            dt.Rows.Add("9", "3", "DD0001", "2024-03-05", "2024-03-01", "李四", "2", "4", "12.5", "张三", "急", "核准", "XS0009");
+
+            o_Piao_Out_Order order = new o_Piao_Out_Order();
+            order.Mapping(dt.Rows[0]);
+
+            Assert.Equal(new object[] { 9, 3, "DD0001", "李四", 2, 4, 12.5m, "张三", "急", "核准", "XS0009" },
+                new object[] { order.订单票ID, order.顾客ID, order.票号, order.经办人, order.强制仓库ID, order.品种数, order.订单金额, order.操作员, order.备注, order.状态, order.单据号 });
+            Assert.Equal(new DateTime(2024, 3, 5), order.交货日期);
+            Assert.Equal(new DateTime(2024, 3, 1), order.录入日期);
+        }
+
+        [Fact]
         public void SupplierPrepaymentIsBookedAsNegatedIncomeAndCustomerPrepaymentAsIncome()
         {
             FinanceRecordRule supplier = new FinanceRecordRule(enumFinanceRec.供应商_预付);
