@@ -789,7 +789,7 @@ namespace Parameters
             return dbFunction.GetDataSet(sql);
         }
 
-        public DataSet query_PiaoOut_app(string cond, string orderType, int topCount = 0)
+        public DataSet query_PiaoOut_app(string cond, string orderType, int shopID, int topCount = 0)
         {
             string sql;
             sql = @"select #top# 
@@ -813,6 +813,7 @@ namespace Parameters
                 order by #order#";
 
             sql = sql.Replace("#top#", topCount == 0 ? "" : "top " + topCount);
+            sql = sql.Replace("@shop", shopID.ToString());
             sql = sql.Replace("#cond#", cond);
             sql = sql.Replace("#order#", orderType);
 
