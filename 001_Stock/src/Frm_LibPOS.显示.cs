@@ -191,7 +191,10 @@ namespace Stock
          }
          if (count == 0)
          {
-            // A ticket with no complete rows clears the grid and fails with its own message.
+            // A ticket with no complete rows shows its own message, clears the grid and fails; an
+            // empty grid (the draft save on close or recall) fails without a message.
+            if (dgv_Main.Rows.Count > 0)
+               MessageBox.Show("票面为空, 错误.");
             ClearAllRow();
             return "票面为空, 错误.";
          }

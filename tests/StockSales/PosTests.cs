@@ -112,6 +112,28 @@ namespace Tests.StockSales
             }
         }
 
+        // Saving a sale whose only line cannot be saved (a line without its quantity) says the ticket is
+        // empty before it offers to clear the lines.
+        [Fact]
+        public void Save_WithNoCompleteLine_SaysTheTicketIsEmpty()
+        {
+            using (Form f = new global::Stock.Frm_LibPOS())
+            {
+                global::Parameters.o_Goods goods = new global::Parameters.o_Goods { 商品ID = 7, 品名 = "苹果", 单位 = "斤", 零售价 = 4m, 不计算库存 = 1 };
+                Call(f, "Add_一行商品", goods, null, 2m, 4m);
+                DataGridView dgv = Field<DataGridView>(f, "dgv_Main");
+                dgv.Rows[0].Cells["数量"].Value = null;
+
+                // The offer to clear the lines is cancelled, so the line stays.
+                using (Tests.MainExe.ModalDialogs dialogs = new Tests.MainExe.ModalDialogs(d => DialogResult.Cancel))
+                {
+                    Call(f, "btn_保存_Click", null, EventArgs.Empty);
+                    Assert.True(dialogs.SawMessage("票面为空"));
+                }
+                Assert.Equal(1, dgv.Rows.Count);
+            }
+        }
+
         // Job (switch customer): cancelling the prompt about the scanned goods keeps the customer the
         // goods were priced for, instead of showing the new one over the old prices.
         [Fact]
