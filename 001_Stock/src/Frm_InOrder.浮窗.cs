@@ -52,7 +52,7 @@ namespace Stock
             o_Piao._备注信息 = ((o_Piao_In_Order)dv[0]["o_Piao"]).备注;
 
             // Totals come from the same detail table handed to the panel, so they match its rows.
-            o_Piao._合计品种 = 汉.GetSumFromDataTable((DataTable)dv[0]["dt_SoldalixData"], "_品种ID").ToString();
+            o_Piao._合计品种 = ((DataTable)dv[0]["dt_SoldalixData"]).Rows.Count.ToString();
             o_Piao._合计数量 = 汉.GetSumFromDataTable((DataTable)dv[0]["dt_SoldalixData"], "_数量").ToString();
             o_Piao._合计金额 = 汉.GetSumFromDataTable((DataTable)dv[0]["dt_SoldalixData"], "_实价值").ToString();
             o_Piao._账明细数据 = (DataTable)dv[0]["dt_SoldalixData"];
