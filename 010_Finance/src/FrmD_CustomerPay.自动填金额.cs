@@ -42,7 +42,7 @@ namespace Finance
         /// </summary>
         private void set_自动填充金额()
         {
-            if (null == dgv_票)
+            if (null == dgv_票 || null == dgv_票.DataSource)
                 return;
 
             DataTable dt = (DataTable)dgv_票.DataSource;
@@ -115,8 +115,7 @@ namespace Finance
             dt.DefaultView.RowFilter = "";
             dt.DefaultView.ToTable();
 
-            // Writes the results back into the grid by matching 销售票ID. If dgv_票 has no data,
-            // dtPay is null here and this loop throws.
+            // Writes the results back into the grid by matching 销售票ID.
             for (int i = 0; i < dtPay.Rows.Count; i++)
             {
                 for (int j = 0; j < dgv_票.Rows.Count; j++)

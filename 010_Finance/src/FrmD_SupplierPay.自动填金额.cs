@@ -90,7 +90,7 @@ namespace Finance
             decimal money, tmpMoney, paidMoney;
             int i, j, k;
 
-            if (dgv_Main == null && dgv_Main.Rows.Count > 0)
+            if (dgv_Main == null || dgv_Main.DataSource == null)
             {
                 return;
             }

@@ -108,6 +108,25 @@ namespace Tests.Finance
             }
         }
 
+        // Job: auto-fill on a receipt or a supplier payment whose bill query found nothing, so the grid
+        // was never bound.
+        [Theory]
+        [InlineData(typeof(FrmD_CustomerPay), "dgv_票")]
+        [InlineData(typeof(FrmD_SupplierPay), "dgv_Main")]
+        public void AutoFillWithNoBillsLeavesTheEmptyGridAsItIs(System.Type dialog, string grid)
+        {
+            using (ModalDialogs dialogs = new ModalDialogs(m => DialogResult.OK))
+            using (Form f = (Form)System.Activator.CreateInstance(dialog))
+            {
+                Ctl<Control>(f, "txt_金额").Text = "100.00";
+                dialog.GetMethod("btn_自动填金额_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, System.EventArgs.Empty });
+
+                Assert.True(dialogs.SawType("Finance.FrmD_自动填金额"));
+                Assert.Equal(0, Ctl<DataGridView>(f, grid).Rows.Count);
+            }
+        }
+
         [Fact]
         public void DiscountRateIsReadAsADecimalFraction()
         {
