@@ -25,7 +25,7 @@ namespace Parameters
             dbob_obj = new db_CustomerTree();
             // The "like 'code%'" prefix match removes the category and every descendant, because
             // child codes start with the parent's code.
-            if (!dbob_obj.Delete("分类编号 like '" + ToSqlText(str_分类编号) + "%'"))
+            if (!ParamSql.ExecuteSQL("delete from CustomerTree where 分类编号 like ?", str_分类编号 + "%"))
             {
                 throw new Exception("删除配置项失败！");
             }
