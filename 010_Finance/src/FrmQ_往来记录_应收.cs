@@ -114,6 +114,7 @@ namespace Finance
                     }
                     dgv_往来.Rows[ab].Cells["票号_票"].Value = "";
                     dgv_往来.Rows[ab].Cells["首次付款_票"].Value = 0;
+                    dgv_往来.Rows[ab].Cells["欠款额_票"].Value = 0;
                     if (dgv_往来.Columns.Contains("运费_票"))
                     {
                         dgv_往来.Rows[ab].Cells["运费_票"].Value = 0;
@@ -167,9 +168,8 @@ namespace Finance
                 }
             }
 
-            // Each ticket's sales and first-payment figures are counted once, because the loop
-            // above zeroed them on repeated rows. 欠款额_票 is not zeroed there, so its total includes
-            // every row.
+            // Each ticket's sales, first-payment and debt figures are counted once, because the loop
+            // above zeroed them on repeated rows.
             decimal 总销售额 = dgv_往来.GetColumnSum("销售金额_票", "");
             decimal 总首次付款 = dgv_往来.GetColumnSum("首次付款_票", "");
             decimal 总欠款额 = dgv_往来.GetColumnSum("欠款额_票", "");
