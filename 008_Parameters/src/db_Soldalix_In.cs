@@ -278,7 +278,7 @@ namespace Parameters
         {
             string sql = "SELECT * FROM Soldalix_In "
                 + "RIGHT JOIN 商品 ON 商品.商品ID=Soldalix_In.商品ID "
-                + "where Soldalix_In.入库票ID = @入库票ID ";
+                + "where Soldalix_In.入库票ID = @入库票ID and (商品.不计算库存 is null or 商品.不计算库存=0) ";
             sql = sql.Replace("@入库票ID", ToSqlLiteral(InPiaoID));
             return dbFunction.GetDataSet(sql);
         }
