@@ -103,9 +103,10 @@ namespace MainSpace
                 str_date = System.DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd HH:mm:ss");
                 str_sql = "select  *  from RD_OUT_CK_" + Frame.ParameterHelper.Billid_OutCk.ToString() + " where 开票时间 >='" + str_date + "'";
                 ds = cls.QueryForDataSet(str_sql);
+                // No invoice in the window counts as one warning, not as its (zero) row count.
                 if (ds != null)
                     if (int.Parse(ds.Tables[0].Rows.Count.ToString()) <= 0)
-                        num_total += int.Parse(ds.Tables[0].Rows.Count.ToString());
+                        num_total += 1;
             }
             //8、                 *****  9.8   近7个月出库信息比较少的****
             if ((int)util.GetParameterValue("基础", "WMS", "近7个月出库预警", 1) == 1)
