@@ -57,10 +57,10 @@ namespace ItemsSetting
         {
             if (this.dgv_售价.Columns[e.ColumnIndex].Name == "折扣")
             {
-                // Zero is accepted; a non-numeric entry throws here instead of cancelling the
-                // edit.
-                decimal num = Convert.ToDecimal(e.FormattedValue.ToString());
-                if (num < 0M)
+                // Zero is accepted; a non-numeric or empty entry cancels the edit like a negative
+                // one.
+                decimal num;
+                if (!decimal.TryParse(e.FormattedValue.ToString(), out num) || num < 0M)
                 {
                     e.Cancel = true;
                     MessageBox.Show("您输入的内容不符合要求，请重新输入!");

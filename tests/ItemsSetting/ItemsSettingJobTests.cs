@@ -160,6 +160,30 @@ namespace Tests.ItemsSetting
             }
         }
         [Fact]
+        public void ANonNumericDiscountCancelsTheEditWithAMessage()
+        {
+            using (var form = new global::ItemsSetting.Frm_售价管理())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = new System.Data.DataTable();
+                table.Columns.Add("折扣", typeof(decimal));
+                table.Rows.Add(1m);
+                var grid = Field<DataGridView>(form, "dgv_售价");
+                grid.DataSource = table;
+                // The grid raises this event as the typed text leaves the cell.
+                var args = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { grid.Columns["折扣"].Index, 0, "abc" }, null);
+                using (var dialogs = new ModalDialogs(dialog => DialogResult.OK))
+                {
+                    Call(form, "dgv_售价_CellValidating", grid, args);
+                    Assert.True(dialogs.SawMessage("您输入的内容不符合要求，请重新输入!"));
+                }
+                Assert.True(args.Cancel);
+                form.Close();
+            }
+        }
+        [Fact]
         public void ClearingATableTicksTheTablesThatDependOnIt()
         {
             using (var form = new global::ItemsSetting.FrmD_ClearDB())
