@@ -41,8 +41,8 @@ namespace ItemsSetting
 		{
 			Parameters.o_Supplier o_Supplier = null;
 			string a = "";
-			// The name is read from whichever tab is showing: the grid's name column or the list
-			// item's Tag. If neither tab matches, the lookup runs with an empty name.
+			// The ID is read from whichever tab is showing: the grid's ID column or the list
+			// item's Tag. If neither tab matches, the lookup runs with an empty ID.
 			if (this.tabControl1.SelectedTab == this.tabItem_表格)
 			{
 				if (this.dgv_Main.RowCount < 1)
