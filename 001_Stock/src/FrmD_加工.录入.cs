@@ -228,8 +228,8 @@ namespace Stock
                 return;
             }
             // The raw-material amount is negated, so a negative amount in txt_原料金额 yields a
-            // positive cost. The text must parse as a decimal or Convert throws.
-            decimal decGy = -1 * Convert.ToDecimal(txt_原料金额.Text);
+            // positive cost. An empty text (no materials, or a total of zero) reads as 0.
+            decimal decGy = -1 * Frame.DataType.strToDecimal(txt_原料金额.Text);
             decimal decNum = Convert.ToDecimal(Convert.ToString(dgv_产品.Rows[0].Cells["数量_产品"].Value));
             // A zero quantity returns before the division, so no DivideByZeroException is raised.
             if (decNum == 0)

@@ -109,7 +109,8 @@ namespace Tests.StockPurchase
         }
 
         // Job (process goods): with one product, its cost price is the material amount spread over the
-        // product quantity (4 decimals) and the product amount is that price times the quantity.
+        // product quantity (4 decimals), an empty amount counting as 0, and the product amount is that
+        // price times the quantity.
         [Fact]
         public void ProcessingDialog_CostPrice_SpreadsTheMaterialAmount()
         {
@@ -128,6 +129,12 @@ namespace Tests.StockPurchase
                 Invoke(f, "btn_计算成本进价_Click", null, EventArgs.Empty);
                 Assert.Equal(33.3333m, t.Rows[0]["进价"]);
                 Assert.Equal(100m.ToString("N"), Field<Control>(f, "txt_产品金额").Text);
+
+                // No material amount (the box shows nothing for a total of zero): the cost is 0.
+                Field<Control>(f, "txt_原料金额").Text = "";
+                Invoke(f, "btn_计算成本进价_Click", null, EventArgs.Empty);
+                Assert.Equal(0m, t.Rows[0]["进价"]);
+                Assert.Equal(0m.ToString("N"), Field<Control>(f, "txt_产品金额").Text);
 
                 // Two products: the price is not spread (the hint is shown instead).
                 t.Rows.Add(9, 1m, 0m);
