@@ -39,7 +39,7 @@ namespace Stock
 
                     if (dt.Columns.Contains("是否为赠品"))
                     {
-                        dv.RowFilter = "是否为赠品<>'是'";
+                        dv.RowFilter = "是否为赠品='是'";
                     }
 
                     break;
@@ -47,7 +47,7 @@ namespace Stock
 
                     if (dt.Columns.Contains("是否为赠品"))
                     {
-                        dv.RowFilter = "是否为赠品='是'";
+                        dv.RowFilter = "是否为赠品<>'是'";
                     }
 
                     break;
