@@ -66,7 +66,7 @@ namespace Query
             condition[1] = dtp_日期1._BeginDate.ToString("d");
             condition[2] = "')  and (售出单.开单日期 <= '";
             condition[3] = dtp_日期1._EndDate.ToString("d");
-            condition[4] = "')";
+            condition[4] = " 23:59:59')";
 
             cond = string.Join("",condition);
 
@@ -108,7 +108,7 @@ namespace Query
             condition[2] = dtp_日期_采购明细._BeginDate.ToString("d");
             condition[3] = "')  and (售出单.开单日期 <= '";
             condition[4] = dtp_日期_采购明细._EndDate.ToString("d");
-            condition[5] = "')";
+            condition[5] = " 23:59:59')";
 
             cond = string.Join("", condition);
 

@@ -95,6 +95,22 @@ namespace Tests.Query
             }
         }
             /// <summary>
+        /// The sales order slips and lines both take the whole end day, so orders made later on
+        /// the end date (today, by default) are listed.
+        /// </summary>
+        [Fact]
+        public void SalesOrderConditionsTakeTheWholeEndDay()
+        {
+            using (Form form = (Form)QueryDll.CreateInstance("Query.FrmQ_销售订单查询"))
+            {
+                form.Show();
+                Application.DoEvents();
+                string end = "(售出单.开单日期 <= '" + DateTime.Now.ToString("d") + " 23:59:59')";
+                Assert.Contains(end, (string)Call(form, "getPiaoCond"));
+                Assert.Contains(end, (string)Call(form, "getMingXiCond"));
+            }
+        }
+            /// <summary>
         /// The purchase order condition: a chosen state also lets the in-between states through,
         /// 全部 adds none, and the whole last day is inside the range.
         /// </summary>
