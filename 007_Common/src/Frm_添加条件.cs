@@ -363,7 +363,7 @@ namespace Common
                 return;
             }
 
-            if (this._DataType == typeof(System.Int32) || this._DataType == typeof(System.Decimal))
+            if (this._DataType == typeof(System.Int32) || this._DataType == typeof(System.Decimal) || this._DataType == typeof(System.Double))
             {
                 try
                 {

@@ -483,6 +483,21 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void DoubleConditionWithoutANumberIsRefused()
+        {
+            using (var boxes = new ModalDialogs(m => DialogResult.OK))
+            using (var dialog = new global::Common.Frm_添加条件())
+            {
+                dialog.DataType = typeof(double);
+                dialog.txt_条件值.Text = "";
+                dialog.Show();
+                NonPublic.Call(dialog, "btn_Ok_Click", null, EventArgs.Empty);
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal(new[] { "数值类型不正确！" }, boxes.Texts);
+            }
+        }
+
+        [Fact]
         public void WarehouseDialogEditsKeepTheWarehouseIdAndNeedAWarehouse()
         {
             var lib = new global::Parameters.o_Lib();
