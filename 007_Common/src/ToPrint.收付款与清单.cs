@@ -86,8 +86,8 @@ namespace Common
             oFrm.set_控件赋值("单位名称", ds.Tables[0].Rows[0]["单位名称"].ToString());
             oFrm.set_控件赋值("日期", 日期.ToString("yyyy年M月d日"));
             oFrm.set_控件赋值("工号", ds.Tables[0].Rows[0]["工号"].ToString());
-            // The 费用类型 control is filled from the 姓名 column.
-            oFrm.set_控件赋值("费用类型", ds.Tables[0].Rows[0]["姓名"].ToString());
+            // The 费用类型 control shows the record's fee type, from its 费用类型 column.
+            oFrm.set_控件赋值("费用类型", ds.Tables[0].Rows[0]["费用类型"].ToString());
             // Only type id "1" prints as expense. Any other value, including empty, prints as
             // income.
             switch (ds.Tables[0].Rows[0]["费用类型id"].ToString())
