@@ -63,6 +63,8 @@ namespace Stock
             _PiaoType = "";
             _WindowState = "";
             _PiaoInOrderID = "";
+            deleted_帐 = new System.Collections.ArrayList();
+            lst_回收项 = new System.Collections.Generic.List<DataGridViewRow>();
         }
 
         // 窗口加载触发事件

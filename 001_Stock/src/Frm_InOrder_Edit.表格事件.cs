@@ -326,7 +326,7 @@ namespace Stock
         private void txt_采购员_MouseEnter(object sender, EventArgs e)
         {
             // In browse state the combo stays hidden, so the handler cannot be changed.
-            if (this._WindowState != "浏览")
+            if (this._WindowState != "只读")
             {
                 this.cb_经办人.Visible = true;
             }

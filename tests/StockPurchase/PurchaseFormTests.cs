@@ -61,6 +61,29 @@ namespace Tests.StockPurchase
             }
         }
 
+        // Rule (purchase order editor): hovering the handler box shows the handler picker while the order is edited,
+        // and not in a read-only open (state 只读, its controls set read-only as its Load does).
+        [Fact]
+        public void PurchaseOrders_HandlerPicker_ShowsOnHoverOnlyOutsideReadOnly()
+        {
+            global::Parameters.biz_Right.os_NowOperatorRights = new global::Parameters.os_Right();
+            using (Frm_InOrder f = new Frm_InOrder())
+            {
+                f.Show();
+                Application.DoEvents();
+                Click(f, "btn_新票_Click");
+                Frm_InOrder_Edit editor = (Frm_InOrder_Edit)Field<Panel>(f, "panel_编辑窗口容器").Controls[0];
+                Control picker = Field<Control>(editor, "cb_经办人");
+                Click(editor, "txt_采购员_MouseEnter");
+                Assert.True(picker.Visible);
+
+                editor._WindowState = "只读";
+                Call(editor, "setControlsReadOnly");
+                Click(editor, "txt_采购员_MouseEnter");
+                Assert.False(picker.Visible);
+            }
+        }
+
         // Job (purchase order): closing the order editor hands the window back to the order list: the edit panel
         // hides, the list's top bar and "新票" come back. (The order is marked deleted so that closing asks nothing.)
         [Fact]
