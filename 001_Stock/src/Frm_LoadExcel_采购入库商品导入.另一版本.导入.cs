@@ -210,9 +210,8 @@ namespace Stock
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                // Whatever the dialog chose, the match mode text is always set to match on product
-                // code.
-                txt_匹配方式.Text = string.Format("{0}-{1}-{2}", "商品编码", "商品编码", "");
+                // The dialog saves the picked fields joined by '.'; the match reads them split by ','.
+                txt_匹配方式.Text = Frame.CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "").Replace(".", ",");
             }
         }
 

@@ -23,9 +23,9 @@ namespace Stock
             t_frm.is使用批号 = false;
             DialogResult sss = t_frm.ShowDialog();
             if (sss == DialogResult.Cancel) return;
-            // The text is set to the same field list whatever is picked in the dialog; only Cancel
-            // leaves it unchanged.
-            txt_匹配方式.Text = "商品名称,规格,生产厂商,,";
+            // The dialog saves the picked fields joined by '.'; the match reads them split by ','.
+            // Cancel leaves the text unchanged.
+            txt_匹配方式.Text = CommonX.LoadReg("UI", "商品匹配方式", "商品匹配方式", "").Replace(".", ",");
         }
         #endregion
 
