@@ -128,8 +128,9 @@ namespace Stock
 
                 o_SoldalixIn._int_件数 = Convert.ToInt32(this.dgv_Main.Rows[i].Cells["Col_件数"].Value);
 
-                // An expiry that parses to DateTime.MinValue is treated as empty and left unset.
+                // An empty expiry, or one that parses to DateTime.MinValue, is left unset.
                 if (this.dgv_Main.Rows[i].Cells["Col_有效期"].Value != null
+                    && this.dgv_Main.Rows[i].Cells["Col_有效期"].Value.ToString() != ""
                     && Convert.ToDateTime(this.dgv_Main.Rows[i].Cells["Col_有效期"].Value.ToString()) != DateTime.MinValue)
                 {
                     o_SoldalixIn._dt_有效期 = Convert.ToDateTime(this.dgv_Main.Rows[i].Cells["Col_有效期"].Value.ToString());
